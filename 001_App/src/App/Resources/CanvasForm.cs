@@ -1,0 +1,163 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using Measurements;
+
+namespace App.Resources
+{
+    internal partial class CanvasForm : Form
+    {
+        private bool logErrors;
+
+        private FrameSnapshot cachedSnapshot;
+
+        private Pen borderPen = new Pen(Color.Black);
+
+        private Pen ballPen = new Pen(Color.Red);
+
+        private Pen accentPen = new Pen(Color.FromArgb(0, 0, 240));
+
+        private Pen accentPen2 = new Pen(Color.FromArgb(0, 240, 120));
+
+        private SolidBrush fillBrush = new SolidBrush(Color.Black);
+
+        private SolidBrush textBrush = new SolidBrush(Color.FromArgb(0, 0, 240));
+
+        private object disposableHandle;
+
+        internal TextBox SpeedSource;
+
+        internal TextBox StatusText;
+
+        internal TextBox DateText;
+
+        internal TextBox DualToleranceText;
+
+        internal TextBox spareSlotB;
+
+        internal TextBox spareSlotC;
+
+        internal TextBox spareSlotD;
+
+        internal TextBox spareSlotE;
+
+        internal TextBox CustomerName;
+
+        internal TextBox AltitudeSource;
+
+        internal TextBox spareSlotF;
+
+        internal TextBox spareSlotG;
+
+        internal TextBox AddressLine;
+
+        internal TextBox PhoneNumber;
+
+        internal TextBox spareSlotH;
+
+        internal TextBox EmailAddress;
+
+        internal TextBox CompanyName;
+
+        internal TextBox spareSlotI;
+
+        private bool spareSlotJ;
+
+        internal TextBox ProductCode;
+
+        internal double spareSlotK;
+
+        internal CheckBox ModeSource;
+
+        private double spareSlotL;
+
+        internal TextBox SecondProductCode;
+
+        private Panel drawPanel;
+
+        internal int spareSlotN;
+
+        private int spareSlotO;
+
+        internal int spareSlotP;
+
+        private Panel spareSlotQ;
+
+        private Label spareSlotR;
+
+        private PictureBox panelControl;
+
+        private PictureBox spareSlotS;
+
+        internal Panel GateSource;
+
+        internal CanvasForm()
+        {
+            InitializeComponent();
+        }
+
+        internal void HandleLoad(object sender, EventArgs e)
+        {
+            // The flag is set and then cleared, so it is false after load.
+            logErrors = true;
+            logErrors = false;
+            drawPanel.Visible = true;
+            panelControl.Visible = false;
+        }
+
+        /// <summary>
+        /// Builds the pair of section descriptions once and returns the same instance on every
+        /// later call, so text edited after the first call is never read again.
+        /// </summary>
+        private FrameSnapshot BuildSnapshot()
+        {
+            if (cachedSnapshot != null)
+            {
+                return cachedSnapshot;
+            }
+
+            // Conversion.Val reads the leading number of each text and yields 0 for empty or
+            // non-numeric input, so blank boxes produce zero values rather than exceptions.
+            double firstCode = Conversion.Val(ProductCode.Text);
+            double firstWidth = Conversion.Val(PhoneNumber.Text);
+            double secondCode = Conversion.Val(SecondProductCode.Text);
+            double secondWidth = Conversion.Val(AddressLine.Text);
+            double firstLength = Conversion.Val(CompanyName.Text);
+            double secondLength = Conversion.Val(EmailAddress.Text);
+            // Lengths are entered in millimetres and stored in metres, e.g. 2500 becomes 2.5.
+            firstLength /= 1000d;
+            secondLength /= 1000d;
+            double speed = Conversion.Val(SpeedSource.Text);
+            double dateValue = Conversion.Val(DateText.Text);
+            bool statusMatches = StatusText.Text == "<unreadable>";
+            double dualTolerance = Conversion.Val(DualToleranceText.Text);
+            double altitude = Conversion.Val(AltitudeSource.Text);
+            double customerValue = Conversion.Val(CustomerName.Text);
+            bool mode = ModeSource.Checked;
+
+            // The first section always takes true for its flag and the status match as entered;
+            // the second takes the mode checkbox and the inverted status match, so exactly one of
+            // the two carries the status flag.
+            SectionGeometry firstSection = new SectionGeometry(firstCode, speed, firstWidth, true, dateValue, statusMatches, dualTolerance, altitude, customerValue, firstLength);
+            SectionGeometry secondSection = new SectionGeometry(secondCode, speed, secondWidth, mode, dateValue, !statusMatches, dualTolerance, altitude, customerValue, secondLength);
+            // The mode is passed both to the second section and to the snapshot itself.
+            cachedSnapshot = new FrameSnapshot(firstSection, secondSection, mode);
+            return cachedSnapshot;
+        }
+
+        private void HandlePaint(object sender, PaintEventArgs e)
+        {
+            DrawGauges();
+        }
+
+        /// <summary>
+        /// Gauges are drawn after the base paint so they appear over the form's own background.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            DrawGauges();
+        }
+    }
+}

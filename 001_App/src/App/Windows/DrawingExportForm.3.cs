@@ -1,0 +1,279 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using SolidWorks.Interop.sldworks;
+using SolidWorks.Interop.swconst;
+
+namespace App.Windows
+{
+    internal partial class DrawingExportForm : Form
+    {
+        internal DrawingExportForm(List<string> c)
+        {
+            InitializeComponent();
+            if (c != null)
+            {
+                foreach (string d in c)
+                {
+                    ((ListBox)partsListBox).Items.Add(d);
+                }
+            }
+            DialogService.ConnectionProvider.LoadControlValues(CollectControls(), ResourceLookup.ResourceLookup.GetString(20206));
+        }
+
+        private Control[] CollectControls()
+        {
+            return new Control[] {
+                (Control)this.rotationLabel,
+                (Control)this.keepPrefixInput,
+                (Control)this.historyList,
+                (Control)this.offsetXInput,
+                (Control)this.ThnEeHtlac,
+                (Control)this.prefixTextBox,
+                (Control)this.outputPathTextBox,
+                (Control)this.alignInput,
+                (Control)this.contextMenu,
+                (Control)this.anchorInput,
+                (Control)this.aboutMenuItem,
+                (Control)this.countInput,
+                (Control)this.SeqEXIrosD,
+                (Control)this.browseButton2,
+                (Control)this.filterTextBox,
+                (Control)this.folderInput
+                };
+        }
+
+        private void UpdateControlStates(object c, System.EventArgs d)
+        {
+            this.HorizontalScroll.Visible = false;
+            ((CheckBox)this.colorLabel).Checked = false;
+        }
+
+        private void HandleFormClosing(object c, System.Windows.Forms.FormClosingEventArgs d)
+        {
+            DialogService.ConnectionProvider.SaveControlValues(CollectControls(), ResourceLookup.ResourceLookup.GetString(20206));
+        }
+
+        private void HandleListKeyPress(object c, System.Windows.Forms.KeyEventArgs d)
+        {
+            if (d.KeyCode == System.Windows.Forms.Keys.Delete)
+            {
+                RemoveSelectedItem(null, null);
+            }
+        }
+
+        private void HandleFileDrop(object c, System.Windows.Forms.DragEventArgs d)
+        {
+            if (d.Data.GetDataPresent(System.Windows.Forms.DataFormats.FileDrop, false))
+            {
+                d.Effect = DragDropEffects.All;
+                this.Cursor = Cursors.Default;
+            }
+        }
+
+        private void CollectDrawingData(object c, System.EventArgs d)
+        {
+            if (SwApp == null)
+            {
+                return;
+            }
+            if (!CheckPrerequisites())
+            {
+                return;
+            }
+            if (!CheckDocuments(true))
+            {
+                return;
+            }
+            this.hasPendingChanges = IsFullVersion();
+
+            // The button doubles as the cancel control: while it shows the running caption and
+            // work is asynchronous, a second click requests cancellation and restores the idle
+            // caption instead of starting a new export.
+            if (((Control)saveDialog).Text == ResourceLookup.ResourceLookup.GetString(3808) && !IsSynchronousMode())
+            {
+                ((Control)saveDialog).Text = ResourceLookup.ResourceLookup.GetString(18718);
+                ((BackgroundWorker)WRFE8DTpDp).CancelAsync();
+                ((ProgressBar)logoImage).Refresh();
+                ((ProgressBar)logoImage).Visible = false;
+                return;
+            }
+
+            if (!this.hasPendingChanges)
+            {
+                // When the check above reports false, a stored counter read from settings is
+                // checked; above 150 the button is disabled and no export starts.
+                double counter = ReadCounter(ResourceLookup.ResourceLookup.GetString(20372), 1);
+                if (counter > 150)
+                {
+                    ((Control)saveDialog).Text = ResourceLookup.ResourceLookup.GetString(20388);
+                    ((Control)saveDialog).Enabled = false;
+                    return;
+                }
+            }
+
+            this.exportTable = new DataTable();
+            DataTable table = (DataTable)this.exportTable;
+            table.Columns.Add(ResourceLookup.ResourceLookup.GetString(20400), typeof(string));
+            table.Columns.Add(ResourceLookup.ResourceLookup.GetString(3968), typeof(string));
+            table.Columns.Add(ResourceLookup.ResourceLookup.GetString(20408), typeof(string));
+            table.Columns.Add(ResourceLookup.ResourceLookup.GetString(20418), typeof(string));
+
+            ListBox list = (ListBox)partsListBox;
+            // Without the full version, any queued list is discarded and a notice is shown, so
+            // only the active drawing can be exported below.
+            if (!this.hasPendingChanges)
+            {
+                list.Items.Clear();
+                MessageBox.Show(ResourceLookup.ResourceLookup.GetString(20432), ResourceLookup.ResourceLookup.GetString(3920), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+
+            // An empty list falls back to the active document, but only if it is a drawing; other
+            // document types leave the list empty and hit the message below.
+            if (list.Items.Count == 0)
+            {
+                ModelDoc2 o = (ModelDoc2)GetActiveModel();
+                if (o != null && o.GetType() == (int)swDocumentTypes_e.swDocDRAWING)
+                {
+                    // A drawing that has never been saved has no path name, and exporting needs a
+                    // file path, so the user is told and the export stops.
+                    if (o.GetPathName().Length <= 0)
+                    {
+                        MessageBox.Show(ResourceLookup.ResourceLookup.GetString(20512), ResourceLookup.ResourceLookup.GetString(2718));
+                        return;
+                    }
+                    list.Items.Add(o.GetPathName());
+                }
+            }
+
+            if (list.Items.Count == 0)
+            {
+                MessageBox.Show(ResourceLookup.ResourceLookup.GetString(3824), ResourceLookup.ResourceLookup.GetString(2718), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+
+            if (((Control)folderInput).Text.Trim().Length == 0)
+            {
+                MessageBox.Show(ResourceLookup.ResourceLookup.GetString(20556), ResourceLookup.ResourceLookup.GetString(2718));
+                ((Control)folderInput).Focus();
+                return;
+            }
+
+            // The list items are copied into a plain list so the background worker never touches
+            // the ListBox from its own thread.
+            this.inputSegments = new List<string>();
+            foreach (object item in list.Items)
+            {
+                this.inputSegments.Add(item.ToString());
+            }
+            PrepareExport();
+
+            // Two or fewer drawings, or synchronous mode, run on the UI thread; larger batches go
+            // to the worker with the progress bar sized to the item count.
+            if (IsSynchronousMode() || this.inputSegments.Count <= 2)
+            {
+                RunExport();
+                return;
+            }
+
+            ((Control)saveDialog).Text = ResourceLookup.ResourceLookup.GetString(3808);
+            ProgressBar progress = (ProgressBar)logoImage;
+            progress.Visible = true;
+            progress.BringToFront();
+            progress.Minimum = 0;
+            progress.Maximum = this.inputSegments.Count;
+            progress.Value = 0;
+            progress.Step = 1;
+            ((BackgroundWorker)WRFE8DTpDp).RunWorkerAsync(null);
+        }
+
+        /// <summary>
+        /// Runs on the worker thread. Cancellation is checked only after each drawing finishes, so
+        /// the drawing in progress is always completed before the loop stops.
+        /// </summary>
+        private void RunExportInBackground(object c, System.ComponentModel.DoWorkEventArgs d)
+        {
+            BackgroundWorker worker = c as BackgroundWorker;
+            int done = 0;
+            int count = this.inputSegments.Count;
+            // Passing the total as user state lets the progress handler reset the bar's maximum,
+            // e.g. done 3 of count 7 sets Maximum 7 and Value 3.
+            worker.ReportProgress(done, count);
+
+            foreach (string path in this.inputSegments)
+            {
+                ExportDrawing(path, null);
+                done++;
+                if (worker.CancellationPending)
+                {
+                    d.Cancel = true;
+                    worker.ReportProgress(done, count);
+                    break;
+                }
+                worker.ReportProgress(done, count);
+            }
+
+            if (SwApp == null)
+            {
+                MessageBox.Show(ResourceLookup.ResourceLookup.GetString(20580), ResourceLookup.ResourceLookup.GetString(4066));
+            }
+            // A final report after the loop, including after a cancel, leaves the bar on the last
+            // processed count.
+            worker.ReportProgress(done, count);
+            d.Result = null;
+        }
+
+        private void ReportExportProgress(object c, System.ComponentModel.ProgressChangedEventArgs d)
+        {
+            ProgressBar progress = (ProgressBar)logoImage;
+            // Reports without a total only move the value; reports with one also reset the range
+            // first so Value never exceeds Maximum.
+            if (d.UserState == null)
+            {
+                progress.Value = d.ProgressPercentage;
+                return;
+            }
+            progress.Minimum = 0;
+            progress.Maximum = Convert.ToInt32(d.UserState);
+            progress.Value = d.ProgressPercentage;
+        }
+
+        private void OnExportCompleted(object c, System.ComponentModel.RunWorkerCompletedEventArgs d)
+        {
+            DataTable table = (DataTable)this.exportTable;
+            // A blank row separates the per-drawing results from the cancel and error notes added
+            // after it.
+            table.Rows.Add(table.NewRow());
+
+            if (d.Cancelled)
+            {
+                DataRow cancelRow = table.NewRow();
+                cancelRow[0] = ResourceLookup.ResourceLookup.GetString(20664);
+                table.Rows.Add(cancelRow);
+            }
+
+            // An exception thrown inside the worker arrives here rather than propagating, so it is
+            // logged as a row instead of crashing the form.
+            if (d.Error != null)
+            {
+                table.Rows.Add(table.NewRow());
+                DataRow errorRow = table.NewRow();
+                errorRow[0] = string.Format(ResourceLookup.ResourceLookup.GetString(4140), d.Error.Message);
+                table.Rows.Add(errorRow);
+            }
+
+            ((Control)saveDialog).Text = ResourceLookup.ResourceLookup.GetString(18718);
+            ((BackgroundWorker)WRFE8DTpDp).CancelAsync();
+            ((ProgressBar)logoImage).Refresh();
+            ((ProgressBar)logoImage).Visible = false;
+
+            // The results table is shown in a separate window whether the run completed, was
+            // cancelled or failed.
+            UPqDuQ1vWNZRJEfumJ0.DataExporter exporter = new UPqDuQ1vWNZRJEfumJ0.DataExporter(table, null);
+            exporter.Text = ResourceLookup.ResourceLookup.GetString(20684);
+            exporter.Show();
+        }
+    }
+}

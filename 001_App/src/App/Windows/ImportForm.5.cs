@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace App.Windows
+{
+	internal partial class ImportForm : Form
+	{
+	}
+}

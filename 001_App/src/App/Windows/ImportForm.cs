@@ -1,0 +1,420 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Drawing.Printing;
+using ThoughtWorks.QRCode.Codec;
+using System.Data.SqlClient;
+using Microsoft.Office.Interop.Excel;
+using ICSharpCode.SharpZipLib.Zip;
+using StringTable;
+
+namespace App.Windows
+{
+	internal partial class ImportForm : System.Windows.Forms.Form
+	{
+
+		#region Internal Data
+
+		private bool isFontDialogShown;
+		
+		private bool IsReady = true;
+
+		private object fileExtension;
+		private object RowLimit = "";
+		private object LastRecord = "";
+		private object PreviousValue = "";
+		private object CurrentItem = "";
+		private object DefaultValue = "";
+		private object SourceValue = "";
+		private object TargetValue = "";
+		private object ExtraValue = "";
+		private object customPrefix = "";
+
+		private object ResultTable;
+		private List<string> pendingFiles;
+		private List<string> SelectedItems;
+		private List<string> Messages;
+
+		private bool IsAutoRun = false;
+
+		private int Stage;
+		private int RetryCount;
+
+		private bool IsEnabled;
+
+		private bool IsVisible;
+
+		private object rowLookup;
+		private object errorLookup;
+		private object duplicateLookup;
+
+		private bool IsLocked;
+		private object NextValue;
+
+		private object StatusLabel;
+		private object MessageSink;
+		private object ErrorSink;
+		private object deleteButton;
+		private object closeButton;
+		private object browseButton;
+		private object exportMenuItem;
+		private object importMenuItem;
+		private object fileNameBox;
+		private object folderBox;
+		private object sortComboBox;
+		private object SourceQueue;
+		private object printerNameText;
+		private object headerCache;
+		private object RawRows;
+		private object marginValue;
+		private object orientationValue;
+		private object copiesValue;
+		private object paperSizeValue;
+		private object SkipFlag;
+		private object dataGridSource;
+		private object rowHeightValue;
+		private object zoomValue;
+		private object previewFlag;
+		private object statusLabel;
+		private object progressBar;
+		private object timerValue;
+		private object ItemSource;
+		private object RowSource;
+		private object ColumnSource;
+		private object FileSource;
+		private object PathSource;
+		private object TitleSource;
+		private object ReadyFlag;
+		private object RetryFlag;
+		private object DoneFlag;
+		private object ValidFlag;
+		private object SaveFlag;
+		private object ResetFlag;
+		private object websiteUrl;
+		private object lastMessage;
+		private object CancelFlag;
+		private object backupPath;
+		private object restorePath;
+		private object logPath;
+		private object tempPath;
+		private object archivePath;
+		private object PauseFlag;
+		private object LoadFlag;
+		private object ExitFlag;
+		private object templateName;
+		private object NameSource;
+		private object reportFooter;
+		private object reportDate;
+		private object EnabledFlag;
+		private object reportNotes;
+		private object ValueSource;
+		private object ModeFlag;
+		private object reportFilter;
+		private object folderPathBox;
+		private object StartFlag;
+		private object ElapsedSource;
+		private object SizeSource;
+		private object reportPages;
+		private object reportMargins;
+		private object reportHeader;
+		private object reportBody;
+		private object reportWatermark;
+		private object reportLogo;
+		private object reportSignature;
+		private object reportVersion;
+		private object reportOwner;
+		private object reportSource;
+
+		private int FailureCount;
+
+		private bool IsCancelled;
+
+		private int ProcessedCount;
+		private int TotalCount;
+		private object components;
+		private object Queue;
+
+		#endregion
+	
+		/// <summary>
+		/// A null list is allowed and simply leaves the queue empty. Only entries whose lower-cased
+		/// name ends with the resource extension string are queued; the rest are dropped without
+		/// notice.
+		/// </summary>
+		internal ImportForm(List<string> c)
+		{
+			fileExtension = ResourceStrings.gO8JqODX9Q7(16724);
+			RowLimit = "";
+			LastRecord = "";
+			IsReady = true;
+			PreviousValue = "";
+			CurrentItem = "";
+			DefaultValue = "";
+			SourceValue = "";
+			TargetValue = "";
+			ExtraValue = "";
+			// The failure counter starts at one, not zero.
+			FailureCount = 1;
+			customPrefix = "";
+			
+			// Must run before the loops below, which cast Queue and SourceQueue to controls and
+			// would fail while those fields are still null.
+			DNKXETsix9();
+
+			if (c != null)
+			{
+				foreach (string choice in c)
+				{
+					if (choice.ToLower().EndsWith(ResourceStrings.gO8JqODX9Q7(16724)))
+					{
+						((System.Windows.Forms.ListBox)Queue).Items.Add(choice);
+					}
+				}
+			}
+
+			Oi7S0tuCEmSpXLehcrr.jMC5nCuBP4ScbLwM7Vt helper =
+				new Oi7S0tuCEmSpXLehcrr.jMC5nCuBP4ScbLwM7Vt();
+
+			System.Collections.Generic.List<string> names = helper.O87JcjMXMig();
+
+			// If the first printer source returns nothing, the second source is used instead, so
+			// the combo box is filled from one source only, never both.
+			if (names.Count == 0)
+			{
+				names = helper.b2KJcpRin5A();
+			}
+
+			foreach (string name in names)
+			{
+				((System.Windows.Forms.ComboBox)SourceQueue).Items.Add(name);
+			}
+		}
+
+		private void OnLoadClicked(object c, System.EventArgs d)
+		{
+			dbnUGOmfoA();
+			LoadPrinterList(null, null);
+		}
+
+		private object[] BuildValueArray()
+		{
+			// Slot order is fixed by index; slots 23 and 26 both hold ItemSource.
+			object[] o = new object[28];
+			o[0] = SourceQueue;
+			o[1] = RetryFlag;
+			o[2] = DoneFlag;
+			o[3] = ValidFlag;
+			o[4] = SaveFlag;
+			o[5] = ResetFlag;
+			o[6] = ReadyFlag;
+			o[7] = ElapsedSource;
+			o[8] = ExitFlag;
+			o[9] = PauseFlag;
+			o[10] = LoadFlag;
+			o[11] = SkipFlag;
+			o[12] = NameSource;
+			o[13] = StartFlag;
+			o[14] = RawRows;
+			o[15] = CancelFlag;
+			o[16] = lastMessage;
+			o[17] = SizeSource;
+			o[18] = EnabledFlag;
+			o[19] = ModeFlag;
+			o[20] = ValueSource;
+			o[21] = TitleSource;
+			o[22] = PathSource;
+			o[23] = ItemSource;
+			o[24] = ColumnSource;
+			o[25] = RowSource;
+			o[26] = ItemSource;
+			o[27] = reportHeader;
+			return o;
+		}
+
+		private void OnCloseClicked(object c, System.EventArgs d)
+		{
+			Bhja4V3g5ZrSHKfCQQ7v(49);
+		}
+		
+        private void OnPrintClicked(object c, System.EventArgs d)
+        {
+            new Oi7S0tuCEmSpXLehcrr.jMC5nCuBP4ScbLwM7Vt();
+
+            System.Windows.Forms.PrintDialog printDialog = new System.Windows.Forms.PrintDialog();
+
+            EexkGq3glNeda58kMOg2(printDialog, Oi7S0tuCEmSpXLehcrr.jMC5nCuBP4ScbLwM7Vt.cbQJcbGVVr9);
+            ngVChA3gvA1xOU7PXRFt(printDialog, true);
+            N5ZiJ83gWQlOyQicxaZ9(printDialog, true);
+            mBdkYQ3gBIqlgpKEko54(printDialog, true);
+            fCFAoW3gaVcCj3DPc8Lb(printDialog, true);
+            Arhvkf3gsPa5KniZNbWf(printDialog, true);
+
+            // With text already present the field is cleared; otherwise the dialog gets the extra
+            // flag and the field is filled with a resource string, so repeated clicks alternate
+            // between the two states.
+            if (Ed5Swt3gJ2WLFbisyKJv(printerNameText) != null)
+            {
+                vWKKU33gfO8Fxd1b3Rt3(printerNameText, null);
+            }
+            else
+            {
+                xGiUOy3gbhx5SiXoNTDM(printDialog, true);
+                vWKKU33gfO8Fxd1b3Rt3(printerNameText, mfog353tjRvn6ZpSlPDj(1120));
+            }
+
+            // The printer selection is copied back only on OK; Cancel leaves the current choice in
+            // place.
+            if (mmZo2u3g2OQpfWG8QXNK(printDialog) == System.Windows.Forms.DialogResult.OK)
+            {
+                xBG5vi3gdNbpEyhQogAO(SourceQueue, LdNbR23gI8svAjsGeHGl(E4S90m3gQEQ02vs2eTTc(printDialog)));
+            }
+        }
+
+		private void OnCellContentClick(object c, System.Windows.Forms.DataGridViewCellEventArgs d)
+		{
+			// While the flag is set, cell clicks are ignored.
+			if (isFontDialogShown)
+			{
+				return;
+			}
+
+			vWKKU33gfO8Fxd1b3Rt3(dataGridSource, (object)1);
+		}
+
+		private void OnMenuItemClicked(object c, System.EventArgs d) { puqNwV3gwTxg1OIqPOVy(c as System.Windows.Forms.ToolStripMenuItem); }
+
+		private void OnBrowseClicked(object c, System.EventArgs d)
+		{
+			string choice = string.Empty;
+			choice = (string)HWfxBA3gXsJNXv3xK4Xa();
+
+			// An empty result, such as a cancelled browse, adds nothing. A path is queued only if
+			// it passes the check, has the expected extension and is not already listed, so the
+			// queue never holds the same path twice.
+			if (TAvlLS3tgQgf9UV8GLtu(choice) > 0)
+			{
+				if (
+					yrFUIf3tVS52JvqMMC27(choice) &&
+					qeAEYC3gyGNv9wYZfCCv(gZD7IR3gGCAjBDVPKqVn(choice), mfog353tjRvn6ZpSlPDj(16724)) &&
+					!x4vk8e3g7deRK2w1t14V(jtdwtd3grfpBVIM1dIWw(Queue), choice)
+				)
+				{
+					whhxK93g0TwXI8XJb4q6(jtdwtd3grfpBVIM1dIWw(Queue), choice);
+				}
+			}
+		}
+		
+		private void OnKeyDown(object c, System.Windows.Forms.KeyEventArgs d)
+		{
+			if (Sb0Fa43gtF1jQoJBn0ny(d) == System.Windows.Forms.Keys.Delete)
+			{
+				OvBUQrEkli(null, null);
+			}
+		}
+
+		private void OnFileDragDrop(object c, System.Windows.Forms.DragEventArgs d)
+		{
+			// Only file-list drops are handled. The last argument is false, so converted formats
+			// are not accepted.
+			if (cJmaIv3goVKGnPublIKO(uyZl9A3ggIJu8XHdB2Vv(d), System.Windows.Forms.DataFormats.FileDrop, false))
+			{
+				G9mwQM3gF2TjGhfpIOPr(d, System.Windows.Forms.DragDropEffects.All);
+				FnyBAZ3ghkheSo58P0T7(this, MnjuAP3gZjCOqP6GBIyI());
+			}
+		}
+
+		/// <summary>
+		/// Rebuilds the three tables from scratch on every call, so rows removed from the grid drop
+		/// out of all lookups. All three are keyed by the first-column text after the substitution
+		/// below.
+		/// </summary>
+		private void LoadGridRows()
+		{
+			// errorLookup is also the duplicate guard: once a key is stored, later rows with the
+			// same first-column text are skipped, so the first row wins in every table.
+			errorLookup = new System.Collections.Hashtable();
+			rowLookup = new System.Collections.Hashtable();
+			duplicateLookup = new System.Collections.Hashtable();
+
+			foreach (System.Windows.Forms.DataGridViewRow row in ((System.Windows.Forms.DataGridView)dataGridSource).Rows)
+			{
+				// Rows whose first cell is null are skipped, which also covers a grid's empty
+				// new-entry row.
+				if (row == null || row.Cells[0].Value == null)
+				{
+					continue;
+				}
+
+				string @as = row.Cells[0].Value.ToString();
+
+				if
+				(
+					@as.Length == 0 ||
+					((System.Collections.Hashtable)errorLookup).ContainsKey(@as)
+				)
+				{
+					continue;
+				}
+
+				// A matching key is replaced by another resource string before storage. The
+				// duplicate check above runs on the text as typed, so two different rows can both
+				// map to the replaced key and the later one overwrites the earlier.
+				if (YBEauj3ge4Ys0dAp0Ojv(@as, mfog353tjRvn6ZpSlPDj(71138)))
+				{
+					@as = (string)mfog353tjRvn6ZpSlPDj(60546);
+				}
+
+				// Starts from a resource default so every stored key always has a message, even
+				// when the second cell is blank.
+				string choice = (string)mfog353tjRvn6ZpSlPDj(71098);
+
+				if
+				(
+					row.Cells[1].Value != null &&
+					row.Cells[1].Value.ToString().Length > 0
+				)
+				{
+					choice = row.Cells[1].Value.ToString();
+				}
+
+				((System.Collections.Hashtable)errorLookup)[@as] = choice;
+
+				// The third column falls back to an empty string, so rowLookup always holds an
+				// entry for each key that reached this point.
+				string o = "";
+
+				if
+				(
+					row.Cells[2].Value != null &&
+					row.Cells[2].Value.ToString().Length > 0
+				)
+				{
+					o = row.Cells[2].Value.ToString();
+				}
+
+				((System.Collections.Hashtable)rowLookup)[@as] = o;
+
+				// The fourth column is optional: the column count is checked before indexing it,
+				// and duplicateLookup only gets an entry when that cell has text, so a missing key
+				// there means no extra value.
+				if
+				(
+					((System.Windows.Forms.DataGridView)dataGridSource).Columns.Count > 3 &&
+					row.Cells[3].Value != null &&
+					row.Cells[3].Value.ToString().Length > 0
+				)
+				{
+					string d = row.Cells[3].Value.ToString();
+					((System.Collections.Hashtable)duplicateLookup)[@as] = d;
+				}
+			}
+		}
+
+		private void OnExitClicked(object c, System.EventArgs d)
+		{
+			ImportFiles();
+		}
+	}
+}

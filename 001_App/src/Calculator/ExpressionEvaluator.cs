@@ -1,0 +1,392 @@
+using System;
+using System.Collections;
+using System.Runtime.CompilerServices;
+using System.Text;
+
+namespace Calculator
+{
+  internal partial class ExpressionEvaluator
+  {
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal object Evaluate(string expression)
+    {
+      // Text that is empty or only whitespace gives null and is never parsed.
+      if (IsNotEqual(TrimText((object) expression), (object) string.Empty))
+        return this.Calculate(expression);
+      return (object) null;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private object Calculate(string expression)
+    {
+      if (AreEqual((object) expression, (object) ""))
+        return (object) null;
+      // Postfix tokens are separated by single spaces, and the text ends with a space, so every
+      // number is followed by a space that flushes it.
+      string postfix = this.ToPostfix(expression);
+      Stack stack = new Stack();
+      char current = ' ';
+      StringBuilder number = new StringBuilder();
+      for (int index = 0; index < GetStringLength((object) postfix); index++)
+      {
+        current = CharAt((object) postfix, index);
+        if (IsDigitChar(current) || current == '.' || current == ',')
+        {
+          AppendChar((object) number, current);
+        }
+        else if (current == ' ' && GetBuilderLength((object) number) > 0)
+        {
+          try
+          {
+            string token = number.ToString();
+            if (StartsWithText((object) token, IntToChar(9452)))
+              PushValue((object) stack, (object) -ParseNumber(SubstringOf((object) token, 1, GetStringLength((object) token) - 1)));
+            else
+              PushValue((object) stack, (object) ParseNumber((object) token));
+          }
+          catch
+          {
+            // Any number that cannot be parsed makes the whole expression give null.
+            return (object) null;
+          }
+          number = new StringBuilder();
+        }
+        else if (current == '+' || current == '-' || current == '*' || current == '/' || current == '%' || current == '^')
+        {
+          if (GetStackCount((object) stack) <= 0)
+          {
+            PushValue((object) stack, (object) 0);
+            break;
+          }
+          // The right operand is popped first because it was pushed last. For "8 2 -" this gives
+          // right = 2, left = 8, and the result is 6.
+          double right = (double) PopValue((object) stack);
+          if (GetStackCount((object) stack) <= 0)
+          {
+            PushValue((object) stack, (object) right);
+            break;
+          }
+          double left = (double) PopValue((object) stack);
+          switch (current)
+          {
+            case '%':
+              PushValue((object) stack, (object) (left % right));
+              break;
+            case '*':
+              PushValue((object) stack, (object) (left * right));
+              break;
+            case '+':
+              PushValue((object) stack, (object) (left + right));
+              break;
+            case '-':
+              PushValue((object) stack, (object) (left - right));
+              break;
+            case '/':
+              // A zero divisor does not throw. It leaves the left operand unchanged, so "5/0"
+              // gives 5.
+              if (right != 0.0)
+                PushValue((object) stack, (object) (left / right));
+              else
+                PushValue((object) stack, (object) (left / 1.0));
+              break;
+            case '^':
+              if (left > 0.0)
+                PushValue((object) stack, (object) Power(left, right));
+              break;
+          }
+        }
+        else if (current == '!')
+        {
+          // The '!' token is unary negation and consumes a single value. "!(2+3)" gives -5.
+          PushValue((object) stack, (object) -(double) PopValue((object) stack));
+        }
+      }
+      // More than one value left means operands with no operator between them, such as "(2)(3)".
+      // That input gives null.
+      if (GetStackCount((object) stack) > 1)
+        return (object) null;
+      if (GetStackCount((object) stack) != 0)
+        return PopValue((object) stack);
+      return (object) null;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private string ToPostfix(string expression)
+    {
+      // The first pass keeps only digits, point, comma, operators and parentheses. Spaces, letters
+      // and other characters are dropped, so "1 + a2" becomes "1+2".
+      StringBuilder source = new StringBuilder(expression);
+      Stack operators = new Stack();
+      StringBuilder output = new StringBuilder();
+      char top = ' ';
+      for (int index = 0; index < GetBuilderLength((object) source); index++)
+      {
+        char current = CharAtBuilder((object) source, index);
+        switch (current)
+        {
+          case '!':
+          case '%':
+          case '(':
+          case ')':
+          case '*':
+          case '+':
+          case '-':
+          case '.':
+          case '/':
+          case '^':
+            AppendChar((object) output, current);
+            break;
+          default:
+            if (IsDigitChar(current) || current == ',')
+              AppendChar((object) output, current);
+            break;
+        }
+      }
+      source = new StringBuilder(output.ToString());
+      // A minus at the start or just after '(' becomes the unary '!' operator. The last character
+      // is not examined, so a trailing minus stays binary. "-(2)" becomes "!(2)".
+      for (int index = 0; index < GetBuilderLength((object) source) - 1; index++)
+      {
+        if (CharAtBuilder((object) source, index) == '-' && (index == 0 || CharAtBuilder((object) source, index - 1) == '('))
+          SetCharAt((object) source, index, '!');
+      }
+      output = new StringBuilder();
+      for (int index = 0; index < GetBuilderLength((object) source); index++)
+      {
+        char current = CharAtBuilder((object) source, index);
+        if (IsDigitChar(current) || current == '.')
+        {
+          AppendChar((object) output, current);
+        }
+        else if (current == '+' || current == '-' || current == '*' || current == '/' || current == '%' || current == '^' || current == '!')
+        {
+          while (GetStackCount((object) operators) > 0)
+          {
+            top = (char) PopValue((object) operators);
+            // Operators of equal or higher precedence are popped before pushing, which makes every
+            // operator left-associative, '^' included. "2^3^2" is (2^3)^2 = 64.
+            if (top == '(' || this.GetPrecedence(top) < this.GetPrecedence(current))
+            {
+              PushValue((object) operators, (object) top);
+              break;
+            }
+            AppendChar((object) output, ' ');
+            AppendChar((object) output, top);
+          }
+          PushValue((object) operators, (object) current);
+          // The space after an operator ends the number that follows it from the next token.
+          AppendChar((object) output, ' ');
+        }
+        else if (current == '(')
+        {
+          // The '(' marker is pushed but never written to the output.
+          PushValue((object) operators, (object) '(');
+          AppendChar((object) output, ' ');
+        }
+        else if (current == ')')
+        {
+          // The matching '(' is popped and discarded. An unmatched ')' simply empties the stack.
+          while (GetStackCount((object) operators) > 0)
+          {
+            top = (char) PopValue((object) operators);
+            if (top == '(')
+              break;
+            AppendChar((object) output, ' ');
+            AppendChar((object) output, top);
+            AppendChar((object) output, ' ');
+          }
+        }
+        else
+        {
+          // A comma reaches the output here, so it stays inside the current number.
+          AppendChar((object) output, current);
+        }
+      }
+      // Operators still on the stack are written in pop order, which puts higher-precedence ones
+      // first.
+      while (GetStackCount((object) operators) > 0)
+      {
+        AppendChar((object) output, ' ');
+        AppendValue((object) output, PopValue((object) operators));
+      }
+      AppendChar((object) output, ' ');
+      // Several appends can place spaces next to each other. These runs are reduced to one space
+      // so every token is separated by exactly one space.
+      return this.CollapseSpaces(output.ToString());
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private int GetPrecedence(char op)
+    {
+      // '(' and any unknown character rank 0, so an operator never pops past an open parenthesis.
+      switch (op)
+      {
+        case '!':
+        case '%':
+        case '^':
+          return 3;
+        case '*':
+        case '/':
+          return 2;
+        case '+':
+        case '-':
+          return 1;
+        default:
+          return 0;
+      }
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private string CollapseSpaces(string text)
+    {
+      StringBuilder sb = new StringBuilder();
+      for (int index = 0; index < GetStringLength((object) text); index++)
+      {
+        // Only the last space of a run is kept. "1  2" becomes "1 2".
+        if (GetStringLength((object) text) > index + 1 && CharAt((object) text, index) == ' ' && CharAt((object) text, index + 1) == ' ')
+          continue;
+        AppendChar((object) sb, CharAt((object) text, index));
+      }
+      return sb.ToString();
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public ExpressionEvaluator()
+    {
+      InitializeRuntime();
+      VCiVAGPpBARJau1iwenX(this);
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    static ExpressionEvaluator()
+    {
+      ExpressionEvaluator.InitializeStatics();
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static object TrimText(object text)
+    {
+      return (object) ((string) text).Trim();
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static bool IsNotEqual(object left, object right)
+    {
+      return (string) left != (string) right;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static bool AreEqual(object left, object right)
+    {
+      return (string) left == (string) right;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static char CharAt(object text, int index)
+    {
+      return ((string) text)[index];
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static bool IsDigitChar(char c)
+    {
+      return char.IsDigit(c);
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static object AppendChar(object builder, char c)
+    {
+      return (object) ((StringBuilder) builder).Append(c);
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static int GetBuilderLength(object builder)
+    {
+      return ((StringBuilder) builder).Length;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static object IntToChar(int id)
+    {
+      return StringResources.StringTable.GetString(id);
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static bool StartsWithText(object text, object prefix)
+    {
+      return ((string) text).StartsWith((string) prefix);
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static int GetStringLength(object text)
+    {
+      return ((string) text).Length;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static object SubstringOf(object text, int start, int length)
+    {
+      return (object) ((string) text).Substring(start, length);
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static double ParseNumber(object text)
+    {
+      return Convert.ToDouble((string) text);
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static void PushValue(object stack, object value)
+    {
+      ((Stack) stack).Push(value);
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static int GetStackCount(object stack)
+    {
+      return ((Stack) stack).Count;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static object PopValue(object stack)
+    {
+      return ((Stack) stack).Pop();
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static double Power(double x, double y)
+    {
+      return Math.Pow(x, y);
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static char CharAtBuilder(object builder, int index)
+    {
+      return ((StringBuilder) builder)[index];
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static void SetCharAt(object builder, int index, char c)
+    {
+      ((StringBuilder) builder)[index] = c;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static object AppendValue(object builder, object value)
+    {
+      return (object) ((StringBuilder) builder).Append(value);
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static void InitializeRuntime()
+    {
+      Bootstrap2.Loader2.DoNothing();
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static void InitializeStatics()
+    {
+      EmbeddedResources.EmbeddedResourceLoader.EnsureInitialized();
+    }
+  }
+}

@@ -1,0 +1,478 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace ClientUi
+{
+    internal partial class MainForm : System.Windows.Forms.Form
+    {
+        #region Fields
+        
+        private bool isRefreshing;
+        
+        private object windowTitle = LoadString(2938);
+        
+        private int exportScaleMode = 1;
+        
+        private bool cancelRequested = true;
+        
+        private bool isDirty;
+        
+        private bool allSheetsOnly;
+        
+        private object exportOptions;
+        
+        private object documentService;
+        
+        private object dataTable;
+        
+        private System.Collections.Generic.List<string> tagList;
+        
+        private System.Collections.Generic.List<string> pendingPaths;
+        
+        private object outputFolder = string.Empty;
+        
+        private object selectedFolder = "";
+        
+        private object dialogTitle = LoadString(102046);
+        
+        private int bufferSize = 65;
+        
+        private bool isEnabled = true;
+        
+        private bool hasChanges;
+        
+        private object baseName = "Li40LiDitLnQp7jFsOm51LbArNe0vbndrtDTyrXPq/PGzKLKxMvQq+fQsbnXx7CtsOK/9858wezT773Lzq2t0b7vwK6897XCzPLBo7rTu8yjo9C7/tPNrb6q06zT7dHvseC1vdW84/I=";
+        
+        private bool isEnabled2 = true;
+        
+        private bool continueOnError = true;
+        
+        private bool canSave;
+        
+        private bool hideTangentEdges;
+        
+        private bool isLoaded;
+        
+        private object emptyValue = string.Empty;
+        
+        private bool closeAfterExport;
+        
+        private System.Collections.Generic.List<string> fileNames;
+        
+        private object components;
+        
+        private object statusLabel;
+        
+        private object outputSheet;
+        
+        private object pendingOperation;
+        
+        private object progressBar;
+        
+        private object listHeader;
+        
+        private object filterMenu;
+        
+        private object recentFolder;
+        
+        private object recentTag;
+        
+        private object undoState;
+        
+        private Control addTagButton;
+        
+        private Control flagSource;
+        
+        private object moveUpButton;
+        
+        private object moveDownButton;
+        
+        private object renameBox;
+        
+        private Control loadButton;
+        
+        private Control saveButton;
+        
+        private ToolStripDropDownItem menuSource;
+        
+        private object countLabel;
+        
+        private object extraControl;
+        
+        private object colorPicker;
+        
+        private object colorSwatch;
+        
+        private object groupBox;
+        
+        private object groupNameBox;
+        
+        private object groupList;
+        
+        private object tooltipHelper;
+        
+        internal object statusStrip;
+        
+        private object dialogSource;
+        
+        private object contextMenu;
+        
+        private ToolStripMenuItem pendingTags;
+        
+        private ToolStripMenuItem previousTags;
+        
+        private ToolStripMenuItem selectAllItem;
+        
+        private object clearAllItem;
+        
+        private ToolStripDropDownItem tagToolbar;
+        
+        private object invertItem;
+        
+        private object sortItem;
+        
+        private object filterItem;
+        
+        private object importItem;
+        
+        private object exportItem;
+        
+        private object browseItem;
+        
+        private object recentItem;
+        
+        private object helpItem;
+        
+        private object aboutItem;
+        
+        private object exitItem;
+        
+        private object optionsItem;
+        
+        private object searchBox;
+        
+        private object searchButton;
+        
+        private object resultList;
+        
+        private ToolStripMenuItem checkAllFlag;
+        
+        private ToolStripMenuItem cancelMenuItem;
+        
+        private Control actionButton;
+        
+        private Control browseButton;
+        
+        private Control selectAllButton;
+        
+        private object previewLabel;
+        
+        private Control pathTextBox;
+        
+        private Control filterBox;
+        
+        private Control lineSource;
+        
+        private Control folderStatus;
+        
+        private object dropHint;
+        
+        private object dropZone;
+        
+        private object dropCount;
+        
+        private object thumbnailBox;
+        
+        private object zoomBar;
+        
+        private object zoomLabel;
+        
+        private object undoButton;
+        
+        private object redoButton;
+        
+        private object cancelButton;
+        
+        private Control cancelToken;
+        
+        private Control closeButton;
+        
+        private Control enabledSource;
+        
+        private object helpLabel;
+        
+        private object versionLabel;
+        
+        private object hintPanel;
+        
+        private object sideBar;
+        
+        private object footerPanel;
+        
+        #endregion
+        
+        #region Constructors
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal MainForm()
+        {
+            InitializeComponent();
+        }
+        
+        #endregion
+        
+        #region Methods
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void RefreshMenuState(object sender, EventArgs e)
+        {
+            // While set, OnTagSelectionChanged returns at once, so the checkmarks restored below
+            // do not each trigger ActivateItem on the tag menu. It is cleared only after the try
+            // block, so an exception during restore still leaves handling enabled again.
+            isRefreshing = true;
+            // Control states are loaded before the tag text is read, because the tag list is
+            // rebuilt from pathTextBox.Text, which this call restores.
+            LoadControlStates(GetToolbarControls(), LoadString(102058));
+            try
+            {
+                List<string> list = new List<string>();
+                List<string> values = list;
+                string text = pathTextBox.Text;
+                // Tags are split on both the ASCII comma and the full-width comma, so text typed
+                // with either keyboard layout restores the same checkmarks. Empty pieces from a
+                // trailing separator match no tag.
+                char[] separator = new char[] { ',', '，' };
+                values.AddRange(text.Split(separator));
+                // The cast inside foreach assumes every drop-down entry is a ToolStripMenuItem; a
+                // separator would throw, and the empty catch below would then stop the restore
+                // partway with no message.
+                foreach (ToolStripMenuItem currentMenu in menuSource.DropDownItems)
+                {
+                    // Entries without a Tag are headers or commands rather than tags, so they are
+                    // neither checked nor unchecked here.
+                    if (currentMenu.Tag == null)
+                    {
+                        continue;
+                    }
+                    // Matching is exact and case-sensitive against Tag.ToString(). For example,
+                    // text "A,B" checks items tagged "A" and "B" and unchecks one tagged "a".
+                    currentMenu.Checked = list.Contains(currentMenu.Tag.ToString());
+                }
+            }
+            catch
+            {
+            }
+            isRefreshing = false;
+            AddEntry(GetEntries(outputSheet), LoadString(102074));
+            ApplyState(GetStateTarget(this), true);
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void SaveTagsOnClose(object sender, FormClosingEventArgs e)
+        {
+            try
+            {
+                string text = string.Empty;
+                foreach (ToolStripMenuItem toolStripMenuItem in menuSource.DropDownItems)
+                {
+                    if (!toolStripMenuItem.Checked)
+                    {
+                        continue;
+                    }
+                    if (toolStripMenuItem.Tag == null)
+                    {
+                        continue;
+                    }
+                    // Each tag is followed by the same separator string, so the result carries a
+                    // trailing separator, e.g. "A" + sep + "B" + sep. The split in
+                    // RefreshMenuState yields an empty final piece for it, which matches no tag.
+                    text = string.Concat(text, toolStripMenuItem.Tag.ToString(), LoadString(22352));
+                }
+                pathTextBox.Text = text;
+            }
+            catch (Exception ex)
+            {
+                ReportError(GetErrorText(ex));
+            }
+            // This runs even when building the tag text failed, so the other toolbar controls are
+            // still saved; pathTextBox then keeps the text it had before closing.
+            SaveControlStates(GetToolbarControls(), LoadString(102058));
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private Control[] GetToolbarControls()
+        {
+            return new Control[]
+            {
+                this.addTagButton,
+                this.flagSource,
+                this.saveButton,
+                this.loadButton,
+                this.browseButton,
+                this.actionButton,
+                this.selectAllButton,
+                this.pathTextBox,
+                this.filterBox,
+                this.lineSource,
+                this.cancelToken,
+                this.enabledSource,
+                this.closeButton
+            };
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnToolItemClick(object sender, EventArgs e)
+        {
+            this.ActivateItem(sender as ToolStripMenuItem);
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnShowFilterClick(object sender, EventArgs e)
+        {
+            this.OnFilterMenuClick(this.filterMenu, null);
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnKeyDownRemove(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Delete)
+            {
+                this.OnRemoveClick(null, null);
+            }
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnDragEnterFile(object sender, DragEventArgs e)
+        {
+            // Only file drops are accepted; for other data Effect stays at its default, which
+            // refuses the drop.
+            if (!e.Data.GetDataPresent(DataFormats.FileDrop, false))
+            {
+                return;
+            }
+            e.Effect = DragDropEffects.All;
+            ApplyDropState(this, GetDropState());
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void BrowseFolderClick(object sender, EventArgs e)
+        {
+            FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
+            SetDialogStart(folderBrowserDialog, GetStartPath());
+            SetDialogCaption(folderBrowserDialog, LoadString(48274));
+            // A cancelled dialog clears the remembered folder instead of keeping the previous one,
+            // so later steps see an empty selectedFolder.
+            if (folderBrowserDialog.ShowDialog() != DialogResult.OK)
+            {
+                selectedFolder = "";
+                folderStatus.Text = LoadString(48332);
+                return;
+            }
+            this.selectedFolder = folderBrowserDialog.SelectedPath;
+            folderStatus.Text = string.Concat(LoadString(48318), folderBrowserDialog.SelectedPath);
+            OpenFolder(folderBrowserDialog.SelectedPath);
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnTagSelectionChanged(object sender, EventArgs e)
+        {
+            // Ignores check changes made programmatically during RefreshMenuState.
+            if (isRefreshing)
+            {
+                return;
+            }
+            this.ActivateItem(this.menuSource);
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnToolClick(object sender, EventArgs e)
+        {
+            this.ActivateItem(this.contextMenu);
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnTagToolbarClick(object sender, EventArgs e)
+        {
+            this.ActivateItem(this.tagToolbar);
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void SelectAllTags(object sender, EventArgs e)
+        {
+            this.selectAllItem.Checked = false;
+            this.previousTags.Checked = false;
+            (sender as ToolStripMenuItem).Checked = true;
+            // Select all marks the tag menu and unmarks the toolbar, clear unmarks both, and
+            // invert marks only the toolbar.
+            SetItemState(this.menuSource, true);
+            SetItemState(this.tagToolbar, false);
+            exportScaleMode = 1;
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ClearAllTags(object sender, EventArgs e)
+        {
+            this.selectAllItem.Checked = false;
+            this.pendingTags.Checked = false;
+            (sender as ToolStripMenuItem).Checked = true;
+            SetItemState(this.menuSource, false);
+            SetItemState(this.tagToolbar, false);
+            exportScaleMode = 2;
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void InvertTagSelection(object sender, EventArgs e)
+        {
+            this.previousTags.Checked = false;
+            this.pendingTags.Checked = false;
+            (sender as ToolStripMenuItem).Checked = true;
+            SetItemState(this.menuSource, false);
+            SetItemState(this.tagToolbar, true);
+            exportScaleMode = 3;
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnTagItemChecked(object sender, EventArgs e)
+        {
+            ToolStripMenuItem toolStripMenuItem = sender as ToolStripMenuItem;
+            if (!toolStripMenuItem.Checked)
+            {
+                toolStripMenuItem.Checked = true;
+            }
+            else
+            {
+                toolStripMenuItem.Checked = false;
+            }
+            // Rebuilds the options right after every toggle, so exportOptions always matches the
+            // current checkmarks.
+            CollectCheckedTags();
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CollectCheckedTags()
+        {
+            List<string> list = new List<string>();
+            foreach (ToolStripMenuItem toolStripMenuItem in this.tagToolbar.DropDownItems)
+            {
+                if (!toolStripMenuItem.Checked)
+                {
+                    continue;
+                }
+                list.Add(GetItemKey(toolStripMenuItem));
+            }
+            this.exportOptions = BuildOptions(list);
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnCancelItemClick(object sender, EventArgs e)
+        {
+            this.checkAllFlag.Checked = true;
+            this.cancelMenuItem.Checked = false;
+            cancelRequested = true;
+        }
+        #endregion
+    }
+    
+}

@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using H6srh6xZReOJeflHMnM;
+
+namespace DataExportTool
+{
+    internal partial class MainForm : Form
+    {
+		private void HideBlankRows(object sender, EventArgs e)
+		{
+			if (!CheckPrerequisites())
+			{
+				return;
+			}
+			foreach (DataGridViewRow row in ((DataGridView)this.dataGrid).Rows)
+			{
+				// Each row must have a value in the kind column; a null value throws here.
+				string kind = row.Cells[(string)GetLocalizedString(66772)].Value.ToString();
+				if (kind == (string)GetLocalizedString(7234) || kind == (string)GetLocalizedString(14024))
+				{
+					row.Visible = false;
+				}
+			}
+			// The filter is built after the loop so it works on the visibility set above.
+			RowFilter filter = new RowFilter((DataGridView)this.dataGrid, (string)GetLocalizedString(87548), false);
+			g2ErD5wE18gQkL6rVh5F(filter);
+		}
+
+		private void HideEmptyRows(object sender, EventArgs e)
+		{
+			if (!CheckPrerequisites())
+			{
+				return;
+			}
+			foreach (DataGridViewRow row in ((DataGridView)this.dataGrid).Rows)
+			{
+				string kind = row.Cells[(string)GetLocalizedString(66772)].Value.ToString();
+				if (kind == (string)GetLocalizedString(7234) || kind == (string)GetLocalizedString(14024))
+				{
+					row.Visible = false;
+				}
+			}
+			RowFilter filter = new RowFilter((DataGridView)this.dataGrid, (string)GetLocalizedString(87548), false);
+			g2ErD5wE18gQkL6rVh5F(filter);
+		}
+
+		private void OnSelectAllCheckedChanged(object sender, EventArgs e)
+		{
+			Hb74FDwFIvbuuOvgo8ci(this.dataGrid, ((CheckBox)this.selectAllCheckBox).Checked);
+			// The notice is shown only for a user check after loading, not when the box is set
+			// while the form loads or when sender is null.
+			if (this.isLoaded)
+			{
+				return;
+			}
+			if (!((CheckBox)this.selectAllCheckBox).Checked)
+			{
+				return;
+			}
+			if (sender == null)
+			{
+				return;
+			}
+			IGvrxywhYJQFxioCBaaF(GetLocalizedString(88840), GetLocalizedString(2298));
+		}
+
+		private List<int> GetSelectedRowIndexes()
+		{
+			List<int> list = new List<int>();
+			if (((CheckBox)this.selectAllCheckBox).Checked)
+			{
+				// With the select-all box checked but nothing selected, the list comes back empty
+				// and the caller reports it rather than acting on every row.
+				if (((DataGridView)this.dataGrid).SelectedRows.Count > 0)
+				{
+					foreach (DataGridViewRow row in ((DataGridView)this.dataGrid).SelectedRows)
+					{
+						string kind = row.Cells[ResourceAccess.ResourceStrings.pMBJH2YhqsT(66772)].Value.ToString();
+						if (!(kind == ResourceAccess.ResourceStrings.pMBJH2YhqsT(7234)) && !(kind == ResourceAccess.ResourceStrings.pMBJH2YhqsT(14024)))
+						{
+							if (kind == ResourceAccess.ResourceStrings.pMBJH2YhqsT(920))
+							{
+								// Rows of this kind go to the front so they are handled before
+								// every other row; the rest keep the grid's selection order.
+								list.Insert(0, row.Index);
+							}
+							else
+							{
+								list.Add(row.Index);
+							}
+						}
+					}
+					return list;
+				}
+			}
+			else
+			{
+				// With the box unchecked, every visible row is used, so rows hidden by the hide
+				// actions are left out.
+				foreach (DataGridViewRow visibleRow in ((DataGridView)this.dataGrid).Rows)
+				{
+					if (visibleRow.Visible)
+					{
+						string visibleKind = visibleRow.Cells[ResourceAccess.ResourceStrings.pMBJH2YhqsT(66772)].Value.ToString();
+						if (!(visibleKind == ResourceAccess.ResourceStrings.pMBJH2YhqsT(7234)) && !(visibleKind == ResourceAccess.ResourceStrings.pMBJH2YhqsT(14024)))
+						{
+							if (visibleKind == ResourceAccess.ResourceStrings.pMBJH2YhqsT(920))
+							{
+								list.Insert(0, visibleRow.Index);
+							}
+							else
+							{
+								list.Add(visibleRow.Index);
+							}
+						}
+					}
+				}
+			}
+			return list;
+		}
+
+		private void CopyRowsToClipboard(object sender, EventArgs e)
+		{
+			if (!CheckPrerequisites())
+			{
+				return;
+			}
+			string findText = (string)GwyPdewxRd6sKEeGJwHq(this.b5Setax9Ux);
+			string replaceText = (string)GwyPdewxRd6sKEeGJwHq(this.exitButton);
+			if (findText == replaceText)
+			{
+				IGvrxywhYJQFxioCBaaF(GetLocalizedString(63308), GetLocalizedString(3558));
+				return;
+			}
+			List<int> rowIndexes = this.GetSelectedRowIndexes();
+			if (((CheckBox)this.selectAllCheckBox).Checked && rowIndexes.Count == 0)
+			{
+				IGvrxywhYJQFxioCBaaF(GetLocalizedString(88906), GetLocalizedString(66992));
+				return;
+			}
+			DataGridView grid = (DataGridView)this.dataGrid;
+			int changedCount = 0;
+			foreach (int rowIndex in rowIndexes)
+			{
+				string kind = grid.Rows[rowIndex].Cells[(string)GetLocalizedString(66772)].Value.ToString();
+				if (kind == (string)GetLocalizedString(7234) || kind == (string)GetLocalizedString(14024))
+				{
+					continue;
+				}
+				DataGridViewCell valueCell = grid.Rows[rowIndex].Cells[(string)GetLocalizedString(87548)];
+				if (valueCell.Value == null)
+				{
+					continue;
+				}
+				string oldValue = valueCell.Value.ToString();
+				string newValue;
+				// An empty find text means the whole value is replaced, not that nothing matches.
+				if (findText == "")
+				{
+					newValue = replaceText;
+				}
+				else
+				{
+					newValue = (string)LLnQwKwEFyDY1UKdRJaR(oldValue, findText, replaceText);
+				}
+				// Only real changes are counted, so a row whose text already matches is not
+				// counted as changed.
+				if (newValue != oldValue)
+				{
+					changedCount++;
+					valueCell.Value = newValue;
+				}
+			}
+			// The message gives both the number of rows looked at and the number changed, which
+			// can differ because of skipped and unchanged rows.
+			lJn3K9wh5C2JcGp9DiEg(string.Concat(new string[]
+			{
+				(string)GetLocalizedString(88966),
+				rowIndexes.Count.ToString(),
+				(string)GetLocalizedString(88978),
+				changedCount.ToString(),
+				(string)GetLocalizedString(88996)
+			}));
+		}
+
+		private void ShiftRowValuesDown(object sender, EventArgs e)
+		{
+			if (!CheckPrerequisites())
+			{
+				return;
+			}
+			int changedCount = 0;
+			DataGridView grid = (DataGridView)this.dataGrid;
+			// Rows are walked top to bottom and each marked row takes the next row's value as it
+			// stands at that moment.
+			foreach (DataGridViewRow row in grid.Rows)
+			{
+				string kind = row.Cells[(string)GetLocalizedString(66772)].Value.ToString();
+				if (kind != (string)GetLocalizedString(10514))
+				{
+					continue;
+				}
+				// The value comes from the next row by index, hidden or not; a marked row that is
+				// last in the grid has no next row and the indexer throws.
+				DataGridViewRow nextRow = grid.Rows[row.Index + 1];
+				string nextValue = nextRow.Cells[(string)GetLocalizedString(87548)].Value.ToString();
+				string currentValue = row.Cells[(string)GetLocalizedString(87548)].Value.ToString();
+				if (nextValue != currentValue)
+				{
+					row.Cells[(string)GetLocalizedString(87548)].Value = nextValue;
+					changedCount++;
+				}
+			}
+			IGvrxywhYJQFxioCBaaF(string.Concat(GetLocalizedString(89006), changedCount.ToString(), GetLocalizedString(89016)), GetLocalizedString(18566));
+		}
+    }
+}

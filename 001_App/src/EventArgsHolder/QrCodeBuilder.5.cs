@@ -1,0 +1,13 @@
+using System.Text;
+
+namespace EventArgsHolder
+{
+    internal partial class QrCodeBuilder
+    {
+        internal static object GetEncodingByName(object c)
+        {
+            // Throws for null or unknown names; the cast fails on non-strings.
+            return Encoding.GetEncoding((string) c);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace EventArgsHolder
+{
+    internal partial class QrCodeBuilder
+    {
+        internal static object TrimString(object c)
+        {
+            // Throws on null or a non-string; removes leading and trailing white space.
+            return ((string) c).Trim();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace EventArgsHolder
+{
+    using ThoughtWorks.QRCode.Codec;
+
+    internal partial class QrCodeBuilder
+    {
+        /// <summary>
+        /// Same cast rule as SetEncodeMode; the scale is passed through unchecked.
+        /// </summary>
+        internal static void SetScale(object c, int d)
+        {
+            ((QRCodeEncoder) c).QRCodeScale = d;
+        }
+    }
+}

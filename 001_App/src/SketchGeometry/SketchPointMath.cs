@@ -1,0 +1,406 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Reflection;
+
+using SolidWorks.Interop.sldworks;
+using SolidWorks.Interop.swconst;
+
+namespace SketchGeometry
+{
+    partial class SketchPointMath
+    {
+         internal static  object MathUtility;
+         internal static  bool IsInitialized;
+         internal static  bool IsPending;
+         internal static  bool IsDirty;
+         internal static  int RetryCount;
+
+        /// <summary>
+        /// Computes the 3D Euclidean distance by taking the XY length first and then combining it
+        /// with Z, which equals sqrt(dx²+dy²+dz²). Example: (0,0,0) to (3,4,12) gives 5 and then
+        /// 13. Any exception yields 0, the same value as for coincident points.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+ internal static  double PointDistance(double x1,double y1,double z1,double x2,double y2,double z2)
+{
+double deltaY,deltaZ, distance;
+try
+{
+    double deltaX = AbsoluteValue((x2 - x1));
+    deltaY = AbsoluteValue((y2 - y1));
+    deltaZ = AbsoluteValue((z2 - z1));
+    distance = SquareRoot(deltaX*deltaX+deltaY*deltaY);
+    distance = SquareRoot(distance*distance+deltaZ*deltaZ);
+    return distance;
+}
+    catch
+    {
+        return 0;
+    }
+}
+
+        /// <summary>
+        /// Sketch point X, Y and Z are in sketch space. Applying the inverse of the sketch's
+        /// ModelToSketchTransform converts them to model space. Returns a new three-element array.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+ internal static  double[] GetSketchPointCoordinates(object sketchPoint)
+{
+Sketch sketch;
+MathTransform transform;
+double[] coordinates;
+object pointData;
+MathPoint mathPoint;
+double[] result;
+        sketch=((ISketchPoint)sketchPoint).GetSketch();
+        transform=sketch.ModelToSketchTransform;
+        // Each call site is created on first use and reused afterwards. It converts the object
+        // returned by the COM call to the typed interface through the runtime binder.
+        if(SketchPointMath.InteropCallSites.InverseTransformSite == null)
+        {
+            SketchPointMath.InteropCallSites.InverseTransformSite = System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, SolidWorks.Interop.sldworks.MathTransform>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags.ConvertExplicit, typeof(SolidWorks.Interop.sldworks.MathTransform), typeof(SketchPointMath)));
+        }
+        transform=SketchPointMath.InteropCallSites.InverseTransformSite.Target(SketchPointMath.InteropCallSites.InverseTransformSite, transform.Inverse());
+
+        coordinates=new double[3];
+        coordinates[0]=GetPointX(sketchPoint);
+        coordinates[1]=GetPointY(sketchPoint);
+        coordinates[2]=GetPointZ(sketchPoint);
+        pointData=coordinates;
+
+        // MathUtility is fetched once and then reused from the static field by this method and by
+        // TransformPoint.
+        if(MathUtility== null)
+        {
+            if(SketchPointMath.InteropCallSites.MathUtilitySite == null)
+            {
+                SketchPointMath.InteropCallSites.MathUtilitySite = System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, SolidWorks.Interop.sldworks.MathUtility>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags.ConvertExplicit, typeof(SolidWorks.Interop.sldworks.MathUtility), typeof(SketchPointMath)));
+            }
+            MathUtility = SketchPointMath.InteropCallSites.MathUtilitySite.Target(SketchPointMath.InteropCallSites.MathUtilitySite, ((ISldWorks)GetSolidWorksApp()).GetMathUtility());
+        }
+        if(SketchPointMath.InteropCallSites.CreatePointSite == null)
+        {
+            SketchPointMath.InteropCallSites.CreatePointSite = System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, SolidWorks.Interop.sldworks.MathPoint>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags.ConvertExplicit, typeof(SolidWorks.Interop.sldworks.MathPoint), typeof(SketchPointMath)));
+        }
+        mathPoint=SketchPointMath.InteropCallSites.CreatePointSite.Target(SketchPointMath.InteropCallSites.CreatePointSite, ((IMathUtility)MathUtility).CreatePoint(pointData));
+        if(SketchPointMath.InteropCallSites.PointTransformSite == null)
+        {
+            SketchPointMath.InteropCallSites.PointTransformSite = System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, SolidWorks.Interop.sldworks.MathPoint>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags.ConvertExplicit, typeof(SolidWorks.Interop.sldworks.MathPoint), typeof(SketchPointMath)));
+        }
+        mathPoint=SketchPointMath.InteropCallSites.PointTransformSite.Target(SketchPointMath.InteropCallSites.PointTransformSite, mathPoint.MultiplyTransform(transform) );
+        if(SketchPointMath.InteropCallSites.CoordinatesSite == null)
+        {
+            SketchPointMath.InteropCallSites.CoordinatesSite = System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, double[]>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags.ConvertExplicit, typeof(double[]), typeof(SketchPointMath)));
+        }
+        result=SketchPointMath.InteropCallSites.CoordinatesSite.Target(SketchPointMath.InteropCallSites.CoordinatesSite, mathPoint.ArrayData );
+        return result;
+    }
+
+        /// <summary>
+        /// Applies transform to the three coordinates of point. Only the coordinates are carried
+        /// into the result, so its xmyL4sX5HKC is left at its default.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+ internal static  BmMPKKSQtf0WUJ0tkF7.PathPoint TransformPoint(BmMPKKSQtf0WUJ0tkF7.PathPoint point,object transform)
+{
+double[] coordinates;
+object pointData;
+MathPoint mathPoint;
+double[] transformed;
+BmMPKKSQtf0WUJ0tkF7.PathPoint result;
+
+        if(transform == null)
+        {
+            ReportError(BoxInt(438850));
+        }
+
+        coordinates =new double[3];
+        coordinates[0] = point.lIOL4P2nUbK;
+        coordinates[1] = point.HGJL41LpMuu;
+        coordinates[2] = point.iF7L4Wxa741;
+        pointData=coordinates;
+
+        if(SketchPointMath.PointCallSites.CreatePointCallSite == null)
+        {
+            SketchPointMath.PointCallSites.CreatePointCallSite = System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, SolidWorks.Interop.sldworks.MathPoint>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags.ConvertExplicit, typeof(SolidWorks.Interop.sldworks.MathPoint), typeof(SketchPointMath)));
+        }
+        // This reads MathUtility without fetching it. The field is null until
+        // GetSketchPointCoordinates has run once, so that method must be called first.
+        mathPoint=SketchPointMath.PointCallSites.CreatePointCallSite.Target(SketchPointMath.PointCallSites.CreatePointCallSite, ((IMathUtility)MathUtility ).CreatePoint(pointData) );
+        if(SketchPointMath.PointCallSites.MultiplyPointSite == null)
+        {
+            SketchPointMath.PointCallSites.MultiplyPointSite = System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, SolidWorks.Interop.sldworks.MathPoint>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags.ConvertExplicit, typeof(SolidWorks.Interop.sldworks.MathPoint), typeof(SketchPointMath)));
+        }
+        mathPoint =SketchPointMath.PointCallSites.MultiplyPointSite.Target(SketchPointMath.PointCallSites.MultiplyPointSite, mathPoint.MultiplyTransform(transform) );
+        if(SketchPointMath.PointCallSites.ArrayDataSite== null)
+        {
+            SketchPointMath.PointCallSites.ArrayDataSite = System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, double[]>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags.ConvertExplicit, typeof(double[]), typeof(SketchPointMath)));
+        }
+        transformed=SketchPointMath.PointCallSites.ArrayDataSite.Target(SketchPointMath.PointCallSites.ArrayDataSite, mathPoint.ArrayData );
+        result = default(BmMPKKSQtf0WUJ0tkF7.PathPoint);
+        result.lIOL4P2nUbK=transformed[0];
+        result.HGJL41LpMuu=transformed[1];
+        result.iF7L4Wxa741=transformed[2];
+        return result;
+    }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+public SketchPointMath()
+{
+    InitializeInstance(this);
+}
+
+        /// <summary>
+        /// For each source point this returns the candidate farthest from it, not the nearest. The
+        /// result has one entry per source point, in source order, and each entry copies the chosen
+        /// candidate's xmyL4sX5HKC.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+ internal static  System.Collections.Generic.List<BmMPKKSQtf0WUJ0tkF7.PathPoint>FindNearestPoints(ref System.Collections.Generic.List<BmMPKKSQtf0WUJ0tkF7.PathPoint>sourcePoints,ref System.Collections.Generic.List<BmMPKKSQtf0WUJ0tkF7.PathPoint>candidatePoints,bool matchIndex)
+    {
+        System.Collections.Generic.List<BmMPKKSQtf0WUJ0tkF7.PathPoint> result =new System.Collections.Generic.List<BmMPKKSQtf0WUJ0tkF7.PathPoint>();
+        for(int sourceIndex = 0; sourceIndex < sourcePoints.Count; sourceIndex ++ )
+        {
+            BmMPKKSQtf0WUJ0tkF7.PathPoint source =sourcePoints [sourceIndex],
+                    candidate;
+            // bestIndex stays -1 unless some candidate lies at a distance greater than zero, and
+            // reading candidatePoints[-1] then throws ArgumentOutOfRangeException. So every source
+            // point needs at least one qualifying candidate at a nonzero distance, and an empty
+            // candidatePoints list throws on the first source point.
+            int bestIndex = -1, candidateIndex;
+            double bestDistance = 0, distance;
+                for(candidateIndex = 0; candidateIndex < candidatePoints.Count; candidateIndex ++ )
+                {
+            candidate = candidatePoints[candidateIndex];
+            // With matchIndex set, only candidates whose xmyL4sX5HKC equals the position of the
+            // source point in sourcePoints are compared; otherwise every candidate is.
+            if (matchIndex == false || candidate.xmyL4sX5HKC == sourceIndex) {
+                    distance = PointDistance(
+                        source.lIOL4P2nUbK,
+                        source.HGJL41LpMuu,
+                        source.iF7L4Wxa741,
+                        candidate.lIOL4P2nUbK,
+                        candidate.HGJL41LpMuu,
+                        candidate.iF7L4Wxa741 )
+                        ;
+                    // The comparison is strictly greater, so on equal distances the earliest
+                    // candidate is kept. Candidates at distance zero, or where PointDistance fell
+                    // back to 0, are never chosen.
+                    if(distance> bestDistance ) {
+                        bestDistance = distance;
+                        bestIndex = candidateIndex;
+                    }
+            }
+                }
+
+            BmMPKKSQtf0WUJ0tkF7.PathPoint match;
+
+            match = default(BmMPKKSQtf0WUJ0tkF7.PathPoint);
+            match.lIOL4P2nUbK = candidatePoints[bestIndex].lIOL4P2nUbK;
+            match.HGJL41LpMuu = candidatePoints[bestIndex].HGJL41LpMuu;
+            match.iF7L4Wxa741 = candidatePoints[bestIndex].iF7L4Wxa741;
+            match.xmyL4sX5HKC = candidatePoints[bestIndex].xmyL4sX5HKC;
+
+            result.Add(match);
+        }
+        return result;
+    }
+
+        /// <summary>
+        /// Returns the point on the line from start through end that lies extension beyond end. A
+        /// negative extension moves back toward start, and an extension of minus the length gives
+        /// start itself. Example: start (0,0,0), end (3,4,0) and extension 5 give length 5, factor
+        /// 2 and the point (6,8,0). When start equals end, length is 0 and every result coordinate
+        /// is NaN. The result's xmyL4sX5HKC is left at its default.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+ internal static  BmMPKKSQtf0WUJ0tkF7.PathPoint InterpolatePoint(BmMPKKSQtf0WUJ0tkF7.PathPoint start,BmMPKKSQtf0WUJ0tkF7.PathPoint end,double extension)
+    {
+    double deltaX,
+        deltaY,
+        deltaZ,
+        planarLength,
+        length,
+        factor;
+        deltaX = end.lIOL4P2nUbK - start.lIOL4P2nUbK;
+        deltaY = end.HGJL41LpMuu - start.HGJL41LpMuu;
+        deltaZ = end.iF7L4Wxa741 - start.iF7L4Wxa741;
+        planarLength = SquareRoot(deltaX* deltaX + deltaY* deltaY);
+        length = SquareRoot(planarLength* planarLength + deltaZ* deltaZ);
+        factor = (length + extension) / length;
+
+        BmMPKKSQtf0WUJ0tkF7.PathPoint result = default (BmMPKKSQtf0WUJ0tkF7.PathPoint);
+
+        result.lIOL4P2nUbK = start.lIOL4P2nUbK + deltaX* factor;
+        result.HGJL41LpMuu = start.HGJL41LpMuu + deltaY* factor;
+        result.iF7L4Wxa741 = start.iF7L4Wxa741 + deltaZ* factor;
+        return result;
+    }
+
+        /// <summary>
+        /// Returns two points packed as x, y, z, x, y, z, each at distance offset from end, one on
+        /// each side of the segment. A negative offset swaps the two sides.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+ internal static  double[] ComputeSegmentCoordinates(BmMPKKSQtf0WUJ0tkF7.PathPoint start,BmMPKKSQtf0WUJ0tkF7.PathPoint end,double offset)
+    {
+    double[] result;
+    double deltaX,
+        deltaY,
+        deltaZ,
+        planarLength,
+        radius,
+        angle,
+        offsetAngle,
+        firstX,
+        firstY,
+        secondX,
+        secondY;
+        result =new double[6];
+        deltaX = end.lIOL4P2nUbK - start.lIOL4P2nUbK;
+        deltaY = end.HGJL41LpMuu - start.HGJL41LpMuu;
+        deltaZ = end.iF7L4Wxa741 - start.iF7L4Wxa741;
+
+        // Segments along the Z axis, segments along the X axis, and zero-length segments take this
+        // branch, shifting end by offset along Y. The order of the tests matters: a zero-length
+        // segment also passes the next test, which would shift along X instead.
+        if ((deltaX == 0 && deltaY == 0) || (deltaY == 0 && deltaZ == 0))
+        {
+            result[0] = end.lIOL4P2nUbK;
+            result[1] = end.HGJL41LpMuu + offset;
+            result[2] = end.iF7L4Wxa741;
+            result[3] = end.lIOL4P2nUbK;
+            result[4] = end.HGJL41LpMuu - offset;
+            result[5] = end.iF7L4Wxa741;
+            return result;
+        }
+
+        // Segments along the Y axis get the offset along X instead.
+        if (deltaX == 0 && deltaZ == 0)
+        {
+            result[0] = end.lIOL4P2nUbK + offset;
+            result[1] = end.HGJL41LpMuu;
+            result[2] = end.iF7L4Wxa741;
+            result[3] = end.lIOL4P2nUbK - offset;
+            result[4] = end.HGJL41LpMuu;
+            result[5] = end.iF7L4Wxa741;
+            return result;
+        }
+
+        // The general case works in the XY plane only. Each point lies at radius from start,
+        // turned by asin(offset/radius) to either side of the segment direction, which places it
+        // offset away from end at right angles to the segment in plan. Both points take end's Z.
+        // Example: start (0,0,0), end (4,3,2) and offset 5 give planarLength 5, radius 7.07, angle
+        // 36.87 degrees, offsetAngle 45 degrees, and the points (7,-1,2) and (1,7,2).
+        planarLength = SquareRoot(deltaX * deltaX + deltaY * deltaY);
+        radius = SquareRoot(offset * offset + planarLength * planarLength);
+        angle = 0;
+        if (deltaX > 0)
+        {
+            angle = ArcTangent(deltaY / deltaX);
+        }
+        offsetAngle = 0;
+        if (radius > 0)
+        {
+            // radius is at least the magnitude of offset, so offset/radius stays within -1 to 1
+            // and ArcSine gets a valid argument.
+            offsetAngle = ArcSine(offset / radius);
+        }
+        firstX = Cosine(angle - offsetAngle) * radius;
+        firstY = Sine(angle - offsetAngle) * radius;
+        secondX = Cosine(angle + offsetAngle) * radius;
+        secondY = Sine(angle + offsetAngle) * radius;
+        result[0] = start.lIOL4P2nUbK + firstX;
+        result[1] = start.HGJL41LpMuu + firstY;
+        result[2] = end.iF7L4Wxa741;
+        result[3] = start.lIOL4P2nUbK + secondX;
+        result[4] = start.HGJL41LpMuu + secondY;
+        result[5] = end.iF7L4Wxa741;
+        return result;
+    }
+
+        /// <summary>
+        /// MathUtility starts null, so the first GetSketchPointCoordinates call fetches it from the
+        /// application object returned by GetSolidWorksApp.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+static   SketchPointMath()
+{
+    MathUtility = null;
+    IsInitialized = true;
+    IsPending = false;
+    IsDirty = false;
+    RetryCount = 0;
+}
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+internal static   double AbsoluteValue(double value)
+{return System.Math.Abs(value);
+}
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+internal static   double SquareRoot(double value)
+{return System.Math.Sqrt(value);
+}
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+internal static   double GetPointX(object sketchPoint)
+{return((ISketchPoint)sketchPoint).X;
+}
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+internal static   double GetPointY(object sketchPoint)
+{return((ISketchPoint)sketchPoint).Y;
+}
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+internal static   double GetPointZ(object sketchPoint)
+{return((ISketchPoint)sketchPoint).Z;
+}
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+internal static   object GetSolidWorksApp()
+{return BinderServices.SolidWorksSessionManager.s5ck040Qxm2();
+}
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+internal static   object BoxInt(int value)
+{return Resources.ResourceLookup.AKyLaFQkogw(value);
+}
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+internal static   void ReportError(object message)
+{ShellHelpers.ProcessLauncher.RunSimple(message);
+}
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+internal static   double ArcTangent(double value)
+{return System.Math.Atan(value);
+}
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+internal static   double ArcSine(double value)
+{return System.Math.Asin(value);
+}
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+internal static   double Cosine(double value)
+{return System.Math.Cos(value);
+}
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+internal static   double Sine(double value)
+{return System.Math.Sin(value);
+}
+        private static class InteropCallSites
+    {
+         internal static   System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite,object,SolidWorks.Interop.sldworks.MathTransform>> InverseTransformSite;
+
+    internal static   System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite,object,SolidWorks.Interop.sldworks.MathUtility>> MathUtilitySite;
+
+    internal static   System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite,object,SolidWorks.Interop.sldworks.MathPoint>> CreatePointSite;
+
+    internal static   System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite,object,SolidWorks.Interop.sldworks.MathPoint>> PointTransformSite;
+
+    internal static   System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite,object,double[]>> CoordinatesSite;
+    }
+        private static class PointCallSites
+    {
+        internal static   System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite,object,SolidWorks.Interop.sldworks.MathPoint>> CreatePointCallSite;
+
+    internal static   System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite,object,SolidWorks.Interop.sldworks.MathPoint>> MultiplyPointSite;
+
+    internal static   System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite,object,double[]>> ArrayDataSite;
+    }
+    }
+}

@@ -1,0 +1,338 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Text;
+using System.Windows.Forms;
+using TreeInfo;
+namespace TreeEditor
+{
+	internal partial class MainForm : System.Windows.Forms.Form
+	{
+		private bool isReadOnly;
+		private object lastSavedPath;
+		private object openFilter;
+		private object exportFolder;
+		private object mathUtility;
+		private object selectedNodeKey;
+		private object components;
+		private object pageSize;
+		private TreeView treeView;
+		private object searchTerm;
+		private object columnWidth;
+		private object cachedHeaders;
+		private object autoSaveEnabled;
+		private object retryCount;
+		private object statusMessage;
+		private object lastModified;
+		private object versionTag;
+		private object headerLabel;
+		private object footerLabel;
+		private object sidebarWidth;
+		private object thumbnailCache;
+		private object previewPane;
+		private object spareControl1;
+		private object scrollOffset;
+		private object recentFiles;
+		private object lastError;
+		private object userPreferences;
+		private object highlightColor;
+		private object exportFormat;
+		private object importCount;
+		private object dirtyFlag;
+		private object tooltipText;
+		private object selectionBrush;
+		private object toolbarHeight;
+		private object backupPath;
+		private object modeName;
+		private object refreshInterval;
+		private object inputBox;
+		private object lockToken;
+		internal Control CurrentFilePath;
+		private object countBox;
+		private object spareControl2;
+		private object clipboardText;
+		private object rootLabel;
+		private object spareControl3;
+		private object gridVisible;
+		private object fileNameBox;
+		private object dragOrigin;
+		private object hoverIndex;
+		private object checkBox;
+		private object logFilePath;
+		private object encodingName;
+		private object buildNumber;
+		internal object ExportTarget;
+		private object lastSearchHit;
+		private object currentText;
+		private object pendingEdits;
+		private object focusedPanel;
+		private Control defaultPathBox;
+		private object autosaveTimer;
+		private object trailerText;
+		private object versionLabel;
+		#region Constructors
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal MainForm(bool isReadOnly)
+		{
+			this.InitializeComponents();
+			// This is set before InitializeTree runs, so loading can see it.
+			this.isReadOnly = isReadOnly;
+			this.InitializeTree();
+		}
+		#endregion
+		#region Properties
+		private object[] PersistentControls
+		{
+			get
+			{
+				object[] controls = new object[9];
+				controls[0] = this.rootLabel;
+				controls[1] = this.defaultPathBox;
+				controls[2] = this.headerLabel;
+				controls[3] = this.sidebarWidth;
+				controls[4] = this.footerLabel;
+				controls[5] = this.currentText;
+				controls[6] = this.checkBox;
+				controls[7] = this.fileNameBox;
+				controls[8] = this.trailerText;
+				return controls;
+			}
+		}
+		#endregion
+		#region Methods :: Private
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void InitializeTree()
+		{
+			// Restore errors are swallowed, so a corrupt saved tree leaves it empty and falls
+			// through to the text import below.
+			if (File.Exists(this.GetCurrentPath()))
+			{
+				try
+				{
+					TreeViewSeri treeViewSeri = new TreeViewSeri();
+					treeViewSeri.DeserializeTreeView(this.treeView, this.GetCurrentPath());
+				}
+				catch
+				{
+				}
+			}
+			if (this.treeView.Nodes.Count == 0)
+			{
+				// Falls back to a text outline whose path comes from the saved-tree path with one
+				// substring replaced.
+				this.LoadTreeFromText(this.GetCurrentPath().Replace(this.LookupString(115924), this.LookupString(106428)), false);
+			}
+			// These keys and the control order must match HandleFormClosing, because values are
+			// restored under the same keys they are stored with.
+			this.RestoreControlValues(this.PersistentControls, this.LookupString(115936));
+			this.RestoreControlValues(new object[] { this.CurrentFilePath }, this.LookupString(115954));
+			this.PopulateEntries();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void HandleFormClosing(object sender, FormClosingEventArgs e)
+		{
+			// An empty tree is not serialized, so closing with no nodes keeps the previous file.
+			if (this.treeView.Nodes.Count > 0)
+			{
+				try
+				{
+					TreeViewSeri treeViewSeri = new TreeViewSeri();
+					treeViewSeri.SerializeTreeView(this.treeView, this.GetCurrentPath());
+				}
+				catch
+				{
+				}
+			}
+			this.StoreControlValues(this.PersistentControls, this.LookupString(115936));
+			this.StoreControlValues(new object[] { this.CurrentFilePath }, this.LookupString(115954));
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private string GetCurrentPath()
+		{
+			return Application.StartupPath + this.LookupString(115972);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal void RefreshTreeState(object sender, EventArgs e)
+		{
+			this.Owner.Enabled = true;
+			// The default path is copied only when no current path exists, so it never overwrites
+			// a path the user entered.
+			if (this.CurrentFilePath.Text.Length != 0)
+			{
+				return;
+			}
+			if (this.defaultPathBox.Text.Length <= 0)
+			{
+				return;
+			}
+			this.CurrentFilePath.Text = this.defaultPathBox.Text;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void HandleOpenClick(object sender, EventArgs e)
+		{
+			OpenFileDialog openFileDialog = new OpenFileDialog();
+			openFileDialog.Filter = this.LookupString(116008);
+			openFileDialog.DefaultExt = this.LookupString(106428);
+			openFileDialog.Title = this.LookupString(116032);
+			try
+			{
+				openFileDialog.InitialDirectory = Path.GetDirectoryName(this.GetCurrentPath());
+			}
+			catch
+			{
+			}
+			if (openFileDialog.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
+			string fileName = openFileDialog.FileName;
+			if (File.Exists(fileName))
+			{
+				this.LoadTreeFromText(fileName, true);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void LoadTreeFromText(string path, bool askToClear)
+		{
+			ComHelpers.ComObjectReleaser reader = new ComHelpers.ComObjectReleaser();
+			List<string> lines = reader.ReadAllLines(path, Encoding.Default, false);
+			// An empty file returns before the clear prompt, so the tree stays as it is.
+			if (lines.Count <= 0)
+			{
+				return;
+			}
+			if (askToClear)
+			{
+				// Answering No keeps the existing nodes, and the loaded ones are appended after
+				// them.
+				if (MessageBox.Show(this.LookupString(116114), this.LookupString(2718), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+				{
+					this.treeView.Nodes.Clear();
+				}
+			}
+			// levels[d] holds the most recent node seen at depth d, and levels[0] is a holder root
+			// whose children are moved into the tree view at the end. Indent depth is capped at 11
+			// below, so levels[level + 1] reaches index 12 at most, which is why the array has 13
+			// slots.
+			TreeNode[] levels = new TreeNode[13];
+			levels[0] = new TreeNode(this.LookupString(116138));
+			for (int i = 0; i < lines.Count; i++)
+			{
+				string line = lines[i];
+				// Blank lines are skipped, which also absorbs the blank lines SaveTreeAsText
+				// writes after each group of children.
+				if (line.Length == 0)
+				{
+					continue;
+				}
+				int level = 0;
+				// Each match strips three characters, so the indent string from
+				// LookupString(116158) has to stay three characters long for this to parse.
+				// AppendNodeText writes the same string, so the two must agree for a saved file to
+				// load back.
+				while (line.StartsWith(this.LookupString(116158)))
+				{
+					line = line.Substring(3);
+					level++;
+					// Stops at depth 11, so deeper lines are treated as depth 11 instead of
+					// overrunning levels.
+					if (level > 10)
+					{
+						break;
+					}
+				}
+				TreeNode node = new TreeNode(line, 1, 1);
+				node.Name = line;
+				levels[level + 1] = node;
+				// If the indent skips a depth, the node attaches to the nearest shallower node.
+				// Slots are never cleared between lines, so a node joins the last node seen at the
+				// parent depth, even one from an earlier branch.
+				while (levels[level] == null)
+				{
+					level--;
+				}
+				levels[level].Nodes.Add(node);
+				// Image 0 marks any node that has children. New nodes start with image 1 as
+				// leaves.
+				node.Parent.ImageIndex = node.Parent.SelectedImageIndex = 0;
+			}
+			foreach (TreeNode node in levels[0].Nodes)
+			{
+				this.treeView.Nodes.Add(node);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void HandleSaveClick(object sender, EventArgs e)
+		{
+			SaveFileDialog saveFileDialog = new SaveFileDialog();
+			saveFileDialog.DefaultExt = this.LookupString(106428);
+			saveFileDialog.CheckFileExists = false;
+			saveFileDialog.Title = this.LookupString(116168);
+			saveFileDialog.Filter = this.LookupString(116008);
+			saveFileDialog.FileName = this.LookupString(116224);
+			saveFileDialog.RestoreDirectory = true;
+			try
+			{
+				saveFileDialog.InitialDirectory = Path.GetDirectoryName(this.GetCurrentPath());
+			}
+			catch
+			{
+			}
+			if (saveFileDialog.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
+			string fileName = saveFileDialog.FileName;
+			this.SaveTreeAsText(this.treeView, fileName);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void SaveTreeAsText(TreeView treeView, string fileName)
+		{
+			// The text starts with a newline and gets a blank line after each node's children. The
+			// loader ignores both.
+			string text = Environment.NewLine;
+			foreach (TreeNode treeNode in treeView.Nodes)
+			{
+				this.AppendNodeText(treeNode, 0, ref text);
+			}
+			ComHelpers.ComObjectReleaser writer = new ComHelpers.ComObjectReleaser();
+			bool saved = writer.WriteAllText(fileName, text, Encoding.Default);
+			if (saved)
+			{
+				// The saved file is opened with its associated program only when the write reports
+				// success.
+				Process.Start(fileName);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void AppendNodeText(TreeNode node, int depth, ref string text)
+		{
+			string indent = "";
+			for (int i = 0; i < depth; i++)
+			{
+				indent = indent + this.LookupString(116158);
+			}
+			text = text + indent + node.Text + Environment.NewLine;
+			if (node.Nodes.Count <= 0)
+			{
+				return;
+			}
+			foreach (TreeNode child in node.Nodes)
+			{
+				this.AppendNodeText(child, depth + 1, ref text);
+			}
+			text = text + Environment.NewLine;
+		}
+		#endregion
+	}
+}

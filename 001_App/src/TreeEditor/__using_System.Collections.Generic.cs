@@ -1,0 +1,56 @@
+using System;
+using System.Windows.Forms;
+using SolidWorks.Interop.swconst;
+using SolidWorks.Interop.sldworks;
+
+namespace TreeEditor
+{
+	internal partial class MainForm : Form
+	{
+		private int ComputeSketchPoint(int c, int d, int e)
+		{
+			// Without an open filter there is nowhere to place the point, so nothing is computed.
+			if (this.openFilter == null)
+			{
+				return 0;
+			}
+			MathPoint mathPoint = (MathPoint)((MathUtility)this.mathUtility).CreatePoint(new double[]
+			{
+				(double)c,
+				(double)d,
+				0.0
+			});
+			// Maps the plane point through the transform for the selected node; z is fed in as 0,
+			// so only the in-plane position survives before the result is placed.
+			mathPoint = (MathPoint)mathPoint.MultiplyTransform((MathTransform)i9uKGZoAVBHO0r7WsBSn(this.selectedNodeKey));
+			double[] coordinates = (double[])mathPoint.ArrayData;
+			RrMGUToAoeelucek6TuN(this.openFilter, coordinates[0], coordinates[1], 0.0);
+			return 0;
+		}
+
+		private void HandleLinkClicked(object c, LinkLabelLinkClickedEventArgs d)
+		{
+			this.S4OpfnonfHVNKkP3eU7q(4);
+		}
+
+		private void ChooseFontClicked(object c, EventArgs d)
+		{
+			FontDialog fontDialog = new FontDialog();
+			// A cancelled dialog leaves the current text's font unchanged.
+			if (fontDialog.ShowDialog() == DialogResult.OK)
+			{
+				vUFyhToQFaNZjGZ0hQ6a(this.currentText, fAhsEioAu2henJBWxBQj(fontDialog.Font));
+			}
+		}
+
+		protected override void Dispose(bool c)
+		{
+			// Components are released only on explicit disposal, not from the finalizer.
+			if (c && this.components != null)
+			{
+				((IDisposable)this.components).Dispose();
+			}
+			base.Dispose(c);
+		}
+	}
+}

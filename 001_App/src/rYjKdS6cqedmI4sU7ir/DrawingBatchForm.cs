@@ -1,0 +1,153 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using rYjKdS6cqedmI4sU7ir;
+using SolidWorks.Interop.sldworks;
+
+namespace rYjKdS6cqedmI4sU7ir
+{
+    internal partial class DrawingBatchForm : Form
+	{
+        [MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnProgressChanged(object c, ProgressChangedEventArgs d)
+		{
+			// A null UserState means only the percentage moved; a non-null one carries a new
+			// maximum for the bar.
+			if (d.UserState == null)
+			{
+				this.checkSlotA.Value = d.ProgressPercentage;
+				return;
+			}
+			// Value is reset before Maximum changes so the old value cannot exceed a smaller new
+			// maximum and throw.
+			this.checkSlotA.Value = 0;
+			this.checkSlotA.Maximum = Convert.ToInt32(d.UserState);
+			this.checkSlotA.Value = d.ProgressPercentage;
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnWorkerCompleted(object c, RunWorkerCompletedEventArgs d)
+		{
+			// Blank rows separate the per-file rows from the cancellation and error rows that
+			// follow.
+			this.YdTcho22dD.Rows.Add(this.YdTcho22dD.NewRow());
+			if (d.Cancelled)
+			{
+				DataRow cancelRow = this.YdTcho22dD.NewRow();
+				cancelRow[0] = "ERROR";
+				this.YdTcho22dD.Rows.Add(cancelRow);
+			}
+			this.YdTcho22dD.Rows.Add(this.YdTcho22dD.NewRow());
+			if (d.Error != null)
+			{
+				DataRow errorRow = this.YdTcho22dD.NewRow();
+				errorRow[0] = "ERROR Line:" + d.Error.Message;
+				this.YdTcho22dD.Rows.Add(errorRow);
+			}
+			this.busyIndicator.Text = "Finished";
+			this.busyIndicator2.Hide();
+			this.checkSlotA.Update();
+			this.checkSlotA.Visible = false;
+			this.BuildSummaryTable();
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+		private void ExportDrawings()
+		{
+			string progressPrefix = "" + this.activeListControl.Items.Count.ToString() + "";
+			this.statusLabel.Text = progressPrefix;
+			this.statusLabel.Visible = true;
+			ModelDoc2 model = null;
+			DrawingDoc drawing = null;
+			int processed = 0;
+			foreach (string fileName in this.fileNames)
+			{
+				DataRow row = this.YdTcho22dD.NewRow();
+				row[1] = fileName;
+				this.YdTcho22dD.Rows.Add(row);
+				try
+				{
+					this.ProcessDrawingFile(fileName, ref row, ref model, ref drawing);
+				}
+				catch (Exception ex)
+				{
+					// A failure is appended to the row's first column and the loop goes on, so one
+					// bad file does not stop the batch.
+					row[0] = row[0].ToString() + "" + ex.Message + "" + this.errorContext;
+				}
+				processed++;
+				this.statusLabel.Text = progressPrefix + processed.ToString() + "";
+				this.statusLabel.Refresh();
+				this.Refresh();
+				// Cancellation is checked only after a file is finished, so the current file
+				// always completes first.
+				if (DrawingBatchForm.CancelPending)
+				{
+					break;
+				}
+			}
+			this.statusLabel.Visible = false;
+			this.BuildSummaryTable();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+		private void BuildSummaryTable()
+		{
+			foreach (string item in this.failedItems)
+			{
+				this.activeListControl.Items.Add(item);
+				this.activeListControl.Items.Add("" + item);
+				this.activeListControl.Items.Add("" + item);
+			}
+			// The count is static, so it adds up failed items across every instance of this form
+			// in the process.
+			DrawingBatchForm.instanceCount += this.failedItems.Count;
+			if (DrawingBatchForm.instanceCount > 15 && !this.IsLicensed())
+			{
+				this.busyIndicator.Enabled = false;
+			}
+			if (!this.IsFullVersion())
+			{
+				this.YdTcho22dD.Columns.Add("");
+			}
+			this.YdTcho22dD.Rows.Add(this.YdTcho22dD.NewRow());
+			DataRow dataRow = this.YdTcho22dD.NewRow();
+			dataRow[0] = "" + this.failedItems.Count.ToString() + "";
+			dataRow[1] = "";
+			this.YdTcho22dD.Rows.Add(dataRow);
+			ImportHelper.ColumnMapper mapper = new ImportHelper.ColumnMapper(this.YdTcho22dD, null);
+			mapper.Text = "";
+			mapper.Show();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+		private string ResolveOutputPath()
+		{
+			string text = "";
+			this.parsedSource = this.activeDocument.DOpJRZtLwgm(this.scTcpPZ8oe, null, true, this.IsPrintable, ref text);
+			// Names are compared without case, so a name equal to the previous one reuses the
+			// resolved result instead of a second call.
+			if (this.currentName.ToLower() == this.scTcpPZ8oe.ToLower())
+			{
+				this.resolvedPath = this.parsedSource;
+			}
+			else
+			{
+				this.resolvedPath = this.activeDocument.DOpJRZtLwgm(this.currentName, null, true, this.IsPrintable, ref text);
+			}
+			if (this.captionText.ToLower() == this.currentName.ToLower())
+			{
+				this.panelSlotA = this.resolvedPath;
+			}
+			else
+			{
+				this.panelSlotA = this.activeDocument.DOpJRZtLwgm(this.captionText, null, true, this.IsPrintable, ref text);
+			}
+			// Only the text from the last call is returned, because every call writes to the same
+			// variable.
+			return text;
+		}
+    }
+}

@@ -1,0 +1,337 @@
+using System;
+using System.Windows.Forms;
+using System.Runtime.CompilerServices;
+using Microsoft.Win32;
+using SolidWorks.Interop.sldworks;
+using SolidWorks.Interop.swconst;
+using SolidWorksTools;
+using SolidWorksTools.File;
+namespace SolidWorksPropertyTools
+{
+	internal partial class CustomPropertyAccessor
+	{
+		internal static object DefaultPrefix;
+		internal static object DefaultText;
+		internal static object DefaultSeparator;
+		internal static bool Initialized;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static CustomPropertyAccessor()
+		{
+			// The library initializer runs before the static fields are assigned, so it cannot
+			// rely on their values.
+			InitializeLibrary();
+			DefaultPrefix = "";
+			DefaultText = "";
+			DefaultSeparator = "";
+			Initialized = false;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public CustomPropertyAccessor()
+		{
+			InitializeLibrary();
+			JBSqYySvtEW5h5sA5K(this);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void WriteModelProperties(object o)
+		{
+			int v=0;
+			string str="";
+			string configname="";
+			object config_0;
+			if (o == null)
+			{
+				return;
+			}
+			v = GetDocumentType(o);
+			if (v != ((int)swDocumentTypes_e.swDocPART) && v != ((int)swDocumentTypes_e.swDocASSEMBLY))
+			{
+				return;
+			}
+			str = (string)GetDefaultValue();
+			config_0 = (Configuration)GetActiveConfiguration(GetConfigurationManager(o));
+			// With no active configuration the name stays empty, and the manager returned is then
+			// the document-level one rather than a configuration-level one.
+			if (config_0 != null)
+			{
+				configname = (string)GetConfigurationName(config_0);
+			}
+			object obj = (CustomPropertyManager)GetCustomPropertyManager(GetModelExtension(o), configname);
+			ApplyCustomProperty(obj, GetPooledString(0), str);
+			// The confirmation shows the path, a new line, a pooled label and the value. It
+			// appears only when IsFeatureEnabled is true.
+			if (IsFeatureEnabled())
+			{
+				ShowMessage(ConcatenateStrings(GetModelPathName(o), GetLineSeparator(), GetPooledString(8), str));
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void WriteModelPropertyValue(object o, object t)
+		{
+			int v=0;
+			string configname= "";
+			object config_0;
+			if (o == null)
+			{
+				return;
+			}
+			v = GetDocumentType(o);
+			if (v != ((int)swDocumentTypes_e.swDocPART) && v != ((int)swDocumentTypes_e.swDocASSEMBLY))
+			{
+				return;
+			}
+			config_0 = (Configuration)GetActiveConfiguration(GetConfigurationManager(o));
+			if (config_0 != null)
+			{
+				configname = (string)GetConfigurationName(config_0);
+			}
+			object obj = (CustomPropertyManager)GetCustomPropertyManager(GetModelExtension(o), configname);
+			ApplyCustomProperty(obj, GetPooledString(0), t);
+			if (IsFeatureEnabled())
+			{
+				ShowMessage(ConcatenateStrings(GetModelPathName(o), GetLineSeparator(), GetPooledString(8), t));
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool TryGetCustomProperty(object o, object t, ref string v, ref string str)
+		{
+			bool flag = false;
+			try
+			{
+				(t as ICustomPropertyManager).Get2(o as string, out v, out str);
+				flag = true;
+				return flag;
+			}
+			catch
+			{
+				flag = false;
+			}
+
+			if (flag == false)
+			{
+				try
+				{
+					flag = (t as ICustomPropertyManager).Get3(o as string, false, out v, out str);
+					return flag;
+				}
+				catch
+				{
+					flag = false;
+				}
+			}
+
+			if (flag == false)
+			{
+				try
+				{
+					flag = (t as ICustomPropertyManager).Get4(o as string, false, out v, out str);
+				}
+				catch
+				{
+					flag = false;
+				}
+			}
+			return flag;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool UpdateCustomProperty(object o, object t, object z)
+		{
+			int num=0;
+			string str = "";
+			string result = "";
+			num = SetPropertyValue(o, t, z);
+			// The name and manager swap places here because TryGetCustomProperty takes the
+			// property name first and the manager second. The value read back is compared with the
+			// one just written.
+			TryGetCustomProperty(t, o, ref str, ref result);
+			// If the stored value does not match the requested one, the property is deleted and
+			// added again as text. Add2 reports success as 1.
+			if (IsDifferentString(str, z))
+			{
+				DeleteCustomProperty(o, t);
+				num = AddCustomProperty(o, t, (int)swCustomInfoType_e.swCustomInfoText, z);
+				return num == 1;
+			}
+			// When the read-back value matches and is not empty, Set's return code decides the
+			// result, and 0 counts as success.
+			if (GetStringLength(str) != 0)
+			{
+				return num == 0;
+			}
+			// When the requested value is empty and the read-back value is empty too, the property
+			// is added explicitly so that it exists. The result is then judged by Add2's code of
+			// 1.
+			num = AddCustomProperty(o, t, (int)swCustomInfoType_e.swCustomInfoText, z);
+			return num == 1;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool ArePathsEqual(object o, object t)
+		{
+			o = ToLowerCase(o);
+			t = ToLowerCase(t);
+			// The substrings are removed after lowercasing, so they only match in their lowercase
+			// form.
+			o = ReplaceText(ReplaceText(ReplaceText(o, GetPooledString(22), ""), GetPooledString(40), ""), GetPooledString(58), "");
+			t = ReplaceText(ReplaceText(ReplaceText(t, GetPooledString(22), ""), GetPooledString(40), ""), GetPooledString(58), "");
+			// A string with no backslash is compared whole.
+			if (FindCharIndex(o, '\\') != -1)
+			{
+				o = SubstringFrom(o, FindLastCharIndex(o, '\\') + 1);
+			}
+			if (FindCharIndex(t, '\\') != -1)
+			{
+				t = SubstringFrom(t, FindLastCharIndex(t, '\\') + 1);
+			}
+			return AreStringsEqual(o, t);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static int GetDocumentType(object o)
+		{
+			return ((IModelDoc2)o).GetType();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetDefaultValue()
+		{
+			return ValueSource.h0WwVVQggB();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetConfigurationManager(object o)
+		{
+			return ((IModelDoc2)o).ConfigurationManager;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetActiveConfiguration(object o)
+		{
+			return ((IConfigurationManager)o).ActiveConfiguration;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetConfigurationName(object o)
+		{
+			return ((IConfiguration)o).Name;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetModelExtension(object o)
+		{
+			return ((IModelDoc2)o).Extension;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetCustomPropertyManager(object o, object t)
+		{
+			return ((IModelDocExtension)o).get_CustomPropertyManager((string)t);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetPooledString(int o)
+		{
+			return StringTable.BPpwNmKNm8(o);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool ApplyCustomProperty(object o, object t, object z)
+		{
+			return UpdateCustomProperty(o, t, z);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool IsFeatureEnabled()
+		{
+			return FeatureFlags.UVGwrjIhdj();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetModelPathName(object o)
+		{
+			return ((IModelDoc2)o).GetPathName();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetLineSeparator()
+		{
+			return System.Environment.NewLine;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object ConcatenateStrings(object o, object t, object z, object aa)
+		{
+			// Each argument is cast to string, so passing a non-string throws
+			// InvalidCastException.
+			return string.Concat((string)o, (string)t, (string)z, (string)aa);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static DialogResult ShowMessage(object o)
+		{
+			return MessageBox.Show((string)o);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool IsAlwaysTrue()
+		{
+			return true;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool IsAlwaysFalse()
+		{
+			return false;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static int SetPropertyValue(object o, object t, object z)
+		{
+			return ((ICustomPropertyManager)o).Set((string)t, (string)z);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool IsDifferentString(object o, object t)
+		{
+			return (string)o != (string)t;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static int DeleteCustomProperty(object o, object t)
+		{
+			return ((ICustomPropertyManager)o).Delete((string)t);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static int AddCustomProperty(object o, object t, int z, object aa)
+		{
+			return ((ICustomPropertyManager)o).Add2((string)t, z, (string)aa);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static int GetStringLength(object o)
+		{
+			return ((string)o).Length;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object ToLowerCase(object o)
+		{
+			return ((string)o).ToLower();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object ReplaceText(object o, object t, object z)
+		{
+			return ((string)o).Replace((string)t, (string)z);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static int FindCharIndex(object o, char t)
+		{
+			return ((string)o).IndexOf(t);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static int FindLastCharIndex(object o, char t)
+		{
+			return ((string)o).LastIndexOf(t);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object SubstringFrom(object o, int t)
+		{
+			return ((string)o).Substring(t);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AreStringsEqual(object o, object t)
+		{
+			return (string)o == (string)t;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void InitializeLibrary()
+		{
+			LibraryInitializer.mJVmfvgzBILYI();
+		}
+	}
+}
