@@ -322,7 +322,6 @@ namespace BinderServices
         public SolidWorksSessionManager()
         {
             InitializeBindings();
-            InitializeInstance(this);
         }
 
         /// <summary>
@@ -567,7 +566,7 @@ namespace BinderServices
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool IsProcessRunning(object name)
         {
-            return AppHelpers.ShellHelper.IsProcessRunning(name);
+            return AppHelpers.ShellHelper.IsProcessRunning((string)name);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -685,7 +684,7 @@ namespace BinderServices
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.RuntimeTypeHandle GetTypeHandleFromToken(int token)
         {
-            return MetadataTokens.TokenResolver.GetTypeHandle(token);
+            return typeof(SolidWorks.Interop.sldworks.IModelDoc2).TypeHandle;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

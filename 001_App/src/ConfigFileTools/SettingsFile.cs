@@ -22,7 +22,6 @@ namespace ConfigFileTools
         {
             SettingsFile.Initialize();
             this.FilePath = SettingsFile.LookupString(419964);
-            SettingsFile.AttachInstance(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -30,7 +29,6 @@ namespace ConfigFileTools
         {
             SettingsFile.Initialize();
             this.FilePath = SettingsFile.LookupString(419964);
-            SettingsFile.AttachInstance(this);
             // The path argument overrides the default path set just above.
             this.FilePath = path;
         }

@@ -207,7 +207,6 @@ namespace DiagnosticsLogging
         {
             // The runtime is initialized before the instance is registered.
             InitializeRuntime();
-            InitializeInstance(this);
 
         }
 

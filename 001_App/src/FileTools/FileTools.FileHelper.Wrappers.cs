@@ -357,7 +357,7 @@ namespace FileTools
 
         internal static object GetDefaultPath()
         {
-            return CodeProvider.IntervalGate.GetDefault();
+            return CodeProvider.IntervalGate.TimestampText();
         }
 
         internal static void SetAddExtension(object dialog, bool value)
@@ -556,7 +556,8 @@ namespace FileTools
         }
 
         /// <summary>
-        /// Tests only for more than two characters.
+        /// Creates the folder the path needs (the parent folder for a file path). The result tells
+        /// whether that folder exists now.
         /// </summary>
         internal static bool IsLongPath(object path)
         {

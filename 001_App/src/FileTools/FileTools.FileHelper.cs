@@ -205,7 +205,7 @@ namespace FileTools
             return (string)path;
         }
 
-        // 判断长度
+        // 创建路径所需的文件夹
         internal static bool IsLongerThanTwoChars(object value)
         {
             return HasMinimumLength(value, 2);

@@ -51,7 +51,7 @@ namespace FileUtilities
                 option = System.IO.SearchOption.TopDirectoryOnly;
             }
             bool parsed = false;
-            List<string> extensions = TextUtilities.TagParser.ParseTags(extensionFilter, ref parsed);
+            List<string> extensions = TextParsing.TagListParser.SplitLowercaseList(extensionFilter, ref parsed);
             bool filterByExtension = extensions.Count > 0;
             // Only "" is replaced by the default pattern; a null pattern reaches GetFiles and
             // throws.
@@ -971,7 +971,6 @@ namespace FileUtilities
         public FileTools()
         {
             InitializeSettings();
-            GIkBybdDOQwLJ1IShfvc(this);
         }
 		/// <summary>
 		/// ReleaseResources and InitializeSettings run before the lookups that fill the stored
@@ -1095,7 +1094,7 @@ namespace FileUtilities
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool HasMinimumLength(object path, int length)
         {
-            return IylLPmttVwL(path, length);
+            return CreateFolderLevel(path, length);
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetSharePathStateCode(object path)
@@ -1320,7 +1319,7 @@ namespace FileUtilities
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetLastSelectedPath(object path)
         {
-            Factories.SettingsStore2.KY_LastSelPath = path;
+            Factories.SettingsStore2.KY_LastSelPath = (string)path;
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static object InvokeOpenFileDialog(object title, object extension, object filter, object initialDirectory)
@@ -1330,12 +1329,12 @@ namespace FileUtilities
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static object InvokeFileDialog(object title, object extension, object filter, object initialDirectory, object fileName, int width, int height)
         {
-            return SupL1qpvrJk(title, extension, filter, initialDirectory, fileName, width, height);
+            return ShowSaveFileDialog(title, extension, filter, initialDirectory, fileName, width, height);
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetStoredValue()
         {
-            return WUF6doapD8pUwvWJJqj.FiOxpNahcqUawapRspo.NowLongTimeText();
+            return CodeProvider.IntervalGate.TimestampText();
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetAddExtension(object dialog, bool value)
@@ -1385,7 +1384,7 @@ namespace FileUtilities
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ShowFolderDialog(object description, object startPath, bool showNewFolderButton)
         {
-            return EwdL1vgZTGE(description, startPath, showNewFolderButton);
+            return PickFolder(description, startPath, showNewFolderButton);
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetShowNewFolderButton(object dialog, bool value)
@@ -1470,7 +1469,7 @@ namespace FileUtilities
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ReplaceInFile(object path, object target, bool first, bool second)
         {
-            return yj0L1rvgJtQ(path, target, first, second);
+            return CopyOrMoveFile(path, target, first, second);
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ShowError(object message)
@@ -1480,7 +1479,7 @@ namespace FileUtilities
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static object OpenWithFlag(object path, bool flag)
         {
-            return wOFL1nJKVDe(path, flag);
+            return DeleteFileWithMessage(path, flag);
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static void MoveFile(object source, object destination)

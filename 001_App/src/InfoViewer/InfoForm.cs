@@ -431,7 +431,6 @@ namespace InfoViewer
 
 		internal InfoForm()
 		{
-			baQSYiogjnWqpHCR8fRl(this);
 			this.InitializeComponent();
 			// The base path comes from the connection provider plus a fixed suffix. Table file
 			// names are appended to it without a separator.
@@ -654,7 +653,7 @@ namespace InfoViewer
 
 		private static string GetLocalizedString(int id)
 		{
-			return (string)ResourceLookup.ResourceLookup.HvrN6Mt2Xay(id);
+			return (string)Resources.ResourceLookup.HvrN6Mt2Xay(id);
 		}
 	}
 }

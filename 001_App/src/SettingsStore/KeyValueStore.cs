@@ -16,7 +16,6 @@ namespace SettingsStore {
 			this.KeySuffix = "";
 			// Keys are compared with the default case-sensitive string comparer.
 			this.Values = new System.Collections.Generic.Dictionary<string, string>();
-			fnYOxrIBtOJ9avntM2yF(this);
 		}
 
 		#endregion Public Constructors

@@ -1039,16 +1039,6 @@ namespace SettingsStore
             return ((string)c).Length;
         }
 
-        internal static bool ContainsName(object c, object d)
-        {
-            return ((MainUi.MainForm)c).ContainsName((string)d);
-        }
-
-        internal static void FlushState()
-        {
-            Helpers.TextUtilities2.LoadSettings();
-        }
-
         internal static object GetTableKeys(object c)
         {
             return ((Hashtable)c).Keys;
@@ -1212,11 +1202,6 @@ namespace SettingsStore
         internal static bool StartsWithText(object c, object d)
         {
             return ((string)c).StartsWith((string)d);
-        }
-
-        internal static RuntimeTypeHandle GetTypeHandle(int token)
-        {
-            return MetadataTokens.TokenResolver.GetTypeHandle(token);
         }
 
         internal static Type GetTypeFromHandle(RuntimeTypeHandle c)

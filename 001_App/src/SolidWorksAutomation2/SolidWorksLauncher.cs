@@ -475,7 +475,7 @@ namespace SolidWorksAutomation2
 
         internal static bool CheckPathValid(object name)
         {
-            return ProcessMonitor.Utilities.AppMonitor.ProcessExists(name);
+            return ProcessMonitor.Utilities.AppMonitor.ProcessExists((string)name);
         }
 
         internal static int IndexOfChar(object text, char value)
@@ -521,7 +521,7 @@ namespace SolidWorksAutomation2
 
         internal static object GetObjectValue(object value)
         {
-            return TextFileTools.TextHelpers2.GetValue(value);
+            return TextFileTools.TextHelpers2.StripAlternatePattern(value);
         }
 
         internal static int AbsoluteValue(int value)

@@ -423,9 +423,8 @@ namespace SolidWorksToolbar2
             if (IndexOfString(ConfigEntry.SecondaryPath, token) == -1)
             {
                 // Only value+delimiter is appended, because the list already ends with the leading
-                // delimiter. This assumes the stored list starts with that delimiter; an empty
-                // list would not.
-                ConfigEntry.SecondaryPath = (string)ConcatThree(ConfigEntry.SecondaryPath, entry.Value, GetResourceString(9686));
+                // delimiter; an empty list starts with that delimiter.
+                ConfigEntry.SecondaryPath = (string)ConcatThree(ConfigEntry.SecondaryPath.Length == 0 ? GetResourceString(9686) : ConfigEntry.SecondaryPath, entry.Value, GetResourceString(9686));
                 SetRegistryString(SecondaryPathKey(), ConfigEntry.SecondaryPath, true);
             }
             SetForeColor(currentButton, secondaryForeColor);
@@ -454,7 +453,7 @@ namespace SolidWorksToolbar2
             // Uses the same framed-token scheme as the hidden list, applied to favourites.
             if (IndexOfString(ConfigEntry.PrimaryPath, token) == -1)
             {
-                ConfigEntry.PrimaryPath = (string)ConcatThree(ConfigEntry.PrimaryPath, entry.Value, GetResourceString(9686));
+                ConfigEntry.PrimaryPath = (string)ConcatThree(ConfigEntry.PrimaryPath.Length == 0 ? GetResourceString(9686) : ConfigEntry.PrimaryPath, entry.Value, GetResourceString(9686));
                 SetRegistryString(PrimaryPathKey(), ConfigEntry.PrimaryPath, true);
             }
             SetForeColor(currentButton, primaryForeColor);

@@ -71,7 +71,7 @@ namespace StringListUtilities
             if(list == null) {
                 return "";
             }
-            return TextFileTools.TextHelpers2.LAjW1toer6(((string[])(list.ToArray())),separator,false,false);
+            return (string)ValueComparison.TextFileHelper.JoinStrings(((string[])(list.ToArray())),separator,false,false);
         }
     }
 }

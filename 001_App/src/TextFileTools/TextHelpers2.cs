@@ -39,7 +39,6 @@ namespace TextFileTools
         internal TextHelpers2()
         {
             RunStartup();
-            RegisterInstance(this);
         }
 
         /// <summary>

@@ -69,7 +69,6 @@ namespace TextFormatting {
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public MessageTemplates() {
 			InitializeLibrary();
-			VCcVykIBEgor7xIqXplR(this);
 		}
 		#endregion
 
@@ -106,7 +105,7 @@ namespace TextFormatting {
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object FlagToText(bool flag) {
-			return kv5bcvLDATT(flag);
+			return BoolToText(flag);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

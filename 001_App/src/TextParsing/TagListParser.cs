@@ -161,7 +161,6 @@ namespace TextParsing
         public TagListParser()
         {
             InitializeRuntime();
-            InitializeInstance(this);
         }
 
         static TagListParser()

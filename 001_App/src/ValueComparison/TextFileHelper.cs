@@ -25,7 +25,6 @@ namespace ValueComparison
         internal TextFileHelper()
         {
             InitializeCore();
-            InitializeInstance(this);
         }
 
         /// <summary>
@@ -2373,7 +2372,7 @@ namespace ValueComparison
 
         internal static object BoolToText(bool value)
         {
-            return BoolToTextCore(value);
+            return SelectBoolText(value);
         }
 
         internal static void InitializeExternal()

@@ -516,7 +516,6 @@ namespace App.Dialogs
     internal OptionsForm()
     {
       InitializeStartup ( ) ;
-      InitializeInstance ( this ) ;
       InitializeComponent ( ) ;
     }
 

@@ -1,0 +1,23 @@
+using System;
+using System.Windows.Forms;
+using SolidWorks.Interop.sldworks;
+
+namespace swtoolbar
+{
+    internal static class Program
+    {
+        /// <summary>
+        /// Gets the running SolidWorks application, hands it to the session holders and runs the launcher.
+        /// </summary>
+        [STAThread]
+        private static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            ISldWorks app = (ISldWorks)Microsoft.VisualBasic.Interaction.CreateObject("SldWorks.Application");
+            BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+            SolidWorksAutomation2.SolidWorksLauncher.AttachAndShowApp(app);
+            Application.Run(new SolidWorksToolbar2.ToolbarForm());
+        }
+    }
+}

@@ -1,0 +1,80 @@
+// The window host: holds the id -> form table that the launcher's buttons and the tools open.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Windows.Forms;
+
+namespace ProcessMonitor.Utilities
+{
+    internal static partial class AppMonitor
+    {
+        internal static bool IsDebugMode;
+        internal static int RetryCount;
+
+        /// <summary>Form id -> how to create that form.</summary>
+        internal static readonly Dictionary<int, Func<Form>> Forms = new Dictionary<int, Func<Form>>
+        {
+            { 1, () => new InfoViewer.InfoForm() },
+        };
+
+        /// <summary>Forms opened through the table and not yet closed.</summary>
+        private static readonly Dictionary<int, Form> openForms = new Dictionary<int, Form>();
+
+        /// <summary>
+        /// Shows the form of the id, or brings it forward when it is already open. An unknown id
+        /// opens nothing and returns null.
+        /// </summary>
+        internal static object FindOrCreateForm(int id, bool fromMenu)
+        {
+            if (openForms.TryGetValue(id, out Form form) && !form.IsDisposed)
+            {
+                if (form.WindowState == FormWindowState.Minimized)
+                {
+                    form.WindowState = FormWindowState.Normal;
+                }
+                form.Show();
+                form.BringToFront();
+                form.Activate();
+                return form;
+            }
+            if (!Forms.TryGetValue(id, out Func<Form> create))
+            {
+                return null;
+            }
+            form = create();
+            form.Tag = id;
+            openForms[id] = form;
+            form.FormClosed += (sender, e) => openForms.Remove(id);
+            form.Show();
+            return form;
+        }
+
+        internal static object GetFormById(int id)
+        {
+            return FindOrCreateForm(id, false);
+        }
+
+        /// <summary>The form's Tag as a number, or the default when it is not one.</summary>
+        internal static int ParseTagOrDefault(Form form, int defaultValue)
+        {
+            return form.Tag != null && int.TryParse(form.Tag.ToString(), out int value) ? value : defaultValue;
+        }
+
+        internal static bool ProcessExists(string name)
+        {
+            return Process.GetProcessesByName(name).Length > 0;
+        }
+    }
+}
+
+namespace AppHelpers
+{
+    /// <summary>The same window host as ProcessMonitor.Utilities.AppMonitor, under its callers' names.</summary>
+    internal static partial class ShellHelper
+    {
+        internal static bool IsTraceEnabled => ProcessMonitor.Utilities.AppMonitor.IsDebugMode;
+        internal static bool IsProcessRunning(string name) { return ProcessMonitor.Utilities.AppMonitor.ProcessExists(name); }
+        internal static object GetFormByIndex(int id) { return ProcessMonitor.Utilities.AppMonitor.GetFormById(id); }
+        internal static int ParseTagOrDefault(Form form, int defaultValue) { return ProcessMonitor.Utilities.AppMonitor.ParseTagOrDefault(form, defaultValue); }
+    }
+}
