@@ -3,7 +3,7 @@
 set -e
 cd "$(dirname "$0")/.."
 dotnet build App.sln -v q -nologo
-export XDG_CONFIG_HOME=$(mktemp -d) XDG_DATA_HOME=$(mktemp -d)
+export MONO_IOMAP=all XDG_CONFIG_HOME=$(mktemp -d) XDG_DATA_HOME=$(mktemp -d)
 out=$(mktemp)
 set +e
 xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" tests/bin/Debug/net48/Tests.dll -noshadow -parallel none | tee "$out"

@@ -8,11 +8,11 @@ namespace GnP6vlAZvFfjSh9w5k
 {
 	internal partial class CustomPropertyHelper
 	{
-		internal static object DefaultValue;
+		internal static string DefaultValue;
 
-		internal static object EmptyText;
+		internal static string EmptyText;
 
-		internal static object BlankValue;
+		internal static string BlankValue;
 
 		internal static bool IsWriteEnabled;
 
@@ -171,7 +171,6 @@ namespace GnP6vlAZvFfjSh9w5k
 		public CustomPropertyHelper()
 		{
 			InitializeDependencies();
-			InitializeInstance(this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -195,7 +194,7 @@ namespace GnP6vlAZvFfjSh9w5k
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ResolveSourceText()
 		{
-			return UserIdentity.UserNameCache.UserName();
+			return ZalneVel.GetDomainUsers.UserName;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

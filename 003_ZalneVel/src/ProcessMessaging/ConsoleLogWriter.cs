@@ -9,8 +9,6 @@ using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
 using SolidWorks.Interop.swpublished;
 using SolidWorksTools;
-using SolidWorksTools.File;
-using swtoolbar;
 
 namespace ProcessMessaging {
     class ConsoleLogWriter {

@@ -25,7 +25,6 @@ namespace SolidWorksAddin
             LastPath = "";
             FallbackTitle = "";
             ReferenceTitle = "";
-            PrepareForm(this);
             InitializeComponent();
             timer1.Enabled = true;
             timer1.Start();

@@ -8,6 +8,7 @@ using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
 using GnP6vlAZvFfjSh9w5k;
 using ZalneVel.Support;
+using AddinState = GnP6vlAZvFfjSh9w5k.CustomPropertyHelper;
 
 namespace ZalneVel
 {
@@ -15,6 +16,12 @@ namespace ZalneVel
     {
         public AssemblyDoc doc;
         public SwAddin swAddin;
+
+        public AssemblyEventHandler(ModelDoc2 modDoc, SwAddin addin) : base(modDoc, addin)
+        {
+            doc = (AssemblyDoc)modDoc;
+            swAddin = addin;
+        }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

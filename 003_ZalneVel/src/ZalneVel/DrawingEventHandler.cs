@@ -6,6 +6,11 @@ namespace ZalneVel
 	{
 		public DrawingDoc doc;
 
+		public DrawingEventHandler(ModelDoc2 modDoc, SwAddin addin) : base(modDoc, addin)
+		{
+			doc = (DrawingDoc)modDoc;
+		}
+
 		/// <summary>
 		/// Detaches this document's listeners when the drawing is closed.
 		/// </summary>

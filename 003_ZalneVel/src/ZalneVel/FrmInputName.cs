@@ -19,6 +19,11 @@ namespace ZalneVel
         private Label lblID;
         internal TextBox textBox1;
 
+        internal FrmInputName()
+        {
+            this.InitializeComponent();
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {

@@ -1,5 +1,6 @@
 using GnP6vlAZvFfjSh9w5k;
 using ZalneVel.Support;
+using TestAddinUtilities = GnP6vlAZvFfjSh9w5k.CustomPropertyHelper;
 using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
 using System;
@@ -11,6 +12,11 @@ namespace ZalneVel
     public class PartEventHandler : DocumentEventHandler
     {
         private PartDoc _PartDoc;
+
+        public PartEventHandler(ModelDoc2 modDoc, SwAddin addin) : base(modDoc, addin)
+        {
+            _PartDoc = (PartDoc)modDoc;
+        }
 
 
         /// <summary>
