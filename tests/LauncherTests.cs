@@ -58,7 +58,10 @@ public class LauncherTests : IDisposable
     [Fact]
     public void Opens_with_one_button_per_enabled_entry()
     {
-        Assert.Equal(new[] { "INFO TABLE", "SECOND TOOL" }, Buttons.Select(b => b.Text));
+        string[] enabled = File.ReadAllLines(AppStorage.UserDataStore.GetExecutableFolder() + "S74470")
+            .Where(line => line.StartsWith("1,")).Select(line => line.Split(new[] { ',' }, 4)[3]).ToArray();
+        Assert.NotEmpty(enabled);
+        Assert.Equal(enabled, Buttons.Select(b => b.Text));
     }
 
     [Fact]
@@ -75,29 +78,29 @@ public class LauncherTests : IDisposable
     [Fact]
     public void Search_highlights_the_matching_buttons_only()
     {
-        Field<TextBox>("searchTextBox").Text = "second";
+        Field<TextBox>("searchTextBox").Text = "message";
         Call("SearchButton_Click", null, EventArgs.Empty);
-        Assert.NotEqual(ColorPalette.ThemePalette.IceWhite, ButtonOf("2").BackColor);
+        Assert.NotEqual(ColorPalette.ThemePalette.IceWhite, ButtonOf("181").BackColor);
         Assert.Equal(ColorPalette.ThemePalette.IceWhite, ButtonOf("1").BackColor);
     }
 
     [Fact]
     public void Filters_show_all_visible_favourites_and_each_category()
     {
-        Hover("2");
+        Hover("181");
         Call("AddFavoriteMenuItem_Click", null, EventArgs.Empty);
         Hover("1");
         Call("HideMenuItem_Click", null, EventArgs.Empty);
         Filter("filterFavoritesItem");
-        Assert.Equal(new[] { "2" }, Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
+        Assert.Equal(new[] { "181" }, Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
         Filter("filterVisibleItem");
-        Assert.Equal(new[] { "2" }, Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
+        Assert.Equal(new[] { "180", "181", "182", "120", "121" }, Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
         Filter("filterCategory1Item");
-        Assert.Equal(new[] { "1" }, Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
+        Assert.Equal(new[] { "1", "180", "182", "120", "121" }, Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
         Filter("filterCategory2Item");
-        Assert.Equal(new[] { "2" }, Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
+        Assert.Equal(new[] { "181" }, Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
         Filter("filterAllItem");
-        Assert.Equal(2, Buttons.Length);
+        Assert.Equal(6, Buttons.Length);
     }
 
     [Fact]
@@ -105,7 +108,7 @@ public class LauncherTests : IDisposable
     {
         Hover("1");
         Call("AddFavoriteMenuItem_Click", null, EventArgs.Empty);
-        Hover("2");
+        Hover("181");
         Call("HideMenuItem_Click", null, EventArgs.Empty);
         form.Close();
         ConfigEntry.PrimaryPath = ConfigEntry.SecondaryPath = "";
@@ -116,7 +119,7 @@ public class LauncherTests : IDisposable
             Application.DoEvents();
             Button[] buttons = ((FlowLayoutPanel)typeof(SolidWorksToolbar2.ToolbarForm).GetField("buttonPanel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(next)).Controls.Cast<Button>().ToArray();
             Assert.True(((ConfigEntry)buttons.First(b => ((ConfigEntry)b.Tag).Value == "1").Tag).PrimaryContainsValue());
-            Assert.True(((ConfigEntry)buttons.First(b => ((ConfigEntry)b.Tag).Value == "2").Tag).SecondaryContainsValue());
+            Assert.True(((ConfigEntry)buttons.First(b => ((ConfigEntry)b.Tag).Value == "181").Tag).SecondaryContainsValue());
             Invoke(next, "ResetMenuItem_Click", null, EventArgs.Empty);
             Assert.Equal("", SettingsStore.SettingsManager.ReadStringSetting("ToolbarS74334"));
         }

@@ -22,3 +22,4 @@ using System.Runtime.InteropServices;
 
 [assembly: NeutralResourcesLanguage("en")]
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Tests")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("TaltaZo")]

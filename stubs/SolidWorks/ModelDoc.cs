@@ -138,6 +138,7 @@ namespace SolidWorks.Interop.sldworks
                         new XAttribute("name", property.Key), new XAttribute("value", property.Value)));
                 }
             }
+            WriteContent(root);
             return root;
         }
 
@@ -153,6 +154,7 @@ namespace SolidWorks.Interop.sldworks
             {
                 PropertiesOf((string)property.Attribute("configuration"))[(string)property.Attribute("name")] = (string)property.Attribute("value");
             }
+            ReadContent(root);
         }
     }
 

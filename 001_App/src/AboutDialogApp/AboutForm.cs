@@ -47,7 +47,6 @@ namespace AboutDialogApp
             InvokeStartupHook();
             footerText = "";
             subtitleText = "";
-            zmnBGploYJZVX68n163M(this);
             InitializeComponent();
         }
         /// <summary>
@@ -194,7 +193,7 @@ namespace AboutDialogApp
                         DisposeObject(components);
                     }
                 }
-                DisposeBase(this, disposing);
+                base.Dispose(disposing);
             }
         }
         /// <summary>
@@ -207,7 +206,7 @@ namespace AboutDialogApp
         private void InitializeComponent()
         {
             ComponentResourceManager resources;
-            resources = new ComponentResourceManager(GetTypeFromHandle(GetTypeHandle(33554799)));
+            resources = new ComponentResourceManager(typeof(AboutForm));
             codeTextBox = new TextBox();
             keyTextBox = new TextBox();
             keyLabel = new Label();
@@ -540,16 +539,6 @@ namespace AboutDialogApp
             ((System.IDisposable)target).Dispose();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void DisposeBase(object form, bool disposing)
-        {
-            ((Form)form).Dispose(disposing);
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static System.RuntimeTypeHandle GetTypeHandle(int token)
-        {
-            return MetadataTokens.TokenResolver.GetTypeHandle(token);
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static System.Type GetTypeFromHandle(System.RuntimeTypeHandle handle)
         {
             return System.Type.GetTypeFromHandle(handle);
@@ -805,7 +794,6 @@ namespace AboutDialogApp
                 Key = "";
                 Label = "";
                 Value = "";
-                GrO1Hxl7eAcLUecytXYN(this);
                 Key = key;
                 Label = label;
                 Value = value;

@@ -13,7 +13,6 @@ using BinderServices;
 using Bootstrap4;
 using ErrorReporting;
 using FileUtilities;
-using MetadataTokens;
 using Resources;
 using SolidWorksDocumentTools;
 using SolidWorksDocumentTools2;
@@ -246,11 +245,6 @@ namespace ActiveDocHost {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetDirectoryNameOf(object c) {
             return (object) Path.GetDirectoryName((string) c);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static RuntimeTypeHandle ResolveTypeHandle(int token) {
-            return TokenResolver.GetTypeHandle(token);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -56,7 +56,6 @@ namespace AngleConverter
             resourceString4 = GetResourceObject(227730);
             resourceString6 = GetResourceObject(227758);
             resourceString7 = GetResourceObject(192936);
-            InitializeFormBase(this);
             InitializeComponent();
         }
 

@@ -31,8 +31,6 @@ namespace AngleTracking
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal AngleTracker(double xRadians, double yRadians, double zRadians)
         {
-            kgSBmdUqQkp6MK9XFQ45(this);
-
             // An argument of exactly -1 counts as no rotation and becomes 0; any other negative
             // value passes through unchanged.
             if (xRadians == -1)

@@ -8,7 +8,6 @@ namespace Angles
 
         internal AngleTracker(double heading, double pitch, double roll)
         {
-            mg10qeSUqkeaqNoDS6Cg(this);
             // A value of exactly -1 means no angle was given and becomes 0. Any other value is
             // kept, negatives included.
             FirstRadians = (heading != -1) ? heading : 0;

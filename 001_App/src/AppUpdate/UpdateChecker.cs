@@ -12,7 +12,6 @@ namespace AppUpdate
         internal UpdateChecker()
         {
             Initialize();
-            InitializeInstance(this);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool CheckForUpdate()
@@ -124,7 +123,7 @@ namespace AppUpdate
             {
                 // Application.Run blocks until the update form closes, which holds the worker
                 // thread until then.
-                RunForm(new Forms2.UpdateForm((string)c));
+                RunForm(new FileDownloader2.UpdateForm((string)c));
             }
             catch (Exception ex)
             {
@@ -200,7 +199,7 @@ namespace AppUpdate
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetString(int c)
         {
-            return ResourceLookup.ResourceLookup.GetString(c);
+            return Resources.ResourceLookup.GetString(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetExceptionMessage(object c)
@@ -230,7 +229,7 @@ namespace AppUpdate
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetLatestVersion()
         {
-            return Forms2.UpdateForm.GetLatestVersion();
+            return FileDownloader2.UpdateForm.CheckForUpdate();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool AreEqual(object c, object d)

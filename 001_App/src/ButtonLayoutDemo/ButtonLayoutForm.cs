@@ -54,7 +54,7 @@ namespace ButtonLayoutDemo
 			}
 			// The base Form is disposed whether or not c is true; only the components container is
 			// skipped when c is false or components is null.
-			DisposeBaseForm(this, c);
+			base.Dispose(c);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
@@ -364,7 +364,6 @@ namespace ButtonLayoutDemo
 			// Runs before any Form setup, so whatever it prepares is in place before the first
 			// control is created.
 			RunStartupHook();
-			InitializeFormBase(this);
 			// InitializeComponent must run after InitializeFormBase, since it sets properties and
 			// adds children on this form.
 			InitializeComponent();
@@ -385,11 +384,6 @@ namespace ButtonLayoutDemo
 		internal static void DisposeObject(object c)
 		{
 			((System.IDisposable)c).Dispose();
-		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void DisposeBaseForm(object c, bool d)
-		{
-			((System.Windows.Forms.Form)c).Dispose(d);
 		}
 		/// <summary>
 		/// Pairs with ResumeControlLayout; without it every Location and Size call would trigger
@@ -428,7 +422,7 @@ namespace ButtonLayoutDemo
 			// Every control name, caption, form name and title comes from this lookup by integer
 			// key, and the setters cast the result to string; a key that yields a non-string
 			// throws.
-			return ResourceLookup.ResourceLookup.HvrN6Mt2Xay(c);
+			return Resources.ResourceLookup.HvrN6Mt2Xay(c);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetControlName(object c, object d)

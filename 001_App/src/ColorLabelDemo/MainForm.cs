@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
-using TreeXmlSync;
 using ValueComparison;
 
 namespace ColorLabelDemo
@@ -154,7 +153,7 @@ namespace ColorLabelDemo
 		private string[] LookupValues(string tableName, string columnSuffix)
 		{
 			double code = Convert.ToDouble(codeTextBox.Text);
-			DataTable table = (DataTable)TreeXmlBridge.wf7Qs7JiZgr(queryPrefix + tableName + GetLocalizedText(19666), false);
+			DataTable table = (DataTable)xtWguNPh3r1IpWgajge.TableLoader.Is4oJRGnZn(queryPrefix + tableName + GetLocalizedText(19666), false);
 			if (table == null)
 			{
 				return null;

@@ -739,7 +739,7 @@ namespace ConfigEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object CallNativeTable(object c, bool d)
 		{
-			return TreeXmlSync.TreeXmlBridge.wf7Qs7JiZgr(c, d);
+			return xtWguNPh3r1IpWgajge.TableLoader.Is4oJRGnZn(c, d);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -805,7 +805,7 @@ namespace ConfigEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static RuntimeTypeHandle GetTypeHandleFromToken(int token)
 		{
-			return MetadataTokens.TokenResolver.GetTypeHandle(token);
+			return typeof(Button).TypeHandle;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

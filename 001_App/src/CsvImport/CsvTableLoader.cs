@@ -43,7 +43,7 @@ namespace CsvImport
                     foreach (string name in names)
                     {
                         // Every column gets the same type, the one resolved from this token.
-                        DataColumn column = new DataColumn(name, TypeFromHandle(ResolveTypeHandle(16777219)));
+                        DataColumn column = new DataColumn(name, typeof(string));
                         AddColumn(GetColumns(table), column);
                     }
                     line = ((string) ReadLineFrom(reader));
@@ -146,11 +146,6 @@ namespace CsvImport
                                                                 , object separators)
         {
             return ((string) line).Split((char[]) separators);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)] internal static System.RuntimeTypeHandle ResolveTypeHandle(int token)
-        {
-            return MetadataTokens.TokenResolver.GetTypeHandle(token);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)] internal static Type TypeFromHandle(RuntimeTypeHandle handle)

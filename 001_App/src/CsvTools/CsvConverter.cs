@@ -99,9 +99,9 @@ namespace CsvTools
                 typeName = headerParts[partIndex + 1];
                 readOnlyText = headerParts[partIndex + 2];
                 columnType = Type.GetType(typeName);
-                if (columnType == Type.GetTypeFromHandle(GetTypeHandle(16777238)))
+                if (columnType == typeof(object))
                 {
-                    columnType = Type.GetTypeFromHandle(GetTypeHandle(16777221));
+                    columnType = typeof(string);
                 }
                 column = new System.Data.DataColumn(columnName, columnType);
                 column.ReadOnly = Convert.ToBoolean(readOnlyText);
@@ -272,11 +272,6 @@ namespace CsvTools
         private static string LookupString(int id)
         {
             return (string)ResourceAccess.ResourceStrings.pMBJH2YhqsT(id);
-        }
-
-        private static System.RuntimeTypeHandle GetTypeHandle(int token)
-        {
-            return Resolution.Handles.mp8tdY4JkPphM(token);
         }
     }
 }

@@ -19,15 +19,6 @@ namespace DataGridApp
 	        EmbeddedResourceLoader.EnsureInitialized();
 	    }
 
-	    protected override void Dispose(bool disposing)
-	    {
-	        if (disposing && this.components != null)
-	        {
-	            ((IDisposable)this.components).Dispose();
-	        }
-	        base.Dispose(disposing);
-	    }
-
 	    internal MainForm()
 	    {
 	        this.resourceText1 = StringResources.StringTable.GetString(185942);

@@ -111,7 +111,7 @@ namespace DataGridColumns
             // null during that call.
             ApplyLayout(this);
             grid = dataGridView;
-            cellStyleHolder = new K1Cpc1Lmac5PEByx9e.GridStyleSet();
+            cellStyleHolder = new GridStyles.GridStyleSet();
         }
 
         /*
@@ -144,7 +144,7 @@ namespace DataGridColumns
                 SetHeaderText(column, name);
                 // Numbered columns get a fixed width of 20 pixels.
                 SetColumnWidth(column, 20);
-                SetCellStyle(column, ((K1Cpc1Lmac5PEByx9e.GridStyleSet)cellStyleHolder).ErrorCellStyle);
+                SetCellStyle(column, ((GridStyles.GridStyleSet)cellStyleHolder).ErrorCellStyle);
                 AddColumn(GetColumns(grid), column);
                 // The column is added before this check because its Index stays -1 until it
                 // belongs to the grid. Only columns landing at collection index 6 or later are
@@ -185,7 +185,7 @@ namespace DataGridColumns
                 {
                     // Highlighted columns share the single ErrorCellStyle of cellStyleHolder, the
                     // same style that EnsureColumn gives to numbered columns.
-                    SetCellStyle(column, ((K1Cpc1Lmac5PEByx9e.GridStyleSet)cellStyleHolder).ErrorCellStyle);
+                    SetCellStyle(column, ((GridStyles.GridStyleSet)cellStyleHolder).ErrorCellStyle);
                 }
                 AddColumn(GetColumns(grid), column);
             }

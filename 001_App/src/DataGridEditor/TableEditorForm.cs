@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using DataAccess;
 using DataGridTools;
 using ErrorReporting;
-using K1Cpc1Lmac5PEByx9e;
+using GridStyles;
 using Resources;
 using SiteCache;
 

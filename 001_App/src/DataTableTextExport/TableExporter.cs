@@ -15,7 +15,6 @@ namespace DataTableTextExport
         internal TableExporter()
         {
             resourceText = LookupString(457666);
-            InitializeInstance(this);
         }
         #endregion
 

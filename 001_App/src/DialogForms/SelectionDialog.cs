@@ -24,7 +24,6 @@ namespace DialogForms
             // is read through LookupText.
             AppStartup.EnvironmentSetup.Initialize();
             this.StatusText = "";
-            PrepareForm(this);
             this.InitializeComponent();
         }
 
@@ -40,7 +39,7 @@ namespace DialogForms
         {
             // Captions are fetched by numeric id, so changing resource ids changes the dialog
             // text.
-            return ResourceLookup.ResourceLookup.GetString(id);
+            return Resources.ResourceLookup.GetString(id);
         }
     }
 }

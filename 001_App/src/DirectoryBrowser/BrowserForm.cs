@@ -37,7 +37,6 @@ namespace DirectoryBrowser
 		[DebuggerStepThrough]
 		internal BrowserForm()
 		{
-			InitializeBase(this);
 			InitializeComponent();
 			rootFolder = Factories.SettingsStore2.AhbLcMqIfpn() + LookupString(23620);
 			var iconFolder = new DirectoryInfo(rootFolder + LookupString(437338));

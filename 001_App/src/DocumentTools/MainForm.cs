@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Management;
-using System.Printing;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;

@@ -231,9 +231,6 @@ namespace GaugeToolbar
             greenPen = new Pen(RgbColor(0, 240, 120));
             blackBrush = new SolidBrush(BlackColor());
             blueBrush = new SolidBrush(RgbColor(0, 0, 240));
-            // Form defaults are applied before InitializeComponent, so values set by the designer
-            // code override them.
-            ApplyFormDefaults(this);
             InitializeComponent();
         }
 
@@ -1532,19 +1529,9 @@ namespace GaugeToolbar
             return string.Concat((string)first, (string)second, (string)third);
         }
 
-        internal static object BoxBool(bool value)
-        {
-            return ActiveDocumentAccess.SolidWorksDocumentHelper.BoxBool(value);
-        }
-
         internal static object ConvertWithBinder(Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags flags, Type type, Type context)
         {
             return Microsoft.CSharp.RuntimeBinder.Binder.Convert(flags, type, context);
-        }
-
-        internal static bool IsPlaneSurface(object surface)
-        {
-            return ((SolidWorks.Interop.sldworks.ISurface)surface).IsPlane();
         }
 
         internal static int NextRandom(object random, int minValue, int maxValue)
@@ -1555,21 +1542,6 @@ namespace GaugeToolbar
         internal static bool IsTrueValue(object value)
         {
             return StartupDialogs.DialogHelper.ValidateInput(value);
-        }
-
-        internal static object GetModelServices(object application)
-        {
-            return SolidWorksAutomation2.SolidWorksLauncher.GetModelServices(application);
-        }
-
-        internal static SolidWorksFeatures.ModelInspector.FeatureNames GetDocumentHelper(object inspector, object document)
-        {
-            return ((SolidWorksFeatures.ModelInspector)inspector).FindFeatureNames((SolidWorks.Interop.sldworks.IModelDoc2)document);
-        }
-
-        internal static object GetDocumentOptions(object inspector, object document)
-        {
-            return ((SolidWorksFeatures.ModelInspector)inspector).FindFeatureByType((SolidWorks.Interop.sldworks.IModelDoc2)document);
         }
 
         internal static double GetSettingV1(object gear)
@@ -1607,24 +1579,9 @@ namespace GaugeToolbar
             return ((HelicalGear)gear).PitchRadius();
         }
 
-        internal static object FindFeature(object reader, object document, object typeName)
-        {
-            return ((FeatureTreeScanner.FeatureTreeReader)reader).FindFeatureByTypeName((SolidWorks.Interop.sldworks.IModelDoc2)document, (string)typeName);
-        }
-
-        internal static void ClearSelection2(object document)
-        {
-            ((SolidWorks.Interop.sldworks.IModelDoc2)document).ClearSelection();
-        }
-
         internal static double GetSettingYg(object gear)
         {
             return ((HelicalGear)gear).HelixLead();
-        }
-
-        internal static void ActivateSelectedFeature2(object document)
-        {
-            ((SolidWorks.Interop.sldworks.IModelDoc2)document).ActivateSelectedFeature();
         }
 
         internal static DialogResult ShowMessageWithTitle(object text, object caption)
@@ -1649,12 +1606,7 @@ namespace GaugeToolbar
 
         internal static double GetDimensionValue(object calculator)
         {
-            return ((Averaging.MidpointCalculator)calculator).Average();
-        }
-
-        internal static void DeleteAllRelations2(object document)
-        {
-            ((SolidWorks.Interop.sldworks.IModelDoc2)document).DeleteAllRelations();
+            return ((Averaging.MidpointCalculator)calculator).Average;
         }
 
         internal static bool EditRebuild(object document)
@@ -1662,29 +1614,9 @@ namespace GaugeToolbar
             return ((SolidWorks.Interop.sldworks.IModelDoc2)document).EditRebuild3();
         }
 
-        internal static object GetViewProvider()
-        {
-            return AddinStateHost.UserDataStore.GetExecutableFolder();
-        }
-
         internal static bool FileExists(object path)
         {
             return System.IO.File.Exists((string)path);
-        }
-
-        internal static object GetDataAccessor(object first, object second, object third, object fourth)
-        {
-            return BoolBoxHost.MessageTemplates.FormatQuad(first, second, third, fourth);
-        }
-
-        internal static bool CompareFourValues(object first, object second, object third, object fourth)
-        {
-            return App.CustomProperties.CustomPropertyReader.UpdateCustomProperty(first, second, third, fourth);
-        }
-
-        internal static bool EditSuppress2(object document)
-        {
-            return ((SolidWorks.Interop.sldworks.IModelDoc2)document).EditSuppress();
         }
 
         internal static double TanOf(double angle)
@@ -1695,16 +1627,6 @@ namespace GaugeToolbar
         internal static double TruncateValue(double value)
         {
             return Math.Truncate(value);
-        }
-
-        internal static void InsertCurveFileBegin2(object document)
-        {
-            ((SolidWorks.Interop.sldworks.IModelDoc2)document).InsertCurveFileBegin();
-        }
-
-        internal static bool InsertCurveFileEnd2(object document)
-        {
-            return ((SolidWorks.Interop.sldworks.IModelDoc2)document).InsertCurveFileEnd();
         }
 
         internal static void ZoomIn(object document)
@@ -1750,11 +1672,6 @@ namespace GaugeToolbar
         internal static void ShowControl(object control)
         {
             ((Control)control).Show();
-        }
-
-        internal static object BoxBoolAlternate(bool value)
-        {
-            return ActiveDocumentAccess.SolidWorksDocumentHelper.BoxBoolAlternate(value);
         }
 
         internal static void ReleaseComObject(object value)

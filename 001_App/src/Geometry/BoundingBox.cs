@@ -1,4 +1,3 @@
-using Resolvers;
 namespace Geometry
 {
   internal class BoundingBox

@@ -35,7 +35,6 @@ namespace Geometry
         /// <param name="c"></param>
         internal MainForm(Sample c)
         {
-            mkCwUM3eOLOxbVBtDffv(this);
             InitializeComponent();
             sample = c;
             // This must follow InitializeComponent, which sets the text to "Z"; assigning earlier

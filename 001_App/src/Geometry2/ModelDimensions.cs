@@ -18,7 +18,6 @@ namespace Geometry2
         {
             DocumentAccessors.BoundingBox d = default(DocumentAccessors.BoundingBox);
             ResetSharedState();
-            VGKwFSnab48MeIS04Oot(this);
             d = (DocumentAccessors.BoundingBox)QueryModelItem(c, 0, 10);
             // When no box comes back, all six dimensions stay at zero.
             if (d != null)

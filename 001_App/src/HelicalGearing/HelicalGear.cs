@@ -16,6 +16,7 @@ namespace HelicalGearing
         internal double DedendumCoefficient = 0.25; 
         internal double FilletCoefficient = 0.38;
         internal double AuxiliaryCoefficient = 0.03;
+        internal double FaceWidth;
         internal HelicalGear(double toothCount, double normalModule, double profileShift, bool isExternal, double helixAngle, bool isCorrected, double pressureAngle, double addendumCoefficient, double dedendumCoefficient, double auxiliaryCoefficient)
         { 
             ToothCount = toothCount;

@@ -18,7 +18,6 @@ namespace Kinematics
         internal TrajectoryPoint(
           System.Windows.Forms.DataGridViewRow c
         ) {
-            InitializeInstance(this);
             object value = GetCellValue(GetCell(GetCells(c), ToColumnKey(219828)));
             // A null or empty cell leaves the field unchanged, so each column is optional.
             if (value != null && GetTextLength(value.ToString()) > 0)

@@ -28,7 +28,6 @@ namespace Measurements
             Spacing = 0.25;
             Ratio = 0.38;
             Clearance = 0.03;
-            xOnUNZQkEstNV4n4GfO(this);
 
             Length = length;
             // Width is stored as the given value divided by 1000, so an argument of 2000 becomes

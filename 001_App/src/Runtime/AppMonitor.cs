@@ -15,6 +15,11 @@ namespace ProcessMonitor.Utilities
         internal static readonly Dictionary<int, Func<Form>> Forms = new Dictionary<int, Func<Form>>
         {
             { 1, () => new InfoViewer.InfoForm() },
+            { 120, () => new AboutDialogApp.AboutForm("") },
+            { 121, () => new App.Grid.DataGridForm() },
+            { 180, () => new BrowserTabs.MainForm() },
+            { 181, () => new ButtonLayoutDemo.ButtonLayoutForm() },
+            { 182, () => new DirectoryBrowser.BrowserForm() },
         };
 
         /// <summary>Forms opened through the table and not yet closed.</summary>

@@ -169,7 +169,7 @@ internal class DimensionScanner
             {
                 continue;
             }
-            return equationMgr[i];
+            return equationMgr.get_Value(i);
         }
         // -1.0 is returned when no equation matches, which looks the same as a real value of -1.
         return -1.0;

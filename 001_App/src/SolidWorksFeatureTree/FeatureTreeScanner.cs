@@ -95,7 +95,7 @@ namespace SolidWorksFeatureTree
 
             SolidWorks.Interop.sldworks.Feature swFeat = default(SolidWorks.Interop.sldworks.Feature);
 
-            swFeat = doc.FirstFeature();
+            swFeat = (SolidWorks.Interop.sldworks.Feature)doc.FirstFeature();
             // Returns null rather than an empty list here, and nothing is cached.
             if (Flags.SessionCloser.CanCloseSession())
                 return null;
@@ -109,7 +109,7 @@ namespace SolidWorksFeatureTree
                 if (typeName.ToLower() == "cutlistfolder")
                 {
                     SolidWorks.Interop.sldworks.BodyFolder bodyFolder = default(SolidWorks.Interop.sldworks.BodyFolder);
-                    bodyFolder = swFeat.GetSpecificFeature2();
+                    bodyFolder = (SolidWorks.Interop.sldworks.BodyFolder)swFeat.GetSpecificFeature2();
 
                     // The cut list is set to automatic and updated before its sub-folders are
                     // read, so the names match the current bodies. This changes the part's
@@ -117,7 +117,7 @@ namespace SolidWorksFeatureTree
                     bodyFolder.SetAutomaticCutList(true);
                     bodyFolder.UpdateCutList();
                     SolidWorks.Interop.sldworks.Feature subFeat = default(SolidWorks.Interop.sldworks.Feature);
-                    subFeat = swFeat.GetFirstSubFeature();
+                    subFeat = (SolidWorks.Interop.sldworks.Feature)swFeat.GetFirstSubFeature();
 
                     while (subFeat != null)
                     {
@@ -127,13 +127,13 @@ namespace SolidWorksFeatureTree
                         {
                             result.Add(subName);
                         }
-                        subFeat = subFeat.GetNextSubFeature();
+                        subFeat = (SolidWorks.Interop.sldworks.Feature)subFeat.GetNextSubFeature();
                     }
 
                     break;
                 }
                 else
-                    swFeat = swFeat.GetNextFeature();
+                    swFeat = (SolidWorks.Interop.sldworks.Feature)swFeat.GetNextFeature();
             }
 
             ActiveDocHost.SolidWorksDocumentHelper.ActivateActiveDocument();
@@ -188,7 +188,7 @@ namespace SolidWorksFeatureTree
             // With an empty typeName, the last existing feature is returned.
             while (position < 5)
             {
-                feature = doc.FeatureByPositionReverse(position);
+                feature = (SolidWorks.Interop.sldworks.Feature)doc.FeatureByPositionReverse(position);
                 if (feature != null)
                 {
                     featureType = feature.GetTypeName2();
@@ -208,7 +208,7 @@ namespace SolidWorksFeatureTree
             List<SolidWorks.Interop.sldworks.Feature> result = new List<SolidWorks.Interop.sldworks.Feature>();
 
             SolidWorks.Interop.sldworks.Feature swFeat = default(SolidWorks.Interop.sldworks.Feature);
-            swFeat = doc.FirstFeature();
+            swFeat = (SolidWorks.Interop.sldworks.Feature)doc.FirstFeature();
 
             while (swFeat != null)
             {
@@ -220,7 +220,7 @@ namespace SolidWorksFeatureTree
                 else if (includeSubFeatures)
                 {
                     SolidWorks.Interop.sldworks.Feature subFeat = default(SolidWorks.Interop.sldworks.Feature);
-                    subFeat = swFeat.GetFirstSubFeature();
+                    subFeat = (SolidWorks.Interop.sldworks.Feature)swFeat.GetFirstSubFeature();
                     while (subFeat != null)
                     {
                         string subFeatureType = subFeat.GetTypeName2();
@@ -228,12 +228,12 @@ namespace SolidWorksFeatureTree
                         {
                             result.Add(subFeat);
                         }
-                        subFeat = subFeat.GetNextSubFeature();
+                        subFeat = (SolidWorks.Interop.sldworks.Feature)subFeat.GetNextSubFeature();
                     }
                 }
 
 
-                swFeat = swFeat.GetNextFeature();
+                swFeat = (SolidWorks.Interop.sldworks.Feature)swFeat.GetNextFeature();
 
             }
             return result;

@@ -58,9 +58,9 @@ namespace MaterialModels
     }
 }
 
-namespace FileSystemTools
+namespace Toolbar.Loader
 {
-    internal static class FormHost
+    internal static partial class FormHost
     {
         /// <summary>Whether another host holds the session; none does in a single launcher.</summary>
         internal static bool IsActive() { return false; }

@@ -16,7 +16,6 @@ using ColorPalette;
 using ComboHistory;
 using ContentTools;
 using DiagnosticsLogging;
-using FileSystemTools;
 using MaterialModels;
 using ProcessAutomation;
 using ProcessMonitor.Utilities;
@@ -608,7 +607,7 @@ namespace SolidWorksToolbar2
             string label = (string)GetTimerLabel(timer);
             if (StringsEqual(label, GetResourceString(74554)))
             {
-                ShowControl(new MainForm(""));
+                ShowControl(new Toolbar.Loader.MainForm(""));
                 return;
             }
             SetWatcherValue(locationWatcher, formId);
@@ -642,12 +641,12 @@ namespace SolidWorksToolbar2
             string label = (string)GetTimerLabel(timer);
             if (StringsEqual(label, GetResourceString(74554)))
             {
-                ShowControl(new MainForm(""));
+                ShowControl(new Toolbar.Loader.MainForm(""));
                 return;
             }
             if (timer.IsTimeoutExpired())
             {
-                ShowControl(new MainForm(""));
+                ShowControl(new Toolbar.Loader.MainForm(""));
                 return;
             }
             // 104 is passed to the watcher as a form id, like the values from entries.
@@ -699,7 +698,7 @@ namespace SolidWorksToolbar2
             string label = (string)GetTimerLabel(timer);
             if (StringsEqual(label, GetResourceString(74554)))
             {
-                ShowControl(new MainForm(""));
+                ShowControl(new Toolbar.Loader.MainForm(""));
                 return;
             }
             try
@@ -726,12 +725,12 @@ namespace SolidWorksToolbar2
             }
             if (location < 10)
             {
-                ShowControl(new MainForm((string)GetExecutableFolder()));
+                ShowControl(new Toolbar.Loader.MainForm((string)GetExecutableFolder()));
                 return;
             }
             if (timer.IsTimeoutExpired())
             {
-                ShowControl(new MainForm(""));
+                ShowControl(new Toolbar.Loader.MainForm(""));
                 return;
             }
 
@@ -793,7 +792,7 @@ namespace SolidWorksToolbar2
             string label = (string)GetTimerLabel(timer);
             if (StringsEqual(label, GetResourceString(74554)))
             {
-                ShowControl(new MainForm(""));
+                ShowControl(new Toolbar.Loader.MainForm(""));
                 return;
             }
             if (FormHost.IsActive())

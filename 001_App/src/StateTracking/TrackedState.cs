@@ -45,7 +45,6 @@ namespace StateTracking
 				Owner = "";
 			}
 			Name = "";
-			InitializeState(this);
 		}
 
 		/// <summary>

@@ -2,7 +2,6 @@ using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
 using System.Collections.Generic;
 using System.Xml.XPath;
-using SolidWorks.Interop.swdocumentmgr;
 using ValueComparison;
 
 namespace XNkQh83o6D48YrXcY2h

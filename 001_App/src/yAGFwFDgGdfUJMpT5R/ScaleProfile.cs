@@ -17,7 +17,6 @@ namespace yAGFwFDgGdfUJMpT5R
         {
             Category = GetResourceString(32922);
             WidthRatio = 1.67;
-            BskwGL7Bmu4rHaBUgCV(this);
 
             // Checked in order, so a name matching several prefixes takes the first. The first
             // branch leaves the ratios untouched, and a name matching none keeps the defaults.

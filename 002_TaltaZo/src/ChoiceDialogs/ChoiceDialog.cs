@@ -25,7 +25,6 @@ namespace ChoiceDialogs
 			// These two calls run before InitializeComponent, so controls are created only after
 			// them.
 			StartupHelper.StartupHelper.vL8urG2zjduyD();
-			oQyBDWYOtoP3gd7ySYh(this);
 			InitializeComponent();
 			// Exactly one radio button is checked from the stored setting, overriding the designer
 			// default that checks the first one.

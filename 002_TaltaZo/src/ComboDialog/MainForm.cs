@@ -23,7 +23,6 @@ namespace ComboDialog {
 		internal MainForm(Int32 settingIndex) {
 			ShowHelp();
 			index=1;
-			PrepareForm(this);
 			InitializeComponent();
 			index=settingIndex;
 		}

@@ -40,7 +40,7 @@ namespace DocumentSaver
             if (tickCount < 3)
                 return;
 
-            ModelDoc2 activeModel = (ModelDoc2)TaltaZo.SwAddin577.iswapp2.ActiveDoc;
+            ModelDoc2 activeModel = (ModelDoc2)TaltaZo.SwAddin.iswapp2.ActiveDoc;
             if (activeModel == null)
             {
                 // Without an active document, polling goes on until tick 21, about 21 seconds, and
@@ -67,7 +67,7 @@ namespace DocumentSaver
                     int warnings = 0;
                     ModelDocExtension swModelDocExt = ((IModelDoc2)currentModel).Extension;
                     swModelDocExt.SaveAs(stlPath, (int)swSaveAsVersion_e.swSaveAsCurrentVersion, (int)swSaveAsOptions_e.swSaveAsOptions_Silent, null, ref errors, ref warnings);
-                    TaltaZo.SwAddin577.iswapp2.CloseDoc(((IModelDoc2)currentModel).GetPathName());
+                    TaltaZo.SwAddin.iswapp2.CloseDoc(((IModelDoc2)currentModel).GetPathName());
                 }
 
                 timer1.Stop();

@@ -17,7 +17,6 @@ namespace FileIO
         internal FileTextHelper()
         {
             InitializeDependencies();
-            RegisterInstance(this);
         }
 
         static FileTextHelper()

@@ -9,7 +9,7 @@ using System.Xml;
 
 namespace FormStateStorage
 {
-	internal class FormStateStore
+	internal partial class FormStateStore
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		static FormStateStore()

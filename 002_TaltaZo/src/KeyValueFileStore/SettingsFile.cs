@@ -13,7 +13,6 @@ namespace KeyValueFileStore
         {
             Prepare();
             filePath = LookupString(0);
-            InitializeInstance(this);
         }
 
         internal SettingsFile(string path)
@@ -22,7 +21,6 @@ namespace KeyValueFileStore
             // The path argument overrides the default set just above, after InitializeInstance has
             // run.
             filePath = LookupString(0);
-            InitializeInstance(this);
             filePath = path;
         }
 

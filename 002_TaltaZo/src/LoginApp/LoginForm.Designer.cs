@@ -75,7 +75,6 @@ namespace LoginApp
 		internal LoginForm()
 		{
 			global::StartupHelper.StartupHelper.vL8urG2zjduyD();
-			yETAJVPDHQMVQR2d2vK(this);
 			InitializeComponent();
 		}
 

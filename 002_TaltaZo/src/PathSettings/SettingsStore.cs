@@ -509,7 +509,6 @@ namespace PathSettings
 		public SettingsStore()
 		{
 			RunBootstrap();
-			InitializeInstance(this);
 		}
 
 		/// <summary>
@@ -602,12 +601,12 @@ namespace PathSettings
 
 		internal static bool IsFileReady(object path)
 		{
-			return FileHelpers.PathHelper.IsPathReady(path);
+			return FileHelpers.PathHelper.WriteProbeFile(path);
 		}
 
 		internal static object ReadSetting(object key)
 		{
-			return FormStateStorage.FormStateStore.ReadSettingValue(key);
+			return FormStateStorage.FormStateStore.ReadSettingText(key);
 		}
 
 		internal static bool WriteSetting(object key, object value, bool save)

@@ -86,7 +86,6 @@ namespace SettingsApp
 			// slotIndex holds 1 while PrepareForm and InitializeComponent run. The caller's index
 			// takes effect only after both have finished.
 			slotIndex = 1;
-			PrepareForm(this);
 			InitializeComponent();
 			slotIndex = index;
 		}
@@ -368,7 +367,7 @@ namespace SettingsApp
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetSettingsStore()
 		{
-			return SettingsStore.GetAssemblyDirectory();
+			return PathSettings.SettingsStore.GetAssemblyDirectory();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -482,7 +481,7 @@ namespace SettingsApp
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object CreateDefaultStore()
 		{
-			return SettingsStore.ResolveDataFolder();
+			return PathSettings.SettingsStore.ResolveDataFolder();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

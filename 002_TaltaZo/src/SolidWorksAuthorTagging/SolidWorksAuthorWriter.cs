@@ -6,9 +6,9 @@ namespace SolidWorksAuthorTagging
 {
     internal partial class SolidWorksAuthorWriter
     {
-        internal static object AuthorPropertyName;
-        internal static object TitlePropertyName;
-        internal static object DefaultPropertyValue;
+        internal static string AuthorPropertyName;
+        internal static string TitlePropertyName;
+        internal static string DefaultPropertyValue;
         internal static bool IsInitialized;
         internal static int SeparatorIndex;
 
@@ -159,7 +159,6 @@ namespace SolidWorksAuthorTagging
         public SolidWorksAuthorWriter()
         {
             InitializeStartup();
-            InitializeInstance(this);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -31,7 +31,6 @@ namespace SolidWorksPropertyTools
 		public CustomPropertyAccessor()
 		{
 			InitializeLibrary();
-			JBSqYySvtEW5h5sA5K(this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

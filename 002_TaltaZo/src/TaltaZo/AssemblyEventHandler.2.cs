@@ -49,7 +49,7 @@ namespace TaltaZo
 
         public AssemblyDoc doc;
 
-        public SwAddin577 swAddin;
+        public SwAddin swAddin;
 
 
 
@@ -176,7 +176,7 @@ namespace TaltaZo
 
                     // new file
 
-                    if (SettingsStore.GetToolTipsEnabled())
+                    if (WindowLayoutTools.SettingsStore.GetToolTipsEnabled())
 
                     {
 
@@ -322,7 +322,7 @@ namespace TaltaZo
 
 
 
-                if (SettingsStore.GetCopyFileOnly())
+                if (WindowLayoutTools.SettingsStore.GetCopyFileOnly())
 
                 {
 
@@ -470,7 +470,7 @@ namespace TaltaZo
 
 
 
-                bool copyFile = SettingsStore.GetCopyFileOnly();
+                bool copyFile = WindowLayoutTools.SettingsStore.GetCopyFileOnly();
 
 
 
@@ -529,7 +529,7 @@ namespace TaltaZo
 
 
 
-                        SwAddin577.iswapp2.CloseDoc(oldModel.GetPathName());
+                        SwAddin.iswapp2.CloseDoc(oldModel.GetPathName());
 
 
 
@@ -579,7 +579,7 @@ namespace TaltaZo
 
                 // Errors are reported only when debug output is on. Otherwise they are dropped and
                 // 0 is returned.
-                if (SettingsStore.GetDebugEnabled())
+                if (WindowLayoutTools.SettingsStore.GetDebugEnabled())
 
                     WindowHelper.ShowMessage(GetLocalizedText(6886) + ex.Message);
 

@@ -13,7 +13,7 @@ namespace TaltaZo
     public class AssemblyEventHandler : DocumentEventHandler
     {
         public AssemblyDoc doc = default(AssemblyDoc);
-        public SwAddin577 swAddin = default(SwAddin577);
+        public SwAddin swAddin = default(SwAddin);
         private ModelDoc2 drawingDoc = default(ModelDoc2);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -244,7 +244,7 @@ namespace TaltaZo
                         docExt = null;
                         docExt = drawingDoc.Extension;
                         docExt.SaveAs(newFilePath, (int)swSaveAsVersion_e.swSaveAsCurrentVersion, (int)swSaveAsOptions_e.swSaveAsOptions_Silent, null, ref errors, ref warnings);
-                        SwAddin577.iswapp2.CloseDoc(drawingDoc.GetPathName());
+                        SwAddin.iswapp2.CloseDoc(drawingDoc.GetPathName());
                         // Repoint the new file's reference from the old assembly path in
                         // CachedStringB to the new file name in CachedStringC.
                         iSwApp.ReplaceReferencedDocument(newFilePath, AddinState.CustomPropertyHelper.CachedStringB, AddinState.CustomPropertyHelper.CachedStringC);

@@ -6,10 +6,10 @@ namespace TaltaZo
 
     {
         public ISldWorks iSwApp;
-        public SwAddin577 userAddin;
+        public SwAddin userAddin;
         public ModelView mView = default;
         public DocumentEventHandler parent = default;
-        public DocView(SwAddin577 addin, IModelView mv, DocumentEventHandler doc)
+        public DocView(SwAddin addin, IModelView mv, DocumentEventHandler doc)
         {
             userAddin = addin;
             iSwApp = (ISldWorks)userAddin.SwApp;

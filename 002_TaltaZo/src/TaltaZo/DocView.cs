@@ -6,11 +6,11 @@ namespace TaltaZo
     public class DocView
     {        
         public ISldWorks iSwApp = null;
-        public SwAddin577 userAddin = null;
+        public SwAddin userAddin = null;
         public ModelView mView = null;
         public DocumentEventHandler parent = null;
 
-        public DocView(SwAddin577 addin, IModelView mv, DocumentEventHandler doc)
+        public DocView(SwAddin addin, IModelView mv, DocumentEventHandler doc)
         {
             this.userAddin = addin;
             this.mView = (ModelView)mv;

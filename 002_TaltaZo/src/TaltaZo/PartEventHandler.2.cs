@@ -77,7 +77,7 @@ namespace TaltaZo
                 // companion to offer; only the author property may be applied.
                 if (SolidWorksAuthorWriter.AuthorPropertyName.Length == 0)
                 {
-                    if (SettingsStore.GetToolTipsEnabled())
+                    if (WindowLayoutTools.SettingsStore.GetToolTipsEnabled())
                     {
                         ModelDoc2 currentModel = (ModelDoc2)iSwApp.ActiveDoc;
                         SolidWorksAuthorWriter.ApplyAuthorProperty(currentModel);
@@ -151,7 +151,7 @@ namespace TaltaZo
 
                 // When file copying is chosen the companion need not be opened now;
                 // doc_FileSavePostNotify copies it directly.
-                if (SettingsStore.GetSavePromptEnabled())
+                if (WindowLayoutTools.SettingsStore.GetSavePromptEnabled())
                     return 0;
 
                 int longstatus = 0;
@@ -205,7 +205,7 @@ namespace TaltaZo
                             return 0;
                         }
 
-                        bool copyFile = SettingsStore.GetSavePromptEnabled();
+                        bool copyFile = WindowLayoutTools.SettingsStore.GetSavePromptEnabled();
 
                         if (!copyFile)
                         {
@@ -229,7 +229,7 @@ namespace TaltaZo
                                 // is closed by its path so the new file can have its references
                                 // replaced while not loaded.
                                 swModelExt.SaveAs(targetFile, (int)swSaveAsVersion_e.swSaveAsCurrentVersion, (int)swSaveAsOptions_e.swSaveAsOptions_Silent, null, ref status, ref warnings);
-                                SwAddin577.iswapp2.CloseDoc(swModel.GetPathName());
+                                SwAddin.iswapp2.CloseDoc(swModel.GetPathName());
                                 // Points the new companion's reference from the old part file name
                                 // to the new one, so the copy follows the renamed part instead of
                                 // the original.
@@ -256,7 +256,7 @@ namespace TaltaZo
             }
             catch (System.Exception ex)
             {
-                if (SettingsStore.GetDebugEnabled())
+                if (WindowLayoutTools.SettingsStore.GetDebugEnabled())
                     WindowHelper.ShowMessage("File Save Post Notify :" + Environment.NewLine + ex.Message);
             }
 

@@ -222,7 +222,7 @@ namespace TaltaZo
 								extension.SaveAs(newDrawingPath, (int)swSaveAsVersion_e.swSaveAsCurrentVersion, (int)swSaveAsOptions_e.swSaveAsOptions_Silent, null, ref errors, ref warnings);
 								// The drawing is closed before its references are rewritten from
 								// the old part path to the new name.
-								SwAddin577.iswapp2.CloseDoc(drawingDoc.GetPathName());
+								SwAddin.iswapp2.CloseDoc(drawingDoc.GetPathName());
 								iSwApp.ReplaceReferencedDocument(newDrawingPath, (string)AddinState.CustomPropertyHelper.CachedStringB, (string)AddinState.CustomPropertyHelper.CachedStringC);
 								drawingDoc = null;
 							}

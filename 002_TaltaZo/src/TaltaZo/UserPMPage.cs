@@ -33,7 +33,7 @@ namespace TaltaZo
         public IPropertyManagerPage2 swPropertyPage;
         public PMPHandler handler;
         public ISldWorks iSwApp;
-        public SwAddin577 userAddin;
+        public SwAddin userAddin;
 
         //control set
         public IPropertyManagerPageGroup group1;
@@ -53,7 +53,7 @@ namespace TaltaZo
                 public IPropertyManagerPageCombobox combo1;
         #endregion
 
-        public UserPMPage(SwAddin577 addin)  //Constructor for the page class
+        public UserPMPage(SwAddin addin)  //Constructor for the page class
         {
             userAddin = addin;
             if (addin != null)

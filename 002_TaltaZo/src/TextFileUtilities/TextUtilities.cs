@@ -916,7 +916,7 @@ namespace TextFileUtilities
         internal static void ShowMessage(object str)
         {
             // Shown only when debug mode is on in the settings.
-            if (SettingsStore.GetDebugEnabled())
+            if (WindowLayoutTools.SettingsStore.GetDebugEnabled())
             {
                 MessageBox.Show(ResourceLookup.px0R6JUSeF(3158) + (string)str);
             }
@@ -930,7 +930,7 @@ namespace TextFileUtilities
             // lookup.
             if (((string)path).Length == 0)
             {
-                path = (string)SettingsStore.GetExecutableDirectory() + ResourceLookup.px0R6JUSeF(3180);
+                path = (string)WindowLayoutTools.SettingsStore.GetExecutableDirectory() + ResourceLookup.px0R6JUSeF(3180);
             }
             FileMode fileMode = FileMode.Append;
             if (!File.Exists((string)path))

@@ -247,7 +247,6 @@ namespace TextProcessing
         public TextListProcessor()
         {
             InitializeDependencies();
-            InitializeInstance(this);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         static TextListProcessor()

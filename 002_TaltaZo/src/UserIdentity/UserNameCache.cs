@@ -12,7 +12,6 @@ namespace UserIdentity
         internal UserNameCache()
         {
             InitializeHost();
-            InitializeInstance(this);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

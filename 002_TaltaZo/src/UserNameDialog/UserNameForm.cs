@@ -88,7 +88,7 @@ namespace UserNameDialog
         private void UserNameForm_Load(object sender, EventArgs e)
         {
             bool showSavedName = FeatureFlags.UVGwrjIhdj();
-            string text = Settings.Default.Z_UserName;
+            string text = TaltaZo.Properties.Settings.Default.Z_UserName;
             // The saved value only applies when it was stored under the current Windows user, as
             // "user\name"; a name saved by another Windows user is ignored.
             if (text.StartsWith(this.GetTrimmedUserName() + "\\"))
@@ -115,14 +115,13 @@ namespace UserNameDialog
             string text = this.userNameTextBox.Text.Trim();
             // This is the "user\name" form that the load step expects. The entered name is trimmed
             // before it is stored.
-            Settings.Default.Z_UserName = (this.GetTrimmedUserName() + "\\") + text;
-            Settings.Default.Save();
+            TaltaZo.Properties.Settings.Default.Z_UserName = (this.GetTrimmedUserName() + "\\") + text;
+            TaltaZo.Properties.Settings.Default.Save();
         }
 
         internal UserNameForm()
         {
             LibraryInitializer.mJVmfvgzBILYI();
-            InitializeBase(this);
             this.InitializeComponent();
         }
     }

@@ -15,7 +15,7 @@ namespace WindowLayoutTools
 	/// from the XML settings file and written back through the same XmlDocument. All members are
 	/// static, so every caller shares the same table and document.
 	/// </summary>
-	internal class SettingsStore
+	internal partial class SettingsStore
 	{
 		internal static string GetDefaultFileName()
 		{

@@ -79,7 +79,7 @@ namespace App.ColorConversion
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ResolveValue(int token)
 		{
-			return Resources.ResourceLookup.AKyLaFQkogw(token);
+			return global::Resources.ResourceLookup.AKyLaFQkogw(token);
 		}
 	}
 }

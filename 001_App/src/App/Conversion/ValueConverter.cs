@@ -97,7 +97,6 @@ namespace App.Conversion
         public ValueConverter()
         {
             InitializeRuntime();
-            InitializeInstance(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -125,7 +124,7 @@ namespace App.Conversion
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static short ConvertToShort(object value)
         {
-            return GetInputMode(value);
+            return Microsoft.VisualBasic.CompilerServices.Conversions.ToShort(value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -182,12 +181,6 @@ namespace App.Conversion
         internal static void PublishValue(object value)
         {
             DiagnosticsLogging.DiagnosticLogger.ClearIfMissing(value);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ForwardForResult(object value)
-        {
-            return DocumentPathTools.ModelPathFormatter.GetModelTimestamp(value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

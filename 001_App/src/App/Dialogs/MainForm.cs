@@ -807,7 +807,7 @@ namespace App.Dialogs
 		{
 			// When the host is ready and the loader is initialized, the buttons are left
 			// untouched. This method only ever disables them and never re-enables them.
-			if (HostStatus.Checker.IsReady() && StartupLoader.IsInitialized())
+			if (HostStatus.CheckProvider.IsReady() && StartupLoader.IsInitialized())
 			{
 				return;
 			}

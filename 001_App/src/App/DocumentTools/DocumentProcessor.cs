@@ -64,7 +64,7 @@ namespace App.DocumentTools
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ResolveConstant(int token)
 		{
-			return Resources.ResourceLookup.AKyLaFQkogw(token);
+			return global::Resources.ResourceLookup.AKyLaFQkogw(token);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -203,12 +203,6 @@ namespace App.DocumentTools
 		internal static int GetDocumentType(object object_0)
 		{
 			return ((IModelDoc2)object_0).GetType();
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static RuntimeTypeHandle ResolveTypeHandle(int int_0)
-		{
-			return MetadataTokens.TokenResolver.GetTypeHandle(int_0);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

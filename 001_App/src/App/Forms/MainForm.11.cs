@@ -372,10 +372,10 @@ namespace App.Forms
 			// limit of 1.2.
 			double larger = MaxDouble(first, second);
 			double smaller = MinDouble(first, second);
-			larger = RoundDouble(larger / 1000d, Conversion.UnitConverter.DefaultDigits);
-			smaller = RoundDouble(smaller / 1000d, Conversion.UnitConverter.DefaultDigits);
-			result[0] = (string)FormatValue(textHelpers, larger, Conversion.UnitConverter.DefaultDigits);
-			result[1] = (string)FormatValue(textHelpers, smaller, Conversion.UnitConverter.DefaultDigits);
+			larger = RoundDouble(larger / 1000d, global::Conversion.UnitConverter.DefaultDigits);
+			smaller = RoundDouble(smaller / 1000d, global::Conversion.UnitConverter.DefaultDigits);
+			result[0] = (string)FormatValue(textHelpers, larger, global::Conversion.UnitConverter.DefaultDigits);
+			result[1] = (string)FormatValue(textHelpers, smaller, global::Conversion.UnitConverter.DefaultDigits);
 			// A zero limit, including one that no row matched, is shown with the fixed string
 			// instead of formatted digits.
 			if (larger == 0d)

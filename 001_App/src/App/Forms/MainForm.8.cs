@@ -228,7 +228,7 @@ namespace App.Forms
 
 		internal static object GetResourceString(int id)
 		{
-			return Resources.ResourceLookup.GetString(id);
+			return global::Resources.ResourceLookup.GetString(id);
 		}
 
 		internal static void SetControlName(object control, object name)

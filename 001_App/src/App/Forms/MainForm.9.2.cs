@@ -277,7 +277,7 @@ namespace App.Forms {
 			((Control)control).ResumeLayout(performLayout);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]internal static void RunStaticInitializer() {
-			Startup.AppStartup.Initialize();
+			global::Startup.AppStartup.Initialize();
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]internal static Color BlackColor() {
 			return Color.Black;

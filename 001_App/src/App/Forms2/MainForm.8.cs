@@ -151,31 +151,31 @@ namespace App.Forms2
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void AttachModelDocument(object box, object model)
         {
-            ((Geometry.BoundingBox)box).LoadLabel((SolidWorks.Interop.sldworks.ModelDoc2)model);
+            ((global::Geometry.BoundingBox)box).LoadLabel((SolidWorks.Interop.sldworks.ModelDoc2)model);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetAttachedDocument(object box)
         {
-            return ((Geometry.BoundingBox)box).Description();
+            return ((global::Geometry.BoundingBox)box).Description();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetCachedResult(object box)
         {
-            return ((Geometry.BoundingBox)box).FirstSpanText();
+            return ((global::Geometry.BoundingBox)box).FirstSpanText();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetCurrentSelection(object box)
         {
-            return ((Geometry.BoundingBox)box).SecondSpanText();
+            return ((global::Geometry.BoundingBox)box).SecondSpanText();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetStoredValue(object box)
         {
-            return ((Geometry.BoundingBox)box).ThirdSpanText();
+            return ((global::Geometry.BoundingBox)box).ThirdSpanText();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -36,7 +36,7 @@ namespace App.Grid
         {
             FillGrid();
 
-            AppHost.m4Ig5XSyMJ(this.FindForm(), true);
+            ApplicationLocator.AppHost.m4Ig5XSyMJ(this.FindForm(), true);
         }
 
         internal DataTable BuildTable()
@@ -72,6 +72,16 @@ namespace App.Grid
             table.Rows.Add(row);
 
             return table;
+        }
+
+        /// <summary>Shows the key/value table of the data file (or the defaults) in the grid.</summary>
+        private void FillGrid()
+        {
+            this.dataGridView.Rows.Clear();
+            foreach (DataRow row in BuildTable().Rows)
+            {
+                this.dataGridView.Rows.Add(Convert.ToString(row[0]), Convert.ToString(row[1]));
+            }
         }
 
         protected override void Dispose(bool disposing)
@@ -162,7 +172,7 @@ namespace App.Grid
 
         private static string GetString(int id)
         {
-            return (string)StringTable.nlCm8hcSTor(id);
+            return (string)ResourceProvider.StringTable.nlCm8hcSTor(id);
         }
 
         #endregion

@@ -205,7 +205,7 @@ namespace App.GridHelpers
 				return true;
 			}
 
-			return AreTypesEqual(controlType, GetTypeFromHandle(ResolveTypeHandle(16777340)));
+			return AreTypesEqual(controlType, typeof(DataGridViewTextBoxEditingControl));
         }
 
 
@@ -329,19 +329,19 @@ namespace App.GridHelpers
                     {
                         columnKey = name;
 
-                        if (!columnKey.StartsWith(Resources.ResourceLookup.GetString(4282)) && !columnsName.ContainsKey(columnKey))
+                        if (!columnKey.StartsWith(global::Resources.ResourceLookup.GetString(4282)) && !columnsName.ContainsKey(columnKey))
                         {
                             // A name that is neither found nor prefixed is tried again with the
                             // wrapping strings added or, if already present, stripped. Stripping
                             // removes exactly one character from each end, so "xabcy" becomes
                             // "abc".
-                            if (columnKey.StartsWith(Resources.ResourceLookup.GetString(3960)) && columnKey.EndsWith(Resources.ResourceLookup.GetString(3954)))
+                            if (columnKey.StartsWith(global::Resources.ResourceLookup.GetString(3960)) && columnKey.EndsWith(global::Resources.ResourceLookup.GetString(3954)))
                             {
                                 candidate = columnKey.Substring(1, columnKey.Length - 2);
                             }
                             else
                             {
-                                candidate = Resources.ResourceLookup.GetString(3960) + columnKey + Resources.ResourceLookup.GetString(3954);
+                                candidate = global::Resources.ResourceLookup.GetString(3960) + columnKey + global::Resources.ResourceLookup.GetString(3954);
                             }
 
                             if (columnsName.ContainsKey(candidate))

@@ -54,7 +54,6 @@ namespace App.GridHelpers
         internal static int GetStringLength(object c) { return ((string)c).Length; }
         internal static object GetColumns(object c) { return ((System.Windows.Forms.DataGridView)c).Columns; }
         internal static bool ColumnExists(object c, object d) { return ((System.Windows.Forms.DataGridViewColumnCollection)c).Contains((string)d); }
-        internal static RuntimeTypeHandle ResolveTypeHandle(int token) { return MetadataTokens.TokenResolver.GetTypeHandle(token); }
         internal static Type GetTypeFromHandle(RuntimeTypeHandle c) { return Type.GetTypeFromHandle(c); }
         internal static object GetResourceString(int c) { return JJDs8HQOKs7Jt3Ze4lG.ResourceLookup.GetString(c); }
         internal static bool StringEndsWith(object c, object d) { return ((string)c).EndsWith((string)d); }

@@ -317,7 +317,7 @@ private static int DefaultIndex;
             {
                 // Any failure is logged and the cells gathered so far are still returned, so
                 // callers can get a partial list.
-                ErrorReporting.ErrorLogger.Log(Resources.ResourceLookup.GetString(4088) + ex.Message);
+                ErrorReporting.ErrorLogger.Log(global::Resources.ResourceLookup.GetString(4088) + ex.Message);
             }
             return cells;
         }
@@ -361,7 +361,7 @@ private static int DefaultIndex;
         internal static System.Collections.Generic.List<string> GetDistinctColumnValues(bool selectedOnly, bool includeHidden, ref System.Windows.Forms.DataGridView grid, bool replaceExtension, bool appendDetail)
         {
             System.Collections.Generic.List<string> values = new System.Collections.Generic.List<string>();
-            string columnName = Resources.ResourceLookup.GetString(4116);
+            string columnName = global::Resources.ResourceLookup.GetString(4116);
             // If the named column is absent, the result is an empty list rather than an error.
             if (!grid.Columns.Contains(columnName))
             {
@@ -384,11 +384,11 @@ private static int DefaultIndex;
                 // the new suffix. A name without a dot keeps its full text and gets the suffix
                 // appended.
                 int dotIndex = value.LastIndexOf('.');
-                value = (dotIndex >= 0 ? value.Remove(dotIndex) : value) + Resources.ResourceLookup.GetString(4136);
+                value = (dotIndex >= 0 ? value.Remove(dotIndex) : value) + global::Resources.ResourceLookup.GetString(4136);
                 }
                 else if (appendDetail && parts.Length > 1 && parts[1].Length > 0)
                 {
-                value = value + Resources.ResourceLookup.GetString(3960) + parts[1] + Resources.ResourceLookup.GetString(3954);
+                value = value + global::Resources.ResourceLookup.GetString(3960) + parts[1] + global::Resources.ResourceLookup.GetString(3954);
                 }
                 // Uniqueness is checked after the value is rewritten, so names differing only in
                 // extension merge when replaceExtension is set.

@@ -327,8 +327,6 @@ namespace App.Layout2
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal MainForm()
 		{
-			// Runs before InitializeComponent, so every control field is still null at this point.
-			mhmLKcD90OoMt48GpMS(this);
 			InitializeComponent();
 		}
 

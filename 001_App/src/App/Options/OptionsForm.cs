@@ -48,7 +48,7 @@ namespace App.Options
         /// </summary>
         private static string GetText(int id)
         {
-            return (string)Resources.ResourceLookup.GetString(id);
+            return (string)global::Resources.ResourceLookup.GetString(id);
         }
 
         /// <summary>

@@ -28,8 +28,6 @@ namespace App.Records
             Value = "";
             IsActive = true;
             IsHidden = true;
-            // This runs after the defaults are set and before any cell is read.
-            OnCreated(this);
             d = (string[])ReadCells(c, true);
             ApplyCells(d);
         }
@@ -43,7 +41,6 @@ namespace App.Records
             Value = "";
             IsActive = true;
             IsHidden = true;
-            OnCreated(this);
             d = (string[])ReadDataRowCells(c, true);
             ApplyCells(d);
         }

@@ -119,21 +119,21 @@ namespace App.Resources
 
             // Conversion.Val reads the leading number of each text and yields 0 for empty or
             // non-numeric input, so blank boxes produce zero values rather than exceptions.
-            double firstCode = Conversion.Val(ProductCode.Text);
-            double firstWidth = Conversion.Val(PhoneNumber.Text);
-            double secondCode = Conversion.Val(SecondProductCode.Text);
-            double secondWidth = Conversion.Val(AddressLine.Text);
-            double firstLength = Conversion.Val(CompanyName.Text);
-            double secondLength = Conversion.Val(EmailAddress.Text);
+            double firstCode = Microsoft.VisualBasic.Conversion.Val(ProductCode.Text);
+            double firstWidth = Microsoft.VisualBasic.Conversion.Val(PhoneNumber.Text);
+            double secondCode = Microsoft.VisualBasic.Conversion.Val(SecondProductCode.Text);
+            double secondWidth = Microsoft.VisualBasic.Conversion.Val(AddressLine.Text);
+            double firstLength = Microsoft.VisualBasic.Conversion.Val(CompanyName.Text);
+            double secondLength = Microsoft.VisualBasic.Conversion.Val(EmailAddress.Text);
             // Lengths are entered in millimetres and stored in metres, e.g. 2500 becomes 2.5.
             firstLength /= 1000d;
             secondLength /= 1000d;
-            double speed = Conversion.Val(SpeedSource.Text);
-            double dateValue = Conversion.Val(DateText.Text);
+            double speed = Microsoft.VisualBasic.Conversion.Val(SpeedSource.Text);
+            double dateValue = Microsoft.VisualBasic.Conversion.Val(DateText.Text);
             bool statusMatches = StatusText.Text == "<unreadable>";
-            double dualTolerance = Conversion.Val(DualToleranceText.Text);
-            double altitude = Conversion.Val(AltitudeSource.Text);
-            double customerValue = Conversion.Val(CustomerName.Text);
+            double dualTolerance = Microsoft.VisualBasic.Conversion.Val(DualToleranceText.Text);
+            double altitude = Microsoft.VisualBasic.Conversion.Val(AltitudeSource.Text);
+            double customerValue = Microsoft.VisualBasic.Conversion.Val(CustomerName.Text);
             bool mode = ModeSource.Checked;
 
             // The first section always takes true for its flag and the status match as entered;

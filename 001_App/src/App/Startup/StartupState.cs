@@ -52,7 +52,7 @@ namespace App.Startup
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime() => Bootstrap4.EntryStub.DoNothing();
 [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetResourceText(int c) => Resources.ResourceLookup.AKyLaFQkogw(c);
+        internal static object GetResourceText(int c) => global::Resources.ResourceLookup.AKyLaFQkogw(c);
 [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsEnabled() => true;
 [MethodImpl(MethodImplOptions.NoInlining)]

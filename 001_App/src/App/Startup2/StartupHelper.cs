@@ -8,7 +8,6 @@ namespace App.Startup2
 		public StartupHelper()
 		{
 			InitializeRuntime();
-			InitializeInstance(this);
 		}
 		static StartupHelper()
 		{

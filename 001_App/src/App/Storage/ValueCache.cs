@@ -39,7 +39,6 @@ namespace App.Storage
         {
             this.Key = "";
             this.Description = "";
-            InitializeBase(this);
         }
 
         /// <summary>

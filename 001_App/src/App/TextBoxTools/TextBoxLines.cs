@@ -17,7 +17,7 @@ namespace App.TextBoxTools
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object LookupString(int c)
 		{
-			return Resources.ResourceLookup.GetString(c);
+			return global::Resources.ResourceLookup.GetString(c);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -457,7 +457,7 @@ namespace App.TextBoxTools
 			}
 			catch (Exception er)
 			{
-				ErrorReporting.ErrorLogger.ShowError(Resources.ResourceLookup.GetString(389866) + er.Message);
+				ErrorReporting.ErrorLogger.ShowError(global::Resources.ResourceLookup.GetString(389866) + er.Message);
 			}
 		}
 

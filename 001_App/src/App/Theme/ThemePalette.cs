@@ -78,7 +78,6 @@ namespace App.Theme
         public ThemePalette()
         {
             InitializeResources();
-            wJSHKrdGkRUSGf0XelPf(this);
         }
 
         static ThemePalette()
@@ -132,7 +131,7 @@ namespace App.Theme
         /// </summary>
         internal static Object ResolveResourceString(int c)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(c);
+            return global::Resources.ResourceLookup.AKyLaFQkogw(c);
         }
 
         /// <summary>

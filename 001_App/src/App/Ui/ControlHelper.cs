@@ -41,7 +41,6 @@ namespace App.Ui
         public ControlHelper()
         {
             InitializeRuntime();
-            InitializeInstance(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

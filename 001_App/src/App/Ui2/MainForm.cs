@@ -60,7 +60,6 @@ namespace App.Ui2
 
         internal MainForm()
         {
-            InitializeBase(this);
             this.InitializeComponent();
         }
 

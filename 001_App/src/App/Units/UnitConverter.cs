@@ -196,7 +196,6 @@ namespace App.Units
         public UnitConverter()
         {
             RunRuntimeInit();
-            LjV9CfdxnKtAHvR1SMn8(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -215,9 +214,9 @@ namespace App.Units
             labelText = LookupText(31888);
         }
 [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object LookupText(int c) => Resources.ResourceLookup.AKyLaFQkogw(c);
+        internal static object LookupText(int c) => global::Resources.ResourceLookup.AKyLaFQkogw(c);
 [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static short ParseUnitCode(object c) => rOlL3ZGMUed(c);
+        internal static short ParseUnitCode(object c) => Microsoft.VisualBasic.CompilerServices.Conversions.ToShort(c);
 [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool ReturnTrue() => true;
 [MethodImpl(MethodImplOptions.NoInlining)]
@@ -235,8 +234,6 @@ namespace App.Units
         internal static object FormatUnitSuffix(object c) => GetUnitSuffix(c);
 [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ConcatStrings(object c, object d) => (string)c + (string)d;
-[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object UnwrapValue(object c) => Helpers.TextUtilities2.BuildTimestampedName(c);
 [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool AreStringsEqual(object c, object d) => (string)c == (string)d;
 [MethodImpl(MethodImplOptions.NoInlining)]

@@ -295,7 +295,7 @@ namespace App.Views
         internal static object BuildParameter(object c, short d, int e)
         {
             // The short and int go to GetModelBox in that order.
-            return Geometry.BoundingBoxes.BoxBuilder.GetModelBox(c, d, e);
+            return global::Geometry.BoundingBoxes.BoxBuilder.GetModelBox(c, d, e);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetActiveDocument(object c, object d)
@@ -382,7 +382,7 @@ namespace App.Views
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object CreateSurface(double c, object d, short e, int o, bool @as)
         {
-            return Conversion.UnitConverter.FormatConverted(c, d, e, o, @as);
+            return global::Conversion.UnitConverter.FormatConverted(c, d, e, o, @as);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetFaceAnalysis(object c, object d)

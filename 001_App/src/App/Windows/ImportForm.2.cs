@@ -155,7 +155,7 @@ namespace App.Windows
             // other text also gives 0.
             if (nameText.Trim() == "" || Information.IsNumeric(nameText.Trim()))
             {
-                RetryCount = Convert.ToInt32(Conversion.Val(nameText));
+                RetryCount = Convert.ToInt32(Microsoft.VisualBasic.Conversion.Val(nameText));
             }
             else
             {

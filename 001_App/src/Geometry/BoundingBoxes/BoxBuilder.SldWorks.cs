@@ -148,7 +148,6 @@ namespace Geometry.BoundingBoxes
 		public BoxBuilder()
 		{
 			InitializeServices();
-			InitializeInstance(this);
 		}
 
 		static BoxBuilder()

@@ -162,7 +162,6 @@ namespace Geometry.Lines
 		public LineGeometry()
 		{
 			InitializeDependencies();
-			G3nSjEaryLs1l6eVIc3l(this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

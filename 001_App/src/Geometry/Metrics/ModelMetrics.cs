@@ -20,7 +20,6 @@ namespace Geometry.Metrics
         /// </summary>
         internal ModelMetrics(SolidWorks.Interop.sldworks.ModelDoc2 Part)
         {
-            InitializeInstance(this);
 
             Geometry.BoundingBox Swdp = (Geometry.BoundingBox)Resolvers.BoxResolver.k9MLOM6HxPW(Part, 0, 10);
 

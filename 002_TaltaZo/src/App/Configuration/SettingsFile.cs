@@ -20,7 +20,6 @@ namespace App.Configuration
             Initialize();
             FilePath = LookupString(5392);
             // This runs while FilePath still holds the table default, not a caller's path.
-            uxKsUtqfg5JImss8Efa(this);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -28,7 +27,6 @@ namespace App.Configuration
         {
             Initialize();
             FilePath = LookupString(5392);
-            uxKsUtqfg5JImss8Efa(this);
             // Assigned last so the caller's path overrides the default set above.
             FilePath = path;
         }

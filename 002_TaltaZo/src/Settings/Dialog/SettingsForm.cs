@@ -25,7 +25,6 @@ namespace Settings.Dialog
 		{
 			PrepareEnvironment();
 			this.settingsKey = GetResourceString(6750);
-			PrepareForm(this);
 			// The flag stays set during InitializeComponent so that setting check states there
 			// does not run the handlers.
 			this.loading = true;

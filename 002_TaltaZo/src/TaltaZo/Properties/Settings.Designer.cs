@@ -48,5 +48,17 @@ namespace TaltaZo.Properties {
                 this["Z_UserName"] = value;
             }
         }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string KY_LastSelPath {
+            get {
+                return ((string)(this["KY_LastSelPath"]));
+            }
+            set {
+                this["KY_LastSelPath"] = value;
+            }
+        }
     }
 }

@@ -553,7 +553,7 @@ namespace App.Settings.Dialogs
 
         internal static object GetResourceString(int c)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(c);
+            return global::Resources.ResourceLookup.AKyLaFQkogw(c);
         }
 
         internal static void SetControlName(object c, object d)

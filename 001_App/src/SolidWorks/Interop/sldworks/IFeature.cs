@@ -10,7 +10,6 @@ using System.Runtime.InteropServices;
 /// </summary>
 [ComImport()]
 [Guid("83A33D38-27C5-11CE-BFD4-00400513BB57")]
-[TypeIdentifier()]
 public interface IFeature
 {
 	string Name

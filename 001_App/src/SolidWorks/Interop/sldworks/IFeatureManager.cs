@@ -8,7 +8,6 @@ using System.Runtime.InteropServices;
 /// model, so selection must be set before the call.
 /// </summary>
 [ComImport()]
-[TypeIdentifier()]
 [Guid("6B39655E-381B-4BD0-89F5-640D48593F15")]
 public interface IFeatureManager
 {

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 
 [ComImport]
 [Guid("92441C36-C939-459F-BA6D-1F6A16BE598C")]
-[TypeIdentifier()]
 public interface IFlatPatternFolder
 {
 	[DispId(2)]

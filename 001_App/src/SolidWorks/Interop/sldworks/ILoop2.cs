@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 
 [ComImport()]
 [Guid("9350CA6E-0ADB-485A-8941-9407DD7B3B8E")]
-[TypeIdentifier()]
 public interface ILoop2
 {
 	/// <summary>

@@ -4,7 +4,6 @@ using System;
 using System.Runtime.InteropServices;
 
 [ComImport()]
-[TypeIdentifier()]
 [Guid("158BAD02-D515-4400-ADA4-F9941C974DC1")]
 public interface IMassProperty
 {

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 
 [ComImport()]
 [Guid("F7D97F82-162E-11D4-AEAB-00C04FA0AC51")]
-[TypeIdentifier()]
 public interface IMathTransform
 {
 

@@ -4,7 +4,6 @@ using System;
 using System.Runtime.InteropServices;
 
 [ComImport()]
-[TypeIdentifier()]
 [Guid("F7D97F80-162E-11D4-AEAB-00C04FA0AC51")]
 public interface IMathUtility
 {
