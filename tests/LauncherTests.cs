@@ -94,13 +94,13 @@ public class LauncherTests : IDisposable
         Filter("filterFavoritesItem");
         Assert.Equal(new[] { "181" }, Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
         Filter("filterVisibleItem");
-        Assert.Equal(new[] { "180", "181", "182", "120", "121" }, Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
+        Assert.Equal(new[] { "180", "181", "182", "120", "121", "140", "160", "230", "231", "232" }, Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
         Filter("filterCategory1Item");
-        Assert.Equal(new[] { "1", "180", "182", "120", "121" }, Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
+        Assert.Equal(new[] { "1", "180", "182", "120", "121", "140", "160", "230", "231", "232" }, Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
         Filter("filterCategory2Item");
         Assert.Equal(new[] { "181" }, Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
         Filter("filterAllItem");
-        Assert.Equal(6, Buttons.Length);
+        Assert.Equal(File.ReadAllLines(AppStorage.UserDataStore.GetExecutableFolder() + "S74470").Count(line => line.StartsWith("1,")), Buttons.Length);
     }
 
     [Fact]

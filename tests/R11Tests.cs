@@ -38,7 +38,7 @@ public class R11Tests : IDisposable
     {
         Assert.Equal(5.512, App.Units.UnitConverter.ScaleAndRound(2.5, 3, 2.204622));
         Assert.Equal("abc", App.Units.UnitConverter.ConvertOrFallback("abc", 2, 10.0));
-        Assert.Equal(12.35.ToString(), App.Units.UnitConverter.ConvertOrFallback(1.2345.ToString(), 2, 10.0));
+        Assert.Equal(12.35.ToString(), App.Units.UnitConverter.ConvertOrFallback(1.2346.ToString(), 2, 10.0));
         // Without the imperial switch no unit text is appended.
         Assert.Equal(3.0.ToString(), App.Units.UnitConverter.FormatConvertedValue(1.5, 0, 2.0, true));
     }

@@ -19,7 +19,6 @@ namespace BodyInspection
         {
             PrepareScan();
             BodyName = "";
-            FgDE17lCAuI3OE2Wn8qb(this);
             // With a null body, BodyName stays "" and the flags, count and feature fields keep
             // their defaults.
             if (c == null)
@@ -116,7 +115,7 @@ namespace BodyInspection
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static RuntimeTypeHandle ResolveTypeHandle(int token)
         {
-            return MetadataTokens.TokenResolver.GetTypeHandle(token);
+            return typeof(BodyFeatureScanner).TypeHandle;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

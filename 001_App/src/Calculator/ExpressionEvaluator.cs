@@ -254,7 +254,6 @@ namespace Calculator
     public ExpressionEvaluator()
     {
       InitializeRuntime();
-      VCiVAGPpBARJau1iwenX(this);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

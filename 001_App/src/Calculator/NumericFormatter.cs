@@ -218,7 +218,6 @@ namespace Calculator
         public NumericFormatter()
         {
             NumericFormatter.InitializeDependencies();
-            NumericFormatter.InitializeInstance(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -7,7 +7,7 @@ using ValueComparison;
 
 namespace ColorLabelDemo
 {
-	internal class MainForm : System.Windows.Forms.Form
+	internal partial class MainForm : System.Windows.Forms.Form
 	{
 		private TextFileHelper textHelper;
 		private string queryPrefix;

@@ -22,7 +22,6 @@ namespace ComponentTools
             InitializeHost();
             firstText = GetResource(156924);
             secondText = GetResource(157056);
-            RegisterInstance(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -25,7 +25,6 @@ using ICSharpCode.SharpZipLib.Tar;
 using ICSharpCode.SharpZipLib;
 using ICSharpCode.SharpZipLib.GZip;
 using ICSharpCode.SharpZipLib.Zip;
-using System.Printing;
 using System.Timers;
 using System.Net.Mime;
 using System.Security.Cryptography;
@@ -36,7 +35,6 @@ using Size = System.Drawing.Size;
 using Color = System.Drawing.Color;
 using Point = System.Drawing.Point;
 using System.CodeDom.Compiler;
-using System.Web;
 using Image = System.Drawing.Image;
 using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
@@ -47,8 +45,8 @@ namespace FormLayout
 	internal partial class MainForm : Form
 	{
 		/// <summary>
-		/// These three controls are fetched by numeric id while the field initializers run, which
-		/// is before the constructor body and InitializeComponent. They are typed as object, so
+		/// The field initializers read these three by numeric id before the constructor body runs;
+		/// InitializeComponent then puts the controls in their place. They are typed as object, so
 		/// every helper below casts them, and a wrong type surfaces as an InvalidCastException at
 		/// that helper.
 		/// </summary>
@@ -77,8 +75,8 @@ namespace FormLayout
 		}
 
 		/// <summary>
-		/// The field initializers above have already run here, so the controls exist when
-		/// InitializeComponent lays them out.
+		/// The field initializers above have already run here; InitializeComponent creates the
+		/// controls and lays them out.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal MainForm() : base()

@@ -62,7 +62,6 @@ namespace HardwareProfiling
 			// This must be set before any call to GetMotherboardSerial, which reads Length without
 			// a null check.
 			this.motherboardSerial = "";
-			AttachInstance(this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -738,7 +737,6 @@ namespace HardwareProfiling
 			public NativeMethods()
 			{
 				NativeMethods.Initialize();
-				AttachInstance(this);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]

@@ -191,7 +191,6 @@ namespace LicenseValidation
         public LicenseVerifier()
         {
             InitializeKeys();
-            InitializeInstance(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace LinkLauncher
 {
-	internal class MainForm : Form
+	internal partial class MainForm : Form
 	{
 		/// <summary>
 		/// Disposes the designer container only on an explicit Dispose call, not from the

@@ -24,8 +24,6 @@ namespace LoginForms
         internal MainForm()
         {
             Bootstrap2.Loader2.DoNothing();
-            ApplyFormSettings(this);
-            // This runs after ApplyFormSettings, so any form property set here overrides it.
             InitializeComponent();
         }
 

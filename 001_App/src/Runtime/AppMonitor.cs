@@ -17,9 +17,14 @@ namespace ProcessMonitor.Utilities
             { 1, () => new InfoViewer.InfoForm() },
             { 120, () => new AboutDialogApp.AboutForm("") },
             { 121, () => new App.Grid.DataGridForm() },
+            { 140, () => new ConfigEditor.MainForm() },
+            { 160, () => new GaugeToolbar.GaugeForm() },
             { 180, () => new BrowserTabs.MainForm() },
             { 181, () => new ButtonLayoutDemo.ButtonLayoutForm() },
             { 182, () => new DirectoryBrowser.BrowserForm() },
+            { 230, () => new LinkLauncher.MainForm() },
+            { 231, () => new LoginForms.MainForm() },
+            { 232, () => new FormsApp.MainForm() },
         };
 
         /// <summary>Forms opened through the table and not yet closed.</summary>

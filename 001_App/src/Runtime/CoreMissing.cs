@@ -35,9 +35,13 @@ namespace App.Text
 
 namespace Formatting2
 {
-    /// <summary>The same line reader as TextFileTools.TextHelpers2.ReadAllLines.</summary>
-    internal static class NumberFormatter
+    /// <summary>The same text helpers as ValueComparison.TextFileHelper and TextFileTools.TextHelpers2, under other names.</summary>
+    internal partial class NumberFormatter
     {
+        internal string I5LRGtelVSK(double value, int digits) { return new ValueComparison.TextFileHelper().FormatWithDigits(value, digits); }
+        internal static string IAURGlntRCK(object text) { return ValueComparison.TextFileHelper.StripNonDigits(text); }
+        internal static string j7iRGYT4ihr(object text) { return ValueComparison.TextFileHelper.StripTrailingMarks(text); }
+
         internal static List<string> KloRG1ns7LN(object path, object encoding, bool keepEmpty)
         {
             return TextFileTools.TextHelpers2.ReadAllLines(path, (Encoding)encoding, keepEmpty);

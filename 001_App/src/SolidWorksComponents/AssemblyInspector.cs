@@ -15,7 +15,6 @@ namespace SolidWorksComponents
         {
             resourceText1 = LoadStringResource(429758);
             resourceText2 = LoadStringResource(429890);
-            C7UOQTdA2OrvVLBWZh6c(this);
         }
         static AssemblyInspector()
         {

@@ -70,7 +70,6 @@ namespace SolidWorksNotes
       this.Name = (object) "";
       this.Text = (object) "";
       this.LinkedText = (object) "";
-      Dew9MUUjph2d2y9ubVFZ(this);
       this.Text = (object) note.GetText();
       this.Name = (object) note.GetName();
       this.LinkedText = (object) note.PropertyLinkedText;

@@ -37,7 +37,6 @@ namespace UnitConversion
 
         public UnitConverter()
         {
-            InitializeInstance(this);
         }
 
         #endregion

@@ -55,6 +55,12 @@ namespace TaltaZo
 
         ModelDoc2 oldModel = null;
 
+        public AssemblyEventHandler(ModelDoc2 modDoc, SwAddin addin) : base(modDoc, addin)
+        {
+            doc = (AssemblyDoc)modDoc;
+            swAddin = addin;
+        }
+
 
 
         /// <summary>

@@ -21,6 +21,11 @@ namespace TaltaZo
         PartDoc myModel;
         ModelDoc2 swModel;
 
+        public PartEventHandler(ModelDoc2 modDoc, SwAddin addin) : base(modDoc, addin)
+        {
+            myModel = (PartDoc)modDoc;
+        }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int doc_ChangeCustomPropertyNotify(string propName, string Configuration, string oldValue, string NewValue, int valueType)
         {

@@ -16,6 +16,7 @@ namespace SolidWorksHost
         public HostForm(AddinHost host)
         {
             this.host = host;
+            foreach (SwCommandItem item in host.CommandItems()) commands.Items.Add(item);
             Text = "Host: " + host.Addin.GetType().FullName;
             ClientSize = new Size(520, 360);
             FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36 };
@@ -28,8 +29,9 @@ namespace SolidWorksHost
             Controls.Add(documents);
             Controls.Add(new Label { Text = "Documents", Dock = DockStyle.Top, Height = 18 });
             Controls.Add(commands);
-            Controls.Add(new Label { Text = "Commands (none registered)", Dock = DockStyle.Top, Height = 18 });
+            Controls.Add(new Label { Text = commands.Items.Count == 0 ? "Commands (none registered)" : "Commands", Dock = DockStyle.Top, Height = 18 });
             Controls.Add(buttons);
+            commands.Click += (s, e) => { if (commands.SelectedItem is SwCommandItem item) host.App.RunCommand(item); RefreshDocuments(); };
             FormClosed += (s, e) => host.Disconnect();
             RefreshDocuments();
         }

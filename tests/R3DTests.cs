@@ -1,0 +1,174 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using ProcessMonitor.Utilities;
+using Xunit;
+
+/// <summary>R3-D: the helical gear pair calculator (GaugeForm, id 160) and the gear and geometry helpers under it.</summary>
+public class R3DTests : IDisposable
+{
+    // The preview's ruler rounds its step by comparing digits with two hidden texts; on their
+    // placeholders the step text loses its decimal point and Convert.ToInt32 overflows at the end
+    // of each drawing (after the circles). The launcher has no handler for that, and Mono then
+    // disposes the form, so the tests take the paint faults here and keep the form, and Set
+    // takes the same fault from the handlers that redraw after setting the gear.
+    private readonly System.Threading.ThreadExceptionEventHandler paintFaults = (s, e) => { };
+
+    public R3DTests()
+    {
+        Application.ThreadException += paintFaults;
+    }
+
+    public void Dispose()
+    {
+        Application.ThreadException -= paintFaults;
+        // The texts stored on closing: on the placeholders they are the controls' type names,
+        // which a later test would read back into its inputs.
+        SettingsStore.SettingsManager.SaveSetting(StringResources.StringTable.GetString(51922), "", true);
+        foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+        {
+            open.Close();
+        }
+    }
+
+    private static GaugeToolbar.GaugeForm OpenGauge()
+    {
+        GaugeToolbar.GaugeForm form = (GaugeToolbar.GaugeForm)AppMonitor.FindOrCreateForm(160, false);
+        Application.DoEvents();
+        return form;
+    }
+
+    private static void Set(Action change)
+    {
+        try
+        {
+            change();
+        }
+        catch (OverflowException)
+        {
+        }
+    }
+
+    private static void Click(Form form, string handler) => form.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+
+    private static void Type(Form form, string name, string text) => Set(() => Find(form, name).Text = text);
+
+    private static Control Find(Form form, string name) => form.Controls.Cast<Control>().Single(c => c.Name == name);
+
+    private static HelicalGearing.HelicalGear First(GaugeToolbar.GaugeForm form) => (HelicalGearing.HelicalGear)form.GetGearPair().FirstValue;
+
+    private static HelicalGearing.HelicalGear Second(GaugeToolbar.GaugeForm form) => (HelicalGearing.HelicalGear)form.GetGearPair().SecondValue;
+
+    private static DataTable Grid(Form form, string name) => (DataTable)((DataGridView)Find(form, name)).DataSource;
+
+    private static double Detail(DataTable table, int row) => (double)table.Rows[row][1];
+
+    [Fact]
+    public void Gauge_inputs_set_the_pair_and_the_details_show_its_sizes_and_flank_points()
+    {
+        GaugeToolbar.GaugeForm form = OpenGauge();
+        Type(form, "textBoxRadius", "30");
+        Type(form, "textBoxMinAngle", "3");
+        Type(form, "textBoxRotation", "0");
+        Click(form, "ShowFirstGear");
+
+        DataTable details = Grid(form.detailsForm, "gridDetails");
+        Assert.Equal(30, Detail(details, 0));
+        Assert.Equal(90, Detail(details, 3), 6);          // pitch diameter m*z
+        Assert.Equal(96, Detail(details, 4), 6);          // tip: + 2 * addendum
+        Assert.Equal(82.5, Detail(details, 5), 6);        // root: - 2 * 1.25 m
+        DataTable points = Grid(form.detailsForm, "gridPoints");
+        Assert.InRange(points.Rows.Count, 3, 97);
+        double lastRadius = Math.Sqrt(Math.Pow((double)points.Rows[points.Rows.Count - 1][0], 2) + Math.Pow((double)points.Rows[points.Rows.Count - 1][1], 2));
+        Assert.True(lastRadius > 48);                     // the flank runs out past the tip radius
+    }
+
+    [Fact]
+    public void A_bad_gauge_input_is_reported_and_leaves_the_gear_as_it_was()
+    {
+        GaugeToolbar.GaugeForm form = OpenGauge();
+        bool shown = false;
+        Timer closer = new Timer { Interval = 200 };
+        closer.Tick += (s, e) =>
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+            {
+                shown = true;
+                box.Close();
+            }
+        };
+        closer.Start();
+        Type(form, "textBoxWidth", "forty");
+        closer.Stop();
+        Assert.True(shown);
+        Assert.Equal(40, Second(form).ToothCount);
+    }
+
+    [Fact]
+    public void The_internal_mode_puts_the_pinion_inside_a_ring_gear()
+    {
+        GaugeToolbar.GaugeForm form = OpenGauge();
+        Assert.True(form.GetGearPair().UseAverage);
+        Set(() => ((ComboBox)Find(form, "comboMode")).SelectedIndex = 1);
+        Assert.False(form.GetGearPair().UseAverage);
+        Assert.True(Second(form).TipDiameter < Second(form).PitchDiameter);
+        // Centre distance of an internal pair: half the difference of the pitch diameters.
+        Assert.Equal((Second(form).PitchDiameter - First(form).PitchDiameter) / 2, form.GetGearPair().Average, 12);
+    }
+
+    [Fact]
+    public void In_the_rack_view_the_second_button_shows_the_pair()
+    {
+        GaugeToolbar.GaugeForm form = OpenGauge();
+        Set(() => ((RadioButton)Find(form, "radioSimple")).Checked = true);
+        Application.DoEvents();
+        Click(form, "ShowSecondGear");
+        DataTable details = Grid(form.detailsForm, "gridDetails");
+        Assert.Equal(5, details.Rows.Count);
+        Assert.Equal(Math.Round((First(form).PitchDiameter + Second(form).PitchDiameter) / 2 * 1000, 4), Detail(details, 4), 6);
+        Assert.Throws<InvalidOperationException>(() => Find(form.detailsForm, "gridPoints"));
+    }
+
+    [Fact]
+    public void The_gauge_opens_the_angle_converter()
+    {
+        GaugeToolbar.GaugeForm form = OpenGauge();
+        Click(form, "OpenAngleConverter");
+        Assert.Single(Application.OpenForms.OfType<AngleConverter.AngleConverterForm>());
+    }
+
+
+    [Fact]
+    public void The_inverse_involute_search_finds_the_angle_of_an_involute_value()
+    {
+        Ephemeris.OrbitCalculator calculator = new Ephemeris.OrbitCalculator();
+        double angle = 20 * Math.PI / 180;
+        Assert.Equal(angle, calculator.FindTangentRoot(calculator.TanResidual(angle)), 5);
+        Assert.Equal(calculator.TanResidual(angle), calculator.TanResidualInDegrees(20, true), 12);
+    }
+
+    [Fact]
+    public void The_flank_table_keeps_its_summary_in_row_100()
+    {
+        HelicalGearing.HelicalGear gear = new HelicalGearing.HelicalGear(20, 2, 0, true, 30, true, 20, 1, 0.25, 0.03);
+        double[,] table = new Ephemeris.OrbitCalculator().ComputeStateTable(gear);
+        Assert.Equal(Math.PI * gear.PitchDiameter / Math.Tan(gear.HelixAngle), table[100, 1], 12);
+        int last = (int)table[100, 0];
+        // The first point lies on the root circle, below the base circle here.
+        Assert.Equal(gear.RootRadius(), Math.Sqrt(table[0, 0] * table[0, 0] + table[0, 1] * table[0, 1]), 6);
+        Assert.True(Math.Sqrt(table[last, 0] * table[last, 0] + table[last, 1] * table[last, 1]) > gear.TipRadius());
+        Assert.Equal(0, table[last + 1, 0]);
+    }
+
+    [Fact]
+    public void Gear_sizes_follow_the_profile_shift_and_the_gear_kind()
+    {
+        HelicalGearing.HelicalGear gear = new HelicalGearing.HelicalGear(20, 2, 0.5, true, 0, true, 20, 1, 0.25, 0.03);
+        Assert.Equal(0.003, gear.AddendumHeight(), 12);
+        Assert.Equal(0.0015, gear.DedendumHeight(), 12);
+        gear.IsExternal = false;
+        Assert.Equal(0.04 - 0.006, gear.TipDiameter, 12);
+        Assert.Equal(0.04 + 0.003, gear.RootDiameter, 12);
+    }
+}
