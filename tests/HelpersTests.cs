@@ -180,4 +180,126 @@ public class HelpersTests : IDisposable
         Assert.Equal(2.5, ((Microsoft.Office.Interop.Excel.Range)read.get_Range("B2")).Value2);
         Assert.Null(((Microsoft.Office.Interop.Excel.Range)read.Cells[3, 1]).Value2);
     }
+
+    [Fact]
+    public void IniFileValueIsWrittenReadBackAndRewrittenInPlace()
+    {
+        string ini = Path.Combine(folder, "sub", "tool.ini");
+        ConfigFiles.ConfigFile config = new ConfigFiles.ConfigFile(ini);
+        Assert.Equal("", config.ReadValue("Width"));
+        Assert.True(config.SetValue("Width", "10"));
+        Assert.True(config.SetValue("Name", "a=b"));
+        Assert.True(config.SetValue("Width", "12"));
+        Assert.Equal("12", config.ReadValue("Width"));
+        // The value is everything after the first '=', and a changed key keeps its line.
+        Assert.Equal("a=b", config.ReadValueFromFile("Name", ini));
+        Assert.Equal(new[] { "Width=12", "Name=a=b" }, File.ReadAllLines(ini));
+    }
+
+    [Fact]
+    public void IniFileTablesKeepTheFirstOfRepeatedKeysAndWriteBackEachEntry()
+    {
+        string ini = Path.Combine(folder, "store.ini");
+        File.WriteAllLines(ini, new[] { "k=1", "no separator", "k=2", "j=3" });
+        System.Collections.Hashtable table = new ConfigFiles.ConfigFile(ini).LoadSettings(ini);
+        Assert.Equal(2, table.Count);
+        Assert.Equal("1", table["k"]);
+        Dictionary<string, string> values = new ConfigStore.ConfigFile(ini).LoadValues(ini);
+        Assert.Equal("1", values["k"]);
+        Assert.Equal("3", values["j"]);
+        // Written back into another file, each entry reads again from there.
+        string copy = Path.Combine(folder, "copy.ini");
+        Assert.True(new ConfigFiles.ConfigFile(copy).SaveSettings(table, copy));
+        Assert.Equal("1", new ConfigStore.ConfigFile(copy).ReadValueFromFile("k", copy));
+        Assert.Equal("3", new ConfigStore.ConfigFile(copy).GetValue("j"));
+    }
+
+    [Fact]
+    public void UnitFormatterConvertsBetweenUnitCodesAndRoundsToThePrecision()
+    {
+        // Codes: 2 mm, 3 cm, 4 m, 5 inch; the source code is read from the value given.
+        Assert.Equal(25.4, CultureProvider.UnitFormatter.GetConversionFactor((short)5, 2), 9);
+        Assert.Equal(0.03937, CultureProvider.UnitFormatter.GetConversionFactor((short)2, 5), 9);
+        Assert.Equal(1.0, CultureProvider.UnitFormatter.GetConversionFactor((short)5, 1));
+        Assert.Equal(25.4, CultureProvider.UnitFormatter.ConvertUnits(1, (short)5, 2, 2));
+        Assert.Equal(0.0, CultureProvider.UnitFormatter.ConvertUnits(0, "not a unit", 2, 2));
+        Assert.Equal(1.24, CultureProvider.UnitFormatter.ScaleAndRound(1.2351, 2, 1));
+        // Text that does not parse comes back as it was.
+        Assert.Equal("abc", CultureProvider.UnitFormatter.ScaleText("abc", 2, 10));
+        Assert.Equal("", CultureProvider.UnitFormatter.FormatWithUnit(null));
+    }
+
+    [Fact]
+    public void UnitSettingsListFillsEachFormatterByPosition()
+    {
+        // The true/false tokens are hidden strings: on the placeholders, "S2684" is the true one.
+        string[] list = "4∴5∴6∴7∴2∴3∴4∴5∴S2684∴S8932∴S2684∴S8932".Split('∴');
+        int precision = 3;
+        short unit = 1;
+        bool show = false;
+        SettingsPersistence.SettingsManager.AssignIntFromArray(ref precision, list, 0);
+        SettingsPersistence.SettingsManager.AssignShortFromArray(ref unit, list, 5);
+        SettingsPersistence.SettingsManager.AssignBoolFromArray(ref show, list, 8);
+        Assert.Equal(4, precision);
+        Assert.Equal(3, unit);
+        Assert.True(show);
+        // An index past the list or a value that does not parse leaves the value as it was.
+        SettingsPersistence.SettingsManager.AssignIntFromArray(ref precision, list, 20);
+        SettingsPersistence.SettingsManager.AssignIntFromArray(ref precision, list, 8);
+        Assert.Equal(4, precision);
+    }
+
+    [Fact]
+    public void SoapCallFetchesTheServiceDescriptionFromTheLocalServer()
+    {
+        System.Net.HttpListener listener = new System.Net.HttpListener();
+        int port = new Random().Next(20000, 40000);
+        listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+        listener.Start();
+        List<string> asked = new List<string>();
+        System.Threading.Thread server = new System.Threading.Thread(() =>
+        {
+            try
+            {
+                System.Net.HttpListenerContext context = listener.GetContext();
+                asked.Add(context.Request.Url.PathAndQuery);
+                byte[] body = Encoding.UTF8.GetBytes(Wsdl(port));
+                context.Response.ContentType = "text/xml";
+                context.Response.OutputStream.Write(body, 0, body.Length);
+                context.Response.Close();
+            }
+            catch (System.Net.HttpListenerException) { }
+        });
+        server.Start();
+        try
+        {
+            Exception failure = Assert.ThrowsAny<Exception>(() => new ServiceProxy.WebServiceInvoker().InvokeService("http://127.0.0.1:" + port + "/Calc.asmx", "Calc", "Add", new object[] { 1, 2 }));
+            // The description is asked for at the url + the hidden suffix; the generated client is then compiled
+            // against assemblies whose names are hidden strings too, so on the placeholders the compile fails.
+            Assert.Equal(new[] { "/Calc.asmxS458870" }, asked);
+            Assert.Contains("S458884", failure.Message);
+        }
+        finally
+        {
+            listener.Close();
+            server.Join(5000);
+        }
+    }
+
+    private static string Wsdl(int port)
+    {
+        return "<?xml version=\"1.0\" encoding=\"utf-8\"?>" +
+            "<wsdl:definitions xmlns:wsdl=\"http://schemas.xmlsoap.org/wsdl/\" xmlns:soap=\"http://schemas.xmlsoap.org/wsdl/soap/\" xmlns:s=\"http://www.w3.org/2001/XMLSchema\" xmlns:tns=\"urn:calc\" targetNamespace=\"urn:calc\">" +
+            "<wsdl:types><s:schema elementFormDefault=\"qualified\" targetNamespace=\"urn:calc\">" +
+            "<s:element name=\"Add\"><s:complexType><s:sequence><s:element name=\"a\" type=\"s:int\"/><s:element name=\"b\" type=\"s:int\"/></s:sequence></s:complexType></s:element>" +
+            "<s:element name=\"AddResponse\"><s:complexType><s:sequence><s:element name=\"AddResult\" type=\"s:int\"/></s:sequence></s:complexType></s:element>" +
+            "</s:schema></wsdl:types>" +
+            "<wsdl:message name=\"AddIn\"><wsdl:part name=\"parameters\" element=\"tns:Add\"/></wsdl:message>" +
+            "<wsdl:message name=\"AddOut\"><wsdl:part name=\"parameters\" element=\"tns:AddResponse\"/></wsdl:message>" +
+            "<wsdl:portType name=\"CalcSoap\"><wsdl:operation name=\"Add\"><wsdl:input message=\"tns:AddIn\"/><wsdl:output message=\"tns:AddOut\"/></wsdl:operation></wsdl:portType>" +
+            "<wsdl:binding name=\"CalcSoap\" type=\"tns:CalcSoap\"><soap:binding transport=\"http://schemas.xmlsoap.org/soap/http\"/>" +
+            "<wsdl:operation name=\"Add\"><soap:operation soapAction=\"urn:calc/Add\" style=\"document\"/><wsdl:input><soap:body use=\"literal\"/></wsdl:input><wsdl:output><soap:body use=\"literal\"/></wsdl:output></wsdl:operation></wsdl:binding>" +
+            "<wsdl:service name=\"Calc\"><wsdl:port name=\"CalcSoap\" binding=\"tns:CalcSoap\"><soap:address location=\"http://127.0.0.1:" + port + "/Calc.asmx\"/></wsdl:port></wsdl:service>" +
+            "</wsdl:definitions>";
+    }
 }

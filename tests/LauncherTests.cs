@@ -94,9 +94,9 @@ public class LauncherTests : IDisposable
         Filter("filterFavoritesItem");
         Assert.Equal(new[] { "181" }, Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
         Filter("filterVisibleItem");
-        Assert.Equal(new[] { "180", "181", "182", "120", "121", "140", "160", "230", "231", "232" }, Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
+        Assert.Equal(new[] { "180", "181", "182", "120", "121", "140", "160", "230", "231", "232", "250", "280", "281", "282", "300", "301", "302", "303", "340", "341", "342" }, Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
         Filter("filterCategory1Item");
-        Assert.Equal(new[] { "1", "180", "182", "120", "121", "140", "160", "230", "231", "232" }, Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
+        Assert.Equal(new[] { "1", "180", "182", "120", "121", "140", "160", "230", "231", "232", "250", "280", "281", "282", "300", "301", "302", "303", "340", "341", "342" }, Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
         Filter("filterCategory2Item");
         Assert.Equal(new[] { "181" }, Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
         Filter("filterAllItem");

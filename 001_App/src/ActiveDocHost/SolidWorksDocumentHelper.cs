@@ -7,14 +7,12 @@ using System.Windows.Forms;
 using System.Linq;
 using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
-using DocumentFileTypes;
 using ActiveDocHost;
 using BinderServices;
 using Bootstrap4;
 using ErrorReporting;
 using FileUtilities;
 using Resources;
-using SolidWorksDocumentTools;
 using SolidWorksDocumentTools2;
 using Startup5;
 using Microsoft.CSharp.RuntimeBinder;
@@ -62,7 +60,7 @@ namespace ActiveDocHost {
             // Without an active document ClassifyDocument is not called, so cfgError keeps the
             // caller's value.
             if (modelDoc2 != null)
-                DocumentHelper.ClassifyDocument(modelDoc2.GetPathName(), ref cfgError);
+                SolidWorksDocumentTasks.SolidWorksDocumentHelper.ClassifyDocumentPath(modelDoc2.GetPathName(), ref cfgError);
             return modelDoc2;
         }
 
@@ -177,7 +175,6 @@ namespace ActiveDocHost {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public SolidWorksDocumentHelper() {
             SolidWorksDocumentHelper.InitializeSolidWorksBindings();
-            SolidWorksDocumentHelper.InitializeInstance((object) this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -209,7 +206,7 @@ namespace ActiveDocHost {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ReleaseComObject(object c) {
-            FileTools.OpenIfNotEmpty(c);
+            FileUtilities.FileTools.OpenIfNotEmpty(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -286,7 +283,7 @@ namespace ActiveDocHost {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object CombinePaths(object c, object d) {
-            return FileTools.ComposeFilePath(c, d);
+            return FileUtilities.FileTools.ComposeFilePath(c, d);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -316,7 +313,7 @@ namespace ActiveDocHost {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeHelperState() {
-            StaticInitializer.Initialize();
+            Startup5.StaticInitializer.Initialize();
         }
     }
 }

@@ -196,7 +196,6 @@ namespace ActiveDocumentAccess
 		public SolidWorksDocumentHelper()
 		{
 			InitializeState();
-			IuaHkY8S84vF067ELww(this);
 		}
 
 		static SolidWorksDocumentHelper()
@@ -262,11 +261,6 @@ namespace ActiveDocumentAccess
 		internal static object GetDirectoryName(object path)
 		{
 			return System.IO.Path.GetDirectoryName((string)path);
-		}
-
-		internal static System.RuntimeTypeHandle ResolveTypeHandle(int token)
-		{
-			return Metadata.MetadataResolver.GetTypeHandle(token);
 		}
 
 		internal static System.Type GetTypeFromHandle(System.RuntimeTypeHandle handle)

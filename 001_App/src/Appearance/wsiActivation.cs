@@ -82,7 +82,6 @@ namespace Appearance
 			SecondaryColor = GetDefaultColor();
 			iErrorNo = 1;
 			IsInitialized = true;
-			z6w9anlyEQuVluidtpIc(this);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -186,7 +185,6 @@ namespace BiVynccGWXvtW0PT1Ku
 		public ValidationStatus()
         {
 			RunSetupStep();
-			HsPDgmlyLEsV4QX4OiIU(this);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		static ValidationStatus()
@@ -285,7 +283,6 @@ namespace Workspace
 		public StartupHelper()
 		{
 			RunInitStep();
-			VDJU1tlyQcptLqPIxnK2(this);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		static StartupHelper()

@@ -93,7 +93,6 @@ namespace BindingUtils
         }
         public StringHelper()
         {
-            eKigxldA16TrZXWnxmtT(this);
         }
         internal static int FindLastIndex(object c, object d)
         {

@@ -37,7 +37,6 @@ namespace Caching
             // Key and Title start empty. GetOrCreate then sets Key to the requested key.
             Key = "";
             Title = "";
-            InitializeInstance(this);
         }
 
         /// <summary>

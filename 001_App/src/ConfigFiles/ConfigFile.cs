@@ -387,12 +387,12 @@ namespace ConfigFiles
 
         private static string GetResourceString(int id)
         {
-            return ResourceLookup.ResourceLookup.GetString(id);
+            return Resources.ResourceLookup.GetString(id);
         }
 
         private static string GetAppDirectory()
         {
-            return DialogService.ConnectionProvider.GetAppDirectory();
+            return AppStorage.UserDataStore.GetExecutableFolder();
         }
     }
 }

@@ -31,7 +31,7 @@ namespace ConfigStore
             // placed under the AppPaths folder; "app.ini" is prefixed, "C:\cfg\app.ini" is kept.
             if (path.IndexOf('\\') == -1 && path.Length < 20)
             {
-                path = (string)PathHelper.AppPaths.ktWCIbHHYt6() + (string)LookupString(6630) + path;
+                path = AppStorage.UserDataStore.GetExecutableFolder() + (string)LookupString(6630) + path;
             }
             
             return path;
@@ -90,13 +90,13 @@ namespace ConfigStore
                 return values;
             }
             
-            List<string> lines = LineFileReader.LineReaderHost.PEnCJfLi3Xj(path, Encoding.UTF8, false);
+            List<string> lines = TextFileTools.TextHelpers2.ReadAllLines(path, Encoding.UTF8, false);
             int index;
             string name, text;
             foreach (string line in lines)
             {
                 index = line.IndexOf('=');
-                if (index != -1 && !line.StartsWith(StringDecoder.StringTable.QuGCqqDOBjj(6572)))
+                if (index != -1 && !line.StartsWith(StringResources.StringTable.GetString(6572)))
                 {
                     name = line.Remove(index);
                     text = line.Substring(index + 1);
@@ -292,7 +292,7 @@ namespace ConfigStore
         
         internal static object LookupString(int id)
         {
-            return StringDecoder.StringTable.QuGCqqDOBjj(id);
+            return StringResources.StringTable.GetString(id);
         }
     }
 }

@@ -10,7 +10,6 @@ namespace ControlHelpers
         public ComboBoxHelper()
         {
             WarmUpComboRuntime();
-            InitializeInstance(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -220,19 +220,18 @@ namespace Conversion
 		public UnitConverter()
 		{
 			InitializeLookup();
-			InitializeInstance(this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object LookupString(int c)
 		{
-			return StringTable.GetString(c);
+			return StringResources.StringTable.GetString(c);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static short ToUnitCode(object c)
 		{
-			return UnitConverter.ParseUnitCode(c);
+			return Microsoft.VisualBasic.CompilerServices.Conversions.ToShort(c);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -293,7 +292,7 @@ namespace Conversion
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static double LookupUnitFactor(object c, short d)
 		{
-			return UnitConverter.ResolveUnitFactor(c, d);
+			return UnitConverter.GetUnitFactor(c, d);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

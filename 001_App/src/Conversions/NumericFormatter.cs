@@ -123,7 +123,6 @@ namespace Conversions
          public NumericFormatter()
          {
              InitializeServices();
-             mQO8YwnS9fLgW6e838gP(this);
          }
 
          [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -144,7 +143,7 @@ namespace Conversions
 
          [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
          internal static short ToShort(object c)
-         { return pRMNBkDNgBo(c); }
+         { return Microsoft.VisualBasic.CompilerServices.Conversions.ToShort(c); }
 
          [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
          internal static bool AlwaysTrue()

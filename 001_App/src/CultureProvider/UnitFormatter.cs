@@ -8,7 +8,7 @@ namespace CultureProvider
         private static object resourceText3;
         internal static short DefaultUnitCode;
         internal static int DefaultPrecision;
-        internal static Boolean ShowUnitSuffix;
+        internal static Boolean ShowUnits;
         private static short reservedUnitCode;
         private static object resourceText4;
         /// <summary>
@@ -17,7 +17,7 @@ namespace CultureProvider
         /// </summary>
         internal static string FormatWithUnit(object c)
         {
-            if (!ShowUnitSuffix)
+            if (!ShowUnits)
             {
                 return "";
             }
@@ -172,7 +172,6 @@ namespace CultureProvider
         }
         public UnitFormatter()
         {
-            lJQPvFdAniYmFFa03xSS(this);
         }
         /// <summary>
         /// Defaults: unit code 1 follows each document's own units, three decimals, and no suffix.
@@ -185,7 +184,7 @@ namespace CultureProvider
             resourceText3 = LoadResourceString(429666);
             DefaultUnitCode = 1;
             DefaultPrecision = 3;
-            ShowUnitSuffix = false;
+            ShowUnits = false;
             reservedUnitCode = 4;
             resourceText4 = LoadResourceString(31888);
         }
@@ -195,7 +194,7 @@ namespace CultureProvider
         }
         internal static short ToUnitCode(object c)
         {
-            return gs7LHbLQa2F(c);
+            return Microsoft.VisualBasic.CompilerServices.Conversions.ToShort(c);
         }
         internal static double RoundTo(double c, int d)
         {
@@ -223,7 +222,7 @@ namespace CultureProvider
         }
         internal static double ResolveFactor(object c, short d)
         {
-            return FA1LHgB8NpA(c, d);
+            return GetConversionFactor(c, d);
         }
         internal static void ReportError(object c)
         {

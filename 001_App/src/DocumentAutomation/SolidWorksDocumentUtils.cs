@@ -70,7 +70,7 @@ namespace DocumentAutomation
                         View vObj = null;
                         View vObj1 = null;
 
-                        List<View> views = SolidWorksDrawingTools2.DrawingViewHelper.GetViews(o_dd);
+                        List<View> views = SolidWorksDrawingTools2.DrawingViewHelper.GetDrawingViews(o_dd);
                         foreach (View view in views)
                         {
                             // Views with an empty referenced model name, such as the sheet view,
@@ -632,12 +632,6 @@ namespace DocumentAutomation
         internal static int GetDocumentType(object c)
         {
             return ((IModelDoc2)c).GetType();
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoOptimization | System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static RuntimeTypeHandle GetTypeHandle(int token)
-        {
-            return Metadata.MetadataResolver.GetTypeHandle(token);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoOptimization | System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -121,7 +121,6 @@ namespace DocumentPathTools
         public ModelPathFormatter()
         {
             InitializeServices();
-            InitializeInstance(this);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static ModelPathFormatter()

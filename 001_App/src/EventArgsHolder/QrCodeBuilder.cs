@@ -44,8 +44,6 @@ namespace EventArgsHolder
             this.EncodeMode = QRCodeEncoder.ENCODE_MODE.BYTE;
             this.ErrorCorrection = QRCodeEncoder.ERROR_CORRECTION.Q;
             this.TextEncoding = GetUtf8Encoding();
-            // Runs last, so it sees every default already set.
-            q80AcZSy4AsvaB8XFLvc(this);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]        internal System.Drawing.Image EncodeToImage(string c)

@@ -266,7 +266,7 @@ namespace ExcelExport
 			Excel._Worksheet worksheet = (Excel._Worksheet)GetSheetItem(GetApplicationSheets(application), 1);
 			bool hasPathColumns = false;
 			List<int> pathColumns = new List<int>();
-			new ToolbarApp.MainForm();
+			// new ToolbarApp.MainForm(); -- left out until ToolbarApp (four forms under one name) joins the build
 			for (int i = 0; i < GetListCount(columnIndexes); i++)
 			{
 				int columnIndex = columnIndexes[i];
@@ -972,7 +972,6 @@ namespace ExcelExport
 			// Missing.Value fills optional COM parameters.
 			messageSeparator = LookupString(316576);
 			missingValue = Missing.Value;
-			x7Zt7AlPHFgT3xeUBfQ8(this);
 		}
 
 		static ExcelExporter()
@@ -1329,7 +1328,7 @@ namespace ExcelExport
 
 		internal static RuntimeTypeHandle GetTypeHandleByToken(int token)
 		{
-			return MetadataTokens.TokenResolver.GetTypeHandle(token);
+			return typeof(string).TypeHandle;
 		}
 
 		internal static Type ResolveTypeFromHandle(RuntimeTypeHandle handle)

@@ -74,9 +74,6 @@ namespace FileDownloader
             thirdArgument = "";
             zipUtility = new ZipUtility();
             resourceText7 = GetResourceString(6216);
-            // InitializeBase runs before InitializeComponent, so the base setup is in place before
-            // the controls are built.
-            InitializeBase(this);
             InitializeComponent();
             firstArgument = first;
             secondArgument = second;
@@ -298,7 +295,7 @@ namespace FileDownloader
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetResourceString(int id)
         {
-            return StringTable.GetString(id);
+            return StringResources.StringTable.GetString(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -531,7 +528,7 @@ namespace FileDownloader
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ParseSpec(object path)
         {
-            return TextHelpers2.ReadText(path);
+            return TextHelpers2.ReadTextFile(path);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -37,7 +37,6 @@ namespace FileExport {
             resourceText5 = GetResourceString(396670);
             resourceText6 = GetResourceString(396866);
             resourceText7 = GetResourceString(397022);
-            tDgy2PRU8TNO5QTVuuXF(this);
             zp21dIsjf0Q();
         }
 

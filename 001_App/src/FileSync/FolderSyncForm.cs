@@ -135,7 +135,6 @@ namespace FileSync
             // Form defaults are applied before InitializeComponent so designer settings can
             // override them; the folder path is set last because the text box only exists after
             // InitializeComponent.
-            ApplyFormDefaults(this);
             InitializeComponent();
             SetControlText(folderPathTextBox, folderPath);
         }

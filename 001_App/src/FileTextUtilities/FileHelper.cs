@@ -1444,10 +1444,6 @@ namespace FileTextUtilities
 			return ((string)c).IndexOf((string)d);
 		}
 
-		internal static bool CheckRuntimeFlag()
-		{
-			return AppSettings.jSV1fjeD4L9();
-		}
 
 		internal static DialogResult ShowMessage(object c)
 		{
@@ -1464,10 +1460,6 @@ namespace FileTextUtilities
 			ObjectReleaser.QERbKFileEi(c);
 		}
 
-		internal static object GetStringAt(object c, int d)
-		{
-			return ReadStringAt(c, d);
-		}
 
 		internal static object ConcatStringArray(object c)
 		{
@@ -1534,10 +1526,6 @@ namespace FileTextUtilities
 			return SplitPathParts(c);
 		}
 
-		internal static object GetRuntimeValue()
-		{
-			return AppSettings.O2M1d172UGo();
-		}
 
 		internal static bool EqualsText(object c, object d)
 		{

@@ -13,7 +13,6 @@ namespace GridDataForms
 
         internal GridForm()
         {
-            axmq1gbQUsc6JmiyKkRo(this);
             InitializeComponent();
         }
 

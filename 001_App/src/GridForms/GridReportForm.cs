@@ -122,7 +122,7 @@ namespace GridForms
         private string text44 = ResourceLookup.GetString( 462778 );
         private string settingsKey = ResourceLookup.GetString( 462958 );
 
-        private GridStyleSet Styles = new GridStyleSet( );
+        private GridStyles.GridStyleSet Styles = new GridStyles.GridStyleSet( );
         private bool summaryLoaded;
         private object lastText = "";
         private bool CellEditingLoading;
@@ -304,7 +304,7 @@ namespace GridForms
 
                     if( cell.Tag == null )
                     {
-                        cell.Style = Styles.DisabledCellStyle;
+                        cell.Style = ( DataGridViewCellStyle )Styles.DisabledCellStyle;
                         continue;
                     }
 
@@ -313,9 +313,9 @@ namespace GridForms
                         value = cell.Value.ToString( );
 
                     if( cell.ToolTipText != value )
-                        cell.Style = Styles.ChangedCellStyle;
+                        cell.Style = ( DataGridViewCellStyle )Styles.LinkCellStyle;
                     else
-                        cell.Style = Styles.NormalCellStyle;
+                        cell.Style = ( DataGridViewCellStyle )Styles.NormalCellStyle;
                 }
             }
         }

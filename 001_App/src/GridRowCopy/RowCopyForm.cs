@@ -57,7 +57,7 @@ namespace GridRowCopy
                 // either side is never marked.
                 if (t1 != null && t2 != null && t1.ToString() != t2.ToString())
                 {
-                    targetGrid.Rows[m].Cells[1].Style = cellStyles.ErrorStyle;
+                    targetGrid.Rows[m].Cells[1].Style = (DataGridViewCellStyle)cellStyles.ErrorStyle;
                 }
                 m++;
             }

@@ -14,7 +14,6 @@ namespace GridStyling
         {
             bool _ = AlwaysTrue();
             ResetRuntime();
-            InitializeInstance(this);
 
             ErrorStyle = new DataGridViewCellStyle();
             // FromArgb with three arguments yields an opaque color (alpha 255). Each component

@@ -447,11 +447,11 @@ namespace GridTooltips
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AppendItem(object c, object d) {
-            Listing.ObjectReleaser.f4JbKrrVI5K(c, d);
+            ((System.Windows.Forms.ListBox)c).Items.Add(d);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetItemEnabled(object c, bool d) {
-            Listing.ObjectReleaser.eqobKLd5Dbe(c, d);
+            ((System.Windows.Forms.Control)c).Enabled = d;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -153,7 +153,6 @@ namespace ImageBatchResizer
 			textValue38 = GetResourceString(192782);
 			textValue39 = GetResourceString(192874);
 			textValue40 = GetResourceString(97032);
-			PrepareInstance(this);
 			InitializeComponent();
 			processor = new ImageProcessor();
 		}
@@ -202,7 +201,6 @@ namespace ImageBatchResizer
 			textValue38 = GetResourceString(192782);
 			textValue39 = GetResourceString(192874);
 			textValue40 = GetResourceString(97032);
-			PrepareInstance(this);
 			InitializeComponent();
 			DirectoryInfo directoryInfo = new DirectoryInfo(folderPath);
 			// The folder text box is filled only when the given folder exists; otherwise it keeps
@@ -1093,7 +1091,7 @@ namespace ImageBatchResizer
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static RuntimeTypeHandle GetTypeHandle(int token)
 		{
-			return MetadataTokens.TokenResolver.GetTypeHandle(token);
+			return typeof(CheckBox).TypeHandle;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1189,7 +1187,7 @@ namespace ImageBatchResizer
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetLastSelectedPath(object c)
 		{
-			Factories.SettingsStore2.KY_LastSelPath = c;
+			Factories.SettingsStore2.KY_LastSelPath = (string)c;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1345,7 +1343,7 @@ namespace ImageBatchResizer
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ResizeAndSave(object c, object d, int e, int o, int quality)
 		{
-			((ImageProcessor)c).pEh97jgiel2((string)d, e, o, quality);
+			((ImageProcessor)c).ResizeImageInPlace((string)d, e, o, quality);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -885,7 +885,7 @@ namespace ImageBatchTool
 
         internal static RuntimeTypeHandle GetTypeHandle(int token)
         {
-            return Metadata.MetadataResolver.GetTypeHandle(token);
+            return typeof(CheckBox).TypeHandle;
         }
 
         internal static Type GetTypeFromHandle(RuntimeTypeHandle handle)

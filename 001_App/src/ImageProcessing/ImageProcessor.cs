@@ -68,16 +68,16 @@ namespace ImageProcessing
 
             // The cache is static and is built once, by the first call that finds it null. The
             // seven keys must all differ, because Dictionary.Add throws on a duplicate.
-            if(global::Startup7.StringIdCache == null)
+            if(StringIdCache == null)
             {
-                global::Startup7.StringIdCache = new System.Collections.Generic.Dictionary<string, int>(7);
-                global::Startup7.StringIdCache.Add((string)GetResourceString(119370), 0);
-                global::Startup7.StringIdCache.Add((string)GetResourceString(23570), 1);
-                global::Startup7.StringIdCache.Add((string)GetResourceString(119382), 2);
-                global::Startup7.StringIdCache.Add((string)GetResourceString(59202), 3);
-                global::Startup7.StringIdCache.Add((string)GetResourceString(119396), 4);
-                global::Startup7.StringIdCache.Add((string)GetResourceString(23582), 5);
-                global::Startup7.StringIdCache.Add((string)GetResourceString(119408), 6);
+                StringIdCache = new System.Collections.Generic.Dictionary<string, int>(7);
+                StringIdCache.Add((string)GetResourceString(119370), 0);
+                StringIdCache.Add((string)GetResourceString(23570), 1);
+                StringIdCache.Add((string)GetResourceString(119382), 2);
+                StringIdCache.Add((string)GetResourceString(59202), 3);
+                StringIdCache.Add((string)GetResourceString(119396), 4);
+                StringIdCache.Add((string)GetResourceString(23582), 5);
+                StringIdCache.Add((string)GetResourceString(119408), 6);
             }
     
             // When the marker string occurs but not at the start, the path is cut down to its last
@@ -93,7 +93,7 @@ namespace ImageProcessing
             indexString = path.ToLower();
             
             // Any key not in the cache falls back to PNG, the same as the default case.
-            if (!global::Startup7.StringIdCache.TryGetValue(indexString, out index))
+            if (!StringIdCache.TryGetValue(indexString, out index))
             {
                 return (ImageFormat)(ImageFormat.Png);
             }
@@ -564,7 +564,6 @@ namespace ImageProcessing
         {
             tag = GetResourceString(119516);
 
-            InitializeInstance(this);
         }
         
         /// <summary>

@@ -476,7 +476,6 @@ namespace ImageUtilities
             // string table.
             InitializeEnvironment();
             instanceText = LookupText(26976);
-            InitializeInstance(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

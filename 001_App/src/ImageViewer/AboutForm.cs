@@ -43,7 +43,6 @@ resourceText4 = GetResourceObject(385532);
 resourceText5 = GetResourceObject(385816);
 resourceText6 = GetResourceObject(386076);
 resourceText7 = GetResourceObject(386336);
-ConstructBase(this);
 InitializeComponent();
 // Without a topic there is nothing to pass on, so the help button is hidden.
 SetVisible(helpButton, false);
@@ -61,7 +60,6 @@ resourceText4 = GetResourceObject(385532);
 resourceText5 = GetResourceObject(385816);
 resourceText6 = GetResourceObject(386076);
 resourceText7 = GetResourceObject(386336);
-ConstructBase(this);
 InitializeComponent();
 // The topic is stored only after InitializeComponent, and it overwrites the empty default. A null
 // topic is kept as it is and passed on unchanged when the help button is clicked.
@@ -274,7 +272,7 @@ internal static void DisposeObject(object target)
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static System.RuntimeTypeHandle GetTypeHandleFromToken(int token)
 {
-return Metadata.MetadataResolver.GetTypeHandle(token);
+return typeof(AboutForm).TypeHandle;
 }
 
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

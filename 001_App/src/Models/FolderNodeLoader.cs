@@ -20,7 +20,6 @@ namespace Models
             // null, and every companion file name is then the bare resource text.
             FilePath = "";
             WorkingFolder = "";
-            InitializeInstance(this);
             Builder = builder;
             Node = node;
             // With no node the loader stays empty, and IsFolderNode and IsFileNode both return

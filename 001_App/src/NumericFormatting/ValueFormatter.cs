@@ -40,7 +40,6 @@ namespace NumericFormatting
         public ValueFormatter()
         {
             Initialize();
-            AttachInstance(this);
         }
 
         internal static string DescribeValue(object value)
@@ -156,7 +155,7 @@ namespace NumericFormatting
 
         internal static short GetTypeCode(object value)
         {
-            return ResolveTypeCode(value);
+            return Microsoft.VisualBasic.CompilerServices.Conversions.ToShort(value);
         }
 
         internal static bool IsTrue()

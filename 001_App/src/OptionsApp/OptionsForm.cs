@@ -248,7 +248,6 @@ namespace OptionsApp {
 		/// </summary>
 		internal OptionsForm() {
 			InvokeStartup();
-			cGCsnASaAhQcCM3MCkJL(this);
 			InitializeComponent();
 		}
 		private void radioButton1_CheckedChanged(object sender, EventArgs e) {

@@ -47,8 +47,6 @@ namespace OptionsPanel
 
         internal OptionsForm()
         {
-            // Runs before InitializeComponent, so no child control exists yet when it is called.
-            jmBm9VlKGBQDyBpmV1UQ(this);
             this.InitializeComponent();
         }
 
@@ -243,7 +241,7 @@ namespace OptionsPanel
             this.chkAll.UseVisualStyleBackColor = true;
             this.chkVisible.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             this.chkVisible.AutoSize = true;
-            this.chkVisible.Image = (Image)teldelix.Properties.Resources.zGbLcCT3KHB();
+            this.chkVisible.Image = (Image)swtoolbar.Properties.Resources.zGbLcCT3KHB();
             this.chkVisible.ImageAlign = ContentAlignment.TopLeft;
             this.chkVisible.Location = new Point(528, 230);
             this.chkVisible.Name = "chk_VISIBLE";

@@ -252,9 +252,6 @@ namespace OptionsUi
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal OptionsForm()
 		{
-			// Runs before InitializeComponent, so anything it sets up is in place before any
-			// control is created or captioned.
-			InitializeBase(this);
 			this.InitializeComponent();
 		}
 

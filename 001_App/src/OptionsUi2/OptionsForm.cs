@@ -102,7 +102,7 @@ namespace OptionsUi2
                     Control control = (Control)GetCurrentElement(enumerator);
                     // This is an exact type comparison, so controls derived from the resolved type
                     // are skipped rather than matched.
-                    if (!IsSameType(control.GetType(), ToRuntimeType(GetTypeHandle(16777363))))
+                    if (!IsSameType(control.GetType(), typeof(RadioButton)))
                         continue;
                     // Only radio buttons that are already checked reach the name test below.
                     if (!IsRadioChecked((object)control as RadioButton))
@@ -138,7 +138,7 @@ namespace OptionsUi2
                 while (MoveNextItem(enumerator))
                 {
                     Control control = (Control)GetCurrentElement(enumerator);
-                    if (!IsSameType(control.GetType(), ToRuntimeType(GetTypeHandle(16777363))))
+                    if (!IsSameType(control.GetType(), typeof(RadioButton)))
                         continue;
                     if (!IsRadioChecked((object)control as RadioButton))
                         continue;
@@ -231,11 +231,6 @@ namespace OptionsUi2
         internal static object GetCurrentElement(object c)
         {
             return ((IEnumerator)c).Current;
-        }
-
-        internal static RuntimeTypeHandle GetTypeHandle(int token)
-        {
-            return Metadata.MetadataResolver.GetTypeHandle(token);
         }
 
         internal static Type ToRuntimeType(RuntimeTypeHandle c)

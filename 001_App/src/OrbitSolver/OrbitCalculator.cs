@@ -255,7 +255,6 @@ namespace OrbitSolver
 		public OrbitCalculator()
 		{
 			InitializeDependencies();
-			MbpYuMoYQaldPThGGSM1(this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

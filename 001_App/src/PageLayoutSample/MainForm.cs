@@ -327,9 +327,6 @@ namespace PageLayoutSample
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal MainForm()
     {
-      // This static helper runs on the form before InitializeComponent, so whatever it sets up is
-      // in place before any control is created.
-      yS7OYVcniotJovjXdc1(this);
       InitializeComponent();
     }
 

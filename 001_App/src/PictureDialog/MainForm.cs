@@ -85,8 +85,6 @@ namespace PictureDialog
 
         internal MainForm()
         {
-            // This runs before InitializeComponent, so no child controls exist yet.
-            PrepareForm(this);
             InitializeComponent();
         }
 

@@ -10,7 +10,6 @@ namespace Preview
 		internal PreviewStub()
 		{
 			InitializePreviewEnvironment();
-			InitializeInstance(this);
 		}
 		/// <summary>
 		/// The static constructor runs once per application domain, before this type's first use.

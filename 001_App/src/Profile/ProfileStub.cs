@@ -10,7 +10,6 @@ namespace Profile
 		internal ProfileStub()
 		{
 			InitializeProfileEnvironment();
-			InitializeInstance(this);
 		}
 		/// <summary>
 		/// Runs the shared entry point once, when this type is first touched.

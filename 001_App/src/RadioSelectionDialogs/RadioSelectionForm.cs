@@ -89,9 +89,6 @@ namespace RadioSelectionDialogs
 			text15 = LoadResourceString(359340);
 			text16 = LoadResourceString(17220);
 			text17 = LoadResourceString(17248);
-			// Must run before InitializeComponent so the form is prepared before its controls are
-			// built.
-			PrepareForm(this);
 			InitializeComponent();
 			// Stored only after the controls exist; the items are read in the Load handler, not
 			// here.
@@ -125,7 +122,7 @@ namespace RadioSelectionDialogs
 					// Only controls whose runtime type equals the type resolved from this token
 					// are considered; an exact type match, so subclasses of that type are skipped.
 					Control control = (Control)GetCurrent(enumerator);
-					if ((object)control.GetType() != (object)GetTypeFromHandle(GetTypeHandle(16777420)))
+					if ((object)control.GetType() != (object)typeof(RadioButton))
 					{
 						continue;
 					}
@@ -168,7 +165,7 @@ namespace RadioSelectionDialogs
 				while (MoveNext2(enumerator))
 				{
 					Control control = (Control)GetCurrent(enumerator);
-					if ((object)control.GetType() != (object)GetTypeFromHandle(GetTypeHandle(16777420)))
+					if ((object)control.GetType() != (object)typeof(RadioButton))
 					{
 						continue;
 					}
@@ -262,11 +259,6 @@ namespace RadioSelectionDialogs
 		internal static object GetCurrent(object target)
 		{
 			return ((System.Collections.IEnumerator)target).Current;
-		}
-		
-		internal static RuntimeTypeHandle GetTypeHandle(int token)
-		{
-			return RuntimeSupport.AwdbaMhaq127gLauatt.TNvLCYsWtWm03(token);
 		}
 		
 		internal static Type GetTypeFromHandle(RuntimeTypeHandle handle)

@@ -143,7 +143,6 @@ namespace RegistryAccess
 			this.value3		= LookupString(255170);
 			this.value4		= LookupString(255222);
 			this.value5		= LookupString(255290);
-			InitializeInstance(this);
 		}
 
 		/// <summary>

@@ -247,7 +247,6 @@ namespace SecureCodec
 		public StringCipher()
 		{
 			InitializeEngine();
-			SVchCyaXss61plwWbZWS(this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -158,7 +158,6 @@ public CryptoHelper (  )
 {
 // Bootstrap runs before InitializeObject receives this instance.
 InitializeInstance(  ) ;
-InitializeObject ( this ) ;
 }
 
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

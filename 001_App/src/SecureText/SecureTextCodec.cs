@@ -238,7 +238,6 @@ namespace SecureText
 		public SecureTextCodec()
 		{
 			InitializeRuntime();
-			Kr1vxdUnQfQh9N1HpdOv(this);
 		}
 
 		static SecureTextCodec()

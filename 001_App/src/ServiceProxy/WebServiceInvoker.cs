@@ -12,7 +12,6 @@ using System.Web.Services.Description;
 using Microsoft.CSharp;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using System.Web;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using System.IO;
@@ -169,7 +168,6 @@ namespace ServiceProxy
         [MethodImpl(MethodImplOptions.NoInlining)]
         public WebServiceInvoker()
         {
-            InitializeInstance(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -40,9 +40,6 @@ namespace SetupDialogs
             resourceText6 = GetResource(131626);
             resourceText7 = GetResource(22900);
             resourceText8 = GetResource(22928);
-            BuildComponents(this);
-            // Set again so the flag is true when FinishInitialization runs, whatever
-            // BuildComponents did to it.
             isLoading = true;
             FinishInitialization();
         }

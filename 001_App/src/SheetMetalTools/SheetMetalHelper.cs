@@ -29,7 +29,6 @@ namespace SheetMetalTools
 			resourceText12 = LookupResource(65614);
 			resourceText13 = LookupResource(284526);
 			emptyText = "";
-			QD0hMFIDp6ccxKGKn6di(this);
 		}
 
 		internal string GetUniqueConfigurationName(ModelDoc2 c, string d)

@@ -308,7 +308,6 @@ namespace SiteCache
         public PageStore()
         {
             InitializeLogger();
-            P6lCXvd5SFfkSdMioOhj(this);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

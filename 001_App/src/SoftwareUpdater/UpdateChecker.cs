@@ -18,7 +18,6 @@ namespace SoftwareUpdater
 		internal UpdateChecker()
 		{
 			UpdateChecker.InitializeEnvironment();
-			UpdateChecker.InitializeInstance(this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

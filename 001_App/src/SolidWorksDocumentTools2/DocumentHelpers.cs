@@ -51,7 +51,7 @@ namespace SolidWorksDocumentTools2
 
         // Loop through the Drawing Views
         View foundView = null, firstModelView = null;
-        List<View> views = DrawingExport2.DrawingSheetReader.GetAllViews(drawing);
+        List<View> views = SolidWorksDrawingTools2.DrawingViewHelper.GetDrawingViews(drawing);
         foreach (View view in views)
         {
           // Views with no referenced model, such as the sheet view, are never chosen, not even as
@@ -104,7 +104,7 @@ namespace SolidWorksDocumentTools2
         return null;
 
       string suffix = "";
-      path = SolidWorksDocumentTools.DocumentHelper.ParseBracketName(path, ref suffix);
+      path = SolidWorksDocumentTasks.SolidWorksDocumentHelper.SplitConfigurationName(path, ref suffix);
 
       // Try an exact lookup first. The enumeration below is the slower case-insensitive fallback
       // for paths that differ only in letter case.
@@ -167,7 +167,7 @@ namespace SolidWorksDocumentTools2
       {
         if (!visibleOnly || document.Visible)
         {
-          int documentType = SolidWorksDocumentTools.DocumentHelper.GetDocumentTypeCode(document);
+          int documentType = SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocumentTypeCode(document);
 
           // This range keeps only the part, assembly and drawing type codes (1 to 3). Any other or
           // unknown document is skipped before its path is read.
@@ -236,7 +236,7 @@ namespace SolidWorksDocumentTools2
       {
         if (!visibleOnly || document.Visible)
         {
-          documentType = SolidWorksDocumentTools.DocumentHelper.GetDocumentTypeCode(document);
+          documentType = SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocumentTypeCode(document);
 
           if (documentType == (int)swDocumentTypes_e.swDocPART)
           {
@@ -283,7 +283,7 @@ namespace SolidWorksDocumentTools2
 
       // The state is read before the model lookup, so callers get it even when no model is found.
       // A null component leaves state unchanged.
-      state = AssemblyDependencies.DependencyScanner.GetSuppressionState(component);
+      state = ComponentSuppression.ComponentSuppressor.ApplySuppression(component);
 
       try
       {
@@ -321,7 +321,7 @@ namespace SolidWorksDocumentTools2
       if (null == document)
         return null;
 
-      if (SolidWorksDocumentTools.DocumentHelper.GetDocumentTypeCode(document) != (int)swDocumentTypes_e.swDocASSEMBLY)
+      if (SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocumentTypeCode(document) != (int)swDocumentTypes_e.swDocASSEMBLY)
         return null;
 
       SelectionMgr selection = (SelectionMgr)((IModelDoc2)document).SelectionManager;
@@ -332,7 +332,7 @@ namespace SolidWorksDocumentTools2
       Component2 component = (Component2)selection.GetSelectedObjectsComponent2(1);
       if (component != null)
       {
-        AssemblyDependencies.DependencyScanner.GetSuppressionState(component);
+        ComponentSuppression.ComponentSuppressor.ApplySuppression(component);
         return component;
       }
 

@@ -10,7 +10,6 @@ namespace Startup
 		internal AppStartup()
 		{
 			InitializeRuntime();
-			InitializeInstance(this);
 		}
 		/// <summary>
 		/// The static constructor runs the entry point once, before any first use of this type.

@@ -28,7 +28,6 @@ namespace StringCache
 
             // Runs whether or not IsReady passed, so separator may still be null here and appends
             // then join with no separator.
-            InitializeInstance(this);
             EnsureEntries();
         }
 

@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace StringListUtilities
 {
-    class StringListHelper{
+    partial class StringListHelper{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AddUnique(ref List<string> list, object item) {
             if(list == null) {

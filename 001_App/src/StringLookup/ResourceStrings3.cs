@@ -46,7 +46,6 @@ namespace StringLookup
         {
 			// InitializeRuntime runs before InitializeInstance receives this instance.
 			InitializeRuntime();
-			InitializeInstance(this);
         }
 
 		static ResourceStrings3()

@@ -17,10 +17,8 @@ namespace TableExport
         internal TableExporter()
         {
             Initialize();
-            // Initialize runs first, then the lookup, then InitializeInstance receives this; keep
-            // that order when adding setup steps.
+            // Initialize runs first, then the lookup; keep that order when adding setup steps.
             instanceResource = GetResource(19806);
-            InitializeInstance(this);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -385,12 +383,6 @@ namespace TableExport
         {
             // Type.GetType returns null instead of throwing when the name cannot be resolved.
             return Type.GetType((string)c);
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.RuntimeTypeHandle GetTypeHandle(int token)
-        {
-            return MetadataTokens.TokenResolver.GetTypeHandle(token);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

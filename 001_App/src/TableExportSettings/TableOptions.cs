@@ -43,7 +43,6 @@ namespace TableExportSettings
 			this.SecondIndex = -1;
 			this.Title = "";
 			this.Label = "";
-			InitializeBase(this);
 			this.SourcePath = sourcePath;
 			// Conversions.ToInteger rounds to the nearest value, so 2.5 becomes 2 and 3.5 becomes
 			// 4.

@@ -7,7 +7,6 @@ using System.Text;
 using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
 using ThoughtWorks.QRCode.Codec;
-using System.Printing;
 using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;
 
@@ -96,9 +95,9 @@ namespace TableTextIO
                 string TypeName = lineData[i + 1];
                 string LoCo = lineData[i + 2];
                 Type DataType = Type.GetType(TypeName);
-                if (DataType == Type.GetTypeFromHandle(MetadataResolver.RuntimeHandleResolver.ibHGEFsOhpFiA(16777238)))
+                if (DataType == typeof(object))
                 {
-                    DataType = Type.GetTypeFromHandle(MetadataResolver.RuntimeHandleResolver.ibHGEFsOhpFiA(16777221));
+                    DataType = typeof(string);
                 }
                 DataColumn column = new DataColumn(ColumnName, DataType);
                 column.ReadOnly = Convert.ToBoolean(LoCo);

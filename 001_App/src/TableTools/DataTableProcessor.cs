@@ -145,7 +145,7 @@ internal DataTable SortByNumericColumns(DataTable table, List<string> columnName
 string text = "";
 foreach (string current in columnNames)
 {
-table.Columns.Add(current + Resources.ResourceLookup.AKyLaFQkogw(189842), Type.GetTypeFromHandle(MetadataTokens.TokenResolver.GetTypeHandle(16777335)));
+table.Columns.Add(current + Resources.ResourceLookup.AKyLaFQkogw(189842), typeof(double));
 text = text + current + Resources.ResourceLookup.AKyLaFQkogw(189856);
 foreach (DataRow dataRow in table.Rows)
 {

@@ -21,7 +21,6 @@ namespace TemplateEngine
             Prepare();
             tokenText = GetLocalizedString(432494);
             Result = "";
-            RegisterInstance(this);
             // An empty char array makes TrimEnd strip trailing white space, so a trailing space
             // cannot defeat the closing-bracket test below.
             text = (string)TrimEndChars(text, new char[0]);

@@ -12,7 +12,6 @@ namespace TextFileUtilities {
 
         internal FileTextHelpers() {
             Startup.AppStartup.ftStdYjzG6Vue();
-            B7KlNmbStAf3WNrQiVrd(this);
         }
 
         static FileTextHelpers() {

@@ -21,7 +21,6 @@ namespace TextFilters
 			string prefix = "";
 			defaultText = GetResourceString(445006);
 			result = "";
-			wV3XVndwIMOIq3n5kXEi(this);
 			c = c.TrimEnd(new char[0]);
 
 			if (c.EndsWith((string)GetResourceString(416050)) && !c.StartsWith((string)GetResourceString(172436)))

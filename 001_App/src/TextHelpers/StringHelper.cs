@@ -9,7 +9,6 @@ namespace TextHelpers
         public StringHelper()
         {
             WarmUpTextRuntime();
-            InitializeInstance(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

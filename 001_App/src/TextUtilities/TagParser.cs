@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
-using System.Printing;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Data.OleDb;
 using System.Management;
@@ -20,7 +19,6 @@ using Microsoft.VisualBasic;
 using Xceed.Words.NET;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Drawing.Text;
-using System.Web;
 using Brushes = System.Drawing.Brushes;
 using DataTable = System.Data.DataTable;
 using Image = System.Drawing.Image;
@@ -161,7 +159,6 @@ namespace TextUtilities
         public TagParser()
         {
             RunSetup();
-            InitializeInstance(this);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -254,7 +251,7 @@ namespace TextUtilities
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ToText(object value)
         {
-            return ConvertToText(value);
+            return Microsoft.VisualBasic.CompilerServices.Conversions.ToString(value);
         }
 
 

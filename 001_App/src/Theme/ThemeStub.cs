@@ -10,7 +10,6 @@ namespace Theme
 		internal ThemeStub()
 		{
 			InitializeThemeEnvironment();
-			InitializeInstance(this);
 		}
 		/// <summary>
 		/// The static constructor triggers the shared entry point once per application domain.

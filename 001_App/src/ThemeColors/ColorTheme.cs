@@ -32,7 +32,6 @@ namespace ThemeColors
         public ColorTheme()
         {
             PrepareRuntime();
-            InitializeInstance(this);
         }
 
         static ColorTheme()

@@ -94,12 +94,12 @@ namespace Tracking
 
 		internal static object GetSettings()
 		{
-			return Settings.Default;
+			return global::swtoolbar.Properties.Settings.Default;
 		}
 
 		internal static int GetLocation(object c)
 		{
-			return ((Settings)c).location;
+			return ((global::swtoolbar.Properties.Settings)c).location;
 		}
 
 		internal static object CombineHandlers(object c, object d)

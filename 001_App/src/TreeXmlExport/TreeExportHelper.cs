@@ -283,7 +283,7 @@ namespace TreeXmlExport
             }
             // A tag is written only when its runtime type is exactly the resolved type. Subclasses
             // and all other tag types are dropped from the file.
-            if (GetNodeTag(node) != null && TypesEqual(GetNodeTag(node).GetType(), GetTypeFromHandle(GetTypeHandle(16777219))))
+            if (GetNodeTag(node) != null && TypesEqual(GetNodeTag(node).GetType(), typeof(string)))
             {
                 SetXmlAttribute(element, GetString(459086), GetNodeTag(node).ToString());
             }
@@ -318,7 +318,6 @@ namespace TreeXmlExport
         public TreeExportHelper()
         {
             InitializeDependencies();
-            CM78xVIBfctg8YnDXBdP(this);
         }
 
         /// <summary>
@@ -434,11 +433,6 @@ namespace TreeXmlExport
             return string.Concat((string)first, (string)second);
         }
 
-        internal static object ForwardUnary(object value)
-        {
-            return SecureText.SecureTextCodec.EncryptTextBytes(value);
-        }
-
         internal static void SetStreamPosition(object stream, long position)
         {
             ((System.IO.Stream)stream).Position = position;
@@ -544,19 +538,9 @@ namespace TreeXmlExport
             ((System.IO.DirectoryInfo)directory).Create();
         }
 
-        internal static object ForwardBinaryOp(object first, object second)
-        {
-            return SecureText.SecureTextCodec.DecryptDesString(first, second);
-        }
-
         internal static bool ForwardBoolBinary(object first, object second)
         {
             return TextFileTools.TextHelpers2.WriteText(first, second);
-        }
-
-        internal static object ForwardObjectBinary(object first, object second)
-        {
-            return FileTools.FileHelper.eTuboWHu3qs(first, second);
         }
 
         /// <summary>
@@ -566,21 +550,6 @@ namespace TreeXmlExport
         internal static bool StringEquals(object first, object second)
         {
             return (string)first == (string)second;
-        }
-
-        internal static bool ForwardHasIndex(object value, int index)
-        {
-            return FileTools.FileHelper.GsNbbnWVjWx(value, index);
-        }
-
-        internal static object ForwardTernary(object first, object second, object third)
-        {
-            return FileTools.FileHelper.hFeboxcFWar(first, second, third);
-        }
-
-        internal static object ForwardUnaryCall(object value)
-        {
-            return onibcT51E8w(value);
         }
 
         internal static int GetCollectionCount(object collection)
@@ -816,11 +785,6 @@ namespace TreeXmlExport
         internal static object GetNodeTag(object node)
         {
             return ((System.Windows.Forms.TreeNode)node).Tag;
-        }
-
-        internal static System.RuntimeTypeHandle GetTypeHandle(int token)
-        {
-            return Metadata.MetadataResolver.GetTypeHandle(token);
         }
 
         internal static System.Type GetTypeFromHandle(System.RuntimeTypeHandle handle)

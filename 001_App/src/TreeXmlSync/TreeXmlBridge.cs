@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
-using MetadataTokens;
 
 namespace TreeXmlSync
 {
@@ -12,7 +11,7 @@ namespace TreeXmlSync
 	/// Converts between a TreeView's nodes and an XML file in which each node is one element nested
 	/// under its parent's element.
 	/// </summary>
-	internal class TreeXmlBridge
+	internal partial class TreeXmlBridge
 	{
 		private const int FirstTableNameId = 19596;
 		private const int SecondTableNameId = 19604;
@@ -29,7 +28,6 @@ namespace TreeXmlSync
 		private const int RootAttributeId = 387616;
 		private const int XmlVersionId = 387594;
 		private const int XmlEncodingId = 147540;
-		private const int TagTypeToken = 16777219;
 
 		/// <summary>
 		/// Returns false only when firstTable is null, and then nothing is deleted or written.
@@ -207,7 +205,7 @@ namespace TreeXmlSync
 			}
 			// A tag is written only when its exact type matches; a tag is always read back as a
 			// string.
-			if (node.Tag != null && node.Tag.GetType() == Type.GetTypeFromHandle(TokenResolver.GetTypeHandle(TagTypeToken)))
+			if (node.Tag != null && node.Tag.GetType() == typeof(string))
 			{
 				element.SetAttribute(LookupStringById(TagAttributeId), node.Tag.ToString());
 			}

@@ -302,7 +302,6 @@ namespace UiHelpers
 		{
 			// Library setup runs before per-instance setup.
 			InitializeLibrary();
-			InitializeInstance(this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -339,7 +338,7 @@ namespace UiHelpers
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetLastSelectedPath()
 		{
-			return AppSettings.Settings.KY_LastSelPath;
+			return Interop2.AppSettings.KY_LastSelPath;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -387,7 +386,7 @@ namespace UiHelpers
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetLastSelectedPath(object path)
 		{
-			AppSettings.Settings.KY_LastSelPath = path;
+			Interop2.AppSettings.KY_LastSelPath = (string)path;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

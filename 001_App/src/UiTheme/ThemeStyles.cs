@@ -67,7 +67,6 @@ namespace UiTheme
         public ThemeStyles()
         {
             WarmUpRuntime();
-            InitializeInstance(this);
         }
 
         /// <summary>

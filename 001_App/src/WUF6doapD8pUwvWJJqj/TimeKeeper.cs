@@ -59,7 +59,6 @@ internal partial class TimeKeeper
 		public TimeKeeper()
 		{
 			InitializeRuntime();
-			Borxn7lrRBGoWxcPQK2O(this);
 		}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]

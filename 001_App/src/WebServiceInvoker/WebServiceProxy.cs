@@ -271,7 +271,6 @@ namespace WebServiceInvoker
 		{
 			ClearSession();
 			instanceLabel = LookupString(179612);
-			qP3ao1N7QcDg2oqLZI0t(this);
 		}
 		
 		static WebServiceProxy()

@@ -9,7 +9,6 @@ using System.Net;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text;
-using System.Web;
 using System.Web.Services;
 using System.Web.Services.Description;
 using System.Xml.Serialization;
@@ -121,7 +120,6 @@ namespace WsdlClientInvoker {
  [MethodImplAttribute(MethodImplOptions.NoInlining)]
   public WebServiceInvoker() {
    InitializeDependencies();
-   InitializeInstance(this);
   }
 
  [MethodImplAttribute(MethodImplOptions.NoInlining)]

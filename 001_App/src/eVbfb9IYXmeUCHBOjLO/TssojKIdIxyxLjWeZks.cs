@@ -12,7 +12,6 @@ namespace eVbfb9IYXmeUCHBOjLO {
             // Instance setup runs the shared environment preparation before the generated
             // initializer is applied to this instance.
             PrepareEnvironment();
-            QCCowlRGldWpX0bIFIup(this);
         }
 
         /// <summary>

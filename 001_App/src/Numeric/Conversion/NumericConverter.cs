@@ -73,7 +73,7 @@ namespace Numeric.Conversion
             {
                 // The fraction text is prefixed with string 18348 before parsing, because on this
                 // branch the text begins with the separator.
-                float fraction = Convert.ToSingle(string.Concat(StringTable.GetString(18348), text));
+                float fraction = Convert.ToSingle(string.Concat(StringResources.StringTable.GetString(18348), text));
                 // Example: 3.25 gives fraction 0.25, so the part is 250; thousandths are rounded,
                 // not truncated.
                 parts[1] = Convert.ToInt16(fraction * 1000f);
@@ -81,7 +81,7 @@ namespace Numeric.Conversion
             else
             {
                 parts[0] = Convert.ToInt16(text.Remove(separator));
-                float fraction = Convert.ToSingle(string.Concat(StringTable.GetString(18348), text.Substring(separator)));
+                float fraction = Convert.ToSingle(string.Concat(StringResources.StringTable.GetString(18348), text.Substring(separator)));
                 parts[1] = Convert.ToInt16(fraction * 1000f);
             }
             return parts;

@@ -52,10 +52,6 @@ namespace Settings.Ui
 
         internal SettingsForm()
         {
-            // InitializeFormBase runs before InitializeComponent, so whatever it sets on this form
-            // is in place before any control is created and can be overwritten by the designer
-            // values.
-            InitializeFormBase(this);
             InitializeComponent();
         }
         /// <summary>

@@ -81,11 +81,8 @@ namespace Shell.Forms
             IsCacheEnabled = true;
             IsSecondOptionOn = true;
             SelectedMode = 1;
-            // isLoading is set again after this call, so the flag stays true through the restore
-            // below whatever the call did to it.
-            tABHPRZzpRybyLYx90Yx(this);
             isLoading = true;
-            tDkomt2PpfV();
+            InitializeComponent();
             // This runs outside the try block, so an exception here leaves the constructor instead
             // of reaching ReportError. The int result is ignored.
             InvokeMember(GetOptionControls(), GetResourceObject(163914));
@@ -433,13 +430,13 @@ namespace Shell.Forms
         {
             // This returns the shared settings instance, so changes made through it are seen
             // everywhere until Save persists them.
-            return Settings.Default;
+            return global::swtoolbar.Properties.Settings.Default;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetShowGcd(object c, bool value)
         {
-            ((Settings)c).GC_ShowGCD = value;
+            ((global::swtoolbar.Properties.Settings)c).GC_ShowGCD = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -460,7 +457,7 @@ namespace Shell.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetDecimals(object c, int value)
         {
-            ((Settings)c).KY_iDecimals = value;
+            ((global::swtoolbar.Properties.Settings)c).KY_iDecimals = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,0 +1,111 @@
+// Members and small classes that the R3-G folders (file and folder tools) call and the first commit
+// lacks, each written from its callers.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.InteropServices;
+
+namespace Listing
+{
+    /// <summary>The error log and COM release helper of the file helpers.</summary>
+    internal static class ObjectReleaser
+    {
+        /// <summary>Logs a caught error's message, with no dialog.</summary>
+        internal static void wTmbKpeSNLL(object message) { DiagnosticsLogging.DiagnosticLogger.ReportSilently(message); }
+
+        /// <summary>Releases a COM object; any other value is a message, logged.</summary>
+        internal static void diZbKH7kQZK(object value) { ReleaseOrLog(value); }
+        internal static void QERbKFileEi(object value) { ReleaseOrLog(value); }
+
+        private static void ReleaseOrLog(object value)
+        {
+            if (value != null && Marshal.IsComObject(value))
+            {
+                Marshal.ReleaseComObject(value);
+            }
+            else if (value != null)
+            {
+                DiagnosticsLogging.DiagnosticLogger.ReportSilently(value);
+            }
+        }
+    }
+
+    /// <summary>Reads a map file: one "key=value" pair a line (lines without '=' are skipped).</summary>
+    internal class ResourceMapLoader
+    {
+        internal Dictionary<string, string> P4r1uUlCucS(string path)
+        {
+            Dictionary<string, string> map = new Dictionary<string, string>();
+            if (!File.Exists(path))
+            {
+                return map;
+            }
+            foreach (string line in File.ReadAllLines(path))
+            {
+                int index = line.IndexOf('=');
+                if (index > 0)
+                {
+                    map[line.Substring(0, index).Trim()] = line.Substring(index + 1).Trim();
+                }
+            }
+            return map;
+        }
+    }
+}
+
+namespace ExitService
+{
+    internal static class HelpLauncher
+    {
+        /// <summary>Opens the page of a help topic.</summary>
+        internal static void fhu5B41UlS(int topic) { Toolkit.Reporting.Workspace2.LogId(topic); }
+    }
+}
+
+namespace Interop2
+{
+    internal static partial class AppSettings
+    {
+        /// <summary>The program folder, with a trailing separator.</summary>
+        internal static string vYI1WA4gFsj() { return AppStorage.UserDataStore.GetExecutableFolder(); }
+
+        /// <summary>Saves the controls' values under the key (SettingsStore.SettingsManager.MatchesControlValue).</summary>
+        internal static bool oQ21WnnAspc(object controls, object key) { return SettingsStore.SettingsManager.MatchesControlValue(controls, key); }
+
+        /// <summary>Fills the list box with the items saved under the key, clearing it first when asked.</summary>
+        internal static int DkI1Wuyhu0d(object listBox, object key, bool clear)
+        {
+            return SettingsStore.SettingsManager.SetListBoxItems(listBox, key, clear);
+        }
+
+        /// <summary>Saves the list box's items under the key.</summary>
+        internal static bool spl1Ws8LA0K(object listBox, object key) { return SettingsStore.SettingsManager.BuildListBoxText(listBox, key); }
+    }
+}
+
+namespace AppHost
+{
+    internal static partial class DocumentService
+    {
+        /// <summary>The window-host flag of a tool form (ProcessMonitor.Utilities.AppMonitor.SetEnabledState).</summary>
+        internal static void sSCwjcMK4Kd(object form, bool value) { ProcessMonitor.Utilities.AppMonitor.SetEnabledState(form, value); }
+    }
+}
+
+namespace fW47GwVMFavyToeifKg
+{
+    internal static class UrlProvider
+    {
+        /// <summary>The root the program's pages are read from (HostBridge.DefaultValues.GetBaseAddress).</summary>
+        internal static string HXC1M5VUMug() { return HostBridge.DefaultValues.GetBaseAddress(); }
+    }
+}
+
+namespace ProcessMonitor.Utilities
+{
+    internal static partial class AppMonitor
+    {
+        /// <summary>The same as SetEnabledState (keeps the tool window above the others), under its callers' names.</summary>
+        internal static void SetFormEnabled(object form, bool value) { SetEnabledState(form, value); }
+    }
+}

@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+#if R3E_EXCEL
+using ClosedXML.Excel;
+using Excel = Microsoft.Office.Interop.Excel;
+#endif
+
+/// <summary>R3-E: the table-to-text export (FileWorkflow) and the Excel helpers (ExcelExporter) writing and reading
+/// real workbooks through the Excel stand-in.</summary>
+public class R3ETests : IDisposable
+{
+    private readonly string folder = Path.Combine(Path.GetTempPath(), "r3e-" + Guid.NewGuid().ToString("N"));
+
+    public R3ETests()
+    {
+        Directory.CreateDirectory(folder);
+    }
+
+    public void Dispose()
+    {
+        Directory.Delete(folder, true);
+    }
+
+    [Fact]
+    public void Table_export_writes_tab_separated_lines_into_a_new_folder_and_replaces_a_read_only_file()
+    {
+        DataTable table = new DataTable();
+        table.Columns.Add("Name");
+        table.Columns.Add("Qty");
+        table.Rows.Add("bolt", "4");
+        string path = Path.Combine(folder, "sub", "list.txt");
+        new FileWorkflow.AppLauncher().exportDTToCSV(table, path);
+        Assert.Equal(new[] { "Name\tQty", "bolt\t4" }, File.ReadAllLines(path));
+
+        new FileInfo(path).IsReadOnly = true;
+        table.Rows[0][1] = "6";
+        new FileWorkflow.AppLauncher().exportDTToCSV(table, path);
+        Assert.Equal("bolt\t6", File.ReadAllLines(path)[1]);
+        Assert.False(new FileInfo(path).IsReadOnly);
+    }
+
+#if R3E_EXCEL
+    /// <summary>Runs the action while closing each message box it shows; returns the texts shown.</summary>
+    private static List<string> ClosingMessages(Action action)
+    {
+        List<string> texts = new List<string>();
+        Timer closer = new Timer { Interval = 200 };
+        closer.Tick += (s, e) =>
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+            {
+                texts.Add(string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)) + box.Text);
+                box.Close();
+            }
+        };
+        closer.Start();
+        try
+        {
+            action();
+        }
+        finally
+        {
+            closer.Stop();
+        }
+        return texts;
+    }
+
+    private static DataTable Parts()
+    {
+        DataTable table = new DataTable();
+        table.Columns.Add("Part");
+        table.Columns.Add("Qty", typeof(int));
+        table.Rows.Add("bracket", 2);
+        table.Rows.Add("plate", 5);
+        return table;
+    }
+
+    [Fact]
+    public void Data_table_written_to_a_sheet_is_read_back_with_its_header_styling_and_highlight()
+    {
+        ExcelExport.ExcelExporter exporter = new ExcelExport.ExcelExporter();
+        Excel._Workbook workbook = exporter.GetOrOpenWorkbook();
+        exporter.WriteDataTableToSheet(Parts(), workbook, 1, new List<int> { 1, 0 });
+        string path = Path.Combine(folder, "parts.xlsx");
+        ((Excel.Workbook)workbook).SaveAs(path);
+
+        using (XLWorkbook saved = new XLWorkbook(path))
+        {
+            IXLWorksheet sheet = saved.Worksheet(1);
+            Assert.Equal("Part", sheet.Cell("A1").GetString());
+            Assert.Equal(5, sheet.Cell("B3").GetDouble());
+            Assert.Equal(XLAlignmentHorizontalValues.Center, sheet.Cell("B1").Style.Alignment.Horizontal);
+            Assert.Equal(XLBorderStyleValues.Thin, sheet.Cell("B3").Style.Border.BottomBorder);
+            Assert.Equal(10, sheet.Cell("A2").Style.Font.FontSize);
+            Assert.Equal(XLColor.FromIndex(38), sheet.Cell("A3").Style.Fill.BackgroundColor);
+        }
+
+        DataTable read = exporter.ReadSheetToDataTable(path);
+        Assert.Equal(new[] { "Part", "Qty" }, new[] { read.Columns[0].ColumnName, read.Columns[1].ColumnName });
+        // The header row names the columns and is read as the first row too; cells come back as text.
+        Assert.Equal(3, read.Rows.Count);
+        Assert.Equal("Part", read.Rows[0][0]);
+        Assert.Equal("plate", read.Rows[2][0]);
+        Assert.Equal("5", read.Rows[2][1]);
+    }
+
+    [Fact]
+    public void Reading_a_missing_workbook_gives_null_and_an_empty_table_writes_nothing()
+    {
+        ExcelExport.ExcelExporter exporter = new ExcelExport.ExcelExporter();
+        Assert.Null(exporter.ReadSheetToDataTable(Path.Combine(folder, "none.xlsx")));
+
+        Excel._Workbook workbook = exporter.GetOrOpenWorkbook();
+        exporter.WriteDataTableToSheet(Parts().Clone(), workbook, 1, null);
+        Assert.Null(((Excel.Worksheet)workbook.Worksheets[1]).UsedRange.Value2);
+    }
+
+    [Fact]
+    public void Column_letters_and_numbers_convert_both_ways_for_one_and_two_letters()
+    {
+        ExcelExport.ExcelExporter exporter = new ExcelExport.ExcelExporter();
+        Assert.Equal("Z", exporter.NumberToColumnName(26));
+        Assert.Equal("AZ", exporter.NumberToColumnName(52));
+        Assert.Equal(28, exporter.ColumnNameToNumber("ab"));
+        Assert.Equal(7, exporter.ColumnNameToNumber("7"));
+        int number = 0;
+        // A name of three letters is not mapped: it is reported (hidden text S315668) and column 30 comes back.
+        Assert.Single(ClosingMessages(() => number = exporter.ColumnNameToNumber("ABC")));
+        Assert.Equal(30, number);
+    }
+
+    [Fact]
+    public void Grid_with_a_header_row_and_column_is_complete_only_when_zero_based()
+    {
+        ExcelExport.ExcelExporter exporter = new ExcelExport.ExcelExporter();
+        object[,] grid = new object[3, 3];
+        grid[1, 1] = "x";
+        Assert.True(exporter.IsGridComplete(grid));
+        grid[0, 2] = "header";
+        Assert.False(exporter.IsGridComplete(grid));
+        Assert.False(exporter.IsGridComplete((object[,])Array.CreateInstance(typeof(object), new[] { 3, 3 }, new[] { 1, 1 })));
+    }
+#endif
+}

@@ -1,0 +1,297 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ProcessMonitor.Utilities;
+using Xunit;
+
+/// <summary>
+/// R3-G: the file and folder tools. Hidden texts run on their placeholders ("S" + id): e.g. the
+/// drop dialogs' "skip the filter" token is S19382, the folder browser's skipped-folder prefix S8506.
+/// </summary>
+public class R3GTests : IDisposable
+{
+    private readonly string folder = Path.Combine(Path.GetTempPath(), "r3g-" + Guid.NewGuid().ToString("N"));
+
+    public R3GTests()
+    {
+        Directory.CreateDirectory(folder);
+    }
+
+    public void Dispose()
+    {
+        foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+        {
+            open.Close();
+        }
+        Directory.Delete(folder, true);
+    }
+
+    private static T Field<T>(object target, string name) =>
+        (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+
+    private static void Call(object target, string name, params object[] args) =>
+        target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+
+    private static DragEventArgs Drop(params string[] paths)
+    {
+        DataObject data = new DataObject(DataFormats.FileDrop, paths);
+        return new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+    }
+
+    private static Form Open(int id)
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(id, false);
+        Application.DoEvents();
+        return form;
+    }
+
+    private string Touch(params string[] parts)
+    {
+        string path = Path.Combine(new[] { folder }.Concat(parts).ToArray());
+        Directory.CreateDirectory(Path.GetDirectoryName(path));
+        File.WriteAllText(path, path);
+        return path;
+    }
+
+    [Fact]
+    public void Folder_browser_lists_the_files_and_folders_of_its_data_folder_and_skips_marked_folders()
+    {
+        // The tree's folder is <data>S380268; its icons are read from <data>S380268S380282.
+        string root = AppStorage.UserDataStore.GetDataFilePath() + "S380268";
+        Directory.CreateDirectory(root + "S380282");
+        Directory.CreateDirectory(Path.Combine(root, "sub"));
+        Directory.CreateDirectory(Path.Combine(root, "S8506hidden"));
+        File.WriteAllText(Path.Combine(root, "top.txt"), "");
+        File.WriteAllText(Path.Combine(root, "sub", "inner.txt"), "");
+        try
+        {
+            Form form = Open(280);
+            TreeView tree = Field<TreeView>(form, "treeView1");
+
+            Assert.Contains(tree.Nodes.Cast<TreeNode>(), n => n.Name == "top.txt" && n.ImageKey == ".txt");
+            TreeNode sub = tree.Nodes.Cast<TreeNode>().Single(n => n.Name == "sub");
+            Assert.Equal("inner.txt", sub.Nodes.Cast<TreeNode>().Single().Name);
+            Assert.DoesNotContain(tree.Nodes.Cast<TreeNode>(), n => n.Name.StartsWith("S8506"));
+        }
+        finally
+        {
+            Directory.Delete(root, true);
+            Directory.Delete(root + "S380282", true);
+        }
+    }
+
+    [Fact]
+    public void File_list_removes_selected_entries_with_delete_and_keeps_the_list_for_the_next_start()
+    {
+        Form form = Open(282);
+        ListBox list = Field<ListBox>(form, "fileListBox");
+        list.Items.AddRange(new object[] { "C:\\a.sldprt", "C:\\b.sldprt" });
+        list.SetSelected(1, true);
+        Call(form, "fileListBox_KeyDown", list, new KeyEventArgs(Keys.Delete));
+        Assert.Equal(new[] { "C:\\a.sldprt" }, list.Items.Cast<string>());
+
+        form.Close();
+        Assert.Equal("C:\\a.sldprt", SettingsStore.SettingsManager.ReadStringSetting("S214560"));
+        ListBox reopened = Field<ListBox>(Open(282), "fileListBox");
+        Assert.Equal(new[] { "C:\\a.sldprt" }, reopened.Items.Cast<string>());
+        reopened.FindForm().Close();
+        SettingsStore.SettingsManager.SaveSetting("S214560", "", true);
+    }
+
+    [Fact]
+    public void File_list_drop_adds_only_files_whose_name_and_extension_match_its_hidden_texts()
+    {
+        // Accepted: a path holding S71806 with the extension S214590 (a placeholder, never a real
+        // lower-case ".ext"), so a dropped part file is not listed here.
+        string part = Touch("sub", "a.sldprt");
+        Form form = Open(282);
+        Call(form, "fileListBox_DragDrop", null, Drop(part, Path.Combine(folder, "sub")));
+        Assert.Empty(Field<ListBox>(form, "fileListBox").Items);
+        form.Close();
+    }
+
+    [Fact]
+    public void Folder_sync_changes_extensions_in_all_subfolders_and_ignores_an_empty_new_extension()
+    {
+        string a = Touch("a.txt");
+        string b = Touch("sub", "b.TXT");
+        string c = Touch("sub", "c.dwg");
+        FileSync.FolderSyncForm form = new FileSync.FolderSyncForm(folder);
+        form.Show();
+        Field<TextBox>(form, "oldExtensionTextBox").Text = ".txt";
+        Field<Button>(form, "control02").PerformClick();
+        Assert.True(File.Exists(a));
+
+        Field<TextBox>(form, "newExtensionTextBox").Text = ".csv";
+        Field<Button>(form, "control02").PerformClick();
+        Assert.True(File.Exists(Path.Combine(folder, "a.csv")));
+        Assert.True(File.Exists(Path.Combine(folder, "sub", "b.csv")));
+        Assert.True(File.Exists(c));
+    }
+
+    [Fact]
+    public void Folder_sync_renames_files_by_text_and_deletes_matching_files_and_folders()
+    {
+        // The renamed file's path is folder + the hidden separator S20140 + the new name.
+        Touch("work", "old_one.txt");
+        Touch("work", "sub", "keep.txt");
+        Touch("work", "trash", "x.txt");
+        string work = Path.Combine(folder, "work");
+        FileSync.FolderSyncForm form = new FileSync.FolderSyncForm(work);
+        form.Show();
+        Field<TextBox>(form, "searchTextBox").Text = "old_";
+        Field<TextBox>(form, "replaceTextBox").Text = "new_";
+        Field<Button>(form, "control03").PerformClick();
+        Assert.True(File.Exists(work + "S20140new_one.txt"));
+        Assert.False(File.Exists(Path.Combine(work, "old_one.txt")));
+
+        Field<TextBox>(form, "searchTextBox").Text = "TRASH";
+        Field<Button>(form, "control06").PerformClick();
+        Assert.False(Directory.Exists(Path.Combine(work, "trash")));
+        Assert.True(File.Exists(Path.Combine(work, "sub", "keep.txt")));
+    }
+
+    [Fact]
+    public void Folder_sync_flattens_folders_named_by_its_prefix_into_their_parent()
+    {
+        // Folders whose lower-case name starts with the hidden prefix S65854 ("s65854" never
+        // matches) are kept; the others are renamed by the hidden pattern S65816 (no match here).
+        Touch("box", "inner.txt");
+        FileSync.FolderSyncForm form = new FileSync.FolderSyncForm(folder);
+        form.Show();
+        Field<Button>(form, "control05").PerformClick();
+        Assert.True(File.Exists(Path.Combine(folder, "box", "inner.txt")));
+    }
+
+    [Fact]
+    public void Drop_dialog_writes_its_lines_to_the_callers_list_keeping_only_listed_extensions()
+    {
+        ListBox target = new ListBox();
+        DropFileLoader.FileDropForm form = new DropFileLoader.FileDropForm(ref target, ".txt,.dwg");
+        form.Show();
+        form.ContentBox.Lines = new[] { "C:\\a\\one.txt", "C:\\a\\two.sldprt", "C:\\a\\three.DWG" };
+        Field<Button>(form, "okButton").PerformClick();
+        Assert.Equal(new[] { "C:\\a\\one.txt", "", "C:\\a\\three.DWG" }, target.Items.Cast<string>());
+
+        ListBox all = new ListBox();
+        DropFileLoader.FileDropForm unfiltered = new DropFileLoader.FileDropForm(ref all, "S19382");
+        unfiltered.Show();
+        unfiltered.ContentBox.Lines = new[] { "C:\\a\\two.sldprt" };
+        Field<Button>(unfiltered, "okButton").PerformClick();
+        Assert.Equal(new[] { "C:\\a\\two.sldprt" }, all.Items.Cast<string>());
+    }
+
+    [Fact]
+    public void Drop_dialog_adds_dropped_paths_a_line_each_and_fills_a_grid_cell()
+    {
+        DataGridViewCell cell = new DataGridViewTextBoxCell();
+        DropFileLoader.FileDropForm form = new DropFileLoader.FileDropForm(ref cell, "");
+        form.Show();
+        Call(form, "ContentBox_DragDrop", null, Drop("C:\\x.txt", "C:\\y.txt"));
+        Assert.Equal(new[] { "", "C:\\x.txt", "C:\\y.txt" }, form.ContentBox.Lines);
+        Field<Button>(form, "okButton").PerformClick();
+        Assert.Equal("S280996C:\\x.txtS280996C:\\y.txtS280996", cell.Value);
+    }
+
+    [Fact]
+    public void File_list_dialog_writes_the_filtered_lines_to_the_callers_combo()
+    {
+        // The extension it compares is FileTools.FileHelper.ParseDirectorySpec's: the hidden
+        // prefix S25578 + "txt" on the placeholders.
+        ComboBox target = new ComboBox();
+        FileDropForms.FileListForm form = new FileDropForms.FileListForm(ref target, "S25578txt,S25578dwg");
+        form.Show();
+        form.filePathBox.Lines = new[] { "C:\\a\\one.txt", "C:\\a\\two.sldprt", "C:\\a\\three.dwg" };
+        Field<Button>(form, "okButton").PerformClick();
+        Assert.Equal(new[] { "C:\\a\\one.txt", "", "C:\\a\\three.dwg" }, target.Items.Cast<string>());
+    }
+
+    /// <summary>A loopback server that serves the content, honouring a "Range: bytes=N-" request.</summary>
+    private sealed class Server : IDisposable
+    {
+        private readonly HttpListener listener = new HttpListener();
+        internal readonly string Url;
+        internal readonly List<string> Ranges = new List<string>();
+
+        internal Server(byte[] content)
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Url = "http://127.0.0.1:" + port + "/";
+            listener.Prefixes.Add(Url);
+            listener.Start();
+            new Thread(() =>
+            {
+                while (listener.IsListening)
+                {
+                    HttpListenerContext context;
+                    try { context = listener.GetContext(); } catch { return; }
+                    string range = context.Request.Headers["Range"];
+                    Ranges.Add(range ?? "");
+                    int from = range == null ? 0 : int.Parse(range.Substring(6).TrimEnd('-'));
+                    context.Response.StatusCode = from == 0 ? 200 : 206;
+                    context.Response.ContentLength64 = content.Length - from;
+                    context.Response.OutputStream.Write(content, from, content.Length - from);
+                    context.Response.Close();
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Dispose() { listener.Close(); }
+    }
+
+    private static void WaitClosed(Form form)
+    {
+        DateTime end = DateTime.Now.AddSeconds(20);
+        while (!form.IsDisposed && DateTime.Now < end)
+        {
+            Application.DoEvents();
+            Thread.Sleep(20);
+        }
+        Assert.True(form.IsDisposed);
+    }
+
+    [Fact]
+    public void Download_form_fetches_the_address_to_the_file_and_closes()
+    {
+        byte[] content = Enumerable.Range(0, 10000).Select(i => (byte)i).ToArray();
+        string target = Path.Combine(folder, "setup.bin");
+        using (Server server = new Server(content))
+        {
+            FileDownloader.DownloadForm form = new FileDownloader.DownloadForm(server.Url + "setup.bin", target, "");
+            form.Show();
+            WaitClosed(form);
+        }
+        Assert.Equal(content, File.ReadAllBytes(target));
+        Assert.False(File.Exists(target + "S6366"));
+        Assert.False(File.Exists(target + "S6380"));
+    }
+
+    [Fact]
+    public void Download_form_resumes_a_part_file_whose_recorded_size_matches()
+    {
+        byte[] content = Enumerable.Range(0, 5000).Select(i => (byte)(i * 7)).ToArray();
+        string target = Path.Combine(folder, "setup.bin");
+        // The part file (target + S6366) holds the first 1200 bytes; the info file (target + S6380)
+        // records the whole size.
+        File.WriteAllBytes(target + "S6366", content.Take(1200).ToArray());
+        File.WriteAllText(target + "S6380", "5000");
+        using (Server server = new Server(content))
+        {
+            FileDownloader.DownloadForm form = new FileDownloader.DownloadForm(server.Url + "setup.bin", target, "");
+            form.Show();
+            WaitClosed(form);
+            Assert.Equal("bytes=1200-", server.Ranges.Single());
+        }
+        Assert.Equal(content, File.ReadAllBytes(target));
+    }
+}

@@ -1,0 +1,251 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ProcessMonitor.Utilities;
+using Xunit;
+
+/// <summary>R4-C: the settings and option dialogs, opened through the launcher's id table or as their callers build them.</summary>
+public class R4CTests : IDisposable
+{
+    // The settings key the selection dialog keeps its boxes under (hidden text 187248), and the display options' key
+    // (hidden text 163914): both placeholders.
+    private const string SelectionKey = "S187248";
+    private const string DisplayKey = "S163914";
+
+    public void Dispose()
+    {
+        foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+        {
+            open.Close();
+        }
+        SettingsStore.SettingsManager.SaveSetting(SelectionKey, "", true);
+        SettingsStore.SettingsManager.SaveSetting(DisplayKey, "", true);
+    }
+
+    private static T Field<T>(object target, string name) =>
+        (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(target);
+
+    private static void Call(object target, string name, params object[] args) =>
+        target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+
+    private static Form Open(int id)
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(id, false);
+        Application.DoEvents();
+        return form;
+    }
+
+    private static T Show<T>(T form) where T : Form
+    {
+        form.Show();
+        Application.DoEvents();
+        return form;
+    }
+
+    private static RadioButton Radio(Control container, int number) =>
+        container.Controls.OfType<RadioButton>().Single(r => r.Name.EndsWith(number.ToString()));
+
+    [Fact]
+    public void Selection_dialog_returns_the_checked_captions_and_restores_the_boxes_when_reopened()
+    {
+        Form form = Open(340);
+        Field<CheckBox>(form, "checked2").Checked = true;
+        Field<CheckBox>(form, "checked5").Checked = true;
+        Field<Button>(form, "button1").PerformClick();
+
+        List<string> selected = Field<List<string>>(form, "SelectedItems");
+        Assert.Equal(new[] { "S5448", "S5688" }, selected);
+        form.Close();
+        Application.DoEvents();
+
+        // The boxes are saved under the dialog's key. The store reads a control's state only after a hidden type-name
+        // prefix, which runs on its placeholder here, so each box is written as its ToString (with its check state).
+        string saved = SettingsStore.SettingsManager.ReadStringSetting(SelectionKey);
+        Assert.Equal(2, saved.Split(new[] { "CheckState: 1" }, StringSplitOptions.None).Length - 1);
+    }
+
+    [Fact]
+    public void Selection_dialog_closed_without_confirming_leaves_no_list()
+    {
+        Form form = Open(340);
+        Field<CheckBox>(form, "checked1").Checked = true;
+        Field<Button>(form, "button2").PerformClick();
+        Application.DoEvents();
+
+        Assert.True(form.IsDisposed);
+        Assert.Null(Field<List<string>>(form, "SelectedItems"));
+    }
+
+    [Fact]
+    public void Setup_dialog_saves_both_flags_on_ok_and_cancel_keeps_the_stored_ones()
+    {
+        Form form = Open(341);
+        Field<CheckBox>(form, "settingCheckBox").Checked = true;
+        Field<CheckBox>(form, "acceptedCheckBox").Checked = false;
+        Field<Button>(form, "control1").PerformClick();
+        Application.DoEvents();
+        Assert.True(form.IsDisposed);
+        Assert.False(SettingsStore.SettingsManager.IsLoaded);
+        Assert.True(Factories.SettingsStore2.RMbLDVtBaFc());
+        Assert.False(Factories.SettingsStore2.KgkLDM1kh90());
+
+        Form second = Open(341);
+        Assert.True(Field<CheckBox>(second, "settingCheckBox").Checked);
+        Field<CheckBox>(second, "settingCheckBox").Checked = false;
+        Field<CheckBox>(second, "acceptedCheckBox").Checked = true;
+        Field<Button>(second, "control2").PerformClick();
+        Application.DoEvents();
+        Assert.True(Factories.SettingsStore2.RMbLDVtBaFc());
+        Assert.False(Factories.SettingsStore2.KgkLDM1kh90());
+    }
+
+    [Fact]
+    public void Display_options_save_decimals_fit_flag_and_mode_and_show_them_again()
+    {
+        Form form = Open(342);
+        Field<ComboBox>(form, "stateLabel").Text = "4";
+        Field<CheckBox>(form, "checkFlag").Checked = false;
+        Field<CheckBox>(form, "checkCache").Checked = false;
+        Field<RadioButton>(form, "radioMode2").Checked = true;
+        Field<Button>(form, "control01").PerformClick();
+        Application.DoEvents();
+
+        Assert.True(form.IsDisposed);
+        Assert.Equal(4, swtoolbar.Properties.Settings.Default.KY_iDecimals);
+        Assert.False(swtoolbar.Properties.Settings.Default.GC_ShowGCD);
+        Assert.Equal(2, Field<int>(form, "SelectedMode"));
+        Assert.False(Field<bool>(form, "IsCacheEnabled"));
+
+        Assert.NotEqual("", SettingsStore.SettingsManager.ReadStringSetting(DisplayKey));
+        Form again = Open(342);
+        Assert.Equal("4", Field<ComboBox>(again, "stateLabel").Text);
+        Assert.False(Field<CheckBox>(again, "checkFlag").Checked);
+        swtoolbar.Properties.Settings.Default.GC_ShowGCD = true;
+        swtoolbar.Properties.Settings.Default.KY_iDecimals = 3;
+        swtoolbar.Properties.Settings.Default.Save();
+    }
+
+    [Fact]
+    public void Display_options_with_decimals_that_are_no_number_stay_open_and_save_nothing()
+    {
+        int before = swtoolbar.Properties.Settings.Default.KY_iDecimals;
+        Form form = Open(342);
+        Field<ComboBox>(form, "stateLabel").Text = "two";
+        Field<Button>(form, "control01").PerformClick();
+        Application.DoEvents();
+
+        Assert.False(form.IsDisposed);
+        Assert.Equal(before, swtoolbar.Properties.Settings.Default.KY_iDecimals);
+        Assert.Equal("", SettingsStore.SettingsManager.ReadStringSetting(DisplayKey));
+    }
+
+    [Fact]
+    public void Option_dialog_lists_options_without_prefix_and_returns_the_chosen_full_option()
+    {
+        var form = Show(new OptionDialog.OptionDialogForm(new List<string> { "ab-one", "ab-two", "ab-three" }, "ab-"));
+        Panel panel = Field<Panel>(form, "optionsPanel");
+        Assert.Equal(new[] { "one", "two", "three" }, panel.Controls.Cast<Control>().Select(c => c.Text));
+        Assert.True(((RadioButton)panel.Controls[0]).Checked);
+
+        ((RadioButton)panel.Controls[1]).Checked = true;
+        Field<CheckBox>(form, "rememberCheckBox").Checked = false;
+        Field<Button>(form, "okButton").PerformClick();
+        Assert.Equal("ab-two", form.selectedValue);
+        form.Close();
+        Assert.False(OptionDialog.OptionDialogForm.rememberChoice);
+        OptionDialog.OptionDialogForm.rememberChoice = true;
+    }
+
+    [Fact]
+    public void Option_dialog_cancelled_returns_nothing()
+    {
+        var form = Show(new OptionDialog.OptionDialogForm(new List<string> { "x1", "x2" }, "x"));
+        Field<Button>(form, "cancelButton").PerformClick();
+        Assert.Equal("", form.selectedValue);
+    }
+
+    [Fact]
+    public void Radio_selection_dialog_fills_its_combo_and_returns_the_checked_option_number()
+    {
+        var form = Show(new RadioSelectionDialogs.RadioSelectionForm(new[] { "Part1", "Part2" }));
+        ComboBox combo = (ComboBox)form.comboBox;
+        Assert.Equal(new object[] { "Part1", "Part2" }, combo.Items.Cast<object>());
+        Assert.Equal("Part1", combo.Text);
+
+        Radio((Control)form.optionPanel, 3).Checked = true;
+        Field<Button>(form, "button1").PerformClick();
+        Assert.Equal(3, form.SelectedIndex);
+
+        form.SelectRadioByIndex(5);
+        Assert.True(Radio((Control)form.optionPanel, 5).Checked);
+        Assert.False(Radio((Control)form.optionPanel, 3).Checked);
+    }
+
+    [Fact]
+    public void Radio_selection_dialog_without_a_checked_option_keeps_its_default_number()
+    {
+        var form = Show(new RadioSelectionDialogs.RadioSelectionForm(new[] { "a" }));
+        foreach (RadioButton radio in ((Control)form.optionPanel).Controls.OfType<RadioButton>())
+        {
+            radio.Checked = false;
+        }
+        Field<Button>(form, "button1").PerformClick();
+        Assert.Equal(1, form.SelectedIndex);
+    }
+
+    [Fact]
+    public void Options_dialog_adds_the_callers_items_on_each_fill_and_returns_the_checked_option_number()
+    {
+        string[] items = { "10", "20" };
+        var form = Show(new OptionsUi2.OptionsForm(items));
+        Button fill = form.Controls.OfType<Button>().Single(b => b.Name == "fillButton");
+        fill.PerformClick();
+        fill.PerformClick();
+        ComboBox combo = (ComboBox)form.OptionsComboBox;
+        Assert.Equal(new object[] { "10", "20", "10", "20" }, combo.Items.Cast<object>());
+        Assert.Equal("10", combo.Text);
+
+        form.SelectCheckedOption(4);
+        Assert.False(Radio((Control)form.ContainerPanel, 4).Checked);
+        Radio((Control)form.ContainerPanel, 4).Checked = true;
+        form.Controls.OfType<Button>().Single(b => b.Name == "acceptButton").PerformClick();
+        Assert.Equal(4, form.SelectedIndex);
+    }
+
+    [Fact]
+    public void Window_goes_beside_the_anchor_on_the_wider_side_or_is_kept_on_screen()
+    {
+        Rectangle area = Screen.PrimaryScreen.WorkingArea;
+        using (Form anchor = new Form { StartPosition = FormStartPosition.Manual, Left = 50, Top = 40, Width = 200 })
+        using (Form window = new Form { StartPosition = FormStartPosition.Manual, Width = 300, Height = 250 })
+        {
+            ScreenLayout.ControlLayout.AlignControlBeside(window, anchor);
+            Assert.Equal(new Point(253, 40), window.Location);
+
+            anchor.Left = area.Width - 250;
+            ScreenLayout.ControlLayout.AlignControlBeside(window, anchor);
+            Assert.Equal(anchor.Left - 300, window.Left);
+
+            window.Location = new Point(-40, area.Height + 50);
+            ScreenLayout.ControlLayout.AlignControlBeside(window, null);
+            Assert.Equal(new Point(0, area.Height - 200), window.Location);
+        }
+    }
+
+    [Fact]
+    public void Nearest_numeric_combo_item_skips_text_and_needs_one_within_range()
+    {
+        var layout = new ScreenLayout.ControlLayout();
+        using (ComboBox combo = new ComboBox())
+        {
+            combo.Items.AddRange(new object[] { "M6", "8", " ", "12", "12.5" });
+            Assert.Equal(1, layout.FindComboIndex(combo, "9"));
+            Assert.Equal(3, layout.FindComboIndex(combo, "12.25"));
+            Assert.Equal(-1, layout.FindComboIndex(combo, "5000"));
+            Assert.Throws<FormatException>(() => layout.FindComboIndex(combo, "M8"));
+        }
+    }
+}

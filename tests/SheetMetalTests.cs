@@ -1,0 +1,42 @@
+// Tests of the sheet-metal check SheetMetalTools.SheetMetalHelper.GetCachedPathResult (the mode-11 filter of
+// DocumentAutomation and SolidWorksDocumentTools2) on stand-in documents.
+using System;
+using SolidWorks.Interop.sldworks;
+using Xunit;
+using Helper = SheetMetalTools.SheetMetalHelper;
+
+public class SheetMetalTests
+{
+    private static readonly SldWorksApplication app = new SldWorksApplication();
+
+    private static PartDocument Part(string path, bool sheetMetal)
+    {
+        PartDocument part = new PartDocument(app, path);
+        part.Bodies.Add(new SwBody("Body1") { SheetMetal = sheetMetal });
+        return part;
+    }
+
+    [Fact]
+    public void Check_TrueForSheetMetalPart_FalseForPlainPartAndAssembly()
+    {
+        Helper.PathCache = null;
+        Helper helper = new Helper();
+        Assert.True(helper.GetCachedPathResult(Part(@"C:\work\parts\bracket.sldprt", true)));
+        Assert.False(helper.GetCachedPathResult(Part(@"C:\work\parts\block.sldprt", false)));
+        Assert.False(helper.GetCachedPathResult(new AssemblyDocument(app, @"C:\work\parts\frame.sldasm")));
+        Assert.False(helper.GetCachedPathResult(null));
+    }
+
+    [Fact]
+    public void Check_CachesByFileNameOnly_UnsavedDocumentsAreNotCached()
+    {
+        Helper.PathCache = null;
+        Helper helper = new Helper();
+        Assert.True(helper.GetCachedPathResult(Part(@"C:\work\a\plate.sldprt", true)));
+        // Same file name in another folder: the cached answer of the first one is given.
+        Assert.True(helper.GetCachedPathResult(Part(@"C:\work\b\PLATE.sldprt", false)));
+        Assert.True(helper.GetCachedPathResult(Part("", true)));
+        Assert.False(helper.GetCachedPathResult(Part("", false)));
+        Assert.Single(Helper.PathCache);
+    }
+}
