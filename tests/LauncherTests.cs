@@ -55,6 +55,10 @@ public class LauncherTests : IDisposable
 
     private void Filter(string item) => Field<ToolStripMenuItem>(item).PerformClick();
 
+    /// <summary>The ids of the enabled lines of the shipped entries file that pass the test, in file order.</summary>
+    private static string[] Ids(Func<string[], bool> test) => File.ReadAllLines(AppStorage.UserDataStore.GetExecutableFolder() + "S74470")
+        .Select(line => line.Split(new[] { ',' }, 4)).Where(fields => fields[0] == "1" && test(fields)).Select(fields => fields[1]).ToArray();
+
     [Fact]
     public void Opens_with_one_button_per_enabled_entry()
     {
@@ -94,13 +98,13 @@ public class LauncherTests : IDisposable
         Filter("filterFavoritesItem");
         Assert.Equal(new[] { "181" }, Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
         Filter("filterVisibleItem");
-        Assert.Equal(new[] { "180", "181", "182", "120", "121", "140", "160", "230", "231", "232", "250", "280", "281", "282", "300", "301", "302", "303", "340", "341", "342" }, Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
+        Assert.Equal(Ids(line => line[1] != "1"), Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
         Filter("filterCategory1Item");
-        Assert.Equal(new[] { "1", "180", "182", "120", "121", "140", "160", "230", "231", "232", "250", "280", "281", "282", "300", "301", "302", "303", "340", "341", "342" }, Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
+        Assert.Equal(Ids(line => line[2] == "S508"), Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
         Filter("filterCategory2Item");
-        Assert.Equal(new[] { "181" }, Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
+        Assert.Equal(Ids(line => line[2] == "S528"), Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
         Filter("filterAllItem");
-        Assert.Equal(File.ReadAllLines(AppStorage.UserDataStore.GetExecutableFolder() + "S74470").Count(line => line.StartsWith("1,")), Buttons.Length);
+        Assert.Equal(Ids(line => true), Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
     }
 
     [Fact]

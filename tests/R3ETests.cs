@@ -54,7 +54,8 @@ public class R3ETests : IDisposable
         {
             foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
             {
-                texts.Add(string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)) + box.Text);
+                texts.Add(string.Join(" ", box.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))));
                 box.Close();
             }
         };
@@ -144,6 +145,43 @@ public class R3ETests : IDisposable
         grid[0, 2] = "header";
         Assert.False(exporter.IsGridComplete(grid));
         Assert.False(exporter.IsGridComplete((object[,])Array.CreateInstance(typeof(object), new[] { 3, 3 }, new[] { 1, 1 })));
+    }
+
+    [Fact]
+    public void Image_marker_cells_become_pictures_and_a_missing_image_is_reported()
+    {
+        // The markers around an image path are hidden texts: S4012 before it, S4072 after it, S315746/S4054 around the link.
+        string image = Path.Combine(folder, "thumb.png");
+        using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(20, 10))
+        {
+            bitmap.Save(image, System.Drawing.Imaging.ImageFormat.Png);
+        }
+        string link = Path.Combine(folder, "part.sldprt");
+        File.WriteAllText(link, "");
+        ExcelExport.ExcelExporter exporter = new ExcelExport.ExcelExporter();
+        Excel._Workbook workbook = exporter.GetOrOpenWorkbook();
+        Excel.Worksheet sheet = (Excel.Worksheet)workbook.Worksheets[1];
+        exporter.SetRangeValue(sheet, "A1", "Name");
+        exporter.SetRangeValue(sheet, "B2", "S4012" + image + "S4072S315746" + link + "S4054");
+        // Column widths are left alone: their address "B" + hidden ":" (S4224) + "B" does not parse on the placeholder.
+        Assert.Empty(ClosingMessages(() => exporter.ApplySheetFormatting(sheet, false)));
+        string path = Path.Combine(folder, "pictures.xlsx");
+        ((Excel.Workbook)workbook).SaveAs(path);
+
+        using (XLWorkbook saved = new XLWorkbook(path))
+        {
+            IXLWorksheet ws = saved.Worksheet(1);
+            Assert.Equal(1, ws.Pictures.Count);
+            Assert.True(ws.Cell("B2").IsEmpty());
+            Assert.Equal(74, ws.Row(2).Height);
+            // The link target is read 6 characters after its marker, which on the 7-character placeholder S315746 gives a
+            // path that does not exist: the picture gets no link.
+            Assert.False(ws.Cell("B2").HasHyperlink);
+        }
+
+        exporter.SetRangeValue(sheet, "C2", "S4012" + Path.Combine(folder, "none.png") + "S4072");
+        Assert.Single(ClosingMessages(() => exporter.ApplySheetFormatting(sheet, false)));
+        Assert.Equal(1, ((XLWorkbook)typeof(Excel.Workbook).GetField("Book", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(workbook)).Worksheet(1).Pictures.Count);
     }
 #endif
 }

@@ -192,7 +192,12 @@ namespace Microsoft.Office.Interop.Excel
         public Hyperlink Add(object anchor, string address, object subAddress = null, object screenTip = null, object textToDisplay = null)
         {
             IXLCell cell = cells.FirstCell();
-            XLHyperlink link = new XLHyperlink(address ?? "");
+            if (string.IsNullOrEmpty(address))
+            {
+                // An empty address links to nothing: no link is stored.
+                return new Hyperlink(null);
+            }
+            XLHyperlink link = new XLHyperlink(address);
             if (screenTip is string tip)
             {
                 link.Tooltip = tip;
@@ -208,7 +213,7 @@ namespace Microsoft.Office.Interop.Excel
 
         internal Hyperlink(XLHyperlink link) { this.link = link; }
 
-        public string Address => link.ExternalAddress?.OriginalString ?? "";
-        public string ScreenTip => link.Tooltip;
+        public string Address => link?.ExternalAddress?.OriginalString ?? "";
+        public string ScreenTip => link?.Tooltip;
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
-using SolidWorks.Interop.swcommands;
 using System.Windows.Forms;
 
 namespace BoundsModel
@@ -114,7 +113,7 @@ namespace BoundsModel
             MathPoint d, e;
 
             d = (MathPoint)((IMathUtility)MathUtility).CreatePoint(c);
-            e = (MathPoint)d.MultiplyTransform(ViewTransform);
+            e = (MathPoint)d.MultiplyTransform((MathTransform)ViewTransform);
 
             o = (double[])e.ArrayData;
             return o;

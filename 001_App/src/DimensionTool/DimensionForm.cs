@@ -12,6 +12,7 @@ using SettingsStore;
 using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
 using View = SolidWorks.Interop.sldworks.View;
+using Dimension = SolidWorks.Interop.sldworks.Dimension;
 
 namespace DimensionTool;
 
@@ -423,7 +424,7 @@ internal partial class DimensionForm : Form
 	private double[] TransformPoint(double[] point)
 	{
 		MathPoint modelPoint = (MathPoint)((IMathUtility)mathUtility).CreatePoint(point);
-		MathPoint viewPoint = (MathPoint)modelPoint.MultiplyTransform(viewTransform);
+		MathPoint viewPoint = (MathPoint)modelPoint.MultiplyTransform((MathTransform)viewTransform);
 		return (double[])viewPoint.ArrayData;
 	}
 
@@ -520,7 +521,7 @@ internal partial class DimensionForm : Form
 		return Math.Sqrt(dx + dy);
 	}
 
-	private void SetAnnotationLayer(Annotation annotation, Dimension dimension, object displayDimension)
+	private void SetAnnotationLayer(Annotation annotation, SolidWorks.Interop.sldworks.Dimension dimension, object displayDimension)
 	{
 		// An empty layer name leaves annotations on their current layer.
 		if (((string)layerName).Length == 0)
@@ -912,6 +913,32 @@ internal partial class DimensionForm : Form
 				ProcessView(model, drawing, view);
 			}
 			view = (View)view.GetNextView();
+		}
+	}
+
+	internal void ProcessDrawingView(ModelDoc2 model, DrawingDoc drawing)
+	{
+		DimensionFlatPatternViews(model, drawing);
+	}
+
+	/// <summary>Dimensions one view in the mode chosen on the form (unit radios 0, 1, 4).</summary>
+	internal void ProcessView(ModelDoc2 model, DrawingDoc drawing, View view)
+	{
+		if (!showDimensions)
+		{
+			return;
+		}
+		if (unitMode == 0)
+		{
+			CreateDimensions(model, drawing, view);
+		}
+		else if (unitMode == 1)
+		{
+			CreateVerticalDimensions(model, drawing, view);
+		}
+		else
+		{
+			CreateHorizontalDimensions(model, drawing, view);
 		}
 	}
 

@@ -27,7 +27,6 @@ using Microsoft.VisualBasic.Logging;
 using Microsoft.VisualBasic.MyServices;
 using Microsoft.VisualBasic.MyServices.Internal;
 using System.ComponentModel.Design;
-using System.Printing;
 using System.Timers;
 using System.Net.Mime;
 using System.Security.Cryptography;
@@ -35,7 +34,6 @@ using iTextSharp.text.pdf;
 using Xceed.Words.NET;
 using Xceed.Document.NET;
 using System.CodeDom.Compiler;
-using System.Web;
 using Image = System.Drawing.Image;
 using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
@@ -67,6 +65,10 @@ namespace EntityGeometry
 			StartPoint = null;
 		}
 
+		internal double X
+		{
+			get { return MidpointX; }
+		}
 		//'중점 X 좌표
 		internal double MidpointX
 		{

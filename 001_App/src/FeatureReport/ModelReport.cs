@@ -29,7 +29,6 @@ namespace FeatureReport
 		{
 			label = ResourceLookup.GetString(112270);
 			caption = ResourceLookup.GetString(112242);
-			InitializeReport(this);
 		}
 
 		/// <summary>
@@ -121,7 +120,7 @@ namespace FeatureReport
 		{
 			try
 			{
-				MassProperty massProperty = ((IModelDoc2)model).Extension.CreateMassProperty();
+				MassProperty massProperty = (MassProperty)((IModelDoc2)model).Extension.CreateMassProperty();
 				// Reads raw values in system units so the multiplier alone sets the displayed
 				// unit.
 				massProperty.UseSystemUnits = true;
@@ -147,7 +146,7 @@ namespace FeatureReport
 		{
 			try
 			{
-				MassProperty massProperty = ((IModelDoc2)model).Extension.CreateMassProperty();
+				MassProperty massProperty = (MassProperty)((IModelDoc2)model).Extension.CreateMassProperty();
 				massProperty.UseSystemUnits = true;
 				double factor = UnitConverter.GetConversionFactor(model, -1);
 				return UnitConverter.ScaleAndRound(massProperty.Mass, -1, factor);
@@ -181,7 +180,7 @@ namespace FeatureReport
 		{
 			try
 			{
-				MassProperty massProperty = ((IModelDoc2)model).Extension.CreateMassProperty();
+				MassProperty massProperty = (MassProperty)((IModelDoc2)model).Extension.CreateMassProperty();
 				massProperty.UseSystemUnits = true;
 				double multiplier = NumericFormatter.GetMultiplier(model, -1);
 				return NumericFormatter.ScaleAndRound(massProperty.SurfaceArea, -1, multiplier);
@@ -261,6 +260,30 @@ namespace FeatureReport
 				result[2] = mass.ToString() + UnitConverter.GetUnitSuffix(model);
 			}
 			return result;
+		}
+
+		/// <summary>
+		/// Mass properties of the component's model, or of the model when no component is given:
+		/// centre of mass (0-2), volume (3), surface area (4) and mass (5), in system units.
+		/// </summary>
+		private static object ReadMassProperties(object model, object component)
+		{
+			try
+			{
+				IModelDoc2 target = component is Component2 part ? (IModelDoc2)part.GetModelDoc2() : (IModelDoc2)model;
+				MassProperty massProperty = (MassProperty)target.Extension.CreateMassProperty();
+				if (massProperty == null)
+				{
+					return null;
+				}
+				massProperty.UseSystemUnits = true;
+				return new double[] { 0d, 0d, 0d, massProperty.Volume, massProperty.SurfaceArea, massProperty.Mass };
+			}
+			catch (Exception ex)
+			{
+				ErrorLogger.LogError(96526, ex.Message);
+				return null;
+			}
 		}
 
 		internal struct FeatureRecord

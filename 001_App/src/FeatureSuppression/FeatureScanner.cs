@@ -15,7 +15,6 @@ namespace FeatureSuppression
 
     internal FeatureScanner(ModelDoc2 c)
     {
-      InitializeInstance(this);
       ModelDoc = c;
       Features = new List<Feature>();
       SelectionNames = new List<string>();
@@ -85,7 +84,7 @@ namespace FeatureSuppression
           {
             IsModified = true;
             NamedFeatures.Add(feature);
-            FeatureNames.Add(TextFileTools.TextHelpers2.Normalize(feature.Name));
+            FeatureNames.Add(TextFileTools.TextHelpers2.NormalizeText(feature.Name));
           }
           else if (typeName == LookupString(411860))
           {

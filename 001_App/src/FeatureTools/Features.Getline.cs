@@ -37,10 +37,6 @@ namespace FeatureTools
 
             secondarySetting = LookupSetting(4960);
 
-            // The instance is registered before ModelDoc and the lists are assigned, so anything
-            // reached through RegisterInstance sees them still null.
-            RegisterInstance(this);
-
             ModelDoc = c;
 
             Features = new List<Feature>();
@@ -50,8 +46,6 @@ namespace FeatureTools
             SuppressedFeatures = new List<Feature>();
 
             SuppressedNames = new List<string>();
-
-            CompleteInitialization();
         }
 
         internal void SuppressFeatures()

@@ -225,9 +225,6 @@ namespace MaterialAppearance
             resourceText = LookupString(431234);
             
             hasChanges = true;
-            
-            // Runs after every field above is set, so it sees the final defaults.
-            InitializeInstance(this);
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

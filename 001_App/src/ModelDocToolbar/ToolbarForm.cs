@@ -8,7 +8,6 @@ using System.Text;
 using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
-using stdole;
 using System.Diagnostics;
 using AppHelpers;
 using BinderServices;

@@ -10,15 +10,13 @@ namespace PageImport
         internal object Writer;
         /// <summary>
         /// The first argument becomes Value and the second becomes Name, the reverse of the field
-        /// order. Both are first set empty and then overwritten after the call, so the arguments
-        /// are what remain.
+        /// order. Both are first set empty and then overwritten, so the arguments are what remain.
         /// </summary>
         internal PageImportItem(string c, string d)
         {
             WarmUpRuntime();
             Name = "";
             Value = "";
-            mSvcJfnq8KotCNw7CvQt(this);
             Value = c;
             Name = d;
         }

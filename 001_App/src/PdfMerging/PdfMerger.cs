@@ -18,8 +18,7 @@ namespace PdfMerging
 Items;
         internal object Status;
         /// <summary>
-        /// Items is created last, after the call on this instance, so anything that call does sees
-        /// Items as null. FindItem handles that case.
+        /// Items is created last. FindItem also handles a null Items.
         /// </summary>
         internal PdfMerger()
         {
@@ -29,7 +28,6 @@ Items;
             startTime = GetCurrentTime();
             processName = "";
             Status = "";
-            mKIg43nqCDH8ZQw7PSai(this);
             Items = new List<PageImportItem>();
         }
         /// <summary>

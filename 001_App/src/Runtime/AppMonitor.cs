@@ -34,6 +34,13 @@ namespace ProcessMonitor.Utilities
             { 340, () => new OptionsApp.SelectionForm() },
             { 341, () => new SetupDialogs.SetupForm() },
             { 342, () => new Shell.Forms.MainForm() },
+            { 380, () => new TextDialogs.MessageDialog("", "") },
+            { 381, () => new TickerApp.CountdownForm("", "", 5) },
+            { 382, () => new cW3UaodtUNKaatDC1aq.SelectItemForm(new List<string>(), "") },
+            { 383, () => new SwToolbar2.MainForm() },
+            { 384, () => new ToolbarDialogs.AboutForm() },
+            { 385, () => new ToolbarApp2.MainForm() },
+            { 460, () => new App.Forms.MainForm() },
             { 231, () => new LoginForms.MainForm() },
             { 232, () => new FormsApp.MainForm() },
         };

@@ -13,13 +13,13 @@ using swtoolbar.Properties;
 
 namespace SolidWorksToolbar
 {
-    internal class MainForm : System.Windows.Forms.Form
+    internal class ProfileCutForm : System.Windows.Forms.Form
     {
         private System.ComponentModel.IContainer components = null;
         internal static double cachedSeconds = -1.0;
         private List<double> stockLengths;
 
-        internal MainForm()
+        internal ProfileCutForm()
         {
             InitializeComponent();
             // If a setting cannot be read, the values set in InitializeComponent stay in place.

@@ -9,7 +9,7 @@ using SolidWorks.Interop.swconst;
 
 namespace SolidWorksToolbar2
 {
-	class ToolbarForm : Form
+	class DrawingConversionForm : Form
 	{
 		IContainer components;
 		Panel mainPanel;
@@ -42,7 +42,7 @@ namespace SolidWorksToolbar2
 
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ToolbarForm));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DrawingConversionForm));
 			this.mainPanel = new System.Windows.Forms.Panel();
 			this.partGroupBox = new System.Windows.Forms.GroupBox();
 			this.settingsLinkLabel = new System.Windows.Forms.LinkLabel();
@@ -337,7 +337,7 @@ namespace SolidWorksToolbar2
 
 		}
 
-		internal ToolbarForm()
+		internal DrawingConversionForm()
 		{
 			InitializeComponent();
 			// The session state is read once and cached. The weldment export relies on this cached

@@ -8,7 +8,7 @@ using PptExport;
 
 namespace SolidWorksToolbar2
 {
-    internal partial class ToolbarForm : Form
+    internal partial class AddinOptionsForm : Form
     {
         private object resourceText01;
         private object resourceText02;
@@ -120,7 +120,7 @@ namespace SolidWorksToolbar2
         /// Constructor. Everything the form reads is loaded before InitializeComponent, which runs
         /// last.
         /// </summary>
-        internal ToolbarForm()
+        internal AddinOptionsForm()
         {
             // Runs before any resource or settings lookup.
             InitializeAddIn();
@@ -371,10 +371,10 @@ namespace SolidWorksToolbar2
         }
 
         /// <summary>
-        /// Runs once per AppDomain, before the first use of ToolbarForm. If it throws, every later
+        /// Runs once per AppDomain, before the first use of AddinOptionsForm. If it throws, every later
         /// use of the type throws TypeInitializationException.
         /// </summary>
-        static ToolbarForm()
+        static AddinOptionsForm()
         {
             InitializeStaticData();
         }

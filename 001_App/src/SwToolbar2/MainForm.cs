@@ -67,7 +67,6 @@ namespace SwToolbar2
 
         internal MainForm()
         {
-            ApplyFormDefaults(this);
             this.initializing = true;
             this.InitializeComponent();
             // The index returned here is discarded; the call runs against the six option controls

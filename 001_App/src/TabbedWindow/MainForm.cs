@@ -12,9 +12,6 @@ namespace TabbedWindow
 
         internal MainForm()
         {
-            // Runs before InitializeComponent, so the tab control and page fields are still null
-            // at this point.
-            PrepareForm(this);
             InitializeComponent();
         }
 

@@ -46,8 +46,8 @@ namespace TableExportSettings
 			this.SourcePath = sourcePath;
 			// Conversions.ToInteger rounds to the nearest value, so 2.5 becomes 2 and 3.5 becomes
 			// 4.
-			this.FirstIndex = Conversions.ToInteger(props[0]);
-			this.SecondIndex = Conversions.ToInteger(props[1]);
+			this.FirstIndex = Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(props[0]);
+			this.SecondIndex = Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(props[1]);
 			this.Height = props[2];
 			this.Width = props[3];
 			// Any nonzero value, including NaN, turns this on; only 0 turns it off.

@@ -22,9 +22,6 @@ namespace TextDialogs
 			this.resourceValue3 = MessageDialog.GetResourceObject(71690);
 			this.resourceValue4 = MessageDialog.GetResourceObject(71742);
 			this.resourceValue5 = MessageDialog.GetResourceObject(71770);
-			// Must follow the resource lookups and come before InitializeComponent, which builds
-			// the controls on this base.
-			MessageDialog.InitializeBase(this);
 			this.InitializeComponent();
 			this.title = title;
 			this.message = message;

@@ -46,9 +46,6 @@ namespace ToolbarApp2
             resourceText8 = LoadResource(14138);
             resourceText9 = LoadResource(304580);
             resourceText10 = LoadResource(304648);
-            // Called before InitializeComponent, so it acts on the form before any controls are
-            // added.
-            PrepareForm(this);
             // Builds the controls, including txtIgnoreKeys, and wires the Load handler;
             // MainForm_Load depends on this having run first.
             InitializeComponent();

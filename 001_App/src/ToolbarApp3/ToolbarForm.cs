@@ -66,7 +66,7 @@ namespace ToolbarApp3
         /// </summary>
         private void InitializeComponent()
         {
-            new ComponentResourceManager(GetTypeFromHandle(GetTypeHandleFromToken(33554539)));
+            new ComponentResourceManager(typeof(ToolbarForm));
             buttonRow4Col2 = new Button();
             buttonRow4Col1 = new Button();
             buttonRow3Col4 = new Button();
@@ -425,7 +425,6 @@ namespace ToolbarApp3
         internal ToolbarForm()
         {
             InitializeEnvironment();
-            ConstructBaseForm(this);
             InitializeComponent();
         }
 
@@ -473,9 +472,6 @@ namespace ToolbarApp3
 
         internal static void DisposeComponent(object component) {
             ((IDisposable)component).Dispose();
-        }
-        internal static RuntimeTypeHandle GetTypeHandleFromToken(int token) {
-            return Metadata.MetadataResolver.GetTypeHandle(token);
         }
         internal static Type GetTypeFromHandle(RuntimeTypeHandle handle) {
             return Type.GetTypeFromHandle(handle);

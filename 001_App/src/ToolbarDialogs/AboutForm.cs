@@ -56,9 +56,6 @@ namespace ToolbarDialogs
             text7 = LookupString(14138);
             text8 = LookupString(148570);
             text9 = LookupString(148726);
-            // The form state is set up after the strings are loaded and before the controls are
-            // created.
-            InitializeFormState(this);
             InitializeComponent();
         }
 
@@ -102,7 +99,6 @@ namespace ToolbarDialogs
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool AlwaysFalse() => false;
 
-        internal static System.RuntimeTypeHandle ResolveTypeHandle(int token) => Metadata.MetadataResolver.GetTypeHandle(token);
         internal static Type GetTypeFromHandle(RuntimeTypeHandle c) => Type.GetTypeFromHandle(c);
         internal static void SuspendControlLayout(object obj) => ((Control)obj).SuspendLayout();
         internal static void SetAutoSize(object obj, bool value) => ((Control)obj).AutoSize = value;
@@ -158,7 +154,7 @@ namespace ToolbarDialogs
         /// Both arguments must be strings or null. A null is joined as an empty string.
         /// </summary>
         internal static object ConcatStrings(object left, object right) => (string)left + (string)right;
-        internal static void SetLibraryPath(object value) => AppStorage.UserDataStore.strLibPath = value;
+        internal static void SetLibraryPath(object value) => AppStorage.UserDataStore.strLibPath = (string)value;
         internal static object GetLibraryPath() => AppStorage.UserDataStore.strLibPath;
         internal static void ReportFailure(object message) => StartupDialogs.DialogHelper.ShowMessage(message);
         internal static void OpenUrl(object sender) => Authoring.ShellHelper.WriteMessage(sender);

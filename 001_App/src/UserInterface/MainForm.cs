@@ -17,7 +17,6 @@ namespace UserInterface
 
 		internal MainForm()
 		{
-			CudTaHbwcJYNY0kBtiAR(this);
 			this.InitializeComponent();
 		}
 

@@ -88,7 +88,6 @@ namespace elXKkhKBQMRf6urTLvd
 	internal OptionsDialog(Hashtable settings, string title)
 	{
 	    SelectedValue = "";
-	    YEoA9wPKLwROthExfutY(this);
 	    InitializeComponent();
 	}
 

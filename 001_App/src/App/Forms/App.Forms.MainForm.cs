@@ -5,7 +5,7 @@ using SolidWorks.Interop.swconst;
 
 namespace App.Forms
 {
-    internal partial class MainForm : System.Windows.Forms.Form
+    internal partial class BeltDriveForm : System.Windows.Forms.Form
     {
 		/// <summary>
 		/// Maps the trimmed selector text to a body mode: 1 by default, 2 or 3 only on an exact

@@ -9,7 +9,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 namespace App.Forms
 {
-	internal partial class MainForm : Form
+	internal partial class ModelLibraryForm : Form
 	{
 		/// <summary>
 		/// Every helper takes object and casts inside, so a wrong argument type fails here with

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace App.Forms
 {
-	internal partial class MainForm : Form
+	internal partial class BeltDriveForm : Form
 	{
         /// <summary>
         /// Every helper here carries NoInlining, so the JIT keeps each one as its own call. Each
@@ -223,7 +223,7 @@ namespace App.Forms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void RaiseFormPaint(object form, object args)
         {
-            ((MainForm)form).OnPaint((PaintEventArgs)args);
+            ((BeltDriveForm)form).OnPaint((PaintEventArgs)args);
         }
 
         /// <summary>

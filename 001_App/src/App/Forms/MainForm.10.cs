@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace App.Forms
 {
-    internal partial class MainForm : Form
+    internal partial class ModelLibraryForm : Form
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object BuildNodePath(object c, object d) { return ((TreePaths.TreeNodePathBuilder)c).BuildNodePath((TreeNode)d); }

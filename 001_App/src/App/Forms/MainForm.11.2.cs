@@ -6,7 +6,7 @@ using SolidWorks.Interop.swconst;
 
 namespace App.Forms
 {
-    internal partial class MainForm : Form
+    internal partial class BeltDriveForm : Form
     {
         /// <summary>
         /// Each helper casts its object arguments and throws InvalidCastException on a wrong type.

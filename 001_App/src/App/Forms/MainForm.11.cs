@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace App.Forms
 {
-	internal class MainForm : System.Windows.Forms.Form
+	internal partial class MainForm : System.Windows.Forms.Form
 	{
 		private object control1;
 		private object control2;
@@ -405,7 +405,7 @@ namespace App.Forms
 				while (MoveNextElement(enumerator))
 				{
 					System.Windows.Forms.Control control = (System.Windows.Forms.Control)GetEnumeratorCurrent(enumerator);
-					if (!TypesEqual(control.GetType(), GetTypeFromHandle(GetTypeHandle(16777317))))
+					if (!TypesEqual(control.GetType(), typeof(System.Windows.Forms.Button)))
 					{
 						continue;
 					}
@@ -842,7 +842,7 @@ namespace App.Forms
 		[System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ResolveValue(object text)
 		{
-			return TextFileTools.TextHelpers2.ExtractSuffix(text);
+			return TextFileTools.TextHelpers2.GetNumericSuffix(text);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
@@ -854,7 +854,7 @@ namespace App.Forms
 		[System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object LoadDataTable(object query, bool flag)
 		{
-			return TreeXmlExport.TreeExportHelper.GetDataTable(query, flag);
+			return TreeXmlExport.TreeExportHelper.LoadTable(query, flag);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
@@ -937,12 +937,6 @@ namespace App.Forms
 		internal static object FindParentForm(object control)
 		{
 			return ((System.Windows.Forms.Control)control).FindForm();
-		}
-
-		[System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
-		internal static RuntimeTypeHandle GetTypeHandle(int token)
-		{
-			return Metadata.MetadataResolver.GetTypeHandle(token);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace App.Forms
 {
-	internal partial class MainForm : Form
+	internal partial class BeltDriveForm : Form
 	{
 		/// <summary>
 		/// Kept out of inlining so this override stays a separate frame; the attribute changes

@@ -4,14 +4,14 @@ using System.Windows.Forms;
 
 namespace App.Forms
 {
-    partial class MainForm : Form
+    partial class BeltDriveForm : Form
     {
         /// <summary>
         /// Builds every control; layout stays suspended until all children are added.
         /// </summary>
         void InitializeComponent()
         {
-            var c = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
+            var c = new System.ComponentModel.ComponentResourceManager(typeof(BeltDriveForm));
             SharedComponent = new Panel();
             ComponentSlot28 = new LinkLabel();
             ComponentSlot26 = new TextBox();
@@ -444,7 +444,7 @@ namespace App.Forms
             ComponentSlot21.Text = "終了";
             ComponentSlot21.Click += new EventHandler(HandleExit);
 
-            // MainForm
+            // BeltDriveForm
             AutoScaleDimensions = new SizeF(6F, 12F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(621, 494);

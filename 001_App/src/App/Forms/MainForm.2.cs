@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace App.Forms
 {
-    internal partial class MainForm : System.Windows.Forms.Form
+    internal partial class ModelLibraryForm : System.Windows.Forms.Form
     {
         private void ExpandNode(TreeNode node)
         {

@@ -4,7 +4,7 @@ using SolidWorks.Interop.sldworks;
 
 namespace App.Forms
 {
-    partial class MainForm : Form
+    partial class BeltDriveForm : Form
     {
         /// <summary>
         /// Builds the bend-core part inside the given document and returns the same document. Every

@@ -8,9 +8,9 @@ using Orbital.Simulation;
 
 namespace App.Forms
 {
-    internal partial class MainForm : Form
+    internal partial class BeltDriveForm : Form
     {
-        internal MainForm()
+        internal BeltDriveForm()
         {
             this.InitializeComponent();
             this.ComponentSlot32 = new Pen(GrayColor());

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Drawing;
 namespace App.Forms
 {
-    internal partial class MainForm : Form
+    internal partial class ModelLibraryForm : Form
     {
         private void OnTreeNodeSelected(object sender, TreeViewEventArgs e)
         {

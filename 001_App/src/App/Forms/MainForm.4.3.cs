@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace App.Forms
 {
-    internal partial class MainForm : System.Windows.Forms.Form
+    internal partial class BeltDriveForm : System.Windows.Forms.Form
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void PaintGauge()

@@ -10,7 +10,7 @@ using ValueComparison;
 
 namespace App.Forms
 {
-	internal partial class MainForm : Form
+	internal partial class ModelLibraryForm : Form
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnNavigationNodeSelected(object c, TreeViewEventArgs d)

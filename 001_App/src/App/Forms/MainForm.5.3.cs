@@ -4,7 +4,7 @@ using SolidWorks.Interop.sldworks;
 
 namespace App.Forms
 {
-    internal partial class MainForm : System.Windows.Forms.Form
+    internal partial class BeltDriveForm : System.Windows.Forms.Form
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ApplyDimensions(ProfileData.BendSettings settings)

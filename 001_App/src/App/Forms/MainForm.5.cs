@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 namespace App.Forms
 {
-	internal partial class MainForm : System.Windows.Forms.Form
+	internal partial class ModelLibraryForm : System.Windows.Forms.Form
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string BuildColumnList()

@@ -10,7 +10,7 @@ using PanelSpec;
 
 namespace App.Forms
 {
-    internal partial class MainForm : System.Windows.Forms.Form
+    internal partial class BeltDriveForm : System.Windows.Forms.Form
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void UpdateDimensionValues(ModelDoc2 c, BendSettings d)

@@ -8,7 +8,7 @@ using SolidWorks.Interop.swconst;
 
 namespace App.Forms;
 
-internal partial class MainForm : Form
+internal partial class ModelLibraryForm : Form
 {
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private string CollectConfigurationNames(TreeNode c)

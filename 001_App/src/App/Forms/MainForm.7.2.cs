@@ -5,7 +5,7 @@ using SolidWorks.Interop.swconst;
 
 namespace App.Forms
 {
-    internal partial class MainForm : System.Windows.Forms.Form
+    internal partial class BeltDriveForm : System.Windows.Forms.Form
     {
         private void GenerateButton_Click(object sender, EventArgs e)
         {

@@ -6,7 +6,7 @@ using Microsoft.CSharp.RuntimeBinder;
 
 namespace App.Forms;
 
-internal partial class MainForm : Form
+internal partial class ModelLibraryForm : Form
 {
     /// <summary>
     /// Deletes every custom property under each name in the list, including all configurations.

@@ -7,7 +7,7 @@ using ProfileData;
 
 namespace App.Forms
 {
-    internal partial class MainForm : Form
+    internal partial class BeltDriveForm : Form
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void GenerateAssemblyClick(object sender, EventArgs e)

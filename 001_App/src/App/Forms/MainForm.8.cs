@@ -7,7 +7,7 @@ using SolidWorks.Interop.sldworks;
 
 namespace App.Forms
 {
-	internal partial class MainForm : Form
+	internal partial class ModelLibraryForm : Form
 	{
 		/// <summary>
 		/// Walks the subtree depth-first and handles children before their parent. Recursion depth
@@ -183,7 +183,7 @@ namespace App.Forms
 
 		internal static void DisposeForm(object form, bool disposing)
 		{
-			((MainForm)form).Dispose(disposing);
+			((ModelLibraryForm)form).Dispose(disposing);
 		}
 
 		internal static void SuspendControlLayout(object control)

@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 namespace App.Forms {
 	using SolidWorks.Interop.sldworks;
-	internal partial class MainForm : Form {
+	internal partial class BeltDriveForm : Form {
 		/// <summary>
 		/// Pushes the current plot's body sizes into the model, then rebuilds and recalculates the
 		/// dependent dimensions for the two title-matched part types. Panel sizes are held in
@@ -87,7 +87,7 @@ namespace App.Forms {
 		/// The static constructor runs the startup routine once, before the first use of the form
 		/// type.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)] static MainForm() {
+		[MethodImpl(MethodImplOptions.NoInlining)] static BeltDriveForm() {
 			RunStartup();
 		}
 		/// <summary>
@@ -98,10 +98,10 @@ namespace App.Forms {
 		}
 		/// <summary>
 		/// Calls the base Form disposal through a static entry that takes an untyped object. The
-		/// argument must be a MainForm, or the cast throws InvalidCastException.
+		/// argument must be a BeltDriveForm, or the cast throws InvalidCastException.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]internal static void DisposeForm(object form, bool disposing) {
-			((MainForm)form).DisposeBase(disposing);
+			((BeltDriveForm)form).DisposeBase(disposing);
 		}
 		private void DisposeBase(bool disposing) {
 			base.Dispose(disposing);

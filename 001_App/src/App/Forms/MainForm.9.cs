@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 using ICSharpCode.SharpZipLib.Zip;
 namespace App.Forms
 {
-	partial class MainForm : System.Windows.Forms.Form
+	partial class ModelLibraryForm : System.Windows.Forms.Form
 	{
 		/// <summary>
 		/// Every helper takes object and casts inside, so a target of the wrong type throws

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace App.Forms
 {
-	internal partial class MainForm : global::System.Windows.Forms.Form
+	internal partial class ModelLibraryForm : global::System.Windows.Forms.Form
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void AddControl(object c, object d)

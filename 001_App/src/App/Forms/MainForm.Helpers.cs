@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace App.Forms
 {
-    internal partial class MainForm : Form
+    internal partial class ModelLibraryForm : Form
     {
         /// <summary>
         /// Every helper here carries NoInlining, so the JIT keeps each one as its own call with its

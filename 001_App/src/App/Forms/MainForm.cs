@@ -3,7 +3,7 @@ namespace App.Forms {
 	using System.Collections.Generic;
 	using System.Windows.Forms;
 
-	internal partial class MainForm : Form {
+	internal partial class ModelLibraryForm : Form {
 		private object slot001;
 		private object slot002;
 		private object slot003;

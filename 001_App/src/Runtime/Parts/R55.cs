@@ -1,0 +1,59 @@
+// R5-5: members called by the R5-5 folders (options, setup, lookups, small dialogs) and held nowhere else.
+using System.Configuration;
+using System.Drawing;
+
+namespace swtoolbar.Properties
+{
+    internal partial class Resources
+    {
+        // ToolbarOptions.OptionsForm: icon of the tenth option check box.
+        internal static Bitmap PuQE3XfhtPA() { return Placeholder(); }
+
+        // ToolbarApp3.ToolbarForm: images of its icon buttons.
+        internal static Bitmap GetIconOne() { return Placeholder(); }
+        internal static Bitmap GetIconTwo() { return Placeholder(); }
+        internal static Bitmap GetIconThree() { return Placeholder(); }
+        internal static Bitmap GetIconFour() { return Placeholder(); }
+        internal static Bitmap GetIconFive() { return Placeholder(); }
+    }
+}
+
+namespace AppState
+{
+    internal static partial class ControlFlagHelper
+    {
+        // Called with a control's form after the form has been filled (SelectItemForm, GridMenuForm, ToolbarConfigForm):
+        // the same form-state call as ApplicationLocator.AppHost.m4Ig5XSyMJ.
+        internal static void s19JWr2oBiN(object form, bool flag)
+        {
+            ProcessMonitor.Utilities.AppMonitor.SetEnabledState(form, flag);
+        }
+    }
+}
+
+namespace swtoolbar.Properties
+{
+    internal sealed partial class Settings
+    {
+        /// <summary>The keys the report template skips, as typed in ToolbarApp2's ignore-keys dialog.</summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("")]
+        public string RepTemplate_IgnoreKeys
+        {
+            get => (string)this["RepTemplate_IgnoreKeys"];
+            set => this["RepTemplate_IgnoreKeys"] = value;
+        }
+    }
+}
+
+namespace ProcessMonitor.Utilities
+{
+    internal static partial class AppMonitor
+    {
+        /// <summary>The form-state call of ToolbarApp2.MainForm and FileExplorer: the same as SetEnabledState.</summary>
+        internal static void SetFormState(object form, bool value)
+        {
+            SetEnabledState(form, value);
+        }
+    }
+}

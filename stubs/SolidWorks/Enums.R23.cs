@@ -1,0 +1,6 @@
+// Stand-in enums for R2-3 (drawing views, dimensions).
+namespace SolidWorks.Interop.swconst
+{
+    public enum swViewEntityType_e { swViewEntityType_Edge = 1, swViewEntityType_Vertex = 2 }
+    public enum swAnnotationType_e { swDisplayDimension = 4 }
+}
