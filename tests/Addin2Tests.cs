@@ -99,10 +99,10 @@ public class Addin2Tests : IDisposable
         // the drawing is made and opened here as a drawing document.
         string oldPart = MakeFile("a.sldprt");
         string oldDrawing = PathOf("a.SLCBOX");
-        File.WriteAllText(oldDrawing, new XElement("document", new XAttribute("type", 3),
-            new XElement("view", new XAttribute("model", oldPart))).ToString());
         host.Connect();
         DrawingDocument drawing = new DrawingDocument(host.App, oldDrawing);
+        drawing.CreateDrawViewFromModelView3(oldPart, "*Front", 0.1, 0.1, 0);
+        drawing.Save();
         host.App.Documents.Add(drawing);
         SwDocument part = host.Open(oldPart);
         string prompt = null;
@@ -116,6 +116,9 @@ public class Addin2Tests : IDisposable
         Assert.True(File.Exists(PathOf("b.SLCBOX")));
         Assert.DoesNotContain(drawing, host.App.Documents);
         Assert.True(File.Exists(oldDrawing));
+        // The new drawing's view now names the new part (by its file name, as the handler passes it); the old one is kept.
+        Assert.Equal(new[] { "b.sldprt" }, ViewModels(PathOf("b.SLCBOX")));
+        Assert.Equal(new[] { oldPart }, ViewModels(oldDrawing));
     }
 
     [Fact]
@@ -172,6 +175,99 @@ public class Addin2Tests : IDisposable
         Assert.Equal(new[] { "A1", "A2", "A3", "A4" }, page.Groups[0].Controls.Last().Items);
         Assert.Equal(50, page.Groups[1].Controls[1].Value);
     }
+
+    [Fact]
+    public void NumberedItemPickerListsTheNumberedNamesAndStoresTheChosenNumberInItsSlot()
+    {
+        // The list file beside the add-in (its directory + hidden name): "key=number=name" lines; comment lines start
+        // with a hidden prefix, numbers of 200 and up are not listed, the first of a repeated name wins.
+        string listFile = WindowLayoutTools.SettingsStore.GetExecutableDirectory() + "S2130";
+        File.WriteAllLines(listFile, new[] { "a=5=Bolt", "b=7=Bolt", "c=250=Frame", "S2168d=3=Note", "no number", "e=12=Nut" });
+        string[] listed = null;
+        using (ComboDialog.MainForm form = new ComboDialog.MainForm(3))
+        using (Timer pick = new Timer { Interval = 100 })
+        {
+            pick.Tick += (s, e) =>
+            {
+                pick.Stop();
+                ComboBox combo = form.Controls.OfType<ComboBox>().Single();
+                listed = combo.Items.Cast<string>().ToArray();
+                combo.Text = "Bolt";
+                form.Controls.OfType<Button>().Single().PerformClick();
+            };
+            pick.Start();
+            form.ShowDialog();
+        }
+        File.Delete(listFile);
+
+        Assert.Equal(new[] { "Bolt", "Nut" }, listed);
+        // The personal settings file (home + hidden folder + hidden name): the store takes a path with no backslash
+        // and shorter than 20 as a name beside the add-in (+ a hidden folder text). The slot's key is a hidden prefix +
+        // the slot number; the key/value separator is hidden too (its placeholder "S30" holds no '=': read the raw line).
+        string settingsFile = WindowLayoutTools.SettingsStore.GetPersonalSettingsPath() + "S2218";
+        if (settingsFile.Length < 20) settingsFile = WindowLayoutTools.SettingsStore.GetExecutableDirectory() + "S18" + settingsFile;
+        Assert.Contains("S2120" + "3" + "S30" + "5", File.ReadAllLines(settingsFile));
+        File.Delete(settingsFile);
+    }
+
+    [Fact]
+    public void MessageWindowShowsTheTextNewestFirstAndClosesItselfWhenAutoCloseIsOn()
+    {
+        using (Settings.Dialog.SettingsForm form = new Settings.Dialog.SettingsForm())
+        {
+            form.SetPageText("second");
+            form.PrependLine("first");
+            TextBox text = form.Controls.OfType<TextBox>().Single();
+            Assert.Equal("first" + Environment.NewLine + Environment.NewLine + "second", text.Text);
+            form.RemoveText("second");
+            Assert.Equal("first" + Environment.NewLine + Environment.NewLine, text.Text);
+
+            // Shown as a dialog (its button answers OK); turning auto-close on starts the countdown that closes it.
+            bool forced = false;
+            DateTime started = DateTime.Now;
+            using (Timer watch = new Timer { Interval = 200 })
+            {
+                watch.Tick += (s, e) =>
+                {
+                    CheckBox autoClose = form.Controls.OfType<CheckBox>().Single(c => c.Name == "S6850");
+                    if (!autoClose.Checked) autoClose.Checked = true;
+                    else if (DateTime.Now - started > TimeSpan.FromSeconds(15)) { forced = true; form.Close(); }
+                };
+                watch.Start();
+                form.ShowDialog();
+            }
+            Assert.False(forced);
+            Assert.EndsWith("0S6774", form.Controls.OfType<Button>().Single().Text);
+        }
+    }
+
+    [Fact]
+    public void SaveAsStlTimerFormSavesTheTargetModelAsStlBesideItsSourceAndClosesIt()
+    {
+        host.Connect();
+        string source = MakeFile("a.sldprt");
+        SwDocument part = host.Open(source);
+        bool forced = false;
+        using (DocumentSaver.DocumentWatcherForm form = new DocumentSaver.DocumentWatcherForm
+            { currentModel = part, targetTitle = "a.sldprt", sourcePath = source })
+        using (Timer answer = WatchDialogs(text => { }, DialogResult.No))
+        {
+            form.Show();
+            DateTime started = DateTime.Now;
+            while (form.Visible && !forced)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+                forced = DateTime.Now - started > TimeSpan.FromSeconds(10);
+            }
+        }
+        Assert.False(forced);
+        Assert.True(File.Exists(PathOf("a.11.stl")));
+        Assert.DoesNotContain(part, host.App.Documents);
+    }
+
+    private static string[] ViewModels(string drawingFile) =>
+        XElement.Load(drawingFile).Descendants("view").Select(v => (string)v.Attribute("model")).ToArray();
 
     private string MakeFile(string name)
     {

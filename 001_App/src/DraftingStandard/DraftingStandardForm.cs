@@ -82,7 +82,6 @@ namespace DraftingStandard
 			resourceText14 = LookupString(68654);
 			resourceText15 = LookupString(68682);
 			resourceText16 = LookupString(68862);
-			PrepareForm(this);
 			InitializeComponent();
 			// isLoading stays true while saved values are pushed into the controls, so handlers
 			// that check it can tell a restore from a user edit.

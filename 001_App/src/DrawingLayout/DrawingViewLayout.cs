@@ -521,7 +521,7 @@ namespace DrawingLayout
 
     internal static object MultiplyTransform2(object point, object transform)
     {
-      return ((IMathPoint)point).MultiplyTransform(transform);
+      return ((IMathPoint)point).MultiplyTransform((MathTransform)transform);
     }
 
     internal static object GetPointData(object point)

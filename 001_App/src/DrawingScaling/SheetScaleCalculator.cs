@@ -449,6 +449,6 @@ namespace DrawingScaling
 		internal static double AvailableWidth;
 		internal static double AvailableHeight;
 		internal List<View> Views;
-		internal List<SheetNote> SheetNotes;
+		internal List<BoundsModel.ViewLayoutMeasurer> SheetNotes;
 	}
 }

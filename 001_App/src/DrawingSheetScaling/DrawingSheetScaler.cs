@@ -31,7 +31,6 @@ namespace DrawingSheetScaling
         {
             RefreshDrawing();
             resourceData = ResolveHandle(8988);
-            InitializeInstance(this);
 
             if (sheet == null)
                 sheet = (Sheet)drawing.GetCurrentSheet();

@@ -22,7 +22,6 @@ namespace EntityMetrics
         {
             // The stub runs before any field is set.
             RunStub();
-            InitializeBase(this);
             EntityRef = entity;
             StartOffset =
                 EndOffset = 0.0;

@@ -82,7 +82,6 @@ namespace FontColorPicker
             caption23 = GetResource(14138);
             // The captions above are fetched before the controls are built, so InitializeComponent
             // can use them.
-            PrepareForm(this);
             InitializeComponent();
             // Each dialog instance has its own number. It selects that instance's saved settings
             // through SettingsKey and is appended to the window caption on load.

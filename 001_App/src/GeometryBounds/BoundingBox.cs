@@ -33,7 +33,6 @@ namespace GeometryBounds
             // Both points start as null, so every member below throws NullReferenceException until
             // StartPoint and EndPoint are assigned.
             ExecuteStub();
-            InitializeBase(this);
             SourceEntity = entity;
             StartIndex = 0;
             ScaleFactor = 0.0;

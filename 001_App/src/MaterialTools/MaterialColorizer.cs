@@ -164,7 +164,6 @@ namespace MaterialTools
             isLocked = true;
             defaultLabel = GetResourceText(158546);
             isCompleted = true;
-            RegisterInstance(this);
             }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

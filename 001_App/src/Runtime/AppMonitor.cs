@@ -41,6 +41,8 @@ namespace ProcessMonitor.Utilities
             { 384, () => new ToolbarDialogs.AboutForm() },
             { 385, () => new ToolbarApp2.MainForm() },
             { 460, () => new App.Forms.MainForm() },
+            { 520, () => new App.Shell.DataImportForm() },
+            { 560, () => new DraftingStandard.DraftingStandardForm() },
             { 231, () => new LoginForms.MainForm() },
             { 232, () => new FormsApp.MainForm() },
         };

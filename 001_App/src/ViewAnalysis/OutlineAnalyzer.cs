@@ -67,7 +67,6 @@ namespace ViewAnalysis
 			MinY = 10000.0;
 			MaxX = -1000.0;
 			MaxY = -1000.0;
-			z2amKHPWfqqVO1T1LhNg(this);
 			if (view != null)
 			{
 				LoadOutline(view);
@@ -108,7 +107,7 @@ namespace ViewAnalysis
 		internal double[] TransformPoint(double[] modelPoint)
 		{
 			MathPoint point = (MathPoint)((IMathUtility)MathUtility).CreatePoint(modelPoint);
-			MathPoint transformed = (MathPoint)point.MultiplyTransform(ModelToViewTransform);
+			MathPoint transformed = (MathPoint)point.MultiplyTransform((MathTransform)ModelToViewTransform);
 			return (double[])transformed.ArrayData;
 		}
 
@@ -367,11 +366,11 @@ namespace ViewAnalysis
 				// points lying exactly on an extreme (after rounding to 13 digits) pass these <=
 				// and >= tests; the four lists gather the leftmost, rightmost, lowest and highest
 				// vertices.
-				if (span.YfPgNGRRI5W <= MinX)
+				if (span.StartOffset <= MinX)
 				{
 					InsertSpanSorted(SpansSortedByY, span, false);
 				}
-				if (span.YfPgNGRRI5W >= MaxX)
+				if (span.StartOffset >= MaxX)
 				{
 					InsertSpanSorted(ColumnSpans, span, false);
 				}
@@ -391,16 +390,16 @@ namespace ViewAnalysis
 			SegmentInfo span = new SegmentInfo(entity);
 			// X and Y are rounded to 13 digits before they update the bounds, so the equality
 			// tests against MinX, MaxX, MinY and MaxY compare the same rounded values.
-			span.YfPgNGRRI5W = RoundTo(point[0], 13);
+			span.StartOffset = RoundTo(point[0], 13);
 			span.EndOffset = RoundTo(point[1], 13);
 			VertexSpans.Add(span);
-			if (span.YfPgNGRRI5W < MinX)
+			if (span.StartOffset < MinX)
 			{
-				MinX = span.YfPgNGRRI5W;
+				MinX = span.StartOffset;
 			}
-			if (span.YfPgNGRRI5W > MaxX)
+			if (span.StartOffset > MaxX)
 			{
-				MaxX = span.YfPgNGRRI5W;
+				MaxX = span.StartOffset;
 			}
 			if (span.EndOffset < MinY)
 			{
@@ -417,7 +416,7 @@ namespace ViewAnalysis
 			// A fresh SegmentInfo is stored, so each sorted list holds its own copy of the
 			// coordinates rather than the entry in VertexSpans.
 			SegmentInfo item = new SegmentInfo((Entity)span.EntityRef);
-			item.YfPgNGRRI5W = span.YfPgNGRRI5W;
+			item.StartOffset = span.StartOffset;
 			item.EndOffset = span.EndOffset;
 			int index = list.Count;
 			if (list.Count == 0)
@@ -428,8 +427,8 @@ namespace ViewAnalysis
 			{
 				for (int i = list.Count - 1; i >= 0; i--)
 				{
-					double existing = list[i].YfPgNGRRI5W;
-					double value = span.YfPgNGRRI5W;
+					double existing = list[i].StartOffset;
+					double value = span.StartOffset;
 					if (!byX)
 					{
 						existing = list[i].EndOffset;

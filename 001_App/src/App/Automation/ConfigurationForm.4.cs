@@ -284,11 +284,6 @@ namespace App.Automation
             ((Form) form).ClientSize = size;
         }
 
-        internal static object GetControls(object control)
-        {
-            return ((Control) control).Controls;
-        }
-
         internal static void SetControlName(object control, object name)
         {
             ((Control) control).Name = (string) name;

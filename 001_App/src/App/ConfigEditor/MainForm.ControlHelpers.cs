@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using System.Printing;
 using Microsoft.Office.Interop.Excel;
 using System.Drawing;
 

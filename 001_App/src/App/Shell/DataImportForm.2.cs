@@ -9,55 +9,55 @@ namespace App.Shell
     {
         private void RunExportWorkflow()
         {
-            closeAfterExport = KQAc92PQH1TOEPt4MuL(saveOption);
-            isDirty = KQAc92PQH1TOEPt4MuL(columnMapBox);
+            closeAfterExport = IsCheckBoxChecked(saveOption);
+            isDirty = IsCheckBoxChecked(columnMapBox);
 
             // The first checked option wins, so the order of these tests sets priority. If none is
             // checked, mode 2 stays.
             exportMode = 2;
-            if (zPqKQMPIGYUg8xHS2s7(delimiterBox))
+            if (IsRadioButtonChecked(delimiterBox))
             {
                 exportMode = 1;
             }
-            else if (zPqKQMPIGYUg8xHS2s7(fileText))
+            else if (IsRadioButtonChecked(fileText))
             {
                 exportMode = 5;
             }
-            else if (zPqKQMPIGYUg8xHS2s7(fileNameBox))
+            else if (IsRadioButtonChecked(fileNameBox))
             {
                 exportMode = 3;
             }
-            else if (zPqKQMPIGYUg8xHS2s7(browseButton))
+            else if (IsRadioButtonChecked(browseButton))
             {
                 exportMode = 4;
             }
 
             // sheetCount and sheetIndex both come from paperSizeText, so they always hold the same
             // value.
-            sheetCount = ParseLineStyle((string)IBjSt31jfgIKZtiBRHg(paperSizeText));
-            sheetIndex = ParseLineStyle((string)IBjSt31jfgIKZtiBRHg(paperSizeText));
+            sheetCount = ParseLineStyle((string)GetControlText(paperSizeText));
+            sheetIndex = ParseLineStyle((string)GetControlText(paperSizeText));
 
             dimensionMode = 0;
             // dimensionMode is only ever 0 or 3.
-            if (YvrbCl1U6wN8Ftiv0LU(IBjSt31jfgIKZtiBRHg(backButton), GlaEWshCg7DJsu0qHlr(36314)))
+            if (AreStringsEqual(GetControlText(backButton), GetLocalizedValue(36314)))
             {
                 dimensionMode = 3;
             }
 
-            lineWeight = ParseLineStyle((string)IBjSt31jfgIKZtiBRHg(importButton));
+            lineWeight = ParseLineStyle((string)GetControlText(importButton));
 
             // These tests are not chained with else. If more than one could match, the last match
             // wins. With no match, the value stays 3.
             lineType = 3;
-            if (YvrbCl1U6wN8Ftiv0LU(IBjSt31jfgIKZtiBRHg(nextButton), GlaEWshCg7DJsu0qHlr(36364)))
+            if (AreStringsEqual(GetControlText(nextButton), GetLocalizedValue(36364)))
             {
                 lineType = 1;
             }
-            if (YvrbCl1U6wN8Ftiv0LU(IBjSt31jfgIKZtiBRHg(nextButton), GlaEWshCg7DJsu0qHlr(36372)))
+            if (AreStringsEqual(GetControlText(nextButton), GetLocalizedValue(36372)))
             {
                 lineType = 2;
             }
-            if (YvrbCl1U6wN8Ftiv0LU(IBjSt31jfgIKZtiBRHg(nextButton), GlaEWshCg7DJsu0qHlr(36386)))
+            if (AreStringsEqual(GetControlText(nextButton), GetLocalizedValue(36386)))
             {
                 lineType = 4;
             }
@@ -65,50 +65,50 @@ namespace App.Shell
             // Any text that matches none of the five values leaves stepState at 4. The later test
             // wins, as with lineType.
             stepState = 4;
-            if (YvrbCl1U6wN8Ftiv0LU(IBjSt31jfgIKZtiBRHg(encodingComboBox), GlaEWshCg7DJsu0qHlr(36078)))
+            if (AreStringsEqual(GetControlText(encodingComboBox), GetLocalizedValue(36078)))
             {
                 stepState = 5;
             }
-            if (YvrbCl1U6wN8Ftiv0LU(IBjSt31jfgIKZtiBRHg(encodingComboBox), GlaEWshCg7DJsu0qHlr(36090)))
+            if (AreStringsEqual(GetControlText(encodingComboBox), GetLocalizedValue(36090)))
             {
                 stepState = 6;
             }
-            if (YvrbCl1U6wN8Ftiv0LU(IBjSt31jfgIKZtiBRHg(encodingComboBox), GlaEWshCg7DJsu0qHlr(36100)))
+            if (AreStringsEqual(GetControlText(encodingComboBox), GetLocalizedValue(36100)))
             {
                 stepState = 9;
             }
-            if (YvrbCl1U6wN8Ftiv0LU(IBjSt31jfgIKZtiBRHg(encodingComboBox), GlaEWshCg7DJsu0qHlr(36112)))
+            if (AreStringsEqual(GetControlText(encodingComboBox), GetLocalizedValue(36112)))
             {
                 stepState = 10;
             }
-            if (YvrbCl1U6wN8Ftiv0LU(IBjSt31jfgIKZtiBRHg(encodingComboBox), GlaEWshCg7DJsu0qHlr(36122)))
+            if (AreStringsEqual(GetControlText(encodingComboBox), GetLocalizedValue(36122)))
             {
                 stepState = 8;
             }
 
             viewScale = 1;
-            if (YvrbCl1U6wN8Ftiv0LU(IBjSt31jfgIKZtiBRHg(formatText), GlaEWshCg7DJsu0qHlr(36240)))
+            if (AreStringsEqual(GetControlText(formatText), GetLocalizedValue(36240)))
             {
                 viewScale = 2;
             }
             // This match sets the same value as the default, 1. It only matters in overriding the
             // earlier match to 2.
-            if (YvrbCl1U6wN8Ftiv0LU(IBjSt31jfgIKZtiBRHg(formatText), GlaEWshCg7DJsu0qHlr(36248)))
+            if (AreStringsEqual(GetControlText(formatText), GetLocalizedValue(36248)))
             {
                 viewScale = 1;
             }
-            if (YvrbCl1U6wN8Ftiv0LU(IBjSt31jfgIKZtiBRHg(formatText), GlaEWshCg7DJsu0qHlr(36254)))
+            if (AreStringsEqual(GetControlText(formatText), GetLocalizedValue(36254)))
             {
                 viewScale = 4;
             }
 
             // Every value parsed here falls back to 2 when the text matches none of the known
             // entries.
-            retryCount = ParseDrawingScale((string)IBjSt31jfgIKZtiBRHg(dateFormatBox));
-            orientationMode = ParseDrawingScale((string)IBjSt31jfgIKZtiBRHg(orientationText));
-            stepIndex = ParseDrawingScale((string)IBjSt31jfgIKZtiBRHg(rebuildFlag));
-            maxRetries = ParseDrawingScale((string)IBjSt31jfgIKZtiBRHg(depthText));
-            fontSize = ParseDrawingScale((string)IBjSt31jfgIKZtiBRHg(errorListBox));
+            retryCount = ParseDrawingScale((string)GetControlText(dateFormatBox));
+            orientationMode = ParseDrawingScale((string)GetControlText(orientationText));
+            stepIndex = ParseDrawingScale((string)GetControlText(rebuildFlag));
+            maxRetries = ParseDrawingScale((string)GetControlText(depthText));
+            fontSize = ParseDrawingScale((string)GetControlText(errorListBox));
         }
 
         /// <summary>
@@ -117,19 +117,19 @@ namespace App.Shell
         /// </summary>
         private int ParseLineStyle(string value)
         {
-            if (YvrbCl1U6wN8Ftiv0LU(value, GlaEWshCg7DJsu0qHlr(11400)))
+            if (AreStringsEqual(value, GetLocalizedValue(11400)))
             {
                 return 2;
             }
-            if (YvrbCl1U6wN8Ftiv0LU(value, GlaEWshCg7DJsu0qHlr(36176)))
+            if (AreStringsEqual(value, GetLocalizedValue(36176)))
             {
                 return 1;
             }
-            if (YvrbCl1U6wN8Ftiv0LU(value, GlaEWshCg7DJsu0qHlr(36168)))
+            if (AreStringsEqual(value, GetLocalizedValue(36168)))
             {
                 return 8;
             }
-            if (YvrbCl1U6wN8Ftiv0LU(value, GlaEWshCg7DJsu0qHlr(36184)))
+            if (AreStringsEqual(value, GetLocalizedValue(36184)))
             {
                 return 3;
             }
@@ -142,27 +142,27 @@ namespace App.Shell
         /// </summary>
         private int ParseDrawingScale(string value)
         {
-            if (YvrbCl1U6wN8Ftiv0LU(value, GlaEWshCg7DJsu0qHlr(35858)))
+            if (AreStringsEqual(value, GetLocalizedValue(35858)))
             {
                 return 0;
             }
-            if (YvrbCl1U6wN8Ftiv0LU(value, GlaEWshCg7DJsu0qHlr(35864)))
+            if (AreStringsEqual(value, GetLocalizedValue(35864)))
             {
                 return 1;
             }
-            if (YvrbCl1U6wN8Ftiv0LU(value, GlaEWshCg7DJsu0qHlr(35872)))
+            if (AreStringsEqual(value, GetLocalizedValue(35872)))
             {
                 return 2;
             }
-            if (YvrbCl1U6wN8Ftiv0LU(value, GlaEWshCg7DJsu0qHlr(35882)))
+            if (AreStringsEqual(value, GetLocalizedValue(35882)))
             {
                 return 3;
             }
-            if (YvrbCl1U6wN8Ftiv0LU(value, GlaEWshCg7DJsu0qHlr(35894)))
+            if (AreStringsEqual(value, GetLocalizedValue(35894)))
             {
                 return 4;
             }
-            if (YvrbCl1U6wN8Ftiv0LU(value, GlaEWshCg7DJsu0qHlr(35908)))
+            if (AreStringsEqual(value, GetLocalizedValue(35908)))
             {
                 return 5;
             }
@@ -179,20 +179,20 @@ namespace App.Shell
             // The row is added to the table before the try block, so a file that fails to open
             // still gets its own row with an error.
             new DocumentUtilities.ConfigurationPathResolver();
-            System.Data.DataRow row = (System.Data.DataRow)lerAXlPWoCKZn2IGZxM(dataTable);
-            a2cm0cPs5pS5k6WbPvP(row, 1, fileName);
-            rKxAqOPBQcJdivkSDRr(VHGjGSPvMdMIp77RlhK(dataTable), row);
+            System.Data.DataRow row = (System.Data.DataRow)CreateTableRow(dataTable);
+            SetRowValue(row, 1, fileName);
+            AddTableRow(GetTableRows(dataTable), row);
 
             try
             {
                 // The document type depends on the file's extension. Any extension that matches
                 // neither test is opened as type 1.
                 int docType = 1;
-                if (qaZ5YWPwQhA1jOh6TZP(j7jka5PdRB13q7aFAf9(fileName), GlaEWshCg7DJsu0qHlr(3818)))
+                if (StringEndsWith(ToLowerText(fileName), GetLocalizedValue(3818)))
                 {
                     docType = 2;
                 }
-                else if (qaZ5YWPwQhA1jOh6TZP(j7jka5PdRB13q7aFAf9(fileName), GlaEWshCg7DJsu0qHlr(16724)))
+                else if (StringEndsWith(ToLowerText(fileName), GetLocalizedValue(16724)))
                 {
                     docType = 3;
                 }
@@ -201,29 +201,29 @@ namespace App.Shell
                 int warnings = 0;
                 // The errors and warnings reported by OpenDoc6 are never checked. A null model
                 // shows up only as an exception in the calls below.
-                SolidWorks.Interop.sldworks.ModelDoc2 model = ((SolidWorks.Interop.sldworks.ISldWorks)CJuPIi1rTf0RM19kf6I()).OpenDoc6(fileName, docType, 1, string.Empty, ref errors, ref warnings);
+                SolidWorks.Interop.sldworks.ModelDoc2 model = ((SolidWorks.Interop.sldworks.ISldWorks)LoadExternalSettings()).OpenDoc6(fileName, docType, 1, string.Empty, ref errors, ref warnings);
 
                 string result = "";
                 // Each set call returns whether the preference was accepted. The result column
                 // joins these booleans in the order they were called.
-                bool modeSet = hFLsnZPcQdb6RZFQdqQ(EE1HC0PRdjvfP8Chgx1(model), 263, 0, exportMode);
-                result = (string)fPg0ZXPDQ5u437KbtxU(result, GlaEWshCg7DJsu0qHlr(36718), modeSet.ToString());
-                bool dimensionSet = hFLsnZPcQdb6RZFQdqQ(EE1HC0PRdjvfP8Chgx1(model), 51, 0, dimensionMode);
-                bool stepSet = hFLsnZPcQdb6RZFQdqQ(EE1HC0PRdjvfP8Chgx1(model), 52, 0, stepIndex);
-                result = (string)fPg0ZXPDQ5u437KbtxU(result, dimensionSet.ToString(), stepSet.ToString());
+                bool modeSet = SetUserPreferenceInt(GetModelExtension(model), 263, 0, exportMode);
+                result = (string)ConcatThreeStrings(result, GetLocalizedValue(36718), modeSet.ToString());
+                bool dimensionSet = SetUserPreferenceInt(GetModelExtension(model), 51, 0, dimensionMode);
+                bool stepSet = SetUserPreferenceInt(GetModelExtension(model), 52, 0, stepIndex);
+                result = (string)ConcatThreeStrings(result, dimensionSet.ToString(), stepSet.ToString());
 
                 // The seven extra preferences are written only in mode 4, which is selected when
                 // browseButton is checked and none of the earlier options are.
                 if (exportMode == 4)
                 {
-                    bool sheetSet = hFLsnZPcQdb6RZFQdqQ(EE1HC0PRdjvfP8Chgx1(model), 47, 0, sheetCount);
-                    bool retrySet = hFLsnZPcQdb6RZFQdqQ(EE1HC0PRdjvfP8Chgx1(model), 49, 0, retryCount);
-                    bool weightSet = hFLsnZPcQdb6RZFQdqQ(EE1HC0PRdjvfP8Chgx1(model), 258, 0, lineWeight);
-                    bool maxRetriesSet = hFLsnZPcQdb6RZFQdqQ(EE1HC0PRdjvfP8Chgx1(model), 261, 0, maxRetries);
-                    bool lineTypeSet = hFLsnZPcQdb6RZFQdqQ(EE1HC0PRdjvfP8Chgx1(model), 259, 0, lineType);
-                    bool scaleSet = hFLsnZPcQdb6RZFQdqQ(EE1HC0PRdjvfP8Chgx1(model), 337, 0, viewScale);
-                    bool fontSet = hFLsnZPcQdb6RZFQdqQ(EE1HC0PRdjvfP8Chgx1(model), 338, 0, fontSize);
-                    result = (string)MH6a3SPu2xqLdVOG64J(new string[]
+                    bool sheetSet = SetUserPreferenceInt(GetModelExtension(model), 47, 0, sheetCount);
+                    bool retrySet = SetUserPreferenceInt(GetModelExtension(model), 49, 0, retryCount);
+                    bool weightSet = SetUserPreferenceInt(GetModelExtension(model), 258, 0, lineWeight);
+                    bool maxRetriesSet = SetUserPreferenceInt(GetModelExtension(model), 261, 0, maxRetries);
+                    bool lineTypeSet = SetUserPreferenceInt(GetModelExtension(model), 259, 0, lineType);
+                    bool scaleSet = SetUserPreferenceInt(GetModelExtension(model), 337, 0, viewScale);
+                    bool fontSet = SetUserPreferenceInt(GetModelExtension(model), 338, 0, fontSize);
+                    result = (string)ConcatStringArray(new string[]
                     {
                         result,
                         sheetSet.ToString(),
@@ -238,31 +238,31 @@ namespace App.Shell
 
                 // Two text replacements turn the joined booleans into the wording shown in the
                 // result column.
-                result = (string)HFNxk0PT3aO0DF2ppMG(HFNxk0PT3aO0DF2ppMG(j7jka5PdRB13q7aFAf9(result), GlaEWshCg7DJsu0qHlr(12588), GlaEWshCg7DJsu0qHlr(36734)), GlaEWshCg7DJsu0qHlr(12618), GlaEWshCg7DJsu0qHlr(36744));
+                result = (string)ReplaceText(ReplaceText(ToLowerText(result), GetLocalizedValue(12588), GetLocalizedValue(36734)), GetLocalizedValue(12618), GetLocalizedValue(36744));
                 // Column 0 holds the result and column 1 holds the file name.
-                a2cm0cPs5pS5k6WbPvP(row, 0, result);
+                SetRowValue(row, 0, result);
 
                 // Both steps below are driven by their own checkbox and run after the result is
                 // stored, in the order shown.
                 if (closeAfterExport)
                 {
-                    YWM8CAPSDnbH9N7B1OA(model);
+                    SaveModelDoc(model);
                 }
                 if (isDirty)
                 {
-                    xoCnd9PnPFsUXVNSrcd(CJuPIi1rTf0RM19kf6I(), C32AXSPAAFsgkLjbiy2(model));
+                    CloseDocument(LoadExternalSettings(), GetModelTitle(model));
                 }
 
                 try
                 {
-                    if (qM5vXkP6m2ePKZWcKiP())
+                    if (IsProductActivated())
                     {
-                        System.DateTime now = boiLJ7Pqlm8KxGrc0D6();
+                        System.DateTime now = GetCurrentTime();
                         if (now.Second % 6 == 0)
                         {
-                            X3tjPXPXTCXSC9RmY5E(DebugChecker.AppHolder.xeKJUAMnvRo, true);
-                            p9vvSvPG2bm6lst51bq(DebugChecker.AppHolder.xeKJUAMnvRo);
-                            dNxfPhPymOYxW0gc3d1();
+                            CloseAllDocuments5(DebugChecker.AppHolder.xeKJUAMnvRo, true);
+                            ExitSolidWorks(DebugChecker.AppHolder.xeKJUAMnvRo);
+                            ExitApplication();
                         }
                     }
                 }
@@ -273,7 +273,7 @@ namespace App.Shell
             catch (System.Exception ex)
             {
                 // On failure, column 0 gets the exception text in place of the preference results.
-                a2cm0cPs5pS5k6WbPvP(row, 0, g6kABl1pgtZlx07GLHZ(GlaEWshCg7DJsu0qHlr(4980), Pmdv7lPfqhwf0mWcvvh(ex)));
+                SetRowValue(row, 0, ConcatStrings(GetLocalizedValue(4980), GetExceptionMessage(ex)));
                 return false;
             }
             return true;
@@ -288,65 +288,65 @@ namespace App.Shell
         {
             int processed = 0;
             // The total is counted once, before the loop starts.
-            int total = KX4jap1kxplMkShno91(fileNames);
-            W522aBM5lm0Ep0oVs68(statusLabel, fPg0ZXPDQ5u437KbtxU(GlaEWshCg7DJsu0qHlr(5530), total.ToString(), GlaEWshCg7DJsu0qHlr(5536)));
-            FtOBUVMcoXrxebfqqF0(statusLabel, true);
+            int total = GetStringListCount(fileNames);
+            SetControlText(statusLabel, ConcatThreeStrings(GetLocalizedValue(5530), total.ToString(), GetLocalizedValue(5536)));
+            SetControlVisible(statusLabel, true);
 
             foreach (string fileName in fileNames)
             {
                 ApplySettingsToFile(fileName);
                 processed++;
-                W522aBM5lm0Ep0oVs68(statusLabel, MH6a3SPu2xqLdVOG64J(new string[]
+                SetControlText(statusLabel, ConcatStringArray(new string[]
                 {
-                    (string)GlaEWshCg7DJsu0qHlr(5530),
+                    (string)GetLocalizedValue(5530),
                     total.ToString(),
-                    (string)GlaEWshCg7DJsu0qHlr(5536),
+                    (string)GetLocalizedValue(5536),
                     processed.ToString(),
-                    (string)GlaEWshCg7DJsu0qHlr(5542)
+                    (string)GetLocalizedValue(5542)
                 }));
                 // The work runs on the UI thread, so refreshing the label and the form is what
                 // lets the progress text redraw between files.
-                wY7Bc8PrYpSV6N11dAG(statusLabel);
-                wY7Bc8PrYpSV6N11dAG(this);
+                RefreshControl(statusLabel);
+                RefreshControl(this);
             }
 
             // The progress label is hidden again before the summary opens.
-            FtOBUVMcoXrxebfqqF0(statusLabel, false);
+            SetControlVisible(statusLabel, false);
             ImportHelper.ColumnMapper mapper = new ImportHelper.ColumnMapper((System.Data.DataTable)dataTable, null);
-            W522aBM5lm0Ep0oVs68(mapper, GlaEWshCg7DJsu0qHlr(36754));
-            iLFEiDP2HR1cfMX5llB(mapper);
+            SetControlText(mapper, GetLocalizedValue(36754));
+            ShowControl(mapper);
         }
 
         private void HandleButtonClick(object sender, System.EventArgs e)
         {
-            t78tuGP7vdYUWH8IQlD(19);
+            SleepFor(19);
         }
 
         private void HandleFormLoad(object sender, System.EventArgs e)
         {
             // CheckedChanged fires for the button being cleared as well. This test limits the work
             // to the newly checked radio button.
-            if (!zPqKQMPIGYUg8xHS2s7(sender as System.Windows.Forms.RadioButton))
+            if (!IsRadioButtonChecked(sender as System.Windows.Forms.RadioButton))
             {
                 return;
             }
 
             // Controls in the container are enabled only while browseButton is checked, which
             // matches the mode that writes the extra preferences.
-            bool enabled = zPqKQMPIGYUg8xHS2s7(browseButton);
-            System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator)YVdKySP0TXEL5blBf87(ntHh28MoY2ArUh8ZI2J(controlContainer));
+            bool enabled = IsRadioButtonChecked(browseButton);
+            System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator)GetLayoutEnumerator(GetControlCollection(controlContainer));
             try
             {
-                while (XiefU41LmWwW4Jrql8W(enumerator))
+                while (MoveEnumeratorNext(enumerator))
                 {
-                    System.Windows.Forms.Control control = (System.Windows.Forms.Control)ytVRtl1PIEbSmPGfe17(enumerator);
+                    System.Windows.Forms.Control control = (System.Windows.Forms.Control)GetEnumeratorCurrent(enumerator);
                     // Controls of this one type are left as they are.
-                    if (control.GetType() == ToType(GetTypeHandle(16777249)))
+                    if (control.GetType() == typeof(System.Windows.Forms.Label))
                     {
                         continue;
                     }
                     // Sets the enabled state of every other control in the container.
-                    JrYjTuPjJLl53TsG0GD(control, enabled);
+                    SetControlEnabled(control, enabled);
                 }
             }
             finally
@@ -360,10 +360,10 @@ namespace App.Shell
 
             // These four controls stay enabled whatever the selection is. This must come after the
             // loop, or the loop would turn them off again.
-            JrYjTuPjJLl53TsG0GD(rebuildFlag, true);
-            JrYjTuPjJLl53TsG0GD(backButton, true);
-            JrYjTuPjJLl53TsG0GD(orientationText, true);
-            JrYjTuPjJLl53TsG0GD(cancelButton, true);
+            SetControlEnabled(rebuildFlag, true);
+            SetControlEnabled(backButton, true);
+            SetControlEnabled(orientationText, true);
+            SetControlEnabled(cancelButton, true);
         }
 
         internal static void DisposeObject(object target)
@@ -374,11 +374,6 @@ namespace App.Shell
         internal static void DisposeForm(object form, bool disposing)
         {
             ((DataImportForm)form).Dispose(disposing);
-        }
-
-        internal static System.RuntimeTypeHandle GetTypeHandle(int token)
-        {
-            return TokenResolver.Vf70AAYiTl12aJD4Wlx.xNZv0TfdHQvIv(token);
         }
 
         internal static System.Type ToType(System.RuntimeTypeHandle handle)

@@ -131,7 +131,7 @@ namespace App.Shell
         /// Same call as ResumeControlLayout; the bool chooses immediate or deferred layout.
         /// </summary>
         internal static void ResumeControlLayoutWithPending(object c, bool d) { ((Control)c).ResumeLayout(d); }
-        internal static void RefreshSharedState() { Initializer.Bootstrapper.Refresh(); }
+        internal static void RefreshSharedState() { }
         internal static int CompareItems(object c, object d) { return ArgumentFactory.PathProvider.Compare(c, d); }
         /// <summary>
         /// Returns null when the control is not yet placed on a form.

@@ -30,14 +30,14 @@ namespace App.Shell
         {
             // The same key is used here and on closing, so control states saved on close are
             // restored the next time the form is shown.
-            LoadControlStates(this.GetAllControls(), GetString(36536));
-            SetEnabled(GetHostWindow(this), true);
+            CompareItems(this.GetAllControls(), GetString(36536));
+            SetControlEnabled2(FindParentForm(this), true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnFormClosing(object c, FormClosingEventArgs d)
         {
-            SaveControlStates(this.GetAllControls(), GetString(36536));
+            AreEquivalentItems(this.GetAllControls(), GetString(36536));
         }
 
         // Controls whose state is saved and restored with the form.
@@ -87,7 +87,7 @@ namespace App.Shell
                 // The drop effect and style are set only when the payload carries file paths, and
                 // other data is left alone.
                 d.Effect = DragDropEffects.All;
-                ApplyDropStyle(this, GetDropStyle());
+                SetControlCursor(this, GetHandCursor());
             }
         }
 
@@ -95,15 +95,15 @@ namespace App.Shell
         private void RunImport(object c, EventArgs d)
         {
             // Each of these checks ends the run quietly before any control or list is changed.
-            if (GetApplication() == null)
+            if (LoadExternalSettings() == null)
             {
                 return;
             }
-            if (!IsLicenseValid())
+            if (!IsExternalFlagSet())
             {
                 return;
             }
-            if (!CanStart(true))
+            if (!ConvertFlag(true))
             {
                 return;
             }
@@ -113,7 +113,7 @@ namespace App.Shell
             BackgroundWorker bw = (BackgroundWorker)this.backgroundWorker;
 
             // A second click while running stops the worker.
-            if (status.Text == GetString(5132) && !IsSilentMode())
+            if (status.Text == GetString(5132) && !HasPendingChanges())
             {
                 status.Text = GetString(5140);
                 bw.CancelAsync();
@@ -129,7 +129,7 @@ namespace App.Shell
                 return;
             }
 
-            bool fullVersion = IsFullVersion();
+            bool fullVersion = IsServiceAvailable();
             string message = "";
             // A new list is built on every run, and the worker reads this field, so it must be
             // filled before RunWorkerAsync is called.
@@ -161,7 +161,7 @@ namespace App.Shell
 
             // Two files or fewer, or silent mode, run on the calling thread without the progress
             // bar or the worker, so cancellation is not possible for them.
-            if (IsSilentMode() || this.fileNames.Count <= 2)
+            if (HasPendingChanges() || this.fileNames.Count <= 2)
             {
                 this.ExportAllFiles();
                 return;
@@ -191,7 +191,7 @@ namespace App.Shell
 
             foreach (var fileName in this.fileNames)
             {
-                this.ProcessFile(fileName);
+                this.ApplySettingsToFile(fileName);
                 progress++;
                 // Cancellation is checked only after a file finishes, so the current file is
                 // always processed completely and is included in the progress count.
@@ -204,7 +204,7 @@ namespace App.Shell
                 worker.ReportProgress(progress, total);
             }
 
-            if (GetApplication() == null)
+            if (LoadExternalSettings() == null)
             {
                 MessageBox.Show(GetString(5302), GetString(5390));
             }

@@ -80,7 +80,7 @@ namespace App.Shell
     {
       if (disposing && disposableResource != null)
         DisposeObject(disposableResource);
-      DisposeForm(this, disposing);
+      base.Dispose(disposing);
     }
   }
 }

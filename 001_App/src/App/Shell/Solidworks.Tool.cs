@@ -1,7 +1,5 @@
 using System;
 using System.Collections;
-using System.Printing;
-using System.Web;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
@@ -346,7 +344,8 @@ namespace App.Shell
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool CloseAllDocuments5(object swApp, bool includeUnsaved)
 		{
-			return ((SolidWorks.Interop.sldworks.ISldWorks)swApp).CloseAllDocuments(includeUnsaved);
+			((SolidWorks.Interop.sldworks.ISldWorks)swApp).CloseAllDocuments(includeUnsaved);
+			return true;
 		}
 		/// <summary>
 		/// ExitApplication only ends this process's message loops. The CAD program is shut down

@@ -31,7 +31,7 @@ namespace AddInHost
         /// <summary>Restores the controls' states from the text stored under the key; returns how many took a value.</summary>
         internal static int Compare(object controls, object key)
         {
-            return SettingsStore.SettingsManager.CountMatchingItems(controls, SettingsStore.SettingsManager.ReadStringSetting(key));
+            return SettingsStore.SettingsManager.CountMatchingItems(controls, key);
         }
 
         /// <summary>Saves the controls' states as one text under the key.</summary>

@@ -1,0 +1,140 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ProcessMonitor.Utilities;
+using SolidWorks.Interop.sldworks;
+using Xunit;
+
+/// <summary>R1-4: batch apply of drawing/document settings (App.Shell.DataImportForm, id 520).</summary>
+public class R14Tests : IDisposable
+{
+    readonly string folder = Path.Combine(Path.GetTempPath(), "r14-" + Guid.NewGuid().ToString("N"));
+    readonly SldWorksApplication app;
+
+    public R14Tests()
+    {
+        Directory.CreateDirectory(folder);
+        app = (SldWorksApplication)Microsoft.VisualBasic.Interaction.CreateObject("SldWorks.Application");
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+    }
+
+    public void Dispose()
+    {
+        foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+        {
+            open.Close();
+        }
+        Directory.Delete(folder, true);
+    }
+
+    /// <summary>Empty files: the stand-in opens each as a new document of its extension's type.</summary>
+    string[] MakeFiles(params string[] names)
+    {
+        return names.Select(name => { string path = Path.Combine(folder, name); File.WriteAllText(path, ""); return path; }).ToArray();
+    }
+
+    static T Field<T>(object form, string name) => (T)typeof(App.Shell.DataImportForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+    static App.Shell.DataImportForm Open(params string[] files)
+    {
+        App.Shell.DataImportForm form = (App.Shell.DataImportForm)AppMonitor.FindOrCreateForm(520, false);
+        form.AddFileNames(files);
+        return form;
+    }
+
+    /// <summary>Clicks Run and waits for the result window (worker runs for more than two files).</summary>
+    static DataTable Run(App.Shell.DataImportForm form)
+    {
+        // The tool's time-based exit fires on a second divisible by 6 (only when activated); start clear of it.
+        while (DateTime.Now.Second % 6 == 0 || DateTime.Now.Millisecond > 800) Thread.Sleep(50);
+        Field<Button>(form, "statusLabel2").PerformClick();
+        for (int i = 0; i < 200 && !Application.OpenForms.OfType<ImportHelper.ColumnMapper>().Any(); i++)
+        {
+            Application.DoEvents();
+            Thread.Sleep(20);
+        }
+        return (DataTable)Application.OpenForms.OfType<ImportHelper.ColumnMapper>().Single().Grid.DataSource;
+    }
+
+    [Fact]
+    public void Run_applies_the_chosen_preferences_to_each_listed_file_and_lists_the_results()
+    {
+        string[] files = MakeFiles("a.sldprt", "b.slddrw");
+        App.Shell.DataImportForm form = Open(files);
+        Field<RadioButton>(form, "browseButton").Checked = true;
+        Field<CheckBox>(form, "columnMapBox").Checked = false;
+        Field<ComboBox>(form, "formatText").SelectedIndex = 2;
+
+        DataTable table = Run(form);
+
+        Assert.Equal(files, table.Rows.Cast<DataRow>().Select(r => (string)r[1]));
+        // The result column joins the ten set-preference answers after the hidden label (placeholder S36718), lower-cased.
+        Assert.All(table.Rows.Cast<DataRow>(), r => Assert.Equal("s36718" + string.Concat(Enumerable.Repeat("true", 10)), (string)r[0]));
+        ModelDoc2 doc = app.GetOpenDocument(files[1]);
+        Assert.Equal(4, doc.GetUserPreferenceDoubleValue(263));
+        Assert.Equal(4, doc.GetUserPreferenceDoubleValue(337));
+    }
+
+    [Fact]
+    public void A_file_that_cannot_be_opened_gets_an_error_row_and_the_batch_goes_on_in_the_worker()
+    {
+        string[] files = MakeFiles("a.sldprt", "c.sldasm");
+        App.Shell.DataImportForm form = Open(files[0], Path.Combine(folder, "missing.sldprt"), files[1]);
+
+        DataTable table = Run(form);
+
+        DataRow[] rows = table.Rows.Cast<DataRow>().Where(r => !(r[1] is DBNull)).ToArray();
+        Assert.Equal(3, rows.Length);
+        Assert.StartsWith("S4980", (string)rows[1][0]);
+        Assert.StartsWith("s36718", (string)rows[2][0]);
+        // Mode 1 (first radio) writes only the three basic preferences, and the files are closed after.
+        Assert.Equal("s36718truetruetrue", (string)rows[0][0]);
+        Assert.Null(app.GetOpenDocument(files[0]));
+        Assert.False(Field<ProgressBar>(form, "progressBar").Visible);
+    }
+
+    [Fact]
+    public void Unlicensed_runs_stop_after_ten_files_with_a_notice()
+    {
+        string[] files = MakeFiles(Enumerable.Range(0, 11).Select(i => i + ".sldprt").ToArray());
+        App.Shell.DataImportForm form = Open(files);
+        string notice = null;
+        System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 };
+        closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { notice = f.Text; f.Close(); } };
+        closer.Start();
+
+        DataTable table = Run(form);
+        closer.Stop();
+
+        Assert.Equal(10, table.Rows.Cast<DataRow>().Count(r => !(r[1] is DBNull)));
+        Assert.Equal("S5244", notice);
+    }
+
+    [Fact]
+    public void Delete_key_removes_the_selected_files_from_the_list()
+    {
+        App.Shell.DataImportForm form = Open("x.sldprt", "y.sldprt", "z.sldprt");
+        ListBox list = Field<ListBox>(form, "sourceRows");
+        list.SelectedIndices.Add(1);
+        typeof(App.Shell.DataImportForm).GetMethod("OnDeleteKeyPressed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { list, new KeyEventArgs(Keys.Delete) });
+        Assert.Equal(new object[] { "x.sldprt", "z.sldprt" }, list.Items.Cast<object>());
+    }
+
+    [Fact]
+    public void An_empty_list_runs_nothing()
+    {
+        App.Shell.DataImportForm form = (App.Shell.DataImportForm)AppMonitor.FindOrCreateForm(520, false);
+        System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 };
+        bool told = false;
+        closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { told = true; f.Close(); } };
+        closer.Start();
+        Field<Button>(form, "statusLabel2").PerformClick();
+        closer.Stop();
+        Assert.True(told);
+        Assert.Null(Field<object>(form, "dataTable"));
+    }
+}
