@@ -12,7 +12,7 @@ namespace PathScanner
     using System.Windows.Forms;
     using TextResources;
 
-    internal class FaceAreaForm : Form
+    internal partial class FaceAreaForm : Form
     {
         private IContainer components;
 

@@ -43,6 +43,7 @@ namespace ProcessMonitor.Utilities
             { 460, () => new App.Forms.MainForm() },
             { 520, () => new App.Shell.DataImportForm() },
             { 560, () => new DraftingStandard.DraftingStandardForm() },
+            { 640, () => new PathScanner.FaceAreaForm() },
             { 231, () => new LoginForms.MainForm() },
             { 232, () => new FormsApp.MainForm() },
         };

@@ -49,7 +49,6 @@ namespace f0TjkGcNajhUOVkAJjd
             resourceText6 = StringResources.StringTable.GetString(14110);
             resourceText7 = StringResources.StringTable.GetString(14138);
             resourceText8 = StringResources.StringTable.GetString(387348);
-            PrepareForm(this);
             this.InitializeComponent();
         }
 
@@ -66,7 +65,6 @@ namespace f0TjkGcNajhUOVkAJjd
             resourceText6 = StringResources.StringTable.GetString(14110);
             resourceText7 = StringResources.StringTable.GetString(14138);
             resourceText8 = StringResources.StringTable.GetString(387348);
-            PrepareForm(this);
             this.InitializeComponent();
 
             if (alternateFilter)
@@ -84,8 +82,8 @@ namespace f0TjkGcNajhUOVkAJjd
         {
             SettingsManager.RestoreWindowPosition(this.FindForm(), this.settingsKey);
 
-            this.treeImageList.Images.Add((Image)Resources.GftbpayMe5s());
-            this.treeImageList.Images.Add(Resources.slddrw);
+            this.treeImageList.Images.Add((Image)swtoolbar.Properties.Resources.GftbpayMe5s());
+            this.treeImageList.Images.Add(swtoolbar.Properties.Resources.slddrw);
 
             List<string> cmb = new List<string>();
             cmb.Add((string)AppMonitor.BuildTitle());

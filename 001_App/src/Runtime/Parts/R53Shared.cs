@@ -1,0 +1,20 @@
+// R5-3: members that the R5-3 folders call and the shared classes lack, written from their callers.
+using System.Drawing;
+
+namespace swtoolbar.Properties
+{
+    internal partial class Resources
+    {
+        /// <summary>Folder image of the file-location tree (blank placeholder, there is no .resx).</summary>
+        internal static Bitmap GftbpayMe5s() { return Placeholder(); }
+    }
+}
+
+namespace ProcessMonitor.Utilities
+{
+    internal static partial class AppMonitor
+    {
+        /// <summary>First folder of the file-location tree: the program's own folder.</summary>
+        internal static string BuildTitle() { return AppStorage.UserDataStore.GetExecutableFolder(); }
+    }
+}
