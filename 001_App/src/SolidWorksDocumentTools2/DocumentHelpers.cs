@@ -461,13 +461,13 @@ namespace SolidWorksDocumentTools2
     {
       List<string> paths = new List<string>();    //References
 
-      SolidWorksSheetMetalTools.SolidWorksHelpers sheetMetalHelpers = null;
+      SheetMetalTools.SheetMetalHelper sheetMetalHelpers = null;
       // The sheet-metal filter returns an empty list unless the settings check passes. This
       // happens before the null-document check.
       if (filter == SheetMetalPartsFilter)
       {
         if (PptAuthorAddin.PptAddinSettings.CheckEmptyStringsEqual())
-          sheetMetalHelpers = new SolidWorksSheetMetalTools.SolidWorksHelpers();
+          sheetMetalHelpers = new SheetMetalTools.SheetMetalHelper();
         else
           return paths;
       }
@@ -512,7 +512,7 @@ namespace SolidWorksDocumentTools2
                 // Sheet-metal detection needs the loaded model, so each candidate part is resolved
                 // here.
                 model = DocumentHelpers.ResolveComponentModel(component);
-                isSheetMetal = sheetMetalHelpers.IsSheetMetalDocument(model);
+                isSheetMetal = sheetMetalHelpers.GetCachedPathResult(model);
                 if (isSheetMetal)
                   paths.Add(path);
               }
