@@ -58,7 +58,7 @@ namespace FileDownloader2
 				string result;
 				if (num > SwToolbarApp.ToolbarForm.ScaleFactor)
 				{
-					if (SoftwareUpdater.UpdateChecker.updateCheckPending || (double)num3 >= 0.01)
+					if (AppUpdate.UpdateChecker.UpdateInProgress || (double)num3 >= 0.01)
 					{
 						result = (string)UpdateForm.GetInnerXml(xmlDocument);
 					}
@@ -482,7 +482,7 @@ namespace FileDownloader2
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void LogError(object x0)
 		{
-			DiagnosticsLogging.DiagnosticLogger.LogMessage(x0);
+			DiagnosticsLogging.DiagnosticLogger.ReportSilently(x0);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -662,12 +662,6 @@ namespace FileDownloader2
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetSourceValue(object x0)
-		{
-			return ((WorkerDataSource.DataItem)x0).GetValue();
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetParentForm(object x0)
 		{
 			return ((Control)x0).FindForm();
@@ -784,7 +778,7 @@ namespace FileDownloader2
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetHeaderValue(object x0)
 		{
-			return TextFileTools.TextHelpers2.ReadText(x0);
+			return TextFileTools.TextHelpers2.ReadTextFile(x0);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -986,12 +980,6 @@ namespace FileDownloader2
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static RuntimeTypeHandle GetTypeHandle(int token)
-		{
-			return Metadata.MetadataResolver.GetTypeHandle(token);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Type GetTypeFromHandle(RuntimeTypeHandle x0)
 		{
 			return Type.GetTypeFromHandle(x0);
@@ -1010,21 +998,9 @@ namespace FileDownloader2
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetSystemInfo()
-		{
-			return ActiveDocumentAccess.SolidWorksDocumentHelper.GetSystemInfo();
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ReleaseComObject(object x0)
 		{
 			StartupDialogs.DialogHelper.ShowMessage(x0);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetDefaultSource()
-		{
-			return SoftwareUpdater.UpdateChecker.DownloadUpdateFile();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
