@@ -6,7 +6,10 @@ using System.Windows.Forms;
 using ProcessMonitor.Utilities;
 using Xunit;
 
-/// <summary>R2-4: the hole-fit lookup panel (ConfigEditor, id 140) and the expression parser.</summary>
+/// <summary>
+/// R2-4: the fit lookup panels (ConfigEditor 140, ConfigBrowser 141, DataEntryApp 142, DataLookupApp 143)
+/// and the expression parser.
+/// </summary>
 public class R24Tests : IDisposable
 {
     internal static readonly string FitTable = AppStorage.UserDataStore.GetExecutableFolder() + "H7S71162S19666";
@@ -18,6 +21,110 @@ public class R24Tests : IDisposable
             open.Close();
         }
         File.Delete(FitTable);
+        File.Delete(BrowserTable);
+        File.Delete(EntryTable);
+    }
+
+    // The other panels' tables (names are the placeholders of their hidden texts). ConfigBrowser's
+    // folder is the program folder without its trailing separator, as its code joins it.
+    private static readonly string BrowserTable = AddInHost.AppInstance.MZsmUINcdlB() + "H7S71162S105012";
+    private static readonly string EntryTable = AppStorage.UserDataStore.GetExecutableFolder() + "H7S71162S32736";
+
+    /// <summary>
+    /// A fit table: kind column (upper-deviation kind, lower-deviation kind), the size range
+    /// lower &lt; size &lt;= upper and one deviation column (µm) for the fit.
+    /// </summary>
+    private static void WriteTable(string path, string upperKind, string lowerKind, string lower, string upper, string column)
+    {
+        DataTable table = new DataTable("Fits");
+        table.Columns.Add("Kind");
+        table.Columns.Add(lower, typeof(double));
+        table.Columns.Add(upper, typeof(double));
+        table.Columns.Add(column, typeof(double));
+        table.Rows.Add(upperKind, 10, 18, -16);
+        table.Rows.Add(lowerKind, 10, 18, -34);
+        table.Rows.Add(upperKind, 18, 30, -20);
+        table.WriteXml(path, XmlWriteMode.WriteSchema);
+    }
+
+    private static void WriteEntryTable(string fit) => WriteTable(EntryTable, "S32760", "S32748", "S32748", "S32754", "S25918" + fit);
+
+    private static void ClickLabel(Form form, string handler, string fit) => LauncherTests.Invoke(form, handler, Find(form, "fit" + fit), EventArgs.Empty);
+
+    [Fact]
+    public void Browser_panel_looks_up_the_limits_of_the_clicked_fit_larger_first()
+    {
+        WriteTable(BrowserTable, "S106934", "S7438", "S7438", "S106928", "S106922H7");
+        ConfigBrowser.MainForm form = (ConfigBrowser.MainForm)AppMonitor.FindOrCreateForm(141, false);
+        form.Threshold = "12";
+        ClickLabel(form, "XMFZmfC2ER", "H7");
+        Assert.Equal("H7", form.PathText);
+        // Deviations in µm become mm; the limit boxes put the prefix (S106876) before a value.
+        Assert.Equal("S106876-0.016", form.Filter.Replace(",", "."));
+        Assert.Equal("S106876-0.034", form.Output.Replace(",", "."));
+    }
+
+    [Fact]
+    public void Entry_panel_looks_up_the_limits_of_the_clicked_fit_larger_first()
+    {
+        WriteEntryTable("h7");
+        DataEntryApp.MainForm form = (DataEntryApp.MainForm)AppMonitor.FindOrCreateForm(142, false);
+        form.WriteCodeText("25");
+        ClickLabel(form, "ApplyChanges", "h7");
+        Assert.Equal("h7", form.ReadNameText());
+        // Only the second row's range (18, 30] holds 25: its lower kind is missing, read as 0,
+        // which is then the larger limit and is shown as the empty-limit text (S18348).
+        Assert.Equal("S18348", form.ReadPathText());
+        // A missing fraction digit is padded with the pad text (S18348, a hidden "0").
+        Assert.Equal("S30242-0.02S18348", form.ReadTitleText().Replace(",", "."));
+    }
+
+    [Fact]
+    public void Lookup_panel_looks_up_the_limits_of_the_clicked_fit_larger_first()
+    {
+        WriteEntryTable("H7");
+        DataLookupApp.MainForm form = (DataLookupApp.MainForm)AppMonitor.FindOrCreateForm(143, false);
+        form.SetNameText("12");
+        ClickLabel(form, "KiNNzGY7gJf", "H7");
+        Assert.Equal("H7", form.GetPathText());
+        Assert.Equal("S30242-0.016", form.GetValueText().Replace(",", "."));
+        Assert.Equal("S30242-0.034", form.GetCodeText().Replace(",", "."));
+    }
+
+    [Fact]
+    public void Lookup_panel_logs_a_size_that_is_no_number_and_clears_limits_without_a_table()
+    {
+        DataLookupApp.MainForm form = (DataLookupApp.MainForm)AppMonitor.FindOrCreateForm(143, false);
+        form.SetNameText("12");
+        form.SetValueText("1");
+        // No table for the fit: both limits are cleared.
+        ClickLabel(form, "KiNNzGY7gJf", "H7");
+        Assert.Equal("", form.GetValueText());
+        Assert.Equal("", form.GetCodeText());
+        // A size that is no number: the error is logged, the handler does not throw and the limits stay.
+        WriteEntryTable("H7");
+        form.SetNameText("twelve");
+        form.SetValueText("5");
+        ClickLabel(form, "KiNNzGY7gJf", "H7");
+        Assert.Equal("S302425", form.GetValueText());
+    }
+
+    [Fact]
+    public void Entry_panel_hands_the_fit_parts_to_each_button_of_the_host_form()
+    {
+        DataEntryApp.MainForm panel = (DataEntryApp.MainForm)AppMonitor.FindOrCreateForm(142, false);
+        using (Form host = new Form())
+        {
+            Button target = new Button();
+            string[] received = null;
+            target.Click += (sender, e) => received = (string[])((Button)sender).Tag;
+            host.Controls.Add(target);
+            host.Controls.Add((Control)panel.SharedState);
+            host.Show();
+            panel.WriteNameText("H7/g6");
+            LauncherTests.Invoke(panel, "ClickFormButtons", null, EventArgs.Empty);
+            Assert.Equal(new[] { "H7", "g6" }, received);
+        }
     }
 
     /// <summary>

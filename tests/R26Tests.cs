@@ -102,6 +102,29 @@ public class R26Tests : IDisposable
         }
     }
 
+    [Fact]
+    public void DocumentTools_restores_its_drawing_list_deletes_selected_and_saves_on_close()
+    {
+        // The list is kept under the hidden key S129056, items separated by '∴'.
+        SettingsStore.SettingsManager.SaveSetting("S129056", "a.slddrw∴b.slddrw∴c.slddrw", true);
+        Form form = Open(183);
+        ListBox list = Field<ListBox>(form, "lsDwgPath");
+        Assert.Equal(new[] { "a.slddrw", "b.slddrw", "c.slddrw" }, list.Items.Cast<string>());
+        // The toolbar panel is hosted inside the window.
+        Assert.Same(Field<Panel>(form, "panel1"), Field<SwToolbarForms.ToolbarForm>(form, "toolbar").PresentationHost.Parent);
+        list.SelectionMode = SelectionMode.MultiExtended;
+        list.SelectedIndices.Add(0);
+        list.SelectedIndices.Add(2);
+        Call(form, "Lsdwgpath_KeyDown", list, new KeyEventArgs(Keys.Delete));
+        Assert.Equal(new[] { "b.slddrw" }, list.Items.Cast<string>());
+        // Another key leaves the list alone.
+        list.SelectedIndex = 0;
+        Call(form, "Lsdwgpath_KeyDown", list, new KeyEventArgs(Keys.Back));
+        Assert.Single(list.Items);
+        form.Close();
+        Assert.Equal("b.slddrw", SettingsStore.SettingsManager.ReadStringSetting("S129056"));
+    }
+
     private static DataTable Table(params string[][] rows)
     {
         DataTable table = new DataTable();

@@ -123,8 +123,8 @@ public class R3GTests : IDisposable
         string a = Touch("a.txt");
         string b = Touch("sub", "b.TXT");
         string c = Touch("sub", "c.dwg");
-        FileSync.FolderSyncForm form = new FileSync.FolderSyncForm(folder);
-        form.Show();
+        Form form = Open(284);
+        Field<TextBox>(form, "folderPathTextBox").Text = folder;
         Field<TextBox>(form, "oldExtensionTextBox").Text = ".txt";
         Field<Button>(form, "control02").PerformClick();
         Assert.True(File.Exists(a));
@@ -211,6 +211,109 @@ public class R3GTests : IDisposable
         form.filePathBox.Lines = new[] { "C:\\a\\one.txt", "C:\\a\\two.sldprt", "C:\\a\\three.dwg" };
         Field<Button>(form, "okButton").PerformClick();
         Assert.Equal(new[] { "C:\\a\\one.txt", "", "C:\\a\\three.dwg" }, target.Items.Cast<string>());
+    }
+
+    [Fact]
+    public void File_organizer_changes_extensions_below_its_folder_and_ignores_an_empty_box()
+    {
+        string a = Touch("a.TXT");
+        string b = Touch("sub", "b.txt");
+        string c = Touch("sub", "c.dwg");
+        Form form = Open(283);
+        Field<TextBox>(form, "textBoxFolder").Text = folder;
+        Field<TextBox>(form, "textBoxFromExtension").Text = ".txt";
+        Field<Button>(form, "control06").PerformClick();
+        Assert.True(File.Exists(a));
+
+        Field<TextBox>(form, "textBoxToExtension").Text = ".MD";
+        Field<Button>(form, "control06").PerformClick();
+        Assert.True(File.Exists(Path.Combine(folder, "a.md")));
+        Assert.True(File.Exists(Path.Combine(folder, "sub", "b.md")));
+        Assert.True(File.Exists(c));
+    }
+
+    [Fact]
+    public void File_organizer_renames_files_by_text_keeping_a_name_whose_target_exists_unless_overwrite()
+    {
+        // The new path is folder + the hidden separator S2712 + the new name.
+        string work = Path.Combine(folder, "work");
+        string old = Touch("work", "old_one.txt");
+        File.WriteAllText(work + "S2712new_one.txt", "there");
+        Form form = Open(283);
+        Field<TextBox>(form, "textBoxFolder").Text = work;
+        Field<TextBox>(form, "textBoxFind").Text = "old_";
+        Field<TextBox>(form, "textBoxReplace").Text = "new_";
+        Field<Button>(form, "control10").PerformClick();
+        Assert.True(File.Exists(old));
+
+        Field<CheckBox>(form, "checkBoxOverwrite").Checked = true;
+        Field<Button>(form, "control10").PerformClick();
+        Assert.False(File.Exists(old));
+        Assert.Equal(old, File.ReadAllText(work + "S2712new_one.txt"));
+    }
+
+    [Fact]
+    public void File_organizer_renames_folders_by_text_or_by_a_regex_that_removes_its_matches()
+    {
+        // Text starting with the hidden S59486 switches to regex mode, cutting only its first
+        // character: "S59486" + "_\\d+" is the pattern "59486_\\d+".
+        Touch("box_old", "x.txt");
+        Touch("keep59486_12", "y.txt");
+        Form form = Open(283);
+        Field<TextBox>(form, "textBoxFolder").Text = folder;
+        Field<TextBox>(form, "textBoxFind").Text = "_old";
+        Field<TextBox>(form, "textBoxReplace").Text = "_new";
+        Field<Button>(form, "control11").PerformClick();
+        Assert.True(File.Exists(Path.Combine(folder + "S2712box_new", "x.txt")));
+
+        Field<TextBox>(form, "textBoxFind").Text = "S59486_\\d+";
+        Field<Button>(form, "control11").PerformClick();
+        Assert.True(File.Exists(Path.Combine(folder + "S2712keep", "y.txt")));
+        Directory.Delete(folder + "S2712box_new", true);
+        Directory.Delete(folder + "S2712keep", true);
+    }
+
+    [Fact]
+    public void File_organizer_flatten_renames_folders_by_its_hidden_pattern_and_leaves_others()
+    {
+        // The flatten prefix S18842 is compared with the lower-case name, so on the placeholder no
+        // folder is unpacked; a folder holding the hidden pattern S18804 loses it.
+        Touch("aS18804b", "in.txt");
+        Touch("plain", "in.txt");
+        Form form = Open(283);
+        Field<TextBox>(form, "textBoxFolder").Text = folder;
+        Field<Button>(form, "control13").PerformClick();
+        Assert.True(File.Exists(Path.Combine(folder + "S2712ab", "in.txt")));
+        Assert.True(File.Exists(Path.Combine(folder, "plain", "in.txt")));
+        Directory.Delete(folder + "S2712ab", true);
+    }
+
+    [Fact]
+    public void List_editor_writes_its_lines_to_the_callers_list_blanking_unlisted_extensions()
+    {
+        // The extension is FileTools.FileHelper.ParseDirectorySpec's: the hidden prefix S25578 + "txt".
+        ListBox target = new ListBox();
+        FileListEditor.ListEditorForm form = new FileListEditor.ListEditorForm(ref target, "S25578TXT，S25578dwg");
+        form.Show();
+        Call(form, "textBox_DragDrop", null, Drop("C:\\a\\one.txt", "C:\\a\\two.sldprt", "C:\\a\\three.dwg"));
+        Field<Button>(form, "okButton").PerformClick();
+        Assert.Equal(new[] { "", "C:\\a\\one.txt", "", "C:\\a\\three.dwg" }, target.Items.Cast<string>());
+    }
+
+    [Fact]
+    public void List_editor_numbers_non_blank_lines_by_position_and_strips_the_numbers_before_writing()
+    {
+        // Numbers are the hidden prefix S30058 + n + the hidden mark S30064. The strip cuts one
+        // character after the mark's start, so on the placeholder "30064" stays before the text.
+        TextBox target = new TextBox { Multiline = true };
+        FileListEditor.ListEditorForm form = new FileListEditor.ListEditorForm(ref target);
+        form.Show();
+        TextBox box = Field<TextBox>(form, "textBox");
+        box.Lines = new[] { "a", " ", "b" };
+        Field<CheckBox>(form, "numberingCheckBox").Checked = true;
+        Assert.Equal(new[] { "S300581S30064a", " ", "S300583S30064b", "" }, box.Lines);
+        Field<Button>(form, "okButton").PerformClick();
+        Assert.Equal(new[] { "30064a", " ", "30064b" }, target.Lines.Take(3));
     }
 
     /// <summary>A loopback server that serves the content, honouring a "Range: bytes=N-" request.</summary>

@@ -44,8 +44,24 @@ public class UpdateTests : IDisposable
         return done();
     }
 
+    /// <summary>The check shows the updater form with Application.Run on its worker thread. Mono's forms driver runs
+    /// that second message loop only beside no other windows, so the job runs in a fresh application domain.</summary>
     [Fact]
     public void CheckFindsNewerVersionAndFormDownloadsIt()
+    {
+        AppDomain domain = AppDomain.CreateDomain("update", null, AppDomain.CurrentDomain.SetupInformation);
+        try
+        {
+            UpdateRun run = (UpdateRun)domain.CreateInstanceAndUnwrap(typeof(UpdateRun).Assembly.FullName, typeof(UpdateRun).FullName);
+            Assert.Equal("", run.Run());
+        }
+        finally
+        {
+            AppDomain.Unload(domain);
+        }
+    }
+
+    internal void CheckFindsNewerVersionAndFormDownloadsItHere()
     {
         TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
         probe.Start();
@@ -115,5 +131,27 @@ public class UpdateTests : IDisposable
         Assert.Equal("S171372", FileDownloader2.UpdateForm.CheckForUpdate());
         ProcessMonitor.Utilities.AppMonitor.UpdateSource = Path.Combine(dir, "missing.xml");
         Assert.Equal("", FileDownloader2.UpdateForm.CheckForUpdate());
+    }
+}
+
+/// <summary>Runs UpdateTests' download job inside the application domain it is created in.</summary>
+public class UpdateRun : MarshalByRefObject
+{
+    public string Run()
+    {
+        UpdateTests tests = new UpdateTests();
+        try
+        {
+            tests.CheckFindsNewerVersionAndFormDownloadsItHere();
+            return "";
+        }
+        catch (Exception ex)
+        {
+            return ex.ToString();
+        }
+        finally
+        {
+            tests.Dispose();
+        }
     }
 }

@@ -587,7 +587,7 @@ namespace ConfigBrowser
 		}
 		internal static RuntimeTypeHandle GetTypeHandle(int token)
 		{
-			return RuntimeSupport.AwdbaMhaq127gLauatt.TNvLCYsWtWm03(token);
+			return typeof(Button).TypeHandle;
 		}
 		internal static Type GetRuntimeType(RuntimeTypeHandle handle)
 		{

@@ -631,7 +631,7 @@ namespace DataEntryApp
         }
         internal static object ForwardToProxyB(object value)
         {
-            return TextFileTools.TextHelpers2.Transform(value);
+            return TextFileTools.TextHelpers2.iXOWEN0etP(value);
         }
         /// <summary>
         /// Throws FormatException on text that is not a number and reads it using the current
@@ -714,7 +714,7 @@ namespace DataEntryApp
         }
         internal static System.RuntimeTypeHandle GetTypeHandle(int token)
         {
-            return Metadata.MetadataResolver.GetTypeHandle(token);
+            return typeof(System.Windows.Forms.Button).TypeHandle;
         }
         internal static System.Type ResolveType(System.RuntimeTypeHandle handle)
         {

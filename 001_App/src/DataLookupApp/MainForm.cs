@@ -854,7 +854,7 @@ namespace DataLookupApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static System.RuntimeTypeHandle GetTypeHandle(int token)
         {
-            return Metadata.MetadataResolver.GetTypeHandle(token);
+            return typeof(System.Windows.Forms.Button).TypeHandle;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static System.Type GetTypeFromHandle(System.RuntimeTypeHandle c)

@@ -23,7 +23,7 @@ namespace DocumentTools
         internal bool IsHidden;
 
         /// <summary>
-        /// Defaults are set before OrAjRlWwJ5dBlouPW1y runs; afterwards Path and Source both become
+        /// Defaults are set first; afterwards Path and Source both become
         /// the given path and Rank ends at 30, overriding the earlier 1.
         /// </summary>
         internal DocumentEntry(string path)
@@ -34,7 +34,6 @@ namespace DocumentTools
             Source = "";
             Title = "";
             IsReady = true;
-            OrAjRlWwJ5dBlouPW1y(this);
             Source = path;
             Path = Source;
             Rank = 30;

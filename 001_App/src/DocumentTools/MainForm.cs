@@ -216,6 +216,15 @@ namespace DocumentTools
             lsDwgPath.Items.Add(path);
         }
 
+        // The designer wires these two buttons; no code of theirs is left in the form.
+        private void btn_DWGTemplate_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_ReFind_Click(object sender, EventArgs e)
+        {
+        }
+
         static MainForm()
         {
             // This runs once, before the first MainForm is created and before any instance field

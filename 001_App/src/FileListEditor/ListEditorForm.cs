@@ -44,7 +44,6 @@ namespace FileListEditor
             checkBoxText = GetResourceString(131254);
             okText = GetResourceString(26894);
             cancelText = GetResourceString(26866);
-            ApplyFormStyle(this);
             InitializeComponent();
             filterText = text;
             targetListBox = sourceObj;
@@ -58,7 +57,6 @@ namespace FileListEditor
             checkBoxText = GetResourceString(131254);
             okText = GetResourceString(26894);
             cancelText = GetResourceString(26866);
-            ApplyFormStyle(this);
             InitializeComponent();
             filterText = text;
             targetComboBox = sourceObj;
@@ -72,7 +70,6 @@ namespace FileListEditor
             checkBoxText = GetResourceString(131254);
             okText = GetResourceString(26894);
             cancelText = GetResourceString(26866);
-            ApplyFormStyle(this);
             InitializeComponent();
             filterText = text;
             targetCell = sourceObj;
@@ -90,7 +87,6 @@ namespace FileListEditor
             checkBoxText = GetResourceString(131254);
             okText = GetResourceString(26894);
             cancelText = GetResourceString(26866);
-            ApplyFormStyle(this);
             InitializeComponent();
             targetTextBox = sourceObj;
         }
@@ -436,7 +432,7 @@ namespace FileListEditor
 
         internal static object WrapValue(object value)
         {
-            return global::ObjectWrapper.LookupHelper.YWBocQGbWC5(value);
+            return FileTools.FileHelper.ParseDirectorySpec(value);
         }
 
         internal static void SetTextLines(object textBox, object lines)

@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using AppHelpers;
-using JJDs8HQOKs7Jt3Ze4lG;
-using KP9pfN3Qu8GYkpKgcZa;
 using ReportingApp;
 using TableTools;
 using TreeXmlSync;

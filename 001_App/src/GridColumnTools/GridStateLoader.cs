@@ -1,4 +1,4 @@
-using K1Cpc1Lmac5PEByx9e;
+using GridStyles;
 using ImageCatalog;
 using FileRenameGrid;
 using Resources;
@@ -89,7 +89,7 @@ namespace GridColumnTools
         /// </summary>
         internal DataGridViewRow FindRowByPath(string c) {
             c = ((string)c).ToLower();
-            var enumerator = ((DataGridView)Grid).Rows.GetEnumerator();
+            var enumerator = ((IEnumerable)((DataGridView)Grid).Rows).GetEnumerator();
             try
             {
                 while (((IEnumerator)enumerator).MoveNext()) {

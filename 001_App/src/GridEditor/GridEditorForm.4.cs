@@ -1,4 +1,3 @@
-using Dialogs;
 using System;
 using System.Data;
 using System.Runtime.CompilerServices;

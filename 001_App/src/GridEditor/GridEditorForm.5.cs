@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using App.Dialogs;
-using cDjbaHRCThC8M23WGD;
 
 namespace GridEditor
 {

@@ -65,7 +65,7 @@ namespace SelectionHelpers
 				string text = val.GetTypeName2();
 				// The feature type is lower-cased before comparing, so the table string must be
 				// lower case to match.
-				if (text.ToLower() == StringTable.GetString(24056))
+				if (text.ToLower() == StringResources.StringTable.GetString(24056))
 				{
 					string name = val.Name;
 					BodyFolder obj = (BodyFolder)val.GetSpecificFeature2();
@@ -81,7 +81,7 @@ namespace SelectionHelpers
 						string text2 = val2.GetTypeName2();
 						// Sub-folder types are compared case-sensitively, unlike the top folder's
 						// type.
-						if (text2 == StringTable.GetString(24090) || text2 == StringTable.GetString(24120))
+						if (text2 == StringResources.StringTable.GetString(24090) || text2 == StringResources.StringTable.GetString(24120))
 						{
 							BodyFolder obj2 = (BodyFolder)val2.GetSpecificFeature2();
 							int bodyCount = obj2.GetBodyCount();
@@ -135,7 +135,7 @@ namespace SelectionHelpers
 		{
 			List<Body2> list = new List<Body2>();
 			string text = ((IFeature)c).GetTypeName2();
-			if (text == StringTable.GetString(24090) || text == StringTable.GetString(24120))
+			if (text == StringResources.StringTable.GetString(24090) || text == StringResources.StringTable.GetString(24120))
 			{
 				BodyFolder val = (BodyFolder)((IFeature)c).GetSpecificFeature2();
 				if (val.GetBodyCount() > 0)
@@ -244,7 +244,7 @@ namespace SelectionHelpers
 
 		internal static object LoadLiteral(int c)
 		{
-			return StringTable.GetString(c);
+			return StringResources.StringTable.GetString(c);
 		}
 
 		internal static void ForwardFeatureOperation(object c, object d, bool e, bool o)
@@ -274,7 +274,7 @@ namespace SelectionHelpers
 
 		internal static double GetSegmentParameter(object c, short d)
 		{
-			return UnitConverter.GetParameterValue(c, d);
+			return UnitConverter.GetUnitFactor(c, d);
 		}
 
 		internal static object CreateSegmentProxy(double c, int d, double e, bool o)
@@ -426,7 +426,7 @@ namespace SelectionHelpers
 
 		internal static void WriteLogEntry(int c, object d)
 		{
-			DiagnosticLogger.WriteEntry(c, d);
+			DiagnosticLogger.LogMessageWithCode(c, d);
 		}
 	}
 }

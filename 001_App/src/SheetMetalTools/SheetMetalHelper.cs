@@ -544,7 +544,7 @@ namespace SheetMetalTools
 
 		internal static void RecordEntry(int c, object d)
 		{
-			DiagnosticsLogging.DiagnosticLogger.JAOjGJpmN4(c, d);
+			DiagnosticsLogging.DiagnosticLogger.LogMessageWithCode(c, d);
 		}
 
 		internal static int GetNextId()
@@ -584,7 +584,7 @@ namespace SheetMetalTools
 
 		internal static double ComputeFeatureValue(object c, short d)
 		{
-			return Conversion.UnitConverter.GvHbZfUW7wH(c, d);
+			return Conversion.UnitConverter.GetUnitFactor(c, d);
 		}
 
 		internal static void ShowObject(object c)

@@ -125,7 +125,7 @@ namespace TextFormApp
             Convert.ToDouble(Subtitle);
 
             string code = (string)TextHelpers2.StripPattern(Title.ToUpper()) + GetResourceString(322212);
-            string grade = (string)TextHelpers2.ExtractSuffix(Title);
+            string grade = (string)TextHelpers2.GetNumericSuffix(Title);
             string[] limits = LookupLimits(code, grade);
 
             if (limits == null)
@@ -147,7 +147,7 @@ namespace TextFormApp
         private string[] LookupLimits(string code, string grade)
         {
             double value = Convert.ToDouble(Subtitle);
-            DataTable table = (DataTable)TreeXmlExport.TreeExportHelper.GetDataTable(
+            DataTable table = (DataTable)TreeXmlExport.TreeExportHelper.LoadTable(
                 (string)queryPrefix + (code ?? "").Replace("'", "''") + GetResourceString(32736), false);
 
             if (table == null)
@@ -227,7 +227,7 @@ namespace TextFormApp
 
             foreach (Control control in form.Controls)
             {
-                if (control.GetType() != Type.GetTypeFromHandle(Metadata.MetadataResolver.GetTypeHandle(16777317)))
+                if (control.GetType() != typeof(Button))
                 {
                     continue;
                 }

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace ToolbarApp
 {
-	internal partial class MainForm : Form
+	internal partial class ListPickerForm : Form
 	{
 		private object textValue1;
 		private object textValue2;
@@ -24,7 +24,7 @@ namespace ToolbarApp
 		private object thirdControl;
 		private object itemListBox;
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal MainForm()
+		internal ListPickerForm()
 		{
 			// All text values are looked up before InitializeComponent, so the designer code and
 			// handlers see them already set.
@@ -114,7 +114,7 @@ namespace ToolbarApp
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		static MainForm()
+		static ListPickerForm()
 		{
 			// Runs once before any static or instance member is used, so the embedded loader is
 			// ready before the first GetResourceString call.

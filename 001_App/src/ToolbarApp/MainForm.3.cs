@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace ToolbarApp
 {
-	internal partial class MainForm : Form
+	internal partial class DrawingCollectorForm : Form
 	{
 		private object text01 = LookupResource(55092);
 
@@ -128,7 +128,7 @@ namespace ToolbarApp
 			base.Dispose(disposing);
 		}
 
-		internal MainForm()
+		internal DrawingCollectorForm()
 		{
 			GsPwsMb4AgQkloTdQCSG(this);
 			AhLmYFN4CCR();
@@ -137,7 +137,7 @@ namespace ToolbarApp
 			tabControl.SelectedIndex = 1;
 		}
 
-		internal MainForm(ref ListBox list)
+		internal DrawingCollectorForm(ref ListBox list)
 		{
 			GsPwsMb4AgQkloTdQCSG(this);
 			AhLmYFN4CCR();

@@ -9,7 +9,7 @@ using swtoolbar.Properties;
 
 namespace ToolbarApp
 {
-    internal partial class MainForm : Form
+    internal partial class FileCopyForm : Form
     {
         private DataGridViewCellStyle folderRowStyle;
         private string rootPath;
@@ -47,7 +47,7 @@ namespace ToolbarApp
         private ToolStripMenuItem menuPeek3;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal MainForm()
+        internal FileCopyForm()
         {
             this.rootPath = "";
             lfPQMobAbLJ74Hpq1KEl(this);
@@ -514,7 +514,7 @@ namespace ToolbarApp
             DataGridViewCellStyle dataGridViewCellStyle = new DataGridViewCellStyle();
             DataGridViewCellStyle dataGridViewCellStyle2 = new DataGridViewCellStyle();
             DataGridViewCellStyle dataGridViewCellStyle3 = new DataGridViewCellStyle();
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(MainForm));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(FileCopyForm));
             this.pnlMain = new Panel();
             this.btnC1 = new Button();
             this.btnC3 = new Button();

@@ -84,7 +84,6 @@ namespace ToolbarHost
 		[DebuggerStepThrough()]
 		internal MainForm()
 		{
-			eqop6kWfwxdNmlO78gww(this);
 			eudEEOlrZH9();
 			// The data folder is set only after the form has been built.
 			dataFolder = AppInstance.MZsmUINcdlB() + LookupString(106852);
@@ -92,7 +91,7 @@ namespace ToolbarHost
 
 		internal static string LookupString(int id)
 		{
-			return (string)StringTable.nlCm8hcSTor(id);
+			return (string)ResourceProvider.StringTable.nlCm8hcSTor(id);
 		}
 
 		internal void RefreshCountLabel(object sender, EventArgs e)

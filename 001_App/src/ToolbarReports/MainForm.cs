@@ -11,7 +11,6 @@ using Bootstrap2;
 using Conversion;
 using DiagnosticsLogging;
 using EmbeddedResources;
-using Metadata;
 using StringResources;
 using TextFileTools;
 using TreeXmlExport;
@@ -155,8 +154,6 @@ namespace ToolbarReports
 			resourceText18 = GetResourceValue(32436);
 			resourceText19 = GetResourceValue(32488);
 			resourceText20 = GetResourceValue(32556);
-			// Runs before InitializeComponent.
-			InitializeForm(this);
 			InitializeComponent();
 			// The query prefix is built last, after the controls exist. Until this line runs it is
 			// empty.
@@ -377,7 +374,7 @@ namespace ToolbarReports
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetResourceValue(int id)
 		{
-			return StringTable.GetString(id);
+			return StringResources.StringTable.GetString(id);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -524,7 +521,7 @@ namespace ToolbarReports
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object FillTable(object query, bool flag)
 		{
-			return TreeExportHelper.QueryTable(query, flag);
+			return TreeExportHelper.LoadTable(query, flag);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -601,12 +598,6 @@ namespace ToolbarReports
 		internal static void CallBaseDispose(object form, bool disposing)
 		{
 			((MainForm)form).Dispose(disposing);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static RuntimeTypeHandle GetTypeHandleByToken(int token)
-		{
-			return MetadataResolver.GetTypeHandle(token);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

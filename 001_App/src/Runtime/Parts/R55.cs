@@ -57,3 +57,21 @@ namespace ProcessMonitor.Utilities
         }
     }
 }
+
+namespace ComReleaseHelper
+{
+    internal static partial class ComCleanup
+    {
+        /// <summary>Error report of ToolbarHost.MainForm (and other tools): the shared error report.</summary>
+        internal static void vuiETL3EDiy(object message) { DiagnosticsLogging.DiagnosticLogger.Report(message); }
+    }
+}
+
+namespace AddInHost
+{
+    internal static partial class AppInstance
+    {
+        /// <summary>Decimal digits of shown values (ToolbarHost, ConfigBrowser, CallDispatcher): the unit converter's setting.</summary>
+        internal static int BlemhNW3YNt() { return Conversion.UnitConverter.DefaultDigits; }
+    }
+}

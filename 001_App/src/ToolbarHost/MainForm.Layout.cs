@@ -1,0 +1,28 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ToolbarHost
+{
+	// The form's layout (its renamed InitializeComponent), written from the fields and handlers the form's code uses:
+	// the input, level and output boxes, the calculate-and-save button and the level read on load.
+	internal partial class MainForm
+	{
+		private void eudEEOlrZH9()
+		{
+			components = new Container();
+			control02 = new Label { Text = textResource01, Location = new Point(12, 15), AutoSize = true };
+			inputBox = new TextBox { Location = new Point(120, 12), Size = new Size(120, 21) };
+			control03 = new Label { Text = textResource02, Location = new Point(12, 42), AutoSize = true };
+			levelBox = new TextBox { Location = new Point(120, 39), Size = new Size(120, 21) };
+			control04 = new Label { Text = textResource03, Location = new Point(12, 69), AutoSize = true };
+			outputBox = new TextBox { Location = new Point(120, 66), Size = new Size(120, 21), ReadOnly = true };
+			control01 = new Button { Text = textResource04, Location = new Point(120, 96), Size = new Size(120, 25) };
+			control01.Click += CalculateAndSave;
+			Controls.AddRange(new Control[] { control02, inputBox, control03, levelBox, control04, outputBox, control01 });
+			ClientSize = new Size(260, 135);
+			Load += RefreshCountLabel;
+		}
+	}
+}
