@@ -168,4 +168,14 @@ public class R3ITests : IDisposable
         Assert.False(valid("001B0", "Ethernet adapter"));               // too short
         Assert.False(valid("001B0A2C3D4E", "S20144"));                  // the excluded adapter description (placeholder)
     }
+
+    [Fact]
+    public void Licence_check_answers_unlicensed_with_no_stored_licence_and_for_a_made_up_key()
+    {
+        LicenseValidation.LicenseVerifier verifier = new LicenseValidation.LicenseVerifier();
+        Assert.False(verifier.ValidateLicense("MACHINE-01", ""));
+        Assert.False(verifier.ValidateLicense("MACHINE-01", "[AAAA-BBBB]"));
+        Assert.False(verifier.ValidateKeyParts("MACHINE-01", ""));
+        Assert.False(verifier.ValidateKeyParts("MACHINE-01", "AAAA-BBBB"));
+    }
 }

@@ -248,4 +248,184 @@ public class R4CTests : IDisposable
             Assert.Throws<FormatException>(() => layout.FindComboIndex(combo, "M8"));
         }
     }
+
+    private static swtoolbar.Properties.Settings Stored => swtoolbar.Properties.Settings.Default;
+
+    [Fact]
+    public void Read_size_dialog_saves_its_choices_on_close_and_restores_a_comma_list_on_load()
+    {
+        Form form = Open(343);
+        Field<RadioButton>(form, "option2RadioButton").Checked = true;
+        Field<RadioButton>(form, "option4RadioButton").Checked = true;
+        Field<Control>(form, "valueControl").Text = "25";
+        form.Close();
+        Application.DoEvents();
+        // The fields are joined by a hidden separator (its placeholder here).
+        Assert.Equal("FalseS3634TrueS3634FalseS3634TrueS3634" + "25", Stored.Convert_ReadSizeToPPT);
+
+        Stored.Convert_ReadSizeToPPT = "False,True,True,False,40";
+        Form again = Open(343);
+        Assert.True(Field<RadioButton>(again, "option2RadioButton").Checked);
+        Assert.True(Field<RadioButton>(again, "option3RadioButton").Checked);
+        Assert.Equal("40", Field<Control>(again, "valueControl").Text);
+        again.Dispose();
+        Stored.Convert_ReadSizeToPPT = "";
+        Stored.Save();
+    }
+
+    [Fact]
+    public void Read_size_dialog_stops_restoring_at_the_first_field_that_is_no_boolean()
+    {
+        Stored.Convert_ReadSizeToPPT = "False,yes,False,False,40";
+        Form form = Open(343);
+        Assert.False(Field<RadioButton>(form, "option1RadioButton").Checked);
+        Assert.True(Field<RadioButton>(form, "option3RadioButton").Checked);
+        Assert.Equal("", Field<Control>(form, "valueControl").Text);
+        form.Dispose();
+        Stored.Convert_ReadSizeToPPT = "";
+    }
+
+    [Fact]
+    public void Name_selector_stores_the_name_and_the_configuration_flag_and_shows_them_again()
+    {
+        Form form = Open(344);
+        Field<ComboBox>(form, "nameComboBox").Text = "Part-A";
+        Field<RadioButton>(form, "customNameRadio").Checked = true;
+        form.Close();
+        Application.DoEvents();
+        Assert.Equal("Part-A", Stored.AddPPT_NameStl2);
+        Assert.False(Stored.KY_PPTInConfig);
+
+        Form again = Open(344);
+        Assert.Equal("Part-A", Field<ComboBox>(again, "nameComboBox").Text);
+        Assert.True(Field<RadioButton>(again, "customNameRadio").Checked);
+        again.Close();
+        Application.DoEvents();
+    }
+
+    [Fact]
+    public void Name_selector_keeps_the_stored_name_for_an_empty_box_and_restores_no_one_letter_name()
+    {
+        Stored.AddPPT_NameStl2 = "Kept";
+        Form form = Open(344);
+        Field<ComboBox>(form, "nameComboBox").Text = "";
+        Field<RadioButton>(form, "savedNameRadio").Checked = true;
+        form.Close();
+        Application.DoEvents();
+        Assert.Equal("Kept", Stored.AddPPT_NameStl2);
+        Assert.True(Stored.KY_PPTInConfig);
+
+        Stored.AddPPT_NameStl2 = "X";
+        Form again = Open(344);
+        Assert.Equal("S35144", Field<ComboBox>(again, "nameComboBox").Text);
+        again.Dispose();
+        Stored.AddPPT_NameStl2 = "";
+        Stored.KY_PPTInConfig = false;
+        Stored.Save();
+    }
+
+    [Fact]
+    public void Path_list_numbers_its_lines_and_writes_them_back_without_numbers_to_the_callers_box()
+    {
+        Form form = Open(345);
+        TextBox list = Field<TextBox>(form, "targetControl");
+        list.Text = "a.sldprt\r\n\r\nb.sldprt";
+        Field<CheckBox>(form, "numberingCheckBox").Checked = true;
+        // Blank lines take no number but use one up (the marker and separator are hidden texts).
+        Assert.Equal(new[] { "S31321S3138a.sldprt", "", "S31323S3138b.sldprt", "" }, list.Lines);
+
+        // OK strips the numbers first: the cut takes one character past the separator's start, so on the placeholder
+        // separator its tail stays in front of each name.
+        Field<Button>(form, "okButton").PerformClick();
+        Assert.Equal(new[] { "3138a.sldprt", "", "3138b.sldprt" }, Field<TextBox>(form, "targetTextBox").Lines);
+        form.Dispose();
+    }
+
+    [Fact]
+    public void Path_list_fills_a_callers_list_box_and_joins_lines_into_a_grid_cell()
+    {
+        ListBox box = new ListBox();
+        var form = Show(new PathListApp.PathListForm(ref box, ""));
+        Field<TextBox>(form, "targetControl").Text = "x\r\ny";
+        Field<Button>(form, "okButton").PerformClick();
+        Assert.Equal(new object[] { "x", "y" }, box.Items.Cast<object>());
+        form.Dispose();
+
+        using (DataGridView grid = new DataGridView())
+        {
+            grid.Columns.Add("c", "c");
+            grid.Rows.Add();
+            DataGridViewCell cell = grid.Rows[0].Cells[0];
+            var cellForm = Show(new PathListApp.PathListForm(ref cell, ""));
+            Field<TextBox>(cellForm, "targetControl").Text = "x\r\ny";
+            Field<Button>(cellForm, "okButton").PerformClick();
+            Assert.Equal("xS22980yS22980", cell.Value);
+            cellForm.Dispose();
+        }
+    }
+
+    [Fact]
+    public void Stock_tool_fills_a_length_greedily_from_the_largest_stock_and_keeps_its_settings()
+    {
+        Form form = Open(346);
+        Field<Control>(form, "textBox1").Text = "2500,6000\r\n,4000";
+        Field<Control>(form, "textBox5").Text = "9000";
+        Assert.Equal("6000S28902500S2890", Field<Control>(form, "textBox4").Text);
+        Assert.Equal("S45704" + 8500.ToString(), Field<Control>(form, "textBox3").Text);
+
+        Field<Control>(form, "textBox2").Text = "2500";
+        string stock = Field<Control>(form, "textBox1").Text;
+        form.Close();
+        Application.DoEvents();
+        Assert.Equal(2500.0, Stored.BJ_ZWKC);
+        Assert.Equal(stock, Stored.BJ_ZWDao);
+        SettingsApp.MainForm.CachedDelaySeconds = -1.0;
+        Assert.Equal(2.5, SettingsApp.MainForm.GetCachedDelaySeconds());
+        Stored.BJ_ZWKC = 0;
+        Stored.BJ_ZWDao = "";
+        Stored.Save();
+        SettingsApp.MainForm.CachedDelaySeconds = -1.0;
+    }
+
+    [Fact]
+    public void Stock_tool_reports_no_fit_below_the_smallest_stock_or_for_text_and_rereads_a_changed_list()
+    {
+        Form form = Open(346);
+        // An empty stored list shows the default list (a hidden text).
+        Assert.Equal("S394286", Field<Control>(form, "textBox1").Text);
+        Field<Control>(form, "textBox1").Text = "3000,5000";
+        Field<Control>(form, "textBox5").Text = "2000";
+        Assert.Equal("S58800", Field<Control>(form, "textBox4").Text);
+        Field<Control>(form, "textBox5").Text = "ten";
+        Assert.Equal("S58800", Field<Control>(form, "textBox4").Text);
+
+        Field<Control>(form, "textBox1").Text = "1000";
+        Field<Control>(form, "textBox5").Text = "2000";
+        Assert.Equal("1000S2890", Field<Control>(form, "textBox4").Text);
+
+        // A delay that is no number saves nothing.
+        Field<Control>(form, "textBox2").Text = "soon";
+        form.Close();
+        Application.DoEvents();
+        Assert.Equal(0.0, Stored.BJ_ZWKC);
+        Stored.Reload();
+    }
+
+    [Fact]
+    public void Setting_entry_is_found_by_its_key_and_read_state_and_wrapping_keeps_both()
+    {
+        var document = new App.Config2.ConfigHolder("Material");
+        var configuration = new App.Config2.ConfigHolder("Material") { IsInitialized = true, ProtectedValue = "Steel" };
+        var list = new List<App.Config2.ConfigHolder> { document, configuration };
+
+        Assert.Same(document, Settings.SettingEntry.FindByKey("Material", list));
+        Assert.Same(configuration, Settings.SettingEntry.FindByKeyAndFlag("Material", true, list));
+        Assert.Null(Settings.SettingEntry.FindByKeyAndFlag("Weight", false, list));
+        Assert.Null(Settings.SettingEntry.FindByKey("Material", null));
+
+        List<Settings.SettingEntry> wrapped = Settings.SettingEntry.WrapAll(list);
+        Settings.SettingEntry found = Settings.SettingEntry.FindEntryByKeyAndFlag("Material", true, wrapped);
+        Assert.Equal("Steel", found.ProtectedValue);
+        Assert.Throws<InvalidCastException>(() => Settings.SettingEntry.FindByKey(5, list));
+    }
 }

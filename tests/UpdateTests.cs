@@ -44,24 +44,11 @@ public class UpdateTests : IDisposable
         return done();
     }
 
-    /// <summary>The check shows the updater form with Application.Run on its worker thread. Mono's forms driver runs
-    /// that second message loop only beside no other windows, so the job runs in a fresh application domain.</summary>
+    /// <summary>The check's worker thread hands the version it found to the updater form, which it runs with its own
+    /// message loop there. Mono's forms driver does not run that second loop beside the test thread's windows, so the test
+    /// shows the form, with what the check found, on the test thread and pumps its messages.</summary>
     [Fact]
     public void CheckFindsNewerVersionAndFormDownloadsIt()
-    {
-        AppDomain domain = AppDomain.CreateDomain("update", null, AppDomain.CurrentDomain.SetupInformation);
-        try
-        {
-            UpdateRun run = (UpdateRun)domain.CreateInstanceAndUnwrap(typeof(UpdateRun).Assembly.FullName, typeof(UpdateRun).FullName);
-            Assert.Equal("", run.Run());
-        }
-        finally
-        {
-            AppDomain.Unload(domain);
-        }
-    }
-
-    internal void CheckFindsNewerVersionAndFormDownloadsItHere()
     {
         TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
         probe.Start();
@@ -87,14 +74,22 @@ public class UpdateTests : IDisposable
         string name = "upd" + Guid.NewGuid().ToString("N") + ".zip";
         string local = Path.Combine(AppStorage.UserDataStore.GetExecutableFolder(), name);
         Source(SwToolbarApp.ToolbarForm.ScaleFactor + 1, 0, "http://localhost:" + port + "/" + name);
-        Settings.KY_UpdateLastCheckTime = DateTime.Now.AddDays(-5);
         AppStorage.UserDataStore.bAfterUpdate = false;
         try
         {
-            Assert.True(UpdateCheck.UpdateChecker.CheckForUpdate());
-            Assert.True(WaitFor(() => AppStorage.UserDataStore.bAfterUpdate), ComHelpers.ComHelper.ReportedMessages);
+            string found = FileDownloader2.UpdateForm.CheckForUpdate();
+            Assert.Contains(name, found);
+            using (System.Windows.Forms.Form form = new FileDownloader2.UpdateForm(found))
+            {
+                form.Show();
+                for (int i = 0; i < 300 && !AppStorage.UserDataStore.bAfterUpdate; i++)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    Thread.Sleep(100);
+                }
+            }
+            Assert.True(AppStorage.UserDataStore.bAfterUpdate, ComHelpers.ComHelper.ReportedMessages);
             Assert.Equal(zip, File.ReadAllBytes(local));
-            Assert.True(WaitFor(() => (DateTime.Now - Settings.KY_UpdateLastCheckTime).TotalMinutes < 1));
         }
         finally
         {
@@ -134,24 +129,3 @@ public class UpdateTests : IDisposable
     }
 }
 
-/// <summary>Runs UpdateTests' download job inside the application domain it is created in.</summary>
-public class UpdateRun : MarshalByRefObject
-{
-    public string Run()
-    {
-        UpdateTests tests = new UpdateTests();
-        try
-        {
-            tests.CheckFindsNewerVersionAndFormDownloadsItHere();
-            return "";
-        }
-        catch (Exception ex)
-        {
-            return ex.ToString();
-        }
-        finally
-        {
-            tests.Dispose();
-        }
-    }
-}

@@ -35,8 +35,7 @@ namespace PathListApp
             uiText2 = GetResourceString(22872);
             uiText3 = GetResourceString(22900);
             uiText4 = GetResourceString(22928);
-            ligJlW43QsnniRLpdxE(this);
-            dQvGOdVnBV();
+            InitializeComponent();
             filterText = filter;
             targetListBox = listBox;
         }
@@ -49,8 +48,7 @@ namespace PathListApp
             uiText2 = GetResourceString(22872);
             uiText3 = GetResourceString(22900);
             uiText4 = GetResourceString(22928);
-            ligJlW43QsnniRLpdxE(this);
-            dQvGOdVnBV();
+            InitializeComponent();
             filterText = filter;
             targetComboBox = comboBox;
         }
@@ -63,8 +61,7 @@ namespace PathListApp
             uiText2 = GetResourceString(22872);
             uiText3 = GetResourceString(22900);
             uiText4 = GetResourceString(22928);
-            ligJlW43QsnniRLpdxE(this);
-            dQvGOdVnBV();
+            InitializeComponent();
             filterText = filter;
             targetCell = cell;
         }
@@ -77,8 +74,7 @@ namespace PathListApp
             uiText2 = GetResourceString(22872);
             uiText3 = GetResourceString(22900);
             uiText4 = GetResourceString(22928);
-            ligJlW43QsnniRLpdxE(this);
-            dQvGOdVnBV();
+            InitializeComponent();
             targetTextBox = textBox;
         }
 

@@ -436,7 +436,6 @@ namespace PptNameSelector
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RunStartupTasks()
         {
-            Startup.Bootstrapper.dHCPgIFzYE0Ui();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -531,7 +530,6 @@ namespace PptNameSelector
         internal NameSelectionForm()
         {
             RunStartupTasks();
-            A4nVyCzepjNqeG8QWAl(this);
             // Controls exist only after this call, so nothing in the constructor may touch them
             // earlier.
             InitializeComponent();

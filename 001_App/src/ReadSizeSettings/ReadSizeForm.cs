@@ -77,7 +77,7 @@ namespace ReadSizeSettings
             try
             {
                 {
-                    string saved = Settings.Default.Convert_ReadSizeToPPT;
+                    string saved = global::swtoolbar.Properties.Settings.Default.Convert_ReadSizeToPPT;
                     // Only the first five fields are read, so a text value that itself contains a
                     // comma comes back cut at the first comma.
                     string[] values = saved.Split(new char[] { ',' });
@@ -137,10 +137,10 @@ namespace ReadSizeSettings
                     value += (string)ResourceLoader.NWl1XM4q3xZ(3634) + option4RadioButton.Checked.ToString();
                     value += (string)ResourceLoader.NWl1XM4q3xZ(3634) + valueControl.Text;
 
-                    Settings.Default.Convert_ReadSizeToPPT = value;
+                    global::swtoolbar.Properties.Settings.Default.Convert_ReadSizeToPPT = value;
                     // Persists immediately, so the choices survive even if the add-in host ends
                     // without saving settings itself.
-                    Settings.Default.Save();
+                    global::swtoolbar.Properties.Settings.Default.Save();
                 }
             }
             catch (System.Exception ex)

@@ -72,7 +72,7 @@ namespace FileWatchTool
 namespace Toolbar.Installer
 {
     /// <summary>The setup licence helper. No licence is stored here: it answers unlicensed and sets nothing up.</summary>
-    internal class SetupHelper
+    internal partial class SetupHelper
     {
         internal static bool HasLicense() { return false; }
         internal object Run() { return HasLicense(); }

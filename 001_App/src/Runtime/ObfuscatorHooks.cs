@@ -21,7 +21,7 @@ namespace NativeHost { internal static class StaticInitializer { internal static
 namespace StateHost { internal static class StateReset { internal static void kLjw4iIsCLsZtxc4lksN0j() { } } }
 namespace StartupHelper { internal static class StartupHelper { internal static void Initialize() { } } internal static class Bootstrapper { internal static void Initialize() { } } }
 namespace StartupHelpers { internal static class AppStarter { internal static void Initialize() { } internal static void Run() { } } }
-namespace Startup { internal static class Bootstrapper { internal static void Initialize() { } internal static void Run() { } } }
+namespace Startup { internal static partial class Bootstrapper { internal static void Initialize() { } internal static void Run() { } } }
 namespace Initializer { internal static class Bootstrapper { internal static void Run() { } } }
 namespace RuntimeSetup { internal static class RuntimeInitializer { internal static void h2behl3zpF03a() { } } }
 namespace Diagnostics2 { internal static class Bootstrapper { internal static void kLjw4iIsCLsZtxc4lksN0j() { } internal static void Initialize() { } internal static void Run() { } } }

@@ -65,7 +65,6 @@ namespace SettingsApp
             this.resourceText13 = GetResourceString(394154);
             this.resourceText14 = GetResourceString(201168);
             this.resourceText15 = GetResourceString(17192);
-            PrepareForm(this);
             this.InitializeComponent();
             // textBox2 and textBox1 are created by InitializeComponent, so this block must stay
             // after that call. A failure in either read is swallowed, which leaves whatever text
@@ -363,15 +362,6 @@ namespace SettingsApp
         internal static DialogResult ShowMessageBox(object text, object caption)
         {
             return MessageBox.Show((string)text, (string)caption);
-        }
-
-        /// <summary>
-        /// Every argument is cast to its SolidWorks interop type before the call. Passing a
-        /// mismatched COM object throws at the cast.
-        /// </summary>
-        internal static object CreateDrawingView(object factory, object drawing, object view, object model, object name)
-        {
-            return ((DrawingServices.DrawingViewFactory)factory).bdVmkdMYOJU((SolidWorks.Interop.sldworks.DrawingDoc)drawing, (SolidWorks.Interop.sldworks.View)view, (SolidWorks.Interop.sldworks.ModelDoc2)model, (string)name);
         }
 
         internal static DialogResult ShowAlert(object text)

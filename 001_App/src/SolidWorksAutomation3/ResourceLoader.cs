@@ -106,7 +106,6 @@ namespace SolidWorksAutomation3
             // Set to 1 only after all texts and the row limit are assigned, so a reader seeing 1
             // can rely on those fields being filled.
             IsInitialized = 1;
-            uTZiXsIqb5HyYIQBUJtp(this);
         }
 
         /// <summary>

@@ -93,7 +93,7 @@ namespace App.CustomProperties
             if (swModel == null) return (null);
 
             // 指定名のコンフィグレーションのカスタムプロパティマネージャを取得する
-            return (swModel.Extension.CustomPropertyManager[confName]);
+            return (swModel.Extension.get_CustomPropertyManager(confName));
         }
 
         /// <summary>

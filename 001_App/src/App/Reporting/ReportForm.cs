@@ -442,7 +442,7 @@ namespace App.Reporting
 		private string[] FindRange(string c, string d)
 		{
 			double value = Convert.ToDouble(this.detailBox.Text);
-			DataTable dataTable = (DataTable)TreeXmlBridge.LoadTable(this.dataFolder + c + "BT DBCHI", false);
+			DataTable dataTable = (DataTable)TreeXmlExport.TreeExportHelper.LoadTable(this.dataFolder + c + "BT DBCHI", false);
 			if (dataTable == null || dataTable.Rows.Count <= 0)
 			{
 				return null;

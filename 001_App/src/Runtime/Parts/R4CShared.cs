@@ -92,3 +92,30 @@ namespace FlagServices
         internal static int qsqCSD6PcmX() { return swtoolbar.Properties.Settings.Default.KY_iDecimals; }
     }
 }
+
+namespace Hosting
+{
+    internal static partial class HostExtensions
+    {
+        /// <summary>The window-host flag of a tool form (ProcessMonitor.Utilities.AppMonitor.SetEnabledState).</summary>
+        internal static void CpwHXmLCYIj(object form, bool value) { ProcessMonitor.Utilities.AppMonitor.SetEnabledState(form, value); }
+    }
+}
+
+namespace LicenseServices
+{
+    internal static partial class LicenseChecker
+    {
+        /// <summary>True when the product is activated (the one activation check; no licence is stored, so false).</summary>
+        internal static bool UKnPmaf3ps() { return PKaLKM6UcGibrsXgoRI.LicenseChecker.j3DjLxD2Ur(); }
+    }
+}
+
+namespace ApplicationLocator
+{
+    internal static partial class AppHost
+    {
+        /// <summary>Opens help topic n (the same as Authoring.ShellHelper.WriteIntegerLine).</summary>
+        internal static void igGgTESfdl(int topic) { Authoring.ShellHelper.WriteIntegerLine(topic); }
+    }
+}
