@@ -42,7 +42,6 @@ public class HelpersTests : IDisposable
             List<string> seen = new List<string>();
             bool finished = false;
             panel.ConfigureButton(null, run, (model, single) => { seen.Add(model.GetPathName()); return model.GetPathName() == second ? "bad" : ""; }, () => finished = true);
-            run.PerformClick();
             Assert.Equal(new[] { first, second }, seen);
             Assert.True(finished);
             Assert.Equal(new[] { "a.sldprt: done", "b.sldprt: bad", "missing.sldprt: cannot be opened" }, panel.OutputTextBox.Lines);

@@ -7,7 +7,9 @@ using SolidWorks.Interop.sldworks;
 using Xunit;
 
 /// <summary>R3-B: drawing documents. FontColorForm (opened by other tools' forms, no id of its own) and the annotation
-/// settings it builds for them.</summary>
+/// settings it builds for them; the sheet-note replacer (id 320), the drafting standard (id 321) and the sheet-scale
+/// window (id 322), opened as the
+/// launcher opens them, on stand-in documents.</summary>
 public class R3BTests : IDisposable
 {
     private const int Instance = 627;
@@ -99,5 +101,186 @@ public class R3BTests : IDisposable
         Assert.Equal(1 + 2 * 256 + 3 * 65536, colorizer.GetColorValue("C"));
         // A name keeps the colour it first got.
         Assert.Equal(4 + 5 * 256 + 6 * 65536, colorizer.GetColorValue("B"));
+    }
+
+    private static System.Collections.Generic.List<string> Texts(SwView view) => view.Notes.Select(n => n.GetText()).ToList();
+
+    /// <summary>An active stand-in drawing: two sheets with a note of their own each, and a note in a drawing view.</summary>
+    private static DrawingDocument ActiveDrawing(string path)
+    {
+        var app = new SldWorksApplication();
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        var drawing = new DrawingDocument(app, path);
+        drawing.CurrentSheet.Name = "Sheet1";
+        drawing.CurrentSheet.SheetView.AddNote("n0", "MAT STEEL");
+        drawing.CurrentSheet.AddView("Front", "", "").AddNote("n1", "STEEL");
+        drawing.AddSheet("Sheet2").SheetView.AddNote("n2", "STEEL");
+        app.Documents.Add(drawing);
+        app.Active = drawing;
+        return drawing;
+    }
+
+    private static Form SheetNotesForm() => Application.OpenForms.Cast<Form>().Single(f => f is DrawingSheetForms.DrawingSheetForm);
+
+    /// <summary>Opens the replacer through the launcher's table, fills its grid and runs it on the active drawing.</summary>
+    private static TextBox RunSheetNotes(string[][] rows, bool exact)
+    {
+        var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(320, false);
+        form.Show();
+        Application.DoEvents();
+        var grid = Field<DataGridView>(form, "replacementGrid");
+        foreach (string[] row in rows) grid.Rows.Add(row);
+        Field<RadioButton>(form, exact ? "optionRadioButton" : "alternateOption").Checked = true;
+        var run = Field<Button>(form, "runButton");
+        run.PerformClick();
+        return Field<SwToolbarForms.ToolbarForm>(form, "toolbarForm").OutputTextBox;
+    }
+
+    [Fact]
+    public void DrawingSheetForm_ReplacesSheetNoteTextsOnEverySheetAndSaves()
+    {
+        string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "r3b-sheets-" + Guid.NewGuid().ToString("N") + ".slddrw");
+        DrawingDocument drawing = ActiveDrawing(path);
+        TextBox output = RunSheetNotes(new[] { new[] { "STEEL", "S355" } }, false);
+        Assert.Equal(System.IO.Path.GetFileName(path) + ": done", output.Lines.Last());
+        Assert.Equal(new[] { "MAT S355" }, Texts(drawing.Sheets[0].SheetView));
+        Assert.Equal(new[] { "S355" }, Texts(drawing.Sheets[1].SheetView));
+        // Notes of the drawing views are not the sheet's own.
+        Assert.Equal(new[] { "STEEL" }, Texts(drawing.Sheets[0].Views[0]));
+        Assert.False(drawing.EditingTemplate);
+        Assert.True(System.IO.File.Exists(path));
+        System.IO.File.Delete(path);
+    }
+
+    [Fact]
+    public void DrawingSheetForm_ExactMatchOptionsAndNoDrawing()
+    {
+        DrawingDocument drawing = ActiveDrawing("/tmp/r3b-exact.slddrw");
+        // An empty key and a pair that changes nothing are left out; the first row of a key wins.
+        RunSheetNotes(new[] { new[] { "", "X" }, new[] { "MAT STEEL", "MAT STEEL" }, new[] { "STEEL", "S235" }, new[] { "STEEL", "S355" } }, true);
+        Assert.Equal(new[] { "MAT STEEL" }, Texts(drawing.Sheets[0].SheetView));
+        Assert.Equal(new[] { "S235" }, Texts(drawing.Sheets[1].SheetView));
+        // Without the sheet-notes option the sheet's notes stay.
+        Form form = SheetNotesForm();
+        Field<CheckBox>(form, "firstCheckBox").Checked = false;
+        Field<DataGridView>(form, "replacementGrid").Rows.Add("S235", "X");
+        Field<Button>(form, "runButton").PerformClick();
+        Assert.Equal(new[] { "S235" }, Texts(drawing.Sheets[1].SheetView));
+        // A document that is no drawing fails on its own line.
+        var app = (SldWorksApplication)BinderServices.SolidWorksSessionManager.GetSldWorksInstance();
+        var part = new PartDocument(app, "/tmp/r3b-part.sldprt");
+        app.Documents.Add(part);
+        app.Active = part;
+        Field<Button>(form, "runButton").PerformClick();
+        TextBox output = Field<SwToolbarForms.ToolbarForm>(form, "toolbarForm").OutputTextBox;
+        Assert.StartsWith("r3b-part.sldprt: ", output.Lines.Last());
+        Assert.NotEqual("r3b-part.sldprt: done", output.Lines.Last());
+    }
+
+    private static DrawingStandards.DraftingStandardForm OpenStandardForm() =>
+        (DrawingStandards.DraftingStandardForm)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(321, false);
+
+    [Fact]
+    public void DraftingStandardForm_AppliesStandardFileAndUnits()
+    {
+        var form = OpenStandardForm();
+        string file = System.IO.Path.GetTempFileName();
+        Field<CheckBox>(form, "setStandardCheckBox").Checked = true;
+        Field<ComboBox>(form, "standardComboBox").SelectedIndex = 0;
+        Field<CheckBox>(form, "loadStandardFileCheckBox").Checked = true;
+        Field<TextBox>(form, "standardFileTextBox").Text = file;
+        Field<CheckBox>(form, "setUnitsCheckBox").Checked = true;
+        Field<RadioButton>(form, "unitOption4RadioButton").Checked = true;
+        var part = new PartDocument(new SldWorksApplication(), "/tmp/r3b-standard.sldprt");
+        form.ApplyDraftingStandard(part);
+        Assert.Equal(7, part.GetUserPreferenceDoubleValue(13));
+        Assert.Equal(file, part.DraftingStandardFile);
+        Assert.Equal(4, part.GetUserPreferenceDoubleValue(263));
+        System.IO.File.Delete(file);
+    }
+
+    [Fact]
+    public void DraftingStandardForm_LeavesUnknownStandardMissingFileAndNoUnit()
+    {
+        var form = OpenStandardForm();
+        Field<CheckBox>(form, "setStandardCheckBox").Checked = true;
+        Field<ComboBox>(form, "standardComboBox").Text = "no such standard";
+        Field<CheckBox>(form, "loadStandardFileCheckBox").Checked = true;
+        Field<TextBox>(form, "standardFileTextBox").Text = "/tmp/r3b-missing.sldstd";
+        Field<CheckBox>(form, "setUnitsCheckBox").Checked = true;
+        foreach (string radio in new[] { "unitOption1RadioButton", "unitOption2RadioButton", "unitOption3RadioButton", "unitOption4RadioButton", "unitOption5RadioButton" })
+            Field<RadioButton>(form, radio).Checked = false;
+        var part = new PartDocument(new SldWorksApplication(), "/tmp/r3b-standard.sldprt");
+        form.ApplyDraftingStandard(part);
+        Assert.Equal(0, part.GetUserPreferenceDoubleValue(13));
+        Assert.Null(part.DraftingStandardFile);
+        Assert.Equal(0, part.GetUserPreferenceDoubleValue(263));
+    }
+
+    private static SheetSetupWindow OpenScaleWindow(SwDocument active)
+    {
+        var app = new SldWorksApplication();
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        app.Documents.Add(active);
+        app.Active = active;
+        var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(322, false);
+        form.Show();
+        Application.DoEvents();
+        return new SheetSetupWindow(form);
+    }
+
+    private sealed class SheetSetupWindow
+    {
+        internal readonly Form Form;
+        internal SheetSetupWindow(Form form) { Form = form; }
+        internal Label Scale => Field<Label>(Form, "scaleLabel");
+        internal void Enlarge() => Click(Form, "EnlargeLink_Click");
+        internal void Reduce() => Click(Form, "ReduceLink_Click");
+        internal void Reset() => Form.GetType().GetMethod("ResetLink_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, new object[] { null, new LinkLabelLinkClickedEventArgs(null) });
+    }
+
+    private static string ScaleText(double numerator, double denominator) =>
+        StringResources.StringTable.GetString(33356) + numerator + StringResources.StringTable.GetString(9676) + denominator;
+
+    [Fact]
+    public void SheetSetupForm_EnlargesReducesAndResetsTheSheetScale()
+    {
+        var drawing = new DrawingDocument(new SldWorksApplication(), "/tmp/r3b-scale.slddrw");
+        SwSheet sheet = drawing.CurrentSheet;
+        sheet.ScaleDenominator = 2;
+        SheetSetupWindow window = OpenScaleWindow(drawing);
+        Assert.Equal(ScaleText(1, 2), window.Scale.Text);
+        window.Enlarge();
+        Assert.Equal(new[] { 1d, 1d }, new[] { sheet.ScaleNumerator, sheet.ScaleDenominator });
+        window.Enlarge();
+        Assert.Equal(new[] { 2d, 1d }, new[] { sheet.ScaleNumerator, sheet.ScaleDenominator });
+        Assert.Equal(ScaleText(2, 1), window.Scale.Text);
+        window.Reduce();
+        window.Reduce();
+        Assert.Equal(new[] { 1d, 2d }, new[] { sheet.ScaleNumerator, sheet.ScaleDenominator });
+        window.Reset();
+        Assert.Equal(new[] { 1d, 1d }, new[] { sheet.ScaleNumerator, sheet.ScaleDenominator });
+        Assert.Equal(StringResources.StringTable.GetString(33378), window.Scale.Text);
+        Assert.Equal(5, drawing.RebuildCount);
+    }
+
+    [Fact]
+    public void SheetSetupForm_BeyondTheTableReducesThePairAndIgnoresParts()
+    {
+        var drawing = new DrawingDocument(new SldWorksApplication(), "/tmp/r3b-scale.slddrw");
+        SwSheet sheet = drawing.CurrentSheet;
+        sheet.ScaleNumerator = 50;
+        // No standard scale lies above 50:1: the pair itself is scaled (55 : 0.909) and reduced to a plain 61:1.
+        SheetSetupWindow window = OpenScaleWindow(drawing);
+        window.Enlarge();
+        Assert.Equal(new[] { 61d, 1d }, new[] { sheet.ScaleNumerator, sheet.ScaleDenominator });
+        Assert.Equal(1, drawing.RebuildCount);
+        window.Form.Close();
+        // With a part active the window changes nothing and shows no scale.
+        var part = new PartDocument(new SldWorksApplication(), "/tmp/r3b-scale.sldprt");
+        window = OpenScaleWindow(part);
+        window.Enlarge();
+        Assert.False(window.Scale.Visible);
+        Assert.Equal(0, part.RebuildCount);
     }
 }

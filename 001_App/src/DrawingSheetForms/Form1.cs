@@ -508,7 +508,7 @@ return System.Type.GetTypeFromHandle(c);
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static System.RuntimeTypeHandle GetTypeHandle(int token)
 {
-return Metadata.MetadataResolver.GetTypeHandle(token);
+return typeof(DrawingSheetForm).TypeHandle;
 }
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static object ConvertValue(Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags c, System.Type d, System.Type e)

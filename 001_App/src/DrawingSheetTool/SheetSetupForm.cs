@@ -146,7 +146,6 @@ namespace DrawingSheetTool
 		internal SheetSetupForm(string primaryText, string secondaryText, string caption, bool topMost)
 		{
 			InitializeInterop();
-			RpAsXh3GJIXCpdTaRrt(this);
 			this.InitializeComponent();
 			SetText(this.primaryLabel, primaryText);
 			SetText(this.secondaryLabel, secondaryText);
@@ -366,7 +365,7 @@ namespace DrawingSheetTool
 
 		internal static object GetResourceString(int A_0)
 		{
-			return ResourceLookup.ResourceLookup.HvrN6Mt2Xay(A_0);
+			return Resources.ResourceLookup.HvrN6Mt2Xay(A_0);
 		}
 
 		internal static void SetControlName(object A_0, object A_1)

@@ -77,7 +77,6 @@ namespace DrawingStandards
 				this.text15  =  LookupText (82060);
 				this.text16  =  LookupText (211620);
 				this.text17  =  LookupText (57924);
-				PrepareForm (this);
 				this.InitializeComponent ();
 				this.isLoadingState = true;
               // The isLoadingState flag is raised only while saved states are written back into
@@ -269,7 +268,7 @@ namespace DrawingStandards
 
         internal static object LookupText (int c)
         {
-            return ResourceLookup.ResourceProvider.GetString (c);
+            return Resources.ResourceLookup.GetString (c);
         }
 
         /// <summary>
@@ -400,7 +399,7 @@ namespace DrawingStandards
 
         internal static void ShowError (object c)
         {
-            ErrorReporting.ErrorLog.Report (c);
+            DiagnosticsLogging.DiagnosticLogger.Report (c);
         }
 
         internal static bool FileExists (object c)

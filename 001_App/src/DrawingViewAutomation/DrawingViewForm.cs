@@ -8,7 +8,6 @@ using System.Drawing.Imaging;
 using System.Windows.Forms.VisualStyles;
 using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
-using SolidWorks.Interop.swdocumentmgr;
 
 using System.IO.Ports;
 using System.Management;

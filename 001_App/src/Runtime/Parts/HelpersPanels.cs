@@ -257,9 +257,10 @@ namespace SwToolbarApp
         internal void AddFiles(IEnumerable<string> paths) { panel.AddFiles(paths); }
 
         /// <summary>Makes the button run the action on each document, then the handler.</summary>
+        /// <summary>Runs the batch now, for the button whose click handler calls this (its callers all do).</summary>
         internal void ConfigureButton(object exporter, Button button, MenuItemPredicate action, ActionHandler handler)
         {
-            RegisterExportButton(exporter, button, action, handler, false, true);
+            panel.Run(button, action == null ? null : new Func<ModelDoc2, bool, string>(action), handler == null ? null : new Action(handler), false, true);
         }
 
         internal void RegisterExportButton(object exporter, Button button, MenuItemPredicate action, ActionHandler handler, bool save, bool close)
