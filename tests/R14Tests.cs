@@ -9,7 +9,8 @@ using ProcessMonitor.Utilities;
 using SolidWorks.Interop.sldworks;
 using Xunit;
 
-/// <summary>R1-4: batch apply of drawing/document settings (App.Shell.DataImportForm, id 520).</summary>
+/// <summary>R1-4: batch apply of drawing/document settings (App.Shell.DataImportForm, id 520) and QR stamps on drawings
+/// (App.Windows.DrawingExportForm, id 521).</summary>
 public class R14Tests : IDisposable
 {
     readonly string folder = Path.Combine(Path.GetTempPath(), "r14-" + Guid.NewGuid().ToString("N"));
@@ -136,5 +137,107 @@ public class R14Tests : IDisposable
         closer.Stop();
         Assert.True(told);
         Assert.Null(Field<object>(form, "dataTable"));
+    }
+
+    // ---- QR stamps (App.Windows.DrawingExportForm, id 521) ----
+
+    static T QrField<T>(object form, string name) => (T)typeof(App.Windows.DrawingExportForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+    /// <summary>A part with a material and a two-sheet drawing (scale 1:2 on the first) of it, the drawing active.</summary>
+    DrawingDocument MakeDrawing()
+    {
+        string part = MakeFiles("p.sldprt")[0];
+        string drawing = MakeFiles("d.slddrw")[0];
+        int errors = 0, warnings = 0;
+        SwDocument model = (SwDocument)app.OpenDoc6(part, 1, 1, "", ref errors, ref warnings);
+        model.PropertiesOf("").Add("Material", "Steel");
+        DrawingDocument doc = (DrawingDocument)app.OpenDoc6(drawing, 3, 1, "", ref errors, ref warnings);
+        doc.PropertiesOf("").Add("Number", "A-1");
+        doc.CurrentSheet.AddView("Drawing View1", part, "Default");
+        doc.CurrentSheet.ScaleDenominator = 2;
+        doc.AddSheet("Sheet2");
+        return doc;
+    }
+
+    /// <summary>Clicks the stamp button, closing the notices it shows; returns their captions.</summary>
+    static string[] Stamp(App.Windows.DrawingExportForm form)
+    {
+        var notices = new System.Collections.Generic.List<string>();
+        System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 };
+        closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { notices.Add(f.Text); f.Close(); } };
+        closer.Start();
+        // The tool's time-based check fires on a second divisible by 6 (only when activated); start clear of it.
+        while (DateTime.Now.Second % 6 == 0 || DateTime.Now.Millisecond > 800) Thread.Sleep(50);
+        QrField<Button>(form, "saveDialog").PerformClick();
+        closer.Stop();
+        return notices.ToArray();
+    }
+
+    [Fact]
+    public void Stamp_puts_a_qr_code_of_the_chosen_properties_on_every_sheet_of_the_active_drawing()
+    {
+        DrawingDocument doc = MakeDrawing();
+        App.Windows.DrawingExportForm form = (App.Windows.DrawingExportForm)AppMonitor.FindOrCreateForm(521, false);
+        QrField<ComboBox>(form, "filterTextBox").Text = "";
+        // {name}: a property of the drawing; [name]: a property of the model its view shows.
+        QrField<TextBox>(form, "folderInput").Text = "{Number}[Material]";
+
+        string[] notices = Stamp(form);
+
+        // Unlicensed, the queued list is dropped with a notice and only the active drawing is stamped.
+        Assert.Equal(new[] { "S3920" }, notices);
+        DataTable table = (DataTable)Application.OpenForms.OfType<ImportHelper.ColumnMapper>().Single().Grid.DataSource;
+        Assert.Equal(new[] { "OK!", "OK!" }, table.Rows.Cast<DataRow>().Select(r => (string)r[0]));
+        Assert.Equal(new[] { "Sheet1", "Sheet2" }, table.Rows.Cast<DataRow>().Select(r => (string)r[2]));
+        Assert.Equal("{Number}[Material]【Number】:\tA-1\r\n【Material】:\tSteel", (string)table.Rows[0][3]);
+        Assert.Equal(new[] { "Sheet1", "Sheet2" }, doc.SketchPictures.Select(p => p.Sheet));
+        Assert.All(doc.SketchPictures, p => Assert.True(File.Exists(p.FileName)));
+        // 25 mm at corner 3 (top right, 5 mm in), all times the sheet's scale ratio (1:2 on the first sheet).
+        SwSketchPicture first = doc.SketchPictures[0], second = doc.SketchPictures[1];
+        Assert.Equal(0.0125, first.Width, 6);
+        Assert.Equal((0.42 - 0.005) * 0.5 - 0.0125, first.X, 6);
+        Assert.Equal((0.297 - 0.005) * 0.5 - 0.0125, first.Y, 6);
+        Assert.Equal(0.025, second.Width, 6);
+        Assert.Equal(0.42 - 0.005 - 0.025, second.X, 6);
+        foreach (SwSketchPicture picture in doc.SketchPictures) File.Delete(picture.FileName);
+    }
+
+    [Fact]
+    public void Stamp_stops_with_a_message_when_there_is_no_saved_drawing_or_no_text()
+    {
+        App.Windows.DrawingExportForm form = (App.Windows.DrawingExportForm)AppMonitor.FindOrCreateForm(521, false);
+        QrField<TextBox>(form, "folderInput").Text = "{Number}";
+        // A part is active: nothing to stamp.
+        int errors = 0, warnings = 0;
+        app.OpenDoc6(MakeFiles("p.sldprt")[0], 1, 1, "", ref errors, ref warnings);
+        Assert.Equal(new[] { "S3920", "S2718" }, Stamp(form));
+        Assert.Empty(Application.OpenForms.OfType<ImportHelper.ColumnMapper>());
+
+        // A drawing but no text: told, and its sheets stay as they were.
+        DrawingDocument doc = MakeDrawing();
+        QrField<TextBox>(form, "folderInput").Text = " ";
+        Assert.Equal(new[] { "S3920", "S2718" }, Stamp(form));
+        Assert.Empty(doc.SketchPictures);
+    }
+
+    [Fact]
+    public void Unlicensed_stamping_is_refused_once_the_use_count_passes_150()
+    {
+        AppStorage.UserDataStore.Write("S20372", 150);
+        try
+        {
+            MakeDrawing();
+            App.Windows.DrawingExportForm form = (App.Windows.DrawingExportForm)AppMonitor.FindOrCreateForm(521, false);
+            QrField<TextBox>(form, "folderInput").Text = "{Number}";
+            Assert.Empty(Stamp(form));
+            Button button = QrField<Button>(form, "saveDialog");
+            Assert.False(button.Enabled);
+            Assert.Equal("S20388", button.Text);
+            Assert.Equal("151", AppStorage.UserDataStore.Read("S20372"));
+        }
+        finally
+        {
+            AppStorage.UserDataStore.Write("S20372", 0);
+        }
     }
 }

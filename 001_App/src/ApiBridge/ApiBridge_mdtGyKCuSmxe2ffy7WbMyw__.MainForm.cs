@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using System.Printing;
 using System.Management;
 
 using SolidWorks.Interop.sldworks;
@@ -13,7 +12,6 @@ using Microsoft.Office.Interop.Excel;
 using System.Net.NetworkInformation;
 using ICSharpCode.SharpZipLib.Zip;
 using ThoughtWorks.QRCode.Codec;
-using System.Web;
 using Hv90WrcQETonc2S8SDu;
 
 

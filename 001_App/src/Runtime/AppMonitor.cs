@@ -60,6 +60,7 @@ namespace ProcessMonitor.Utilities
             { 388, () => new TextFormApp.MainForm() },
             { 460, () => new App.Forms.MainForm() },
             { 520, () => new App.Shell.DataImportForm() },
+            { 521, () => new App.Windows.DrawingExportForm(null) },
             { 560, () => new DraftingStandard.DraftingStandardForm() },
             { 640, () => new PathScanner.FaceAreaForm() },
         };

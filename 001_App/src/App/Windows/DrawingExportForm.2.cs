@@ -88,8 +88,8 @@ namespace App.Windows
             this.partsListBox.SelectionMode = SelectionMode.MultiSimple;
             this.partsListBox.Size = new Size(549, 160);
             this.partsListBox.TabIndex = 1;
-            this.partsListBox.DragEnter += this.HandleFileDragEnter;
-            this.partsListBox.DragDrop += this.HandleFileDrop;
+            this.partsListBox.DragEnter += this.HandleFileDrop;
+            this.partsListBox.DragDrop += this.AddDroppedFiles;
             this.partsListBox.KeyDown += this.HandleListKeyPress;
             this.saveDialog.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.saveDialog.BackColor = Color.FromArgb(180, 240, 90);
@@ -153,7 +153,7 @@ namespace App.Windows
             this.clearButton.Text = "Ссылки по плагину";
             this.clearButton.ToolTipText = "Ссылки по плагину";
             this.clearButton.Click += this.OnClearMenuClick;
-            this.inputTextBox.Image = Properties.Resources.ShareImage;
+            this.inputTextBox.Image = swtoolbar.Properties.Resources.ShareImage;
             this.inputTextBox.Name = "inputTextBox";
             this.inputTextBox.Size = new Size(72, 21);
             this.inputTextBox.Text = "Рассказать друзьям";
@@ -161,7 +161,7 @@ namespace App.Windows
             this.savingsMenuItem.Name = "savingsMenuItem";
             this.savingsMenuItem.Size = new Size(23, 21);
             this.savingsMenuItem.Text = "Сэкономить";
-            this.colorLabel.Image = Properties.Resources.LicenseKeyImage;
+            this.colorLabel.Image = swtoolbar.Properties.Resources.LicenseKeyImage;
             this.colorLabel.Name = "colorLabel";
             this.colorLabel.Size = new Size(84, 21);
             this.colorLabel.Text = "Лицензионный ключ";

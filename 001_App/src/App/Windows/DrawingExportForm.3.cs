@@ -20,7 +20,7 @@ namespace App.Windows
                     ((ListBox)partsListBox).Items.Add(d);
                 }
             }
-            DialogService.ConnectionProvider.LoadControlValues(CollectControls(), ResourceLookup.ResourceLookup.GetString(20206));
+            ArgumentFactory.PathProvider.Compare(CollectControls(), global::Resources.ResourceLookup.GetString(20206));
         }
 
         private Control[] CollectControls()
@@ -30,7 +30,7 @@ namespace App.Windows
                 (Control)this.keepPrefixInput,
                 (Control)this.historyList,
                 (Control)this.offsetXInput,
-                (Control)this.ThnEeHtlac,
+                (Control)this.offsetYInput,
                 (Control)this.prefixTextBox,
                 (Control)this.outputPathTextBox,
                 (Control)this.alignInput,
@@ -38,7 +38,7 @@ namespace App.Windows
                 (Control)this.anchorInput,
                 (Control)this.aboutMenuItem,
                 (Control)this.countInput,
-                (Control)this.SeqEXIrosD,
+                (Control)this.matchModeCombo,
                 (Control)this.browseButton2,
                 (Control)this.filterTextBox,
                 (Control)this.folderInput
@@ -48,12 +48,12 @@ namespace App.Windows
         private void UpdateControlStates(object c, System.EventArgs d)
         {
             this.HorizontalScroll.Visible = false;
-            ((CheckBox)this.colorLabel).Checked = false;
+            ((ToolStripMenuItem)this.colorLabel).Checked = false;
         }
 
         private void HandleFormClosing(object c, System.Windows.Forms.FormClosingEventArgs d)
         {
-            DialogService.ConnectionProvider.SaveControlValues(CollectControls(), ResourceLookup.ResourceLookup.GetString(20206));
+            ArgumentFactory.PathProvider.AreEquivalent(CollectControls(), global::Resources.ResourceLookup.GetString(20206));
         }
 
         private void HandleListKeyPress(object c, System.Windows.Forms.KeyEventArgs d)
@@ -92,10 +92,10 @@ namespace App.Windows
             // The button doubles as the cancel control: while it shows the running caption and
             // work is asynchronous, a second click requests cancellation and restores the idle
             // caption instead of starting a new export.
-            if (((Control)saveDialog).Text == ResourceLookup.ResourceLookup.GetString(3808) && !IsSynchronousMode())
+            if (((Control)saveDialog).Text == global::Resources.ResourceLookup.GetString(3808) && !IsSynchronousMode())
             {
-                ((Control)saveDialog).Text = ResourceLookup.ResourceLookup.GetString(18718);
-                ((BackgroundWorker)WRFE8DTpDp).CancelAsync();
+                ((Control)saveDialog).Text = global::Resources.ResourceLookup.GetString(18718);
+                ((BackgroundWorker)exportWorker).CancelAsync();
                 ((ProgressBar)logoImage).Refresh();
                 ((ProgressBar)logoImage).Visible = false;
                 return;
@@ -105,10 +105,10 @@ namespace App.Windows
             {
                 // When the check above reports false, a stored counter read from settings is
                 // checked; above 150 the button is disabled and no export starts.
-                double counter = ReadCounter(ResourceLookup.ResourceLookup.GetString(20372), 1);
+                double counter = ReadCounter(global::Resources.ResourceLookup.GetString(20372), 1);
                 if (counter > 150)
                 {
-                    ((Control)saveDialog).Text = ResourceLookup.ResourceLookup.GetString(20388);
+                    ((Control)saveDialog).Text = global::Resources.ResourceLookup.GetString(20388);
                     ((Control)saveDialog).Enabled = false;
                     return;
                 }
@@ -116,10 +116,10 @@ namespace App.Windows
 
             this.exportTable = new DataTable();
             DataTable table = (DataTable)this.exportTable;
-            table.Columns.Add(ResourceLookup.ResourceLookup.GetString(20400), typeof(string));
-            table.Columns.Add(ResourceLookup.ResourceLookup.GetString(3968), typeof(string));
-            table.Columns.Add(ResourceLookup.ResourceLookup.GetString(20408), typeof(string));
-            table.Columns.Add(ResourceLookup.ResourceLookup.GetString(20418), typeof(string));
+            table.Columns.Add(global::Resources.ResourceLookup.GetString(20400), typeof(string));
+            table.Columns.Add(global::Resources.ResourceLookup.GetString(3968), typeof(string));
+            table.Columns.Add(global::Resources.ResourceLookup.GetString(20408), typeof(string));
+            table.Columns.Add(global::Resources.ResourceLookup.GetString(20418), typeof(string));
 
             ListBox list = (ListBox)partsListBox;
             // Without the full version, any queued list is discarded and a notice is shown, so
@@ -127,7 +127,7 @@ namespace App.Windows
             if (!this.hasPendingChanges)
             {
                 list.Items.Clear();
-                MessageBox.Show(ResourceLookup.ResourceLookup.GetString(20432), ResourceLookup.ResourceLookup.GetString(3920), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(global::Resources.ResourceLookup.GetString(20432), global::Resources.ResourceLookup.GetString(3920), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
 
             // An empty list falls back to the active document, but only if it is a drawing; other
@@ -141,7 +141,7 @@ namespace App.Windows
                     // file path, so the user is told and the export stops.
                     if (o.GetPathName().Length <= 0)
                     {
-                        MessageBox.Show(ResourceLookup.ResourceLookup.GetString(20512), ResourceLookup.ResourceLookup.GetString(2718));
+                        MessageBox.Show(global::Resources.ResourceLookup.GetString(20512), global::Resources.ResourceLookup.GetString(2718));
                         return;
                     }
                     list.Items.Add(o.GetPathName());
@@ -150,13 +150,13 @@ namespace App.Windows
 
             if (list.Items.Count == 0)
             {
-                MessageBox.Show(ResourceLookup.ResourceLookup.GetString(3824), ResourceLookup.ResourceLookup.GetString(2718), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(global::Resources.ResourceLookup.GetString(3824), global::Resources.ResourceLookup.GetString(2718), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
 
             if (((Control)folderInput).Text.Trim().Length == 0)
             {
-                MessageBox.Show(ResourceLookup.ResourceLookup.GetString(20556), ResourceLookup.ResourceLookup.GetString(2718));
+                MessageBox.Show(global::Resources.ResourceLookup.GetString(20556), global::Resources.ResourceLookup.GetString(2718));
                 ((Control)folderInput).Focus();
                 return;
             }
@@ -168,7 +168,7 @@ namespace App.Windows
             {
                 this.inputSegments.Add(item.ToString());
             }
-            PrepareExport();
+            ReadSettings();
 
             // Two or fewer drawings, or synchronous mode, run on the UI thread; larger batches go
             // to the worker with the progress bar sized to the item count.
@@ -178,7 +178,7 @@ namespace App.Windows
                 return;
             }
 
-            ((Control)saveDialog).Text = ResourceLookup.ResourceLookup.GetString(3808);
+            ((Control)saveDialog).Text = global::Resources.ResourceLookup.GetString(3808);
             ProgressBar progress = (ProgressBar)logoImage;
             progress.Visible = true;
             progress.BringToFront();
@@ -186,7 +186,7 @@ namespace App.Windows
             progress.Maximum = this.inputSegments.Count;
             progress.Value = 0;
             progress.Step = 1;
-            ((BackgroundWorker)WRFE8DTpDp).RunWorkerAsync(null);
+            ((BackgroundWorker)exportWorker).RunWorkerAsync(null);
         }
 
         /// <summary>
@@ -217,7 +217,7 @@ namespace App.Windows
 
             if (SwApp == null)
             {
-                MessageBox.Show(ResourceLookup.ResourceLookup.GetString(20580), ResourceLookup.ResourceLookup.GetString(4066));
+                MessageBox.Show(global::Resources.ResourceLookup.GetString(20580), global::Resources.ResourceLookup.GetString(4066));
             }
             // A final report after the loop, including after a cancel, leaves the bar on the last
             // processed count.
@@ -250,7 +250,7 @@ namespace App.Windows
             if (d.Cancelled)
             {
                 DataRow cancelRow = table.NewRow();
-                cancelRow[0] = ResourceLookup.ResourceLookup.GetString(20664);
+                cancelRow[0] = global::Resources.ResourceLookup.GetString(20664);
                 table.Rows.Add(cancelRow);
             }
 
@@ -260,19 +260,19 @@ namespace App.Windows
             {
                 table.Rows.Add(table.NewRow());
                 DataRow errorRow = table.NewRow();
-                errorRow[0] = string.Format(ResourceLookup.ResourceLookup.GetString(4140), d.Error.Message);
+                errorRow[0] = string.Format(global::Resources.ResourceLookup.GetString(4140), d.Error.Message);
                 table.Rows.Add(errorRow);
             }
 
-            ((Control)saveDialog).Text = ResourceLookup.ResourceLookup.GetString(18718);
-            ((BackgroundWorker)WRFE8DTpDp).CancelAsync();
+            ((Control)saveDialog).Text = global::Resources.ResourceLookup.GetString(18718);
+            ((BackgroundWorker)exportWorker).CancelAsync();
             ((ProgressBar)logoImage).Refresh();
             ((ProgressBar)logoImage).Visible = false;
 
             // The results table is shown in a separate window whether the run completed, was
             // cancelled or failed.
-            UPqDuQ1vWNZRJEfumJ0.DataExporter exporter = new UPqDuQ1vWNZRJEfumJ0.DataExporter(table, null);
-            exporter.Text = ResourceLookup.ResourceLookup.GetString(20684);
+            ImportHelper.ColumnMapper exporter = new ImportHelper.ColumnMapper(table, null);
+            exporter.Text = global::Resources.ResourceLookup.GetString(20684);
             exporter.Show();
         }
     }

@@ -1,7 +1,7 @@
 using ComHelpers;
 using CoreUtilities;
 using Microsoft.VisualBasic;
-using ReflectionServices;
+
 using SolidWorks.Interop.sldworks;
 using System;
 using System.Collections.Generic;
@@ -47,7 +47,7 @@ namespace App.Windows
                 }
             }
             ((Control)this.statusLabel).Visible = false;
-            DataExporter exporter = new DataExporter((DataTable)this.exportTable, null);
+            ImportHelper.ColumnMapper exporter = new ImportHelper.ColumnMapper((DataTable)this.exportTable, null);
             exporter.Text = "";
             exporter.Show();
         }
@@ -67,7 +67,6 @@ namespace App.Windows
                 {
                     flag = false;
                 }
-                DocumentHelper documentHelper = new DocumentHelper();
                 swModel.ShowNamedView2("", 0);
                 DrawingDoc drawingDoc = (DrawingDoc)swModel;
                 string[] array = (string[])drawingDoc.GetSheetNames();
@@ -89,7 +88,7 @@ namespace App.Windows
                     foreach (string text2 in this.encodedLines)
                     {
                         string label = "【" + text2 + "】:\t";
-                        string text3 = (string)documentHelper.GetPropertyValue(null, text2, null, swModel, "");
+                        string text3 = (string)App.CustomProperties.CustomPropertyReader.ReadConfigProperty(text2, swModel, "");
                         text = text + label + text3;
                     }
                     if (this.extraFields.Count > 0)
@@ -97,7 +96,7 @@ namespace App.Windows
                         string text4 = "";
                         // The extra fields are read from the model the drawing references, not
                         // from the drawing itself.
-                        ModelDoc2 swModel2 = DocumentHelper.GetReferencedModel(swModel, null, ref text4);
+                        ModelDoc2 swModel2 = GetReferencedModel(swModel, null, ref text4);
                         // When the checkbox is off, the configuration name from the referenced
                         // model is cleared, so properties are read without a configuration.
                         if (!this.UnmpLbVODt)
@@ -107,7 +106,7 @@ namespace App.Windows
                         foreach (string text5 in this.extraFields)
                         {
                             string label = "\r\n【" + text5 + "】:\t";
-                            string text6 = (string)documentHelper.GetPropertyValue(null, text5, null, swModel2, text4);
+                            string text6 = (string)App.CustomProperties.CustomPropertyReader.ReadConfigProperty(text5, swModel2, text4);
                             text = text + label + text6;
                         }
                     }
@@ -283,15 +282,15 @@ namespace App.Windows
 
         private void ReadSettings()
         {
-            this.UnmpLbVODt = ((CheckBox)this.keepPrefixInput).Checked;
+            this.UnmpLbVODt = ((RadioButton)this.keepPrefixInput).Checked;
             this.baseText = ((Control)this.folderInput).Text;
-            this.encodedLines = ComObjectReleaser.ParseFields(((Control)this.folderInput).Text);
-            this.extraFields = ComObjectReleaser.ParseExtraFields(((Control)this.folderInput).Text);
+            this.encodedLines = TextFileTools.TextHelpers2.ExtractCurlyBraced(((Control)this.folderInput).Text);
+            this.extraFields = TextFileTools.TextHelpers2.ExtractSquareBracketed(((Control)this.folderInput).Text);
             // The numeric inputs are in millimetres and are converted to metres, the unit the
             // sketch API uses. For example, 30 becomes 0.03.
             this.scaleFactor = Convert.ToDouble(((NumericUpDown)this.prefixTextBox).Value) * 0.001;
             this.dpiX = Convert.ToDouble(((NumericUpDown)this.offsetXInput).Value / 1000m);
-            this.dpiY = Convert.ToDouble(((NumericUpDown)this.ThnEeHtlac).Value / 1000m);
+            this.dpiY = Convert.ToDouble(((NumericUpDown)this.offsetYInput).Value / 1000m);
             if (((RadioButton)this.outputPathTextBox).Checked)
             {
                 this.anchorPosition = 1;
@@ -309,7 +308,7 @@ namespace App.Windows
                 // Corner 3 is the default when none of the other three radio buttons is checked.
                 this.anchorPosition = 3;
             }
-            string mode = ((Control)this.SeqEXIrosD).Text;
+            string mode = ((Control)this.matchModeCombo).Text;
             if (mode == "A")
             {
                 this.encodeMode = QRCodeEncoder.ENCODE_MODE.ALPHA_NUMERIC;

@@ -29,7 +29,7 @@ namespace App.Windows
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static RuntimeTypeHandle GetTypeHandle(int token)
 		{
-			return MetadataResolver.RuntimeHandleResolver.ibHGEFsOhpFiA(token);
+			return typeof(DrawingExportForm).TypeHandle;
 		}
 
 		/// <summary>
@@ -105,7 +105,7 @@ namespace App.Windows
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object BoxInt(int value)
 		{
-			return ResourceLookup.ResourceLookup.HvrN6Mt2Xay(value);
+			return global::Resources.ResourceLookup.HvrN6Mt2Xay(value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -351,13 +351,13 @@ namespace App.Windows
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetPrimaryResource()
 		{
-			return swtoolbar.Properties.Resources.EtLNF7p6SLv();
+			return swtoolbar.Properties.Resources.GetPrimaryImage();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetSecondaryResource()
 		{
-			return swtoolbar.Properties.Resources.tWINFP7hZZ8();
+			return swtoolbar.Properties.Resources.GetSecondaryImage();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -626,7 +626,7 @@ namespace App.Windows
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool GetEnabledFlag()
 		{
-			return CoreUtilities.ControlEnabler.q7iNVeurNHF();
+			return HostStatus.CheckProvider.IsFlagSet();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -638,7 +638,7 @@ namespace App.Windows
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool IsSamePath(object first, object second)
 		{
-			return DialogService.ConnectionProvider.sEdNNm1Zd82(first, second);
+			return ArgumentFactory.PathProvider.AreEquivalent(first, second);
 		}
 
 		/// <summary>
@@ -673,7 +673,7 @@ namespace App.Windows
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetLastSelectedPath()
 		{
-			return DialogService.ConnectionProvider.KY_LastSelPath;
+			return ArgumentFactory.PathProvider.KY_LastSelPath;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -735,7 +735,7 @@ namespace App.Windows
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetLastSelectedPath(object path)
 		{
-			DialogService.ConnectionProvider.KY_LastSelPath = path;
+			ArgumentFactory.PathProvider.KY_LastSelPath = path;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -44,17 +44,17 @@ namespace App.Windows
 
         internal static object GetHostSession() => CoreUtilities.ControlEnabler.pZtNVxk1PuM();
 
-        internal static bool IsHostReady() => Tasks.UpdateTask.JJxN5cOGBb2();
+        internal static bool IsHostReady() => HostStatus.CheckProvider.IsFlagSet();
 
-        internal static bool SetHostFlag(bool c) => CoreUtilities.ControlEnabler.NHdNVMAZbHW(c);
+        internal static bool SetHostFlag(bool c) => DebugChecker.AppHolder.ConvertFlag(c);
 
-        internal static bool IsLicenseValid() => EY1EEj1BU51HpYWkY7F.LicenseChecker.QThBBGvBqW();
+        internal static bool IsLicenseValid() => Loader.StartupLoader.IsInitialized();
 
         internal static object GetControlText(object c) => ((Control)c).Text;
 
         internal static bool AreStringsEqual(object c, object d) => (string)c == (string)d;
 
-        internal static bool IsDocumentOpen() => DialogService.ConnectionProvider.iaTNYs4yQia();
+        internal static bool IsDocumentOpen() => ArgumentFactory.PathProvider.HasPendingChanges();
 
         /// <summary>
         /// CancelAsync only raises CancellationPending, and the DoWork handler must poll it. It
@@ -66,7 +66,7 @@ namespace App.Windows
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SendControlToBack(object c) => ((Control)c).SendToBack();
 
-        internal static double ReadDoubleValue(object c, int d) => PqS6PP1pyOVG0qIDiSD.ValueConverter.Ndtrg8MlYw(c, d);
+        internal static double ReadDoubleValue(object c, int d) => ReadCounter((string)c, d);
 
         internal static void SetControlEnabled(object c, bool d) => ((Control)c).Enabled = d;
 
@@ -226,7 +226,7 @@ namespace App.Windows
 
         internal static object GetSheetProperties(object c) => ((ISheet)c).GetProperties();
 
-        internal static object GetCustomProperty(object c, object d, object e, object o, object @as, object be) => ((ReflectionServices.DocumentHelper)c).E08NM5sH6a8((CustomPropertyManager)d, (string)e, (Component2)o, (ModelDoc2)@as, (string)be);
+        internal static object GetCustomProperty(object c, object d, object e, object o, object @as, object be) => App.CustomProperties.CustomPropertyReader.ResolvePropertyValue(d, e, o, @as, be);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ReplaceText(object c, object d, object e) => ((string)c).Replace((string)d, (string)e);
@@ -318,9 +318,9 @@ namespace App.Windows
         /// </summary>
         internal static object GetAsciiEncoding() => System.Text.Encoding.ASCII;
 
-        internal static bool IsSessionActive() => STAI97PZQrbr6xFv3NZ.StartupChecker.N1jPbN0T6L();
+        internal static bool IsSessionActive() => PKaLKM6UcGibrsXgoRI.LicenseChecker.j3DjLxD2Ur();
 
-        internal static bool CloseAllDocuments2(object c, bool d) => ((ISldWorks)c).CloseAllDocuments(d);
+        internal static bool CloseAllDocuments2(object c, bool d) { ((ISldWorks)c).CloseAllDocuments(d); return true; }
 
         /// <summary>
         /// After this call the ISldWorks object no longer refers to a running application.

@@ -1,6 +1,5 @@
 namespace App.Windows {
 	using System.Timers;
-	using System.Printing;
 	using System.Management;
 	using System.Windows.Forms;
 	using System.Collections.Generic;
@@ -14,68 +13,73 @@ namespace App.Windows {
 
 
 	internal partial class DrawingExportForm : System.Windows.Forms.Form {
+		private System.ComponentModel.BackgroundWorker exportWorker;
+		private MenuStrip topMenuStrip;
+		private ToolStripMenuItem savingsMenuItem;
+		private NumericUpDown offsetYInput;
+		private ComboBox matchModeCombo;
 		private object outputImage;
-		private object partsListBox;
-		private object saveDialog;
-		private object logoImage;
+		private ListBox partsListBox;
+		private Button saveDialog;
+		private ProgressBar logoImage;
 		
 		private object folderLabel;
 		
-		private object folderInput;
+		private TextBox folderInput;
 		
 		private object inputLabel;
-		private object generateButton;
+		private ToolStripMenuItem generateButton;
 		
-		private object saveButton;
+		private ToolStripMenuItem saveButton;
 		
-		private object clearButton;
+		private ToolStripMenuItem clearButton;
 		
-		private object inputTextBox;
-		private object statusLabel;
-		private object versionBox;
-		private object encodingCombo;
-		private object modeCombo;
-		private object errorCorrectionCombo;
-		private object browseButton2;
-		private object toolTip;
-		private object menuStrip;
-		private object fileMenu;
+		private ToolStripMenuItem inputTextBox;
+		private Label statusLabel;
+		private TabControl versionBox;
+		private TabPage encodingCombo;
+		private TabPage modeCombo;
+		private TabPage errorCorrectionCombo;
+		private ComboBox browseButton2;
+		private Label toolTip;
+		private Label menuStrip;
+		private Label fileMenu;
 		private object saveMenuItem;
-		private object openMenuItem;
-		private object countInput;
-		private object aboutMenuItem;
-		private object filterTextBox;
-		private object splitPanel;
-		private object anchorInput;
-		private object contextMenu;
-		private object alignInput;
-		private object outputPathTextBox;
+		private Label openMenuItem;
+		private NumericUpDown countInput;
+		private NumericUpDown aboutMenuItem;
+		private ComboBox filterTextBox;
+		private Label splitPanel;
+		private RadioButton anchorInput;
+		private RadioButton contextMenu;
+		private RadioButton alignInput;
+		private RadioButton outputPathTextBox;
 		private object offsetLabel;
-		private object offsetXInput;
-		private object rotationBox;
-		private object foregroundPanel;
-		private object backgroundPanel;
-		private object borderBox;
-		private object keepPrefixInput;
-		private object historyList;
-		private object historyButton;
-		private object undoButton;
-		private object prefixTextBox;
-		private object printButton;
-		private object previewButton;
-		private object browseButton;
-		private object importButton;
-		private object exportButton;
-		private object resetButton;
-		private object helpLabel;
-		private object titleLabel;
-		private object sizeLabel;
+		private NumericUpDown offsetXInput;
+		private Label rotationBox;
+		private Label foregroundPanel;
+		private Button backgroundPanel;
+		private PictureBox borderBox;
+		private RadioButton keepPrefixInput;
+		private RadioButton historyList;
+		private TextBox historyButton;
+		private TextBox undoButton;
+		private NumericUpDown prefixTextBox;
+		private Label printButton;
+		private NumericUpDown previewButton;
+		private NumericUpDown browseButton;
+		private Label importButton;
+		private Label exportButton;
+		private RadioButton resetButton;
+		private RadioButton helpLabel;
+		private RadioButton titleLabel;
+		private RadioButton sizeLabel;
 		private object qualityLabel;
-		private object colorLabel;
-		private object rotationLabel;
+		private ToolStripMenuItem colorLabel;
+		private Label rotationLabel;
 		private object borderLabel;
 		
-		private object exportTable;
+		private System.Data.DataTable exportTable;
 		
 		private List<string> inputSegments;
 		
@@ -100,6 +104,8 @@ namespace App.Windows {
 		/// string parsing.
 		/// </summary>
 		private ThoughtWorks.QRCode.Codec.QRCodeEncoder.ENCODE_MODE encodeMode;
+		private ThoughtWorks.QRCode.Codec.QRCodeEncoder.ERROR_CORRECTION kisp7kbYBr;
+		private bool UnmpLbVODt;
 		
 		/// <summary>
 		/// Holds the error correction level as the encoder's own enum.
@@ -125,8 +131,9 @@ namespace App.Windows {
 			if (disposing && outputImage != null)
 				DisposeObject(outputImage);
 			// This call runs on both paths, so the form's own cleanup happens whether or not
-			// disposing is true, and after the image has been handled.
-			DisposeForm(this, disposing);
+			// disposing is true, and after the image has been handled. (The base call: DisposeForm's virtual call
+			// would come back here.)
+			base.Dispose(disposing);
 		}
 	}
 }

@@ -229,7 +229,7 @@ namespace App.Windows
                         sizeParts[4] = height.ToString();
                         sizeParts[5] = (string)mfog353tjRvn6ZpSlPDj(5542);
                         s9uS5v3o09XyuDjTnSOo(sheetRow, 3, ftGM2Q3o9vk0sjU5SO7F(sizeParts));
-                        PageSetup pageSetup = (PageSetup)YpvoBG3FerTpIPARRAqQ(model);
+                        IPageSetup pageSetup = (IPageSetup)YpvoBG3FerTpIPARRAqQ(model);
                         QSS5VB3F5AwhaRueql2m(pageSetup, IsAutoRun);
                         UZfWeP3FlOHrhLuplCmP(pageSetup, Stage);
                         oK2OOf3FWPrZbjvvKciT(p8tPg23FvrnTAYfxuN0a(model), 2);

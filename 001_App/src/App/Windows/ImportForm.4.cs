@@ -10,7 +10,7 @@ namespace App.Windows
 	internal partial class ImportForm : Form
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ApplyPageSetup(PageSetup pageSetup, ModelDoc2 model)
+		private void ApplyPageSetup(IPageSetup pageSetup, ModelDoc2 model)
 		{
 			if (!IsLocked)
 			{

@@ -32,8 +32,7 @@ namespace App.Windows
 		private object ExtraValue = "";
 		private object customPrefix = "";
 
-		private object ResultTable;
-		private List<string> pendingFiles;
+		// ResultTable and pendingFiles are declared typed in ImportForm.2.cs.
 		private List<string> SelectedItems;
 		private List<string> Messages;
 

@@ -13,3 +13,13 @@ namespace swtoolbar.Properties
         internal static Bitmap GetSenaryImage() { return Placeholder(); }
     }
 }
+
+namespace swtoolbar.Properties
+{
+    internal partial class Resources
+    {
+        /// <summary>App/Windows' share and licence-key menu images (blank placeholders).</summary>
+        internal static Bitmap ShareImage => Placeholder();
+        internal static Bitmap LicenseKeyImage => Placeholder();
+    }
+}
