@@ -123,3 +123,30 @@ public class SwlibPropsTests : IDisposable
         Assert.Equal("", new TemplateEngine.TemplateParser("Name<!right><#>S9446").Apply("A-B-2"));
     }
 }
+
+/// <summary>Toolbar.MainForm (stock lengths), opened as the launcher opens it.</summary>
+public class ToolbarStockTests
+{
+    [Fact]
+    public void Stock_lengths_are_taken_largest_first_once_each_while_they_fit()
+    {
+        var form = (System.Windows.Forms.Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(400, false);
+        try
+        {
+            T Field<T>(string name) => (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+            Field<System.Windows.Forms.ComboBox>("control5").Text = "2500,6000," + Environment.NewLine + "4000";
+            Field<System.Windows.Forms.TextBox>("amountTextBox").Text = "9000";
+            Field<System.Windows.Forms.Button>("control6").PerformClick();
+            Assert.Equal("6000S28902500S2890", Field<System.Windows.Forms.TextBox>("resultTextBox").Text);
+            Assert.Equal("S202188500", Field<System.Windows.Forms.Label>("countLabel").Text);
+            // Below the smallest length nothing fits.
+            Field<System.Windows.Forms.TextBox>("amountTextBox").Text = "2000";
+            Field<System.Windows.Forms.Button>("control6").PerformClick();
+            Assert.Equal("S58800", Field<System.Windows.Forms.TextBox>("resultTextBox").Text);
+        }
+        finally
+        {
+            form.Close();
+        }
+    }
+}

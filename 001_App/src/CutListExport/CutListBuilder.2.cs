@@ -151,8 +151,6 @@ FeatureName="";
 FeatureType="";
 FeatureDescription="";
 FeatureTag="";
-// This runs after the field defaults above, so any value it sets replaces them.
-InitializeDefaults(this);
 // With no folder given, it is taken from the feature, so the feature must then be non-null.
 if(bodyFolder==null)
 {bodyFolder=(BodyFolder)feature.GetSpecificFeature2();}
@@ -307,38 +305,28 @@ return Conversions.NumericFormatter.FormatScaled(value,mode,factor,flag);}
 {return UnitConversion.UnitConverter.FormatScaled(value,mode,factor,flag);}
 [MethodImpl(MethodImplOptions.NoInlining)]internal static object InvokeWithShort(object first,object second,short kind,int index)
 {
-return Geometry.BoundingBoxes.BoxBuilder.liegSZg2u2v(first,second,kind,index);
+return Geometry.BoundingBoxes.BoxBuilder.GetBodyBox(first,second,kind,index);
 }
 [MethodImpl(MethodImplOptions.NoInlining)]internal static void ApplyModelDoc(object box,object model)
-{((DocumentAccessors.BoundingBox)box).q75gSy7aEmL((ModelDoc2)model);}
+{((DocumentAccessors.BoundingBox)box).ApplyUnitLabel((ModelDoc2)model);}
 [MethodImpl(MethodImplOptions.NoInlining)]internal static object GetLinkedObject(object box)
-{return ((DocumentAccessors.BoundingBox)box).M6egSlXFUT2();}
+{return ((DocumentAccessors.BoundingBox)box).SizeText;}
 [MethodImpl(MethodImplOptions.NoInlining)]internal static object GetSourceObject(object box)
 {
-return ((DocumentAccessors.BoundingBox)box).r7BgScZyRJx();}
+return ((DocumentAccessors.BoundingBox)box).LengthText;}
 [MethodImpl(MethodImplOptions.NoInlining)]internal static object GetSecondaryObject(object box)
 {
 return
-((DocumentAccessors.BoundingBox)box).wJcgSdDThjB();}
+((DocumentAccessors.BoundingBox)box).WidthText;}
 [MethodImpl(MethodImplOptions.NoInlining)]internal static object GetTertiaryObject(object box)
-{return ((DocumentAccessors.BoundingBox)box).yhogSnbd2WM();}
+{return ((DocumentAccessors.BoundingBox)box).ThicknessText;}
 [MethodImpl(MethodImplOptions.NoInlining)]internal static object InvokeQuery(object first,object second,bool flag,bool option)
 {
 return SelectionHelpers.CutListHelper.ResolveFeatureName(first,second,flag,option);
 }
-[MethodImpl(MethodImplOptions.NoInlining)]internal static bool CheckPair(object first,object second,bool flag)
-{return SelectionHelpers.CutListHelper.HuZMfNOL56(first,second,flag);}
 [MethodImpl(MethodImplOptions.NoInlining)]internal static bool FileExists(object path)
 {
 return System.IO.File.Exists((string) path);
-}
-[MethodImpl(MethodImplOptions.NoInlining)]internal static object GetCollectionItem(object builder)
-{return ((Caching3.PathBuilder) builder).BuildKey();}
-[MethodImpl(MethodImplOptions.NoInlining)]internal static object GetCollectionCount(object builder)
-
-{return ((Caching3.PathBuilder) builder).BuildFullPath();}
-[MethodImpl(MethodImplOptions.NoInlining)]internal static object GetCollectionValue(object builder)
-{return ((Caching3.PathBuilder) builder).JoinFirstAndSecond();
 }
 [MethodImpl(MethodImplOptions.NoInlining)]internal static int GetStringLength(object text)
 {return ((string) text).Length;}

@@ -185,7 +185,7 @@ namespace CutListTools
 			foreach (BodyFolder folder in folders)
 			{
 				CountBodies(folder);
-				Feature folderFeature = folder.GetFeature();
+				Feature folderFeature = (Feature)folder.GetFeature();
 				CutListEntry entry = new CutListEntry(folder, folderFeature, updateCutList, detailed);
 				// An entry without a feature source is not added, but it still counts towards the
 				// index checked below.

@@ -23,7 +23,6 @@ namespace DocumentAccessors
         internal BoundingBox(Object corners, Double scale, Int32 digits)
         {
             UnitLabel = "";
-            InitializeDefaults(this);
             if (digits == -1)
             {
                 digits = UnitConverter.DefaultDigits;
@@ -81,7 +80,7 @@ namespace DocumentAccessors
             {
                 // In debug mode this returns the raw axis size instead of the sorted one. Width
                 // and Thickness follow the same rule.
-                if (AppState.IsDebugMode)
+                if (App.State.AppState.IsDebugMode)
                 {
                     return SizeX;
                 }
@@ -93,7 +92,7 @@ namespace DocumentAccessors
         {
             get
             {
-                if (AppState.IsDebugMode)
+                if (App.State.AppState.IsDebugMode)
                 {
                     return SizeY;
                 }
@@ -105,7 +104,7 @@ namespace DocumentAccessors
         {
             get
             {
-                if (AppState.IsDebugMode)
+                if (App.State.AppState.IsDebugMode)
                 {
                     return SizeZ;
                 }

@@ -58,6 +58,7 @@ namespace ProcessMonitor.Utilities
             { 386, () => new ToolbarHost.MainForm() },
             { 387, () => new ToolbarReports.MainForm() },
             { 388, () => new TextFormApp.MainForm() },
+            { 400, () => new Toolbar.MainForm() },
             { 460, () => new App.Forms.MainForm() },
             { 520, () => new App.Shell.DataImportForm() },
             { 521, () => new App.Windows.DrawingExportForm(null) },

@@ -399,11 +399,6 @@ namespace SelectionHelpers
 			return FileHelper.ParseDirectorySpec(c);
 		}
 
-		internal static object ForwardDynamicOperation(object c)
-		{
-			return FileHelper.ConvertPath(c);
-		}
-
 		internal static bool FileExists(object c)
 		{
 			return File.Exists((string)c);
@@ -412,11 +407,6 @@ namespace SelectionHelpers
 		internal static bool ForwardDynamicTest(object c)
 		{
 			return FileHelper.IsLongerThanTwoChars(c);
-		}
-
-		internal static object ForwardDynamicInvokeWithFlag(object c, bool d)
-		{
-			return FileHelper.ConvertPathWithFlag(c, d);
 		}
 
 		internal static object GetExceptionMessage(object c)

@@ -587,11 +587,6 @@ namespace SheetMetalTools
 			return Conversion.UnitConverter.GetUnitFactor(c, d);
 		}
 
-		internal static void ShowObject(object c)
-		{
-			SelectionHelpers.CutListHelper.ViQMGSFrmM(c);
-		}
-
 		internal static double GetSegmentLength(object c)
 		{
 			return ((ISketchSegment)c).GetLength();

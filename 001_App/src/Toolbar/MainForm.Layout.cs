@@ -157,50 +157,45 @@ namespace Toolbar
         }
 
         /// <summary>
-        /// Breaks amount down into the values listed in the value box (largest first, each taken as often as it fits)
-        /// and returns one line per value used; total gets the number of pieces. The list is read once and kept until
-        /// the value box changes (ResetValues).
+        /// The stock lengths that make up amount, as its sister copy SolidWorksToolbar.ProfileCutForm.BuildSequence builds
+        /// them: the list (cached until the value box changes) sorted largest first, each length taken once while it still
+        /// fits; total gets their sum.
         /// </summary>
         private string BuildDetails(double amount, ref double total)
         {
             if (values == null)
             {
                 values = new List<double>();
-                string list = (string)ReplaceText(GetText(control5), GetNewLine(), " ");
-                foreach (string piece in (string[])SplitText(list, new char[] { ' ', ',', ';', '/', '\t' }))
+                foreach (string piece in ((string)ReplaceText(GetText(control5), GetNewLine(), "")).Split(new char[] { ',', '\uFF0C' }))
                 {
                     try
                     {
-                        double value = ParseDouble(piece);
-                        if (value > 0.0 && !values.Contains(value))
-                        {
-                            values.Add(value);
-                        }
+                        values.Add(ParseDouble(piece));
                     }
                     catch
                     {
                     }
                 }
                 SortValues(values);
-                ReverseValues(values);
+                if (GetValueCount(values) > 0 && values[0] < values[GetValueCount(values) - 1])
+                {
+                    ReverseValues(values);
+                }
             }
-
-            total = 0.0;
+            if (GetValueCount(values) == 0 || amount < values[GetValueCount(values) - 1])
+            {
+                return (string)LookupString(58800);
+            }
             string details = "";
-            double rest = amount;
             for (int i = 0; i < GetValueCount(values); i++)
             {
-                // The small margin keeps 0.3 / 0.1 from counting as 2.
-                double count = Math.Floor(rest / values[i] + 1e-9);
-                if (count <= 0.0)
+                if (values[i] <= amount && total + values[i] <= amount)
                 {
-                    continue;
+                    total += values[i];
+                    details = (string)ConcatThree(details, values[i].ToString(), LookupString(2890));
                 }
-                rest = Math.Round(rest - count * values[i], 9);
-                total += count;
-                details = (string)ConcatThree(details, ConcatThree(values[i].ToString(), " x ", count.ToString()), GetNewLine());
             }
-            return (string)TrimEndText(details, ((string)GetNewLine()).ToCharArray());
+            return details.TrimEnd(new char[] { '+' });
         }
 
         /// <summary>

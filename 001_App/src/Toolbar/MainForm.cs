@@ -707,24 +707,6 @@ namespace Toolbar
             }
         }
 
-        internal static object ExecuteDrawingAction(
-            object c,
-            object d,
-            object e,
-            object o,
-            object @as
-        )
-        {
-            {
-                return ((global::SolidWorksAutomation3.ResourceLoader)c).sRDba9ioI1f(
-                    (global::SolidWorks.Interop.sldworks.DrawingDoc)d,
-                    (global::SolidWorks.Interop.sldworks.View)e,
-                    (global::SolidWorks.Interop.sldworks.ModelDoc2)o,
-                    (string)@as
-                );
-            }
-        }
-
         internal static global::System.Windows.Forms.DialogResult ShowMessage(object c)
         {
             {

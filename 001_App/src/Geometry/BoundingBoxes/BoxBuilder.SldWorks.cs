@@ -182,7 +182,7 @@ namespace Geometry.BoundingBoxes
 
 		internal static void ResetBox(object box)
 		{
-			((DocumentAccessors.BoundingBox)box).Update();
+			((DocumentAccessors.BoundingBox)box).SortDimensions();
 		}
 
 		internal static void InitializeServices()
