@@ -71,11 +71,11 @@ public class LauncherTests : IDisposable
     [Fact]
     public void A_click_opens_the_entry_form_and_a_second_click_brings_the_same_form_forward()
     {
-        Click(ButtonOf("1"));
-        Form first = Application.OpenForms.OfType<InfoViewer.InfoForm>().Single();
+        Click(ButtonOf("120"));
+        Form first = Application.OpenForms.OfType<AboutDialogApp.AboutForm>().Single();
         first.WindowState = FormWindowState.Minimized;
-        Click(ButtonOf("1"));
-        Assert.Same(first, Application.OpenForms.OfType<InfoViewer.InfoForm>().Single());
+        Click(ButtonOf("120"));
+        Assert.Same(first, Application.OpenForms.OfType<AboutDialogApp.AboutForm>().Single());
         Assert.Equal(FormWindowState.Normal, first.WindowState);
     }
 
@@ -85,7 +85,7 @@ public class LauncherTests : IDisposable
         Field<TextBox>("searchTextBox").Text = "message";
         Call("SearchButton_Click", null, EventArgs.Empty);
         Assert.NotEqual(ColorPalette.ThemePalette.IceWhite, ButtonOf("181").BackColor);
-        Assert.Equal(ColorPalette.ThemePalette.IceWhite, ButtonOf("1").BackColor);
+        Assert.Equal(ColorPalette.ThemePalette.IceWhite, ButtonOf("120").BackColor);
     }
 
     [Fact]
@@ -93,12 +93,12 @@ public class LauncherTests : IDisposable
     {
         Hover("181");
         Call("AddFavoriteMenuItem_Click", null, EventArgs.Empty);
-        Hover("1");
+        Hover("120");
         Call("HideMenuItem_Click", null, EventArgs.Empty);
         Filter("filterFavoritesItem");
         Assert.Equal(new[] { "181" }, Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
         Filter("filterVisibleItem");
-        Assert.Equal(Ids(line => line[1] != "1"), Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
+        Assert.Equal(Ids(line => line[1] != "120"), Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
         Filter("filterCategory1Item");
         Assert.Equal(Ids(line => line[2] == "S508"), Buttons.Select(b => ((ConfigEntry)b.Tag).Value));
         Filter("filterCategory2Item");
@@ -110,7 +110,7 @@ public class LauncherTests : IDisposable
     [Fact]
     public void Favourites_and_hidden_entries_are_restored_at_the_next_start_and_reset_clears_hidden()
     {
-        Hover("1");
+        Hover("120");
         Call("AddFavoriteMenuItem_Click", null, EventArgs.Empty);
         Hover("181");
         Call("HideMenuItem_Click", null, EventArgs.Empty);
@@ -122,7 +122,7 @@ public class LauncherTests : IDisposable
             next.Show();
             Application.DoEvents();
             Button[] buttons = ((FlowLayoutPanel)typeof(SolidWorksToolbar2.ToolbarForm).GetField("buttonPanel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(next)).Controls.Cast<Button>().ToArray();
-            Assert.True(((ConfigEntry)buttons.First(b => ((ConfigEntry)b.Tag).Value == "1").Tag).PrimaryContainsValue());
+            Assert.True(((ConfigEntry)buttons.First(b => ((ConfigEntry)b.Tag).Value == "120").Tag).PrimaryContainsValue());
             Assert.True(((ConfigEntry)buttons.First(b => ((ConfigEntry)b.Tag).Value == "181").Tag).SecondaryContainsValue());
             Invoke(next, "ResetMenuItem_Click", null, EventArgs.Empty);
             Assert.Equal("", SettingsStore.SettingsManager.ReadStringSetting("ToolbarS74334"));

@@ -14,7 +14,6 @@ namespace ProcessMonitor.Utilities
         /// <summary>Form id -> how to create that form.</summary>
         internal static readonly Dictionary<int, Func<Form>> Forms = new Dictionary<int, Func<Form>>
         {
-            { 1, () => new InfoViewer.InfoForm() },
             { 120, () => new AboutDialogApp.AboutForm("") },
             { 121, () => new App.Grid.DataGridForm() },
             { 140, () => new ConfigEditor.MainForm() },
