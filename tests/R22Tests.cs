@@ -1,6 +1,11 @@
 // Tests of the R2-2 jobs that are in the build: the drafting-standard form (id 560), opened as the launcher opens it,
-// applied to a stand-in part written to a temp folder. The standard names are hidden texts: they run on placeholders.
+// applied to a stand-in part written to a temp folder; the dimensioning options form (id 561) and the sheet list, PDF
+// export data and lookup table of DrawingExport.DrawingSheetExporter. Standard names, the lookup table's key and
+// index column names and the settings store's control tokens are hidden texts: they run on placeholders.
 using System;
+using System.Collections;
+using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -91,5 +96,107 @@ public class R22Tests : IDisposable
 
         Assert.Equal(0, part.GetUserPreferenceDoubleValue(13));
         Assert.Equal(0, part.GetUserPreferenceDoubleValue(263));
+    }
+
+    private static T Control<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
+
+    [Fact]
+    public void DimensionOptions_ok_closes_with_the_chosen_options_in_the_fields_its_callers_read()
+    {
+        var form = (DrawingAutomation2.DrawingDimensionForm)AppMonitor.FindOrCreateForm(561, false);
+        Application.DoEvents();
+        Assert.Equal(0.015, form.gapTolerance, 6);
+        Assert.Equal(1, form.direction);
+        Control<NumericUpDown>(form, "gapToleranceInput").Value = 40;
+        Control<NumericUpDown>(form, "lineToleranceInput").Value = 2;
+        Control<TextBox>(form, "layerInput").Text = "FLAT-DIMS";
+        Control<CheckBox>(form, "verticalCheckBox").Checked = false;
+        Control<RadioButton>(form, "direction4Radio").Checked = true;
+
+        Control<Button>(form, "okButton").PerformClick();
+
+        Assert.True(form.IsDisposed);
+        Assert.Equal(0.04, form.gapTolerance, 6);
+        Assert.Equal(0.002, form.lineTolerance, 6);
+        Assert.Equal("FLAT-DIMS", form.layerName);
+        Assert.False(form.isVertical);
+        Assert.Equal(4, form.direction);
+    }
+
+    [Fact]
+    public void DimensionOptions_colour_text_sets_the_swatch_and_packs_red_low()
+    {
+        using (var form = new DrawingAutomation2.DrawingDimensionForm(5))
+        {
+            Control<ComboBox>(form, "fontColorCombo").Text = "10,20,30";
+            Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), Control<Button>(form, "fontColorButton").BackColor.ToArgb());
+            Control<ComboBox>(form, "annotationColorCombo").Text = "not a colour";
+            Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), Control<Button>(form, "fontColorButton").BackColor.ToArgb());
+
+            Assert.Equal(33023, form.PackRgbFromText(-1, 0, 0, "255,128,0"));
+            Assert.Equal(255 + 256 * 255 + 65536 * 255, form.PackRgbFromText(-1, 0, 0, "300,999,256"));
+            Assert.Equal(0, form.PackRgbFromText(-1, 0, 0, "red,green,blue"));
+            Assert.Equal(65536 * 3 + 256 * 2 + 1, form.PackRgbFromText(1, 2, 3, "ignored"));
+        }
+    }
+
+    private DrawingDocument Drawing(params string[] sheets)
+    {
+        string path = Path.Combine(dir, "flat.slddrw");
+        string xml = "<document type='3'>";
+        foreach (string sheet in sheets) xml += "<sheet name='" + sheet + "' />";
+        File.WriteAllText(path, xml + "</document>");
+        int errors = 0, warnings = 0;
+        return (DrawingDocument)app.OpenDoc6(path, SwDocument.TypeOf(path), 1, "", ref errors, ref warnings);
+    }
+
+    [Fact]
+    public void SheetExporter_lists_the_current_sheet_first_then_the_others_or_only_one_by_mode()
+    {
+        var exporter = new DrawingExport.DrawingSheetExporter();
+        DrawingDocument drawing = Drawing("A", "B", "C");
+        drawing.ActivateSheet("B");
+
+        Assert.Equal(new[] { "B", "A", "C" }, exporter.CollectSheetNames(drawing, 0));
+        Assert.Equal(new[] { "B" }, exporter.CollectSheetNames(drawing, 1));
+        Assert.Equal(new[] { "A" }, exporter.CollectSheetNames(drawing, 2));
+        Assert.Equal("A", ((Sheet)drawing.GetCurrentSheet()).GetName());
+    }
+
+    [Fact]
+    public void SheetExporter_pdf_data_takes_all_sheets_or_the_current_one_and_3d_only_for_parts()
+    {
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        var exporter = new DrawingExport.DrawingSheetExporter();
+        DrawingDocument drawing = Drawing("A", "B");
+
+        var all = (SwExportPdfData)exporter.BuildPdfExportData(drawing, true, 3);
+        Assert.Equal(2, all.Sheets.Length);
+        Assert.False(all.ExportAs3D);
+        Assert.False(all.ViewPdfAfterSaving);
+        var current = (SwExportPdfData)exporter.BuildPdfExportData(drawing, true, 1);
+        Assert.Null(current.Sheets);
+        Assert.NotEqual(all.SheetsToExport, current.SheetsToExport);
+        Assert.True(((SwExportPdfData)exporter.BuildPdfExportData(Part(), true, 3)).ExportAs3D);
+    }
+
+    [Fact]
+    public void SheetExporter_lookup_returns_the_first_matching_row_with_its_index_or_an_empty_table()
+    {
+        var exporter = new DrawingExport.DrawingSheetExporter();
+        Assert.Empty(exporter.BuildLookupTable("P-2"));
+        var table = new DataTable();
+        table.Columns.Add("S16100");
+        table.Columns.Add("material");
+        table.Rows.Add("P-1", "steel");
+        table.Rows.Add("P-2", "brass");
+        table.Rows.Add("P-2", "copper");
+        exporter.DataSource = table;
+
+        Hashtable row = exporter.BuildLookupTable("P-2");
+
+        Assert.Equal("brass", row["material"]);
+        Assert.Equal(1, row["S322238"]);
+        Assert.Empty(exporter.BuildLookupTable("p-2"));
     }
 }

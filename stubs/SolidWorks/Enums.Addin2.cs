@@ -14,6 +14,6 @@ namespace SolidWorks.Interop.swconst
         swControlType_Selectionbox = 5, swControlType_Numberbox = 6, swControlType_Combobox = 7
     }
     public enum swPropertyManagerPageControlLeftAlign_e { swControlAlign_LeftEdge = 1 }
-    public enum swSelectType_e { swSelEDGES = 1, swSelVERTICES = 2, swSelDIMENSIONS = 14 }
+    public enum swSelectType_e { swSelEDGES = 1, swSelVERTICES = 2, swSelFACES = 3, swSelDIMENSIONS = 14 }
     public enum swNumberboxUnitType_e { swNumberBox_UnitlessDouble = 1 }
 }

@@ -5,13 +5,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using EntityMetrics;
 using GeometryBounds;
-using Metrics;
 using SettingsPersistence;
 using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
 using SolidWorksAutomation2;
 using ViewAnalysis;
 using View = SolidWorks.Interop.sldworks.View;
+using Dimension = SolidWorks.Interop.sldworks.Dimension;
 
 namespace DrawingAutomation2
 {
@@ -136,7 +136,6 @@ namespace DrawingAutomation2
         /// </summary>
         internal DrawingDimensionForm(int settingsIndex)
         {
-            PrepareForm(this);
             InitializeComponent();
             settingsSuffix = settingsIndex.ToString();
             LoadSettingsFromControls();
@@ -511,10 +510,10 @@ namespace DrawingAutomation2
             {
                 processedKeys = new List<double>();
             }
-            double topOffset = RateModel.SecondaryRate;
-            double bottomOffset = RateModel.SecondaryRate;
-            double leftOffset = RateModel.SecondaryRate;
-            double rightOffset = RateModel.SecondaryRate;
+            double topOffset = Caching.CacheEntry.LongRate;
+            double bottomOffset = Caching.CacheEntry.LongRate;
+            double leftOffset = Caching.CacheEntry.LongRate;
+            double rightOffset = Caching.CacheEntry.LongRate;
             for (int i = 0; i < components.Length; i++)
             {
                 // The selection is cleared for each component so that the single edge selected
@@ -569,7 +568,7 @@ namespace DrawingAutomation2
                         entity.Select4(false, selectData);
                         // Only positions 1, 3, 4 and 6 can come back. Slanted lines return 0 and
                         // are selected but get no dimension here.
-                        int position = ClassifyLinePosition(start, end, new double[] { outline.CenterX, outline.fJIgNOwDMLY });
+                        int position = ClassifyLinePosition(start, end, new double[] { outline.CenterX, outline.CenterY });
                         if (position == 1 || position == 3)
                         {
                             // A horizontal edge shorter than 0.01 gets its text moved sideways
@@ -592,7 +591,7 @@ namespace DrawingAutomation2
                                 {
                                     // Each further long edge above the outline is pushed 0.02
                                     // farther out, so stacked dimensions do not overlap. The first
-                                    // sits at RateModel.SecondaryRate, the second at that plus
+                                    // sits at Caching.CacheEntry.LongRate, the second at that plus
                                     // 0.02, and so on. The same applies on each of the four sides.
                                     y += topOffset;
                                     topOffset += 0.02;
@@ -715,8 +714,8 @@ namespace DrawingAutomation2
                 double x = outline.CenterX;
                 double y = outline.MinY - gapTolerance;
                 // The dimension goes below the outline by gapTolerance, unless either circle's
-                // MinY lies above outline.fJIgNOwDMLY, in which case it goes above.
-                if (first.MinY() > outline.fJIgNOwDMLY || last.MinY() > outline.fJIgNOwDMLY)
+                // MinY lies above outline.CenterY, in which case it goes above.
+                if (first.MinY() > outline.CenterY || last.MinY() > outline.CenterY)
                 {
                     y = outline.MaxY + gapTolerance;
                 }
@@ -752,7 +751,7 @@ namespace DrawingAutomation2
             BoundingBox lowest = outline.EdgesSortedByY[0];
             BoundingBox highest = outline.EdgesSortedByY[outline.EdgesSortedByY.Count - 1];
             double dimensionX = outline.MaxX + gapTolerance;
-            double dimensionY = outline.fJIgNOwDMLY;
+            double dimensionY = outline.CenterY;
             // The dimension sits right of the outline, unless either edge ends left of CenterX.
             if (lowest.MaxX() < outline.CenterX || highest.MaxX() < outline.CenterX)
             {
@@ -814,16 +813,16 @@ namespace DrawingAutomation2
             SegmentInfo rowSpan = outline.SpansSortedByY[0];
             SegmentInfo columnSpan = outline.ColumnSpans[0];
             double x = outline.CenterX;
-            double y = outline.fJIgNOwDMLY - outline.HalfHeight() - gapTolerance * 0.2;
+            double y = outline.CenterY - outline.HalfHeight() - gapTolerance * 0.2;
             // If either first span ends above the outline's mid-height, the last spans are used
             // instead and the dimension is placed above rather than below.
             if (rowSpan.EndOffset > middleY || columnSpan.EndOffset > middleY)
             {
                 rowSpan = outline.SpansSortedByY[outline.SpansSortedByY.Count - 1];
                 columnSpan = outline.ColumnSpans[outline.ColumnSpans.Count - 1];
-                y = outline.fJIgNOwDMLY + outline.HalfHeight() + gapTolerance * 0.2;
+                y = outline.CenterY + outline.HalfHeight() + gapTolerance * 0.2;
             }
-            double horizontalKey = Math.Round(100.0 + Math.Abs(rowSpan.YfPgNGRRI5W - columnSpan.YfPgNGRRI5W), 6);
+            double horizontalKey = Math.Round(100.0 + Math.Abs(rowSpan.StartOffset - columnSpan.StartOffset), 6);
             if (!processedKeys.Contains(horizontalKey))
             {
                 processedKeys.Add(horizontalKey);
@@ -848,10 +847,10 @@ namespace DrawingAutomation2
             SegmentInfo row = outline.RowSpans[outline.RowSpans.Count - 1];
             SegmentInfo span = outline.HorizontalSpans[outline.HorizontalSpans.Count - 1];
             x = outline.CenterX + outline.HalfWidth() + gapTolerance * 0.2;
-            y = outline.fJIgNOwDMLY;
+            y = outline.CenterY;
             // If either span lies left of the outline's mid-width, the first spans are used
             // instead and the dimension goes on the left side.
-            if (row.YfPgNGRRI5W < middleX || span.YfPgNGRRI5W < middleX)
+            if (row.StartOffset < middleX || span.StartOffset < middleX)
             {
                 row = outline.RowSpans[0];
                 span = outline.HorizontalSpans[0];
@@ -876,7 +875,7 @@ namespace DrawingAutomation2
             if (verticalSize * outline.Scale < 10.0)
             {
                 Annotation verticalAnnotation = (Annotation)verticalDisplay.GetAnnotation();
-                y = outline.fJIgNOwDMLY - outline.HalfHeight() - 0.005;
+                y = outline.CenterY - outline.HalfHeight() - 0.005;
                 verticalAnnotation.SetPosition2(x, y, 0.0);
             }
         }

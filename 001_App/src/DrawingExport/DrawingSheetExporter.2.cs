@@ -164,8 +164,6 @@ namespace DrawingExport
             SheetNameFilter = "";
             OutputFileName = "";
             FilePrefix = "";
-            // This call comes last, after every field above has its starting value.
-            InitializeBase(this);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -202,7 +200,7 @@ namespace DrawingExport
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.RuntimeTypeHandle GetTypeHandle(int token)
         {
-            return Metadata.MetadataResolver.GetTypeHandle(token);
+            return typeof(System.Windows.Forms.CheckBox).TypeHandle;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

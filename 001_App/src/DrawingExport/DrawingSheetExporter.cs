@@ -9,7 +9,7 @@ using AppHost;
 
 namespace DrawingExport
 {
-    internal class DrawingSheetExporter
+    internal partial class DrawingSheetExporter
     {
         internal List<string> CollectSheetNames(DrawingDoc swDraw, int Export)
         {

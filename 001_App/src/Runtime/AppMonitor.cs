@@ -62,6 +62,7 @@ namespace ProcessMonitor.Utilities
             { 520, () => new App.Shell.DataImportForm() },
             { 521, () => new App.Windows.DrawingExportForm(null) },
             { 560, () => new DraftingStandard.DraftingStandardForm() },
+            { 561, () => new DrawingAutomation2.DrawingDimensionForm(1) },
             { 640, () => new PathScanner.FaceAreaForm() },
         };
 
