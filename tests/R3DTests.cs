@@ -171,4 +171,45 @@ public class R3DTests : IDisposable
         Assert.Equal(0.04 - 0.006, gear.TipDiameter, 12);
         Assert.Equal(0.04 + 0.003, gear.RootDiameter, 12);
     }
+    [Fact]
+    public void Box_span_texts_come_by_size_or_in_axis_order_and_a_bad_corner_array_leaves_zeros()
+    {
+        string separator = AppStorage.UserDataStore.ReadNonEmptyValue();
+        AppStorage.UserDataStore.Write("NonEmptyValue", " x ");
+        try
+        {
+            Geometry.BoundingBox box = new Geometry.BoundingBox(new double[] { 0.1, 0, 0.05, 0, 0.25, 0 }, 1000, 0);
+            Assert.Equal("250 x 100 x 50", box.Description());
+            Runtime.FeatureFlags.isExported = true;
+            Assert.Equal("100 x 250 x 50", box.Description());
+        }
+        finally
+        {
+            Runtime.FeatureFlags.isExported = false;
+            AppStorage.UserDataStore.Write("NonEmptyValue", separator);
+        }
+        // A factor of 0 counts as 1; precision 10 or more keeps the full value.
+        Assert.Equal(0.123456789, new Geometry.BoundingBox(new double[] { 0, 0, 0, 0.123456789, 0, 0 }, 0, 10).MaxSpan, 12);
+        Geometry.BoundingBox bad = new Geometry.BoundingBox(new double[] { 1, 2 }, 1, 2);
+        Assert.Equal(0, bad.LengthX + bad.MaxSpan + bad.MinSpan);
+        Assert.Equal(0, new Geometry.BoundingBox(null, 1, 2).MaxSpan);
+    }
+
+    [Fact]
+    public void A_text_span_is_measured_from_the_corner_or_centre_its_mode_names()
+    {
+        Layout.SpanLayout span = new Layout.SpanLayout("first\r\nsecond", 10, 5, 3);
+        Assert.Equal(new[] { "first", "second" }, span.Lines);
+        span.UpdateSpan(100, 50);
+        Assert.Equal((90.0, 45.0), (span.SpanX, span.SpanY));
+        span.Mode = 2;
+        span.UpdateSpan(100, 50);
+        Assert.Equal((10.0, 5.0), (span.SpanX, span.SpanY));
+        span.Mode = 6;
+        span.UpdateSpan(100, 50);
+        Assert.Equal((50.0, 5.0), (span.SpanX, span.SpanY));
+        span.Mode = 5;
+        span.UpdateSpan(100, 50);
+        Assert.Equal((50.0, 25.0), (span.SpanX, span.SpanY));
+    }
 }
