@@ -5,10 +5,8 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
-#if R3E_EXCEL
 using ClosedXML.Excel;
 using Excel = Microsoft.Office.Interop.Excel;
-#endif
 
 /// <summary>R3-E: the table-to-text export (FileWorkflow) and the Excel helpers (ExcelExporter) writing and reading
 /// real workbooks through the Excel stand-in.</summary>
@@ -44,7 +42,6 @@ public class R3ETests : IDisposable
         Assert.False(new FileInfo(path).IsReadOnly);
     }
 
-#if R3E_EXCEL
     /// <summary>Runs the action while closing each message box it shows; returns the texts shown.</summary>
     private static List<string> ClosingMessages(Action action)
     {
@@ -108,6 +105,58 @@ public class R3ETests : IDisposable
         Assert.Equal("Part", read.Rows[0][0]);
         Assert.Equal("plate", read.Rows[2][0]);
         Assert.Equal("5", read.Rows[2][1]);
+    }
+
+    private static DataGridView PartsGrid(Form form)
+    {
+        DataGridView grid = new DataGridView { AllowUserToAddRows = false, Parent = form };
+        grid.Columns.Add("Part", "Part");
+        grid.Columns.Add("Qty", "Qty");
+        grid.Columns.Add("Note", "Note");
+        grid.Columns[2].Visible = false;
+        grid.Rows.Add("bracket", "2", "x");
+        grid.Rows.Add("plate", "5", "y");
+        grid.Rows.Add("pin", "8", "z");
+        form.Show();
+        grid.ClearSelection();
+        return grid;
+    }
+
+    [Fact]
+    public void Grid_export_writes_the_selected_rows_or_the_visible_grid_and_saves_the_workbook()
+    {
+        using (Form form = new Form())
+        {
+            DataGridView grid = PartsGrid(form);
+            grid.Rows[1].Cells[0].Selected = true;
+            grid.Rows[2].Cells[0].Selected = true;
+            string path = Path.Combine(folder, "grid.xlsx");
+            new ExcelExport.ExcelExporter().ExportGridToExcel(grid, false, true, path, false);
+
+            using (XLWorkbook saved = new XLWorkbook(path))
+            {
+                IXLWorksheet sheet = saved.Worksheet(1);
+                // Without exportAll the hidden column is written too (the flag is passed on as includeHidden = !exportAll).
+                Assert.Equal(new[] { "Part", "Qty", "Note" }, new[] { sheet.Cell("A1").GetString(), sheet.Cell("B1").GetString(), sheet.Cell("C1").GetString() });
+                Assert.Equal(new[] { "plate", "pin", "" }, new[] { sheet.Cell("A2").GetString(), sheet.Cell("A3").GetString(), sheet.Cell("A4").GetString() });
+                Assert.Equal("8", sheet.Cell("B3").GetString());
+                Assert.Equal("z", sheet.Cell("C3").GetString());
+            }
+
+            // Cells selected in two columns give no rows: nothing is written.
+            grid.Rows[0].Cells[1].Selected = true;
+            string second = Path.Combine(folder, "none.xlsx");
+            new ExcelExport.ExcelExporter().ExportGridToExcel(grid, false, true, second, false);
+            Assert.False(File.Exists(second));
+
+            // exportAll without the row filter: every row, the visible columns only.
+            new ExcelExport.ExcelExporter().ExportGridToExcel(grid, true, false, second, false);
+            using (XLWorkbook saved = new XLWorkbook(second))
+            {
+                Assert.Equal("pin", saved.Worksheet(1).Cell("A4").GetString());
+                Assert.True(saved.Worksheet(1).Cell("C1").IsEmpty());
+            }
+        }
     }
 
     [Fact]
@@ -183,5 +232,4 @@ public class R3ETests : IDisposable
         Assert.Single(ClosingMessages(() => exporter.ApplySheetFormatting(sheet, false)));
         Assert.Equal(1, ((XLWorkbook)typeof(Excel.Workbook).GetField("Book", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(workbook)).Worksheet(1).Pictures.Count);
     }
-#endif
 }

@@ -19,7 +19,7 @@ namespace Microsoft.Office.Interop.Excel
     public enum XlDeleteShiftDirection { xlShiftUp = -4162, xlShiftToLeft = -4159 }
     public enum XlInsertFormatOrigin { xlFormatFromLeftOrAbove = 0, xlFormatFromRightOrBelow = 1 }
 
-    public interface _Application
+    public partial interface _Application
     {
         bool Visible { get; set; }
         bool DisplayAlerts { get; set; }
@@ -27,10 +27,10 @@ namespace Microsoft.Office.Interop.Excel
         void Quit();
     }
 
-    public interface Application : _Application { }
+    public partial interface Application : _Application { }
 
     /// <summary>The application: holds the open workbooks.</summary>
-    public class ApplicationClass : Application
+    public partial class ApplicationClass : Application
     {
         public ApplicationClass() { Workbooks = new Workbooks(this); }
         public bool Visible { get; set; }
@@ -40,7 +40,7 @@ namespace Microsoft.Office.Interop.Excel
         public void Quit() { Workbooks.CloseAll(); }
     }
 
-    public class Workbooks : IEnumerable
+    public partial class Workbooks : IEnumerable
     {
         private readonly List<Workbook> books = new List<Workbook>();
 
@@ -78,7 +78,7 @@ namespace Microsoft.Office.Interop.Excel
         public IEnumerator GetEnumerator() { return books.GetEnumerator(); }
     }
 
-    public interface _Workbook
+    public partial interface _Workbook
     {
         Sheets Worksheets { get; }
         Sheets Sheets { get; }
@@ -89,7 +89,7 @@ namespace Microsoft.Office.Interop.Excel
         void Close(object saveChanges = null, object fileName = null, object routeWorkbook = null);
     }
 
-    public class Workbook : _Workbook
+    public partial class Workbook : _Workbook
     {
         internal readonly XLWorkbook Book;
         private string path;
@@ -132,7 +132,7 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public class Sheets : IEnumerable
+    public partial class Sheets : IEnumerable
     {
         private readonly Workbook workbook;
 
@@ -170,7 +170,7 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public interface _Worksheet
+    public partial interface _Worksheet
     {
         string Name { get; set; }
         Range Cells { get; }
@@ -179,7 +179,7 @@ namespace Microsoft.Office.Interop.Excel
         void Delete();
     }
 
-    public class Worksheet : _Worksheet
+    public partial class Worksheet : _Worksheet
     {
         internal readonly Workbook Workbook;
         internal readonly IXLWorksheet Sheet;
@@ -197,11 +197,16 @@ namespace Microsoft.Office.Interop.Excel
         public Range Columns => Cells;
         public Range UsedRange => new Range(this, Sheet.RangeUsed() ?? Sheet.Range(1, 1, 1, 1));
 
+        /// <summary>The range of an address, or the block from cell1's first cell to cell2's last (cell2 null or Missing: cell1 alone).</summary>
         public Range get_Range(object cell1, object cell2 = null)
         {
-            string first = cell1 is Range a ? a.Address : Convert.ToString(cell1);
-            string address = cell2 == null ? first : first + ":" + (cell2 is Range b ? b.Address : Convert.ToString(cell2));
-            return new Range(this, Sheet.Range(address));
+            if (cell2 == null || cell2 is System.Reflection.Missing)
+            {
+                return cell1 is Range only ? only : new Range(this, Sheet.Range(Convert.ToString(cell1)));
+            }
+            IXLAddress first = cell1 is Range a ? a.Cells2.RangeAddress.FirstAddress : Sheet.Range(Convert.ToString(cell1)).RangeAddress.FirstAddress;
+            IXLAddress last = cell2 is Range b ? b.Cells2.RangeAddress.LastAddress : Sheet.Range(Convert.ToString(cell2)).RangeAddress.LastAddress;
+            return new Range(this, Sheet.Range(first, last));
         }
 
 
@@ -209,7 +214,7 @@ namespace Microsoft.Office.Interop.Excel
         public void Delete() { Sheet.Delete(); }
     }
 
-    public class Range : IEnumerable
+    public partial class Range : IEnumerable
     {
         internal readonly Worksheet Worksheet;
         internal readonly IXLRange Cells2;
@@ -222,7 +227,7 @@ namespace Microsoft.Office.Interop.Excel
 
         internal string Address => Cells2.RangeAddress.ToStringRelative(false);
 
-        /// <summary>The cell at the row and column within this range (from 1).</summary>
+        /// <summary>The cell at the row and column within this range (from 1); setting it writes the cell's value.</summary>
         public object this[object row, object column = null]
         {
             get
@@ -232,6 +237,7 @@ namespace Microsoft.Office.Interop.Excel
                 IXLCell cell = Cells2.Cell(r, c);
                 return new Range(Worksheet, cell.AsRange());
             }
+            set => ((Range)this[row, column]).Value2 = value is Range other ? other.Value2 : value;
         }
 
         public Application Application => Worksheet.Application;
@@ -243,28 +249,62 @@ namespace Microsoft.Office.Interop.Excel
         public Range EntireRow => new Range(Worksheet, Worksheet.Sheet.Range(Row, 1, Cells2.RangeAddress.LastAddress.RowNumber, XLHelper.MaxColumnNumber));
         public Range EntireColumn => new Range(Worksheet, Worksheet.Sheet.Range(1, Column, XLHelper.MaxRowNumber, Cells2.RangeAddress.LastAddress.ColumnNumber));
 
-        /// <summary>The first cell's value (a number, text, bool or date as a number), null when empty; set fills every cell.</summary>
+        /// <summary>A single cell's value (a number, text, bool or date as a number), null when empty; a block of cells gives
+        /// a 2-D array indexed from 1, and null when all its cells are empty. Set: a 2-D array fills the cells by position
+        /// (from its own lower bounds), any other value fills every cell.</summary>
         public object Value2
         {
             get
             {
-                IXLCell cell = Cells2.FirstCell();
-                XLCellValue value = cell.Value;
-                switch (value.Type)
+                int rows = Cells2.RowCount(), columns = Cells2.ColumnCount();
+                if (rows == 1 && columns == 1)
                 {
-                    case XLDataType.Blank: return null;
-                    case XLDataType.Number: return value.GetNumber();
-                    case XLDataType.Boolean: return value.GetBoolean();
-                    case XLDataType.DateTime: return value.GetDateTime().ToOADate();
-                    default: return cell.GetString();
+                    return ReadCell(Cells2.FirstCell());
                 }
+                if (Cells2.CellsUsed().Count() == 0)
+                {
+                    return null;
+                }
+                object[,] values = (object[,])Array.CreateInstance(typeof(object), new[] { rows, columns }, new[] { 1, 1 });
+                for (int r = 1; r <= rows; r++)
+                {
+                    for (int c = 1; c <= columns; c++)
+                    {
+                        values[r, c] = ReadCell(Cells2.Cell(r, c));
+                    }
+                }
+                return values;
             }
             set
             {
+                if (value is object[,] grid)
+                {
+                    int rowBase = grid.GetLowerBound(0), columnBase = grid.GetLowerBound(1);
+                    foreach (IXLCell cell in Cells2.Cells())
+                    {
+                        int r = cell.Address.RowNumber - Row, c = cell.Address.ColumnNumber - Column;
+                        bool inside = r < grid.GetLength(0) && c < grid.GetLength(1);
+                        SetCell(cell, inside ? grid[r + rowBase, c + columnBase] : null);
+                    }
+                    return;
+                }
                 foreach (IXLCell cell in Cells2.Cells())
                 {
                     SetCell(cell, value);
                 }
+            }
+        }
+
+        private static object ReadCell(IXLCell cell)
+        {
+            XLCellValue value = cell.Value;
+            switch (value.Type)
+            {
+                case XLDataType.Blank: return null;
+                case XLDataType.Number: return value.GetNumber();
+                case XLDataType.Boolean: return value.GetBoolean();
+                case XLDataType.DateTime: return value.GetDateTime().ToOADate();
+                default: return cell.GetString();
             }
         }
 

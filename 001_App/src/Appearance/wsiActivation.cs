@@ -241,13 +241,13 @@ namespace BiVynccGWXvtW0PT1Ku
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object ExpandPath(object path)
 		{
-			return FileUtilities.FileTools.rLILP1mqpSv(path);
+			return FileUtilities.FileTools.EnsureTrailingBackslash(path);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static bool SetKeyValue(object key, object value, bool save)
 		{
-			return SettingsStore.SettingsManager.Mp4QGq6otfe(key, value, save);
+			return SettingsStore.SettingsManager.SaveSetting(key, value, save);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -247,12 +247,12 @@ namespace ExcelExport
 			}
 			DateTime startTime = GetNow();
 			// The indexes returned here are used as row indexes.
-			List<int> rowIndexes = App.GridHelpers.GridHelper.CollectColumnIndexes(filterRows, !exportAll, ref grid);
+			List<int> rowIndexes = CollectGridRowIndexes(filterRows, !exportAll, grid);
 			if (GetListCount(rowIndexes) == 0)
 			{
 				return;
 			}
-			List<int> columnIndexes = App.GridHelpers.GridHelper.GetColumnIndexes(!exportAll, ref grid);
+			List<int> columnIndexes = GetGridColumnIndexes(!exportAll, grid);
 			if (GetListCount(columnIndexes) == 0)
 			{
 				return;
@@ -272,8 +272,8 @@ namespace ExcelExport
 				int columnIndex = columnIndexes[i];
 				string header = (string)GetColumnHeaderText(GetColumnAt(GetGridColumns(grid), columnIndex));
 				SetCellValue(GetWorksheetCells(worksheet), 1, i + 1, header);
-				// Columns whose header passes ExcelSettings.IsValidPath are written through
-				// GridHelper.BuildRowSummary and later turned into pictures.
+				// Columns whose header passes ValidationStatus.IsValidPath are written through
+				// BuildCellImageText (GridHelper.BuildRowSummary) and later turned into pictures.
 				bool isPathColumn = IsRowSelected(header);
 				if (isPathColumn)
 				{
@@ -580,7 +580,7 @@ namespace ExcelExport
 					// 3, array row 1 is sheet row 3.
 					int sheetRow = firstRow + row - 1;
 					string cellAddress = (string)ConcatStrings(columnName, sheetRow.ToString());
-					if (BiVynccGWXvtW0PT1Ku.ExcelSettings.IsStrict)
+					if (BiVynccGWXvtW0PT1Ku.ValidationStatus.IsStrict)
 					{
 						InsertShapeWithLink(sheet, cellAddress, imagePath, linkPath);
 					}
@@ -600,9 +600,9 @@ namespace ExcelExport
 			int columnWidth = 15;
 			try
 			{
-				if (BiVynccGWXvtW0PT1Ku.ExcelSettings.Timeout > 30)
+				if (BiVynccGWXvtW0PT1Ku.ValidationStatus.Timeout > 30)
 				{
-					columnWidth = ToInt(BiVynccGWXvtW0PT1Ku.ExcelSettings.Timeout / 8);
+					columnWidth = ToInt(BiVynccGWXvtW0PT1Ku.ValidationStatus.Timeout / 8);
 				}
 				columnWidth++;
 			}
@@ -631,7 +631,7 @@ namespace ExcelExport
 				// Convert.ToInt32 rounds half to even, so a RetryLimit of 100 gives 82 and one of
 				// 125 gives 102.5, which rounds to 102. If the setting cannot be read, the height
 				// stays at 92.
-				rowHeight = ToIntRounded(BiVynccGWXvtW0PT1Ku.ExcelSettings.RetryLimit * 0.82);
+				rowHeight = ToIntRounded(BiVynccGWXvtW0PT1Ku.ValidationStatus.RetryLimit * 0.82);
 			}
 			catch
 			{
@@ -671,7 +671,7 @@ namespace ExcelExport
 			{
 				// The row height is set inside the try here, so a failing ExcelSettings read is
 				// reported through DisplayError instead of being ignored.
-				SetRowHeight(cell, ToIntRounded(BiVynccGWXvtW0PT1Ku.ExcelSettings.RetryLimit * 0.82));
+				SetRowHeight(cell, ToIntRounded(BiVynccGWXvtW0PT1Ku.ValidationStatus.RetryLimit * 0.82));
 				SelectRange(cell);
 				float left = ToSingle(GetRangeLeft(cell)) + 3f;
 				float top = ToSingle(GetRangeTop(cell)) + 4f;
@@ -1218,7 +1218,7 @@ namespace ExcelExport
 
 		internal static bool IsRowSelected(object header)
 		{
-			return BiVynccGWXvtW0PT1Ku.ExcelSettings.IsValidPath(header);
+			return BiVynccGWXvtW0PT1Ku.ValidationStatus.IsValidPath(header);
 		}
 
 		internal static object GetRowAt(object rows, int index)
@@ -1243,7 +1243,7 @@ namespace ExcelExport
 
 		internal static object GetCellValueWrapped(object cell)
 		{
-			return App.GridHelpers.GridHelper.BuildRowSummary(cell);
+			return BuildCellImageText(cell);
 		}
 
 		internal static object GetRangeItem(object range, object row, object column)

@@ -133,15 +133,15 @@ namespace PptExport
         internal void AddColumnDefinitions()
         {
             PageTable = new DataTable();
-            AddDataColumn(GetTableColumns(PageTable), HeaderText, ToSystemType(GetTypeHandle(16777219)));
-            AddDataColumn(GetTableColumns(PageTable), BodyText, ToSystemType(GetTypeHandle(16777219)));
-            AddDataColumn(GetTableColumns(PageTable), FooterLine, ToSystemType(GetTypeHandle(16777219)));
-            AddDataColumn(GetTableColumns(PageTable), CaptionText, ToSystemType(GetTypeHandle(16777219)));
-            AddDataColumn(GetTableColumns(PageTable), NoteText, ToSystemType(GetTypeHandle(16777219)));
-            AddDataColumn(GetTableColumns(PageTable), SourceText, ToSystemType(GetTypeHandle(16777219)));
-            AddDataColumn(GetTableColumns(PageTable), SectionText, ToSystemType(GetTypeHandle(16777219)));
-            AddDataColumn(GetTableColumns(PageTable), LinkText, ToSystemType(GetTypeHandle(16777219)));
-            AddDataColumn(GetTableColumns(PageTable), TagText, ToSystemType(GetTypeHandle(16777219)));
+            AddDataColumn(GetTableColumns(PageTable), HeaderText, typeof(string));
+            AddDataColumn(GetTableColumns(PageTable), BodyText, typeof(string));
+            AddDataColumn(GetTableColumns(PageTable), FooterLine, typeof(string));
+            AddDataColumn(GetTableColumns(PageTable), CaptionText, typeof(string));
+            AddDataColumn(GetTableColumns(PageTable), NoteText, typeof(string));
+            AddDataColumn(GetTableColumns(PageTable), SourceText, typeof(string));
+            AddDataColumn(GetTableColumns(PageTable), SectionText, typeof(string));
+            AddDataColumn(GetTableColumns(PageTable), LinkText, typeof(string));
+            AddDataColumn(GetTableColumns(PageTable), TagText, typeof(string));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -194,7 +194,7 @@ namespace PptExport
             // index-based writes avoid adding a named column. A null name throws in GetTextLength.
             if (GetTextLength(c) > 0 && !ContainsColumn(GetTableColumns(PageTable), c))
             {
-                AddDataColumn(GetTableColumns(PageTable), c, ToSystemType(GetTypeHandle(16777219)));
+                AddDataColumn(GetTableColumns(PageTable), c, typeof(string));
             }
             // Only -1 returns early. Other negative values fall through, resolve the name and add
             // nothing, because the count is never below zero.
@@ -209,7 +209,7 @@ namespace PptExport
             // count adds nothing.
             while (GetCollectionCount(GetTableColumns(PageTable)) < d)
             {
-                AddDataColumn(GetTableColumns(PageTable), ConcatText(newName, GetCollectionCount(GetTableColumns(PageTable)).ToString()), ToSystemType(GetTypeHandle(16777219)));
+                AddDataColumn(GetTableColumns(PageTable), ConcatText(newName, GetCollectionCount(GetTableColumns(PageTable)).ToString()), typeof(string));
             }
         }
 
@@ -486,12 +486,6 @@ namespace PptExport
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static RuntimeTypeHandle GetTypeHandle(int token)
-        {
-            return MetadataTokens.TokenResolver.GetTypeHandle(token);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Type ToSystemType(RuntimeTypeHandle c)
         {
             return Type.GetTypeFromHandle(c);
@@ -597,12 +591,6 @@ namespace PptExport
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetItemValue(object c)
-        {
-            return ((App.Timing.ElapsedTimer)c).GetResourceText();
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetListCount(object c)
         {
             return ((List<string>)c).Count;
@@ -626,12 +614,6 @@ namespace PptExport
         {
             // String.Replace throws when the text to replace is null or empty.
             return ((string)c).Replace((string)d, (string)e);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool IsLicensed()
-        {
-            return ComHelpers.CutListCounter.nLSkahODFrR();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -696,12 +678,6 @@ namespace PptExport
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetIntegerProperty(object c)
-        {
-            return ((App.Timing.ElapsedTimer)c).ElapsedSeconds();
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ReleaseResource(object c)
         {
             ShellHelpers.ProcessLauncher.RunSimple(c);
@@ -711,18 +687,6 @@ namespace PptExport
         internal static void ExitApplication()
         {
             Application.Exit();
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static float GetFloatValue(object c, float d)
-        {
-            return ShortcutToolbar.ShortcutManager.AdjustValue(c, d);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetIndexOf(int c, object d)
-        {
-            return HashtableCache.ValueCache.GetOrCompute(c, d);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

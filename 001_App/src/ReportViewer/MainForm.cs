@@ -12,7 +12,7 @@ using FontColorPicker;
 
 namespace ReportViewer
 {
-	internal class MainForm : Form
+	internal partial class MainForm : Form
 	{
 		private object btnAdd;
 
@@ -694,12 +694,6 @@ namespace ReportViewer
 		internal static bool ObjectsEqual(object first, object second)
 		{
 			return SettingsPersistence.SettingsManager.MatchesControlText(first, second);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object BuildGridData(object exporter, object grid)
-		{
-			return ((GridExport.GridDataExporter)exporter).ConvertGridToTable((DataGridView)grid);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

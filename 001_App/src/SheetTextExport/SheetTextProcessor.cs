@@ -59,7 +59,6 @@ namespace SheetTextExport
 
         public SheetTextProcessor()
         {
-            InitializeInstance(this);
         }
 
         /// <summary>
@@ -129,7 +128,7 @@ namespace SheetTextExport
 
         internal static object BoxBool(bool c)
         {
-            return ActiveDocHost.SolidWorksDocumentHelper.BoxBool(c);
+            return ActiveDocHost.SolidWorksDocumentHelper.GetActiveDocument(c);
         }
 
         internal static object AppendLine4(object c, object d)
@@ -187,7 +186,7 @@ namespace SheetTextExport
 
         internal static object ResolvePropertyValue(object c, object d, object e, object o, object @as)
         {
-            return SolidWorksPropertyTools.PropertyHelper.ResolveExpandedValue(c, d, e, o, @as);
+            return App.CustomProperties.CustomPropertyReader.ResolvePropertyValue(c, d, e, o, @as);
         }
 
         internal static object ReplaceText(object c, object d, object e)

@@ -1,6 +1,5 @@
 // Stand-in for Microsoft.Office.Interop.Excel (Excel is a host program and is not rebuilt): the members of the
 // application, workbook, sheet and range that the ExcelExport helpers call beyond the core ones in Excel.cs.
-// Named .off until the types in Excel.cs are declared partial.
 using System;
 using ClosedXML.Excel;
 
