@@ -224,11 +224,13 @@ public class R4ATests
 
             // Markers are the placeholders of the hidden texts: drawing names between S3960/S3954, model names
             // between S17002/S17008 (SheetTextExport); S9662/S9668 and S25890/S25896 (SheetNaming). Values come from
-            // the property façade, with no property manager, for the drawing and for the model of its view (its
+            // the property façade, with no property manager (it reads the document's), for the drawing and for the model of its view (its
             // configuration Long); markers of names not asked for stay.
             string title = App.CustomProperties.CustomPropertyReader.ResolvePropertyValue(null, "Title", null, drawing, "");
             ModelDoc2 model = app.OpenDoc6(part, SwDocument.TypeOf(part), 1, "", ref errors, ref warnings);
             string material = App.CustomProperties.CustomPropertyReader.ResolvePropertyValue(null, "Material", null, model, "Long");
+            // Configuration Long has no Material of its own: the file-level value stands in.
+            Assert.Equal(new[] { "Frame", "Steel" }, new[] { title, material });
 
             SheetTextExport.SheetTextProcessor text = new SheetTextExport.SheetTextProcessor();
             text.accumulatedText = "S3960TitleS3954/S17002MaterialS17008/S3960OtherS3954";

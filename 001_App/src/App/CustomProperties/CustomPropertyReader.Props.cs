@@ -72,13 +72,15 @@ namespace App.CustomProperties
         /// </summary>
         internal static object ResolveCustomProperty(object cpm, object propName, object comp, object doc, object confName, bool withFallback)
         {
+            object model = doc ?? (comp == null ? null : ComponentSuppressor.GetOwningModel(comp));
+            // Callers that hand no manager pass the model (or component) and configuration it is read from.
+            cpm = cpm ?? (model == null ? null : GetConfigCustomPropertyManager(model, confName ?? ""));
             if (cpm == null) return "";
             if (!withFallback || string.IsNullOrEmpty((string)confName))
             {
                 return GetResolvedValue(propName, cpm);
             }
 
-            object model = doc ?? (comp == null ? null : ComponentSuppressor.GetOwningModel(comp));
             CustomPropertyManager common = GetConfigCustomPropertyManager(model, "");
             if (common == null)
             {
