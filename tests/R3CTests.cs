@@ -1,12 +1,182 @@
-// R3-C part and assembly model: the rules the model-export job rests on (FeatureReport.ModelReport reads the mass
-// properties of the model; a document without them gives no values).
+// Tests of the R3-C jobs: FeatureCleanup.MainForm (id 600), ModelDocToolbar.ToolbarForm (id 601) and
+// FaceAreaTool.FaceAreaForm (id 602) on stand-in
+// documents, and the rules the model-export job rests on (FeatureReport.ModelReport). The feature types FeatureCleanup
+// deletes are hidden texts: they run on their placeholders (S80508, S80474).
 using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ProcessMonitor.Utilities;
 using SolidWorks.Interop.sldworks;
 using Xunit;
 
 public class R3CTests
 {
     private readonly SldWorksApplication app = new SldWorksApplication();
+
+    private static object Call(object form, string name, params object[] args)
+    {
+        try { return form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args); }
+        catch (TargetInvocationException e) { throw e.InnerException; }
+    }
+
+    private static T Field<T>(object form, string name) =>
+        (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+    private PartDocument ActivePart(string path)
+    {
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        PartDocument part = new PartDocument(app, path);
+        part.AddFeature("Sketch1", "ProfileFeature");
+        part.AddFeature("Cut1", "S80508");
+        part.AddFeature("Boss1", "Extrusion");
+        part.AddFeature("Cut2", "S80474");
+        app.Documents.Add(part);
+        app.Active = part;
+        return part;
+    }
+
+    [Fact]
+    public void FeatureCleanup_DeletesTheFoundFeaturesOfTheActiveModelAndSavesIt()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "r3c-cleanup.sldprt");
+        File.Delete(path);
+        PartDocument part = ActivePart(path);
+        using (Form form = (Form)AppMonitor.FindOrCreateForm(600, false))
+        {
+            form.Show();
+            Application.DoEvents();
+            // Load docks the settings panel into the host panel.
+            Assert.Single(Field<Panel>(form, "hostPanel").Controls);
+            Field<Button>(form, "control1").PerformClick();
+            Assert.Equal(new[] { "Sketch1", "Boss1" }, part.Features.Select(f => f.Name).ToArray());
+            Assert.Equal("r3c-cleanup.sldprt: 2" + Environment.NewLine, Field<Label>(form, "control3").Text);
+            // The save option is on by default: the file holds the model without the deleted features.
+            Assert.Equal(new[] { "Sketch1", "Boss1" }, SwDocument.Load(app, path).Features.Select(f => f.Name).ToArray());
+            // Nothing left to find: 0, and the document stays as it is.
+            Call(form, "OnDeleteClick", null, null);
+            Assert.Equal("r3c-cleanup.sldprt: 0" + Environment.NewLine, Field<Label>(form, "control3").Text);
+        }
+        File.Delete(path);
+    }
+
+    [Fact]
+    public void FeatureCleanup_ListMode_TakesDroppedFilesOnce_AndReportsAMissingFile()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "r3c-list.sldprt");
+        string missing = Path.Combine(Path.GetTempPath(), "r3c-missing.sldprt");
+        File.Delete(missing);
+        PartDocument part = ActivePart(path);
+        Assert.True(part.SaveAs(path));
+        app.Documents.Clear();
+        app.Active = null;
+        using (Form form = (Form)AppMonitor.FindOrCreateForm(600, false))
+        {
+            DataObject data = new DataObject(DataFormats.FileDrop, new[] { path, missing });
+            Call(form, "OnFileDragDrop", null, new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.None));
+            Call(form, "OnFileDragDrop", null, new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.None));
+            Assert.Equal(new object[] { path, missing }, Field<ListBox>(form, "control2").Items.Cast<object>().ToArray());
+            Field<CheckBox>(form, "optionsControl").Checked = true;
+            Call(form, "OnDeleteClick", null, null);
+            Assert.Equal(new[] { path + ": 2", missing + ": " + (string)TextResources.ResourceStrings.GetString(80094) },
+                Field<Label>(form, "control3").Text.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
+            Assert.Equal(new[] { "Sketch1", "Boss1" }, SwDocument.Load(app, path).Features.Select(f => f.Name).ToArray());
+            // The close option is on: the file opened from the list is closed again.
+            Assert.Empty(app.Documents);
+        }
+        File.Delete(path);
+    }
+
+    [Fact]
+    public void FeatureCleanup_WithoutAnActiveModel_ShowsTheMessageAndChangesNothing()
+    {
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        app.Active = null;
+        using (Form form = (Form)AppMonitor.FindOrCreateForm(600, false))
+        {
+            bool closed = false;
+            Timer closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { closed = true; box.Close(); } };
+            closer.Start();
+            Call(form, "OnDeleteClick", null, null);
+            closer.Stop();
+            Assert.True(closed);
+            Assert.False(Field<Label>(form, "control3").Visible);
+        }
+    }
+
+    [Fact]
+    public void ModelDocToolbar_ShowsTheActiveModel_RebuildsOncePerShowing_AndSlidesThePanel()
+    {
+        PartDocument part = ActivePart("/tmp/r3c-toolbar.sldprt");
+        using (Form form = (Form)AppMonitor.FindOrCreateForm(601, false))
+        {
+            form.Show();
+            Application.DoEvents();
+            Assert.Equal("/tmp/r3c-toolbar.sldprt", Field<Control>(form, "pathBox").Text);
+            Assert.True(Field<Control>(form, "ButtonsGroup").Enabled);
+            Assert.Equal(1, part.RebuildCount);
+            Call(form, "RebuildAfterBOMMove");
+            Assert.Equal(1, part.RebuildCount);
+            // The chosen path goes into the log and the panel; the panel slides to the destination box and hands it its text.
+            Field<Control>(form, "pathBox").Text = "/tmp/other.sldasm";
+            Call(form, "RunDialog");
+            Call(form, "ShowPanel", null, EventArgs.Empty);
+            Assert.True(Field<Control>(form, "pnlLogMove").Visible);
+            Call(form, "MovePanelLink_LinkClicked", null, null);
+            Assert.False(Field<Control>(form, "pnlLogMove").Visible);
+            Assert.Equal("/tmp/other.sldasm", Field<Control>(form, "destinationBox").Text);
+            Assert.Equal("/tmp/other.sldasm" + Environment.NewLine, Field<Control>(form, "LogBox").Text);
+        }
+    }
+
+    [Fact]
+    public void ModelDocToolbar_WithoutAModel_KeepsItsButtonsOff()
+    {
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        app.Active = null;
+        using (Form form = (Form)AppMonitor.FindOrCreateForm(601, false))
+        {
+            form.Show();
+            Application.DoEvents();
+            Assert.Equal("", Field<Control>(form, "pathBox").Text);
+            Assert.False(Field<Control>(form, "ButtonsGroup").Enabled);
+        }
+    }
+
+    [Fact]
+    public void FaceMetrics_MeasuresTheOuterLoopOfAFace()
+    {
+        SwBody plate = new SwBody("Plate") { Box = new double[] { 0, 0, 0, 0.04, 0.025, 0.01 } };
+        var top = new FaceGeometryAnalysis.FaceMetrics((Face2)plate.Faces[5]);
+        PartDocument part = new PartDocument(app, "/tmp/r3c-plate.sldprt");
+        // Length and width of the outline: the longest straight edge and the farthest vertex from it.
+        double[] range = top.MeasureLoopDistanceRange(null, part);
+        Assert.Equal(0.04, range[0], 9);
+        Assert.Equal(0.025, range[1], 9);
+        Assert.Equal(0.13, top.GetRoundedLoopLength(null, 20), 9);
+        Assert.Equal(0.001, top.Area, 9);
+        // No face: -1, -1; a face without holes: no inner loops.
+        Assert.Equal(new[] { -1, -1 }, top.GetEdgeIndexTable(null));
+        Assert.Equal(new[] { 0, 0 }, top.GetEdgeIndexTable((Face2)plate.Faces[5]));
+    }
+
+    [Fact]
+    public void FaceAreaTool_LargestFaceOfTheVisibleSolidBodies_ButtonOffWithoutLicence()
+    {
+        using (Form form = (Form)AppMonitor.FindOrCreateForm(602, false))
+        {
+            // No licence is stored: the measure button stays disabled, the rest of the form works.
+            Assert.False(Field<Button>(form, "firstControl").Enabled);
+            PartDocument part = new PartDocument(app, "/tmp/r3c-faces.sldprt");
+            part.Bodies.Add(new SwBody("Body1") { Box = new double[] { 0, 0, 0, 0.1, 0.2, 0.01 } });
+            part.Bodies.Add(new SwBody("Body2") { Box = new double[] { 0, 0, 0, 0.3, 0.1, 0.02 } });
+            Assert.Equal(0.03, (double)Call(form, "GetLargestFaceArea", part), 9);
+            // An assembly is no part: the error is logged and the result is 0.
+            Assert.Equal(0.0, (double)Call(form, "GetLargestFaceArea", new AssemblyDocument(app, "/tmp/r3c-frame.sldasm")));
+        }
+    }
 
     [Fact]
     public void FormatMassProperties_GivesNoValuesForADocumentWithoutMassProperties()

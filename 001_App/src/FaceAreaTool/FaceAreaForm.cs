@@ -65,8 +65,7 @@ namespace FaceAreaTool
             settingKey13 = GetResourceObject(103354);
             // The controls are created here. The licence check must stay after this call because
             // firstControl has to exist before it can be disabled.
-            FqnO2EIR2LwgdQBLE0hI(this);
-            PlwbsA7uJLD();
+            InitializeComponent();
             // On a failed check only firstControl is disabled. The rest of the dialog stays
             // usable.
             bool licensed = CheckLicense();
@@ -265,37 +264,15 @@ namespace FaceAreaTool
                                                          value);
         }
 
-        internal static object BoxBoolean(bool value)
-        {
-            var result = ActiveDocumentAccess.SolidWorksDocumentHelper.FmKXcJ5Dxb(
-                                                     value);
-            return result;
-        }
-
         internal static void ReleaseObject(object value)
         {
             DiagnosticsLogging.DiagnosticLogger.ReportNoStack(
                                                      value);
         }
 
-        internal static object InvokeMemberByName(object target, object name, bool flag)
-        {
-            var result = FileTools.FileHelper.gMcbosRpGWO(
-                                                              target,
-                                                              name,
-                                                              flag);
-            return result;
-        }
-
         internal static int GetStringLength(object text)
         {
             var result = ((string)text).Length;
-            return result;
-        }
-
-        internal static bool CheckSessionActive()
-        {
-            var result = Toolbar.Support.ToolbarController.cOFbs7a2fyf();
             return result;
         }
 
@@ -383,12 +360,6 @@ namespace FaceAreaTool
         internal static Type GetTypeFromHandle(System.RuntimeTypeHandle handle)
         {
             var result = Type.GetTypeFromHandle(handle);
-            return result;
-        }
-
-        internal static System.RuntimeTypeHandle GetTypeHandleFromToken(int token)
-        {
-            var result = Metadata.MetadataResolver.GetTypeHandle(token);
             return result;
         }
 

@@ -19,7 +19,6 @@ namespace FaceGeometryAnalysis
             // IsPlanar is set before the null check, so a null face reads as planar, with Area 0
             // and Face null.
             IsPlanar = true;
-            InitializeInstance(this);
             if (face == null)
             {
                 return;

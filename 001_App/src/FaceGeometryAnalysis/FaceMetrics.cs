@@ -14,7 +14,6 @@ namespace FaceGeometryAnalysis
     internal FaceMetrics(Face2 face)
     {
       // When face is null the fields keep their defaults, including IsPlanar true.
-      InitializeInstance(this);
       if (face == null)
         return;
       Face = face;

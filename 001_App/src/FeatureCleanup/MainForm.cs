@@ -418,22 +418,10 @@ namespace FeatureCleanup
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSelectedIndex(object target, int index)
-        {
-            ((xSodeiQPbtuqJxAXsQA.SelectionSetter) target).SetSelectedIndex(index);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetItemAt(object items, int index)
         {
             // An index outside 0 to Count - 1 throws ArgumentOutOfRangeException.
             return ((ListBox.ObjectCollection) items)[index];
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool TryMatchName(object reporter, object name, int value)
-        {
-            return ((Diagnostics2.ErrorReporter) reporter).Matches((string) name, value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -449,27 +437,9 @@ namespace FeatureCleanup
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object LookupValue(object lookup, object key)
-        {
-            return ((T3EFqWQ2himncj8rouY.ValueLookup)lookup).GetValue((string) key);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object MergeValues(object first, object second)
-        {
-            return SolidWorksDocuments.DocumentHelper.Merge(first, second);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Type GetRuntimeType(System.RuntimeTypeHandle handle)
         {
             return Type.GetTypeFromHandle(handle);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static System.RuntimeTypeHandle GetTypeHandle(int token)
-        {
-            return RuntimeTokens.TokenResolver.ResolveTypeHandle(token);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -63,6 +63,9 @@ namespace ProcessMonitor.Utilities
             { 521, () => new App.Windows.DrawingExportForm(null) },
             { 560, () => new DraftingStandard.DraftingStandardForm() },
             { 561, () => new DrawingAutomation2.DrawingDimensionForm(1) },
+            { 600, () => new FeatureCleanup.MainForm() },
+            { 601, () => new ModelDocToolbar.ToolbarForm(null) },
+            { 602, () => new FaceAreaTool.FaceAreaForm() },
             { 640, () => new PathScanner.FaceAreaForm() },
         };
 
