@@ -383,7 +383,7 @@ namespace TableEditor
             }
 
             DataTable table = (DataTable)GetGridDataSource(dataGridView);
-            AddDataColumn(GetTableColumns(table), name, TypeFromHandle(ResolveTypeHandle(16777219)));
+            AddDataColumn(GetTableColumns(table), name, typeof(string));
             // The new column is always last right after Add, at Count - 1, before SetOrdinal moves
             // it.
             SetColumnOrdinal(GetColumnAt(GetTableColumns(table), GetDataTableColumnCount(GetTableColumns(table)) - 1), columnIndex);
@@ -402,7 +402,7 @@ namespace TableEditor
             DataTable table = (DataTable)GetGridDataSource(dataGridView);
             if (!ColumnExists(GetTableColumns(table), columnName))
             {
-                AddDataColumn(GetTableColumns(table), columnName, TypeFromHandle(ResolveTypeHandle(16777219)));
+                AddDataColumn(GetTableColumns(table), columnName, typeof(string));
             }
             ToolStripMenuItem item = c as ToolStripMenuItem;
             string value = (string)GetItemText(item);
@@ -435,7 +435,7 @@ namespace TableEditor
                     // special texts must parse that way or this throws FormatException.
                     bool value = ParseBoolean(name);
                     name = GetItemTag(item).ToString();
-                    AddDataColumn(GetTableColumns(table), name, TypeFromHandle(ResolveTypeHandle(16777226)));
+                    AddDataColumn(GetTableColumns(table), name, typeof(bool));
                     SetColumnReadOnly(GetColumnByName(GetTableColumns(table), name), false);
                     foreach (DataRow row in (DataRowCollection)GetTableRows(table))
                     {
@@ -449,7 +449,7 @@ namespace TableEditor
                     {
                         name = GetItemTag(item).ToString();
                     }
-                    AddDataColumn(GetTableColumns(table), name, TypeFromHandle(ResolveTypeHandle(16777219)));
+                    AddDataColumn(GetTableColumns(table), name, typeof(string));
                 }
             }
             SetGridDataSource(dataGridView, table);
@@ -790,7 +790,7 @@ namespace TableEditor
             // The grid index is used as the DataRow item index, so the grid's column order must
             // match the table's ordinals.
             int sourceIndex = GetBandIndex(GetGridColumnByName(GetGridColumns(dataGridView), GetColumnName(column)));
-            AddDataColumn(GetTableColumns(table), newName, TypeFromHandle(ResolveTypeHandle(16777219)));
+            AddDataColumn(GetTableColumns(table), newName, typeof(string));
             foreach (DataRow row in (DataRowCollection)GetTableRows(table))
             {
                 // Values are copied as text. DBNull becomes an empty string, so the copy has no
@@ -834,7 +834,7 @@ namespace TableEditor
             foreach (DataColumn column in (DataColumnCollection)GetTableColumns(source))
             {
                 if (ColumnExists(GetTableColumns(target), GetColumnNameValue(column))) { continue; }
-                AddDataColumn(GetTableColumns(target), GetColumnNameValue(column), TypeFromHandle(ResolveTypeHandle(16777219)));
+                AddDataColumn(GetTableColumns(target), GetColumnNameValue(column), typeof(string));
                 addedColumns.Add((string)GetColumnNameValue(column));
             }
 
@@ -1026,13 +1026,13 @@ namespace TableEditor
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetFormEnabled(object c, bool d)
         {
-            AppHost.ControlStateOperations.WH1eX3SBQ2(c, d);
+            AppHost.ControlStateOperations.SetEnabled(c, d);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool ExportTable(object c, object d, bool e)
         {
-            return fRJRfbQ352FkpTsolnh.Yi2kvCQEcwXwMl7BQZM.xVAoDVTadxN(c, d, e);
+            return TreeXmlExport.TreeExportHelper.SaveTable(c, d, e);
         }
 
         /// <summary>
@@ -1101,7 +1101,7 @@ namespace TableEditor
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ReadFile(object c)
         {
-            return fRJRfbQ352FkpTsolnh.Yi2kvCQEcwXwMl7BQZM.soFoDE8LSUw(c);
+            return TreeXmlExport.TreeExportHelper.LoadDataSet(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1131,7 +1131,7 @@ namespace TableEditor
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool ImportTable(object c, object d, bool e)
         {
-            return fRJRfbQ352FkpTsolnh.Yi2kvCQEcwXwMl7BQZM.X2AoDPAxf8C(c, d, e);
+            return TreeXmlExport.TreeExportHelper.SaveDataSet(c, d, e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1257,15 +1257,6 @@ namespace TableEditor
             return ((Control)c).Text;
         }
 
-        /// <summary>
-        /// Maps a numeric token to a type handle. Handlers passing the same token create columns of
-        /// the same type.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static RuntimeTypeHandle ResolveTypeHandle(int token)
-        {
-            return RuntimeTokens.TokenResolver.qdtehlR2nmSOM(token);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Type TypeFromHandle(RuntimeTypeHandle c)

@@ -30,13 +30,13 @@ namespace TableTextIO
             {
                 dataStr += item.ColumnName + "♂" + item.DataType + "♂" + item.ReadOnly + "♂";
             }
-            // Drops the last separator and then adds one back, so the header always ends with
-            // exactly one '♂'. With no columns the result is just "♂".
+            // Drops the last separator and ends the header with '≮', the mark ParseTableText splits
+            // header from cells at. With no columns the result is just "≮".
             if (dataStr.IndexOf("♂") != -1)
             {
                 dataStr = dataStr.Remove(dataStr.LastIndexOf("♂"));
             }
-            dataStr += "♂";
+            dataStr += "≮";
             if (Datatable.Rows.Count <= 0)
             {
                 return dataStr;

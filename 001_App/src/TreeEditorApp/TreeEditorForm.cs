@@ -25,7 +25,6 @@ namespace TreeEditorApp
 	        this.resourceText10 = GetResourceById(428654);
 	        this.resourceText11 = GetResourceById(428682);
 	        this.resourceText12 = GetResourceById(428734);
-	        PrepareForm(this);
 	        this.InitializeComponent();
 	        this.targetControl = c;
 	        // Add order fixes icon indices: 0 root, 1 group, 2 entry. Code elsewhere treats

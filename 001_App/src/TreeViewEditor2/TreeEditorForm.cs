@@ -11,10 +11,11 @@ using ProcessMonitor.Utilities;
 using SettingsPersistence;
 using TextFileTools;
 using ShellHelper = Authoring.ShellHelper;
-using StringTable = StringResources.StringTable;
 
 namespace TreeViewEditor2
 {
+    using StringTable = StringResources.StringTable;
+
     internal partial class TreeEditorForm : Form
     {
         private string snippet01 = StringTable.GetString(364396);

@@ -139,8 +139,7 @@ namespace f449Ubkl15Mtq5LKuap
             resourceText22 = GetResourceString(120120);
             resourceText23 = GetResourceString(86744);
             resourceText24 = GetResourceString(120172);
-            tableFileIo = new lEQqmgFVKh4NYelkxtg.TableFileIo();
-            PrepareForm(this);
+            tableFileIo = new TableTextIO.TableTextConverter();
             InitializeComponent();
             SetControlText(folderPathTextBox, folderPath);
         }
@@ -387,8 +386,8 @@ namespace f449Ubkl15Mtq5LKuap
                 }
 
                 bool readFlag = false;
-                System.Data.DataTable mainTable = ((lEQqmgFVKh4NYelkxtg.TableFileIo)tableFileIo).WQU36rOpq4c((string)GetFullName(file), ref readFlag);
-                System.Data.DataTable pairedTable = ((lEQqmgFVKh4NYelkxtg.TableFileIo)tableFileIo).WQU36rOpq4c(pairedPath, ref readFlag);
+                System.Data.DataTable mainTable = ((TableTextIO.TableTextConverter)tableFileIo).ParseTableText((string)GetFullName(file), ref readFlag);
+                System.Data.DataTable pairedTable = ((TableTextIO.TableTextConverter)tableFileIo).ParseTableText(pairedPath, ref readFlag);
                 // Both source files are rewritten from their tables before NormalizeNumbers runs.
                 // The number clean-up therefore reaches only the merged output and never the
                 // rewritten source files. Keep this order if the sources must keep their numbers
@@ -437,8 +436,8 @@ namespace f449Ubkl15Mtq5LKuap
                 }
 
                 bool readFlag = false;
-                System.Data.DataTable mainTable = ((lEQqmgFVKh4NYelkxtg.TableFileIo)tableFileIo).WQU36rOpq4c((string)GetFullName(file), ref readFlag);
-                System.Data.DataTable pairedTable = ((lEQqmgFVKh4NYelkxtg.TableFileIo)tableFileIo).WQU36rOpq4c(pairedPath, ref readFlag);
+                System.Data.DataTable mainTable = ((TableTextIO.TableTextConverter)tableFileIo).ParseTableText((string)GetFullName(file), ref readFlag);
+                System.Data.DataTable pairedTable = ((TableTextIO.TableTextConverter)tableFileIo).ParseTableText(pairedPath, ref readFlag);
                 WriteTextFile(tableFileIo, GetFullName(file), ConvertTable(tableFileIo, mainTable), null);
                 WriteTextFile(tableFileIo, pairedPath, ConvertTable(tableFileIo, pairedTable), null);
                 NormalizeNumbers(mainTable);
@@ -990,13 +989,13 @@ namespace f449Ubkl15Mtq5LKuap
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ConvertTable(object c, object d)
         {
-            return ((lEQqmgFVKh4NYelkxtg.TableFileIo)c).Avw361cfhle((System.Data.DataTable)d);
+            return ((TableTextIO.TableTextConverter)c).BuildTableText((System.Data.DataTable)d);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool WriteTextFile(object c, object d, object e, object o)
         {
-            return ((lEQqmgFVKh4NYelkxtg.TableFileIo)c).wFN36MvT2WR((string)d, (string)e, (System.Text.Encoding)o);
+            return ((TableTextIO.TableTextConverter)c).WriteTxt((string)d, (string)e, (System.Text.Encoding)o);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1029,11 +1028,6 @@ namespace f449Ubkl15Mtq5LKuap
             ((System.Data.DataColumn)c).ColumnName = (string)d;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.RuntimeTypeHandle GetTypeHandle(int token)
-        {
-            return RuntimeTokens.TokenResolver.qdtehlR2nmSOM(token);
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Type GetTypeFromHandle(System.RuntimeTypeHandle c)
@@ -1089,11 +1083,6 @@ namespace f449Ubkl15Mtq5LKuap
             return ((string)c).Length;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ConvertValue(object c)
-        {
-            return IseWMZ69o2DfgWnkeYF.ComponentValidator.CAHCJ6MEx0I(c);
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int IndexOfChar(object c, char d)
@@ -1140,7 +1129,7 @@ namespace f449Ubkl15Mtq5LKuap
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool MatchValues(object c, object d, bool e)
         {
-            return fRJRfbQ352FkpTsolnh.Yi2kvCQEcwXwMl7BQZM.X2AoDPAxf8C(c, d, e);
+            return TreeXmlExport.TreeExportHelper.SaveDataSet(c, d, e);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1179,23 +1168,8 @@ namespace f449Ubkl15Mtq5LKuap
             return System.Text.Encoding.UTF8;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object InvokeLookup(object c, object d)
-        {
-            return IseWMZ69o2DfgWnkeYF.ComponentValidator.lYcCJavLNGg(c, d);
-        }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object InvokeFind(object c, object d)
-        {
-            return CwZqPtkacwoU5ZZ0qBK.ca11tskBiJOyrtBwUpj.XnJqSeM4cL(c, d);
-        }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool InvokeCompare(object c, object d)
-        {
-            return IseWMZ69o2DfgWnkeYF.ComponentValidator.umQCJxUuTr7(c, d);
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ConcatStringArray(object c)
@@ -1203,28 +1177,13 @@ namespace f449Ubkl15Mtq5LKuap
             return string.Concat((string[])c);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object InvokeSelect(object c, object d)
-        {
-            return CwZqPtkacwoU5ZZ0qBK.ca11tskBiJOyrtBwUpj.p8tqsF5WJZ(c, d);
-        }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object InvokeInsert(object c, object d, object e)
-        {
-            return CwZqPtkacwoU5ZZ0qBK.ca11tskBiJOyrtBwUpj.nMxiCk4st5(c, d, e);
-        }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object InvokeUpdate(object c, object d, object e)
-        {
-            return CwZqPtkacwoU5ZZ0qBK.ca11tskBiJOyrtBwUpj.Af0idE6467(c, d, e);
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object InvokeRead(object c)
         {
-            return fRJRfbQ352FkpTsolnh.Yi2kvCQEcwXwMl7BQZM.soFoDE8LSUw(c);
+            return TreeXmlExport.TreeExportHelper.LoadDataSet(c);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
