@@ -12,7 +12,12 @@ public class R21Tests : IDisposable
     private readonly SldWorksApplication app = new SldWorksApplication();
 
     public R21Tests() => Directory.CreateDirectory(dir);
-    public void Dispose() => Directory.Delete(dir, true);
+    public void Dispose()
+    {
+        BinderServices.SolidWorksSessionManager.SolidWorksApp = null;
+        SolidWorksAutomation2.SolidWorksLauncher.SolidWorksApp = null;
+        Directory.Delete(dir, true);
+    }
 
     private ModelDoc2 Open(string name, string xml)
     {
@@ -105,5 +110,92 @@ public class R21Tests : IDisposable
         Assert.False(scanner.IsSheetMetal);
         Assert.Same(first, scanner.CurrentFeature);
         Assert.Null(scanner.ResultFeature);
+    }
+
+    private ModelDoc2 BoltAssembly(string features, string components)
+    {
+        File.WriteAllText(Bolt, "<document type='1'><configuration name='Default' /></document>");
+        return Open("rack.sldasm", "<document type='2'><configuration name='Default' />" + features + components + "</document>");
+    }
+
+    [Fact]
+    public void DependencyScanner_ListsEachComponentFileOnceFromTheComponentFeatures()
+    {
+        // The component feature types are hidden texts: they run here on their placeholder S346026.
+        ModelDoc2 rack = BoltAssembly("<feature name='bolt-1' type='S346026' /><feature name='bolt-2' type='S346026' /><feature name='Plane1' type='RefPlane' />",
+            $"<component name='bolt-1' path='{Bolt}' /><component name='bolt-2' path='{Bolt}' />");
+        var scanner = new AssemblyDependencies.DependencyScanner();
+
+        Assert.Equal(new[] { Bolt }, scanner.GetComponentPaths(rack).ToArray());
+        Assert.Equal(new[] { "bolt" }, scanner.GetUniqueBaseNames(rack).ToArray());
+        Assert.Equal(2, scanner.GetDependentComponents(rack, ((Configuration)rack.GetActiveConfiguration()).GetRootComponent3(true)).Count);
+    }
+
+    [Fact]
+    public void DependencyScanner_RotatesADraggedComponentAboutTheZAxisThroughThePoint()
+    {
+        ModelDoc2 rack = BoltAssembly("", $"<component name='bolt-1' path='{Bolt}' />");
+        SwComponent bolt = ((AssemblyDocument)rack).Components[0];
+        BinderServices.SolidWorksSessionManager.SolidWorksApp = app;
+
+        new AssemblyDependencies.DependencyScanner().ApplyComponentDragTransform(rack, (AssemblyDoc)rack, bolt, Math.PI / 2, 1, 0, 0);
+
+        // The angle is negated: a quarter turn about (1, 0, 0) takes the origin to (1, 1, 0).
+        double[] moved = ((SwMathTransform)bolt.Transform2).Apply(new double[3]);
+        Assert.Equal(new[] { 1.0, 1.0, 0.0 }, moved.Select(v => Math.Round(v, 9)).ToArray());
+    }
+
+    [Fact]
+    public void DependencyScanner_NamesAndCountsComponents()
+    {
+        var scanner = new AssemblyDependencies.DependencyScanner();
+        Assert.Equal("Bolt", scanner.GetComponentBaseName("Sub/Bolt-3"));
+        Assert.Equal("Bolt", scanner.GetComponentBaseName("Bolt"));
+
+        ModelDoc2 rack = BoltAssembly("", $"<component name='bolt-1' path='{Bolt}' /><component name='nut-1' path='{Bolt}' suppression='0' /><component name='bolt-2' path='{Bolt}' />");
+        // Suppressed components are not counted; a part document counts nothing.
+        Assert.Equal(2, scanner.ComputeComponentValue(rack, true, "bolt"));
+        Assert.Equal(0, scanner.ComputeComponentValue(rack, true, "nut"));
+        Assert.Equal(0, scanner.ComputeComponentValue(Open("plate.sldprt", "<document type='1'><configuration name='Default' /></document>"), true, ""));
+        BinderServices.SolidWorksSessionManager.SolidWorksApp = app;
+        Assert.Equal(9999, scanner.CountDocumentDependencies(null, true));
+    }
+
+    [Fact]
+    public void BodyInfo_MatchesBodiesOfTheSameShapeByTheirFingerprint()
+    {
+        BodyMetrics.BodyInfo Plate(string name, string box) =>
+            new BodyMetrics.BodyInfo(null, Open(name, $"<document type='1'><configuration name='Default' /><body name='Plate' box='{box}' /></document>"));
+        var candidates = new System.Collections.Generic.List<BodyMetrics.BodyInfo> { Plate("long.sldprt", "0 0 0 0.2 0.05 0.002"), Plate("a.sldprt", "0 0 0 0.1 0.05 0.002") };
+
+        // The same plate turned about Z (x and y swapped) is the same shape; a longer one is not.
+        Assert.Same(candidates[1], BodyMetrics.BodyInfo.FindByFingerprint(Plate("b.sldprt", "0 0 0 0.05 0.1 0.002"), candidates));
+        Assert.Null(BodyMetrics.BodyInfo.FindByFingerprint(Plate("c.sldprt", "0 0 0 0.3 0.05 0.002"), candidates));
+        Assert.Equal("", new BodyMetrics.BodyInfo(null, null).Fingerprint);
+    }
+
+    [Fact]
+    public void BomTableReader_ReadsTheSelectedBomIntoATableWithEachRowsModel()
+    {
+        string plate = Path.Combine(dir, "plate.sldprt");
+        File.WriteAllText(plate, "<document type='1'><configuration name='Default' /></document>");
+        ModelDoc2 rack = BoltAssembly("", $"<component name='bolt-1' path='{Bolt}' /><component name='bolt-2' path='{Bolt}' /><component name='plate-1' path='{plate}' />");
+        ModelDoc2 drawing = Open("rack.slddrw", $"<document type='3'><sheet name='Sheet1'><view name='Front' model='{rack.GetPathName()}' /></sheet></document>");
+        SolidWorksAutomation2.SolidWorksLauncher.SolidWorksApp = app;
+        var reader = new BomTableExport.BomTableReader();
+
+        // Nothing selected: no table.
+        Assert.Null(reader.ReadBomTable());
+
+        SwView front = ((DrawingDocument)drawing).Sheets[0].Views[0];
+        BomTableAnnotation bom = front.InsertBomTable2(false, 0, 0, 1, 1, "Default", "");
+        ((SwSelectionMgr)drawing.SelectionManager).Select(bom.BomFeature, false, 0);
+        System.Data.DataTable table = reader.ReadBomTable();
+
+        // One row per component file (the header row has no model); the new columns' names are hidden texts (placeholders here).
+        Assert.Equal(2, table.Rows.Count);
+        Assert.Equal(new[] { "bolt", "2" }, new[] { table.Rows[0]["PART NUMBER"], table.Rows[0]["QTY."] });
+        Assert.Equal("plate", table.Rows[1]["PART NUMBER"]);
+        Assert.Contains("sldprt", (string)table.Rows[1]["S34736"]);
     }
 }

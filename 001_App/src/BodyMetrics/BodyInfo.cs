@@ -90,7 +90,7 @@ namespace BodyMetrics
                 CenterZ = box.MinSpan;
                 Volume = box.LengthX;
                 SurfaceArea = box.LengthY;
-                LengthZ = box.o4wLvJiviFF;
+                LengthZ = box.LengthZ;
             }
             string[] parts = new string[6];
             parts[0] = CenterX.ToString();

@@ -90,7 +90,7 @@ namespace BodyReports
                 CenterZ = box.SizeZ;
                 BoxLength = box.Length;
                 SurfaceArea = box.Width;
-                MomentOfInertiaX = box.Height;
+                MomentOfInertiaX = box.Thickness;
             }
             // Summary is the identity key used by FindBySummary, so two bodies match only when
             // sizes, topology counts and mass figures all agree in text form.

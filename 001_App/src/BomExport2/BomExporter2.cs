@@ -437,11 +437,6 @@ namespace BomExport2
             DiagnosticsLogging.DiagnosticLogger.LogFormattedCode(code, first, second);
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.RuntimeTypeHandle GetTypeHandle(int token)
-            {
-            return Metadata.MetadataResolver.GetTypeHandle(token);
-            }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Type ResolveType(RuntimeTypeHandle handle)
             {
             // Turns the handle from the call above into a Type for the dynamic binder.

@@ -3,7 +3,6 @@ using System.Data;
 using System.IO;
 using System.Runtime.CompilerServices;
 using FileUtilities;
-using MetadataTokens;
 using Resources;
 using SolidWorks.Interop.sldworks;
 using TableTools;
@@ -41,7 +40,7 @@ namespace BomExport2
 				return null;
 			}
 			DataTable output = (DataTable)this.Output;
-			Type columnType = Type.GetTypeFromHandle(TokenResolver.GetTypeHandle(16777219));
+			Type columnType = typeof(string);
 			output.Columns.Add("Image Path", columnType);
 			output.Columns.Add((string)ResourceLookup.GetString(242940), columnType);
 			output.Columns.Add("Revision", columnType);

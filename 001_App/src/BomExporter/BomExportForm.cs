@@ -31,7 +31,6 @@ namespace BomExporter
     using FileTools;
     using GridRecords;
     using GridToolbarApp;
-    using Metadata;
     using ModelTools;
     using PptAuthorTools;
     using ProcessMonitor.Utilities;
@@ -458,7 +457,7 @@ namespace BomExporter
             DataTable table = new DataTable();
             foreach (GridRecord record in ((DrawingConfig)this.drawingConfig).Items)
             {
-                AddColumn(GetTableColumns(table), record.Value, GetTypeFromHandle(GetRuntimeTypeHandle(16777219)));
+                AddColumn(GetTableColumns(table), record.Value, typeof(string));
             }
             return table;
         }
@@ -1105,11 +1104,6 @@ namespace BomExporter
         internal static int GetHashtableCount(object table)
         {
             return ((Hashtable)table).Count;
-        }
-
-        internal static RuntimeTypeHandle GetRuntimeTypeHandle(int token)
-        {
-            return MetadataResolver.GetTypeHandle(token);
         }
 
         internal static object CreateConvertBinder(CSharpBinderFlags flags, Type type, Type context)

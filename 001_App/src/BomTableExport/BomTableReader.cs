@@ -49,7 +49,7 @@ namespace BomTableExport
             }
             // All four added columns share this one type, so any value later written into them
             // must be of that type.
-            Type columnType = GetTypeFromHandle(GetTypeHandleByToken(16777219));
+            Type columnType = typeof(string);
             // These columns are added on every call to the same table, so calling this twice on
             // one instance makes the second Add fail on duplicate column names.
             AddColumn(GetColumns(resultTable), GetResourceString(16100), columnType);
@@ -128,12 +128,6 @@ namespace BomTableExport
         internal static bool ReturnFalse()
         {
             return false;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static RuntimeTypeHandle GetTypeHandleByToken(int token)
-        {
-            return Metadata.MetadataResolver.GetTypeHandle(token);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
