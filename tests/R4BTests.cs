@@ -1,5 +1,7 @@
-// Tests of the R4-B jobs: PathScanner.FaceAreaForm (id 640) on stand-in parts and export-size text files.
+// Tests of the R4-B jobs: PathScanner.FaceAreaForm (id 640) on stand-in parts and export-size text files;
+// PartsManagement.PartsForm (id 641), the parts-in-configurations table saved next to the program.
 using System;
+using System.Data;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -55,5 +57,75 @@ public class R4BTests
             }
         }
         finally { File.Delete(file); }
+    }
+
+    private static T Field<T>(object form, string name)
+    {
+        return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+    }
+
+    private static readonly string partsFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PartsInCfg.dat");
+
+    private static Form OpenPartsForm()
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(641, false);
+        Assert.IsType<PartsManagement.PartsForm>(form);
+        form.Show();
+        return form;
+    }
+
+    [Fact]
+    public void PartsTable_EditSavedOnOk_ReloadedNextTime_BlankRowsDropped()
+    {
+        File.Delete(partsFile);
+        try
+        {
+            Form form = OpenPartsForm();
+            DataGridView grid = Field<DataGridView>(form, "PartDataGridView");
+            Assert.Equal("Sample1", grid.Rows[0].Cells[0].Value);
+            grid.Rows[0].Cells[0].Value = "  Bracket ";
+            grid.Rows[0].Cells[1].Value = "Default";
+            Field<Button>(form, "btnPartsOK").PerformClick();
+            Assert.True(form.IsDisposed);
+
+            DataTable saved = (DataTable)xtWguNPh3r1IpWgajge.TableLoader.Is4oJRGnZn(partsFile, false);
+            Assert.Equal(9, saved.Rows.Count);  // the blank tenth sample row is not written
+            Assert.Equal("Bracket", saved.Rows[0][0]);
+
+            using (Form again = OpenPartsForm())
+            {
+                grid = Field<DataGridView>(again, "PartDataGridView");
+                Assert.Equal("Bracket", grid.Rows[0].Cells[0].Value);
+                Assert.Equal("Default", grid.Rows[0].Cells[1].Value);
+                // Cancel writes nothing.
+                grid.Rows[1].Cells[0].Value = "Changed";
+                Field<Button>(again, "btnPartsCancel").PerformClick();
+            }
+            saved = (DataTable)xtWguNPh3r1IpWgajge.TableLoader.Is4oJRGnZn(partsFile, false);
+            Assert.Equal("Sample2", saved.Rows[1][0]);
+        }
+        finally { File.Delete(partsFile); }
+    }
+
+    [Fact]
+    public void PartsTable_EmptyOrUnreadableFile_BringsBackTheSampleRows()
+    {
+        try
+        {
+            DataTable empty = new DataTable("Table");
+            empty.Columns.Add("Part", typeof(string));
+            empty.Columns.Add("InCfgs", typeof(string));
+            empty.WriteXml(partsFile, XmlWriteMode.WriteSchema);
+            using (Form form = OpenPartsForm())
+            {
+                Assert.Equal(10, ((DataTable)Field<DataGridView>(form, "PartDataGridView").DataSource).Rows.Count);
+            }
+            File.WriteAllText(partsFile, "not a table");
+            using (Form form = OpenPartsForm())
+            {
+                Assert.Equal("Sample1", Field<DataGridView>(form, "PartDataGridView").Rows[0].Cells[0].Value);
+            }
+        }
+        finally { File.Delete(partsFile); }
     }
 }

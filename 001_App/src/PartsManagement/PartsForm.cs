@@ -366,12 +366,12 @@ namespace PartsManagement
             // defaults in place and the form still loads.
             try
             {
-                rbTaskPaneCfg.Checked = Settings.Default.Part_InCfg;
+                rbTaskPaneCfg.Checked = global::swtoolbar.Properties.Settings.Default.Part_InCfg;
                 // Both radio buttons are set explicitly so exactly one of them is checked whatever
                 // the stored value is.
-                rbFixedCfg.Checked = !Settings.Default.Part_InCfg;
-                cboPartNameStyle.Text = Settings.Default.Part_NameStyle;
-                chkAutoClose.Checked = Settings.Default.Part_AutoClose;
+                rbFixedCfg.Checked = !global::swtoolbar.Properties.Settings.Default.Part_InCfg;
+                cboPartNameStyle.Text = global::swtoolbar.Properties.Settings.Default.Part_NameStyle;
+                chkAutoClose.Checked = global::swtoolbar.Properties.Settings.Default.Part_AutoClose;
             }
             catch
             {
@@ -419,10 +419,10 @@ namespace PartsManagement
             // the grid has been saved.
             try
             {
-                Settings.Default.Part_InCfg = rbTaskPaneCfg.Checked;
-                Settings.Default.Part_NameStyle = cboPartNameStyle.Text;
-                Settings.Default.Part_AutoClose = chkAutoClose.Checked;
-                Settings.Default.Save();
+                global::swtoolbar.Properties.Settings.Default.Part_InCfg = rbTaskPaneCfg.Checked;
+                global::swtoolbar.Properties.Settings.Default.Part_NameStyle = cboPartNameStyle.Text;
+                global::swtoolbar.Properties.Settings.Default.Part_AutoClose = chkAutoClose.Checked;
+                global::swtoolbar.Properties.Settings.Default.Save();
             }
             catch
             {

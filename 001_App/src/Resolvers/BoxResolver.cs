@@ -114,7 +114,7 @@ namespace Resolvers
     }
     internal static double GetDimension(object c, short d)
     {
-      return CultureProvider.UnitFormatter.FA1LHgB8NpA(c, d);
+      return CultureProvider.UnitFormatter.GetConversionFactor(c, d);
     }
     internal static object GetExceptionMessage(object c)
     {

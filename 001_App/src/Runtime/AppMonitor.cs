@@ -70,6 +70,7 @@ namespace ProcessMonitor.Utilities
             { 601, () => new ModelDocToolbar.ToolbarForm(null) },
             { 602, () => new FaceAreaTool.FaceAreaForm() },
             { 640, () => new PathScanner.FaceAreaForm() },
+            { 641, () => new PartsManagement.PartsForm() },
         };
 
         /// <summary>Forms opened through the table and not yet closed.</summary>

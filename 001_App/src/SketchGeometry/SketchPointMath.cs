@@ -88,7 +88,7 @@ double[] result;
         {
             SketchPointMath.InteropCallSites.PointTransformSite = System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, SolidWorks.Interop.sldworks.MathPoint>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags.ConvertExplicit, typeof(SolidWorks.Interop.sldworks.MathPoint), typeof(SketchPointMath)));
         }
-        mathPoint=SketchPointMath.InteropCallSites.PointTransformSite.Target(SketchPointMath.InteropCallSites.PointTransformSite, mathPoint.MultiplyTransform(transform) );
+        mathPoint=SketchPointMath.InteropCallSites.PointTransformSite.Target(SketchPointMath.InteropCallSites.PointTransformSite, mathPoint.MultiplyTransform((MathTransform)transform) );
         if(SketchPointMath.InteropCallSites.CoordinatesSite == null)
         {
             SketchPointMath.InteropCallSites.CoordinatesSite = System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, double[]>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags.ConvertExplicit, typeof(double[]), typeof(SketchPointMath)));
@@ -132,7 +132,7 @@ BmMPKKSQtf0WUJ0tkF7.PathPoint result;
         {
             SketchPointMath.PointCallSites.MultiplyPointSite = System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, SolidWorks.Interop.sldworks.MathPoint>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags.ConvertExplicit, typeof(SolidWorks.Interop.sldworks.MathPoint), typeof(SketchPointMath)));
         }
-        mathPoint =SketchPointMath.PointCallSites.MultiplyPointSite.Target(SketchPointMath.PointCallSites.MultiplyPointSite, mathPoint.MultiplyTransform(transform) );
+        mathPoint =SketchPointMath.PointCallSites.MultiplyPointSite.Target(SketchPointMath.PointCallSites.MultiplyPointSite, mathPoint.MultiplyTransform((MathTransform)transform) );
         if(SketchPointMath.PointCallSites.ArrayDataSite== null)
         {
             SketchPointMath.PointCallSites.ArrayDataSite = System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, double[]>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags.ConvertExplicit, typeof(double[]), typeof(SketchPointMath)));
@@ -148,7 +148,6 @@ BmMPKKSQtf0WUJ0tkF7.PathPoint result;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 public SketchPointMath()
 {
-    InitializeInstance(this);
 }
 
         /// <summary>
