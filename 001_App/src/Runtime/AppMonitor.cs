@@ -28,6 +28,7 @@ namespace ProcessMonitor.Utilities
             { 230, () => new LinkLauncher.MainForm() },
             { 231, () => new LoginForms.MainForm() },
             { 232, () => new FormsApp.MainForm() },
+            { 233, () => new FormsApp2.MainForm() },
             { 250, () => new GridDataForms.GridForm() },
             { 280, () => new FileBrowser.DirectoryBrowserForm() },
             { 281, () => new FileExport.ExportForm() },
@@ -71,6 +72,7 @@ namespace ProcessMonitor.Utilities
             { 602, () => new FaceAreaTool.FaceAreaForm() },
             { 640, () => new PathScanner.FaceAreaForm() },
             { 641, () => new PartsManagement.PartsForm() },
+            { 680, () => new f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm() },
         };
 
         /// <summary>Forms opened through the table and not yet closed.</summary>

@@ -435,7 +435,7 @@ namespace SolidWorksDocumentTools
 
 		internal static object GetTypeOfObject(object path)
 		{
-			return FileTools.GetTrailingName(path);
+			return FileUtilities.FileTools.GetTrailingName(path);
 		}
 
 		internal static object ToLowerString(object text)
@@ -485,7 +485,7 @@ namespace SolidWorksDocumentTools
 
 		internal static object GetStringArray(object path)
 		{
-			return FileTools.ParseSearchPattern(path);
+			return FileUtilities.FileTools.ParseSearchPattern(path);
 		}
 
 		internal static void SaveDocumentInPlace(object document)
@@ -555,7 +555,7 @@ namespace SolidWorksDocumentTools
 
 		internal static object GetValueOfObject(object path)
 		{
-			return FileTools.NormalizeDottedPath(path);
+			return FileUtilities.FileTools.NormalizeDottedPath(path);
 		}
 
 		internal static void SetStringRange(object message, int first, int second)
@@ -585,7 +585,7 @@ namespace SolidWorksDocumentTools
 
 		internal static void SetHolderPath(object holder, object text)
 		{
-			((SlideExporter)holder).Qumk2rkDmlw((string)text);
+			((SlideExporter)holder).WriteCellValue(((SlideExporter)holder).NotesColumn, (string)text, true);
 		}
 
 		internal static bool IsPartMirrored(object part)

@@ -55,7 +55,6 @@ namespace SolidWorksFileBrowser
             // Stays empty until a file node is selected or Accept is clicked, so a caller reading
             // it before either gets an empty string.
             selectedPath = "";
-            nXLr6VLChFa0qhMcoPi(this);
             Vu3Iaqd6Ar();
         }
 
@@ -72,7 +71,6 @@ namespace SolidWorksFileBrowser
             filePattern = LoadResource(33122);
             settingsKey = LoadResource(33140);
             selectedPath = "";
-            nXLr6VLChFa0qhMcoPi(this);
             Vu3Iaqd6Ar();
             if (browseDrawings)
             {

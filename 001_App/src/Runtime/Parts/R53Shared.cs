@@ -7,6 +7,9 @@ namespace swtoolbar.Properties
     {
         /// <summary>Folder image of the file-location tree (blank placeholder, there is no .resx).</summary>
         internal static Bitmap GftbpayMe5s() { return Placeholder(); }
+
+        /// <summary>Folder image of the file-browser tree (blank placeholder).</summary>
+        internal static Bitmap TXLLRXdCRdE() { return Placeholder(); }
     }
 }
 
@@ -16,5 +19,14 @@ namespace ProcessMonitor.Utilities
     {
         /// <summary>First folder of the file-location tree: the program's own folder.</summary>
         internal static string BuildTitle() { return AppStorage.UserDataStore.GetExecutableFolder(); }
+    }
+}
+
+namespace ErrorReporting
+{
+    internal static partial class ErrorLogger
+    {
+        /// <summary>Logs a message with its detail (DocumentHelper.SetObjectValue, ModelExport's RenameObject).</summary>
+        internal static void eZx9fcMCGbE(object message, object arg) { DiagnosticsLogging.DiagnosticLogger.ReportDetailed(message, arg); }
     }
 }
