@@ -3,6 +3,9 @@ using System.Collections;
 using System.Linq;
 using System.Drawing;
 using System.IO;
+using System.Data;
+using System.Windows.Forms;
+using App.GridHelpers;
 using Xunit;
 
 /// <summary>
@@ -124,5 +127,213 @@ public class R11Tests : IDisposable
         Assert.True(angles.IsSecondOblique());
         Assert.Equal(30.0, angles.ActiveDegrees(), 6);
         Assert.True(new Angles.AngleTracker(-1, Math.PI, 0).IsAllOblique());
+    }
+
+    private static DataGridView Grid(int columns, params string[][] rows)
+    {
+        DataGridView grid = new DataGridView { AllowUserToAddRows = false };
+        for (int i = 0; i < columns; i++)
+        {
+            grid.Columns.Add("c" + i, "c" + i);
+        }
+        foreach (string[] row in rows)
+        {
+            grid.Rows.Add(row);
+        }
+        return grid;
+    }
+
+    private static string[] Column(DataGridView grid, int column)
+    {
+        return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
+    }
+
+    [Fact]
+    public void GridRowsBecomeRecordsWithTheirFlagsAndTags()
+    {
+        // The configuration suffix rule runs on its placeholders (S117126 ... S9668).
+        DataGridView grid = Grid(3,
+            new[] { "k1", "v1", "" },
+            new[] { "k2", "{a}{b}", "False" },
+            new[] { "", "x", "True" },
+            new[] { "k3", "S117126 y [cfg]S9668", "junk" });
+        var records = GridHelper.WrapRows(grid);
+        Assert.Equal(new object[] { "k1", "k2", "k3" }, records.Select(r => r.Key).ToArray());
+        Assert.False(records[0].IsActive);
+        Assert.Equal(new[] { "v1" }, records[0].Tags);
+        Assert.False(records[0].IsHidden);
+        Assert.False(records[1].IsActive);
+        Assert.Equal(new[] { "a", "b" }, records[1].Tags);
+        Assert.True(records[1].IsHidden);
+        // Text that is no boolean leaves the record active; the bracketed configuration is cut off.
+        Assert.True(records[2].IsActive);
+        Assert.Equal("S117126 y", records[2].Value);
+        Assert.Equal(3, GridRecords.GridRecord.ReadRows(grid).Count);
+    }
+
+    [Fact]
+    public void RowDictionaryKeepsTheFirstKeyAndSkipsSelfPairs()
+    {
+        DataGridView grid = Grid(2, new[] { "a", "1" }, new[] { "a", "2" }, new[] { "b", "b" }, new[] { "c", "" }, new[] { " ", " " });
+        var map = GridHelper.BuildRowDictionary(grid, null);
+        Assert.Equal(new[] { "a", "c" }, map.Keys.ToArray());
+        Assert.Equal("1", map["a"]);
+        Assert.Equal("", map["c"]);
+    }
+
+    [Fact]
+    public void DeletingSelectedRowsRemovesEachSelectedRowOnce()
+    {
+        DataGridView grid = Grid(2, new[] { "0", "a" }, new[] { "1", "b" }, new[] { "2", "c" }, new[] { "3", "d" }, new[] { "4", "e" });
+        // Cells of two columns in rows 3 and 1: each row counts once, and removal runs from the highest index down.
+        grid.Rows[3].Cells[0].Selected = true;
+        grid.Rows[3].Cells[1].Selected = true;
+        grid.Rows[1].Cells[1].Selected = true;
+        Assert.Equal(new[] { 1, 3 }, GridHelper.CollectRowIndexes(true, false, true, ref grid));
+        GridHelper.FreezeColumns(ref grid);
+        Assert.Equal(new[] { "0", "2", "4" }, Column(grid, 0));
+
+        grid.ClearSelection();
+        grid.Rows[1].Visible = false;
+        Assert.Equal(new[] { 0, 2 }, GridHelper.CollectRowIndexes(false, false, true, ref grid));
+        Assert.Equal(new[] { 0, 1, 2 }, GridHelper.CollectRowIndexes(false, true, true, ref grid));
+    }
+
+    [Fact]
+    public void MovingARowDownStopsAtTheLastRow()
+    {
+        DataGridView grid = Grid(1, new[] { "a" }, new[] { "b" }, new[] { "c" }, new[] { "d" });
+        grid.Rows[1].Cells[0].Selected = true;
+        GridHelper.RemoveRowsFromIndex(ref grid, 10);
+        Assert.Equal(new[] { "a", "c", "d", "b" }, Column(grid, 0));
+        // The last row has nowhere to go.
+        grid.ClearSelection();
+        grid.Rows[3].Cells[0].Selected = true;
+        GridHelper.RemoveRowsFromIndex(ref grid, 1);
+        Assert.Equal(new[] { "a", "c", "d", "b" }, Column(grid, 0));
+    }
+
+    [Fact]
+    public void NewRowTakesOnlyAsManyValuesAsTheGridHasColumns()
+    {
+        DataGridView grid = Grid(2);
+        Assert.Equal("ab", new GridHelper().BuildRowText(new object[] { "a", "b", "c" }, grid));
+        Assert.Equal(new[] { "a" }, Column(grid, 0));
+        Assert.Equal("b", grid.Rows[0].Cells[1].Value);
+    }
+
+    [Fact]
+    public void GridSavedToATableFileLoadsBackIntoAnotherGrid()
+    {
+        string path = Path.Combine(root, "grid.xml");
+        DataGridView source = Grid(2, new[] { "k1", "v1" }, new[] { "k2", "v2" });
+        GridHelper helper = new GridHelper();
+        Assert.True(helper.ImportFromFile(ref source, path, "parts"));
+        Assert.True(File.Exists(path));
+
+        DataGridView target = new DataGridView { AllowUserToAddRows = false };
+        Assert.True(helper.LoadTableIntoGrid(ref target, path, "", false));
+        Assert.Equal(path, target.Tag);
+        Assert.Equal(new[] { "k1", "k2" }, Column(target, 0));
+        Assert.Equal(new[] { "v1", "v2" }, Column(target, 1));
+        // A table name the file does not hold loads nothing; a missing file neither.
+        Assert.False(helper.LoadTableIntoGrid(ref target, path, "other", false));
+        Assert.False(helper.LoadTableIntoGrid(ref target, path + ".none", "", false));
+        DataGridView bound = new DataGridView();
+        Assert.True(helper.LoadTableIntoGrid(ref bound, path, "parts", true));
+        Assert.Equal(2, ((DataTable)bound.DataSource).Rows.Count);
+    }
+
+    [Fact]
+    public void ColumnWidthsAreKeptPerGridWithinTheirLimits()
+    {
+        string name = "r11-" + Guid.NewGuid().ToString("N");
+        DataGridView grid = Grid(3);
+        grid.Columns[0].Width = 150;
+        grid.Columns[2].Width = 600;
+        GridHelper helper = new GridHelper();
+        helper.SaveColumnSettings(ref grid, name);
+
+        DataGridView again = Grid(3);
+        helper.ApplyColumnWidths(ref again, name);
+        Assert.Equal(150, again.Columns[0].Width);
+        Assert.Equal(100, again.Columns[1].Width);
+        // A stored width of 500 or more is not applied.
+        Assert.Equal(100, again.Columns[2].Width);
+        DataGridView other = Grid(3);
+        helper.ApplyColumnWidths(ref other, name + "-other");
+        Assert.Equal(100, other.Columns[0].Width);
+    }
+
+    [Fact]
+    public void SelectedGridPathOpensAndActivatesItsDocument()
+    {
+        SolidWorks.Interop.sldworks.SldWorksApplication app = new SolidWorks.Interop.sldworks.SldWorksApplication();
+        BinderServices.SolidWorksSessionManager.SolidWorksApp = null;
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        SolidWorksAutomation2.SolidWorksLauncher.SolidWorksApp = app;
+        try
+        {
+            string part = Path.Combine(root, "p.sldprt"), other = Path.Combine(root, "q.sldprt");
+            File.WriteAllText(part, "<document type='1'><configuration name='Default' /></document>");
+            File.WriteAllText(other, "<document type='1'><configuration name='Default' /></document>");
+            DataGridView grid = Grid(2, new[] { "p", part }, new[] { "missing", Path.Combine(root, "none.sldprt") });
+            SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocument(other);
+            // A path of no file leaves the active document as it is.
+            grid.Rows[1].Cells[1].Selected = true;
+            GridHelper.ActivateSelectedDocument(ref grid);
+            Assert.Equal(other, ((SolidWorks.Interop.sldworks.ModelDoc2)app.ActiveDoc).GetPathName());
+
+            grid.ClearSelection();
+            grid.Rows[0].Cells[1].Selected = true;
+            GridHelper.ActivateSelectedDocument(ref grid);
+            Assert.Equal(part, ((SolidWorks.Interop.sldworks.ModelDoc2)app.ActiveDoc).GetPathName());
+        }
+        finally
+        {
+            BinderServices.SolidWorksSessionManager.SolidWorksApp = null;
+            SolidWorksAutomation2.SolidWorksLauncher.SolidWorksApp = null;
+        }
+    }
+
+    [Fact]
+    public void PastedLinesFillTheGridFromTheSelectedCells()
+    {
+        DataGridView grid = Grid(2, new[] { "a", "b" }, new[] { "c", "d" });
+        Clipboard.SetText("x\ty\r\nz\tw\r\nv\r\n");
+        // With one cell selected the grid's own key handling is left alone.
+        grid.Rows[0].Cells[1].Selected = true;
+        Assert.False(GridHelper.ProcessCopyPasteKey(ref Unused, Keys.V | Keys.Control, grid, ref grid));
+        grid.Rows[1].Cells[1].Selected = true;
+        Assert.False(GridHelper.ProcessCopyPasteKey(ref Unused, Keys.V | Keys.Control, new TextBox(), ref grid));
+        Assert.True(GridHelper.ProcessCopyPasteKey(ref Unused, Keys.V | Keys.Control, grid, ref grid));
+        // Lines go down from the first selected cell, values past the last column are dropped, a row is added.
+        Assert.Equal(new[] { "a", "c", "" }, Column(grid, 0));
+        Assert.Equal(new[] { "x", "z", "v" }, Column(grid, 1));
+    }
+
+    private static Message Unused;
+
+    [Fact]
+    public void TreeNodePathsRunFromTheRootThroughFoldersOnly()
+    {
+        // The path separator is a hidden text: paths hold its placeholder S20140.
+        TreeNodeExport.TreeNodeBuilder builder = new TreeNodeExport.TreeNodeBuilder { secondPath = "C:\\lib\\" };
+        TreeNode folder = new TreeNode { Name = "A", ImageIndex = 0 };
+        TreeNode assembly = new TreeNode { Name = "s.sldasm", ImageIndex = 2 };
+        TreeNode part = new TreeNode { Name = "p.sldprt", ImageIndex = 1 };
+        folder.Nodes.Add(assembly);
+        assembly.Nodes.Add(part);
+
+        App.TreeNodes.TreeNodeFileLoader folderNode = new App.TreeNodes.TreeNodeFileLoader(folder, builder);
+        Assert.True(folderNode.IsFolderNode());
+        Assert.Equal("C:\\lib\\A", folderNode.FilePath);
+        Assert.Equal("C:\\lib\\A", folderNode.GetDirectoryPath());
+        // The assembly node is left out of its component's path.
+        App.TreeNodes.TreeNodeFileLoader partNode = new App.TreeNodes.TreeNodeFileLoader(part, builder);
+        Assert.Equal("C:\\lib\\AS20140p.sldprt", partNode.ResolvedValue);
+        Assert.Equal("C:\\lib", partNode.GetDirectoryPath());
+        Assert.False(partNode.IsFolderNode() || partNode.IsFileNode());
+        Assert.Equal("", new App.TreeNodes.TreeNodeFileLoader(null, builder).ResolvedValue);
     }
 }

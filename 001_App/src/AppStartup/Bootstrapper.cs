@@ -13,8 +13,8 @@ namespace AppStartup
         internal object PendingData;
         internal object SessionState;
         /// <summary>
-        /// Runtime setup runs before the resource lookup, and Label and Title are set before the
-        /// call on this instance, so that call sees empty strings rather than null.
+        /// Runtime setup runs before the resource lookup; Label and Title start as empty strings
+        /// rather than null.
         /// </summary>
         internal Bootstrapper()
         {
@@ -22,7 +22,6 @@ namespace AppStartup
             resourceText = LoadResource(186944);
             Label = "";
             Title = "";
-            ei4GCXnqWNQ0pq3pLlTW(this);
         }
         /// <summary>
         /// Returns fields to their defaults but leaves resourceText alone. Label and Title go back

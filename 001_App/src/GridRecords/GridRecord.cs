@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DataGridTools;
+using App.GridHelpers;
 
 namespace GridRecords
 {
@@ -16,7 +16,7 @@ namespace GridRecords
 			List<GridRecord> records = new List<GridRecord>();
 			foreach (DataGridViewRow row in (IEnumerable)((DataGridView)grid).Rows)
 			{
-				string[] values = DataGridHelper.GetRowValues(row, true);
+				string[] values = GridHelper.ReadItemStrings(row, true);
 				// Rows with no values or fewer than two are skipped; only the first two values are
 				// used.
 				if (values != null && values.Length >= 2)

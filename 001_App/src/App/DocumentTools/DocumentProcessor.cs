@@ -196,7 +196,7 @@ namespace App.DocumentTools
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetItem(object object_0, object object_1)
 		{
-			return SolidWorksDocumentTools.DocumentHelper.FindDocumentByPath(object_0, object_1);
+			return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocumentByPath(object_0, object_1);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

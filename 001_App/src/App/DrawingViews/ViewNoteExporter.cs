@@ -172,7 +172,6 @@ namespace App.DrawingViews
 			hideDimensions = true;
 			useDefaultFont = true;
 			includeSubfolders = true;
-			InitializeInstance(this);
 		}
 		static ViewNoteExporter()
 		{
@@ -212,7 +211,7 @@ namespace App.DrawingViews
 		}
 		internal static object TrimText(object c)
 		{
-			return FileTools.FileHelper.LI5bbladx3W(c);
+			return FileTools.FileHelper.ReplaceInvalidFileNameChars(c);
 		}
 		internal static object ConcatFour(object c, object d, object e, object o)
 		{

@@ -36,7 +36,6 @@ namespace App.Drawings
 			StartIndex = -1;
 			EndIndex = -1;
 			Cursor = -1;
-			InitializeInstance(this);
 		}
 		static DrawingConfig()
 		{

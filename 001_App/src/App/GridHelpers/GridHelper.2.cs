@@ -247,7 +247,7 @@ namespace App.GridHelpers
             int rowIndex = AddRow(GetGridRows(grid));
             for (var index = 0; index < values.Length; index++)
             {
-                if (GetCollectionCount(GetColumns(grid)) < index)
+                if (GetCollectionCount(GetColumns(grid)) <= index)
                 {
                     continue;
                 }
@@ -263,7 +263,7 @@ namespace App.GridHelpers
             InsertRow(GetGridRows(grid), rowIndex, 1);
             for (var index = 0; index < values.Length; index++)
             {
-                if (GetCollectionCount(GetColumns(grid)) < index)
+                if (GetCollectionCount(GetColumns(grid)) <= index)
                 {
                     continue;
                 }

@@ -149,7 +149,7 @@ namespace App.GridHelpers {
                     {
                         // With no row list given, the rows to export come from
                         // CollectColumnIndexes.
-                        rowIndexes = this.CollectColumnIndexes(false, false, ref grid);
+                        rowIndexes = CollectColumnIndexes(false, false, ref grid);
                     }
                     foreach (int rowIndex in rowIndexes)
                     {

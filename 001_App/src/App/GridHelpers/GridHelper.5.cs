@@ -84,7 +84,7 @@ namespace App.GridHelpers
             //删除选定行
             System.Collections.Generic.List<int> rowIndexes;
 
-            rowIndexes = GetSelectedRowIndexes(true, false, true, ref grid);
+            rowIndexes = CollectRowIndexes(true, false, true, ref grid);
             // Rows are removed from the highest index down. This keeps the remaining indexes
             // valid, provided the list was ascending.
             ReverseList(rowIndexes);
@@ -297,8 +297,6 @@ namespace App.GridHelpers
 
             object[,] result;
 
-            new ToolbarApp.MainForm();
-
             System.Collections.Hashtable columnsName = new System.Collections.Hashtable();
             
             foreach (DataGridViewColumn dgvc in grid.Columns)
@@ -359,7 +357,7 @@ namespace App.GridHelpers
                             if( !matchedColumns.Contains( columnIndex ))
                             {
                                 matchedColumns.Add( columnIndex);
-                                isValid = BiVynccGWXvtW0PT1Ku.uDoabdcabef81DWttID.IsValidPath(grid.Columns[columnIndex].Name);
+                                isValid = BiVynccGWXvtW0PT1Ku.ValidationStatus.IsValidPath(grid.Columns[columnIndex].Name);
                                 if (isValid)
                                 {
                                     validColumns.Add(columnIndex);

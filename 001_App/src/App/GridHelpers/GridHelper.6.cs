@@ -11,7 +11,6 @@ namespace App.GridHelpers
         {
             ExecuteCleanup();
             OwnerName = GetResourceString(4812);
-            InitializeInstance(this);
         }
 
         static GridHelper()
@@ -55,7 +54,7 @@ namespace App.GridHelpers
         internal static object GetColumns(object c) { return ((System.Windows.Forms.DataGridView)c).Columns; }
         internal static bool ColumnExists(object c, object d) { return ((System.Windows.Forms.DataGridViewColumnCollection)c).Contains((string)d); }
         internal static Type GetTypeFromHandle(RuntimeTypeHandle c) { return Type.GetTypeFromHandle(c); }
-        internal static object GetResourceString(int c) { return JJDs8HQOKs7Jt3Ze4lG.ResourceLookup.GetString(c); }
+        internal static string GetResourceString(int c) { return global::Resources.ResourceLookup.GetString(c); }
         internal static bool StringEndsWith(object c, object d) { return ((string)c).EndsWith((string)d); }
         internal static bool StringStartsWith(object c, object d) { return ((string)c).StartsWith((string)d); }
         internal static int GetListCount2(object c) { return ((List<string>)c).Count; }
@@ -63,7 +62,7 @@ namespace App.GridHelpers
         internal static object RemoveFrom(object c, int d) { return ((string)c).Remove(d); }
         internal static int IndexOfText(object c, object d) { return ((string)c).IndexOf((string)d); }
         internal static bool StringEquals(object c, object d) { return (string)c == (string)d; }
-        internal static bool IsNullValue(object c) { return BiVynccGWXvtW0PT1Ku.ExcelSettings.IsValidPath(c); }
+        internal static bool IsNullValue(object c) { return BiVynccGWXvtW0PT1Ku.ValidationStatus.IsValidPath(c); }
         internal static int ToInt32Value(double c) { return Convert.ToInt32(c); }
         internal static void SetHeaderText(object c, object d) { ((System.Windows.Forms.DataGridViewColumn)c).HeaderText = (string)d; }
         internal static void SetColumnName(object c, object d) { ((System.Windows.Forms.DataGridViewColumn)c).Name = (string)d; }

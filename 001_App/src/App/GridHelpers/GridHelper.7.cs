@@ -282,7 +282,7 @@ namespace App.GridHelpers
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object DispatchSevenArgs(object first, object second, object third, object fourth, object fifth, int sixth, int seventh)
         {
-            return FileUtilities.FileTools.SupL1qpvrJk(first, second, third, fourth, fifth, sixth, seventh);
+            return FileUtilities.FileTools.ShowSaveFileDialog(first, second, third, fourth, fifth, sixth, seventh);
         }
 
         /// <summary>
@@ -478,11 +478,6 @@ namespace App.GridHelpers
             return first == second;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ResolveWithPair(object first, object second)
-        {
-            return HbHk2LlJjc(first, second);
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int ToInt(object value)
@@ -654,11 +649,6 @@ namespace App.GridHelpers
             return ((System.Data.DataRow)row)[columnIndex];
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ExecuteAction(object runner)
-        {
-            ((DataTableForms.ActionRunner)runner).p1sQs6fIUOh();
-        }
 
         /// <summary>
         /// Like every Control member here, call it on the thread that created the control.

@@ -53,7 +53,7 @@ namespace App.GridHelpers {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object TransformValue(object value) {
-            return SolidWorksDocumentTools.DocumentHelper.FindDocument(value);
+            return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocument(value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -131,10 +131,6 @@ namespace App.GridHelpers {
             ((System.Windows.Forms.DataGridViewRowCollection)rows).RemoveAt(index);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool TestPair(object first, object second, object third) {
-            return CheckHost.CheckProvider.gSi1MjSRI2(first, second, third);
-        }
 
         /// <summary>
         /// Throws ArgumentException if no column has that name.
@@ -210,10 +206,6 @@ namespace App.GridHelpers {
             return string.IsNullOrEmpty((string)text);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool CheckFlag() {
-            return PluginHost.AssemblyLoader.CheckActivationState();
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ApplyOperation(object text, object marker) {
@@ -250,10 +242,6 @@ namespace App.GridHelpers {
             return ValueComparison.TextFileHelper.ToLineText(value);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool IsValid(object value) {
-            return CheckHost.CheckProvider.tTG1din7vP(value);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetControlName(object control) {
@@ -338,7 +326,7 @@ namespace App.GridHelpers {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool TestWithFlag(object key, object value, bool flag) {
-            return SettingsStore.SettingsManager.Mp4QGq6otfe(key, value, flag);
+            return SettingsStore.SettingsManager.SaveSetting(key, value, flag);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -359,15 +347,7 @@ namespace App.GridHelpers {
             return FileUtilities.FileTools.PromptSavePath(first, second);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ConvertWithFlag(object value, bool flag) {
-            return FileUtilities.FileTools.wOFL1nJKVDe(value, flag);
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool CheckIndex(object value, int index) {
-            return FileUtilities.FileTools.IylLPmttVwL(value, index);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object OpenFileStream(object path, System.IO.FileMode mode, System.IO.FileAccess access, System.IO.FileShare share) {
@@ -445,7 +425,7 @@ namespace App.GridHelpers {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object CreateContext() {
-            return WUF6doapD8pUwvWJJqj.FiOxpNahcqUawapRspo.NowTimeText();
+            return WUF6doapD8pUwvWJJqj.TimeKeeper.NowTimeText();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -130,7 +130,7 @@ private static int DefaultIndex;
             {
                 return "";
             }
-            if (!BiVynccGWXvtW0PT1Ku.ExcelSettings.IsVerbose)
+            if (!BiVynccGWXvtW0PT1Ku.ValidationStatus.IsVerbose)
             {
                 return (string)ConcatThreeStrings(GetResourceString(4012), path, GetResourceString(4072));
             }

@@ -4,7 +4,7 @@ using System.Data;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using App.GridHelpers;
-using SolidWorksPropertyTools;
+using App.CustomProperties;
 using TableTools;
 using ValueComparison;
 
@@ -107,7 +107,7 @@ namespace App.Records
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object NormalizeValue(object c)
         {
-            return PropertyHelper.NormalizeName(c);
+            return CustomPropertyReader.TrimConfigurationSuffix(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

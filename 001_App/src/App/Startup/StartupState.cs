@@ -25,8 +25,6 @@ namespace App.Startup
             resourceText = GetResourceText(459336);
             detailText = "";
             statusText = "";
-            // This call gets the instance only once the text fields hold their starting values.
-            JyIAM2dxZcP0X12xf58s(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -60,7 +58,7 @@ namespace App.Startup
 [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object PassThroughValue(object c) => SolidWorksDocumentTools2.DocumentHelpers.GetSelectedComponent(c);
 [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int ConvertToLength(object c) => SolidWorksDocumentTools.DocumentHelper.GetDocumentTypeCode(c);
+        internal static int ConvertToLength(object c) => SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocumentTypeCode(c);
 [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object UnwrapValue(object c) => SolidWorksDocumentTools2.DocumentHelpers.ResolveComponentModel(c);
 /// <summary>
@@ -71,7 +69,7 @@ namespace App.Startup
 [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ReleaseValue(object c) => ErrorReporting.ErrorLogger.Pkn9fAHDf7k(c);
 [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int ConvertToCount(object c) => SolidWorksDocumentTools.DocumentHelper.ClassifyDocumentResult(c);
+        internal static int ConvertToCount(object c) => SolidWorksDocumentTasks.SolidWorksDocumentHelper.TryClassifyDocument(c);
 [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetExceptionMessage(object c) => ((System.Exception)c).Message;
 /// <summary>
