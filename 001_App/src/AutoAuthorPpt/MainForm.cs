@@ -523,12 +523,6 @@ namespace AutoAuthorPpt
 			return Type.GetTypeFromHandle(handle);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static RuntimeTypeHandle GetTypeHandle(int token)
-		{
-			return MetadataTokens.TokenResolver.GetTypeHandle(token);
-		}
-
 		/// <summary>
 		/// Binder.Convert returns a call-site binder for a dynamic conversion. It does not convert
 		/// any value itself.

@@ -167,7 +167,7 @@ namespace DimensionExtraction
                 equation = equation.Trim();
                 if (equation.ToLower() == name.ToLower())
                 {
-                    return equationManager[index];
+                    return equationManager.get_Value(index);
                 }
             }
             // -1 is returned when no equation name matches.

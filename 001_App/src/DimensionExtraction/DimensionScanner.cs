@@ -174,7 +174,7 @@ namespace DimensionExtraction
                 equ = equ.Trim();
                 if (equ.ToLower() == name.ToLower())
                 {
-                    return equationMgr[i];
+                    return equationMgr.get_Value(i);
                 }
             }
             // -1.0 signals no match, so it cannot be told apart from an equation whose value

@@ -12,7 +12,6 @@ using SolidWorksDocumentTasks;
 using SolidWorksAutomation2;
 using SheetMetalTools;
 using DiagnosticsLogging;
-using Metadata;
 using EmbeddedResources;
 namespace DocumentExport
 {
@@ -370,12 +369,6 @@ namespace DocumentExport
 		internal static Type ResolveType(RuntimeTypeHandle c)
 		{
 			return Type.GetTypeFromHandle(c);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static RuntimeTypeHandle GetTypeHandleFromToken(int token)
-		{
-			return MetadataResolver.GetTypeHandle(token);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

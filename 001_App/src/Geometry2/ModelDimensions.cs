@@ -22,12 +22,12 @@ namespace Geometry2
             // When no box comes back, all six dimensions stay at zero.
             if (d != null)
             {
-                Pitch = d.m0wgSO2xBVd;
-                Angle = d.H2lgSHtNxq5;
-                Offset = d.cJjgSRnjsyH;
-                Thickness = d.nXrgS5UannD;
-                Length = d.FqggS3r1RH1;
-                Depth = d.H9egS7ILIwK;
+                Pitch = d.SizeX;
+                Angle = d.SizeY;
+                Offset = d.SizeZ;
+                Thickness = d.Smallest;
+                Length = d.Largest;
+                Depth = d.Middle;
             }
         }
         internal double[] ComputeCoordinates()
@@ -38,15 +38,15 @@ namespace Geometry2
             d = 0;
             // Both sizes add DefaultRate twice inside the sum and twice more after rounding, so
             // each side carries four allowances in all.
-            c += Depth + Metrics.RateModel.DefaultRate + Thickness + Metrics.RateModel.DefaultRate + MaxOf(Depth, ComputeSweep());
+            c += Depth + Caching.CacheEntry.ShortRate + Thickness + Caching.CacheEntry.ShortRate + MaxOf(Depth, ComputeSweep());
             // The second term takes the larger of Length plus rate plus Depth and the weighted
             // sum, so it is never below that straight-line run.
-            d += Depth + Metrics.RateModel.DefaultRate + Length + Metrics.RateModel.DefaultRate + MaxOf(Length + Metrics.RateModel.DefaultRate + Depth, ComputeWeightedSum());
+            d += Depth + Caching.CacheEntry.ShortRate + Length + Caching.CacheEntry.ShortRate + MaxOf(Length + Caching.CacheEntry.ShortRate + Depth, ComputeWeightedSum());
             c = RoundTo(c, 3);
             d = RoundTo(d, 3);
             e = new double[2];
-            e[0] = c + Metrics.RateModel.DefaultRate * 2;
-            e[1] = d + Metrics.RateModel.DefaultRate * 2;
+            e[0] = c + Caching.CacheEntry.ShortRate * 2;
+            e[1] = d + Caching.CacheEntry.ShortRate * 2;
             return e;
         }
         internal double[] ComputeBounds()
@@ -79,8 +79,8 @@ namespace Geometry2
             // Each side gains DefaultRate twice after rounding to three decimals, so the allowance
             // itself is not rounded; with Thickness 10.12345 and rate 1 the result is 10.123 + 2 =
             // 12.123.
-            e[0] = c + Metrics.RateModel.DefaultRate * 2;
-            e[1] = d + Metrics.RateModel.DefaultRate * 2;
+            e[0] = c + Caching.CacheEntry.ShortRate * 2;
+            e[1] = d + Caching.CacheEntry.ShortRate * 2;
             return e;
         }
         internal string GetShapeKind()

@@ -12,7 +12,7 @@ namespace SolidWorksDrawingAutomation
     /// on the sheet and moves the layout position on. The Show* flags are the only output of the
     /// dialog. They are written only by RefreshOptionStates.
     /// </summary>
-    class DrawingViewForm : Form
+    partial class DrawingViewForm : Form
     {
 
         object setting01;
@@ -194,7 +194,7 @@ namespace SolidWorksDrawingAutomation
             ((SolidWorks.Interop.sldworks.ISldWorks)SolidWorksAutomation2.SolidWorksLauncher.SolidWorksApp).ActivateDoc2(((SolidWorks.Interop.sldworks.IModelDoc2)state.Label).GetPathName(), true, ref errors);
             // The property is read and its value discarded, so only the effects of reading it
             // matter here.
-            _ = Metrics.RateModel.DefaultRate;
+            _ = Caching.CacheEntry.ShortRate;
             // The view is placed at the centre of the box. In the example above that is (10 +
             // 4*0.5, 8 - 3*0.5) = (12, 6.5).
             double centerX = left + bounds[0] * 0.5;
@@ -230,7 +230,7 @@ namespace SolidWorksDrawingAutomation
             {
                 // The label is centred horizontally on the box. It sits SecondaryRate above the
                 // bottom edge. In the example, x = (10+14)/2 = 12.
-                ExportViewImage(annotationBuilder, state.Label, annotationText, (left + right) / 2, bottom + Metrics.RateModel.SecondaryRate);
+                ExportViewImage(annotationBuilder, state.Label, annotationText, (left + right) / 2, bottom + Caching.CacheEntry.LongRate);
             }
             if (StateTracking.TrackedState.IsTracingEnabled && !StateTracking.TrackedState.IsInitialized)
             {

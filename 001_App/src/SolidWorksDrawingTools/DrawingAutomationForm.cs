@@ -1,7 +1,6 @@
 namespace SolidWorksDrawingTools
 {
     using DimensionExtraction;
-    using f0TjkGcNajhUOVkAJjd;
     using FileTools;
     using ImageUtilities;
     using SettingsPersistence;

@@ -33,9 +33,8 @@ namespace SolidWorksSheetDialog
 			resourceText14 = StringResources.StringTable.GetString(156396);
 			resourceText15 = StringResources.StringTable.GetString(14110);
 			resourceText16 = StringResources.StringTable.GetString(14138);
-			// PrepareForm and InitializeComponent must run before LoadOptions, because LoadOptions
-			// reads the checkbox and text box controls that they create.
-			PrepareForm(this);
+			// InitializeComponent must run before LoadOptions, because LoadOptions
+			// reads the checkbox and text box controls that it creates.
 			InitializeComponent();
 			// This replaces the instanceKey value read from the string table a few lines earlier.
 			// It must run before LoadOptions so that settings load under this instance's id.
@@ -47,7 +46,7 @@ namespace SolidWorksSheetDialog
 		{
 			// Writes the four checkbox states and the pattern text under a key built from a fixed
 			// prefix plus this dialog's instance id, so each instance keeps its own settings.
-			MatchesControlText(GetSettingControls(), ConcatStrings(StringResources.StringTable.GetString(156832), instanceKey));
+			ObjectsEqual(GetSettingControls(), ConcatStrings(StringResources.StringTable.GetString(156832), instanceKey));
 			// Reloading right after saving refreshes the cached options and the token list from
 			// the controls, so callers read the values just saved.
 			LoadOptions();
@@ -86,7 +85,7 @@ namespace SolidWorksSheetDialog
 			// Reads stored values into the controls under the same prefix-plus-instance key that
 			// OkButton_Click writes. The fields below are then copied from the controls, so they
 			// reflect stored settings when any exist and the designer defaults otherwise.
-			IndexOfKey(GetSettingControls(), ConcatStrings(StringResources.StringTable.GetString(156832), instanceKey));
+			CompareStrings(GetSettingControls(), ConcatStrings(StringResources.StringTable.GetString(156832), instanceKey));
 			firstOption = IsChecked(firstCheckBox);
 			secondOption = IsChecked(secondCheckBox);
 			thirdOption = IsChecked(thirdCheckBox);
@@ -280,7 +279,7 @@ namespace SolidWorksSheetDialog
 
 		internal static object NormalizeValue(object value)
 		{
-			return FileTools.FileHelper.LI5bbladx3W(value);
+			return FileTools.FileHelper.ReplaceInvalidFileNameChars(value);
 		}
 
 		internal static void DisposeObject(object target)
