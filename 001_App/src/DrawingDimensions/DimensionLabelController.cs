@@ -21,11 +21,10 @@ namespace DrawingDimensions
 
         internal DimensionLabelController(System.Windows.Forms.Label label)
         {
-            firstText = StringTable.GetString(428760);
-            secondText = StringTable.GetString(68654);
-            thirdText = StringTable.GetString(192768);
+            firstText = StringResources.StringTable.GetString(428760);
+            secondText = StringResources.StringTable.GetString(68654);
+            thirdText = StringResources.StringTable.GetString(192768);
             drawingViewHelper = new DrawingViewHelper();
-            RegisterController(this);
             this.statusLabel = label;
         }
 
@@ -47,7 +46,7 @@ namespace DrawingDimensions
         {
             try
             {
-                List<View> lsView = DrawingViewHelper.GetViews(swDraw);
+                List<View> lsView = DrawingViewHelper.GetDrawingViews(swDraw);
                 // Each collection starts a new map, so positions from an earlier drawing or an
                 // earlier run are dropped. If GetViews throws, the previous map stays.
                 dimensionValues = new Hashtable();
@@ -85,7 +84,7 @@ namespace DrawingDimensions
             }
             catch (Exception ex)
             {
-                DiagnosticLogger.Log((string)StringTable.GetString(428828) + ex.Message);
+                DiagnosticLogger.Log((string)StringResources.StringTable.GetString(428828) + ex.Message);
             }
             // The result is always an empty string, whether or not the pass succeeded.
             return "";
@@ -99,7 +98,7 @@ namespace DrawingDimensions
                 // controller.
                 if (dimensionValues != null)
                 {
-                    List<View> lsView = DrawingViewHelper.GetViews(swDraw);
+                    List<View> lsView = DrawingViewHelper.GetDrawingViews(swDraw);
                     for (int i = lsView.Count - 1; i >= 0; i--)
                     {
                         View swView = lsView[i];
@@ -134,7 +133,7 @@ namespace DrawingDimensions
             }
             catch (Exception ex)
             {
-                DiagnosticLogger.Log((string)StringTable.GetString(428828) + ex.Message);
+                DiagnosticLogger.Log((string)StringResources.StringTable.GetString(428828) + ex.Message);
             }
             return "";
         }

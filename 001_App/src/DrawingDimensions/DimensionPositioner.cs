@@ -27,7 +27,6 @@ internal partial class DimensionPositioner
         resourceText2 = LookupString(67082);
         resourceText3 = LookupString(261376);
         sheetReader = new DrawingExport2.DrawingSheetReader();
-        sNZljkdXTcymomxF5po4(this);
         targetLabel = c;
     }
 
@@ -160,7 +159,7 @@ internal partial class DimensionPositioner
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object CreateBoxedValue(bool c)
     {
-        return ActiveDocHost.SolidWorksDocumentHelper.G8QVUbeaMN(c);
+        return ActiveDocHost.SolidWorksDocumentHelper.GetActiveDocument(c);
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -77,7 +77,6 @@ namespace Drawing.Annotations
             noteName = "";
             text = "";
             linkedText = "";
-            zViX0qHDyuHkjiPmZiF1(this);
             text = note.GetText();
             noteName = note.GetName();
             linkedText = note.PropertyLinkedText;
@@ -176,7 +175,7 @@ namespace Drawing.Annotations
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetActiveContext()
         {
-            return P1T9d2dfpwF();
+            return currentNote;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
