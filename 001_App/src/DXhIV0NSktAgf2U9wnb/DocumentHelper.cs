@@ -10,7 +10,6 @@ using App.CustomProperties;
 using Bootstrap2;
 using DiagnosticsLogging;
 using EmbeddedResources;
-using Metadata;
 using ModelTools;
 using SolidWorksNotes;
 using StringResources;
@@ -40,7 +39,6 @@ namespace DXhIV0NSktAgf2U9wnb
             this.secondLabel = LookupString(419458);
             this.thirdLabel = LookupString(419510);
             this.fourthLabel = LookupString(419706);
-            InitializeInstance(this);
         }
 
         /// <summary>
@@ -74,7 +72,7 @@ namespace DXhIV0NSktAgf2U9wnb
             {
                 CSharpArgumentInfo[] checkArguments = new CSharpArgumentInfo[1];
                 checkArguments[0] = (CSharpArgumentInfo)CreateArgumentInfo(CSharpArgumentInfoFlags.None, null);
-                ViewCallSites.NameMatchCheck = CallSite<Func<CallSite, object, bool>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.UnaryOperation(CSharpBinderFlags.None, System.Linq.Expressions.ExpressionType.IsTrue, ToType(GetTypeHandle(33554985)), checkArguments));
+                ViewCallSites.NameMatchCheck = CallSite<Func<CallSite, object, bool>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.UnaryOperation(CSharpBinderFlags.None, System.Linq.Expressions.ExpressionType.IsTrue, typeof(DocumentHelper), checkArguments));
             }
 
             if (ViewCallSites.NameMatchCompare == null)
@@ -82,7 +80,7 @@ namespace DXhIV0NSktAgf2U9wnb
                 CSharpArgumentInfo[] compareArguments = new CSharpArgumentInfo[2];
                 compareArguments[0] = (CSharpArgumentInfo)CreateArgumentInfo(CSharpArgumentInfoFlags.None, null);
                 compareArguments[1] = (CSharpArgumentInfo)CreateArgumentInfo(CSharpArgumentInfoFlags.Constant, null);
-                ViewCallSites.NameMatchCompare = CallSite<Func<CallSite, object, object, object>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.BinaryOperation(CSharpBinderFlags.None, System.Linq.Expressions.ExpressionType.Equal, ToType(GetTypeHandle(33554985)), compareArguments));
+                ViewCallSites.NameMatchCompare = CallSite<Func<CallSite, object, object, object>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.BinaryOperation(CSharpBinderFlags.None, System.Linq.Expressions.ExpressionType.Equal, typeof(DocumentHelper), compareArguments));
             }
 
             // This tests whether GetFirstView returned null.
@@ -96,7 +94,7 @@ namespace DXhIV0NSktAgf2U9wnb
             drawing.ActivateSheet(sheet.GetName());
             if (ViewCallSites.ConvertFirstView == null)
             {
-                ViewCallSites.ConvertFirstView = CallSite<Func<CallSite, object, View>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, ToType(GetTypeHandle(33555186)), ToType(GetTypeHandle(33554985))));
+                ViewCallSites.ConvertFirstView = CallSite<Func<CallSite, object, View>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, typeof(View), typeof(DocumentHelper)));
             }
 
             View view = ViewCallSites.ConvertFirstView.Target.Invoke(ViewCallSites.ConvertFirstView, drawing.GetFirstView());
@@ -111,7 +109,7 @@ namespace DXhIV0NSktAgf2U9wnb
             {
                 CSharpArgumentInfo[] notArguments = new CSharpArgumentInfo[1];
                 notArguments[0] = (CSharpArgumentInfo)CreateArgumentInfo(CSharpArgumentInfoFlags.None, null);
-                ViewCallSites.UnaryNotCheck = CallSite<Func<CallSite, object, bool>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.UnaryOperation(CSharpBinderFlags.None, System.Linq.Expressions.ExpressionType.IsTrue, ToType(GetTypeHandle(33554985)), notArguments));
+                ViewCallSites.UnaryNotCheck = CallSite<Func<CallSite, object, bool>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.UnaryOperation(CSharpBinderFlags.None, System.Linq.Expressions.ExpressionType.IsTrue, typeof(DocumentHelper), notArguments));
             }
 
             if (ViewCallSites.BinaryEqualCompare == null)
@@ -119,7 +117,7 @@ namespace DXhIV0NSktAgf2U9wnb
                 CSharpArgumentInfo[] equalArguments = new CSharpArgumentInfo[2];
                 equalArguments[0] = (CSharpArgumentInfo)CreateArgumentInfo(CSharpArgumentInfoFlags.None, null);
                 equalArguments[1] = (CSharpArgumentInfo)CreateArgumentInfo(CSharpArgumentInfoFlags.Constant, null);
-                ViewCallSites.BinaryEqualCompare = CallSite<Func<CallSite, object, object, object>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.BinaryOperation(CSharpBinderFlags.None, System.Linq.Expressions.ExpressionType.NotEqual, ToType(GetTypeHandle(33554985)), equalArguments));
+                ViewCallSites.BinaryEqualCompare = CallSite<Func<CallSite, object, object, object>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.BinaryOperation(CSharpBinderFlags.None, System.Linq.Expressions.ExpressionType.NotEqual, typeof(DocumentHelper), equalArguments));
             }
 
             // If nothing follows the sheet view, the result is null.
@@ -130,7 +128,7 @@ namespace DXhIV0NSktAgf2U9wnb
 
             if (ViewCallSites.ConvertNextView == null)
             {
-                ViewCallSites.ConvertNextView = CallSite<Func<CallSite, object, View>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, ToType(GetTypeHandle(33555186)), ToType(GetTypeHandle(33554985))));
+                ViewCallSites.ConvertNextView = CallSite<Func<CallSite, object, View>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, typeof(View), typeof(DocumentHelper)));
             }
 
             view = ViewCallSites.ConvertNextView.Target.Invoke(ViewCallSites.ConvertNextView, view.GetNextView());
@@ -149,7 +147,7 @@ namespace DXhIV0NSktAgf2U9wnb
             NoteItem result = null;
             if (NoteCallSites.ConvertCurrentSheet == null)
             {
-                NoteCallSites.ConvertCurrentSheet = CallSite<Func<CallSite, object, Sheet>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, ToType(GetTypeHandle(33555191)), ToType(GetTypeHandle(33554985))));
+                NoteCallSites.ConvertCurrentSheet = CallSite<Func<CallSite, object, Sheet>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, typeof(Sheet), typeof(DocumentHelper)));
             }
 
             Sheet sheet = NoteCallSites.ConvertCurrentSheet.Target.Invoke(NoteCallSites.ConvertCurrentSheet, drawing.GetCurrentSheet());
@@ -170,13 +168,13 @@ namespace DXhIV0NSktAgf2U9wnb
 
             if (NoteCallSites.ConvertFirstView == null)
             {
-                NoteCallSites.ConvertFirstView = CallSite<Func<CallSite, object, View>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, ToType(GetTypeHandle(33555186)), ToType(GetTypeHandle(33554985))));
+                NoteCallSites.ConvertFirstView = CallSite<Func<CallSite, object, View>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, typeof(View), typeof(DocumentHelper)));
             }
 
             View view = NoteCallSites.ConvertFirstView.Target.Invoke(NoteCallSites.ConvertFirstView, drawing.GetFirstView());
             if (NoteCallSites.ConvertFirstNote == null)
             {
-                NoteCallSites.ConvertFirstNote = CallSite<Func<CallSite, object, Note>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, ToType(GetTypeHandle(33555199)), ToType(GetTypeHandle(33554985))));
+                NoteCallSites.ConvertFirstNote = CallSite<Func<CallSite, object, Note>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, typeof(Note), typeof(DocumentHelper)));
             }
 
             // Only notes attached to the first view, the sheet itself, are walked. Notes inside
@@ -200,7 +198,7 @@ namespace DXhIV0NSktAgf2U9wnb
 
                 if (NoteCallSites.ConvertNextNote == null)
                 {
-                    NoteCallSites.ConvertNextNote = CallSite<Func<CallSite, object, Note>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, ToType(GetTypeHandle(33555199)), ToType(GetTypeHandle(33554985))));
+                    NoteCallSites.ConvertNextNote = CallSite<Func<CallSite, object, Note>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, typeof(Note), typeof(DocumentHelper)));
                 }
 
                 note = NoteCallSites.ConvertNextNote.Target.Invoke(NoteCallSites.ConvertNextNote, note.GetNext());
@@ -225,7 +223,7 @@ namespace DXhIV0NSktAgf2U9wnb
         {
             if (NoteCollectCallSites.ConvertCurrentSheet == null)
             {
-                NoteCollectCallSites.ConvertCurrentSheet = CallSite<Func<CallSite, object, Sheet>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(CSharpBinderFlags.ConvertExplicit, Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33555191)), Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33554985))));
+                NoteCollectCallSites.ConvertCurrentSheet = CallSite<Func<CallSite, object, Sheet>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(CSharpBinderFlags.ConvertExplicit, typeof(Sheet), typeof(DocumentHelper)));
             }
 
             Sheet sheet = NoteCollectCallSites.ConvertCurrentSheet.Target.Invoke(NoteCollectCallSites.ConvertCurrentSheet, drawing.GetCurrentSheet());
@@ -249,13 +247,13 @@ namespace DXhIV0NSktAgf2U9wnb
             List<NoteItem> notes = new List<NoteItem>();
             if (NoteCollectCallSites.ConvertFirstView == null)
             {
-                NoteCollectCallSites.ConvertFirstView = CallSite<Func<CallSite, object, View>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(CSharpBinderFlags.ConvertExplicit, Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33555186)), Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33554985))));
+                NoteCollectCallSites.ConvertFirstView = CallSite<Func<CallSite, object, View>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(CSharpBinderFlags.ConvertExplicit, typeof(View), typeof(DocumentHelper)));
             }
 
             View view = NoteCollectCallSites.ConvertFirstView.Target.Invoke(NoteCollectCallSites.ConvertFirstView, drawing.GetFirstView());
             if (NoteCollectCallSites.ConvertFirstNote == null)
             {
-                NoteCollectCallSites.ConvertFirstNote = CallSite<Func<CallSite, object, Note>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(CSharpBinderFlags.ConvertExplicit, Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33555199)), Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33554985))));
+                NoteCollectCallSites.ConvertFirstNote = CallSite<Func<CallSite, object, Note>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(CSharpBinderFlags.ConvertExplicit, typeof(Note), typeof(DocumentHelper)));
             }
 
             Note note = NoteCollectCallSites.ConvertFirstNote.Target.Invoke(NoteCollectCallSites.ConvertFirstNote, view.GetFirstNote());
@@ -290,7 +288,7 @@ namespace DXhIV0NSktAgf2U9wnb
 
                 if (NoteCollectCallSites.ConvertNextNote == null)
                 {
-                    NoteCollectCallSites.ConvertNextNote = CallSite<Func<CallSite, object, Note>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(CSharpBinderFlags.ConvertExplicit, Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33555199)), Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33554985))));
+                    NoteCollectCallSites.ConvertNextNote = CallSite<Func<CallSite, object, Note>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(CSharpBinderFlags.ConvertExplicit, typeof(Note), typeof(DocumentHelper)));
                 }
 
                 note = NoteCollectCallSites.ConvertNextNote.Target.Invoke(NoteCollectCallSites.ConvertNextNote, note.GetNext());
@@ -322,7 +320,7 @@ namespace DXhIV0NSktAgf2U9wnb
 
             if (AnnotationCallSites.ConvertCurrentSheet == null)
             {
-                AnnotationCallSites.ConvertCurrentSheet = CallSite<Func<CallSite, object, Sheet>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(CSharpBinderFlags.ConvertExplicit, Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33555191)), Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33554985))));
+                AnnotationCallSites.ConvertCurrentSheet = CallSite<Func<CallSite, object, Sheet>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(CSharpBinderFlags.ConvertExplicit, typeof(Sheet), typeof(DocumentHelper)));
             }
 
             Sheet sheet = AnnotationCallSites.ConvertCurrentSheet.Target.Invoke(AnnotationCallSites.ConvertCurrentSheet, drawing.GetCurrentSheet());
@@ -342,13 +340,13 @@ namespace DXhIV0NSktAgf2U9wnb
             List<NoteItem> copiedNotes = new List<NoteItem>();
             if (AnnotationCallSites.ConvertFirstView == null)
             {
-                AnnotationCallSites.ConvertFirstView = CallSite<Func<CallSite, object, View>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(CSharpBinderFlags.ConvertExplicit, Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33555186)), Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33554985))));
+                AnnotationCallSites.ConvertFirstView = CallSite<Func<CallSite, object, View>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(CSharpBinderFlags.ConvertExplicit, typeof(View), typeof(DocumentHelper)));
             }
 
             View view = AnnotationCallSites.ConvertFirstView.Target.Invoke(AnnotationCallSites.ConvertFirstView, drawing.GetFirstView());
             if (AnnotationCallSites.ConvertFirstNote == null)
             {
-                AnnotationCallSites.ConvertFirstNote = CallSite<Func<CallSite, object, Note>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(CSharpBinderFlags.ConvertExplicit, Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33555199)), Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33554985))));
+                AnnotationCallSites.ConvertFirstNote = CallSite<Func<CallSite, object, Note>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(CSharpBinderFlags.ConvertExplicit, typeof(Note), typeof(DocumentHelper)));
             }
 
             Note note = AnnotationCallSites.ConvertFirstNote.Target.Invoke(AnnotationCallSites.ConvertFirstNote, view.GetFirstNote());
@@ -361,17 +359,17 @@ namespace DXhIV0NSktAgf2U9wnb
                     // The suffix is tested on the raw note text. The trim below works on
                     // LinkedText and always removes exactly five characters. Both assume the
                     // suffix appears at the end of both strings.
-                    if (noteText.EndsWith(StringTable.GetString(419758)))
+                    if (noteText.EndsWith(StringResources.StringTable.GetString(419758)))
                     {
                         // For example, "ABC-1" followed by five suffix characters becomes "ABC-1".
                         // Text shorter than five characters would make Remove throw.
                         string trimmedText = ((string)item.LinkedText).Remove(((string)item.LinkedText).Length - 5);
                         item.LinkedText = trimmedText;
-                        if (((string)item.Text).EndsWith(StringTable.GetString(419758)))
+                        if (((string)item.Text).EndsWith(StringResources.StringTable.GetString(419758)))
                         {
                             // Replace removes every occurrence of the suffix in Text, not only the
                             // trailing one.
-                            item.Text = ((string)item.Text).Replace(StringTable.GetString(419758), "");
+                            item.Text = ((string)item.Text).Replace(StringResources.StringTable.GetString(419758), "");
                         }
                         // The copy is recorded even when no original is found, so it still counts
                         // toward the returned total.
@@ -387,7 +385,7 @@ namespace DXhIV0NSktAgf2U9wnb
                             note.SetText(trimmedText);
                             if (AnnotationCallSites.ConvertAnnotation == null)
                             {
-                                AnnotationCallSites.ConvertAnnotation = CallSite<Func<CallSite, object, Annotation>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(CSharpBinderFlags.ConvertExplicit, Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33555187)), Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33554985))));
+                                AnnotationCallSites.ConvertAnnotation = CallSite<Func<CallSite, object, Annotation>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(CSharpBinderFlags.ConvertExplicit, typeof(Annotation), typeof(DocumentHelper)));
                             }
 
                             Annotation annotation = AnnotationCallSites.ConvertAnnotation.Target.Invoke(AnnotationCallSites.ConvertAnnotation, note.GetAnnotation());
@@ -401,7 +399,7 @@ namespace DXhIV0NSktAgf2U9wnb
                         {
                             // With no original, the note is left unchanged apart from the user
                             // message, and the loop moves on.
-                            System.Windows.Forms.MessageBox.Show(StringTable.GetString(419772));
+                            System.Windows.Forms.MessageBox.Show(StringResources.StringTable.GetString(419772));
                         }
                     }
                     else if (item.IsVisible)
@@ -412,7 +410,7 @@ namespace DXhIV0NSktAgf2U9wnb
 
                 if (AnnotationCallSites.ConvertNextNote == null)
                 {
-                    AnnotationCallSites.ConvertNextNote = CallSite<Func<CallSite, object, Note>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(CSharpBinderFlags.ConvertExplicit, Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33555199)), Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33554985))));
+                    AnnotationCallSites.ConvertNextNote = CallSite<Func<CallSite, object, Note>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(CSharpBinderFlags.ConvertExplicit, typeof(Note), typeof(DocumentHelper)));
                 }
 
                 note = AnnotationCallSites.ConvertNextNote.Target.Invoke(AnnotationCallSites.ConvertNextNote, note.GetNext());
@@ -437,7 +435,7 @@ namespace DXhIV0NSktAgf2U9wnb
                         model.ClearSelection2(true);
                         // The select name is built from the note name, the string table separator
                         // and the sheet name.
-                        bool selected = model.Extension.SelectByID2(string.Concat((string)copiedNote.Name, StringTable.GetString(59540), sheet.GetName()), StringTable.GetString(319918), 0d, 0d, 0d, false, 0, null, 0);
+                        bool selected = model.Extension.SelectByID2(string.Concat((string)copiedNote.Name, StringResources.StringTable.GetString(59540), sheet.GetName()), StringResources.StringTable.GetString(319918), 0d, 0d, 0d, false, 0, null, 0);
                         model.EditDelete();
                         if (selected)
                         {
@@ -477,14 +475,14 @@ namespace DXhIV0NSktAgf2U9wnb
 
             if (ConfigurationCallSites.ConvertActiveConfiguration == null)
             {
-                ConfigurationCallSites.ConvertActiveConfiguration = CallSite<Func<CallSite, object, Configuration>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, ToType(GetTypeHandle(33555189)), ToType(GetTypeHandle(33554985))));
+                ConfigurationCallSites.ConvertActiveConfiguration = CallSite<Func<CallSite, object, Configuration>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, typeof(Configuration), typeof(DocumentHelper)));
             }
 
             Configuration configuration = ConfigurationCallSites.ConvertActiveConfiguration.Target.Invoke(ConfigurationCallSites.ConvertActiveConfiguration, model.GetActiveConfiguration());
             Component2 root = configuration.GetRootComponent3(true);
             if (ConfigurationCallSites.ConvertComponentChildren == null)
             {
-                ConfigurationCallSites.ConvertComponentChildren = CallSite<Func<CallSite, object, object[]>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, ToType(typeof(object[]).TypeHandle), ToType(GetTypeHandle(33554985))));
+                ConfigurationCallSites.ConvertComponentChildren = CallSite<Func<CallSite, object, object[]>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, ToType(typeof(object[]).TypeHandle), typeof(DocumentHelper)));
             }
 
             // Only direct children of the root are visited. Subassembly members keep their state
@@ -537,14 +535,14 @@ namespace DXhIV0NSktAgf2U9wnb
 
             if (ComponentCallSites.ConvertActiveConfiguration == null)
             {
-                ComponentCallSites.ConvertActiveConfiguration = CallSite<Func<CallSite, object, Configuration>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, ToType(GetTypeHandle(33555189)), ToType(GetTypeHandle(33554985))));
+                ComponentCallSites.ConvertActiveConfiguration = CallSite<Func<CallSite, object, Configuration>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, typeof(Configuration), typeof(DocumentHelper)));
             }
 
             Configuration configuration = ComponentCallSites.ConvertActiveConfiguration.Target.Invoke(ComponentCallSites.ConvertActiveConfiguration, model.GetActiveConfiguration());
             Component2 root = configuration.GetRootComponent3(true);
             if (ComponentCallSites.ConvertChildArray == null)
             {
-                ComponentCallSites.ConvertChildArray = CallSite<Func<CallSite, object, object[]>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, ToType(typeof(object[]).TypeHandle), ToType(GetTypeHandle(33554985))));
+                ComponentCallSites.ConvertChildArray = CallSite<Func<CallSite, object, object[]>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, ToType(typeof(object[]).TypeHandle), typeof(DocumentHelper)));
             }
 
             object[] children = ComponentCallSites.ConvertChildArray.Target.Invoke(ComponentCallSites.ConvertChildArray, root.GetChildren());
@@ -634,7 +632,7 @@ namespace DXhIV0NSktAgf2U9wnb
         {
             if (LeaderCallSites.ConvertFirstNote == null)
             {
-                LeaderCallSites.ConvertFirstNote = CallSite<Func<CallSite, object, Note>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, ToType(GetTypeHandle(33555199)), ToType(GetTypeHandle(33554985))));
+                LeaderCallSites.ConvertFirstNote = CallSite<Func<CallSite, object, Note>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, typeof(Note), typeof(DocumentHelper)));
             }
 
             Note note = LeaderCallSites.ConvertFirstNote.Target.Invoke(LeaderCallSites.ConvertFirstNote, model.InsertNote((string)item.LinkedText));
@@ -644,7 +642,7 @@ namespace DXhIV0NSktAgf2U9wnb
             note.Angle = 0d;
             if (LeaderCallSites.ConvertAnnotation == null)
             {
-                LeaderCallSites.ConvertAnnotation = CallSite<Func<CallSite, object, Annotation>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, ToType(GetTypeHandle(33555187)), ToType(GetTypeHandle(33554985))));
+                LeaderCallSites.ConvertAnnotation = CallSite<Func<CallSite, object, Annotation>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, typeof(Annotation), typeof(DocumentHelper)));
             }
 
             Annotation annotation = LeaderCallSites.ConvertAnnotation.Target.Invoke(LeaderCallSites.ConvertAnnotation, note.GetAnnotation());
@@ -670,7 +668,7 @@ namespace DXhIV0NSktAgf2U9wnb
             string path = "";
             if (FeatureTreeCallSites.ConvertFirstFeature == null)
             {
-                FeatureTreeCallSites.ConvertFirstFeature = CallSite<Func<CallSite, object, Feature>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, ToType(GetTypeHandle(33555172)), ToType(GetTypeHandle(33554985))));
+                FeatureTreeCallSites.ConvertFirstFeature = CallSite<Func<CallSite, object, Feature>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, typeof(Feature), typeof(DocumentHelper)));
             }
 
             Feature feature = FeatureTreeCallSites.ConvertFirstFeature.Target.Invoke(FeatureTreeCallSites.ConvertFirstFeature, model.FirstFeature());
@@ -686,7 +684,7 @@ namespace DXhIV0NSktAgf2U9wnb
 
                 if (FeatureTreeCallSites.ConvertNextFeature == null)
                 {
-                    FeatureTreeCallSites.ConvertNextFeature = CallSite<Func<CallSite, object, Feature>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, ToType(GetTypeHandle(33555172)), ToType(GetTypeHandle(33554985))));
+                    FeatureTreeCallSites.ConvertNextFeature = CallSite<Func<CallSite, object, Feature>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, typeof(Feature), typeof(DocumentHelper)));
                 }
 
                 feature = FeatureTreeCallSites.ConvertNextFeature.Target.Invoke(FeatureTreeCallSites.ConvertNextFeature, feature.GetNextFeature());
@@ -710,7 +708,7 @@ namespace DXhIV0NSktAgf2U9wnb
             string path = "";
             if (SubFeatureCallSites.ConvertFirstSubFeature == null)
             {
-                SubFeatureCallSites.ConvertFirstSubFeature = CallSite<Func<CallSite, object, Feature>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, ToType(GetTypeHandle(33555172)), ToType(GetTypeHandle(33554985))));
+                SubFeatureCallSites.ConvertFirstSubFeature = CallSite<Func<CallSite, object, Feature>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, typeof(Feature), typeof(DocumentHelper)));
             }
 
             Feature feature = SubFeatureCallSites.ConvertFirstSubFeature.Target.Invoke(SubFeatureCallSites.ConvertFirstSubFeature, parent.GetFirstSubFeature());
@@ -724,7 +722,7 @@ namespace DXhIV0NSktAgf2U9wnb
 
                 if (SubFeatureCallSites.ConvertNextSubFeature == null)
                 {
-                    SubFeatureCallSites.ConvertNextSubFeature = CallSite<Func<CallSite, object, Feature>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, ToType(GetTypeHandle(33555172)), ToType(GetTypeHandle(33554985))));
+                    SubFeatureCallSites.ConvertNextSubFeature = CallSite<Func<CallSite, object, Feature>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, typeof(Feature), typeof(DocumentHelper)));
                 }
 
                 feature = SubFeatureCallSites.ConvertNextSubFeature.Target.Invoke(SubFeatureCallSites.ConvertNextSubFeature, feature.GetNextSubFeature());
@@ -747,7 +745,7 @@ namespace DXhIV0NSktAgf2U9wnb
             CustomPropertyManager manager = model.Extension.CustomPropertyManager[configurationName];
             if (ComponentNameCallSites.ConvertStringArray == null)
             {
-                ComponentNameCallSites.ConvertStringArray = CallSite<Func<CallSite, object, string[]>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, ToType(typeof(string[]).TypeHandle), ToType(GetTypeHandle(33554985))));
+                ComponentNameCallSites.ConvertStringArray = CallSite<Func<CallSite, object, string[]>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, ToType(typeof(string[]).TypeHandle), typeof(DocumentHelper)));
             }
 
             string[] names = ComponentNameCallSites.ConvertStringArray.Target.Invoke(ComponentNameCallSites.ConvertStringArray, manager.GetNames());
@@ -810,13 +808,7 @@ namespace DXhIV0NSktAgf2U9wnb
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object LookupString(int id)
         {
-            return StringTable.GetString(id);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static RuntimeTypeHandle GetTypeHandle(int token)
-        {
-            return MetadataResolver.GetTypeHandle(token);
+            return StringResources.StringTable.GetString(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

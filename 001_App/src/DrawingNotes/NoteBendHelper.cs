@@ -113,14 +113,14 @@ namespace DrawingNotes
 					// be at least as long.
 					text = (string)this.BasePath + (string)GetResourceString(2712) + path.Substring(rootPath.Length);
 				}
-				text = (string)FileTools.NormalizeDottedPath(text);
+				text = (string)FileUtilities.FileTools.NormalizeDottedPath(text);
 			}
-			string[] array = (string[])FileTools.ParseSearchPattern(text);
+			string[] array = (string[])FileUtilities.FileTools.ParseSearchPattern(text);
 			// ParseSearchPattern must return at least two parts. Only the second part is
 			// sanitized.
-			array[1] = (string)FileTools.SanitizeFileName(array[1]);
+			array[1] = (string)FileUtilities.FileTools.SanitizeFileName(array[1]);
 			text = array[0] + (string)GetResourceString(2712) + array[1] + (string)this.PathSuffix;
-			return (string)FileTools.BuildPathSegments(text);
+			return (string)FileUtilities.FileTools.BuildPathSegments(text);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -211,8 +211,6 @@ namespace DrawingNotes
 			this.IsReady = true;
 			this.IsLoaded = true;
 			this.IsInitialized = true;
-			// LoadSettings runs after the defaults are set, so any value it assigns replaces them.
-			LoadSettings(this);
 		}
 
 		internal static object GetResourceString(int id)

@@ -109,7 +109,6 @@ namespace DrawingPrinting {
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public DrawingPrinter() {
 			InitializeSetup();
-			yCTwB5IkxQPqNX82S118(this);
 		}
 		#endregion
 

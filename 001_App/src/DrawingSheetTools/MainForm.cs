@@ -538,10 +538,7 @@ namespace DrawingSheetTools
             text57 = GetResourceObject(167422);
             // This must exist before InitializeComponent wires any handlers that may reach
             // InvokeSheetCreate.
-            sheetViewSelector = new DXhIV0NSktAgf2U9wnb.oFckmiNT8OCeib6Aac5();
-            // Base-form setup runs before the designer code. Controls built by InitializeComponent
-            // then see the prepared form.
-            InitializeFormBase(this);
+            sheetViewSelector = new DXhIV0NSktAgf2U9wnb.DocumentHelper();
             InitializeComponent();
         }
 
@@ -692,7 +689,7 @@ namespace DrawingSheetTools
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnAddFolderLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            f0TjkGcNajhUOVkAJjd.HorOefccDNAtgTOendE dialog = new f0TjkGcNajhUOVkAJjd.HorOefccDNAtgTOendE(true);
+            f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm dialog = new f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm(true);
             // Only OK adds the path. Cancel or close leaves the list unchanged.
             if (ShowFormDialog(dialog) == DialogResult.OK)
             {
@@ -1401,13 +1398,13 @@ namespace DrawingSheetTools
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetSettingsDefault()
         {
-            return Settings.Default;
+            return swtoolbar.Properties.Settings.Default;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetRepTemplateIgnoreKeys(object settings)
         {
-            return ((Settings)settings).RepTemplate_IgnoreKeys;
+            return ((swtoolbar.Properties.Settings)settings).RepTemplate_IgnoreKeys;
         }
 
         /// <summary>
@@ -1707,12 +1704,6 @@ namespace DrawingSheetTools
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static RuntimeTypeHandle GetTypeHandle(int token)
-        {
-            return Metadata.MetadataResolver.GetTypeHandle(token);
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Type GetTypeFromHandle(RuntimeTypeHandle handle)
         {
             return Type.GetTypeFromHandle(handle);
@@ -1915,7 +1906,7 @@ namespace DrawingSheetTools
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object InvokeSheetCreate(object selector, object model, object drawing, object sheet)
         {
-            return ((DXhIV0NSktAgf2U9wnb.oFckmiNT8OCeib6Aac5)selector).SelectViewOnSheet((SolidWorks.Interop.sldworks.ModelDoc2)model, (SolidWorks.Interop.sldworks.DrawingDoc)drawing, (SolidWorks.Interop.sldworks.Sheet)sheet);
+            return ((DXhIV0NSktAgf2U9wnb.DocumentHelper)selector).SelectViewOnSheet((SolidWorks.Interop.sldworks.ModelDoc2)model, (SolidWorks.Interop.sldworks.DrawingDoc)drawing, (SolidWorks.Interop.sldworks.Sheet)sheet);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1984,7 +1975,7 @@ namespace DrawingSheetTools
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetLastSelectedPath(object settings)
         {
-            return ((Settings)settings).KY_LastSelPath;
+            return ((swtoolbar.Properties.Settings)settings).KY_LastSelPath;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
