@@ -202,3 +202,141 @@ public class R26Tests : IDisposable
         Assert.Empty(importer.BuildLookup(table, "nothing", "value"));
     }
 }
+
+/// <summary>R2-6: DataGridTools.DataGridHelper, the grid helper the grid tools hand their grids to.</summary>
+public class R26GridHelperTests : IDisposable
+{
+    private readonly Form host = new Form();
+
+    public void Dispose()
+    {
+        host.Dispose();
+    }
+
+    /// <summary>A shown grid with the columns given and one row per value array; no new-row placeholder.</summary>
+    private DataGridView Grid(string[] columns, params string[][] rows)
+    {
+        DataGridView grid = new DataGridView { AllowUserToAddRows = false };
+        foreach (string column in columns)
+        {
+            grid.Columns.Add(column, column);
+        }
+        foreach (string[] row in rows)
+        {
+            grid.Rows.Add(row);
+        }
+        host.Controls.Add(grid);
+        host.Show();
+        grid.ClearSelection();
+        return grid;
+    }
+
+    private static string[] Column0(DataGridView grid) =>
+        grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToArray();
+
+    [Fact]
+    public void RowValuesGiveTextsAndNullForBlankRows()
+    {
+        DataGridView grid = Grid(new[] { "a", "b" }, new[] { "x", null }, new[] { "  ", "" });
+        Assert.Equal(new[] { "x", "" }, DataGridTools.DataGridHelper.GetRowValues(grid.Rows[0], true));
+        Assert.Null(DataGridTools.DataGridHelper.GetRowValues(grid.Rows[1], true));
+        Assert.Equal(new[] { "  ", "" }, DataGridTools.DataGridHelper.GetRowValues(grid.Rows[1], false));
+    }
+
+    [Fact]
+    public void MoveRowUpAndDownSwapFirstCellsAndStopAtTheEnds()
+    {
+        DataGridView grid = Grid(new[] { "a", "b" }, new[] { "1", "p" }, new[] { "2", "q" }, new[] { "3", "r" });
+        grid.Rows[1].Cells[0].Selected = true;
+        DataGridTools.DataGridHelper.MoveRowUp(ref grid);
+        Assert.Equal(new[] { "2", "1", "3" }, Column0(grid));
+        Assert.Equal("q", grid.Rows[1].Cells[1].Value);
+        DataGridTools.DataGridHelper.MoveRowUp(ref grid);
+        Assert.Equal(new[] { "2", "1", "3" }, Column0(grid));
+        grid.ClearSelection();
+        grid.Rows[2].Cells[0].Selected = true;
+        DataGridTools.DataGridHelper.MoveRowDown(ref grid);
+        Assert.Equal(new[] { "2", "1", "3" }, Column0(grid));
+    }
+
+    [Fact]
+    public void RowMovesReinsertUnboundRowsAndTradeBoundTableRows()
+    {
+        DataGridView grid = Grid(new[] { "a" }, new[] { "1" }, new[] { "2" }, new[] { "3" }, new[] { "4" });
+        grid.Rows[3].Cells[0].Selected = true;
+        DataGridTools.DataGridHelper.SyncTableRows(ref grid, 9);
+        Assert.Equal(new[] { "4", "1", "2", "3" }, Column0(grid));
+        grid.ClearSelection();
+        grid.Rows[1].Cells[0].Selected = true;
+        DataGridTools.DataGridHelper.SyncDataRowsToGrid(ref grid, 2);
+        Assert.Equal(new[] { "4", "2", "3", "1" }, Column0(grid));
+
+        DataTable table = new DataTable();
+        table.Columns.Add("a");
+        foreach (string value in new[] { "1", "2", "3" })
+        {
+            table.Rows.Add(value);
+        }
+        DataGridView bound = new DataGridView { AllowUserToAddRows = false, DataSource = table };
+        host.Controls.Add(bound);
+        bound.ClearSelection();
+        bound.Rows[2].Cells[0].Selected = true;
+        DataGridTools.DataGridHelper.SyncTableRows(ref bound, 2);
+        Assert.Equal(new[] { "3", "2", "1" }, table.Rows.Cast<DataRow>().Select(r => (string)r[0]).ToArray());
+    }
+
+    [Fact]
+    public void DeleteSelectedRowsRemovesEachSelectedRow()
+    {
+        DataGridView grid = Grid(new[] { "a" }, new[] { "1" }, new[] { "2" }, new[] { "3" }, new[] { "4" }, new[] { "5" });
+        grid.Rows[1].Cells[0].Selected = true;
+        grid.Rows[3].Cells[0].Selected = true;
+        DataGridTools.DataGridHelper.DeleteSelectedRows(ref grid);
+        Assert.Equal(new[] { "1", "3", "5" }, Column0(grid));
+    }
+
+    [Fact]
+    public void ActivateDocumentOpensTheFileNamedInTheSelectedCellsTooltip()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "r26grid-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        File.WriteAllText(Path.Combine(dir, "p.sldprt"), "<document type='1'><configuration name='Default' /></document>");
+        SolidWorks.Interop.sldworks.SldWorksApplication app = new SolidWorks.Interop.sldworks.SldWorksApplication();
+        BinderServices.SolidWorksSessionManager.SolidWorksApp = null;
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        SolidWorksAutomation2.SolidWorksLauncher.SolidWorksApp = app;
+        try
+        {
+            // A cell whose text starts with the hidden marker 181380 (placeholder S181380) names its document in its tooltip.
+            DataGridView grid = Grid(new[] { "a" }, new[] { "S181380 p" }, new[] { "S181380 q" });
+            grid.Rows[0].Cells[0].ToolTipText = Path.Combine(dir, "p.sldprt");
+            grid.Rows[1].Cells[0].ToolTipText = Path.Combine(dir, "q.sldprt");
+            grid.Rows[1].Cells[0].Selected = true;
+            DataGridTools.DataGridHelper.ActivateSolidWorksDocument(ref grid);
+            Assert.Null(app.ActiveDoc);
+            grid.ClearSelection();
+            grid.Rows[0].Cells[0].Selected = true;
+            DataGridTools.DataGridHelper.ActivateSolidWorksDocument(ref grid);
+            Assert.Equal(Path.Combine(dir, "p.sldprt"), ((SolidWorks.Interop.sldworks.ModelDoc2)app.ActiveDoc).GetPathName());
+        }
+        finally
+        {
+            BinderServices.SolidWorksSessionManager.SolidWorksApp = null;
+            SolidWorksAutomation2.SolidWorksLauncher.SolidWorksApp = null;
+            Directory.Delete(dir, true);
+        }
+    }
+
+    [Fact]
+    public void FilePathsComeUniqueFromThePathColumn()
+    {
+        // The path column's name and the extension are hidden texts: placeholders S16100 and S23720.
+        DataGridView grid = Grid(new[] { "S16100" }, new[] { "c:/a/p.sldprt∴Cfg" }, new[] { "c:/a/p.sldprt∴Cfg" },
+            new[] { "" }, new[] { "c:/a/q.sldasm" });
+        Assert.Equal(new[] { "c:/a/p.sldprt", "c:/a/q.sldasm" }, DataGridTools.DataGridHelper.GetFilePaths(false, true, ref grid, false, false));
+        Assert.Equal(new[] { "c:/a/pS23720", "c:/a/qS23720" }, DataGridTools.DataGridHelper.GetFilePaths(false, true, ref grid, true, false));
+        Assert.Equal(new[] { "c:/a/p.sldprtS9662CfgS9668", "c:/a/q.sldasm" }, DataGridTools.DataGridHelper.GetFilePaths(false, true, ref grid, false, true));
+        DataGridView other = Grid(new[] { "Path" }, new[] { "c:/a/p.sldprt" });
+        Assert.Empty(DataGridTools.DataGridHelper.GetFilePaths(false, true, ref other, false, false));
+    }
+}

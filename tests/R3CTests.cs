@@ -1,6 +1,6 @@
-// Tests of the R3-C jobs: FeatureCleanup.MainForm (id 600), ModelDocToolbar.ToolbarForm (id 601) and
-// FaceAreaTool.FaceAreaForm (id 602) on stand-in
-// documents, and the rules the model-export job rests on (FeatureReport.ModelReport). The feature types FeatureCleanup
+// Tests of the R3-C jobs: FeatureCleanup.MainForm (id 600), ModelDocToolbar.ToolbarForm (id 601),
+// FaceAreaTool.FaceAreaForm (id 602) and ModelExportApp.ModelExportForm (id 603) on stand-in
+// documents, and the rules the model-export job rests on (FeatureReport.ModelReport, HoleWizardExport). The feature types FeatureCleanup
 // deletes are hidden texts: they run on their placeholders (S80508, S80474).
 using System;
 using System.IO;
@@ -184,5 +184,65 @@ public class R3CTests
         DrawingDocument drawing = new DrawingDocument(app, "/tmp/r3c.slddrw");
 
         Assert.Equal(new string[3], FeatureReport.ModelReport.FormatMassProperties(drawing, null, true, true, true));
+    }
+    [Fact]
+    public void ModelExport_OpensWithTheLogoAndOnlyTheDefaultVersionBefore2012()
+    {
+        int year = PptAuthorTools.PresentationAddin.BaseYear;
+        try
+        {
+            PptAuthorTools.PresentationAddin.BaseYear = 2011;
+            using (Form form = (Form)AppMonitor.FindOrCreateForm(603, false))
+            {
+                Assert.Equal(AppStorage.UserDataStore.GetExecutableFolder() + "S437042", Field<PictureBox>(form, "logoPictureBox").ImageLocation);
+                Assert.False(Field<RadioButton>(form, "legacyOption1").Enabled);
+                Assert.False(Field<RadioButton>(form, "legacyOption2").Enabled);
+                Assert.True(Field<RadioButton>(form, "defaultOptionRadio").Checked);
+            }
+            // From 2012 the older versions stay selectable.
+            PptAuthorTools.PresentationAddin.BaseYear = 2012;
+            using (Form form = (Form)AppMonitor.FindOrCreateForm(603, false))
+            {
+                Assert.True(Field<RadioButton>(form, "legacyOption1").Enabled);
+                Assert.True(Field<RadioButton>(form, "legacyOption2").Enabled);
+            }
+        }
+        finally { PptAuthorTools.PresentationAddin.BaseYear = year; }
+    }
+
+    private static SwFeature Hole(PartDocument part, SwWizardHoleFeatureData2 data)
+    {
+        SwFeature feature = part.AddFeature("Hole1", "HoleWzd");
+        Assert.True(feature.ModifyDefinition(data, null, null));
+        return feature;
+    }
+
+    [Fact]
+    public void HoleExport_TakesTheLargestDiameter_OnlyForTheHoleKindsSwitchedOn()
+    {
+        PartDocument part = new PartDocument(app, "/tmp/r3c-holes.sldprt");
+        bool pending = SketchGeometry.SketchPointMath.IsPending, dirty = SketchGeometry.SketchPointMath.IsDirty;
+        try
+        {
+            SketchGeometry.SketchPointMath.IsPending = true;
+            SketchGeometry.SketchPointMath.IsDirty = false;
+            // A counterbored hole: tap drill 5, counterbore 10 and hole 6 give 10.
+            var counterbored = new HoleWizardExport.HoleWizardExporter(Hole(part, new SwWizardHoleFeatureData2 { TapDrillDiameter = 5, CounterBoreDiameter = 10, HoleDiameter = 6 }));
+            Assert.Equal(10, counterbored.MaxDepth);
+            Assert.NotNull(counterbored.MergedPoints);
+            Assert.False(counterbored.HasCosmeticThread());
+            // A plain hole while plain holes are off: left out (no depth, no points).
+            var plain = new HoleWizardExport.HoleWizardExporter(Hole(part, new SwWizardHoleFeatureData2 { HoleDiameter = 6 }));
+            Assert.Equal(0, plain.MaxDepth);
+            Assert.Null(plain.MergedPoints);
+            // A plain hole with no positive diameter is left out even when plain holes are on.
+            SketchGeometry.SketchPointMath.IsDirty = true;
+            Assert.Null(new HoleWizardExport.HoleWizardExporter(Hole(part, new SwWizardHoleFeatureData2 { Diameter = 8 })).MergedPoints);
+        }
+        finally
+        {
+            SketchGeometry.SketchPointMath.IsPending = pending;
+            SketchGeometry.SketchPointMath.IsDirty = dirty;
+        }
     }
 }

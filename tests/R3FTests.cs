@@ -132,3 +132,51 @@ public class R3FTests : IDisposable
         Assert.Equal(new string[] { null, null }, Row(target, 0));
     }
 }
+
+/// <summary>R3-F: GridRowSnapshots.DataRowSnapshot, a name/value/flag row as the grid helper hands it on.</summary>
+public class R3FSnapshotTests
+{
+    private static DataTable Table(params string[][] rows)
+    {
+        DataTable table = new DataTable();
+        table.Columns.Add("name");
+        table.Columns.Add("value");
+        table.Columns.Add("flag");
+        foreach (string[] row in rows)
+        {
+            table.Rows.Add(row);
+        }
+        return table;
+    }
+
+    [Fact]
+    public void CheckedRowWrappersKeepNamedRowsWithTheirBracedItems()
+    {
+        DataGridView grid = new DataGridView { AllowUserToAddRows = false, DataSource = Table(new[] { "A", "{x}{y}", "False" }, new[] { "", "v", "" }, new[] { "B", "plain", "" }) };
+        using (Form host = new Form())
+        {
+            host.Controls.Add(grid);
+            host.Show();
+            List<GridRowSnapshots.DataRowSnapshot> rows = DataGridTools.DataGridHelper.GetCheckedRowWrappers(grid);
+            Assert.Equal(new object[] { "A", "B" }, rows.Select(r => r.CellName).ToArray());
+            Assert.Equal(new[] { "x", "y" }, rows[0].Items);
+            Assert.True(rows[0].IsDirty);
+            Assert.False(rows[0].HasError);
+            Assert.Equal(new[] { "plain" }, rows[1].Items);
+            Assert.False(rows[1].IsDirty);
+        }
+    }
+
+    [Fact]
+    public void FlagTextThatIsNoBooleanLeavesTheErrorSetAndShortRowsStayUnmarked()
+    {
+        DataTable table = Table(new[] { "A", "v", "maybe" });
+        Assert.True(new GridRowSnapshots.DataRowSnapshot(table.Rows[0]).HasError);
+        DataTable single = new DataTable();
+        single.Columns.Add("name");
+        single.Rows.Add("A");
+        GridRowSnapshots.DataRowSnapshot snapshot = new GridRowSnapshots.DataRowSnapshot(single.Rows[0]);
+        Assert.False(snapshot.IsMarked);
+        Assert.Null(snapshot.Items);
+    }
+}

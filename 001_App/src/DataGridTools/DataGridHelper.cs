@@ -50,7 +50,7 @@ namespace DataGridTools
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Windows.Forms.DataGridViewColumn GetColumn(ref System.Windows.Forms.DataGridView grid, object key)
         {
-            return FindColumn(ref grid, key, null);
+            return App.GridHelpers.GridHelper.FindColumnCore(ref grid, key, null);
         }
 
         //->reads a row cell text, or empty if the column index is out-of-range
@@ -195,7 +195,7 @@ namespace DataGridTools
         {
             // Despite its name, this returns row indexes. The third argument to CollectRowIndexes
             // is always true here.
-            return CollectRowIndexes(fromSelection, includeHidden, true, ref grid);
+            return App.GridHelpers.GridHelper.CollectRowIndexes(fromSelection, includeHidden, true, ref grid);
         }
 
         //->returns the rows of the selection or of the whole grid
@@ -973,7 +973,7 @@ namespace DataGridTools
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void DeleteSelectedRows(ref System.Windows.Forms.DataGridView grid)
         {
-            System.Collections.Generic.List<int> rowIndexes = CollectRowIndexes(true, false, true, ref grid);
+            System.Collections.Generic.List<int> rowIndexes = App.GridHelpers.GridHelper.CollectRowIndexes(true, false, true, ref grid);
             // Removes from the highest index down. Each removal then leaves the indexes still to
             // be removed unchanged. Example: indexes 2 and 5. Removing 5 first keeps row 2 where
             // it was, while removing 2 first would turn old row 5 into row 4.
@@ -1057,7 +1057,7 @@ namespace DataGridTools
             }
             if (keyData == (Keys.V | Keys.Control) && CheckComparableType(sender, grid))
             {
-                PasteFromClipboard(ref grid);
+                App.GridHelpers.GridHelper.PasteFromClipboard(ref grid);
                 return true;
             }
             return false;
@@ -1076,7 +1076,7 @@ namespace DataGridTools
                 return true;
             // A sender of the grid's own type is accepted, and so is one further type resolved
             // from a metadata token.
-            if (TypesEqual(senderType, GetTypeFromHandle(GetTypeHandleFromToken(16777554))))
+            if (TypesEqual(senderType, typeof(System.Windows.Forms.DataGridViewTextBoxEditingControl)))
                 return true;
             return false;
         }
@@ -1236,7 +1236,6 @@ namespace DataGridTools
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataGridHelper()
         {
-            InitializeInstance(this);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1302,11 +1301,6 @@ namespace DataGridTools
             return ((System.Windows.Forms.DataGridViewColumnCollection)columns).Contains((string)name);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.RuntimeTypeHandle GetTypeHandleFromToken(int token)
-        {
-            return Metadata.MetadataResolver.GetTypeHandle(token);
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Type GetTypeFromHandle(System.RuntimeTypeHandle handle)
@@ -1683,7 +1677,7 @@ namespace DataGridTools
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ResolveValue(object cell, object value)
         {
-            return ResolveCellValue(cell, value);
+            return App.GridHelpers.GridHelper.EyskfaKdD5(cell, value);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1704,11 +1698,6 @@ namespace DataGridTools
             return first == second;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object InvokeHelper(object first, object second)
-        {
-            return InvokeCellHelper(first, second);
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int ConvertToInt(object value)
@@ -2024,11 +2013,6 @@ namespace DataGridTools
             return string.IsNullOrEmpty((string)text);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool IsLibraryReady()
-        {
-            return Toolbar.Loader.FormHost.IsLoadedState();
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetNewLine()
@@ -2096,11 +2080,6 @@ namespace DataGridTools
             return ((System.Collections.Generic.List<System.Windows.Forms.DataGridViewCell>)list).Count;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void LogLibraryEntry(int level, object message)
-        {
-            DiagnosticsLogging.DiagnosticLogger.LogEntry(level, message);
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool CheckComparableType(object sender, object grid)
@@ -2132,23 +2111,8 @@ namespace DataGridTools
             ((System.Windows.Forms.DataGridViewBand)band).Visible = visible;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object CallLibraryPairValue(object first, object second)
-        {
-            return FileTools.FileHelper.CombineValues(first, second);
-        }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object CallLibraryValueFlag(object value, bool flag)
-        {
-            return FileTools.FileHelper.ProcessValue(value, flag);
-        }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool CallLibraryIndexCheck(object value, int index)
-        {
-            return FileTools.FileHelper.CheckIndex(value, index);
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object OpenFileStream(object path, System.IO.FileMode mode, System.IO.FileAccess access, System.IO.FileShare share)
@@ -2204,11 +2168,6 @@ namespace DataGridTools
             return AppStorage.UserDataStore.GetExecutableFolder();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetLibraryValue(object value)
-        {
-            return TextFileTools.TextHelpers2.ReadValue(value);
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int LastIndexOfText(object text, object value)

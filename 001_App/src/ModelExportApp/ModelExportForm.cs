@@ -132,9 +132,8 @@ namespace ModelExportApp
         }
 
         /// <summary>
-        /// Order matters. The resource strings and numeric settings are filled in before
-        /// ApplyFormSettings receives the form, and the designer controls are created only
-        /// afterwards. Logo and version handling must run last because both touch controls.
+        /// Order matters. The resource strings and numeric settings are filled in before the
+        /// designer controls are created. Logo and version handling must run last because both touch controls.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal ModelExportForm()
@@ -198,9 +197,6 @@ namespace ModelExportApp
             this.setting3 = 205800.0;
             this.setting4 = 1.8;
             this.setting5 = 800.0;
-            // Receives the form before InitializeComponent, so it can see the text and setting
-            // fields but not yet any designer controls.
-            ApplyFormSettings(this);
             this.InitializeComponent();
             // Runs after InitializeComponent. The cast inside SetPictureImageLocation needs
             // logoPictureBox to hold a PictureBox by now, otherwise the cast or the property set

@@ -73,6 +73,7 @@ namespace ProcessMonitor.Utilities
             { 600, () => new FeatureCleanup.MainForm() },
             { 601, () => new ModelDocToolbar.ToolbarForm(null) },
             { 602, () => new FaceAreaTool.FaceAreaForm() },
+            { 603, () => new ModelExportApp.ModelExportForm() },
             { 640, () => new PathScanner.FaceAreaForm() },
             { 641, () => new PartsManagement.PartsForm() },
             { 680, () => new f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm() },

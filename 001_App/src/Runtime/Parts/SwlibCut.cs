@@ -3,7 +3,7 @@
 namespace App.State
 {
     /// <summary>The debug switch under the name DocumentAccessors.BoundingBox reads.</summary>
-    internal static class AppState
+    internal static partial class AppState
     {
         internal static bool IsDebugMode => ProcessMonitor.Utilities.AppMonitor.IsDebugMode;
     }
