@@ -59,6 +59,7 @@ namespace ProcessMonitor.Utilities
             { 387, () => new ToolbarReports.MainForm() },
             { 388, () => new TextFormApp.MainForm() },
             { 400, () => new Toolbar.MainForm() },
+            { 401, () => new SwToolbar.DocumentCloseForm() },
             { 460, () => new App.Forms.MainForm() },
             { 500, () => new TreeViewEditor2.TreeEditorForm(false) },
             { 501, () => new f449Ubkl15Mtq5LKuap.MainForm("") },

@@ -20,24 +20,24 @@ namespace rqDcXqY9HMRIHYpxqhN
                 Rectangle workingArea = Screen.PrimaryScreen.WorkingArea;
                 int screenHeight = workingArea.Height;
 
-                if (SwToolbar2.ToolbarForm.formLeft >= 0)
+                if (SolidWorksToolbar2.ToolbarForm.SavedLeft >= 0)
                 {
-                    int spaceLeft = SwToolbar2.ToolbarForm.formLeft;
-                    int spaceRight = screenWidth - SwToolbar2.ToolbarForm.formLeft - SwToolbar2.ToolbarForm.formWidth;
+                    int spaceLeft = SolidWorksToolbar2.ToolbarForm.SavedLeft;
+                    int spaceRight = screenWidth - SolidWorksToolbar2.ToolbarForm.SavedLeft - SolidWorksToolbar2.ToolbarForm.SavedWidth;
 
                     // The chosen side must also fit the control's full width.
                     if (spaceRight >= spaceLeft && spaceRight >= control.Width)
                     {
-                        control.Top = SwToolbar2.ToolbarForm.formTop;
+                        control.Top = SolidWorksToolbar2.ToolbarForm.SavedTop;
                         // Leaves a 3-pixel gap. A left-side placement sits flush instead.
-                        control.Left = SwToolbar2.ToolbarForm.formLeft + SwToolbar2.ToolbarForm.formWidth + 3;
+                        control.Left = SolidWorksToolbar2.ToolbarForm.SavedLeft + SolidWorksToolbar2.ToolbarForm.SavedWidth + 3;
                         return;
                     }
 
                     if (spaceLeft >= spaceRight && spaceLeft >= control.Width)
                     {
-                        control.Top = SwToolbar2.ToolbarForm.formTop;
-                        control.Left = SwToolbar2.ToolbarForm.formLeft - control.Width;
+                        control.Top = SolidWorksToolbar2.ToolbarForm.SavedTop;
+                        control.Left = SolidWorksToolbar2.ToolbarForm.SavedLeft - control.Width;
                         return;
                     }
                 }

@@ -33,7 +33,6 @@ namespace swtoolbar
 			this.optionHint = (string)LoadResource(338648);
 			this.okHint = (string)LoadResource(338716);
 			this.buttonFontName = (string)LoadResource(17192);
-			RegisterInstance(this);
 			this.InitializeComponent();
 		}
 

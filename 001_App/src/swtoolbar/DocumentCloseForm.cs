@@ -62,7 +62,6 @@ namespace SwToolbar
             // The settings key comes from the string table and must match between Load and
             // FormClosing.
             windowSettingsKey = StringResources.StringTable.GetString(36202);
-            rUo1npa41dKQvTc3k7g(this);
             dPgmiIh5pN();
         }
 
