@@ -402,7 +402,7 @@ namespace PartsManagement
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnPartsOK_Click(object sender, EventArgs e)
         {
-            DataGridHelper Allower = new DataGridHelper();
+            DataGridTools.DataGridHelper Allower = new DataGridTools.DataGridHelper();
             PartRowProcessor TableTwist = new PartRowProcessor();
             DataTable dt = null;
 

@@ -4,34 +4,37 @@ using System.Configuration;
 using System.Data;
 using System.Windows.Forms;
 
-/// <summary>Reads a grid back into a table.</summary>
-internal partial class DataGridHelper
+namespace DataGridTools
 {
-    /// <summary>The grid's rows as a table, one text column per grid column (named as the column), pending edits included;
-    /// the grid's new-row line is not a row.</summary>
-    internal object OVeNxFLernN(DataGridView grid)
+    /// <summary>Reads a grid back into a table (called by the parts table under the grid helper's name).</summary>
+    internal partial class DataGridHelper
     {
-        grid.EndEdit();
-        DataTable table = new DataTable();
-        foreach (DataGridViewColumn column in grid.Columns)
+        /// <summary>The grid's rows as a table, one text column per grid column (named as the column), pending edits included;
+        /// the grid's new-row line is not a row.</summary>
+        internal object OVeNxFLernN(DataGridView grid)
         {
-            table.Columns.Add(string.IsNullOrEmpty(column.DataPropertyName) ? column.Name : column.DataPropertyName, typeof(string));
-        }
-        foreach (DataGridViewRow row in grid.Rows)
-        {
-            if (row.IsNewRow)
+            grid.EndEdit();
+            DataTable table = new DataTable();
+            foreach (DataGridViewColumn column in grid.Columns)
             {
-                continue;
+                table.Columns.Add(string.IsNullOrEmpty(column.DataPropertyName) ? column.Name : column.DataPropertyName, typeof(string));
             }
-            DataRow dataRow = table.NewRow();
-            for (int i = 0; i < grid.Columns.Count; i++)
+            foreach (DataGridViewRow row in grid.Rows)
             {
-                object value = row.Cells[i].Value;
-                dataRow[i] = value == null ? "" : value.ToString();
+                if (row.IsNewRow)
+                {
+                    continue;
+                }
+                DataRow dataRow = table.NewRow();
+                for (int i = 0; i < grid.Columns.Count; i++)
+                {
+                    object value = row.Cells[i].Value;
+                    dataRow[i] = value == null ? "" : value.ToString();
+                }
+                table.Rows.Add(dataRow);
             }
-            table.Rows.Add(dataRow);
+            return table;
         }
-        return table;
     }
 }
 
