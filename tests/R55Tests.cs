@@ -368,4 +368,121 @@ public class R55Tests : IDisposable
         Assert.Equal("", ((TextBox)Field(form, "errorText2Control")).Text);
         Assert.Equal("", ((TextBox)Field(form, "statusText2Control")).Text);
     }
+
+    [Fact]
+    public void Preference_form_hosts_the_toolbar_enables_the_checked_mode_and_keeps_its_options()
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(389, false);
+        form.Show();
+        Application.DoEvents();
+        Control host = (Control)Field(form, "presentationParent");
+        RadioButton first = (RadioButton)Field(form, "firstModeRadio");
+        RadioButton second = (RadioButton)Field(form, "secondModeRadio");
+        Assert.Equal(1, host.Controls.Count);
+        Assert.True(((Control)Field(form, "firstModePanel")).Enabled);
+        Assert.False(((Control)Field(form, "secondModePanel")).Enabled);
+
+        // The other mode's radio enables its own panel only.
+        second.Checked = true;
+        Assert.False(((Control)Field(form, "firstModePanel")).Enabled);
+        Assert.True(((Control)Field(form, "secondModePanel")).Enabled);
+
+        // Closing saves the option list under the form's key. The control-kind test inside the store compares against a
+        // hidden text; on the placeholder each control is stored by its ToString, which holds the check state.
+        ((CheckBox)Field(form, "settingControl12")).Checked = true;
+        form.Close();
+        string saved = SettingsStore.SettingsManager.ReadStringSetting("S194572");
+        Assert.Contains("CheckState: 1", saved);
+        Assert.NotSame(form, AppMonitor.FindOrCreateForm(389, false));
+    }
+
+    [Fact]
+    public void Preference_form_writes_its_saved_preferences_back_to_solidworks()
+    {
+        SolidWorks.Interop.sldworks.ISldWorks app = SolidWorksAutomation2.SolidWorksLauncher.GetApplication();
+        app.SetUserPreferenceIntegerValue(6, 4);
+        app.SetUserPreferenceIntegerValue(305, 9);
+        SolidWorksPreferenceTool.PreferenceForm form = new SolidWorksPreferenceTool.PreferenceForm();
+        typeof(SolidWorksPreferenceTool.PreferenceForm).GetField("savedPreference305", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, 2);
+        Call(form, "RestoreUserPreferences");
+        // Preference 6 starts at -1, the others at 0 unless saved.
+        Assert.Equal(-1, app.GetUserPreferenceIntegerValue(6));
+        Assert.Equal(2, app.GetUserPreferenceIntegerValue(305));
+        Assert.Equal(0, app.GetUserPreferenceIntegerValue(99));
+        form.Dispose();
+    }
+
+    private static bool Align(SolidWorksPreferenceTool.PreferenceForm form, string path, SolidWorks.Interop.sldworks.ModelView view)
+    {
+        return (bool)typeof(SolidWorksPreferenceTool.PreferenceForm).GetMethod("AlignViewToImage", BindingFlags.Instance | BindingFlags.NonPublic)
+            .Invoke(form, new object[] { path, view, new[] { 100d, 100d } });
+    }
+
+    private static string Shot(int x, int y, int width, int height)
+    {
+        string path = Path.Combine(Path.GetTempPath(), "R55shot" + Guid.NewGuid().ToString("N") + ".png");
+        using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(400, 400))
+        using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bitmap))
+        {
+            g.Clear(System.Drawing.Color.White);
+            g.FillRectangle(System.Drawing.Brushes.Black, x, y, width, height);
+            bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+        }
+        return path;
+    }
+
+    [Fact]
+    public void Preference_form_pans_the_view_towards_off_centre_content_and_leaves_centred_or_full_content()
+    {
+        SolidWorksPreferenceTool.PreferenceForm form = new SolidWorksPreferenceTool.PreferenceForm();
+        SolidWorks.Interop.sldworks.SwModelView view = new SolidWorks.Interop.sldworks.SwModelView(null);
+
+        // Content 20 px from the left and 281 px from the right (equal top and bottom): the view moves sideways only.
+        Assert.True(Align(form, Shot(20, 150, 100, 100), view));
+        // Content 99 px wide at scale 0.99 leaves 150.5 px margins when centred: the 281 px right margin gives a shift
+        // of (281 - 150.5) / 0.99 model units.
+        Assert.Equal((281 - 150.5) / 0.99, view.TranslationX, 6);
+        Assert.Equal(0d, view.TranslationY);
+
+        // Centred content and content filling the picture leave the view where it is.
+        SolidWorks.Interop.sldworks.SwModelView still = new SolidWorks.Interop.sldworks.SwModelView(null);
+        Assert.False(Align(form, Shot(150, 150, 100, 100), still));
+        Assert.False(Align(form, Shot(0, 0, 400, 400), still));
+        Assert.Equal(0d, still.TranslationX);
+        Assert.Equal(0d, still.TranslationY);
+        form.Dispose();
+    }
+
+    [Fact]
+    public void Setup_panel_hosts_the_toolbar_and_saves_its_option_panels_on_closing()
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(390, false);
+        form.Show();
+        Application.DoEvents();
+        Assert.IsType<ToolbarSetup.MainForm>(form);
+        Assert.Equal(1, ((Control)Field(form, "presenterHost")).Controls.Count);
+        Assert.False((bool)Field(form, "isInitializing"));
+
+        // As in the preference form, the store keeps each panel by its ToString on the placeholder texts.
+        ((CheckBox)Field(form, "settingsPanel4")).Checked = true;
+        form.Close();
+        string saved = SettingsStore.SettingsManager.ReadStringSetting("S195200");
+        Assert.Contains("CheckState: 1", saved);
+    }
+
+    [Fact]
+    public void Setup_panel_writes_back_the_preferences_it_found_at_its_first_apply()
+    {
+        SolidWorks.Interop.sldworks.ISldWorks app = SolidWorksAutomation2.SolidWorksLauncher.GetApplication();
+        app.SetUserPreferenceIntegerValue(305, 3);
+        app.SetUserPreferenceIntegerValue(99, 7);
+        ToolbarSetup.MainForm form = new ToolbarSetup.MainForm();
+        Call(form, "ApplyUserPreferences");
+        app.SetUserPreferenceIntegerValue(305, 8);
+        app.SetUserPreferenceIntegerValue(99, 1);
+        Call(form, "ApplyUserPreferences");
+        Assert.Equal(3, app.GetUserPreferenceIntegerValue(305));
+        Assert.Equal(7, app.GetUserPreferenceIntegerValue(99));
+        form.Dispose();
+    }
 }

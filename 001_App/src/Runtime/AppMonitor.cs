@@ -58,6 +58,8 @@ namespace ProcessMonitor.Utilities
             { 386, () => new ToolbarHost.MainForm() },
             { 387, () => new ToolbarReports.MainForm() },
             { 388, () => new TextFormApp.MainForm() },
+            { 389, () => new SolidWorksPreferenceTool.PreferenceForm() },
+            { 390, () => new ToolbarSetup.MainForm() },
             { 400, () => new Toolbar.MainForm() },
             { 401, () => new SwToolbar.DocumentCloseForm() },
             { 460, () => new App.Forms.MainForm() },

@@ -239,7 +239,7 @@ namespace SolidWorksPreferenceTool
         /// <summary>
         /// Created together with the form, one instance per form.
         /// </summary>
-        private BinderHost.SolidWorksDocumentHelper documentHelper = new BinderHost.SolidWorksDocumentHelper();
+        private SolidWorksDocumentTasks.SolidWorksDocumentHelper documentHelper = new SolidWorksDocumentTasks.SolidWorksDocumentHelper();
         #endregion
 
         #region Windows Form 设计器支持的代码

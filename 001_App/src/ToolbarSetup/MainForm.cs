@@ -196,7 +196,6 @@ namespace ToolbarSetup
             messageText6 = GetStoredValue(195528);
             messageText7 = GetStoredValue(195580);
             messageText8 = GetStoredValue(103354);
-            SetupComponents(this);
             ApplyLayout();
         }
 
@@ -613,20 +612,6 @@ namespace ToolbarSetup
 			return FileTools.FileHelper.IsLongerThanTwoChars(value);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static void SetPropertyValue(object target, object value)
-		{
-			SheetMetalTools.SheetMetalHelper.SetPropertyValue(target, value);
-		}
-
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static bool InvokeDocumentMethod(object helper, object model, object name, object argument)
-		{
-			return ((SolidWorksDocumentTasks.SolidWorksDocumentHelper) helper).InvokeDocumentMethod((SolidWorks.Interop.sldworks.ModelDoc2) model,
-				(string) name,
-				argument);
-		}
-
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object InvokeComMember(object model, short option, int count)
 		{
 			return Geometry.BoundingBoxes.BoxBuilder.GetModelBox(model, option, count);
@@ -693,12 +678,6 @@ namespace ToolbarSetup
 		internal static void SetDocumentCaption(object exporter, object text)
 		{
 			((DrawingDocs.SlideExporter)exporter).WriteNotesLine((string)text);
-		}
-
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object BoxBoolean(bool value)
-		{
-			return ((object)TextFormatting.MessageTemplates.FormatBoolean(value));
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
