@@ -1,5 +1,5 @@
 // Tests of the R3-C jobs: FeatureCleanup.MainForm (id 600), ModelDocToolbar.ToolbarForm (id 601),
-// FaceAreaTool.FaceAreaForm (id 602) and ModelExportApp.ModelExportForm (id 603) on stand-in
+// FaceAreaTool.FaceAreaForm (id 640) and ModelExportApp.ModelExportForm (id 603) on stand-in
 // documents, and the rules the model-export job rests on (FeatureReport.ModelReport, HoleWizardExport). The feature types FeatureCleanup
 // deletes are hidden texts: they run on their placeholders (S80508, S80474).
 using System;
@@ -165,7 +165,7 @@ public class R3CTests
     [Fact]
     public void FaceAreaTool_LargestFaceOfTheVisibleSolidBodies_ButtonOffWithoutLicence()
     {
-        using (Form form = (Form)AppMonitor.FindOrCreateForm(602, false))
+        using (Form form = (Form)AppMonitor.FindOrCreateForm(640, false))
         {
             // No licence is stored: the measure button stays disabled, the rest of the form works.
             Assert.False(Field<Button>(form, "firstControl").Enabled);

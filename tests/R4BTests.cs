@@ -1,4 +1,4 @@
-// Tests of the R4-B jobs: PathScanner.FaceAreaForm (id 640) on stand-in parts and export-size text files;
+// Tests of the R4-B jobs: the face-area form (id 640; its largest-face job is tested in R3CTests) on export-size text files;
 // PartsManagement.PartsForm (id 641), the parts-in-configurations table saved next to the program.
 using System;
 using System.Data;
@@ -22,22 +22,8 @@ public class R4BTests
     private static Form OpenFaceAreaForm()
     {
         Form form = (Form)AppMonitor.FindOrCreateForm(640, false);
-        Assert.IsType<PathScanner.FaceAreaForm>(form);
+        Assert.IsType<FaceAreaTool.FaceAreaForm>(form);
         return form;
-    }
-
-    [Fact]
-    public void FaceArea_LargestFaceOverAllSolidBodies()
-    {
-        using (Form form = OpenFaceAreaForm())
-        {
-            PartDocument part = new PartDocument(app, @"C:\work\parts\plates.sldprt");
-            part.Bodies.Add(new SwBody("Body1") { Box = new double[] { 0, 0, 0, 0.1, 0.2, 0.01 } });
-            part.Bodies.Add(new SwBody("Body2") { Box = new double[] { 0, 0, 0, 0.3, 0.1, 0.02 } });
-            Assert.Equal(0.03, (double)Call(form, "getModelVolume", part), 9);
-            // An assembly is no part: the error is reported and the result stays 0.
-            Assert.Equal(0.0, (double)Call(form, "getModelVolume", new AssemblyDocument(app, @"C:\work\parts\frame.sldasm")));
-        }
     }
 
     [Fact]
@@ -49,11 +35,11 @@ public class R4BTests
             using (Form form = OpenFaceAreaForm())
             {
                 File.WriteAllText(file, "1,2,3\n\n   \n4,5\n6,7,8,9\n");
-                Assert.Equal(new double[] { 1, 2, 3, 6, 7, 8 }, (double[])Call(form, "getExportSizeNo", file));
+                Assert.Equal(new double[] { 1, 2, 3, 6, 7, 8 }, (double[])Call(form, "ReadCoordinates", file));
                 File.WriteAllText(file, "1,x,3\n");
-                Assert.Throws<FormatException>(() => Call(form, "getExportSizeNo", file));
+                Assert.Throws<FormatException>(() => Call(form, "ReadCoordinates", file));
                 File.Delete(file);
-                Assert.Empty((double[])Call(form, "getExportSizeNo", file));
+                Assert.Empty((double[])Call(form, "ReadCoordinates", file));
             }
         }
         finally { File.Delete(file); }

@@ -75,9 +75,8 @@ namespace ProcessMonitor.Utilities
             { 580, () => new SolidWorksDrawingAutomation.DrawingViewForm() },
             { 600, () => new FeatureCleanup.MainForm() },
             { 601, () => new ModelDocToolbar.ToolbarForm(null) },
-            { 602, () => new FaceAreaTool.FaceAreaForm() },
             { 603, () => new ModelExportApp.ModelExportForm() },
-            { 640, () => new PathScanner.FaceAreaForm() },
+            { 640, () => new FaceAreaTool.FaceAreaForm() },
             { 641, () => new PartsManagement.PartsForm() },
             { 680, () => new f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm() },
         };
