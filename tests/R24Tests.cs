@@ -238,4 +238,43 @@ public class R24Tests : IDisposable
         Assert.Null(evaluator.Evaluate("   "));
         Assert.Null(evaluator.Evaluate("(2)(3)"));
     }
+
+    [Fact]
+    public void Tolerance_editor_reads_the_selected_dimension_into_its_panel_and_writes_the_edited_fit_back()
+    {
+        SolidWorks.Interop.sldworks.SldWorksApplication app = new SolidWorks.Interop.sldworks.SldWorksApplication();
+        BinderServices.SolidWorksSessionManager.SolidWorksApp = null;
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        SolidWorks.Interop.sldworks.PartDocument part = new SolidWorks.Interop.sldworks.PartDocument(app, Path.Combine(Path.GetTempPath(), "r24-tolerance.sldprt"));
+        SolidWorks.Interop.sldworks.SwDisplayDimension shown = part.AddFeature("Boss1", "Extrusion").AddDimension("D1", 0.025);
+        SolidWorks.Interop.sldworks.DimensionTolerance tolerance = shown.Dimension.Tolerance;
+        tolerance.SetValues(-0.00001, 0.000025);
+        tolerance.SetFitValues("H7", "g6");
+        app.Documents.Add(part);
+        app.Active = part;
+        swtoolbar.Properties.Settings.Default.GC_lastWindow = 1;
+        Form form = (Form)AppMonitor.FindOrCreateForm(144, false);
+        form.Show();
+        Application.DoEvents();
+
+        part.Selection.Select(shown, false, 0);
+        LauncherTests.Invoke(form, "RefreshTimer_Tick", null, EventArgs.Empty);
+        App.Forms.MainForm panel = (App.Forms.MainForm)form.GetType().GetField("toleranceForm", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+        Assert.Equal("25", panel.GetSubtitleText());
+        Assert.Equal("g6", panel.GetTitleText());
+        // A positive limit gets the sign prefix (the hidden text S30242 runs on its placeholder).
+        Assert.Equal("S302420.025", panel.GetDetailText().Replace(",", "."));
+
+        // The limits would be parsed back from the limit boxes, whose sign prefix is a hidden text (its placeholder does
+        // not parse): with the options' limit display off only the fit and the tolerance type are written.
+        panel.SetTitleText("h7");
+        SwToolbar2.MainForm options = (SwToolbar2.MainForm)form.GetType().GetField("optionsForm", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+        options.ShowHints = false;
+        LauncherTests.Invoke(form, "ApplyButton_Click", form, EventArgs.Empty);
+        Assert.Equal("h7", tolerance.GetShaftFitValue());
+        Assert.Equal(7, tolerance.Type);
+        Assert.Equal(-0.00001, tolerance.GetMinValue(), 9);
+        form.Close();
+        Assert.Equal(1, swtoolbar.Properties.Settings.Default.GC_lastWindow);
+    }
 }

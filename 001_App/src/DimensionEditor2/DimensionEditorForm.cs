@@ -9,9 +9,12 @@ using ProcessMonitor.Utilities;
 using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
 using StringResources;
+using Dimension = SolidWorks.Interop.sldworks.Dimension;
 
 namespace DimensionEditor2
 {
+    using StringTable = StringResources.StringTable;
+
     internal partial class DimensionEditorForm : Form
     {
         private string resourceText1;
@@ -89,7 +92,6 @@ namespace DimensionEditor2
             holeFitText = "";
             shaftFitText = "";
             currentMode = 1;
-            PrepareForm(this);
             InitializeComponent();
             optionsForm = new global::SwToolbar2.MainForm();
         }
@@ -219,9 +221,9 @@ namespace DimensionEditor2
             }
             Control panel = (Control)textForm.SharedState;
             ShowPanel(panel);
-            if (textForm.Subtitle().Length == 0 && valueText.Length > 0)
+            if (textForm.Subtitle.Length == 0 && valueText.Length > 0)
             {
-                textForm.Subtitle(valueText);
+                textForm.Subtitle = valueText;
             }
             textButton.BackColor = Color.FromArgb(255, 192, 192);
         }
@@ -339,10 +341,10 @@ namespace DimensionEditor2
                     toleranceForm.SetTitleText(shaftFitText);
                     break;
                 case 2:
-                    textForm.Subtitle(valueText);
-                    textForm.ErrorText2(maxToleranceText);
-                    textForm.StatusText2(minToleranceText);
-                    textForm.Title(shaftFitText);
+                    textForm.Subtitle = valueText;
+                    textForm.ErrorText2 = maxToleranceText;
+                    textForm.StatusText2 = minToleranceText;
+                    textForm.Title = shaftFitText;
                     break;
                 case 3:
                     entryForm.WriteCodeText(valueText);
@@ -382,9 +384,9 @@ namespace DimensionEditor2
                     minText = toleranceForm.GetStatusText();
                     break;
                 case 2:
-                    fitText = textForm.Title();
-                    maxText = textForm.ErrorText2();
-                    minText = textForm.StatusText2();
+                    fitText = textForm.Title;
+                    maxText = textForm.ErrorText2;
+                    minText = textForm.StatusText2;
                     break;
                 case 3:
                     fitText = entryForm.ReadNameText();

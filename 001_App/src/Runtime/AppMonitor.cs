@@ -20,6 +20,7 @@ namespace ProcessMonitor.Utilities
             { 141, () => new ConfigBrowser.MainForm() },
             { 142, () => new DataEntryApp.MainForm() },
             { 143, () => new DataLookupApp.MainForm() },
+            { 144, () => new DimensionEditor2.DimensionEditorForm() },
             { 160, () => new GaugeToolbar.GaugeForm() },
             { 180, () => new BrowserTabs.MainForm() },
             { 181, () => new ButtonLayoutDemo.ButtonLayoutForm() },

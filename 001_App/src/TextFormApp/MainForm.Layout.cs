@@ -23,6 +23,7 @@ namespace TextFormApp
             components = new Container();
             Panel host = new Panel { Location = new Point(0, 0), Size = new Size(300, 170) };
             hostControl = host;
+            SharedState = host;
             titleControl = new TextBox { Location = new Point(12, 12), Size = new Size(80, 21) };
             subtitleControl = new TextBox { Location = new Point(100, 12), Size = new Size(80, 21) };
             TextBox upper = new TextBox { Location = new Point(12, 40), Size = new Size(80, 21) };

@@ -6,7 +6,8 @@ using System.Windows.Forms;
 namespace ToolbarReports
 {
 	// The form's layout, written from the fields and handlers the form's code uses: the size and grade boxes, the
-	// result box, the look-up-and-save button and the saved grade read on load.
+	// result box, the look-up-and-save button and the saved grade read on load, on the panel (sharedState) that the
+	// dimension tolerance editor hosts.
 	internal partial class MainForm
 	{
 		private void InitializeComponent()
@@ -21,7 +22,10 @@ namespace ToolbarReports
 			Button button = new Button { Text = (string)resourceText4, Location = new Point(120, 96), Size = new Size(120, 25) };
 			control1 = button;
 			button.Click += OnGradeChanged;
-			Controls.AddRange(new Control[] { (Control)control2, (Control)sizeInput, (Control)control3, (Control)gradeInput, (Control)control4, (Control)resultOutput, button });
+			Panel host = new Panel { Location = new Point(0, 0), Size = new Size(260, 135) };
+			sharedState = host;
+			host.Controls.AddRange(new Control[] { (Control)control2, (Control)sizeInput, (Control)control3, (Control)gradeInput, (Control)control4, (Control)resultOutput, button });
+			Controls.Add(host);
 			ClientSize = new Size(260, 135);
 			Load += ShowSavedValue;
 		}
