@@ -212,4 +212,18 @@ public class R3DTests : IDisposable
         span.UpdateSpan(100, 50);
         Assert.Equal((50.0, 25.0), (span.SpanX, span.SpanY));
     }
+
+    [Fact]
+    public void Model_metrics_take_the_part_box_and_lay_out_the_two_larger_spans_with_margins()
+    {
+        SolidWorks.Interop.sldworks.SldWorksApplication app = new SolidWorks.Interop.sldworks.SldWorksApplication();
+        SolidWorks.Interop.sldworks.PartDocument part = new SolidWorks.Interop.sldworks.PartDocument(app, System.IO.Path.Combine(System.IO.Path.GetTempPath(), "r3d-metrics.sldprt"));
+        part.AddBody("Body1", new[] { 0, 0, 0, 0.04, 0.03, 0.01 });
+        Geometry.Metrics.ModelMetrics metrics = new Geometry.Metrics.ModelMetrics(part);
+        // The smallest span (Z, 0.01) is dropped: X and the middle span remain, each with a margin on both edges.
+        Assert.Equal(metrics.GetMinimumAxis(), Resources.ResourceLookup.AKyLaFQkogw(269460));
+        double margin = 2 * Caching.CacheEntry.ShortRate;
+        Assert.Equal(new[] { 0.04 + margin, 0.03 + margin }, metrics.ComputeExtents().Select(v => Math.Round(v, 6)));
+        Assert.Equal(Math.Sqrt(0.0026), metrics.GetMagnitude(), 9);
+    }
 }

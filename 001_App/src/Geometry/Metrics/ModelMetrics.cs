@@ -21,13 +21,13 @@ namespace Geometry.Metrics
         internal ModelMetrics(SolidWorks.Interop.sldworks.ModelDoc2 Part)
         {
 
-            Geometry.BoundingBox Swdp = (Geometry.BoundingBox)Resolvers.BoxResolver.k9MLOM6HxPW(Part, 0, 10);
+            Geometry.BoundingBox Swdp = (Geometry.BoundingBox)Resolvers.BoxResolver.ResolveModelBox(Part, 0, 10);
 
             if (Swdp == null) return;
 
             DirectionX = Swdp.MaxSpan;
 
-            PositionY = Swdp.o4wLvJiviFF;
+            PositionY = Swdp.LengthZ;
 
             PositionZ = Swdp.LengthY;
 
