@@ -226,4 +226,26 @@ public class R3DTests : IDisposable
         Assert.Equal(new[] { 0.04 + margin, 0.03 + margin }, metrics.ComputeExtents().Select(v => Math.Round(v, 6)));
         Assert.Equal(Math.Sqrt(0.0026), metrics.GetMagnitude(), 9);
     }
+
+    [Fact]
+    public void Geometry_helpers_measure_part_boxes_cross_segments_and_space_gear_centres()
+    {
+        SolidWorks.Interop.sldworks.SldWorksApplication app = new SolidWorks.Interop.sldworks.SldWorksApplication();
+        SolidWorks.Interop.sldworks.PartDocument part = new SolidWorks.Interop.sldworks.PartDocument(app, System.IO.Path.Combine(System.IO.Path.GetTempPath(), "r3d-box.sldprt"));
+        part.AddBody("Body1", new[] { 0, 0, 0, 0.2, 0.05, 0.1 });
+        DocumentAccessors.BoundingBox box = Geometry.BoundingBoxes.BoxBuilder.GetModelBox(part, 0, 3);
+        Assert.Equal(new[] { 0.2, 0.1, 0.05 }, new[] { box.Largest, box.Middle, box.Smallest }.Select(v => Math.Round(v, 9)));
+        Assert.Null(Geometry.BoundingBoxes.BoxBuilder.GetModelBox(null, 0, 3));
+
+        Geometry.Lines.LineGeometry lines = new Geometry.Lines.LineGeometry();
+        Assert.True(lines.DoSegmentsIntersect(0, 0, 2, 2, 0, 2, 2, 0));
+        Assert.False(lines.DoSegmentsIntersect(0, 0, 1, 1, 0, 1, 1, 2));
+        Assert.False(lines.DoSegmentsIntersect(0, 0, 1, 1, 2, 0, 3, -1));
+        Assert.Equal(5, lines.ComputeLineLength(0, 0, 3, 4));
+
+        Gearing.HelicalGear pinion = new Gearing.HelicalGear(20, 2, 1, true, 0, false, 0.349, 1, 1.25, 0);
+        Gearing.HelicalGear wheel = new Gearing.HelicalGear(40, 2, 1, true, 0, false, 0.349, 1, 1.25, 0);
+        Assert.Equal(0.06, new Geometry.Measures.PointPair(pinion, wheel, true).Midpoint(), 9);
+        Assert.Equal(-0.02, new Geometry.Measures.PointPair(wheel, pinion, false).Midpoint(), 9);
+    }
 }
