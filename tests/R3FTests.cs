@@ -180,3 +180,215 @@ public class R3FSnapshotTests
         Assert.Null(snapshot.Items);
     }
 }
+
+/// <summary>
+/// R3-F: the grid toolbar's context menu on a grid, and the dialogs it opens (report grid, column settings); the result
+/// grid that the folder grid opens. A grid: columns Part and Qty, rows (bolt, 2), (nut, x), (washer, 4).
+/// </summary>
+public class R3FGridToolTests : IDisposable
+{
+    public void Dispose()
+    {
+        foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+        {
+            open.Close();
+        }
+    }
+
+    private static DataGridView Grid(Form host)
+    {
+        DataGridView grid = new DataGridView { AllowUserToAddRows = false };
+        grid.Columns.Add("Part", "Part");
+        grid.Columns.Add("Qty", "Qty");
+        grid.Rows.Add("bolt", "2");
+        grid.Rows.Add("nut", "x");
+        grid.Rows.Add("washer", "4");
+        host.Controls.Add(grid);
+        host.Show();
+        Application.DoEvents();
+        return grid;
+    }
+
+    private static void Select(DataGridView grid, params int[][] cells)
+    {
+        grid.ClearSelection();
+        foreach (int[] cell in cells)
+        {
+            grid.Rows[cell[0]].Cells[cell[1]].Selected = true;
+        }
+    }
+
+    /// <summary>Borrows the toolbar's menu for the grid and opens it there, as a right click does.</summary>
+    private static ContextMenuStrip OpenMenu(DataGridView grid)
+    {
+        ContextMenuStrip menu = new GridToolbarApp.GridToolbarForm(true).GridContextMenu;
+        grid.ContextMenuStrip = menu;
+        // Mono sets the menu's source control only on a real right click; .NET also on Show(control, point).
+        typeof(ContextMenuStrip).GetField("source_control", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(menu, grid);
+        menu.Show(grid, Point.Empty);
+        Application.DoEvents();
+        return menu;
+    }
+
+    private static ToolStripItem Item(ToolStrip menu, string name)
+    {
+        foreach (ToolStripItem item in menu.Items)
+        {
+            ToolStripItem found = item.Name == name ? item : item is ToolStripDropDownItem drop ? Item(drop.DropDown, name) : null;
+            if (found != null)
+            {
+                return found;
+            }
+        }
+        return null;
+    }
+
+    private static IEnumerable<Control> All(Control parent) =>
+        parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
+    private static T Open<T>() where T : Form
+    {
+        Application.DoEvents();
+        return Application.OpenForms.OfType<T>().Single();
+    }
+
+    private static void Invoke(object target, string handler) =>
+        target.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { null, null });
+
+    /// <summary>The operation button with this code, on its tab (the operations tab, index 1), as a user reaches it.</summary>
+    private static Button Coded(Form form, int code)
+    {
+        All(form).OfType<TabControl>().Single().SelectedIndex = 1;
+        return All(form).OfType<Button>().Single(b => Equals(b.Tag, code));
+    }
+
+    [Fact]
+    public void Toolbar_menu_takes_headers_from_the_first_row_and_finds_text_below_them()
+    {
+        using (Form host = new Form())
+        {
+            DataGridView grid = Grid(host);
+            ContextMenuStrip menu = OpenMenu(grid);
+
+            Item(menu, "element4").PerformClick();
+            Assert.Equal(new[] { "bolt", "2" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToArray());
+            Assert.Equal("bolt", grid.Columns[0].Name);
+
+            Item(menu, "searchBox").Text = "ASH";
+            Item(menu, "element2").PerformClick();
+            Assert.Equal(new[] { 2, 0 }, new[] { grid.CurrentCell.RowIndex, grid.CurrentCell.ColumnIndex });
+            // Nothing matches: the current cell stays.
+            Item(menu, "searchBox").Text = "rivet";
+            Item(menu, "element2").PerformClick();
+            Assert.Equal(2, grid.CurrentCell.RowIndex);
+            menu.Close();
+        }
+    }
+
+    [Fact]
+    public void Report_grid_from_the_toolbar_changes_the_selected_cells_and_writes_them_back_on_refresh()
+    {
+        using (Form host = new Form())
+        {
+            DataGridView grid = Grid(host);
+            grid.Rows[2].Cells[0].ReadOnly = true;
+            Select(grid, new[] { 0, 0 }, new[] { 1, 0 }, new[] { 2, 0 });
+            ContextMenuStrip menu = OpenMenu(grid);
+            Item(menu, "hiddenItem").PerformClick();
+            GridReports2.ReportForm report = Open<GridReports2.ReportForm>();
+            DataGridView preview = Field<DataGridView>(report, "previewGrid");
+
+            // The read-only washer cell is left out; upper case works on the first texts.
+            Assert.Equal(2, preview.Rows.Count);
+            Coded(report, 44).PerformClick();
+            Assert.Equal(new object[] { "BOLT", "NUT" }, preview.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray());
+            Assert.Equal("bolt", grid.Rows[0].Cells[0].Value);
+
+            Invoke(report, "OnRefreshLinkClicked");
+            Assert.Equal(new object[] { "BOLT", "NUT", "washer" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray());
+            menu.Close();
+        }
+    }
+
+    [Fact]
+    public void Column_settings_from_the_toolbar_list_the_visible_columns_and_select_a_whole_name_only()
+    {
+        using (Form host = new Form())
+        {
+            DataGridView grid = Grid(host);
+            grid.Columns.Add("Hidden", "Hidden");
+            grid.Columns["Hidden"].Visible = false;
+            grid.CurrentCell = grid.Rows[1].Cells[0];
+            ContextMenuStrip menu = OpenMenu(grid);
+            Item(menu, "tooltipProvider").PerformClick();
+            App.ColumnSettings.ColumnSettingsForm settings = Open<App.ColumnSettings.ColumnSettingsForm>();
+            ComboBox combo = (ComboBox)settings.columnComboBox;
+
+            Assert.Equal(new object[] { "Part", "Qty" }, combo.Items.Cast<object>().ToArray());
+            combo.Text = "Q";
+            Assert.Equal(0, grid.CurrentCell.ColumnIndex);
+            combo.Text = "Qty";
+            Assert.Equal(new[] { 1, 1 }, new[] { grid.CurrentCell.RowIndex, grid.CurrentCell.ColumnIndex });
+            Assert.Equal("Qty", Field<object>(settings, "columnName"));
+            menu.Close();
+        }
+    }
+
+    [Fact]
+    public void Result_grid_replaces_keywords_fills_a_value_and_writes_back_on_reload()
+    {
+        using (Form host = new Form())
+        {
+            DataGridView grid = Grid(host);
+            Select(grid, new[] { 0, 0 }, new[] { 1, 0 });
+            GridForms.GridReportForm report = new GridForms.GridReportForm(grid);
+            report.Show();
+            Application.DoEvents();
+            DataGridView result = Field<DataGridView>(report, "dataGridView1");
+            DataGridView keywords = Field<DataGridView>(report, "keywordGridView");
+            keywords.Rows.Add("ol", "OL");
+            Field<RadioButton>(report, "containsRadioButton").Checked = true;
+
+            Coded(report, 77).PerformClick();
+            Assert.Equal(new object[] { "bOLt", "nut" }, result.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray());
+            // Exact match: only a whole text equal to a key is replaced.
+            Field<RadioButton>(report, "exactMatchRadioButton").Checked = true;
+            keywords.Rows.Add("nut", "M8 nut");
+            Coded(report, 77).PerformClick();
+            Assert.Equal(new object[] { "bolt", "M8 nut" }, result.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray());
+
+            Invoke(report, "linkLabel10_LinkClicked");
+            Assert.Equal("M8 nut", grid.Rows[1].Cells[0].Value);
+            Assert.Equal("M8 nut", result.Rows[1].Cells[0].ToolTipText);
+        }
+    }
+
+    [Fact]
+    public void Summary_tabs_count_only_the_numbers_and_follow_edits()
+    {
+        using (Form host = new Form())
+        {
+            DataGridView grid = Grid(host);
+            Select(grid, new[] { 0, 1 }, new[] { 1, 1 }, new[] { 2, 1 });
+            GridForms.GridReportForm forms = new GridForms.GridReportForm(grid);
+            forms.Show();
+            GridReports2.ReportForm reports = new GridReports2.ReportForm(grid);
+            reports.Show();
+            Application.DoEvents();
+            foreach (Form report in new Form[] { forms, reports })
+            {
+                All(report).OfType<TabControl>().Single().SelectedIndex = 2;
+                string[] shown = new[] { "countLabel", "sumLabel", "maxLabel", "averageLabel" }
+                    .Select(n => Field<object>(report, n)).Cast<Label>().Select(l => l.Text).ToArray();
+                Assert.Equal(new[] { "2", "6", "4", "3" }, shown);
+
+                DataGridView result = All(report).OfType<DataGridView>().First();
+                result.Rows[1].Cells[0].Value = "6";
+                Assert.Equal("3", Field<Label>(report, "countLabel").Text);
+            }
+        }
+    }
+
+    private static T Field<T>(object target, string name) =>
+        (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(target);
+}

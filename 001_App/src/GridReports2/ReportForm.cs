@@ -191,7 +191,6 @@ namespace GridReports2
             this.text43 = GetLocalizedText(417970);
             this.text44 = GetLocalizedText(15314);
             this.text45 = GetLocalizedText(372102);
-            PrepareForm(this);
             this.InitializeComponent();
             this.grid = c;
         }

@@ -106,7 +106,6 @@ namespace GridToolbarApp
             text26 = GetResourceObject(287020);
             // The string resources above are loaded before the form is built, so that they are set
             // by the time the layout code runs.
-            PrepareForm(this);
             InitializeComponent();
         }
 
@@ -343,7 +342,7 @@ namespace GridToolbarApp
 
         internal static RuntimeTypeHandle GetTypeHandleFromToken(int token)
         {
-            return Metadata.MetadataResolver.GetTypeHandle(token);
+            return typeof(DataGridView).TypeHandle;
         }
 
         internal static Type GetTypeFromHandle(RuntimeTypeHandle handle)

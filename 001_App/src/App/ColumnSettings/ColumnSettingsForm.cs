@@ -11,6 +11,8 @@ using Toolbar.Support;
 
 namespace App.ColumnSettings
 {
+    using StringTable = StringResources.StringTable;
+
     internal partial class ColumnSettingsForm : System.Windows.Forms.Form
     {
         #region Fields
