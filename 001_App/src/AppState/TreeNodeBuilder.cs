@@ -15,7 +15,7 @@ namespace AppState
     using System.Text;
     using System.Windows.Forms;
 
-    internal class TreeNodeBuilder
+    internal partial class TreeNodeBuilder
     {
         internal static bool UsePrimaryRoot;
         internal Color AccentColor;

@@ -356,10 +356,9 @@ namespace Commands
 		  resourceText33 = Resources.ResourceLookup.GetString(110092);
 		  resourceText34 = Resources.ResourceLookup.GetString(110160);
 		  resourceText35 = Resources.ResourceLookup.GetString(110212);
-		  // All fields above are assigned before PrepareForm and InitializeComponent run, so code
-		  // reached from those calls sees loaded captions and option values. It does not yet see
+		  // All fields above are assigned before InitializeComponent runs, so code
+		  // reached from it sees loaded captions and option values. It does not yet see
 		  // the caller's arguments.
-		  PrepareForm(this);
 		  InitializeComponent();
 		  // Assigned only after InitializeComponent returns. Until then inputOption is 0 and
 		  // inputText is the empty string set earlier, so nothing run during component setup may

@@ -116,7 +116,7 @@ namespace Models
         {
             // This lists from the node's own path, not from WorkingFolder, so a file node and its
             // folder can give different results.
-            return FileTools.ListMatchingFiles(FilePath,true,true);
+            return global::FileUtilities.FileTools.ListMatchingFiles(FilePath,true,true);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -128,7 +128,7 @@ namespace Models
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static internal object ResolvePath(object path)
         {
-            return FileTools.JoinSearchParts(path);
+            return global::FileUtilities.FileTools.JoinSearchParts(path);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -80,6 +80,7 @@ namespace ProcessMonitor.Utilities
             { 640, () => new FaceAreaTool.FaceAreaForm() },
             { 641, () => new PartsManagement.PartsForm() },
             { 680, () => new f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm() },
+            { 760, () => new App.Automation.ConfigurationForm(0) },
         };
 
         /// <summary>Forms opened through the table and not yet closed.</summary>

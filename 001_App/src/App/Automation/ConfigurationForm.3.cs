@@ -26,7 +26,7 @@ namespace App.Automation
                 // OpenFile takes this by ref and may write to it. The value it returns is not read
                 // afterwards.
                 string argument = "";
-                SolidWorksDocumentTools.DocumentHelper.OpenFile(file, "", ref argument, 2);
+                SolidWorksDocumentTools.DocumentHelper.YwRkXFWTiy4(file, "", ref argument, 2);
             }
         }
 
@@ -66,11 +66,6 @@ namespace App.Automation
         internal static void DisposeObject(object target)
         {
             ((IDisposable)target).Dispose();
-        }
-
-        internal static void DisposeForm(object target, bool disposing)
-        {
-            ((Form)target).Dispose(disposing);
         }
 
         internal static object GetPanel1(object target)

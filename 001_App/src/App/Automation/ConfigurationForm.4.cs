@@ -223,17 +223,17 @@ namespace App.Automation
 
         internal static object GetFirstIcon()
         {
-            return Resources.xlbLE0UsmrG();
+            return global::swtoolbar.Properties.Resources.xlbLE0UsmrG();
         }
 
         internal static object GetSecondIcon()
         {
-            return Resources.hSlLELbwhwI();
+            return global::swtoolbar.Properties.Resources.hSlLELbwhwI();
         }
 
         internal static object GetThirdIcon()
         {
-            return Resources.eGbLESkKxCx();
+            return global::swtoolbar.Properties.Resources.eGbLESkKxCx();
         }
 
         internal static void SetTextBorderStyle(object textBox, BorderStyle style)
@@ -262,7 +262,7 @@ namespace App.Automation
 
         internal static object GetFourthIcon()
         {
-            return Resources.Hg8LRVoovat();
+            return global::swtoolbar.Properties.Resources.Hg8LRVoovat();
         }
 
         /// <summary>
@@ -410,11 +410,6 @@ namespace App.Automation
             ShellHelper.P43tJKOGHI(target, flag);
         }
 
-        internal static object GetHelperValue(object provider)
-        {
-            return ((zvuMGPgTed2aKBM66Wo.HelperValueProvider) provider).pGQt02yZR0();
-        }
-
         internal static void SetTreeImageList(object tree, object imageList)
         {
             ((TreeView) tree).ImageList = (ImageList) imageList;
@@ -478,7 +473,7 @@ namespace App.Automation
 
         internal static bool ValidateTarget(object path)
         {
-            return FileTools.IsDriveRoot(path);
+            return global::FileUtilities.FileTools.IsDriveRoot(path);
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using hwnVxFamNx2RvByOLxp;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -12,14 +13,11 @@ using System.Windows.Forms;
 using TreeXmlSync;
 using Models;
 using ImageProcessing;
-using MetadataTokens;
 using FileUtilities;
 using Toolkit.Reporting;
-using hwnVxFamNx2RvByOLxp;
 using BinderServices;
 using Toolbar.Installer;
 using PptAuthorAddin;
-using SolidWorksPropertyTools;
 using ValueComparison;
 
 namespace App.Automation
@@ -153,12 +151,6 @@ namespace App.Automation
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static RuntimeTypeHandle ResolveTypeHandle(int token)
-        {
-            return TokenResolver.GetTypeHandle(token);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Type GetTypeFromHandle(RuntimeTypeHandle c)
         {
             return Type.GetTypeFromHandle(c);
@@ -268,7 +260,7 @@ namespace App.Automation
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ConvertWithHelper(object c)
         {
-            return FileTools.ParseSearchPattern(c);
+            return global::FileUtilities.FileTools.ParseSearchPattern(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -308,7 +300,7 @@ namespace App.Automation
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetFileTrailingName(object c)
         {
-            return FileTools.GetTrailingName(c);
+            return global::FileUtilities.FileTools.GetTrailingName(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -566,7 +558,7 @@ namespace App.Automation
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsEnvironmentReady()
         {
-            return SetupHelper.Xuv9Zy7AJx8();
+            return SetupHelper.HasLicense();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -587,12 +579,6 @@ namespace App.Automation
             // This is the SolidWorks document type number, not Object.GetType: for example 1 is a
             // part, 2 an assembly and 3 a drawing.
             return ((global::SolidWorks.Interop.sldworks.IModelDoc2)c).GetType();
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool IsStateActive(object c)
-        {
-            return ((IRowFilterState)c).QWgQJakxYZf();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -623,27 +609,9 @@ namespace App.Automation
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool CompareValuesEqual(object c, object d, object e)
-        {
-            return PropertyHelper.ot9LAYCgKUk(c, d, e);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ReleaseResource(object c)
         {
             ErrorReporting.ErrorLogger.Muj9fWiKnO6(c);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ComparePairValues(object c, object d, object e, object o)
-        {
-            return PropertyHelper.ReadPropertyText(c, d, e, o);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ReadStateValue(object c)
-        {
-            return ((IRowFilterState)c).xGqQjQughyh();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -119,7 +119,7 @@ namespace App.Automation
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool AreEquivalent(object c, object d, bool e) => 
-            TreeXmlSync.TreeXmlBridge.AreEquivalent(c, d, e);
+            TreeXmlSync.TreeXmlBridge.D3TQW6eDKoF(c, d, e);
 
         /// <summary>
         /// SelectedNode is null when no node is selected.
@@ -161,12 +161,6 @@ namespace App.Automation
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ConvertValue(object c) =>
             FileTools.StripLastPathSegment(c);
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AssignMember(object c, object d)
-        {
-            ErrorReporting.ErrorLogger.AssignMember(c, d);
-        }
 
         /// <summary>
         /// Passing true cancels the edit and restores the previous text. Passing false commits the
@@ -215,21 +209,6 @@ namespace App.Automation
         internal static int LastIndexOfChar(object c, char d) => ((string) c).LastIndexOf(d);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object LookupValue(object c, object d, bool e, bool o) =>
-            FileTools.LookupValue(c, d, e, o);
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool IsNullOrEmpty(object c) => CheckHost.CheckProvider.IsNullOrEmpty(c);
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ResolveMember(object c, bool d) =>
-            FileTools.ResolveMember(c, d);
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ReadProperty(object c, bool d) =>
-            FileTools.ReadProperty(c, d);
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RemoveNode(object c, object d)
         {
             ((TreeNodeCollection) c).Remove((TreeNode) d);
@@ -257,25 +236,10 @@ namespace App.Automation
             FileTools.CopyMatchingFiles(c, d, e);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ReleaseReference(object c)
-        {
-            ErrorReporting.ErrorLogger.ReleaseReference(c);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object BoxBoolean(bool c) => ActiveDocHost.SolidWorksDocumentHelper.BoxBoolean(c);
+        internal static object BoxBoolean(bool c) => ActiveDocumentAccess.SolidWorksDocumentHelper.GetActiveDocument(c);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object CreateDefaultValue() => ActiveDocHost.SolidWorksDocumentHelper.GetActiveDocumentDirectory();
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool ContainsIndex(object c, int d) => FileTools.ContainsIndex(c, d);
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetIndexedValue(object c, object d, object e)
-        {
-            ErrorReporting.ErrorLogger.SetIndexedValue(c, d, e);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsChecked(object c) => ((RadioButton) c).Checked;

@@ -169,7 +169,7 @@ namespace App.Automation
                 DisposeObject(components);
             }
 
-            DisposeForm(this, disposing);
+            base.Dispose(disposing);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
