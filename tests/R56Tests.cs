@@ -3,10 +3,11 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using SolidWorks.Interop.sldworks;
 using Xunit;
 
 /// <summary>R5-6: the filter/toolbox tree editors (TreeViewEditor, TreeEditorApp), the text outline editor
-/// (TreeViewEditor2, id 500), the folder tools (f449Ubkl15Mtq5LKuap, id 501), the sheet editor (TableEditor,
+/// (TreeEditor.MainForm, id 500), the folder tools (f449Ubkl15Mtq5LKuap, id 501), the sheet editor (TableEditor,
 /// id 502), the table files of
 /// TreeXmlExport (with TreeXmlSync's calls into it) and the DataTable rules of TableTools.</summary>
 public class R56Tests : IDisposable
@@ -14,9 +15,8 @@ public class R56Tests : IDisposable
     private readonly string folder = Path.Combine(Path.GetTempPath(), "r56-" + Guid.NewGuid().ToString("N"));
     // The editor's saved tree: the user data folder + the hidden file name (placeholder S343728).
     private static readonly string SavedTree = AppStorage.UserDataStore.GetDataFilePath() + "S343728";
-    // The toolbox popup's tree and the outline editor's tree (placeholder S115972), both in the user data folder.
+    // The toolbox popup's tree, in the user data folder.
     private static readonly string SavedToolbox = AppStorage.UserDataStore.GetDataFilePath() + "工具箱.xml";
-    private static readonly string SavedOutline = AppStorage.UserDataStore.GetDataFilePath() + "S115972";
 
     public R56Tests()
     {
@@ -31,7 +31,6 @@ public class R56Tests : IDisposable
         }
         File.Delete(SavedTree);
         File.Delete(SavedToolbox);
-        File.Delete(SavedOutline);
         Directory.Delete(folder, true);
     }
 
@@ -189,85 +188,176 @@ public class R56Tests : IDisposable
 
     private static string[] Texts(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
 
-    [Fact]
-    public void Outline_editor_imports_edits_and_exports_a_text_outline_and_keeps_its_tree_on_close()
+    // The outline editor (TreeEditor.MainForm, id 500) keeps its tree beside the program: startup folder + S115972.
+    private static readonly string SavedOutlineTree = Application.StartupPath + "S115972";
+
+    private static TreeEditor.MainForm OpenOutlineEditor()
     {
-        File.Delete(SavedOutline);
-        string outline = Path.Combine(folder, "outline.txt");
-        // One level of indent is the hidden text S369184 (its placeholder here).
-        File.WriteAllText(outline, "\r\nHoles\r\nS369184M6\r\nS369184M8\r\nS369184S369184deep\r\n\r\nSlots\r\n");
+        File.Delete(SavedOutlineTree);
         Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(500, false);
-        Assert.IsType<TreeViewEditor2.TreeEditorForm>(form);
+        return Assert.IsType<TreeEditor.MainForm>(form);
+    }
+
+    private static void ClickItem(object form, string name) => Field<ToolStripItem>(form, name).PerformClick();
+
+    [Fact]
+    public void Outline_editor_loads_edits_searches_and_saves_a_text_outline_and_keeps_its_tree_on_close()
+    {
+        TreeEditor.MainForm form = OpenOutlineEditor();
         TreeView tree = Field<TreeView>(form, "treeView");
         Assert.Empty(tree.Nodes);
-        LauncherTests.Invoke(form, "ImportTree", outline, false);
+        // One level of indent is the hidden text S116158; the loader strips 3 characters per level (the hidden
+        // text's length), so under the placeholder a child keeps "6158" before its text.
+        string outline = Path.Combine(folder, "outline.txt");
+        File.WriteAllText(outline, "\r\nHoles\r\nS116158M6\r\nS116158M8\r\n\r\nSlots\r\n");
+        LauncherTests.Invoke(form, "LoadTreeFromText", outline, false);
         Assert.Equal(new[] { "Holes", "Slots" }, Texts(tree.Nodes));
-        Assert.Equal(new[] { "M6", "M8" }, Texts(tree.Nodes[0].Nodes));
-        Assert.Equal("deep", tree.Nodes[0].Nodes[1].Nodes[0].Text);
+        Assert.Equal(new[] { "6158M6", "6158M8" }, Texts(tree.Nodes[0].Nodes));
+        Assert.Equal(0, tree.Nodes[0].ImageIndex);
 
-        // Move M8 up, outdent it to the top level, indent Slots under the node shown above it (M6).
+        // Context menu: move M8 up, indent Slots under Holes, then un-indent it back to the top before Holes.
         tree.SelectedNode = tree.Nodes[0].Nodes[1];
-        MenuItem(tree, "moveUpMenuItem").PerformClick();
-        Assert.Equal(new[] { "M8", "M6" }, Texts(tree.Nodes[0].Nodes));
-        MenuItem(tree, "outdentMenuItem").PerformClick();
-        Assert.Equal(new[] { "M8", "Holes", "Slots" }, Texts(tree.Nodes));
-        tree.SelectedNode = tree.Nodes[2];
-        MenuItem(tree, "indentMenuItem").PerformClick();
-        Assert.Equal(new[] { "M8", "Holes" }, Texts(tree.Nodes));
+        ClickItem(form, "tooltipText");
+        Assert.Equal(new[] { "6158M8", "6158M6" }, Texts(tree.Nodes[0].Nodes));
+        tree.SelectedNode = tree.Nodes[1];
+        ClickItem(form, "buildNumber");
+        Assert.Equal(new[] { "6158M8", "6158M6", "Slots" }, Texts(tree.Nodes[0].Nodes));
+        ClickItem(form, "encodingName");
+        Assert.Equal(new[] { "Slots", "Holes" }, Texts(tree.Nodes));
 
-        // A search marks the matching nodes; inserting a node writes its text into the output.
-        Field<ToolStripTextBox>(form, "searchTextBox").Text = "M6";
-        LauncherTests.Invoke(form, "Search_Click", null, EventArgs.Empty);
-        TreeNode m6 = tree.Nodes[1].Nodes[0];
-        Assert.Equal("M6", m6.Text);
+        // Search marks the matches; "insert" copies the node's text into the text box, once.
+        Field<ToolStripTextBox>(form, "inputBox").Text = "M6";
+        ClickItem(form, "lockToken");
+        TreeNode m6 = tree.Nodes[1].Nodes[1];
         Assert.NotEqual(tree.BackColor, m6.BackColor);
         Assert.Equal(tree.BackColor, tree.Nodes[0].BackColor);
         tree.SelectedNode = m6;
-        MenuItem(tree, "insertMenuItem").PerformClick();
-        Assert.Equal("M6", ((TreeViewEditor2.TreeEditorForm)form).OutputTextBox.Text);
+        form.CurrentFilePath.Text = "";
+        ClickItem(form, "modeName");
+        ClickItem(form, "modeName");
+        Assert.Equal("6158M6", form.CurrentFilePath.Text);
 
-        // The exported outline reads back as the same tree.
-        string exported = Path.Combine(folder, "exported.txt");
-        LauncherTests.Invoke(form, "ExportTree", tree, exported);
+        // Save as text: the indent text once per level.
+        string saved = Path.Combine(folder, "saved.txt");
+        Exception opened = Record.Exception(() => LauncherTests.Invoke(form, "SaveTreeAsText", tree, saved));
+        Assert.True(opened == null || opened.InnerException is System.ComponentModel.Win32Exception);  // no program opens .txt here
+        Assert.Equal(new[] { "Slots", "Holes", "S1161586158M8", "S1161586158M6" }, File.ReadAllLines(saved).Where(l => l.Length > 0));
+
         form.Close();
-        Form again = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(500, false);
+        TreeEditor.MainForm again = Assert.IsType<TreeEditor.MainForm>(ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(500, false));
         Assert.NotSame(form, again);
-        TreeView reloaded = Field<TreeView>(again, "treeView");
-        Assert.Equal(new[] { "M8", "Holes" }, Texts(reloaded.Nodes));
-        reloaded.Nodes.Clear();
-        LauncherTests.Invoke(again, "ImportTree", exported, false);
-        Assert.Equal(new[] { "M8", "Holes" }, Texts(reloaded.Nodes));
-        Assert.Equal("deep", reloaded.Nodes[0].Nodes[0].Text);
-        Assert.Equal("Slots", reloaded.Nodes[1].Nodes[0].Nodes[0].Text);
+        Assert.Equal(new[] { "Slots", "Holes" }, Texts(Field<TreeView>(again, "treeView").Nodes));
         again.Close();
+        File.Delete(SavedOutlineTree);
     }
 
     [Fact]
-    public void Outline_editor_clean_lines_strips_numbering_and_only_top_level_deletes_ask()
+    public void Outline_editor_text_box_lines_lose_their_numbers_and_only_top_level_deletes_ask()
     {
-        File.Delete(SavedOutline);
-        TreeViewEditor2.TreeEditorForm form = new TreeViewEditor2.TreeEditorForm(false);
-        // Leading digits go; the mark after them is a hidden text (S25578 etc.), so "1.x" keeps its dot.
-        form.OutputTextBox.Lines = new[] { "12Bolt", "1.x", "", "Nut" };
-        LauncherTests.Invoke(form, "CleanLines_Click", null, EventArgs.Empty);
-        Assert.Equal(new[] { "Bolt", ".x", "", "Nut" }, form.OutputTextBox.Lines);
+        TreeEditor.MainForm form = OpenOutlineEditor();
+        TextBox box = form.CurrentFilePath;
+        box.Lines = new[] { "12Bolt", "3x", "Nut" };
+        ClickItem(form, "hoverIndex");
+        Assert.Equal(new[] { "Bolt", "x", "Nut" }, box.Lines);
 
         TreeView tree = Field<TreeView>(form, "treeView");
         TreeNode top = tree.Nodes.Add("Top");
         top.Nodes.Add("Child");
         tree.SelectedNode = top.Nodes[0];
-        MenuItem(tree, "deleteMenuItem").PerformClick();
+        ClickItem(form, "lastError");
         Assert.Empty(top.Nodes);
         tree.SelectedNode = top;
         Timer closer = new Timer { Interval = 200 };
         bool asked = false;
-        closer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { asked = true; box.Close(); } };
+        closer.Tick += (s, e) => { foreach (Form shown in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { asked = true; shown.Close(); } };
         closer.Start();
-        MenuItem(tree, "deleteMenuItem").PerformClick();
+        ClickItem(form, "lastError");
         closer.Stop();
         Assert.True(asked);
         Assert.Single(tree.Nodes);
-        form.Dispose();
+        form.Close();
+        File.Delete(SavedOutlineTree);
+    }
+
+    private static DrawingDocument ActiveDrawing(string path)
+    {
+        SldWorksApplication app = new SldWorksApplication();
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        DrawingDocument drawing = new DrawingDocument(app, path);
+        app.Documents.Add(drawing);
+        app.Active = drawing;
+        return drawing;
+    }
+
+    [Fact]
+    public void Outline_editor_reads_the_selected_drawing_note_into_the_tree()
+    {
+        DrawingDocument drawing = ActiveDrawing(Path.Combine(folder, "plate.slddrw"));
+        SwNote note = drawing.CurrentSheet.SheetView.AddNote("n1", "BREAK EDGES\r\n\r\nDEBURR");
+        ((SwSelectionMgr)drawing.SelectionManager).Select(note, false, 0);
+        TreeEditor.MainForm form = OpenOutlineEditor();
+        // The entry dialog offers the title (hidden text + document title) and the note's lines; OK takes them.
+        Timer ok = new Timer { Interval = 200 };
+        ok.Tick += (s, e) => { foreach (Form shown in Application.OpenForms.OfType<nv0pDQtWThZJu76X70n.FileSaveDialog>().ToList()) { shown.DialogResult = DialogResult.OK; } };
+        ok.Start();
+        Field<Button>(form, "scrollOffset").PerformClick();
+        ok.Stop();
+        TreeView tree = Field<TreeView>(form, "treeView");
+        TreeNode entry = tree.Nodes.Cast<TreeNode>().Single();
+        Assert.Equal("S117274" + ((ModelDoc2)drawing).GetTitle(), entry.Text);
+        Assert.Equal(new[] { "BREAK EDGES", "DEBURR" }, Texts(entry.Nodes));
+        form.Close();
+        File.Delete(SavedOutlineTree);
+    }
+
+    [Fact]
+    public void Outline_editor_inserts_the_selected_text_as_a_note_that_follows_the_mouse_until_a_click()
+    {
+        DrawingDocument drawing = ActiveDrawing(Path.Combine(folder, "notes.slddrw"));
+        TreeEditor.MainForm form = OpenOutlineEditor();
+        // Character height and size boxes hold hidden texts until the user picks a number.
+        Field<ComboBox>(form, "sidebarWidth").Text = "5";
+        Field<ComboBox>(form, "headerLabel").Text = "3";
+        Field<ComboBox>(form, "currentText").Text = "Arial";
+        form.CurrentFilePath.Text = "M6 THRU";
+        form.CurrentFilePath.SelectAll();
+        Field<Button>(form, "searchTerm").PerformClick();
+        SwNote note = drawing.CurrentSheet.SheetView.Notes.Single();
+        Assert.Equal("S1176183S117644M6 THRU", note.PropertyLinkedText);
+        Assert.Equal(0.005, note.Annotation.TextFormat.CharHeight, 6);
+        Assert.Equal("Arial", note.Annotation.TextFormat.TypeFaceName);
+        SwMouse mouse = (SwMouse)((IModelDoc2)drawing).IActiveView.GetMouse();
+        mouse.Move(10, 20);
+        Assert.Equal(new double[] { 10, 20, 0 }, (double[])note.Annotation.GetPosition());
+        mouse.LeftButtonDown(30, 40);
+        mouse.Move(1, 1);
+        Assert.Equal(new double[] { 30, 40, 0 }, (double[])note.Annotation.GetPosition());
+        form.Close();
+        File.Delete(SavedOutlineTree);
+    }
+
+    [Fact]
+    public void Outline_editor_note_tools_without_a_drawing_only_tell_the_user()
+    {
+        SldWorksApplication app = new SldWorksApplication();
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        PartDocument part = new PartDocument(app, Path.Combine(folder, "p.sldprt"));
+        app.Documents.Add(part);
+        app.Active = part;
+        TreeEditor.MainForm form = OpenOutlineEditor();
+        form.CurrentFilePath.Text = "x";
+        form.CurrentFilePath.SelectAll();
+        int told = 0;
+        Timer closer = new Timer { Interval = 200 };
+        closer.Tick += (s, e) => { foreach (Form shown in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { told++; shown.Close(); } };
+        closer.Start();
+        Field<Button>(form, "scrollOffset").PerformClick();
+        Field<Button>(form, "searchTerm").PerformClick();
+        closer.Stop();
+        Assert.Equal(2, told);
+        Assert.Empty(Field<TreeView>(form, "treeView").Nodes);
+        form.Close();
+        File.Delete(SavedOutlineTree);
     }
 
     private string MakeTree(params string[] files)

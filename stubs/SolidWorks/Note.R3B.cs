@@ -40,11 +40,11 @@ namespace SolidWorks.Interop.sldworks
         string TypeFaceName { get; set; }
     }
 
-    public class SwTextFormat : TextFormat
+    public partial class SwTextFormat : TextFormat
     {
         public double LineSpacing { get; set; }
         public string TypeFaceName { get; set; } = "";
-        public SwTextFormat Copy() => new SwTextFormat { LineSpacing = LineSpacing, TypeFaceName = TypeFaceName };
+        public SwTextFormat Copy() => new SwTextFormat { LineSpacing = LineSpacing, TypeFaceName = TypeFaceName, CharHeight = CharHeight };
     }
 
     public partial interface IModelDoc2

@@ -64,7 +64,7 @@ namespace ProcessMonitor.Utilities
             { 400, () => new Toolbar.MainForm() },
             { 401, () => new SwToolbar.DocumentCloseForm() },
             { 460, () => new App.Forms.MainForm() },
-            { 500, () => new TreeViewEditor2.TreeEditorForm(false) },
+            { 500, () => new TreeEditor.MainForm(false) },
             { 501, () => new f449Ubkl15Mtq5LKuap.MainForm("") },
             { 502, () => new TableEditor.TableEditorForm("", false, true, false, false) },
             { 520, () => new App.Shell.DataImportForm() },

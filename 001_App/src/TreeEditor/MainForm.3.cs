@@ -210,10 +210,10 @@ namespace TreeEditor
             // Every check below must pass. Any failure, including a selection that is not a note,
             // ends at the message box after the block.
             if ((CoreUtilities.ControlEnabler.MORNViEtnie != null)
-                && (EJjPALoK91syF36HuP1W() != null)
-                && (Iu0O9eoKHnWTYMgm9l8T(EJjPALoK91syF36HuP1W()) != null))
+                && (LoadDefaultSettings() != null)
+                && (GetActiveDocument(LoadDefaultSettings()) != null))
             {
-                model = (SolidWorks.Interop.sldworks.ModelDoc2)Iu0O9eoKHnWTYMgm9l8T(EJjPALoK91syF36HuP1W());
+                model = (SolidWorks.Interop.sldworks.ModelDoc2)GetActiveDocument(LoadDefaultSettings());
 
                 if ((model.GetType() == (int)SolidWorks.Interop.swconst.swDocumentTypes_e.swDocDRAWING))
                 {
@@ -228,7 +228,7 @@ namespace TreeEditor
 
                         if ((note != null))
                         {
-                            title = (string)x1EfV3oQnamm0ZmMBG8M(117274) + model.GetTitle();
+                            title = (string)LookupString(117274) + model.GetTitle();
                             noteText = note.GetText();
                             ExportTree(title, noteText);
                             // The return skips the message, which is reached only when no note
@@ -239,11 +239,11 @@ namespace TreeEditor
                 }
             }
 
-            message = (string)x1EfV3oQnamm0ZmMBG8M(117282);
+            message = (string)LookupString(117282);
             message = message + System.Environment.NewLine;
             message = message + System.Environment.NewLine;
-            message = message + x1EfV3oQnamm0ZmMBG8M(117344);
-            System.Windows.Forms.MessageBox.Show(message, (string)x1EfV3oQnamm0ZmMBG8M(117426));
+            message = message + LookupString(117344);
+            System.Windows.Forms.MessageBox.Show(message, (string)LookupString(117426));
         }
 
         private void ExportTree(string title, string text)
@@ -265,7 +265,7 @@ namespace TreeEditor
                 now = System.DateTime.Now;
                 // A missing title is replaced by the current date and time, so the root entry
                 // always has a name.
-                title = now.ToString((string)x1EfV3oQnamm0ZmMBG8M(117438));
+                title = now.ToString((string)LookupString(117438));
             }
 
             dialog = new nv0pDQtWThZJu76X70n.FileSaveDialog();
@@ -291,13 +291,13 @@ namespace TreeEditor
 
             if ((dialog.N5ZNa4dGyER.Text.Length == 0))
             {
-                System.Windows.Forms.MessageBox.Show((string)x1EfV3oQnamm0ZmMBG8M(117462));
+                System.Windows.Forms.MessageBox.Show((string)LookupString(117462));
                 return;
             }
 
             if ((lines == null) || (lines.Length == 0))
             {
-                System.Windows.Forms.MessageBox.Show((string)x1EfV3oQnamm0ZmMBG8M(117484));
+                System.Windows.Forms.MessageBox.Show((string)LookupString(117484));
                 return;
             }
 
@@ -343,12 +343,12 @@ namespace TreeEditor
             SolidWorks.Interop.sldworks.Annotation annotation = null;
             SolidWorks.Interop.sldworks.TextFormat textFormat = null;
 
-            if (vTHt9IoKWY8hq4j83rxf(saxSLroKd8jjtd7qfQbo(text), x1EfV3oQnamm0ZmMBG8M(2938)))
+            if (EndsWithText(ToLowerText(text), LookupString(2938)))
             {
-                text = (string)k2M9WboKrfquYMeJSHTf(text, UgFEM4oKF2GUfwUhxyeu(text, '.'));
+                text = (string)RemoveCharsFrom(text, FindLastCharIndex(text, '.'));
             }
 
-            noteText = (string)x1EfV3oQnamm0ZmMBG8M(117618) + headerLabel.Text + x1EfV3oQnamm0ZmMBG8M(117644) + text;
+            noteText = (string)LookupString(117618) + headerLabel.Text + LookupString(117644) + text;
 
             note = (SolidWorks.Interop.sldworks.Note)model.InsertNote(noteText);
 
@@ -361,9 +361,9 @@ namespace TreeEditor
             textFormat = (SolidWorks.Interop.sldworks.TextFormat)model.GetUserPreferenceTextFormat(0);
             // The entered value is divided by 1000 before it is used as the API character height.
             // For example, an entry of 5 becomes 0.005.
-            textFormat.CharHeight = (EkT1UwoKyxfVLjSdZ6oI(sidebarWidth.Text) / 1000);
+            textFormat.CharHeight = (ConvertToDouble(sidebarWidth.Text) / 1000);
 
-            if ((currentText.Text.IndexOf((string)x1EfV3oQnamm0ZmMBG8M(33370)) == -1))
+            if ((currentText.Text.IndexOf((string)LookupString(33370)) == -1))
             {
                 textFormat.TypeFaceName = currentText.Text;
             }
@@ -377,12 +377,12 @@ namespace TreeEditor
                 ComHelpers.ComObjectReleaser releaser = new ComHelpers.ComObjectReleaser();
                 // If anything in this block throws, x keeps the caller's value and the note is
                 // placed unshifted.
-                int i = xFDE2koKzTnRiXTUaJ22(releaser, text);
+                int i = LookupIndex(releaser, text);
                 double thisTextDim = 0;
-                thisTextDim = (EkT1UwoKyxfVLjSdZ6oI(headerLabel.Text) / 1000);
+                thisTextDim = (ConvertToDouble(headerLabel.Text) / 1000);
                 // The note is shifted left by a quarter of i times the summed widths. For example,
                 // i = 4 with a sum of 0.01 moves x by 0.01.
-                x = x - (0.25 * (i * (HGhCVPoAbIAf44Beas87(textFormat) + thisTextDim)));
+                x = x - (0.25 * (i * (GetLineSpacing(textFormat) + thisTextDim)));
             }
             catch
             {

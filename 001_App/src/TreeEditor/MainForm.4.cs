@@ -73,7 +73,7 @@ namespace TreeEditor
       this.currentText = new ComboBox();
       this.pendingEdits = new Label();
       this.focusedPanel = new Label();
-      this.valueTextBox = new TextBox();
+      this.defaultPathBox = new TextBox();
       this.trailerText = new CheckBox();
       // Layout is suspended on every container before any property is set, so children are not
       // laid out again after each assignment. Each SuspendLayout here must have a matching
@@ -122,7 +122,7 @@ namespace TreeEditor
       this.pageSize.Panel2.Controls.Add(this.currentText);
       this.pageSize.Panel2.Controls.Add(this.pendingEdits);
       this.pageSize.Panel2.Controls.Add(this.focusedPanel);
-      this.pageSize.Panel2.Controls.Add(this.valueTextBox);
+      this.pageSize.Panel2.Controls.Add(this.defaultPathBox);
       this.pageSize.Panel2.Controls.Add(this.trailerText);
       this.pageSize.Panel2.Controls.Add(this.versionLabel);
       this.pageSize.Size = new Size(829, 465);
@@ -184,7 +184,7 @@ namespace TreeEditor
       this.modeName.Size = new Size(168, 22);
       this.modeName.Text = LookupString(117758);
       this.modeName.ToolTipText = LookupString(117770);
-      this.modeName.Click += new EventHandler(this.HandleModeNameClick);
+      this.modeName.Click += new EventHandler(this.SaveSelectedNode);
 
       this.logFilePath.Image = (Image) res.GetObject(LookupString(117794));
       this.logFilePath.Name = LookupString(117846);
@@ -241,7 +241,7 @@ namespace TreeEditor
       this.encodingName.Size = new Size(168, 22);
       this.encodingName.Text = LookupString(118506);
       this.encodingName.ToolTipText = LookupString(118518);
-      this.encodingName.Click += new EventHandler(this.HandleEncodingNameClick);
+      this.encodingName.Click += new EventHandler(this.PromoteNode);
 
       this.buildNumber.Image = (Image) res.GetObject(LookupString(118552));
       this.buildNumber.Name = LookupString(118598);
@@ -268,6 +268,9 @@ namespace TreeEditor
       // The stream restores every image in the list. SetKeyName only names images that already
       // exist, and an index past the image count throws.
       this.backupPath.ImageStream = (ImageListStreamer) res.GetObject(LookupString(26252));
+      // The stream's two images are not in the first commit: blank placeholders take their slots.
+      if (this.backupPath.Images.Count == 0)
+        this.backupPath.Images.AddRange(new Image[] { swtoolbar.Properties.Resources.Placeholder(), swtoolbar.Properties.Resources.Placeholder() });
       this.backupPath.TransparentColor = Color.Transparent;
       this.backupPath.Images.SetKeyName(0, LookupString(118824));
       this.backupPath.Images.SetKeyName(1, LookupString(118870));
@@ -315,7 +318,7 @@ namespace TreeEditor
       this.lockToken.Padding = new Padding(0, 0, 4, 0);
       this.lockToken.Size = new Size(24, 23);
       this.lockToken.Text = LookupString(75856);
-      this.lockToken.Click += new EventHandler(this.HandleLockTokenClick);
+      this.lockToken.Click += new EventHandler(this.button9_Click);
 
       // The text box reacts to keys only. Its text is read by the KeyDown handler, not by a button
       // on this strip.
@@ -324,7 +327,7 @@ namespace TreeEditor
       this.inputBox.Name = LookupString(75770);
       this.inputBox.Padding = new Padding(0, 1, 0, 1);
       this.inputBox.Size = new Size(100, 23);
-      this.inputBox.KeyDown += new KeyEventHandler(this.OnInputBoxKeyDown);
+      this.inputBox.KeyDown += new KeyEventHandler(this.textBox1_KeyDown);
 
       this.lastSearchHit.Image = (Image) res.GetObject(LookupString(119030));
       this.lastSearchHit.Name = LookupString(119064);
@@ -375,7 +378,7 @@ namespace TreeEditor
       this.scrollOffset.TabIndex = 34;
       this.scrollOffset.Text = LookupString(119184);
       this.scrollOffset.UseVisualStyleBackColor = false;
-      this.scrollOffset.Click += new EventHandler(this.HandleScrollOffsetClick);
+      this.scrollOffset.Click += new EventHandler(this.OnAddNoteClick);
 
       this.searchTerm.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
       this.searchTerm.BackColor = Color.FromArgb(180, 250, 180);
@@ -667,12 +670,12 @@ namespace TreeEditor
       this.focusedPanel.TabIndex = 46;
       this.focusedPanel.Text = LookupString(120348);
 
-      this.valueTextBox.Location = new Point(119, 122);
+      this.defaultPathBox.Location = new Point(119, 122);
       // The text box starts with the string from the resource table, not empty.
-      this.valueTextBox.Name = LookupString(120362);
-      this.valueTextBox.Size = new Size(157, 21);
-      this.valueTextBox.TabIndex = 45;
-      this.valueTextBox.Text = LookupString(116294);
+      this.defaultPathBox.Name = LookupString(120362);
+      this.defaultPathBox.Size = new Size(157, 21);
+      this.defaultPathBox.TabIndex = 45;
+      this.defaultPathBox.Text = LookupString(116294);
 
       this.trailerText.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
       this.trailerText.AutoSize = true;

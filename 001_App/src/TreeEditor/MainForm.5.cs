@@ -71,7 +71,7 @@ namespace TreeEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object BoxInt(int c)
 		{
-			return ResourceLookup.ResourceLookup.HvrN6Mt2Xay(c);
+			return Resources.ResourceLookup.HvrN6Mt2Xay(c);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -81,11 +81,6 @@ namespace TreeEditor
 			return ((string)c).Replace((string)d, (string)e);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int CompareValues(object c, object d)
-		{
-			return DialogService.ConnectionProvider.eeYNN3TD2uG(c, d);
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SaveTreeData(object c, object d, object e)
@@ -93,11 +88,6 @@ namespace TreeEditor
 			((TreeInfo.TreeViewSeri)c).SaveTVData((System.Windows.Forms.TreeView)d, (string)e);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool ValuesEqual(object c, object d)
-		{
-			return DialogService.ConnectionProvider.sEdNNm1Zd82(c, d);
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetDefaultValue()
@@ -322,7 +312,7 @@ namespace TreeEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool SaveTextFile(object c, object d, object e, object o)
 		{
-			return ((ComHelpers.ComObjectReleaser)c).fYnNLlm0eYe((string)d, (string)e, (Encoding)o);
+			return ((ComHelpers.ComObjectReleaser)c).WriteAllText((string)d, (string)e, (Encoding)o);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -511,11 +501,6 @@ namespace TreeEditor
 			return Convert.ToInt32(c);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetProgressValue(int c)
-		{
-			CoreUtilities.ControlEnabler.ONjNVgnEqmw(c);
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetAutoSize(object c, bool d)

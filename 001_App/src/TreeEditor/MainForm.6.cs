@@ -161,7 +161,7 @@ namespace TreeEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int SetAnnotationLeader(object ann, bool bShortHoriz, int io_style, bool bDraw, bool bJog, bool bZ, bool bDash)
 		{
-			return ((IAnnotation)ann).SetLeader2(bShortHoriz, io_style, bDraw, bJog, bZ, bDash);
+			return ((IAnnotation)ann).SetLeader2(bShortHoriz, io_style, bDraw, bJog, bZ, bDash) ? 1 : 0;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -340,7 +340,7 @@ namespace TreeEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object MultiplyPointTransform(object pointTransform, object transform)
 		{
-			return ((IMathPoint)pointTransform).MultiplyTransform(transform);
+			return ((IMathPoint)pointTransform).MultiplyTransform((MathTransform)transform);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -375,11 +375,6 @@ namespace TreeEditor
 			((MainForm)form).Dispose(disposing);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static RuntimeTypeHandle GetTypeHandleFromToken(int token)
-		{
-			return MetadataResolver.RuntimeHandleResolver.ibHGEFsOhpFiA(token);
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Type GetTypeFromHandle(RuntimeTypeHandle handle)

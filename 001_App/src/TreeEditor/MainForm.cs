@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Runtime.CompilerServices;
@@ -16,62 +17,62 @@ namespace TreeEditor
 		private object exportFolder;
 		private object mathUtility;
 		private object selectedNodeKey;
-		private object components;
-		private object pageSize;
+		private IContainer components;
+		private SplitContainer pageSize;
 		private TreeView treeView;
-		private object searchTerm;
-		private object columnWidth;
-		private object cachedHeaders;
-		private object autoSaveEnabled;
-		private object retryCount;
-		private object statusMessage;
-		private object lastModified;
-		private object versionTag;
-		private object headerLabel;
-		private object footerLabel;
-		private object sidebarWidth;
-		private object thumbnailCache;
-		private object previewPane;
-		private object spareControl1;
-		private object scrollOffset;
-		private object recentFiles;
-		private object lastError;
-		private object userPreferences;
-		private object highlightColor;
-		private object exportFormat;
-		private object importCount;
-		private object dirtyFlag;
-		private object tooltipText;
-		private object selectionBrush;
-		private object toolbarHeight;
-		private object backupPath;
-		private object modeName;
-		private object refreshInterval;
-		private object inputBox;
-		private object lockToken;
-		internal Control CurrentFilePath;
-		private object countBox;
-		private object spareControl2;
-		private object clipboardText;
-		private object rootLabel;
-		private object spareControl3;
-		private object gridVisible;
-		private object fileNameBox;
-		private object dragOrigin;
-		private object hoverIndex;
-		private object checkBox;
-		private object logFilePath;
-		private object encodingName;
-		private object buildNumber;
-		internal object ExportTarget;
-		private object lastSearchHit;
-		private object currentText;
-		private object pendingEdits;
-		private object focusedPanel;
-		private Control defaultPathBox;
-		private object autosaveTimer;
-		private object trailerText;
-		private object versionLabel;
+		private Button searchTerm;
+		private Label columnWidth;
+		private Label cachedHeaders;
+		private Label autoSaveEnabled;
+		private MenuStrip retryCount;
+		private ToolStripMenuItem statusMessage;
+		private ToolStripMenuItem lastModified;
+		private ToolStripMenuItem versionTag;
+		private ComboBox headerLabel;
+		private ComboBox footerLabel;
+		private ComboBox sidebarWidth;
+		private MenuStrip thumbnailCache;
+		private ToolStripMenuItem previewPane;
+		private ToolStripMenuItem saveMenuItem;
+		private Button scrollOffset;
+		private ContextMenuStrip recentFiles;
+		private ToolStripMenuItem lastError;
+		private ToolStripMenuItem userPreferences;
+		private ToolStripSeparator highlightColor;
+		private ToolStripMenuItem exportFormat;
+		private ToolStripMenuItem importCount;
+		private ToolStripSeparator dirtyFlag;
+		private ToolStripMenuItem tooltipText;
+		private ToolStripMenuItem selectionBrush;
+		private ToolStripMenuItem toolbarHeight;
+		private ImageList backupPath;
+		private ToolStripMenuItem modeName;
+		private ToolStripSeparator refreshInterval;
+		private ToolStripTextBox inputBox;
+		private ToolStripMenuItem lockToken;
+		internal TextBox CurrentFilePath;
+		private Panel countBox;
+		private Label captionLabel;
+		private ToolStripMenuItem clipboardText;
+		private ComboBox rootLabel;
+		private Label titleLabel;
+		private ToolStripMenuItem gridVisible;
+		private ToolStripComboBox fileNameBox;
+		private ToolStripMenuItem dragOrigin;
+		private ToolStripMenuItem hoverIndex;
+		private CheckBox checkBox;
+		private ToolStripMenuItem logFilePath;
+		private ToolStripMenuItem encodingName;
+		private ToolStripMenuItem buildNumber;
+		internal Panel ExportTarget;
+		private ToolStripMenuItem lastSearchHit;
+		private ComboBox currentText;
+		private Label pendingEdits;
+		private Label focusedPanel;
+		private TextBox defaultPathBox;
+		private LinkLabel autosaveTimer;
+		private CheckBox trailerText;
+		private Button versionLabel;
 		#region Constructors
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal MainForm(bool isReadOnly)
@@ -112,7 +113,7 @@ namespace TreeEditor
 				try
 				{
 					TreeViewSeri treeViewSeri = new TreeViewSeri();
-					treeViewSeri.DeserializeTreeView(this.treeView, this.GetCurrentPath());
+					treeViewSeri.LoadTVData(this.treeView, this.GetCurrentPath());
 				}
 				catch
 				{
@@ -140,7 +141,7 @@ namespace TreeEditor
 				try
 				{
 					TreeViewSeri treeViewSeri = new TreeViewSeri();
-					treeViewSeri.SerializeTreeView(this.treeView, this.GetCurrentPath());
+					treeViewSeri.SaveTVData(this.treeView, this.GetCurrentPath());
 				}
 				catch
 				{
@@ -159,7 +160,11 @@ namespace TreeEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void RefreshTreeState(object sender, EventArgs e)
 		{
-			this.Owner.Enabled = true;
+			// The launcher opens this form with no owner.
+			if (this.Owner != null)
+			{
+				this.Owner.Enabled = true;
+			}
 			// The default path is copied only when no current path exists, so it never overwrites
 			// a path the user entered.
 			if (this.CurrentFilePath.Text.Length != 0)

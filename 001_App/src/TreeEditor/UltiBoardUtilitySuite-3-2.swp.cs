@@ -8,8 +8,8 @@ namespace TreeEditor
 		{
 			// The hidden label is used as a ruler: with AutoSize on, its Width after Refresh gives
 			// the rendered width of each line in the text box's font.
-			measureLabel.AutoSize = true;
-			measureLabel.Font = CurrentFilePath.Font;
+			titleLabel.AutoSize = true;
+			titleLabel.Font = CurrentFilePath.Font;
 			// Starts from countBox's width, so the list is never narrower than that box; each line
 			// adds 10 pixels of padding.
 			int width = countBox.Width;
@@ -17,9 +17,9 @@ namespace TreeEditor
 			for (int i = 0; i < lines.Length; i++)
 			{
 				string line = lines[i];
-				measureLabel.Text = line;
-				measureLabel.Refresh();
-				width = Math.Max(width, measureLabel.Width + 10);
+				titleLabel.Text = line;
+				titleLabel.Refresh();
+				width = Math.Max(width, titleLabel.Width + 10);
 			}
 			CurrentFilePath.Width = width;
 			if (checkBox.Checked)
@@ -89,7 +89,7 @@ namespace TreeEditor
 				}
 				if (e.KeyCode == Keys.Left)
 				{
-					IndentNode(null, null);
+					PromoteNode(null, null);
 					return;
 				}
 				if (e.KeyCode == Keys.Right)

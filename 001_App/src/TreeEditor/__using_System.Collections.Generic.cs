@@ -22,15 +22,15 @@ namespace TreeEditor
 			});
 			// Maps the plane point through the transform for the selected node; z is fed in as 0,
 			// so only the in-plane position survives before the result is placed.
-			mathPoint = (MathPoint)mathPoint.MultiplyTransform((MathTransform)i9uKGZoAVBHO0r7WsBSn(this.selectedNodeKey));
+			mathPoint = (MathPoint)mathPoint.MultiplyTransform((MathTransform)GetInverseTransform(this.selectedNodeKey));
 			double[] coordinates = (double[])mathPoint.ArrayData;
-			RrMGUToAoeelucek6TuN(this.openFilter, coordinates[0], coordinates[1], 0.0);
+			SetAnnotationPosition(this.openFilter, coordinates[0], coordinates[1], 0.0);
 			return 0;
 		}
 
 		private void HandleLinkClicked(object c, LinkLabelLinkClickedEventArgs d)
 		{
-			this.S4OpfnonfHVNKkP3eU7q(4);
+			Authoring.ShellHelper.WriteIntegerLine(4);
 		}
 
 		private void ChooseFontClicked(object c, EventArgs d)
@@ -39,7 +39,7 @@ namespace TreeEditor
 			// A cancelled dialog leaves the current text's font unchanged.
 			if (fontDialog.ShowDialog() == DialogResult.OK)
 			{
-				vUFyhToQFaNZjGZ0hQ6a(this.currentText, fAhsEioAu2henJBWxBQj(fontDialog.Font));
+				SetControlText(this.currentText, GetFontName(fontDialog.Font));
 			}
 		}
 

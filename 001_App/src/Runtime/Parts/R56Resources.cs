@@ -52,3 +52,11 @@ namespace swtoolbar.Properties
         internal static Bitmap y3B1VwM284() { return Placeholder(); }
     }
 }
+
+namespace swtoolbar.Properties
+{
+    internal partial class Resources
+    {
+        internal static Bitmap tWINFP7hZZ8() { return Placeholder(); }
+    }
+}
