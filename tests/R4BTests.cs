@@ -1,6 +1,10 @@
 // Tests of the R4-B jobs: the face-area form (id 640; its largest-face job is tested in R3CTests) on export-size text files;
-// PartsManagement.PartsForm (id 641), the parts-in-configurations table saved next to the program.
+// PartsManagement.PartsForm (id 641), the parts-in-configurations table saved next to the program; OptionsDialog.MainForm
+// (id 642), the custom-property tool: values from the file name written as properties, the file saved under a name built
+// from a template, and the assembly's components numbered one property each (hidden texts run on their "S" + id placeholders).
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Data;
 using System.IO;
 using System.Reflection;
@@ -113,5 +117,169 @@ public class R4BTests
             }
         }
         finally { File.Delete(partsFile); }
+    }
+
+    private static readonly string optionsFolder = Path.Combine(Path.GetTempPath(), "r4b-options", "sub");
+
+    private static PartDocument ActiveDocument(string name, out string path)
+    {
+        Directory.CreateDirectory(optionsFolder);
+        path = Path.Combine(optionsFolder, name);
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        PartDocument part = new PartDocument(app, path);
+        part.Save();
+        app.Documents.Add(part);
+        app.Active = part;
+        return part;
+    }
+
+    /// <summary>Answers every modal window (message boxes) while it runs, keeping their texts.</summary>
+    private static Timer AnswerDialogs(List<string> seen, DialogResult answer)
+    {
+        Timer timer = new Timer { Interval = 10 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+            {
+                FieldInfo message = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                seen.Add(f.Text + "|" + (message == null ? "" : message.GetValue(f)));
+                f.DialogResult = answer;
+            }
+        };
+        timer.Start();
+        return timer;
+    }
+
+    private static Form OpenOptionsForm(string first, string second)
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(642, false);
+        Assert.IsType<OptionsDialog.MainForm>(form);
+        Field<TextBox>(form, "LogWriter").Text = first;
+        Field<TextBox>(form, "TimeoutSeconds").Text = second;
+        // The use counts start low whatever earlier runs stored.
+        Field<NumericUpDown>(form, "ShortcutMap").Value = 1;
+        form.GetType().GetField("RowCount", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, 1);
+        Call(form, "OnRefreshClick", null, EventArgs.Empty);
+        return form;
+    }
+
+    [Fact]
+    public void PropertyTool_WritesTheTitleValuesAsDocumentProperties_FailsOnAnEmptyName()
+    {
+        string path;
+        PartDocument part = ActiveDocument("GB-12 Bracket.sldprt", out path);
+        Form form = OpenOptionsForm("Code", "Name");
+        // The file name's fields: the first goes to the second property, the second to the first.
+        Assert.Equal("GB-12 Bracket", Field<TextBox>(form, "ContextMenu").Text);
+        Assert.Equal("Bracket", Field<TextBox>(form, "MenuStrip").Text);
+        Call(form, "ExportProperties", null, EventArgs.Empty);
+        Assert.True(form.IsDisposed);
+        Assert.Equal("Bracket", part.PropertiesOf("")["Code"]);
+        Assert.Equal("GB-12", part.PropertiesOf("")["Name"]);
+        foreach (Form status in Application.OpenForms.OfType<TickerApp.CountdownForm>().ToList()) status.Close();
+
+        // An empty first name writes nothing under it: the failure is reported and the form stays open.
+        using (form = OpenOptionsForm("Code", "Name"))
+        {
+            Field<TextBox>(form, "LogWriter").Text = "";
+            List<string> seen = new List<string>();
+            Timer answer = AnswerDialogs(seen, DialogResult.OK);
+            Call(form, "ExportProperties", null, EventArgs.Empty);
+            answer.Stop();
+            Assert.Contains(seen, text => text.Contains("S2292") && !text.Contains("S2314"));
+            Assert.False(form.IsDisposed);
+        }
+    }
+
+    [Fact]
+    public void PropertyTool_CopiesTheModelUnderTheTemplateName()
+    {
+        string path;
+        PartDocument part = ActiveDocument("A1 Plate.sldprt", out path);
+        using (Form form = OpenOptionsForm("Code", "Name"))
+        {
+            string copy = optionsFolder + "S2422" + "A1_Plate.sldprt";
+            File.Delete(copy);
+            Field<TextBox>(form, "LanguageCode").Text = "Name_Code";
+            Assert.Equal("S2524A1_Plate", Field<Label>(form, "PendingChanges").Text);
+            List<string> seen = new List<string>();
+            Timer answer = AnswerDialogs(seen, DialogResult.Cancel);
+            Call(form, "OnExportClick", null, EventArgs.Empty);
+            answer.Stop();
+            // The copy lands beside the folder's path joined by the (placeholder) separator, holding the new properties.
+            Assert.True(File.Exists(copy));
+            Assert.Equal("A1", SwDocument.Load(app, copy).PropertiesOf("")["Name"]);
+            Assert.Contains(seen, text => text.Contains("S2464"));
+            // Cancel keeps the form; a second copy onto the existing file fails and says so.
+            seen.Clear();
+            answer = AnswerDialogs(seen, DialogResult.Cancel);
+            Call(form, "OnExportClick", null, EventArgs.Empty);
+            answer.Stop();
+            Assert.Contains(seen, text => text.Contains("S2482"));
+            File.Delete(copy);
+        }
+    }
+
+    private static AssemblyDocument ActiveAssembly()
+    {
+        Directory.CreateDirectory(optionsFolder);
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        string first = Path.Combine(optionsFolder, "bolt.sldprt");
+        string second = Path.Combine(optionsFolder, "nut.sldprt");
+        new PartDocument(app, first).Save();
+        new PartDocument(app, second).Save();
+        AssemblyDocument assembly = new AssemblyDocument(app, Path.Combine(optionsFolder, "FR-1 Frame.sldasm"));
+        assembly.AddComponent4(first, "", 0, 0, 0);
+        assembly.AddComponent4(first, "", 0, 0, 0);
+        assembly.AddComponent4(second, "", 0, 0, 0);
+        assembly.Save();
+        foreach (SwDocument open in app.Documents.Where(d => d.GetPathName().StartsWith(optionsFolder)).ToList()) app.Documents.Remove(open);
+        app.Documents.Add(assembly);
+        app.Active = assembly;
+        return assembly;
+    }
+
+    [Fact]
+    public void PropertyTool_NumbersEachComponentFileOnce_StopsPastTheUnlicensedLimit()
+    {
+        ActiveAssembly();
+        using (Form form = OpenOptionsForm("Code", "Name"))
+        {
+            Field<TextBox>(form, "ResultCache").Text = "P-009";
+            Field<NumericUpDown>(form, "CurrentUser").Value = 1;
+            List<string> seen = new List<string>();
+            Timer answer = AnswerDialogs(seen, DialogResult.OK);
+            Call(form, "OnApplyClick", null, EventArgs.Empty);
+            answer.Stop();
+            // Unlicensed: the limit notice, then the summary of 2 written (the second bolt instance is the same file).
+            Assert.Contains(seen, text => text.Contains("S2550"));
+            Assert.Contains(seen, text => text.Contains("S27262S2740"));
+            Assert.Equal("P-009", ((SwDocument)app.GetOpenDocument(Path.Combine(optionsFolder, "bolt.sldprt"))).PropertiesOf("")["Code"]);
+            Assert.Equal("P-010", ((SwDocument)app.GetOpenDocument(Path.Combine(optionsFolder, "nut.sldprt"))).PropertiesOf("")["Code"]);
+            Assert.Equal("P-011", Field<TextBox>(form, "ResultCache").Text);
+
+            // Past 120 uses an unlicensed run stops after the notice and writes nothing.
+            ActiveAssembly();
+            Field<NumericUpDown>(form, "ShortcutMap").Value = 121;
+            seen.Clear();
+            answer = AnswerDialogs(seen, DialogResult.OK);
+            Call(form, "OnApplyClick", null, EventArgs.Empty);
+            answer.Stop();
+            Assert.Single(seen);
+            Assert.False(((SwDocument)app.GetOpenDocument(Path.Combine(optionsFolder, "bolt.sldprt")) ?? SwDocument.Load(app, Path.Combine(optionsFolder, "bolt.sldprt"))).PropertiesOf("").ContainsKey("Code"));
+        }
+    }
+
+    [Fact]
+    public void AssemblyInspector_CountsEachInstanceOnceByName_FindsComponentsByShortName()
+    {
+        AssemblyDocument assembly = ActiveAssembly();
+        ModelTools.AssemblyInspector inspector = new ModelTools.AssemblyInspector();
+        Assert.Equal(3, inspector.ComputeComponentValue(assembly, true, ""));
+        Assert.Equal(2, inspector.ComputeComponentValue(assembly, false, "BOLT"));
+        Assert.Equal(0, inspector.ComputeComponentValue(new PartDocument(app, ""), true, ""));
+        Component2 nut = inspector.FindComponent(assembly, null, "nut-1", false);
+        Assert.Equal(Path.Combine(optionsFolder, "nut.sldprt"), nut.GetPathName());
+        Assert.Null(inspector.FindComponent(assembly, null, "nut-2", false));
     }
 }

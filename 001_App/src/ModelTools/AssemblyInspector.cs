@@ -39,18 +39,18 @@ namespace ModelTools
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal AssemblyInspector()
         {
-            resourceText1 = StringTable.GetString(8512);
-            resourceText2 = StringTable.GetString(8580);
-            resourceText3 = StringTable.GetString(8608);
-            resourceText4 = StringTable.GetString(8636);
-            resourceText5 = StringTable.GetString(8664);
-            resourceText6 = StringTable.GetString(8780);
-            resourceText7 = StringTable.GetString(8848);
-            resourceText8 = StringTable.GetString(8916);
-            resourceText9 = StringTable.GetString(8968);
-            resourceText10 = StringTable.GetString(9228);
-            resourceText11 = StringTable.GetString(9280);
-            resourceText12 = StringTable.GetString(9332);
+            resourceText1 = StringResources.StringTable.GetString(8512);
+            resourceText2 = StringResources.StringTable.GetString(8580);
+            resourceText3 = StringResources.StringTable.GetString(8608);
+            resourceText4 = StringResources.StringTable.GetString(8636);
+            resourceText5 = StringResources.StringTable.GetString(8664);
+            resourceText6 = StringResources.StringTable.GetString(8780);
+            resourceText7 = StringResources.StringTable.GetString(8848);
+            resourceText8 = StringResources.StringTable.GetString(8916);
+            resourceText9 = StringResources.StringTable.GetString(8968);
+            resourceText10 = StringResources.StringTable.GetString(9228);
+            resourceText11 = StringResources.StringTable.GetString(9280);
+            resourceText12 = StringResources.StringTable.GetString(9332);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -58,7 +58,7 @@ namespace ModelTools
         {
             string text = (string)name;
 
-            if (text.EndsWith((string)StringTable.GetString(9446)))
+            if (text.EndsWith((string)StringResources.StringTable.GetString(9446)))
             {
                 // Trimming happens only when '<' is past index 0, so a name that begins with '<'
                 // is left whole.
@@ -69,7 +69,7 @@ namespace ModelTools
                 }
             }
 
-            if (text.IndexOf((string)StringTable.GetString(9452)) != -1)
+            if (text.IndexOf((string)StringResources.StringTable.GetString(9452)) != -1)
             {
                 // The cut is at the last '-', so "A-B-3" becomes "A-B".
                 return text.Remove(text.LastIndexOf('-'));
@@ -170,7 +170,7 @@ namespace ModelTools
                 // string.
                 if (position >= entries.Count - 1)
                 {
-                    return (string)StringTable.GetString(9602);
+                    return (string)StringResources.StringTable.GetString(9602);
                 }
 
                 for (int index = position + 1; index < entries.Count; index++)
@@ -192,7 +192,7 @@ namespace ModelTools
             // Being at the first entry returns a different fixed resource string.
             if (position == 0)
             {
-                return (string)StringTable.GetString(9618);
+                return (string)StringResources.StringTable.GetString(9618);
             }
 
             for (int index = position - 1; index >= 0; index--)
@@ -291,7 +291,7 @@ namespace ModelTools
 
                 if (withConfiguration)
                 {
-                    name = name + (string)StringTable.GetString(9662) + component.ReferencedConfiguration + (string)StringTable.GetString(9668);
+                    name = name + (string)StringResources.StringTable.GetString(9662) + component.ReferencedConfiguration + (string)StringResources.StringTable.GetString(9668);
                 }
 
                 // A component already recorded is not expanded again, so repeated instances of a
@@ -304,7 +304,7 @@ namespace ModelTools
                 {
                     // Only components whose path ends with this resource suffix are expanded.
                     // Other components are recorded as leaves.
-                    if (pathName.ToLower().EndsWith((string)StringTable.GetString(9458)))
+                    if (pathName.ToLower().EndsWith((string)StringResources.StringTable.GetString(9458)))
                     {
                         expand = true;
                     }
@@ -394,7 +394,7 @@ namespace ModelTools
 
                 // When the name ends with this resource suffix, the text from the last '.' is
                 // removed and no dash handling follows.
-                if (componentName.ToLower().EndsWith((string)StringTable.GetString(9458)))
+                if (componentName.ToLower().EndsWith((string)StringResources.StringTable.GetString(9458)))
                 {
                     return componentName.Remove(componentName.LastIndexOf('.'));
                 }

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
+using StatusMessage = TickerApp.CountdownForm;
 
 namespace OptionsDialog
 {

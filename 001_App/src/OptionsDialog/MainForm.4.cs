@@ -295,7 +295,7 @@ namespace OptionsDialog
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetString(int id)
         {
-            return global::ResourceLookup.ResourceLookup.HvrN6Mt2Xay(id);
+            return Resources.ResourceLookup.HvrN6Mt2Xay(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

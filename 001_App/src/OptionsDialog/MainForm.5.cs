@@ -26,7 +26,7 @@ namespace OptionsDialog
 
     internal static object GetDefaultResource()
     {
-      return Resources.GetDefaultImage();
+      return swtoolbar.Properties.Resources.GetDefaultImage();
     }
 
     internal static void SetBackgroundImage(object target, object value)
@@ -167,11 +167,6 @@ namespace OptionsDialog
       AppStartup.EnvironmentSetup.Initialize();
     }
 
-    internal static int CompareValues(object first, object second)
-    {
-      return DialogService.ConnectionProvider.Compare(first, second);
-    }
-
     internal static decimal GetNumericValue(object target)
     {
       return ((NumericUpDown)target).Value;
@@ -188,7 +183,7 @@ namespace OptionsDialog
 
     internal static object GetDefaultSettings()
     {
-      return Settings.Default;
+      return swtoolbar.Properties.Settings.Default;
     }
 
     /// <summary>
@@ -197,17 +192,17 @@ namespace OptionsDialog
     /// </summary>
     internal static object GetItemCode(object settings)
     {
-      return ((Settings) settings).KY_DaiHaoNM;
+      return ((swtoolbar.Properties.Settings) settings).KY_DaiHaoNM;
     }
 
     internal static object GetItemName(object settings)
     {
-      return ((Settings) settings).KY_MingChengNM;
+      return ((swtoolbar.Properties.Settings) settings).KY_MingChengNM;
     }
 
     internal static bool GetPptInConfigFlag(object settings)
     {
-      return ((Settings) settings).KY_PPTInConfig;
+      return ((swtoolbar.Properties.Settings) settings).KY_PPTInConfig;
     }
 
     internal static bool IsRadioChecked(object target)
@@ -217,7 +212,7 @@ namespace OptionsDialog
 
     internal static int GetAddThreshold(object settings)
     {
-      return ((Settings) settings).AddTH_X;
+      return ((swtoolbar.Properties.Settings) settings).AddTH_X;
     }
 
     /// <summary>
@@ -240,22 +235,22 @@ namespace OptionsDialog
 
     internal static void SetItemCode(object settings, object value)
     {
-      ((Settings) settings).KY_DaiHaoNM = (string)value;
+      ((swtoolbar.Properties.Settings) settings).KY_DaiHaoNM = (string)value;
     }
 
     internal static void SetItemName(object settings, object value)
     {
-      ((Settings) settings).KY_MingChengNM = (string)value;
+      ((swtoolbar.Properties.Settings) settings).KY_MingChengNM = (string)value;
     }
 
     internal static void SetPptInConfig(object settings, bool value)
     {
-      ((Settings) settings).KY_PPTInConfig = value;
+      ((swtoolbar.Properties.Settings) settings).KY_PPTInConfig = value;
     }
 
     internal static void SetAddThreshold(object settings, int value)
     {
-      ((Settings) settings).AddTH_X = value;
+      ((swtoolbar.Properties.Settings) settings).AddTH_X = value;
     }
 
     /// <summary>
@@ -265,11 +260,6 @@ namespace OptionsDialog
     internal static void SaveSettings(object settings)
     {
 			((SettingsBase)settings).Save();
-    }
-
-    internal static bool AreEqual(object first, object second)
-    {
-      return DialogService.ConnectionProvider.AreEqual(first, second);
     }
 
     internal static void SendControlToBack(object target)
@@ -283,11 +273,6 @@ namespace OptionsDialog
     internal static int GetSelectedTabIndex(object target)
     {
       return ((TabControl)target).SelectedIndex;
-    }
-
-    internal static object CreateDefaultValue()
-    {
-      return DialogService.ConnectionProvider.CreateDefault();
     }
 
     /// <summary>
@@ -313,16 +298,6 @@ namespace OptionsDialog
       return ((IModelDoc2) model).GetPathName();
     }
 
-    internal static object ResolveComObject(object value)
-    {
-      return ComHelpers.ComObjectReleaser.Resolve(value);
-    }
-
-    internal static object ResolveComObjectAlt(object value)
-    {
-      return ComHelpers.ComObjectReleaser.ResolveAlt(value);
-    }
-
     internal static int GetModelDocKind(object model)
     {
       // The cast makes this IModelDoc2.GetType, which returns the document kind as an int, not the
@@ -345,19 +320,9 @@ namespace OptionsDialog
       return ((IConfiguration) configuration).Name;
     }
 
-    internal static object InvokeWithThreeArgs(object first, object second, object third)
-    {
-      return ReflectionServices.DocumentHelper.Invoke(first, second, third);
-    }
-
     internal static int GetStringLength(object text)
     {
       return ((string) text).Length;
-    }
-
-    internal static bool CheckStartupCondition()
-    {
-      return LicenseChecker.IsValid();
     }
 
     /// <summary>
@@ -371,11 +336,6 @@ namespace OptionsDialog
     internal static DialogResult ShowMessage(object text, object caption)
     {
       return MessageBox.Show((string) text, (string) caption);
-    }
-
-    internal static bool ValidateFourInputs(object first, object second, object third, object fourth)
-    {
-      return ReflectionServices.DocumentHelper.ValidateInputs(first, second, third, fourth);
     }
 
     internal static bool IsControlVisible(object target)
@@ -467,16 +427,6 @@ namespace OptionsDialog
       return ((FileDialog) dialog).FileName;
     }
 
-    internal static bool ContainsValue(object source, object value)
-    {
-      return ReflectionServices.DocumentHelper.ContainsValue(source, value);
-    }
-
-    internal static bool CheckFlagSet(object source, bool flag)
-    {
-      return ReflectionServices.DocumentHelper.CheckFlag(source, flag);
-    }
-
     internal static void MoveFile(object sourcePath, object targetPath)
     {
       // File.Move does not overwrite: it throws IOException when the target already exists and
@@ -511,34 +461,9 @@ namespace OptionsDialog
       return Convert.ToInt32(value);
     }
 
-    internal static object GetItemAt(object source, int index)
-    {
-      return ComHelpers.ComObjectReleaser.GetItemAt(source, index);
-    }
-
-    internal static bool CheckPrerequisites()
-    {
-      return Tasks.UpdateTask.CheckPrerequisites();
-    }
-
-    internal static bool NegateFlag(bool value)
-    {
-      return CoreUtilities.ControlEnabler.Negate(value);
-    }
-
     internal static void SetControlEnabled(object target, bool value)
     {
 			((Control)target).Enabled = value;
-    }
-
-    internal static object GetSelectedItem()
-    {
-      return CoreUtilities.ControlEnabler.GetSelectedItem();
-    }
-
-    internal static int CompareItems(object first, object second)
-    {
-      return ComHelpers.ComObjectReleaser.CompareItems(first, second);
     }
 
     internal static object SplitText(object text, object separators)
@@ -566,11 +491,6 @@ namespace OptionsDialog
     internal static object GetCustomPropertyManager(object extension, object configurationName)
     {
       return ((IModelDocExtension) extension).get_CustomPropertyManager((string) configurationName);
-    }
-
-    internal static bool HasMatchingEntry(object first, object second, object third)
-    {
-      return ReflectionServices.DocumentHelper.HasMatchingEntry(first, second, third);
     }
 
     /// <summary>

@@ -13,7 +13,7 @@ namespace OptionsDialog
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object InvokeMember(object target, object member)
         {
-            return ReflectionServices.DocumentHelper.InvokeMember(target, member);
+            return OpenDocument(target, member);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -98,7 +98,7 @@ namespace OptionsDialog
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetMemberValue(object target, object member)
         {
-            return ReflectionServices.DocumentHelper.GetMemberValue(target, member);
+            return ReadManagerValue(target, member);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -79,6 +79,7 @@ namespace ProcessMonitor.Utilities
             { 603, () => new ModelExportApp.ModelExportForm() },
             { 640, () => new FaceAreaTool.FaceAreaForm() },
             { 641, () => new PartsManagement.PartsForm() },
+            { 642, () => new OptionsDialog.MainForm() },
             { 680, () => new f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm() },
             { 760, () => new App.Automation.ConfigurationForm(0) },
         };
