@@ -253,4 +253,163 @@ public class R4ATests
             Directory.Delete(dir, true);
         }
     }
+
+    private static T Field<T>(object form, string name)
+    {
+        return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+    }
+
+    /// <summary>An active stand-in drawing with an A4 sheet and an A3 sheet (sizes in metres, user-defined code).</summary>
+    private static DrawingDocument ActiveDrawing(string path)
+    {
+        SldWorksApplication app = new SldWorksApplication();
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        DrawingDocument drawing = new DrawingDocument(app, path);
+        drawing.CurrentSheet.Name = "Sheet1";
+        drawing.CurrentSheet.Width = 0.297;
+        drawing.CurrentSheet.Height = 0.21;
+        drawing.AddSheet("Sheet2");
+        app.Documents.Add(drawing);
+        app.Active = drawing;
+        return drawing;
+    }
+
+    /// <summary>Opens the sheet tool as App/Views' options link does (new MainForm, Show) and runs it on the active document.</summary>
+    private static TextBox RunSheetForm(SheetForms.MainForm form, string propertyName, bool configuration, string path)
+    {
+        Field<SwToolbarForms.ToolbarForm>(form, "toolbarForm").AddFiles(new[] { path });
+        Field<TextBox>(form, "settingControl1").Text = propertyName;
+        Field<RadioButton>(form, configuration ? "settingControl3" : "settingControl2").Checked = true;
+        Field<Button>(form, "reservedField4").PerformClick();
+        return Field<SwToolbarForms.ToolbarForm>(form, "toolbarForm").OutputTextBox;
+    }
+
+    [Fact]
+    public void SheetForms_WritesTheFirstSheetsPaperSizeToThePropertyLogsEachSheetAndSaves()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "r4a-sheet-" + Guid.NewGuid().ToString("N") + ".slddrw");
+        DrawingDocument drawing = ActiveDrawing(path);
+        using (SheetForms.MainForm form = new SheetForms.MainForm())
+        {
+            form.Show();
+            Application.DoEvents();
+            TextBox output = RunSheetForm(form, "PAPER", false, path);
+            Assert.Equal(Path.GetFileName(path) + ": done", output.Lines.Last());
+            // A4 by its size (placeholder name of the hidden text 154708); the file is saved with it.
+            Assert.Equal("S154708", drawing.PropertiesOf("")["PAPER"]);
+            Assert.Contains("'PAPER'", File.ReadAllText(path).Replace('"', '\''));
+            DataTable log = Field<DrawingDocs.SlideExporter>(form, "exportTarget").DataTableSource;
+            Assert.Equal(2, log.Rows.Count);
+            Assert.Equal("S154716", log.Rows[1][Field<DrawingDocs.SlideExporter>(form, "exportTarget").NotesColumn]);
+        }
+        File.Delete(path);
+    }
+
+    [Fact]
+    public void SheetForms_ConfigurationOptionEmptyNameAndNoDrawing()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "r4a-sheet-" + Guid.NewGuid().ToString("N") + ".slddrw");
+        DrawingDocument drawing = ActiveDrawing(path);
+        using (SheetForms.MainForm form = new SheetForms.MainForm())
+        {
+            form.Show();
+            Application.DoEvents();
+            string configuration = ((Configuration)drawing.GetActiveConfiguration()).Name;
+            RunSheetForm(form, "PAPER", true, path);
+            Assert.Equal("S154708", drawing.PropertiesOf(configuration)["PAPER"]);
+            Assert.False(drawing.PropertiesOf("").ContainsKey("PAPER"));
+            // An empty name writes no property.
+            RunSheetForm(form, "", false, path);
+            Assert.False(drawing.PropertiesOf("").ContainsKey(""));
+            // A document that is no drawing fails on its own line.
+            SldWorksApplication app = (SldWorksApplication)BinderServices.SolidWorksSessionManager.GetSldWorksInstance();
+            PartDocument part = new PartDocument(app, "/tmp/r4a-part.sldprt");
+            app.Documents.Add(part);
+            app.Active = part;
+            TextBox output = RunSheetForm(form, "PAPER", false, "/tmp/r4a-part.sldprt");
+            Assert.StartsWith("r4a-part.sldprt: ", output.Lines.Last());
+            Assert.NotEqual("r4a-part.sldprt: done", output.Lines.Last());
+        }
+        File.Delete(path);
+    }
+
+    /// <summary>
+    /// The merger opens each PDF through the shell (Process.Start) before reading it. Mono starts only executable
+    /// files that way (there is no file-type viewer here), so the test's inputs are marked executable: the start then
+    /// runs nothing and the read goes ahead.
+    /// </summary>
+    private static void WritePdf(string path, byte[] bytes)
+    {
+        File.WriteAllBytes(path, bytes);
+        System.Diagnostics.Process.Start("chmod", "+x \"" + path + "\"").WaitForExit();
+    }
+
+    private static Form RunPdfTool(string[] files, string name, bool perSize)
+    {
+        Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(740, false);
+        form.Show();
+        Application.DoEvents();
+        Field<SwToolbarForms.ToolbarForm>(form, "toolbarForm").AddFiles(files);
+        Field<TextBox>(form, "optionControl3").Text = name;
+        Field<RadioButton>(form, perSize ? "optionControl2" : "optionControl1").Checked = true;
+        Field<Button>(form, "control5").PerformClick();
+        return form;
+    }
+
+    [Fact]
+    public void PptPdfTools_MergesThePagesOfTheListedPdfsIntoOneFile()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "r4a-pdf-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        try
+        {
+            string a4 = Path.Combine(dir, "a.pdf"), a3 = Path.Combine(dir, "b.pdf"), text = Path.Combine(dir, "c.txt");
+            WritePdf(a4, MakePdf(PageSize.A4));
+            WritePdf(a3, MakePdf(PageSize.A3));
+            File.WriteAllText(text, "no pdf");
+            using (Form form = RunPdfTool(new[] { a4, a3, text }, "all", false))
+            {
+                PdfReader result = new PdfReader(Path.Combine(dir, "all.pdf"));
+                Assert.Equal(2, result.NumberOfPages);
+                Assert.Equal(PageSize.A4.Width, result.GetPageSize(1).Width);
+                Assert.Equal(PageSize.A3.Width, result.GetPageSize(2).Width);
+                result.Close();
+                Assert.Equal(Path.Combine(dir, "all.pdf"), Field<SwToolbarForms.ToolbarForm>(form, "toolbarForm").OutputTextBox.Lines.Last());
+            }
+        }
+        finally
+        {
+            Directory.Delete(dir, true);
+        }
+    }
+
+    [Fact]
+    public void PptPdfTools_PerSizeOptionWritesOneFilePerPaperSize_AndAnUnreadableFileIsReported()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "r4a-pdf-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        try
+        {
+            string a4 = Path.Combine(dir, "a.pdf"), a3 = Path.Combine(dir, "b.pdf"), bad = Path.Combine(dir, "bad.pdf");
+            WritePdf(a4, MakePdf(PageSize.A4));
+            WritePdf(a3, MakePdf(PageSize.A3.Rotate()));
+            WritePdf(bad, new byte[] { 1, 2 });
+            // With no name in the box the output is named after the first PDF (S79130 before its extension).
+            using (Form form = RunPdfTool(new[] { a4, bad, a3 }, "", true))
+            {
+                string[] outputs = Directory.GetFiles(dir, "a*_*.pdf").OrderBy(f => f).ToArray();
+                // Paper names are the placeholders of the hidden texts (A4 154708, A3 154716, portrait mark 79448); the
+                // unrotated page size counts.
+                Assert.Equal(2, outputs.Length);
+                Assert.EndsWith("aS79130_S154708S79448.pdf", outputs[0]);
+                Assert.EndsWith("aS79130_S154716S79448.pdf", outputs[1]);
+                string[] lines = Field<SwToolbarForms.ToolbarForm>(form, "toolbarForm").OutputTextBox.Lines;
+                Assert.Contains(bad + ": S79330", lines);
+            }
+        }
+        finally
+        {
+            Directory.Delete(dir, true);
+        }
+    }
 }

@@ -152,6 +152,9 @@ public class R4BTests
 
     private static Form OpenOptionsForm(string first, string second)
     {
+        // The form loads its two names from the settings, where an earlier close may have left an empty one.
+        swtoolbar.Properties.Settings.Default.KY_DaiHaoNM = first;
+        swtoolbar.Properties.Settings.Default.KY_MingChengNM = second;
         Form form = (Form)AppMonitor.FindOrCreateForm(642, false);
         Assert.IsType<OptionsDialog.MainForm>(form);
         Field<TextBox>(form, "LogWriter").Text = first;

@@ -162,9 +162,6 @@ namespace PptPdfTools
 			layoutValue10 = 60;
 			layoutValue11 = 70;
 			drawingViewHelper = new SolidWorksDrawingTools2.DrawingViewHelper();
-			ApplyFormDefaults(this);
-			// ApplyFormDefaults runs before InitializeComponent, so any property the designer code
-			// also sets takes the designer's value.
 			InitializeComponent();
 			// The flag is raised only around the settings restore so control change handlers can
 			// tell restored values from user edits; it is cleared afterwards, so an exception in
@@ -682,11 +679,6 @@ namespace PptPdfTools
 			return System.IO.Path.GetDirectoryName((string)c);
 		}
 
-		internal static void WriteTableCell(int c, int d, object e)
-		{
-			ComHelpers.ComHelper.WriteTableCell(c, d, e);
-		}
-
 		internal static bool GetCheckBoxChecked(object c)
 		{
             return ((System.Windows.Forms.CheckBox)c).Checked;
@@ -708,11 +700,6 @@ namespace PptPdfTools
 			return string.Concat((string)c, (string)d);
 		}
 
-		internal static void ReleaseObject(object c)
-		{
-			ComHelpers.ComHelper.ReleaseObject(c);
-		}
-
 		/// <summary>
 		/// d is a one based page number; 0 or a value past NumberOfPages is outside the document.
 		/// </summary>
@@ -728,7 +715,7 @@ namespace PptPdfTools
 
 		internal static void MergePdfPage(object c, object d, int e, object o)
 		{
-			((PdfMerging.PdfMerger)c).ImportPage((iTextSharp.text.pdf.PdfReader)d, e, (PdfPaging.PageImportItem)o);
+			((PdfMerging.PdfMerger)c).ImportPage((iTextSharp.text.pdf.PdfReader)d, e, (PageImport.PageImportItem)o);
 		}
 
 		internal static object GetExceptionMessage(object c)
@@ -744,11 +731,6 @@ namespace PptPdfTools
 		internal static void RefreshControl(object c)
 		{
 			((System.Windows.Forms.Control)c).Refresh();
-		}
-
-		internal static bool ControlHasFlag(object c, int d)
-		{
-			return ComHelpers.ComHelper.HasFlag(c, d);
 		}
 
 		internal static void CloseDocument(object c)
@@ -775,12 +757,6 @@ namespace PptPdfTools
 			return System.Diagnostics.Process.Start((string)c);
 		}
 	    
-        internal static void InvokeServiceSetup()
-		{
-			ComHelpers.ComHelper.Setup();
-			
-		}
-		
         internal static void ReleaseComObject(object c)
 		{
 			DiagnosticsLogging.DiagnosticLogger.ReportNoStack(c);

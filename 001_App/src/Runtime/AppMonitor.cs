@@ -81,6 +81,7 @@ namespace ProcessMonitor.Utilities
             { 641, () => new PartsManagement.PartsForm() },
             { 642, () => new OptionsDialog.MainForm() },
             { 680, () => new f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm() },
+            { 740, () => new PptPdfTools.MainForm() },
             { 760, () => new App.Automation.ConfigurationForm(0) },
         };
 

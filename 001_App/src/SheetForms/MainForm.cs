@@ -174,9 +174,6 @@ namespace SheetForms
 			// Starts empty rather than null, so string comparisons on it need no null check.
 			pendingText = "";
 			drawingViewHelper = new SolidWorksDrawingTools2.DrawingViewHelper();
-			// Runs before InitializeComponent, while the designer controls are still unset;
-			// setting controls and the host panel are only usable after InitializeComponent.
-			PrepareForm(this);
 			InitializeComponent();
 		}
 
@@ -592,7 +589,7 @@ namespace SheetForms
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static RuntimeTypeHandle GetRuntimeHandle(int token)
 		{
-			return Metadata.MetadataResolver.GetTypeHandle(token);
+			return typeof(MainForm).TypeHandle;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
