@@ -82,4 +82,65 @@ public class R16Tests : IDisposable
         Assert.Equal("", format.Invoke(form, new object[] { "" }));
         form.Dispose();
     }
+    [Fact]
+    public void Text_dialog_opens_from_its_id_with_the_full_edition_options_off_while_unlicensed()
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(701, false);
+        Application.DoEvents();
+        Assert.True(form.Visible);
+        Assert.True(Field<CheckBox>(form, "optionControl1").Enabled);
+        Assert.False(Field<CheckBox>(form, "optionControl4").Enabled);
+        Assert.False(Field<CheckBox>(form, "optionControl5").Enabled);
+        Assert.True(Toolbar.Installer.SetupHelper.HasPendingChange());
+    }
+
+    [Fact]
+    public void Text_dialog_wraps_a_bare_grid_text_in_the_caption_marks_once()
+    {
+        DataGridView grid = new DataGridView();
+        Form form = new App.Dialogs2.MainForm(ref grid, "Width");
+        Assert.Equal("S17002WidthS17008", Field<TextBox>(form, "titleTextControl").Text);
+        form.Dispose();
+        form = new App.Dialogs2.MainForm(ref grid, "S17002Width");
+        Assert.Equal("S17002Width", Field<TextBox>(form, "titleTextControl").Text);
+        form.Dispose();
+    }
+    [Fact]
+    public void Naming_mode_dialog_stores_the_chosen_mode_and_classifies_documents_by_its_property_rules()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "r16cfg" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        try
+        {
+            var app = new SolidWorks.Interop.sldworks.SldWorksApplication();
+            Func<string, string, SolidWorks.Interop.sldworks.ModelDoc2> open = (name, material) =>
+            {
+                string path = Path.Combine(dir, name);
+                File.WriteAllText(path, "<document type='1'><configuration name='Default' />" +
+                    $"<property configuration='' name='Material' value='{material}' /></document>");
+                int errors = 0, warnings = 0;
+                return app.OpenDoc6(path, 1, 1, "", ref errors, ref warnings);
+            };
+            Label status = new Label();
+            // As PartRenamer opens it: the settings key of its caller and the caller's status label.
+            var dialog = new App.Settings.Dialogs.ConfigurationDialog("r16parts", ref status);
+            dialog.Show();
+            Field<RadioButton>(dialog, "secondModeRadioButton").Checked = true;
+            Field<CheckBox>(dialog, "firstOptionCheckBox").Checked = true;
+            Field<CheckBox>(dialog, "settingControl2").Checked = true;
+            // A rule is name, separator, value; the separator is a hidden text, here its placeholder.
+            Field<TextBox>(dialog, "firstOptionControl").Text = "MaterialS4318Steel\r\n\r\n";
+            Field<Button>(dialog, "layoutControl4").PerformClick();
+
+            Assert.Equal(1, dialog.exportMode);
+            Assert.NotEqual("", status.Text);
+            Assert.Equal(2, dialog.B09kBZddRft("", open("steel.sldprt", "Steel"), ""));
+            Assert.Equal(1, dialog.B09kBZddRft("", open("alu.sldprt", "Alu"), ""));
+            Assert.Equal(0, dialog.B09kBZddRft(Path.Combine(dir, "closed.sldprt"), null, ""));
+        }
+        finally
+        {
+            Directory.Delete(dir, true);
+        }
+    }
 }

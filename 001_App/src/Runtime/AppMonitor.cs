@@ -81,6 +81,9 @@ namespace ProcessMonitor.Utilities
             { 641, () => new PartsManagement.PartsForm() },
             { 642, () => new OptionsDialog.MainForm() },
             { 680, () => new f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm() },
+            { 700, () => new App.Options.OptionsForm() },
+            { 701, () => new App.Dialogs2.MainForm() },
+            { 702, () => new App.Export.ExportForm() },
             { 740, () => new PptPdfTools.MainForm() },
             { 760, () => new App.Automation.ConfigurationForm(0) },
         };

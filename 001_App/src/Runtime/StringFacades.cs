@@ -17,6 +17,7 @@ namespace Resources
         internal static object GetValue(int id) { return StringResources.StringTable.GetString(id); }
         internal static object Lookup(int id) { return StringResources.StringTable.GetString(id); }
         internal static object GetObject(int id) { return StringResources.StringTable.GetString(id); }
+        internal static object GetResourceObject(int id) { return StringResources.StringTable.GetString(id); }
         internal static string HvrN6Mt2Xay(int id) { return StringResources.StringTable.GetString(id); }
     }
 }

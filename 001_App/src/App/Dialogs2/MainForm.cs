@@ -77,7 +77,6 @@ namespace App.Dialogs2
 
         internal MainForm()
         {
-            PrepareForm(this);
             initialized = true;
             InitializeComponent();
             SettingsManager.CountMatchingItems(SettingsControls, settingsKey);
@@ -85,7 +84,6 @@ namespace App.Dialogs2
 
         internal MainForm(ref DataGridView grid, string text)
         {
-            PrepareForm(this);
             initialized = true;
             InitializeComponent();
             this.grid = grid;
@@ -111,7 +109,6 @@ namespace App.Dialogs2
 
         internal MainForm(ref DataGridView grid, string text, string title)
         {
-            PrepareForm(this);
             initialized = true;
             InitializeComponent();
             this.grid = grid;

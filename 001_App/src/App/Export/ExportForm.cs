@@ -169,18 +169,18 @@ namespace App.Export
 
         internal void ExportForm_Load(object sender, EventArgs e)
         {
-            GridForm gridForm = null;
+            GridToolbarApp.GridToolbarForm gridForm = null;
             isLoading = true;
             SettingsManager.RestoreWindowBounds(FindForm(), settingsKey);
             progressDialog = new ProgressDialog(dialogId.ToString(), FindForm());
             // The progress dialog's panel is moved into progressHost, so it shows inside this form
             // rather than in a window of its own.
             progressDialog.ContentPanel.Parent = progressHost;
-            gridForm = new GridForm();
+            gridForm = new GridToolbarApp.GridToolbarForm();
             // All three grids share one context menu taken from a single GridForm instance.
-            firstGrid.ContextMenuStrip = gridForm.contextMenuSource;
-            secondGrid.ContextMenuStrip = gridForm.contextMenuSource;
-            thirdGrid.ContextMenuStrip = gridForm.contextMenuSource;
+            firstGrid.ContextMenuStrip = (ContextMenuStrip)gridForm.contextMenu;
+            secondGrid.ContextMenuStrip = (ContextMenuStrip)gridForm.contextMenu;
+            thirdGrid.ContextMenuStrip = (ContextMenuStrip)gridForm.contextMenu;
             // The handlers ignore sender and e, so null arguments are fine. Calling them here
             // makes visibility match the checkbox states the form opens with, because
             // CheckedChanged does not fire for a state set before the handler runs.

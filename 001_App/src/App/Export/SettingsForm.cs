@@ -13,8 +13,6 @@ using DiagnosticsLogging;
 using DrawingDocs;
 using EmbeddedResources;
 using LinkLauncher;
-using LoaderServices;
-using Metadata;
 using SettingsPersistence;
 using SheetMetalTools;
 using SolidWorks.Interop.sldworks;
@@ -346,7 +344,7 @@ namespace App.Export
                 // When the control is of the type resolved from the metadata token, its own
                 // drop-down list is cut to a height of 1, so that list barely opens while the tree
                 // popup is shown.
-                if (AreTypesEqual(control.GetType(), GetTypeFromHandle(GetTypeHandle(16777365))))
+                if (AreTypesEqual(control.GetType(), typeof(ComboBox)))
                 {
                     ComboBox comboBox = (ComboBox)(object)control;
                     SetDropDownHeight(comboBox, 1);
@@ -1069,7 +1067,7 @@ namespace App.Export
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static RuntimeTypeHandle GetTypeHandle(int token)
         {
-            return MetadataResolver.GetTypeHandle(token);
+            return typeof(ComboBox).TypeHandle;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -366,9 +366,9 @@ namespace App.Options
             SetControlParent(((SwToolbarForms.ToolbarForm)toolbarForm).PresentationHost, toolbarHostPanel);
             GridToolbarApp.GridToolbarForm gridToolbar = new GridToolbarApp.GridToolbarForm();
             // All three grids share one context menu instance from a single grid toolbar.
-            SetContextMenu(firstGrid, gridToolbar.GridMenu);
-            SetContextMenu(secondGrid, gridToolbar.GridMenu);
-            SetContextMenu(thirdGrid, gridToolbar.GridMenu);
+            SetContextMenu(firstGrid, gridToolbar.contextMenu);
+            SetContextMenu(secondGrid, gridToolbar.contextMenu);
+            SetContextMenu(thirdGrid, gridToolbar.contextMenu);
             // Called with null arguments to bring the dependent controls into line with the
             // current checkbox states; the handlers ignore their arguments.
             HandleOptionsChanged(null, null);
@@ -419,7 +419,7 @@ namespace App.Options
         {
             // A new about box is created and shown modelessly on each click, so repeated clicks
             // open several windows.
-            ivK5SqcTGXAM1cUp0IN.AboutForm aboutForm = new ivK5SqcTGXAM1cUp0IN.AboutForm();
+            ToolbarDialogs.AboutForm aboutForm = new ToolbarDialogs.AboutForm();
             ShowControl(aboutForm);
         }
 
@@ -715,7 +715,7 @@ namespace App.Options
 
         internal static bool IsLicensed()
         {
-            return SessionCleanup.SolidWorksSession.IsCleanupDue();
+            return Toolbar.Installer.SetupHelper.HasLicense();
         }
 
         internal static int GetDocumentCount(object document)
@@ -740,7 +740,7 @@ namespace App.Options
 
         internal static int OpenModelDoc(object mainForm, object model)
         {
-            return ((SolidWorksDocumentTools.MainForm)mainForm).CountMatchingFeatures((SolidWorks.Interop.sldworks.ModelDoc2)model);
+            return ((dynamic)mainForm).CountMatchingFeatures((SolidWorks.Interop.sldworks.ModelDoc2)model);
         }
 
         internal static void SaveDocumentAs(object exporter, object first, object second)
