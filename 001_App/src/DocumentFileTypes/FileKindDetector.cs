@@ -52,7 +52,7 @@ namespace DocumentFileTypes {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ToComObject(object c) {
-            return FileTools.ParseSearchPattern(c);
+            return global::FileUtilities.FileTools.ParseSearchPattern(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -84,7 +84,7 @@ namespace DocumentFileTypes {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeBindings() {
-            StaticInitializer.Initialize();
+            Startup5.StaticInitializer.Initialize();
         }
     }
 }

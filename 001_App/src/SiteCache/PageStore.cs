@@ -270,12 +270,6 @@ namespace SiteCache
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static string GetDebugLabel(bool value)
-        {
-            return (string)ConvertBoolToText(value, true);
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string PadValue(object prefix, int number, int width)
         {
             // For a negative number the minus sign counts toward width, and padding is placed
@@ -445,7 +439,7 @@ namespace SiteCache
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetCurrentUser()
         {
-            return WUF6doapD8pUwvWJJqj.FiOxpNahcqUawapRspo.NowLongTimeText();
+            return WUF6doapD8pUwvWJJqj.TimeKeeper.NowLongTimeText();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -507,12 +501,6 @@ namespace SiteCache
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ConvertBoolToText(bool value, bool flag)
-        {
-            return cnLLIS6aQ4Z(value, flag);
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetUtf8Encoding()
         {
             return System.Text.Encoding.UTF8;
@@ -528,12 +516,6 @@ namespace SiteCache
         internal static void RemoveListItemAt(object list, int index)
         {
             ((List<string>)list).RemoveAt(index);
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ConvertValue(object value, bool flag)
-        {
-            return FileUtilities.FileTools.wOFL1nJKVDe(value, flag);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -599,12 +581,6 @@ namespace SiteCache
         internal static object PadValueLeft(object prefix, int number, int width)
         {
             return PadValue(prefix, number, width);
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool IsNullValue(object value)
-        {
-            return kIcLIdtd1Bf(value);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

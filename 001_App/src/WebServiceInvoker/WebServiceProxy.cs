@@ -58,27 +58,6 @@ namespace WebServiceInvoker
 		{
 			return ReadCachedResult() == 77 || ReadCachedResult() == 771;
 		}
-		internal static string GetSettingsPath()
-		{
-			if ((!(AppHost.ControlStateOperations.xnqFfbkLpn)))
-			{
-				return ((string) ConcatStrings(GetRuntimeInfo(), LookupString(178836)));
-			}
-
-			return ((string) ConcatStrings(GetRuntimeInfo(), LookupString(178804)));
-		}
-		internal static string GetEnvironmentLabel()
-		{
-			if (!AppHost.ControlStateOperations.xnqFfbkLpn)
-			{
-				return ((string) LookupString(178886));
-			}
-			return ((string) LookupString(178864));
-		}
-		internal static string GetSettingsKey()
-		{
-			return ((string) ConcatStrings(GetRuntimeInfo(), LookupString(178904)));
-		}
 
 		internal static string GetStaticLabel()
 		{
@@ -287,17 +266,9 @@ namespace WebServiceInvoker
 		{
 			return GetCachedResult();
 		}
-		internal static bool CheckFlag()
-		{
-			return QJK7yyRWEo4ko1QrYoh.FeatureChecker.YFQCPk3j7d8();
-		}
 		internal static int GetStringLength(object value)
 		{
 			return ((string) value).Length;
-		}
-		internal static void ReleaseResource(object value)
-		{
-			Diagnostics2.ErrorReporter.dDlCLeTnSEJ(value);
 		}
 		internal static object ConcatStrings(object first, object second)
 		{
@@ -331,10 +302,6 @@ namespace WebServiceInvoker
 		{
 			Diagnostics2.ErrorReporter.XhPCLkUeaNA(message);
 		}
-		internal static object GetRuntimeInfo()
-		{
-			return ValueServices.DocumentValueReader.k6BRgeVvIy();
-		}
 		internal static object GetDefaultSettings()
 		{
 			return swtoolbar.Properties.Settings.Default;
@@ -347,22 +314,6 @@ namespace WebServiceInvoker
 		{
 			return System.Math.Abs(value);
 		}
-		internal static object GetSessionInfo()
-		{
-			return QJK7yyRWEo4ko1QrYoh.FeatureChecker.TobCP8rnyAY();
-		}
-		internal static int GetItemCount()
-		{
-			return tqhZTo93lqRUg0KcJ1H.K4rY7l9ELVPADQ9d8uR.tBwkaNWRT7();
-		}
-		internal static object GetSettingsPathObject()
-		{
-			return GetSettingsPath();
-		}
-		internal static object GetEnvironmentLabelObject()
-		{
-			return GetEnvironmentLabel();
-		}
 		internal static object InvokeWebServiceInstance(object proxy, object url, object className, object methodName, object args)
 		{
 			return ((WebServiceInvoker.WebServiceProxy) proxy).InvokeWebService(((string) url), ((string) className), ((string) methodName), ((object[]) args));
@@ -374,10 +325,6 @@ namespace WebServiceInvoker
 		internal static object ReplaceText(object text, object oldValue, object newValue)
 		{
 			return ((string) text).Replace(((string) oldValue), ((string) newValue));
-		}
-		internal static int FindIndex(object first, object second)
-		{
-			return WwXkqSRIcu4ZUV1VnvZ.sp5HjmR4LTuIuutrACE.zpcCPNQvHrY(first, second);
 		}
 		internal static object SubstringFrom(object text, int startIndex)
 		{
@@ -395,37 +342,13 @@ namespace WebServiceInvoker
 		{
 			((System.Configuration.SettingsBase) settings).Save();
 		}
-		internal static object GetSharedValue()
-		{
-			return FlagServices.ApplicationHelper.ktWCIbHHYt6();
-		}
-		internal static object GetApplicationData()
-		{
-			return ValueServices.DocumentValueReader.EElRKrav5r();
-		}
 		internal static bool FileExists(object path)
 		{
 			return System.IO.File.Exists(((string) path));
 		}
-		internal static bool AreEqual(object first, object second)
-		{
-			return IseWMZ69o2DfgWnkeYF.ComponentValidator.umQCJxUuTr7(first, second);
-		}
 		internal static void DeleteFile(object path)
 		{
 			System.IO.File.Delete(((string) path));
-		}
-		internal static object GetRecordText(object record)
-		{
-			return ((BlecOvRziSOjtfVuD1j.f5HwcVRgvp77V0JCUFr) record).U95CqCHRWol();
-		}
-		internal static object GetRecordKey(object record)
-		{
-			return ((BlecOvRziSOjtfVuD1j.f5HwcVRgvp77V0JCUFr) record).SARCSvhoQNs();
-		}
-		internal static object GetRecordId(object record)
-		{
-			return ((BlecOvRziSOjtfVuD1j.f5HwcVRgvp77V0JCUFr) record).NxnCqJYWZ9a();
 		}
 		internal static void SetTimeoutSetting(object settings, int value)
 		{

@@ -1,0 +1,48 @@
+// HELPERS (rest): what MachineId, WebServiceInvoker and WinFormsHelpers call and the first commit lacks, each written
+// from its callers.
+namespace DrawingTables
+{
+    internal static partial class CurveFileHelper
+    {
+        /// <summary>Logs an error text without showing it (MachineId.ReportError and the tools' LogError wrappers).</summary>
+        internal static void BqTHSUPZ5Q3(object message) { ErrorReporting.ErrorLogger.Log(message); }
+    }
+}
+
+namespace WwXkqSRIcu4ZUV1VnvZ
+{
+    internal static partial class sp5HjmR4LTuIuutrACE
+    {
+        /// <summary>Reads the value stored under the name into value; with nothing stored, value keeps what it held
+        /// (WebServiceProxy.GetCachedResult then keeps its "not read" -1).</summary>
+        internal static void KCoCPTIIU8r(string name, ref string value)
+        {
+            string stored = AppStorage.UserDataStore.Read(name);
+            if (!string.IsNullOrEmpty(stored))
+            {
+                value = stored;
+            }
+        }
+    }
+}
+
+namespace fCYoEVcRS0vqYSiYgXb
+{
+    /// <summary>The reference region a pop-up is placed beside (WinFormsHelpers.UiHelpers.PositionFormOnScreen): its left
+    /// edge, width and top on the screen. A negative left edge means no region is set.</summary>
+    internal static class LayoutMetrics
+    {
+        internal static int gpkJAgg4FZ = -1;
+        internal static int XHY2ibCr7m;
+        internal static int yfwJzyEt1o;
+    }
+}
+
+namespace FileTextUtilities
+{
+    internal partial class FileHelper
+    {
+        /// <summary>Logs an error text without showing it (WinFormsHelpers.UiHelpers' catch blocks).</summary>
+        internal static void EeywYBQnU9V(object message) { ErrorReporting.ErrorLogger.Log(message); }
+    }
+}
