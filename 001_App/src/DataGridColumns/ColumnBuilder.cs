@@ -107,9 +107,6 @@ namespace DataGridColumns
             // These two start at -2, which is distinct from the -1 used by the index fields above.
             stateCode = -2;
             modeCode = -2;
-            // ApplyLayout runs before grid and cellStyleHolder are assigned, so both are still
-            // null during that call.
-            ApplyLayout(this);
             grid = dataGridView;
             cellStyleHolder = new GridStyles.GridStyleSet();
         }
@@ -139,7 +136,7 @@ namespace DataGridColumns
             // may already be in the grid.
             try
             {
-                SetValueType(column, ResolveType(GetTypeHandle(16777229)));
+                SetValueType(column, typeof(string));
                 SetColumnName(column, name);
                 SetHeaderText(column, name);
                 // Numbered columns get a fixed width of 20 pixels.
@@ -177,7 +174,7 @@ namespace DataGridColumns
             System.Windows.Forms.DataGridViewColumn column = new System.Windows.Forms.DataGridViewTextBoxColumn();
             try
             {
-                SetValueType(column, ResolveType(GetTypeHandle(16777219)));
+                SetValueType(column, typeof(string));
                 SetColumnName(column, name);
                 SetHeaderText(column, name);
                 SetVisible(column, visible);
@@ -270,8 +267,6 @@ namespace DataGridColumns
         internal static int GetBandIndex(object c) { return ((System.Windows.Forms.DataGridViewBand)c).Index; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetTextLength(object c) { return ((string)c).Length; }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.RuntimeTypeHandle GetTypeHandle(int token) { return MetadataTokens.TokenResolver.GetTypeHandle(token); }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Type ResolveType(System.RuntimeTypeHandle c) { return System.Type.GetTypeFromHandle(c); }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -22,6 +22,8 @@ namespace ProcessMonitor.Utilities
             { 143, () => new DataLookupApp.MainForm() },
             { 144, () => new DimensionEditor2.DimensionEditorForm() },
             { 160, () => new GaugeToolbar.GaugeForm() },
+            { 161, () => new App.Forms2.MainForm() },
+            { 162, () => { DataGridView grid = new DataGridView(); return new App.Forms2.SetupForm(ref grid, 0); } },
             { 180, () => new BrowserTabs.MainForm() },
             { 181, () => new ButtonLayoutDemo.ButtonLayoutForm() },
             { 182, () => new DirectoryBrowser.BrowserForm() },

@@ -43,15 +43,7 @@ namespace App.Forms2 {
             return (((KeyEventArgs)(args))).KeyData;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ExecuteDocumentAction(object form) {
-            AppHelpers.ShellHelper.ToggleFormPosition(form);
-        }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ApplyStringOption(object exportForm, object option) {
-            (((DocumentExport.ExportForm)(exportForm))).L4KL9h2gQH7((System.String)(option));
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetDropDownVisible(object dropDown, System.Boolean visible) {
@@ -63,10 +55,6 @@ namespace App.Forms2 {
             return System.Convert.ToInt32(value);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSourceResult(object timer) {
-            return ((App.Timing.ElapsedTimer)(timer)).GetResourceText();
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ResolveWithOption(object document, System.Boolean option) {
@@ -158,10 +146,6 @@ namespace App.Forms2 {
             (((Control)(control))).TabIndex = tabIndex;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetToolbarIcon01() {
-            return swtoolbar.Properties.Resources.SqJLERDLfVG();
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetToolStripItemImage(object item, object image) {
@@ -193,35 +177,19 @@ namespace App.Forms2 {
             return swtoolbar.Properties.Resources.slddrw;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetToolbarIcon05() {
-            return swtoolbar.Properties.Resources.GGbLEtg6nCN();
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetToolbarIcon06() {
             return swtoolbar.Properties.Resources.eGbLESkKxCx();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetToolbarIcon07() {
-            return swtoolbar.Properties.Resources.qRBLExu1WfS();
-        }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetToolbarIcon08() {
-            return swtoolbar.Properties.Resources.gE0LRP5hc6d();
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Color GetBlueColor() {
             return System.Drawing.Color.Blue;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetToolbarIcon09() {
-            return swtoolbar.Properties.Resources.icYLRZ01y0g();
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetToolStripItemTooltip(object item, object toolTipText) {
@@ -238,15 +206,7 @@ namespace App.Forms2 {
             (((ToolStripItem)(item))).Alignment = alignment;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetToolbarIcon10() {
-            return swtoolbar.Properties.Resources.AAuLEvVyQKs();
-        }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetToolbarIcon11() {
-            return swtoolbar.Properties.Resources.kPoLEoDcPg1();
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetToolbarIcon12() {
@@ -258,45 +218,21 @@ namespace App.Forms2 {
             return System.Drawing.Color.Red;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetToolbarIcon13() {
-            return swtoolbar.Properties.Resources.dE3LcFC2ZyZ();
-        }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetToolbarIcon14() {
-            return swtoolbar.Properties.Resources.VDDLc47Zpec();
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetComboFlatStyle(object comboBox, System.Windows.Forms.FlatStyle flatStyle) {
             (((ToolStripComboBox)(comboBox))).FlatStyle = flatStyle;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetToolbarIcon15() {
-            return swtoolbar.Properties.Resources.u55LEUycedO();
-        }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetToolbarIcon16() {
-            return swtoolbar.Properties.Resources.xlbLE0UsmrG();
-        }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetToolbarIcon17() {
-            return swtoolbar.Properties.Resources.PjSLE8G3u8Q();
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AddHostKeyDownHandler(object host, object handler) {
             (((ToolStripControlHost)(host))).KeyDown += ((System.Windows.Forms.KeyEventHandler)(handler));
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetToolbarIcon18() {
-            return swtoolbar.Properties.Resources.hSlLELbwhwI();
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetSplitContainerDock(object splitContainer, System.Windows.Forms.DockStyle dock) {
@@ -448,10 +384,6 @@ namespace App.Forms2 {
             return swtoolbar.Properties.Resources.TXLLRXdCRdE();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetToolbarIcon20() {
-            return swtoolbar.Properties.Resources.FoyLRAeCwUU();
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlAutoSize(object control, System.Boolean autoSize) {
@@ -483,20 +415,8 @@ namespace App.Forms2 {
             (((ImageList)(imageList))).TransparentColor = color;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetToolbarIcon21() {
-            return swtoolbar.Properties.Resources.tDfLEM13pYx();
-        }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetToolbarIcon22() {
-            return swtoolbar.Properties.Resources.akLLc7NuZMj();
-        }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetToolbarIcon23() {
-            return swtoolbar.Properties.Resources.DwtLE63sH5c();
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetScaleDimensions(object container, System.Drawing.SizeF dimensions) {

@@ -12,10 +12,6 @@ namespace App.Forms2
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal MainForm()
         {
-            // Bootstrap runs before anything else in the constructor. If it throws, construction
-            // stops, and no text is loaded and no helper is created.
-            Bootstrap();
-
             // Each field reads its text once, here, by a fixed numeric key. Later code reads the
             // field rather than looking the text up again. The keys are not in ascending order
             // (for example, 18302 and 1866 sit among keys near 40000). Each field must keep its
@@ -154,7 +150,7 @@ namespace App.Forms2
 
             // Each MainForm creates and holds its own CAD helper and dependency scanner before the
             // layout is built. They exist for any handler that layout wiring attaches.
-            Value130 = new SolidWorksSheetMetalTools.SolidWorksHelpers();
+            Value130 = new SheetMetalTools.SheetMetalHelper();
             Value131 = new AssemblyDependencies.DependencyScanner();
             // -1 lies below any zero-based index, so it marks "no page yet" until a real page is
             // chosen. Code that treats 0 as the first page must keep -1 as the reset value, or the
@@ -165,7 +161,7 @@ namespace App.Forms2
             Value132 = -1;
 
             // These texts are loaded in the middle of the state setup, not with the other blocks.
-            // Their values are still in place before InitializeForm runs.
+            // Their values are still in place before InitializeComponent runs.
             Value134 = GetLocalizedString(51636);
             // Visibility and enabled state are set before the layout is built, so the layout
             // starts from a shown, usable form.
@@ -293,13 +289,11 @@ namespace App.Forms2
             Value255 = GetLocalizedString(59118);
             Value256 = GetLocalizedString(26826);
 
-            // InitializeForm receives the form itself and runs before InitializeComponent. Every
-            // text, helper and index above is already assigned by this point, so either call can
-            // read them without meeting an unset field.
-            InitializeForm(this);
+            // Every text, helper and index above is already assigned by this point, so the layout
+            // can read them without meeting an unset field.
             InitializeComponent();
             // The flag is cleared only after the layout is built, so any code that runs during
-            // InitializeForm and InitializeComponent still sees its earlier value. Moving this
+            // InitializeComponent still sees its earlier value. Moving this
             // line earlier changes what that code sees.
             global::Runtime.FeatureFlags.isEnabledA = false;
         }

@@ -12,9 +12,6 @@ namespace App.Forms2
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal MainForm(bool c)
         {
-            // Bootstrap is kept first so it runs before every text lookup and before the layout
-            // calls below.
-            Bootstrap();
             // Each display text is fetched once per form and kept in its field. The numeric
             // arguments are lookup keys and carry no meaning of their own, so copy them unchanged
             // when moving or adding lines.
@@ -151,12 +148,12 @@ namespace App.Forms2
             Value129 = "";
             // Each MainForm creates its own helper and scanner here; instances are not shared
             // between forms.
-            Value130 = new SolidWorksSheetMetalTools.SolidWorksHelpers();
+            Value130 = new SheetMetalTools.SheetMetalHelper();
             Value131 = new AssemblyDependencies.DependencyScanner();
             // -1 marks "nothing chosen yet", the same sentinel Windows Forms list controls use for
             // SelectedIndex. 0 would instead point at a real first entry.
             PageIndex = -1;
-            SelectedIndex = -1;
+            Value132 = -1;
             Value134 = GetLocalizedString(51636);
             // Both flags are set to true before the layout is built, so the layout code sees them
             // already on.
@@ -164,7 +161,7 @@ namespace App.Forms2
             IsEnabled = true;
             Value135 = GetLocalizedString(19726);
             // Like PageIndex and SelectedIndex, -1 means no previous index has been recorded.
-            LastIndex = -1;
+            Value136 = -1;
             Value142 = GetLocalizedString(51658);
             Value143 = GetLocalizedString(51726);
             Value144 = GetLocalizedString(51778);
@@ -281,11 +278,10 @@ namespace App.Forms2
             Value255 = GetLocalizedString(59118);
             Value256 = GetLocalizedString(26826);
             // The layout is built only after every text field and both helpers are assigned, so
-            // InitializeForm and InitializeComponent can read any of them. Moving these two calls
-            // higher would let them see fields still null or at their defaults.
-            InitializeForm(this);
+            // InitializeComponent can read any of them. Moving the call
+            // higher would let it see fields still null or at their defaults.
             InitializeComponent();
-            // IsLoaded becomes true only after both layout calls return. If either throws, this
+            // IsLoaded becomes true only after the layout call returns. If it throws, this
             // line is never reached and no form instance comes back to the caller.
             IsLoaded = true;
             // This flag is switched off only after IsLoaded is set, so it stays as it was if the

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.ComponentModel.Design;
-using SolidWorksSheetMetalTools;
 
 namespace App.Forms2
 {
@@ -13,10 +12,6 @@ namespace App.Forms2
         /// </summary>
         internal MainForm(string initialValue)
         {
-            // Runs before every other step, so all the lookups and setup below see whatever state
-            // Bootstrap leaves behind. Moving it later changes what they run against.
-            Bootstrap();
-
             // The texts are looked up once per form and stored in fields. They are all assigned
             // before InitializeComponent, so control setup reads loaded texts rather than unset
             // fields. Ids are passed exactly as they stand and must not be renumbered.
@@ -155,7 +150,7 @@ namespace App.Forms2
 
             // Both helpers are created fresh for each form and exist before InitializeComponent,
             // so control setup can use them.
-            Value130 = new SolidWorksHelpers();
+            Value130 = new SheetMetalTools.SheetMetalHelper();
             Value131 = new AssemblyDependencies.DependencyScanner();
             // -1 means no page is selected, because 0 is a valid first index. Code that tests for
             // "none" must compare against -1 rather than 0.
@@ -289,9 +284,6 @@ namespace App.Forms2
             Value255 = GetLocalizedString(59118);
             Value256 = GetLocalizedString(26826);
 
-            // The form is handed over before InitializeComponent, so RegisterForm sees it with its
-            // fields filled but no child controls created yet.
-            RegisterForm(this);
             // Runs only after every text, helper and index above has been assigned. Any of those
             // assignments moved below this line would be unset while the controls are built.
             InitializeComponent();

@@ -12,7 +12,6 @@ using Config;
 using System.Windows.Forms.VisualStyles;
 using App.Forms2;
 using System.Runtime.CompilerServices;
-using System.Printing;
 using System.Management;
 using SolidWorks.Interop.sldworks;
 using Excel = Microsoft.Office.Interop.Excel;

@@ -96,11 +96,6 @@ namespace App.Forms2 {
             return null;
         }
 
-        void OpenEditorDialog(object sender, EventArgs e) {
-            SheetAuthorTool.MainForm editor = new SheetAuthorTool.MainForm();
-            editor.Show();
-        }
-
         void ResetItemCounts(object sender, EventArgs e) {
             if (Items == null) return;
             foreach (RecordParser item in Items) {
@@ -127,25 +122,6 @@ namespace App.Forms2 {
                 if (!File.Exists(path)) continue;
                 row.Cells[columnIndex].Value = GetLocalizedString(59416);
             }
-        }
-
-        void EditSettings(object sender, EventArgs e) {
-            ToolbarApp.MainForm settings = new ToolbarApp.MainForm();
-           if(settings.ShowDialog() == DialogResult.OK) {
-                SetItemVisible(Value405, !FeatureFlags.isPaused);
-           }
-        }
-
-        void ShowLimitDialog(object sender, EventArgs e) {
-            SettingsApp.SettingsForm dialog = new SettingsApp.SettingsForm(10);
-            if (dialog.ShowDialog() == DialogResult.OK) {
-                FinishOperation(Value133);
-            }
-        }
-
-        void OpenOtherEditor(object sender, EventArgs e) {
-            App.MainWindow.MainForm editor = new App.MainWindow.MainForm();
-            editor.Show();
         }
 
         void SelectNodeAtMouse(object sender, MouseEventArgs e) {

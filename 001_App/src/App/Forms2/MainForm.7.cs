@@ -23,12 +23,12 @@ namespace App.Forms2
 				return;
 			}
 			// Stops when the node key maps to no entry.
-			entry = this.wExCqInsye ((string)this.GetNodeKey (treeNode));
+			entry = this.FindEntry ((string)GetNodeKey (treeNode));
 			if (entry == null)
 			{
 				return;
 			}
-			this.ComputeValue (entry.Name, entry.Value);
+			ComputeValue (entry.Name, entry.Value);
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -43,7 +43,7 @@ namespace App.Forms2
 				{
 					this.RemoveMatchingNodes (treeNode, key);
 				}
-				if (!this.AreStringsEqual (this.GetNodeKey (treeNode), key))
+				if (!AreStringsEqual (GetNodeKey (treeNode), key))
 				{
 					continue;
 				}
@@ -54,13 +54,13 @@ namespace App.Forms2
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void EnableControls (object sender, EventArgs e)
 		{
-			this.njKOdlNKNc (true);
+			this.SetEditingEnabled (true);
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void DisableControls (object sender, EventArgs e)
 		{
-			this.njKOdlNKNc (false);
+			this.SetEditingEnabled (false);
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -109,7 +109,7 @@ namespace App.Forms2
 			treeNode.SelectedImageIndex = imageIndex;
 			this.ResetItemCounts (null, null);
 			((Control)this.treeView).Refresh ();
-			this.qWICPYVi0P (-1);
+			this.SetSelectedIndex (-1);
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -120,7 +120,7 @@ namespace App.Forms2
 			{
 				return;
 			}
-			DataGridViewRow dataGridViewRow = (DataGridViewRow)this.GetNamedValue (this.rowMap, this.GetNodeKey (treeNode));
+			DataGridViewRow dataGridViewRow = (DataGridViewRow)GetNamedValue (this.rowMap, GetNodeKey (treeNode));
 			if (dataGridViewRow == null)
 			{
 				return;
@@ -143,7 +143,7 @@ namespace App.Forms2
 			// Only direct children are visited, not grandchildren.
 			foreach (TreeNode treeNode2 in treeNode.Nodes)
 			{
-				DataGridViewRow dataGridViewRow = (DataGridViewRow)this.GetNamedValue (this.rowMap, this.GetNodeKey (treeNode2));
+				DataGridViewRow dataGridViewRow = (DataGridViewRow)GetNamedValue (this.rowMap, GetNodeKey (treeNode2));
 				if (dataGridViewRow == null)
 				{
 					continue;
@@ -189,7 +189,7 @@ namespace App.Forms2
 				// still goes into every subtree, whether or not the node matched.
 				if (pathParts.Length == depth)
 				{
-					dataGridViewRow = (DataGridViewRow)this.GetNamedValue (this.rowMap, this.GetNodeKey (treeNode));
+					dataGridViewRow = (DataGridViewRow)GetNamedValue (this.rowMap, GetNodeKey (treeNode));
 					if (dataGridViewRow != null)
 					{
 						dataGridViewRow.Selected = true;
@@ -277,7 +277,7 @@ namespace App.Forms2
 			DataGridViewRow dataGridViewRow2;
 			foreach (TreeNode treeNode2 in treeNode.Nodes)
 			{
-				dataGridViewRow2 = (DataGridViewRow)this.GetNamedValue (this.rowMap, this.GetNodeKey (treeNode2));
+				dataGridViewRow2 = (DataGridViewRow)GetNamedValue (this.rowMap, GetNodeKey (treeNode2));
 				if (dataGridViewRow2 == null)
 				{
 					continue;

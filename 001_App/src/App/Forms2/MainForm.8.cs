@@ -60,17 +60,7 @@ namespace App.Forms2
             return ValueComparison.TextFileHelper.SelectBoolText(value);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void StoreSetting(object parser, object key, object value)
-        {
-            ((Config.RecordParser)parser).AddEntry((string)key, (string)value);
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ApplyFlagsToTarget(object target, bool firstFlag, bool secondFlag, bool thirdFlag, bool fourthFlag)
-        {
-            CutListTools.CutListBuilder.PopulateModelState(target, firstFlag, secondFlag, thirdFlag, fourthFlag);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetCountOfEntries(object list)
@@ -84,11 +74,6 @@ namespace App.Forms2
             return ((List<ComboNamespace.CacheEntry>)list).Count;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object LookupByName(object parser, object key)
-        {
-            return ((Config.RecordParser)parser).FindValue((string)key);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsRootComponent(object component)
@@ -112,11 +97,6 @@ namespace App.Forms2
             return AssemblyDependencies.DependencyScanner.GetSuppressionState(component);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool ReadStateFlag()
-        {
-            return Runtime.FeatureFlags.yCtxeRo9H4();
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ResolveFirstObject(object value)
@@ -136,17 +116,7 @@ namespace App.Forms2
             return FeatureReport.ModelReport.FormatVolume(value, digits);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool CheckPendingState()
-        {
-            return Runtime.FeatureFlags.ResolveFirstState();
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ExecuteWithOptions(object target, short option, int flags)
-        {
-            return Resolvers.BoxResolver.k9MLOM6HxPW(target, option, flags);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void AttachModelDocument(object box, object model)
@@ -186,29 +156,9 @@ namespace App.Forms2
             return ((DrawingExport2.DrawingSheetReader)reader).ReadSheetProperties((SolidWorks.Interop.sldworks.ModelDoc2)model, firstFlag, secondFlag, thirdFlag, fourthFlag, fifthFlag);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object InvokeTripleArgument(object first, object second, object third)
-        {
-            return DocumentUtilities.SolidWorksDocumentHelper.gbaQ11FWGGd(first, second, third);
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool IsSessionReady()
-        {
-            return Runtime.FeatureFlags.ResolveThirdState();
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool HasActiveSession()
-        {
-            return Runtime.FeatureFlags.ResolveFourthState();
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ReleaseSessionObject(object records)
-        {
-            ScanStorage.RecordStorage.SaveRecords(records);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetBodyFaceCount(object body)
@@ -246,11 +196,6 @@ namespace App.Forms2
             return CultureProvider.UnitFormatter.FormatConverted(value, label, units, decimals, flag);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ResolveFaceEntity(object inspector, object face)
-        {
-            return ((FaceGeometryAnalysis.FaceInspector)inspector).jTKLiAnfp5m((SolidWorks.Interop.sldworks.Face2)face);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetToolStripItemText(object item)
@@ -414,11 +359,6 @@ namespace App.Forms2
             ((System.Windows.Forms.DataGridViewCell)cell).Value = value;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ProcessTextValue(object value)
-        {
-            return ValueComparison.TextFileHelper.OMO9w4WIaTB(value);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object UnwrapFirstResult(object path)
@@ -432,11 +372,6 @@ namespace App.Forms2
             return FileUtilities.FileTools.JoinSecondAndThird(path);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object InvokeIndexedAccessor(object first, object second, int index)
-        {
-            return Helpers.TextUtilities2.AUVQRNQjREO(first, second, index);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int AddToArrayList(object list, object item)
@@ -466,7 +401,7 @@ namespace App.Forms2
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetNamedValue(object columns, object name)
         {
-            return ((DataGridColumns.ColumnBuilder)columns).LV7LW8bl7QP((string)name);
+            return ((DataGridColumns.ColumnBuilder)columns).FindRow((string)name);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,7 +1,6 @@
 #region Using directives
 
 using System;
-using System.Web;
 using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -9,7 +8,6 @@ using System.Windows.Forms.VisualStyles;
 using System.Drawing.Drawing2D;
 using System.Drawing.Design;
 using System.Drawing.Imaging;
-using System.Printing;
 using System.Management;
 #endregion
 namespace App.Forms2
@@ -42,21 +40,17 @@ namespace App.Forms2
         internal static Object ResolveProperty (Object c, Object d ) { return BindingUtils.StringHelper.TrimAfterFirst(c, d); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Windows.Forms.Keys GetKeyCode (Object c ) { return ((System.Windows.Forms.KeyEventArgs)c).KeyCode; }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void InsertRowValue (Object c, int d, Object e, bool o ) { App.GridHelpers.GridHelper.InsertValueAt(c, d, e, o ); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ResetItems (Object c ) { ((DataGridColumns.ColumnBuilder)c).Reset(); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static short ParseInt16 (Object c ) { return System.Convert.ToInt16((string)c); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool CheckAvailability () { return PptAuthorAddin.PptAddinSettings.CheckEmptyStringsEqual(); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void InsertColumn (Object c, int d, Object e ) { ((System.Windows.Forms.DataGridViewColumnCollection)c).Insert(d, (System.Windows.Forms.DataGridViewColumn)e); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static char GetCharAt (Object c, int d ) { return ((string)c)[d]; }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetNodeLevel (Object c ) { return ((System.Windows.Forms.TreeNode)c).Level; }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Object TrimTrailing (Object c, Object d ) { return ((string)c).TrimEnd((char[])d); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static Object QueryRecords (Object c, Object d, bool e, Object o ) { return ((QueryLib.RecordQuery)c).QueryRecords((string)d, e, (string)o); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ShowControl (Object c ) { ((System.Windows.Forms.Control)c).Show(); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static Object LookupValue (Object c, Object d ) { return ((TextFilters.FilterExpression)c).Lookup((string)d); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Object SplitText (Object c, Object d ) { return ((string)c).Split((char[])d); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ProcessPair (Object c, Object d ) { ShellHelpers.ProcessLauncher.AddReplacedLine(c, d); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void RemoveItemAt (Object c, int d ) { ((System.Collections.Generic.List<string>)c).RemoveAt(d); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Object ReplaceText (Object c, Object d, Object e ) { return ((string)c).Replace((string)d, (string)e); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void FinishOperation (Object c ) { ((BomExport3.BomExporter)c).Finish(); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetMouseX (Object c ) { return ((System.Windows.Forms.MouseEventArgs)c).X; }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetMouseY (Object c ) { return ((System.Windows.Forms.MouseEventArgs)c).Y; }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Object HitTestNode (Object c, int d, int e ) { return ((System.Windows.Forms.TreeView)c).GetNodeAt(d, e); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -68,36 +62,21 @@ namespace App.Forms2
         internal static void RefreshControl (Object c ) { ((System.Windows.Forms.Control)c).Refresh(); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Object GetSelectedNode (Object c ) { return ((System.Windows.Forms.TreeView)c).SelectedNode; }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Object ComputeValue (Object c, Object d ) { return SolidWorksDocumentTools.DocumentHelper.FindDocumentByPath(c, d); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DisposeHandle2 (Object c ) { ErrorReporting.ErrorLogger.DisposeHandle(c); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool TryFindNode (Object c, Object d, int e, Object o ) { return ((DataGridColumns.ColumnBuilder)c).SetRowCell((string)d, e, (string)o); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool CompareValues (Object c, Object d, Object e, Object o ) { return SolidWorksPropertyTools.PropertyHelper.SetPropertyAndSave(c, d, e, o ); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Object GetNodeTag (Object c ) { return ((System.Windows.Forms.TreeNode)c).Tag; }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static Object GetComponentConfig (Object c, Object d, Object e, Object o, bool @as ) { return ((AssemblyDependencies.DependencyScanner)c).GetComponentConfig((SolidWorks.Interop.sldworks.AssemblyDoc)d, (SolidWorks.Interop.sldworks.Component2)e, (string)o, @as); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool ValidateComponent (Object c, Object d, Object e, bool o ) { return SolidWorksPropertyTools.PropertyHelper.SetConfigurationProperty(c, d, e, o ); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void CollapseAll2 (Object c ) { ((System.Windows.Forms.TreeView)c).CollapseAll(); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ClearSelection3 (Object c ) { ((System.Windows.Forms.DataGridView)c).ClearSelection(); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetEventRowIndex (Object c ) { return ((System.Windows.Forms.DataGridViewCellEventArgs)c).RowIndex; }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetEventColumnIndex (Object c ) { return ((System.Windows.Forms.DataGridViewCellEventArgs)c).ColumnIndex; }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void TrackSelectedCell (Object c, Object d ) { ((DataGridColumns.ColumnBuilder)c).TrackSelectedCell((System.Windows.Forms.DataGridViewCell)d); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static Object GetTextEntry (Object c, int d ) { return ValueComparison.TextFileHelper.GetEntry(c, d); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Object GetOwningColumn (Object c ) { return ((System.Windows.Forms.DataGridViewCell)c).OwningColumn; }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Object GetOwningRow (Object c ) { return ((System.Windows.Forms.DataGridViewCell)c).OwningRow; }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Object SubstringOf (Object c, int d, int e ) { return ((string)c).Substring(d, e); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool MatchesPattern (Object c, Object d, Object e ) { return SolidWorksPropertyTools.PropertyHelper.TrySetFeatureProperty(c, d, e ); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Object GetValueOrNull (Object c ) { return ValueComparison.TextFileHelper.StripNonDigits(c); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void CommitEdit (Object c ) { ((ModelExport.ModelFileProcessor)c).Commit(); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void BindData (Object c, Object d ) { ErrorReporting.ErrorLogger.BindData(c, d); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetColumnWidth (Object c ) { return ((System.Windows.Forms.DataGridViewColumn)c).Width; }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetColumnWidth (Object c, int d ) { ((System.Windows.Forms.DataGridViewColumn)c).Width = d; }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetFirstDisplayedColumn (Object c, int d ) { ((System.Windows.Forms.DataGridView)c).FirstDisplayedScrollingColumnIndex = d; }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Object LoadSource (Object c ) { return App.GridHelpers.GridHelper.FormatCellValue(c); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool IsEmptyValue2 (Object c ) { return PatternFlags.FlagStore.MatchesAnyPattern(c); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ApplyLayout (Object c ) { ComHelpers.CutListCounter.ApplyLayout(c); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool AreEqual (Object c, Object d ) { return CheckHost.CheckProvider.AreEqual(c, d); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool TryAddPair (Object c, Object d, Object e ) { return ((ModelExport.ModelFileProcessor)c).TryAddPair((string)d, (string)e); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool ProcessRecord (Object c, Object d, Object e, Object o, Object @as ) { return FeatureReport.ModelReport.ProcessRecord(c, d, e, o, @as ); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetFlags (Object c, bool d, bool e ) { SolidWorksDocumentTools.DocumentHelper.CloseDocumentSafely(c, d, e ); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static Object WrapBoolean (bool c ) { return ValueComparison.TextFileHelper.FromBoolean(c); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Object MergeOptions (Object c, Object d ) { return CutListTools.CutListBuilder.FindFeatureByName(c, d ); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static double GetSheetThickness (Object c ) { return ((SolidWorks.Interop.sldworks.ISheetMetalFeatureData)c).Thickness; }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static double ParseDouble (Object c ) { return System.Convert.ToDouble((string)c); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -117,7 +96,6 @@ namespace App.Forms2
         internal static Object GetSelectedCells (Object c ) { return ((System.Windows.Forms.DataGridView)c).SelectedCells; }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Object GetSelectedCellAt (Object c, int d ) { return ((System.Windows.Forms.DataGridViewSelectedCellCollection)c)[d]; }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetCellRowIndex (Object c ) { return ((System.Windows.Forms.DataGridViewCell)c).RowIndex; }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static Object WrapFlag (bool c ) { return ActiveDocHost.SolidWorksDocumentHelper.FromFlag(c); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetCellColumnIndex (Object c ) { return ((System.Windows.Forms.DataGridViewCell)c).ColumnIndex; }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static short RoundToInt16 (double c ) { return System.Convert.ToInt16(c); }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Object GetSelectedColumns (Object c ) { return ((System.Windows.Forms.DataGridView)c).SelectedColumns; }  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -30,10 +30,6 @@ namespace App.Forms2 {
             ((System.Windows.Forms.TreeView)tree).ImageList = (System.Windows.Forms.ImageList)imageList;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetDefaultProvider() {
-            return Factories.SettingsStore2.GetDefault();
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object UnwrapValue(object value) {
             return FileUtilities.FileTools.GetSecondField(value);
         }
@@ -182,12 +178,8 @@ namespace App.Forms2 {
             return ((System.Windows.Forms.DataGridViewColumnCollection)columns).Contains((string)name);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void BindGrid(object builder, object grid) {
-            ((DataGridColumns.ColumnBuilder)builder).ApplyTo((System.Windows.Forms.DataGridView)grid);
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object CreateBoolWrapper(bool flag) {
-            return ActiveDocHost.SolidWorksDocumentHelper.GetOpenDocumentList(flag);
+            return ActiveDocHost.SolidWorksDocumentHelper.GetActiveDocument(flag);
         }
         /// <summary>
         /// This GetType is the IModelDoc2 method, not Object.GetType. It returns an
@@ -222,18 +214,6 @@ namespace App.Forms2 {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SaveState(bool flag, int count) {
             ActiveDocHost.SolidWorksDocumentHelper.RefreshOpenDocuments(flag, count);
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object LoadState() {
-            return ActiveDocHost.SolidWorksDocumentHelper.GetOpenDocumentNames();
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool IsValidItem(object item) {
-            return PptAuthorAddin.PptAddinSettings.IsValid(item);
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void UpdateCell(int row, int column, object value) {
-            ComHelpers.CutListCounter.Update(row, column, value);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int FindCharIndex(object text, char value) {
@@ -357,10 +337,6 @@ namespace App.Forms2 {
         internal static System.Type ResolveType(System.RuntimeTypeHandle handle) {
             return System.Type.GetTypeFromHandle(handle);
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.RuntimeTypeHandle GetHandleFromToken(int token) {
-            return MetadataTokens.TokenResolver.GetTypeHandle(token);
-        }
         /// <summary>
         /// Builds the call-site binder for a dynamic conversion to type, with context as the type
         /// whose access rights apply. Without ConvertExplicit in flags, only implicit conversions
@@ -375,10 +351,6 @@ namespace App.Forms2 {
             // The comparison is ordinal and case-sensitive, so ".SLDPRT" and ".sldprt" count as
             // different. Lower both first when case must not matter.
             return (string)first != (string)second;
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetMemberValue(object target, object value) {
-            ErrorReporting.ErrorLogger.SetValue(target, value);
         }
         /// <summary>
         /// EditRebuild3 rebuilds only the features that need it, and returns false when the rebuild
@@ -397,10 +369,6 @@ namespace App.Forms2 {
             ((System.Windows.Forms.TreeNode)node).Name = (string)key;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetPropertyValue(object first, object second) {
-            return Config.RecordParser.BuildKey(first, second);
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetFileName(object info) {
             // Name is the last path part, including its extension: "parts\Frame.SLDASM" gives
             // "Frame.SLDASM".
@@ -411,16 +379,8 @@ namespace App.Forms2 {
             SolidWorksDocumentTools.DocumentHelper.CloseDocumentIfOpen(first, second);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool CheckIndexValid(object value, int index) {
-            return ComHelpers.CutListCounter.IsValidIndex(value, index);
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ProcessItem(object value) {
             ShellHelpers.ProcessLauncher.ProcessFileContent(value);
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ClearCache() {
-            ComHelpers.CutListCounter.Reset();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetSubstring(object text, int startIndex) {
@@ -428,14 +388,6 @@ namespace App.Forms2 {
             // negative index, such as -1 from a failed search, throws. A found index keeps the
             // match itself: "a.b" from index 1 gives ".b".
             return ((string)text).Substring(startIndex);
-        }
-        /// <summary>
-        /// The cast to AssemblyDoc succeeds only for an assembly document. A part or drawing fails
-        /// with InvalidCastException.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AttachAssembly(object inspector, object assembly) {
-            ((SolidWorksComponents.AssemblyInspector)inspector).Inspect((SolidWorks.Interop.sldworks.AssemblyDoc)assembly);
         }
         /// <summary>
         /// Counts direct children only. An index outside 0 to Count - 1 throws
@@ -453,10 +405,6 @@ namespace App.Forms2 {
         internal static void SetProgress(int count) {
             ActiveDocHost.SolidWorksDocumentHelper.TrimOpenDocuments(count);
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object LookupEntry(object scanner, object name) {
-            return ((AssemblyDependencies.DependencyScanner)scanner).Find((string)name);
-        }
         /// <summary>
         /// Only the top-level message; inner exceptions and the stack trace are not included.
         /// </summary>
@@ -465,16 +413,8 @@ namespace App.Forms2 {
             return ((System.Exception)exception).Message;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void LogMessage(int code, object message) {
-            ErrorReporting.ErrorLogger.Log(code, message);
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void DisposeResource(object value) {
             ShellHelpers.ProcessLauncher.Release(value);
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool IsComponentMirrored(object component) {
-            return ((SolidWorks.Interop.sldworks.IComponent2)component).IsMirrored();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void InvokeOperation(object first, object second, object third) {
@@ -519,36 +459,12 @@ namespace App.Forms2 {
         internal static void SetNodeTag(object node, object tag) {
             ((System.Windows.Forms.TreeNode)node).Tag = tag;
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ApplyTreeOperation(object first, object second, object third) {
-            TreeModel.NodeCollection.Apply(first, second, third);
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object FindItem(object source, object name, bool flag) {
-            return SolidWorksPropertyTools.PropertyHelper.ReadPropertyValue(source, name, flag);
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object FindFirstString(object source, object name, bool flag) {
-            return SolidWorksPropertyTools.PropertyHelper.GetFirstStringValue(source, name, flag);
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void LockResource(object value) {
-            ErrorReporting.ErrorLogger.Lock(value);
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void UnlockResource(object value) {
-            ErrorReporting.ErrorLogger.Unlock(value);
-        }
         /// <summary>
         /// A disposed form cannot be shown again, so check this before reusing a kept instance.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool IsFormDisposed(object control) {
             return ((System.Windows.Forms.Control)control).IsDisposed;
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void CloseResource(object value) {
-            ErrorReporting.ErrorLogger.Close(value);
         }
         /// <summary>
         /// Returns null for a top-level node.

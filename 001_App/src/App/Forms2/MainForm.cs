@@ -1,7 +1,5 @@
-using System.Web;
 using Microsoft.CSharp;
 using Microsoft.Win32;
-using System.Web.UI;
 using Microsoft.VisualBasic;
 using System.Xml.Schema;
 using System.Drawing.Printing;
@@ -167,7 +165,7 @@ namespace App.Forms2
         /// This list is null until assigned, not empty. Count, indexing or foreach on it before
         /// then throws NullReferenceException instead of seeing zero items.
         /// </summary>
-        private List<PropertyLib.PropertyHelper> Items;
+        private List<Config.RecordParser> Items;
         private object Value133;
         /// <summary>
         /// This starts at 0, as every int field here does, so it reads 0 before anything assigns

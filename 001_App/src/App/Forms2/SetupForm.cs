@@ -276,11 +276,6 @@ namespace App.Forms2
             ((IDisposable)target).Dispose();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static RuntimeTypeHandle ResolveTypeHandle(int token)
-        {
-            return Metadata.MetadataResolver.GetTypeHandle(token);
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Type ToRuntimeType(RuntimeTypeHandle handle)
         {
             return Type.GetTypeFromHandle(handle);
@@ -370,11 +365,6 @@ namespace App.Forms2
             ((ButtonBase)button).FlatStyle = style;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetButtonImageResource()
-        {
-            return swtoolbar.Properties.Resources.ButtonIcon();
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetButtonImage(object button, object image)
         {
             ((ButtonBase)button).Image = (Image)image;
@@ -418,11 +408,6 @@ namespace App.Forms2
         internal static void SetControlForeColor(object control, Color color)
         {
             ((Control)control).ForeColor = color;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetLabelImageResource()
-        {
-            return swtoolbar.Properties.Resources.LabelIcon();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetLabelImage(object label, object image)
@@ -661,11 +646,6 @@ namespace App.Forms2
             return ((Control)control).FindForm();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ApplyDisplayState(object target, bool value)
-        {
-            ProcessMonitor.Utilities.AppMonitor.ApplyDisplayState(target, value);
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool ValidateAccess(object controls, object key)
         {
             return SettingsPersistence.SettingsManager.MatchesControlText(controls, key);
@@ -754,11 +734,6 @@ namespace App.Forms2
             return ((List<int>)list).Count;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void InsertListItem(int first, int second, object value)
-        {
-            ComHelpers.ComHelper.InsertListItem(first, second, value);
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetRowAt(object rows, int index)
         {
             // An index outside 0 to Count-1 throws ArgumentOutOfRangeException.
@@ -829,11 +804,6 @@ namespace App.Forms2
             return string.Concat((string[])parts);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ReadGroupEntry(object parser, object name)
-        {
-            return ((TemplateEngine.TemplateParser)parser).ReadGroupEntry((string)name);
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object RunQuery(object first, object second, object third, object fourth, object fifth)
         {
             return App.CustomProperties.CustomPropertyReader.ResolvePropertyValue(first, second, third, fourth, fifth);
@@ -869,11 +839,6 @@ namespace App.Forms2
             SolidWorksDocumentTasks.SolidWorksDocumentHelper.CloseUnlistedDocument(first, second);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool HasFlagSet(object value, int flag)
-        {
-            return ComHelpers.ComHelper.HasFlagSet(value, flag);
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object QueryCollectionItems(object first, object second, object third)
         {
             return TextFormatting.MessageTemplates.FormatTriple(first, second, third);
@@ -884,19 +849,9 @@ namespace App.Forms2
             ProcessAutomation.WindowAutomator.ProcessEntries(entries);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ResetSessionState()
-        {
-            ComHelpers.ComHelper.ResetSessionState();
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ShowScaleMessage(object message)
         {
             Authoring.ShellHelper.WriteMessage(message);
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetCurrentSession()
-        {
-            return AddinStateHost.UserDataStore.GetExecutableFolder();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ShowControl(object control)
