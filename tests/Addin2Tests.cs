@@ -95,6 +95,15 @@ public class Addin2Tests : IDisposable
     }
 
     [Fact]
+    public void TheRoundHoleCommandOpensTheAutoHoleBar()
+    {
+        host.Connect();
+        host.Open(MakeFile("a.sldprt"));
+        Assert.True(host.Click("实体绘制圆孔特征"));
+        Assert.Single(Application.OpenForms.OfType<swtoolbar.hole1>());
+    }
+
+    [Fact]
     public void SaveAsOfAPartAnsweredYesSavesItsDrawingUnderTheNewNameWithTheReferenceRepointed()
     {
         // The part handler's drawing extension is the literal ".SLCBOX"; the stand-in types documents by extension, so

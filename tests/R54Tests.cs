@@ -1,12 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 using Xunit;
 
 /// <summary>R5-4: the auto-hole pointer pop-up (swtoolbar.AutoHole) whose answers hole1 reads; the save/close
-/// documents dialog (SwToolbar.DocumentCloseForm, id 401) on stand-in documents in a temp folder.</summary>
+/// documents dialog (SwToolbar.DocumentCloseForm, id 401) on stand-in documents in a temp folder; the hole check
+/// (swtoolbar.HoleCheck, id 402) on a stand-in assembly; the dimension-drive panel (swtoolbar.ToolbarSettingsForm, id 403); the signature options
+/// (swtoolbar.SettingsForm, id 404); the auto-hole bar (swtoolbar.hole1, id 32: the add-in's tag for it).</summary>
 public class R54Tests : IDisposable
 {
     private readonly string dir = Path.Combine(Path.GetTempPath(), "r54-" + Guid.NewGuid().ToString("N"));
@@ -183,5 +187,227 @@ public class R54Tests : IDisposable
             typeof(Control).GetMethod("OnMouseLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ok, new object[] { EventArgs.Empty });
             Assert.Equal("", form.Text);
         }
+    }
+
+    // The hole check's cylinder model: the program folder + a hidden name (placeholder "S216296", no extension), so it
+    // is put in the session as an open part that also stands on disk.
+    private static readonly string CylinderPath = AddInHost.AppInstance.MZsmUINcdlB() + "S216296";
+
+    private AssemblyDocument HoleAssembly()
+    {
+        var cylinder = (PartDocument)SwDocument.Create(app, 1, CylinderPath);
+        cylinder.AddBody("Cylinder", new[] { -0.005, -0.005, 0, 0.005, 0.005, 0.01 });
+        cylinder.AddFeature("Boss", "Extrusion").AddDimension("S215056", 0.005);
+        cylinder.Save();
+        app.Documents.Add(cylinder);
+        string platePath = Path.Combine(dir, "plate.sldprt"), blockPath = Path.Combine(dir, "block.sldprt");
+        var plate = (PartDocument)SwDocument.Create(app, 1, platePath);
+        plate.AddBody("Plate", new[] { -0.05, -0.05, -0.02, 0.05, 0.05, 0 });
+        var hole = new SwWizardHoleFeatureData2 { Diameter = 0.01, EndCondition = 1, Depth = 0.02 };
+        hole.SketchPoints.Add(new SwSketchPoint(0, 0, 0));
+        plate.AddFeature("Hole1", "S215860").ModifyDefinition(hole, null, null);
+        plate.Save();
+        app.Documents.Add(plate);
+        var block = (PartDocument)SwDocument.Create(app, 1, blockPath);
+        block.AddBody("Block", new[] { -0.01, -0.01, 0.001, 0.01, 0.01, 0.02 });
+        block.Save();
+        var assembly = (AssemblyDocument)SwDocument.Create(app, 2, Path.Combine(dir, "frame.sldasm"));
+        assembly.AddComponent4(platePath, "Default", 0, 0, 0);
+        assembly.AddComponent4(blockPath, "Default", 0, 0, 0);
+        app.Documents.Add(assembly);
+        app.Active = assembly;
+        return assembly;
+    }
+
+    // Clicks a button of the form, closing (and collecting) the message boxes it shows.
+    private static List<string> ClickCollecting(Form form, string field)
+    {
+        var texts = new List<string>();
+        var closer = new Timer { Interval = 100 };
+        closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)); f.Close(); } };
+        closer.Start();
+        try { Click(form, field); } finally { closer.Stop(); }
+        return texts;
+    }
+
+    [Fact]
+    public void HoleCheckPutsACylinderBeyondEachEndOfAThroughHoleAndReportsTheOneThatInterferes()
+    {
+        AssemblyDocument assembly = HoleAssembly();
+        var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(402, false);
+        try
+        {
+            List<string> shown = ClickCollecting(form, "checkButton");
+            Assert.Equal(new[] { string.Join(Environment.NewLine, ComReleaseHelper.ComCleanup.ReportLines) }, shown);
+            List<SwComponent> cylinders = assembly.Components.Where(c => c.GetPathName() == CylinderPath).ToList();
+            Assert.Equal(2, cylinders.Count);
+            Assert.All(cylinders, c => Assert.Equal("10", c.ReferencedConfiguration));
+            var cylinder = (PartDocument)app.GetOpenDocument(CylinderPath);
+            Assert.Contains("10", (string[])cylinder.GetConfigurationNames());
+            Assert.Equal(0.00999, ((Dimension)cylinder.Parameter("S215056")).SystemValue, 9);
+            Assert.Same(assembly, app.ActiveDoc);
+            List<string> report = ComReleaseHelper.ComCleanup.ReportLines;
+            Assert.Contains("S2152921", report);
+            Assert.Contains(report, line => line.StartsWith("S215224") && line.Contains(cylinders[0].Name2));
+            Assert.DoesNotContain(report, line => line.StartsWith("S215224") && line.Contains("block"));
+            Assert.Equal("S131996", report.Last());
+        }
+        finally
+        {
+            form.Close();
+            File.Delete(CylinderPath);
+        }
+    }
+
+    [Fact]
+    public void HoleCheckRemovesEveryCylinderAndRefusesAPartOrNoDocument()
+    {
+        AssemblyDocument assembly = HoleAssembly();
+        assembly.AddComponent4(CylinderPath.ToUpperInvariant(), "8", 0, 0, 0);
+        assembly.AddComponent4(CylinderPath, "10", 0, 0, 0);
+        var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(402, false);
+        try
+        {
+            Assert.Equal(new[] { "S215676" + "2" + "S215608" }, ClickCollecting(form, "removeButton"));
+            Assert.Equal(new[] { "plate-1", "block-1" }, assembly.Components.Select(c => c.Name2));
+            app.Active = (SwDocument)app.GetOpenDocument(CylinderPath);
+            Assert.Equal(new[] { "S215452" }, ClickCollecting(form, "checkButton"));
+            app.Active = null;
+            Assert.Equal(new[] { "S215728" }, ClickCollecting(form, "checkButton"));
+            Assert.Equal(2, assembly.Components.Count);
+        }
+        finally
+        {
+            form.Close();
+            File.Delete(CylinderPath);
+        }
+    }
+
+    private static T FieldOf<T>(Form form, string field)
+    {
+        return (T)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+    }
+
+    // Lets the panel's 200 ms selection timer run.
+    private static void Pump()
+    {
+        DateTime until = DateTime.Now.AddMilliseconds(500);
+        while (DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+    }
+
+    [Fact]
+    public void DimensionDrivePanelFollowsTheSelectedComponentOrFaceOfTheActiveDocument()
+    {
+        AssemblyDocument assembly = HoleAssembly();
+        var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(403, false);
+        try
+        {
+            form.Show();
+            string title = form.Text;
+            ((Component2)assembly.GetComponentByName("block-1")).Select4(false, null, false);
+            Pump();
+            Assert.Equal("反向驱动", form.Text);
+            Assert.Equal("block-1", FieldOf<Label>(form, "componentNameLabel").Text);
+            Assert.True(FieldOf<GroupBox>(form, "componentGroupBox").Enabled);
+            Assert.False(FieldOf<GroupBox>(form, "faceGroupBox").Enabled);
+            // Two selected objects are not read: the panel stays as it was.
+            ((Component2)assembly.GetComponentByName("plate-1")).Select4(true, null, false);
+            Pump();
+            Assert.Equal("block-1", FieldOf<Label>(form, "componentNameLabel").Text);
+
+            var part = (PartDocument)app.GetOpenDocument(Path.Combine(dir, "plate.sldprt"));
+            app.Active = part;
+            form.Close();
+            form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(403, false);
+            form.Show();
+            ((SwFace)part.Bodies[0].Faces[2]).Select4(false, null);
+            Pump();
+            Assert.Equal("前-右", form.Text);
+            Assert.True(FieldOf<GroupBox>(form, "faceGroupBox").Enabled);
+            Assert.False(FieldOf<GroupBox>(form, "componentGroupBox").Enabled);
+            // After closing, a selection reaches no panel.
+            form.Close();
+            ((SwFace)part.Bodies[0].Faces[3]).Select4(false, null);
+        }
+        finally
+        {
+            form.Close();
+            File.Delete(CylinderPath);
+        }
+    }
+
+    [Fact]
+    public void SignatureOptionsWriteTheChosenOptionOnClosingAndShowProgressInTheTab()
+    {
+        var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(404, false);
+        form.Show();
+        Assert.Same(FieldOf<TabPage>(form, "contentPage"), FieldOf<AuthorPanelTools.ProgressDialog>(form, "progressDialog").ContentPanel.Parent);
+        FieldOf<RadioButton>(form, "optionRadio3").Checked = true;
+        form.Close();
+        // The control-type prefix the store compares against is hidden (placeholder "S328932"), so each option is
+        // written as its own text.
+        string[] stored = ((string)SettingsStore.SettingsManager.ReadStringSetting("S286514")).Split(new[] { "S59318" }, StringSplitOptions.None);
+        Assert.Equal(4, stored.Length);
+        Assert.Equal(new[] { false, false, true, false }, stored.Select(v => v.EndsWith("Checked: True")));
+    }
+
+    // Releases the left button in the document's view; the pop-up the step opens is answered by `answer`.
+    private static void Release(SwDocument document, Action<Form> answer)
+    {
+        var closer = new Timer { Interval = 100 };
+        closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) answer(f); };
+        closer.Start();
+        try { ((SwMouse)((SwDocument)document).ActiveView.GetMouse()).LeftButtonUp(0, 0); } finally { closer.Stop(); }
+    }
+
+    [Fact]
+    public void AutoHoleBarCutsCirclesOfThePickedArcsThroughThePickedComponents()
+    {
+        AssemblyDocument assembly = HoleAssembly();
+        var sketch = new SwSketch { Owner = assembly };
+        var arcs = new[] { new SwSketchArc(sketch, new[] { 0.01, 0, 0 }, 0.0025), new SwSketchArc(sketch, new[] { 0.03, 0, 0 }, 0.0025) };
+        sketch.Segments.AddRange(arcs);
+        var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(32, false);
+        try
+        {
+            form.Show();
+            // A component picked first is no hole: nothing opens and the bar stays on the hole step.
+            ((Component2)assembly.GetComponentByName("plate-1")).Select4(false, null, false);
+            Release(assembly, f => Assert.True(false, "no pop-up expected"));
+            arcs[0].Select(false);
+            arcs[1].Select(true);
+            Release(assembly, f => ButtonOf(f, "m_Okbutton").PerformClick());
+            ((Component2)assembly.GetComponentByName("plate-1")).Select4(false, null, false);
+            Release(assembly, f => Assert.True(false, "no pop-up expected"));
+            var plate = (PartDocument)app.GetOpenDocument(Path.Combine(dir, "plate.sldprt"));
+            assembly.Selection.Select(plate.Bodies[0].Faces[5], false, 0);
+            string diameter = null;
+            Release(assembly, f => { diameter = ((swtoolbar.AutoHole)f).FirstTextBox.Text; ((swtoolbar.AutoHole)f).SecondTextBox.Text = "10"; ButtonOf(f, "button1").PerformClick(); });
+
+            Assert.Equal("5", diameter);
+            SwFeature cut = assembly.AllFeatures().Single(f => f.TypeName == "Cut");
+            Assert.Equal(new[] { 0.0025, 0.0025 }, cut.Sketch.Segments.Cast<SwSketchArc>().Select(a => a.GetRadius()));
+            Assert.Equal(new[] { 0.005 }, cut.Sketch.DimensionValues);
+            Assert.Equal(new[] { "S50330", "S50302", "S50330" }, cut.Sketch.Relations);
+            Assert.Equal(0.01, cut.Dimensions[0].Dimension.SystemValue, 9);
+            Assert.Equal(new[] { 10, -1, 623, -2 }, app.CommandsRun);
+            Assert.Equal("plate-1", ((Component2)((SelectionMgr)assembly.SelectionManager).GetSelectedObject6(1, -1)).Name2);
+            Pump();
+            Assert.Equal("S49628", FieldOf<Label>(form, "messageLabel").Text);
+        }
+        finally
+        {
+            form.Close();
+            File.Delete(CylinderPath);
+        }
+    }
+
+    [Fact]
+    public void AutoHoleBarClosesItselfWithoutADocument()
+    {
+        var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(32, false);
+        form.Show();
+        Pump();
+        Assert.True(form.IsDisposed || !form.Visible);
     }
 }

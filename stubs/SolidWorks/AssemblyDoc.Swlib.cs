@@ -56,6 +56,7 @@ namespace SolidWorks.Interop.sldworks
             string baseName = System.IO.Path.GetFileNameWithoutExtension(CompName);
             int instance = Components.Count(c => c.Name2.StartsWith(baseName + "-")) + 1;
             SwComponent component = new SwComponent(this, null, baseName + "-" + instance, CompName, string.IsNullOrEmpty(ConfigName) ? "Default" : ConfigName);
+            component.Transform2 = new SwMathTransform { Translation = new[] { X, Y, Z } };
             Components.Add(component);
             Touch();
             return component;

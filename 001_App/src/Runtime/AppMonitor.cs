@@ -14,6 +14,7 @@ namespace ProcessMonitor.Utilities
         /// <summary>Form id -> how to create that form.</summary>
         internal static readonly Dictionary<int, Func<Form>> Forms = new Dictionary<int, Func<Form>>
         {
+            { 32, () => new swtoolbar.hole1() },
             { 120, () => new AboutDialogApp.AboutForm("") },
             { 121, () => new App.Grid.DataGridForm() },
             { 140, () => new ConfigEditor.MainForm() },
@@ -65,6 +66,9 @@ namespace ProcessMonitor.Utilities
             { 390, () => new ToolbarSetup.MainForm() },
             { 400, () => new Toolbar.MainForm() },
             { 401, () => new SwToolbar.DocumentCloseForm() },
+            { 402, () => new swtoolbar.HoleCheck() },
+            { 403, () => new swtoolbar.ToolbarSettingsForm() },
+            { 404, () => new swtoolbar.SettingsForm() },
             { 460, () => new App.Forms.MainForm() },
             { 500, () => new TreeEditor.MainForm(false) },
             { 501, () => new f449Ubkl15Mtq5LKuap.MainForm("") },

@@ -48,7 +48,7 @@ namespace swtoolbar
 			SetShowIcon(this, false);
 			SetShowInTaskbar(this, false);
 			SetStartPosition(this, System.Windows.Forms.FormStartPosition.CenterParent);
-			SetText(this, ReferenceStringHelper.JvReXn3Gkx(ref titleText));
+			SetText(this, StringDecoder.Reference.Resolve(ref titleText));
 			SetTopMost(this, true);
 			ResumeControlLayout(this, false);
 		}

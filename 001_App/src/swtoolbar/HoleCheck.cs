@@ -270,8 +270,8 @@ namespace swtoolbar
             }
         }
 
-        private AgH0thdfyY08MHapuhP.Point3D TransformPoint(
-            AgH0thdfyY08MHapuhP.Point3D point,
+        private Geometry.Point3D TransformPoint(
+            Geometry.Point3D point,
             MathTransform transform,
             Component2 component)
         {
@@ -292,19 +292,19 @@ namespace swtoolbar
             }
 
             var array = new double[3];
-            array[0] = point.DuHEpI15hDB;
-            array[1] = point.sdKEpNkW5eo;
-            array[2] = point.VyIEpTuNavC;
+            array[0] = point.X;
+            array[1] = point.Y;
+            array[2] = point.Z;
             object pArrayData = array;
             var mathPoint = (MathPoint)swMathUtility.CreatePoint(pArrayData);
             mathPoint = (MathPoint)mathPoint.MultiplyTransform(transform);
 
             var arrayData = (double[])mathPoint.ArrayData;
-            return new AgH0thdfyY08MHapuhP.Point3D
+            return new Geometry.Point3D
             {
-                DuHEpI15hDB = arrayData[0],
-                sdKEpNkW5eo = arrayData[1],
-                VyIEpTuNavC = arrayData[2]
+                X = arrayData[0],
+                Y = arrayData[1],
+                Z = arrayData[2]
             };
         }
 
@@ -408,18 +408,18 @@ namespace swtoolbar
         /// (0,0,10) and distance 2 give 12/10, so the result is (0,0,12). If start equals end, the
         /// length is 0 and the coordinates come out NaN.
         /// </summary>
-        internal AgH0thdfyY08MHapuhP.Point3D OffsetPoint(AgH0thdfyY08MHapuhP.Point3D start, AgH0thdfyY08MHapuhP.Point3D end, double distance)
+        internal Geometry.Point3D OffsetPoint(Geometry.Point3D start, Geometry.Point3D end, double distance)
         {
-            double num = end.DuHEpI15hDB - start.DuHEpI15hDB;
-            double num2 = end.sdKEpNkW5eo - start.sdKEpNkW5eo;
-            double num4 = end.VyIEpTuNavC - start.VyIEpTuNavC;
+            double num = end.X - start.X;
+            double num2 = end.Y - start.Y;
+            double num4 = end.Z - start.Z;
             double num3 = Math.Sqrt(num * num + num2 * num2);
             double num5 = Math.Sqrt(num3 * num3 + num4 * num4);
             double num6 = (num5 + distance) / num5;
-            var result = default(AgH0thdfyY08MHapuhP.Point3D);
-            result.DuHEpI15hDB = start.DuHEpI15hDB + num * num6;
-            result.sdKEpNkW5eo = start.sdKEpNkW5eo + num2 * num6;
-            result.VyIEpTuNavC = start.VyIEpTuNavC + num4 * num6;
+            var result = default(Geometry.Point3D);
+            result.X = start.X + num * num6;
+            result.Y = start.Y + num2 * num6;
+            result.Z = start.Z + num4 * num6;
             return result;
         }
 
@@ -429,32 +429,32 @@ namespace swtoolbar
         /// line. When the line runs along the Z or X axis (Y and one other delta are zero), the
         /// points are shifted in Y around end. When it runs along Y, they are shifted in X.
         /// </summary>
-        internal double[] BuildCoordinateArray(AgH0thdfyY08MHapuhP.Point3D start, AgH0thdfyY08MHapuhP.Point3D end, double distance)
+        internal double[] BuildCoordinateArray(Geometry.Point3D start, Geometry.Point3D end, double distance)
         {
             double[] array = new double[6];
-            double num = end.DuHEpI15hDB - start.DuHEpI15hDB;
-            double num2 = end.sdKEpNkW5eo - start.sdKEpNkW5eo;
-            double num3 = end.VyIEpTuNavC - start.VyIEpTuNavC;
+            double num = end.X - start.X;
+            double num2 = end.Y - start.Y;
+            double num3 = end.Z - start.Z;
 
             if ((num == 0d && num2 == 0d) || (num2 == 0d && num3 == 0d))
             {
-                array[0] = end.DuHEpI15hDB;
-                array[1] = end.sdKEpNkW5eo + distance;
-                array[2] = end.VyIEpTuNavC;
-                array[3] = end.DuHEpI15hDB;
-                array[4] = end.sdKEpNkW5eo - distance;
-                array[5] = end.VyIEpTuNavC;
+                array[0] = end.X;
+                array[1] = end.Y + distance;
+                array[2] = end.Z;
+                array[3] = end.X;
+                array[4] = end.Y - distance;
+                array[5] = end.Z;
                 return array;
             }
 
             if (num == 0d && num3 == 0d)
             {
-                array[0] = end.DuHEpI15hDB + distance;
-                array[1] = end.sdKEpNkW5eo;
-                array[2] = end.VyIEpTuNavC;
-                array[3] = end.DuHEpI15hDB - distance;
-                array[4] = end.sdKEpNkW5eo;
-                array[5] = end.VyIEpTuNavC;
+                array[0] = end.X + distance;
+                array[1] = end.Y;
+                array[2] = end.Z;
+                array[3] = end.X - distance;
+                array[4] = end.Y;
+                array[5] = end.Z;
                 return array;
             }
 
@@ -477,12 +477,12 @@ namespace swtoolbar
                 // asin(4/5).
                 offsetAngle = Math.Asin(distance / length);
             }
-            array[0] = start.DuHEpI15hDB + Math.Cos(angle - offsetAngle) * length;
-            array[1] = start.sdKEpNkW5eo + Math.Sin(angle - offsetAngle) * length;
-            array[2] = end.VyIEpTuNavC;
-            array[3] = start.DuHEpI15hDB + Math.Cos(angle + offsetAngle) * length;
-            array[4] = start.sdKEpNkW5eo + Math.Sin(angle + offsetAngle) * length;
-            array[5] = end.VyIEpTuNavC;
+            array[0] = start.X + Math.Cos(angle - offsetAngle) * length;
+            array[1] = start.Y + Math.Sin(angle - offsetAngle) * length;
+            array[2] = end.Z;
+            array[3] = start.X + Math.Cos(angle + offsetAngle) * length;
+            array[4] = start.Y + Math.Sin(angle + offsetAngle) * length;
+            array[5] = end.Z;
             return array;
         }
 
@@ -600,17 +600,17 @@ namespace swtoolbar
             // The cylinder is inserted at lbEEpztTPKO, computed in CheckInterference, and tracked
             // so that later interferences can be matched to it.
             var startComponent = (Component2)swAssm.AddComponent4(GetCylinderModelPath(), configName,
-                c.lbEEpztTPKO.DuHEpI15hDB,
-                c.lbEEpztTPKO.sdKEpNkW5eo,
-                c.lbEEpztTPKO.VyIEpTuNavC);
+                c.lbEEpztTPKO.X,
+                c.lbEEpztTPKO.Y,
+                c.lbEEpztTPKO.Z);
             cylinderComponents.Add(startComponent);
 
             if (c.KlSEij9QjEW == 1)
             {
                 var endComponent = (Component2)swAssm.AddComponent4(GetCylinderModelPath(), configName,
-                    c.z4wEiDwPRPc.DuHEpI15hDB,
-                    c.z4wEiDwPRPc.sdKEpNkW5eo,
-                    c.z4wEiDwPRPc.VyIEpTuNavC);
+                    c.z4wEiDwPRPc.X,
+                    c.z4wEiDwPRPc.Y,
+                    c.z4wEiDwPRPc.Z);
                 cylinderComponents.Add(endComponent);
             }
 

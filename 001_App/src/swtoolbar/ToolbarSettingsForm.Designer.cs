@@ -62,7 +62,8 @@ namespace swtoolbar
             this.edgeButton.TabIndex = 1;
             this.edgeButton.UseVisualStyleBackColor = true;
             this.edgeButton.Click += new System.EventHandler(this.EdgeButton_Click);
-            this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("oPem4HHdp40.ImageStream")));
+            // The list's image stream is not in the first commit: six blank images stand in for it.
+            for (int i = 0; i < 6; i++) this.imageList.Images.Add(swtoolbar.Properties.Resources.Placeholder());
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList.Images.SetKeyName(0, "tick_circle_grey.bmp");
             this.imageList.Images.SetKeyName(1, "checkbox_checked.png");
@@ -91,14 +92,14 @@ namespace swtoolbar
             this.swCheckBox.Name = "swCheckBox";
             this.swCheckBox.Size = new System.Drawing.Size(48, 16);
             this.swCheckBox.TabIndex = 3;
-            this.swCheckBox.Text = StringReferenceHelper.t7CvCYduS5ddvQoqNIj.GaFCdPPEdy(ref this.frontLeftText);
+            this.swCheckBox.Text = StringDecoder.Reference.Resolve(ref this.frontLeftText);
             this.swCheckBox.UseVisualStyleBackColor = true;
             this.topPartCheckBox.AutoSize = true;
             this.topPartCheckBox.Location = new System.Drawing.Point(7, 13);
             this.topPartCheckBox.Name = "topPartCheckBox";
             this.topPartCheckBox.Size = new System.Drawing.Size(48, 16);
             this.topPartCheckBox.TabIndex = 2;
-            this.topPartCheckBox.Text = StringReferenceHelper.t7CvCYduS5ddvQoqNIj.GaFCdPPEdy(ref this.overwriteText);
+            this.topPartCheckBox.Text = StringDecoder.Reference.Resolve(ref this.overwriteText);
             this.topPartCheckBox.UseVisualStyleBackColor = true;
             this.edgeUnitLabel.AutoSize = true;
             this.edgeUnitLabel.Location = new System.Drawing.Point(166, 15);
@@ -107,7 +108,7 @@ namespace swtoolbar
             this.edgeUnitLabel.TabIndex = 11;
             this.edgeUnitLabel.Text = "mm";
             this.signLabel.AutoSize = true;
-            this.signLabel.Font = new System.Drawing.Font(StringReferenceHelper.t7CvCYduS5ddvQoqNIj.GaFCdPPEdy(ref this.fontName), 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
+            this.signLabel.Font = new System.Drawing.Font(StringDecoder.Reference.Resolve(ref this.fontName), 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
             this.signLabel.Location = new System.Drawing.Point(101, 15);
             this.signLabel.Name = "signLabel";
             this.signLabel.Size = new System.Drawing.Size(12, 12);
@@ -166,7 +167,7 @@ namespace swtoolbar
             this.statusButton.Name = "statusButton";
             this.statusButton.Size = new System.Drawing.Size(45, 20);
             this.statusButton.TabIndex = 14;
-            this.statusButton.Text = StringReferenceHelper.t7CvCYduS5ddvQoqNIj.GaFCdPPEdy(ref this.singleDimensionStatusText);
+            this.statusButton.Text = StringDecoder.Reference.Resolve(ref this.singleDimensionStatusText);
             this.statusButton.UseVisualStyleBackColor = true;
             this.statusButton.Click += new System.EventHandler(this.StatusButton_Click);
             this.replaceCheckBox.AutoSize = true;
@@ -174,7 +175,7 @@ namespace swtoolbar
             this.replaceCheckBox.Name = "replaceCheckBox";
             this.replaceCheckBox.Size = new System.Drawing.Size(48, 16);
             this.replaceCheckBox.TabIndex = 13;
-            this.replaceCheckBox.Text = StringReferenceHelper.t7CvCYduS5ddvQoqNIj.GaFCdPPEdy(ref this.replaceText);
+            this.replaceCheckBox.Text = StringDecoder.Reference.Resolve(ref this.replaceText);
             this.replaceCheckBox.UseVisualStyleBackColor = true;
             this.faceUnitLabel.AutoSize = true;
             this.faceUnitLabel.Location = new System.Drawing.Point(125, 15);
@@ -201,7 +202,7 @@ namespace swtoolbar
             this.pathTextBox.TabIndex = 10;
             this.pathTextBox.Text = "";
             this.equalsLabel.AutoSize = true;
-            this.equalsLabel.Font = new System.Drawing.Font(StringReferenceHelper.t7CvCYduS5ddvQoqNIj.GaFCdPPEdy(ref this.fontName), 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
+            this.equalsLabel.Font = new System.Drawing.Font(StringDecoder.Reference.Resolve(ref this.fontName), 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
             this.equalsLabel.Location = new System.Drawing.Point(58, 15);
             this.equalsLabel.Name = "equalsLabel";
             this.equalsLabel.Size = new System.Drawing.Size(12, 12);
@@ -257,7 +258,7 @@ namespace swtoolbar
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Tag = "尺寸驱动";
-            this.Text = StringReferenceHelper.t7CvCYduS5ddvQoqNIj.GaFCdPPEdy(ref this.formTitle);
+            this.Text = StringDecoder.Reference.Resolve(ref this.formTitle);
             this.TopMost = true;
             this.Load += new System.EventHandler(this.ToolbarSettingsForm_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ToolbarSettingsForm_FormClosing);

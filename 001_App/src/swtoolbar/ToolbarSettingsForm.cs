@@ -52,9 +52,6 @@ namespace swtoolbar
             this.backLeftText = "后-左";
             this.backRightText = "后-右";
             this.singleDimensionStatusText = "状态：单个尺寸";
-            // Runs before InitializeComponent, so it must not touch controls, which are still null
-            // here.
-            PrepareForm(this);
             this.InitializeComponent();
         }
 
@@ -114,13 +111,13 @@ namespace swtoolbar
                 // Assigning a value outside the control's Minimum..Maximum throws
                 // ArgumentOutOfRangeException, so large radii need wider limits.
                 this.valueUpDown.Value = Convert.ToDecimal(radius * 1000.0);
-                this.Text = StringReferenceHelper.t7CvCYduS5ddvQoqNIj.GaFCdPPEdy(ref this.backLeftText);
+                this.Text = StringDecoder.Reference.Resolve(ref this.backLeftText);
                 this.edgeGroupBox.Enabled = true;
             }
             else if (selectedType == (int)swSelectType_e.swSelCOMPONENTS)
             {
                 this.selectedComponent = this.selectionManager.GetSelectedObject6(1, -1) as Component2;
-                this.Text = StringReferenceHelper.t7CvCYduS5ddvQoqNIj.GaFCdPPEdy(ref this.componentModeText);
+                this.Text = StringDecoder.Reference.Resolve(ref this.componentModeText);
                 this.componentNameLabel.Visible = true;
                 this.componentNameLabel.Text = this.selectedComponent.Name2;
                 this.componentGroupBox.Enabled = true;
@@ -128,7 +125,7 @@ namespace swtoolbar
             else if (selectedType == (int)swSelectType_e.swSelFACES)
             {
                 this.selectedFace = this.selectionManager.GetSelectedObject6(1, -1) as Face2;
-                this.Text = StringReferenceHelper.t7CvCYduS5ddvQoqNIj.GaFCdPPEdy(ref this.frontRightText);
+                this.Text = StringDecoder.Reference.Resolve(ref this.frontRightText);
                 this.faceGroupBox.Enabled = true;
             }
         }

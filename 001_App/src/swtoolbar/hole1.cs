@@ -757,7 +757,7 @@ namespace swtoolbar
 		
 		private static string ResolveText(ref string text)
 		{
-			return (string)StringDecoder.t7CvCYduS5ddvQoqNIj.GaFCdPPEdy(ref text);
+			return StringDecoder.Reference.Resolve(ref text);
 		}
 	}
 }

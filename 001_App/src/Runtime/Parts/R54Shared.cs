@@ -19,3 +19,93 @@ namespace StringDecoder
         internal static string Resolve(ref string text) { return text; }
     }
 }
+
+namespace ComReleaseHelper
+{
+    /// <summary>
+    /// The run report of swtoolbar.HoleCheck: cleared when a check starts, a line per step and per interference, shown
+    /// at the end.
+    /// </summary>
+    internal static partial class ComCleanup
+    {
+        internal static readonly System.Collections.Generic.List<string> ReportLines = new System.Collections.Generic.List<string>();
+
+        /// <summary>Starts a new report.</summary>
+        internal static void RG6ETot2Fs4() { ReportLines.Clear(); }
+
+        /// <summary>Adds a line.</summary>
+        internal static void unMET45pH1V(object line) { ReportLines.Add(System.Convert.ToString(line)); }
+
+        /// <summary>Adds a warning line (an interference found).</summary>
+        internal static void BuwETWFdQLE(object line) { ReportLines.Add(System.Convert.ToString(line)); }
+
+        /// <summary>Adds a label and its value on one line.</summary>
+        internal static void fpkET774JRg(object label, object value) { ReportLines.Add(System.Convert.ToString(label) + System.Convert.ToString(value)); }
+
+        /// <summary>Adds the closing line and, when asked, shows the whole report.</summary>
+        internal static void x2RETSGCYfr(object line, bool show)
+        {
+            ReportLines.Add(System.Convert.ToString(line));
+            if (show)
+            {
+                System.Windows.Forms.MessageBox.Show(string.Join(System.Environment.NewLine, ReportLines));
+            }
+        }
+    }
+}
+
+namespace ApplicationLocator
+{
+    internal static partial class AppHost
+    {
+        /// <summary>Makes the given open document the active one again (after another was opened).</summary>
+        internal static void Bu1GjDuhI8(object model)
+        {
+            int errors = 0;
+            ((SolidWorks.Interop.sldworks.SldWorks)RV8rUUKADe).ActivateDoc3(((SolidWorks.Interop.sldworks.ModelDoc2)model).GetPathName(), false, 0, ref errors);
+        }
+    }
+}
+
+namespace SolidWorksAutomation2
+{
+    internal partial class DrawingFeatureHelper
+    {
+        /// <summary>Opens (or finds the open) document at the path, as the document helper does.</summary>
+        internal static object OpenModelDoc(object path) { return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocument(path); }
+    }
+}
+
+namespace Factories
+{
+    /// <summary>
+    /// The signature options of swtoolbar.SettingsForm under the names it reads; the form reads them in the same order as
+    /// the other option forms read the store's flags (SolidWorksPreferenceTool.PreferenceForm), so each is that flag.
+    /// </summary>
+    internal static partial class SettingsStore2
+    {
+        internal static bool SignOptionA() { return AppStorage.UserDataStore.GetFlag4(); }
+        internal static bool SignOptionB() { return AppStorage.UserDataStore.GetFlag5(); }
+        internal static string GetSignOptionText() { return AppStorage.UserDataStore.ResolveSecret(); }
+        internal static bool SignExcel() { return AppStorage.UserDataStore.GetFlag2(); }
+        internal static bool SignWord() { return AppStorage.UserDataStore.ReadBoolValue(); }
+        internal static bool NeedSignPPTAuthor() { return AppStorage.UserDataStore.GetFlag8(); }
+        internal static bool NeedSignPPT() { return AppStorage.UserDataStore.GetFlag3(); }
+        internal static bool PPTSignatureInvisible() { return AppStorage.UserDataStore.GetFlag0(); }
+        internal static bool AutoStart() { return AppStorage.UserDataStore.GetFlag1(); }
+        internal static bool NeedSign() { return AppStorage.UserDataStore.IsStrictModeEnabled(); }
+        internal static bool NeedStamp() { return AppStorage.UserDataStore.IsPreviewEnabled(); }
+    }
+}
+
+namespace AppContextLib
+{
+    /// <summary>The product values under the names swtoolbar.SettingsForm reads.</summary>
+    internal static partial class AppContext
+    {
+        internal static string ProductName { get { return Wwh9PO3w8BT; } }
+        internal static string ProductCode { get { return nQ09PCjQM9Z; } }
+        internal static float ProductVersion { get { return R7V9PvV1ImE; } }
+        internal static int GetLanguageIndex() { return Wjb9by36Vcl(); }
+    }
+}
