@@ -198,4 +198,112 @@ public class R21Tests : IDisposable
         Assert.Equal("plate", table.Rows[1]["PART NUMBER"]);
         Assert.Contains("sldprt", (string)table.Rows[1]["S34736"]);
     }
+
+    // Opens the BOM exporter the way the launcher does (id 9) with its property list set to the given rows.
+    private BomExporter.BomExportForm OpenBomExporter(params string[][] rows)
+    {
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        var form = (BomExporter.BomExportForm)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(9, false);
+        var grid = Controls(form).OfType<System.Windows.Forms.DataGridView>().Single();
+        grid.Rows.Clear();
+        foreach (string[] row in rows)
+            grid.Rows.Add(row);
+        return form;
+    }
+
+    private static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> Controls(System.Windows.Forms.Control parent)
+    {
+        foreach (System.Windows.Forms.Control child in parent.Controls)
+        {
+            yield return child;
+            foreach (System.Windows.Forms.Control inner in Controls(child))
+                yield return inner;
+        }
+    }
+
+    [Fact]
+    public void BomExporter_WalksTheActiveAssemblyAndCountsEachPartOnce()
+    {
+        File.WriteAllText(Bolt, "<document type='1'><configuration name='Default' /><property configuration='' name='Material' value='Steel' /></document>");
+        Open("frame.sldasm", "<document type='2'><configuration name='Default' />" +
+            $"<component name='bolt-1' path='{Bolt}' configuration='Default' /><component name='bolt-2' path='{Bolt}' configuration='Default' /></document>");
+        var form = OpenBomExporter(new[] { "Material", "Material" });
+        var closer = new System.Windows.Forms.Timer { Interval = 200 };
+        try
+        {
+            // A message box the run may show (a component that does not resolve) is closed here.
+            closer.Tick += (s, e) => { foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(x => x != form).ToList()) f.Close(); };
+            closer.Start();
+            Controls(form).OfType<System.Windows.Forms.Button>().First(b => b.Text == StringResources.StringTable.GetString(302108)).PerformClick();
+            // The properties are read on the worker; its end (on this thread's queue) writes the sheets and the totals.
+            var quantities = typeof(BomExporter.BomExportForm).GetField("quantityTable", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            for (int i = 0; i < 500 && quantities.GetValue(form) == null; i++)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+
+            var root = ((System.Windows.Forms.TreeView)form.componentTree).Nodes.Cast<System.Windows.Forms.TreeNode>().Single();
+            var bolt = root.Nodes.Cast<System.Windows.Forms.TreeNode>().Single();
+            Assert.Equal("bolt", bolt.Text);
+            Assert.Equal(2, bolt.ImageIndex);
+            Assert.Equal(2, ((System.Collections.Hashtable)quantities.GetValue(form))[bolt.Name]);
+        }
+        finally { closer.Stop(); form.Close(); }
+    }
+
+    [Fact]
+    public void BomExporter_NeedsAnAssemblyAndKeepsItsPropertyListInItsFile()
+    {
+        Open("bolt.sldprt", "<document type='1'><configuration name='Default' /></document>");
+        var form = OpenBomExporter(new[] { "Material", "Werkstoff" });
+        try
+        {
+            // A part is no assembly: nothing is walked.
+            Controls(form).OfType<System.Windows.Forms.Button>().First(b => b.Text == StringResources.StringTable.GetString(302108)).PerformClick();
+            Assert.Null(form.componentTree);
+            // Apply writes the list to its file; the next dialog reads it back.
+            typeof(BomExporter.BomExportForm).GetMethod("OnApplyLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, null });
+        }
+        finally { form.Close(); }
+        var again = (BomExporter.BomExportForm)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(9, false);
+        try
+        {
+            var row = Controls(again).OfType<System.Windows.Forms.DataGridView>().Single().Rows[0];
+            Assert.Equal(new object[] { "Material", "Werkstoff" }, new[] { row.Cells[0].Value, row.Cells[1].Value });
+        }
+        finally { again.Close(); }
+    }
+
+    [Fact]
+    public void DependencyCollector_TakesOnlyModelFiles()
+    {
+        // The model kinds are told by extensions that are hidden texts (placeholders here), so a real
+        // extension is not recognised either: only the file path is kept, and no dependency is asked for.
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        string notes = Path.Combine(dir, "notes.txt");
+        File.WriteAllText(notes, "");
+
+        var collector = new DocumentDependencies.DependencyCollector(notes);
+
+        Assert.Equal(notes, collector.FilePath);
+        Assert.Null(collector.DependencyPaths);
+    }
+
+    [Fact]
+    public void ComponentNode_ReadsTheHolesOfTheComponentsPartOnceAndASnapshotPerCall()
+    {
+        SwComponent bolt = Assembly($"<component name='bolt-1' path='{Bolt}' configuration='Default' />")[0];
+        var part = (PartDocument)bolt.GetModelDoc2();
+        part.AddFeature("Boss1", "Extrusion");
+        SwFeature hole = part.AddFeature("Hole1", "HoleWzd");
+        hole.ModifyDefinition(new SwWizardHoleFeatureData2 { HoleDiameter = 6 }, null, null);
+        var node = new AssemblyTraversal.ComponentNode("bolt");
+
+        node.Populate(bolt);
+        node.Populate(bolt);
+
+        Assert.Equal("Hole1", node.ChildItems.Single().FeatureName);
+        Assert.Equal(2, node.Snapshots.Count);
+    }
 }

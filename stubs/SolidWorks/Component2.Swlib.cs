@@ -92,12 +92,12 @@ namespace SolidWorks.Interop.sldworks
         public int GetSuppression() => Suppression;
         public bool IsSuppressed() => Suppression == 0;
 
-        /// <summary>Sets the suppression state; 0 = done, as swSuppressionChangeOk.</summary>
+        /// <summary>Sets the suppression state; answers 2 (swSuppressionChangeOk), the value its callers take for done.</summary>
         public int SetSuppression2(int State)
         {
             Suppression = State;
             Assembly.Touch();
-            return 0;
+            return 2;
         }
 
         public bool IsRoot() => false;

@@ -17,7 +17,6 @@ namespace BomExporter
     using App.ContextMenus;
     using App.CustomProperties;
     using App.Drawings;
-    using App.Forms3;
     using AppStorage;
     using Authoring;
     using Automation;
@@ -46,7 +45,7 @@ namespace BomExporter
     /// sheet per subassembly. Configurations it switches while walking are remembered in
     /// configurationTable and switched back after the export.
     /// </summary>
-    internal class BomExportForm : Form
+    internal partial class BomExportForm : Form
     {
         private object control1;
         private object control2;
@@ -266,7 +265,7 @@ namespace BomExporter
             this.ComputeQuantities((TreeNodeCollection)GetTreeNodes(this.componentTree));
             if (exportWorkbook)
             {
-                OfficeExporter exporter = new OfficeExporter();
+                ExcelExporter exporter = new ExcelExporter();
                 Excel._Workbook workbook = (Excel._Workbook)GetExportResult(exporter);
                 // With no active workbook the method returns at once. The suppression and
                 // configuration-restore steps below are then skipped as well.
@@ -280,7 +279,7 @@ namespace BomExporter
                 this.ExportNode((TreeNode)GetNodeAt(GetTreeNodes(this.componentTree), 0), workbook);
                 SetExcelVisible(GetExcelApplication(workbook), true);
             }
-            oFckmiNT8OCeib6Aac5 suppressor = new oFckmiNT8OCeib6Aac5();
+            DocumentHelper suppressor = new DocumentHelper();
             CollectSelections(suppressor, this.activeModel, this.suppressionTable, this.suppressOption);
             // Switched configurations are restored only after the export has read everything under
             // them.
@@ -399,7 +398,7 @@ namespace BomExporter
             }
             try
             {
-                OfficeExporter exporter = new OfficeExporter();
+                ExcelExporter exporter = new ExcelExporter();
                 Excel._Worksheet worksheet = (Excel._Worksheet)BuildWorksheet(exporter, table, workbook);
                 SetSheetName(worksheet, GetNodeText(node));
                 // Two rows are inserted above the table to make room for the header cells written
@@ -758,7 +757,7 @@ namespace BomExporter
 
         internal static int ReadIntProperty(object target, int defaultValue)
         {
-            return AppMonitor.ParseTagOrDefault(target, defaultValue);
+            return AppMonitor.ParseTagOrDefault((Form)target, defaultValue);
         }
 
         internal static object GetBaseTitle()
@@ -803,7 +802,7 @@ namespace BomExporter
 
         internal static void ShowMessageBox(object grid, object control, object text)
         {
-            ControlHelper.NlGbsEJPBoG(grid, control, text);
+            UiHelpers.ControlHelper.LoadGridFile(grid, control, text);
         }
 
         internal static object GetGridRows(object grid)
@@ -853,7 +852,7 @@ namespace BomExporter
 
         internal static void AddToCollection(object grid, object control)
         {
-            ControlHelper.PGhbs6UcTvI(grid, control);
+            UiHelpers.ControlHelper.SaveGridFile(grid, control);
         }
 
         internal static void SetVisible(object control, bool value)
@@ -878,7 +877,7 @@ namespace BomExporter
 
         internal static void ConfigureGrid(object config, object grid)
         {
-            ((DrawingConfig)config).XKlb97XJx2n((DataGridView)grid);
+            ((DrawingConfig)config).ReadFromGrid((DataGridView)grid);
         }
 
         internal static void SetControlText(object control, object text)
@@ -906,24 +905,9 @@ namespace BomExporter
             ((BackgroundWorker)worker).CancelAsync();
         }
 
-        internal static object BoxBool(bool value)
-        {
-            return SolidWorksDocumentHelper.rgwXwqRraG(value);
-        }
-
         internal static bool RebuildModel(object model)
         {
             return ((IModelDoc2)model).EditRebuild3();
-        }
-
-        internal static bool IsSameEntity(object first, object second)
-        {
-            return PresentationAddin.wnFgWEMe3kS(first, second);
-        }
-
-        internal static bool HasValidLicense()
-        {
-            return ToolbarController.cOFbs7a2fyf();
         }
 
         internal static bool ResolveBool(bool value)
@@ -1078,7 +1062,7 @@ namespace BomExporter
 
         internal static object GetExportResult(object exporter)
         {
-            return ((OfficeExporter)exporter).GetActiveWorkbook();
+            return ((ExcelExporter)exporter).GetOrOpenWorkbook();
         }
 
         internal static object GetNodeAt(object nodes, int index)
@@ -1098,7 +1082,7 @@ namespace BomExporter
 
         internal static void CollectSelections(object suppressor, object model, object table, bool option)
         {
-            ((oFckmiNT8OCeib6Aac5)suppressor).ApplyComponentSuppression((ModelDoc2)model, (Hashtable)table, option);
+            ((DocumentHelper)suppressor).ApplyComponentSuppression((ModelDoc2)model, (Hashtable)table, option);
         }
 
         internal static int GetHashtableCount(object table)
@@ -1213,7 +1197,7 @@ namespace BomExporter
 
         internal static object BuildWorksheet(object exporter, object table, object workbook)
         {
-            return ((OfficeExporter)exporter).CreateTableSheet((DataTable)table, (Excel._Workbook)workbook);
+            return ((ExcelExporter)exporter).GetOrCreateWorksheet((DataTable)table, (Excel._Workbook)workbook);
         }
 
         internal static object GetNodeText(object node)
@@ -1258,7 +1242,7 @@ namespace BomExporter
 
         internal static void FormatRange(object exporter, object range)
         {
-            ((OfficeExporter)exporter).X5DNCe0mTKN((Excel.Range)range);
+            ((ExcelExporter)exporter).ApplyTableStyle((Excel.Range)range);
         }
 
         internal static object GetWorkbookSheets(object workbook)

@@ -367,11 +367,11 @@ namespace ComponentRenamer
             // Each filter check box keeps a fixed caption in its Tag and shows that caption
             // followed by the loader's current count. For example, a Tag of "Offset " with Offset
             // = 3 gives "Offset 3". A null Tag would throw here.
-            SetControlText(offsetFilterCheckBox, ConcatStrings(GetControlTag(offsetFilterCheckBox).ToString(), ((GridColumns.GridColumnLoader)columnLoader).Offset.ToString()));
-            SetControlText(widthFilterCheckBox, ConcatStrings(GetControlTag(widthFilterCheckBox).ToString(), ((GridColumns.GridColumnLoader)columnLoader).Width.ToString()));
-            SetControlText(heightFilterCheckBox, ConcatStrings(GetControlTag(heightFilterCheckBox).ToString(), ((GridColumns.GridColumnLoader)columnLoader).Height.ToString()));
-            SetControlText(depthFilterCheckBox, ConcatStrings(GetControlTag(depthFilterCheckBox).ToString(), ((GridColumns.GridColumnLoader)columnLoader).Depth.ToString()));
-            SetControlText(topFilterCheckBox, ConcatStrings(GetControlTag(topFilterCheckBox).ToString(), ((GridColumns.GridColumnLoader)columnLoader).Top.ToString()));
+            SetControlText(offsetFilterCheckBox, ConcatStrings(GetControlTag(offsetFilterCheckBox).ToString(), ((GridLayout.GridColumnLoader)columnLoader).Offset.ToString()));
+            SetControlText(widthFilterCheckBox, ConcatStrings(GetControlTag(widthFilterCheckBox).ToString(), ((GridLayout.GridColumnLoader)columnLoader).Width.ToString()));
+            SetControlText(heightFilterCheckBox, ConcatStrings(GetControlTag(heightFilterCheckBox).ToString(), ((GridLayout.GridColumnLoader)columnLoader).Height.ToString()));
+            SetControlText(depthFilterCheckBox, ConcatStrings(GetControlTag(depthFilterCheckBox).ToString(), ((GridLayout.GridColumnLoader)columnLoader).Depth.ToString()));
+            SetControlText(topFilterCheckBox, ConcatStrings(GetControlTag(topFilterCheckBox).ToString(), ((GridLayout.GridColumnLoader)columnLoader).Top.ToString()));
             // Marks the form as changed so the new rows count as unsaved state.
             pathsChanged = true;
             SetControlText(pathsTextBox, "");
@@ -474,7 +474,7 @@ namespace ComponentRenamer
         /// </summary>
         private void OnGridCellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            if (GetColumnIndex(e) != ((GridColumns.GridColumnLoader)columnLoader).PriceColumnIndex)
+            if (GetColumnIndex(e) != ((GridLayout.GridColumnLoader)columnLoader).PriceColumnIndex)
             {
                 return;
             }
@@ -493,11 +493,11 @@ namespace ComponentRenamer
             // renames stand out. Rows restored to the old name go back to the default style.
             if (AreStringsDifferent(GetOldName(rename), GetNewName(rename)))
             {
-                SetCellStyle(GetRowNewNameCell(rename), ((GridStyling.GridCellStyles)((GridColumns.GridColumnLoader)columnLoader).Formatter).AlternatingStyle);
+                SetCellStyle(GetRowNewNameCell(rename), ((GridStyling.GridCellStyles)((GridLayout.GridColumnLoader)columnLoader).Formatter).AlternatingStyle);
             }
             else
             {
-                SetCellStyle(GetRowNewNameCell(rename), ((GridStyling.GridCellStyles)((GridColumns.GridColumnLoader)columnLoader).Formatter).DefaultStyle);
+                SetCellStyle(GetRowNewNameCell(rename), ((GridStyling.GridCellStyles)((GridLayout.GridColumnLoader)columnLoader).Formatter).DefaultStyle);
             }
         }
 
@@ -572,7 +572,7 @@ namespace ComponentRenamer
         /// </summary>
         private void OnColumnSettingsClick(object sender, EventArgs e)
         {
-            string columnName = (string)GetColumnName(GetColumnAt(GetGridColumns(fileGrid), ((GridColumns.GridColumnLoader)columnLoader).PriceColumnIndex));
+            string columnName = (string)GetColumnName(GetColumnAt(GetGridColumns(fileGrid), ((GridLayout.GridColumnLoader)columnLoader).PriceColumnIndex));
             App.ColumnSettings.ColumnSettingsForm settingsForm = new App.ColumnSettings.ColumnSettingsForm((DataGridView)fileGrid, columnName, false);
             SetControlVisible(settingsForm.OptionsPanel, false);
             ShowControl(settingsForm);
@@ -583,7 +583,7 @@ namespace ComponentRenamer
         /// </summary>
         private void OnSortClick(object sender, EventArgs e)
         {
-            SortGrid(fileGrid, GetColumnAt(GetGridColumns(fileGrid), ((GridColumns.GridColumnLoader)columnLoader).StatusColumnIndex), ListSortDirection.Ascending);
+            SortGrid(fileGrid, GetColumnAt(GetGridColumns(fileGrid), ((GridLayout.GridColumnLoader)columnLoader).StatusColumnIndex), ListSortDirection.Ascending);
         }
 
         /// <summary>
@@ -793,7 +793,7 @@ namespace ComponentRenamer
             {
                 return;
             }
-            if (GetColumnIndex(e) != ((GridColumns.GridColumnLoader)columnLoader).PriceColumnIndex)
+            if (GetColumnIndex(e) != ((GridLayout.GridColumnLoader)columnLoader).PriceColumnIndex)
             {
                 return;
             }
@@ -1720,7 +1720,7 @@ namespace ComponentRenamer
 
         internal static void AddFilePath(object c, object d)
         {
-            ((GridColumns.GridColumnLoader)c).AddFilePath((string)d);
+            ((GridLayout.GridColumnLoader)c).AddFilePath((string)d);
         }
 
         internal static object GetControlTag(object c)
@@ -1750,7 +1750,7 @@ namespace ComponentRenamer
 
         internal static void UpdateGridRow(object c, object d, bool e, object o)
         {
-            ((GridColumns.GridColumnLoader)c).UpdateRow((DataGridViewRow)d, e, (string)o);
+            ((GridLayout.GridColumnLoader)c).UpdateRow((DataGridViewRow)d, e, (string)o);
         }
 
         internal static bool MoveNextItem(object c)

@@ -742,7 +742,7 @@ namespace DXhIV0NSktAgf2U9wnb
             // The configuration name may be replaced by the resolver before the property manager
             // is fetched.
             CustomPropertyReader.ResolveConfigurationName(model, ref configurationName);
-            CustomPropertyManager manager = model.Extension.CustomPropertyManager[configurationName];
+            CustomPropertyManager manager = model.Extension.get_CustomPropertyManager(configurationName);
             if (ComponentNameCallSites.ConvertStringArray == null)
             {
                 ComponentNameCallSites.ConvertStringArray = CallSite<Func<CallSite, object, string[]>>.Create((CallSiteBinder)CreateConvertBinder(CSharpBinderFlags.ConvertExplicit, ToType(typeof(string[]).TypeHandle), typeof(DocumentHelper)));
@@ -986,7 +986,7 @@ namespace DXhIV0NSktAgf2U9wnb
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ConvertPropertyValue(object value)
         {
-            return CustomPropertyReader.ConvertValue(value);
+            return CustomPropertyReader.TrimConfigurationSuffix(value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

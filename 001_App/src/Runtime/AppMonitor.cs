@@ -14,6 +14,7 @@ namespace ProcessMonitor.Utilities
         /// <summary>Form id -> how to create that form.</summary>
         internal static readonly Dictionary<int, Func<Form>> Forms = new Dictionary<int, Func<Form>>
         {
+            { 9, () => new BomExporter.BomExportForm() },
             { 32, () => new swtoolbar.hole1() },
             { 120, () => new AboutDialogApp.AboutForm("") },
             { 121, () => new App.Grid.DataGridForm() },
