@@ -485,4 +485,71 @@ public class R55Tests : IDisposable
         Assert.Equal(7, app.GetUserPreferenceIntegerValue(99));
         form.Dispose();
     }
+
+    [Fact]
+    public void List_picker_closes_on_select_only_once_an_item_is_chosen()
+    {
+        ToolbarApp.ListPickerForm form = (ToolbarApp.ListPickerForm)AppMonitor.FindOrCreateForm(391, false);
+        Application.DoEvents();
+        ListBox list = (ListBox)Field(form, "itemListBox");
+        list.Items.AddRange(new object[] { "a.sldprt", "b.sldasm" });
+        Call(form, "SelectButton_Click", null, EventArgs.Empty);
+        Assert.False(form.IsDisposed);
+        Assert.Equal("", form.GetSelectedItemText());
+        list.SelectedIndex = 1;
+        Assert.Equal("b.sldasm", form.GetSelectedItemText());
+        Call(form, "SelectButton_Click", null, EventArgs.Empty);
+        Assert.True(form.IsDisposed);
+    }
+
+    [Fact]
+    public void Report_options_radios_switch_the_option_panel_and_closing_saves_the_choice()
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(392, false);
+        Application.DoEvents();
+        Assert.IsType<SolidWorksReport.MainForm>(form);
+        Assert.Equal(1, ((Control)Field(form, "progressHost")).Controls.Count);
+        ((RadioButton)Field(form, "fourthRadio")).Checked = true;
+        Assert.False(((Control)Field(form, "checkBox1")).Enabled);
+        Assert.True(((Control)Field(form, "checkBox3")).Enabled && ((Control)Field(form, "firstRadio")).Enabled);
+        form.Close();
+
+        // Closing saves the nineteen controls in order under the settings key (fifth radio first); the restore on
+        // reopening compares against hidden texts, so it runs on the placeholders and the saved entries are read here.
+        string[] saved = SettingsStore.SettingsManager.ReadStringSetting("S354022").Split(new[] { "S59318" }, StringSplitOptions.None);
+        Assert.Equal(19, saved.Length);
+        Assert.Contains("Checked: True", saved[1]);
+        Assert.Contains("Checked: False", saved[4]);
+    }
+
+    [Fact]
+    public void Drawing_collector_hands_on_the_drawing_beside_each_listed_model_and_drops_models_without_one()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "r55coll" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        // The separator and the extensions are hidden texts: on the placeholders the drawing of an upper-case model
+        // path is its folder + "S7498" + its name + "S22320".
+        string drawing = dir + "S7498" + "BRACKET" + "S22320";
+        File.WriteAllText(drawing, "");
+        Form form = (Form)AppMonitor.FindOrCreateForm(393, false);
+        Application.DoEvents();
+        Assert.Equal(1, ((TabControl)Field(form, "tabControl")).SelectedIndex);
+        ListBox pending = (ListBox)Field(form, "pendingItemsList");
+        pending.Items.AddRange(new object[] { Path.Combine(dir, "BRACKET.SLDPRT"), Path.Combine(dir, "missing.sldprt"), "" });
+        Call(form, "CollectButton_Click", null, EventArgs.Empty);
+        Assert.Equal(drawing + Environment.NewLine, Clipboard.GetText());
+        Assert.Empty(pending.Items);
+
+        // Opened with a caller's list, the drawings go into that list once each.
+        ListBox target = new ListBox();
+        ToolbarApp.DrawingCollectorForm withList = new ToolbarApp.DrawingCollectorForm(ref target);
+        pending = (ListBox)Field(withList, "pendingItemsList");
+        for (int i = 0; i < 2; i++)
+        {
+            pending.Items.Add(Path.Combine(dir, "BRACKET.SLDPRT"));
+            Call(withList, "CollectButton_Click", null, EventArgs.Empty);
+        }
+        Assert.Equal(new object[] { drawing }, target.Items.Cast<object>().ToArray());
+        withList.Dispose();
+    }
 }

@@ -136,7 +136,6 @@ namespace SolidWorksReport
             secondFlag = true;
             // All fields above are set before InitializeComponent, so anything it reads already
             // holds its value.
-            PrepareForm(this);
             InitializeComponent();
         }
 
@@ -258,7 +257,7 @@ namespace SolidWorksReport
                     Control control = (Control)GetCurrentItem(items);
                     // This is an exact type comparison. Children of the resolved type keep their
                     // current Enabled state, while subclasses of that type are not skipped.
-                    if (AreSameTypes(control.GetType(), GetTypeFromHandle(GetTypeHandle(16777247))))
+                    if (AreSameTypes(control.GetType(), typeof(RadioButton)))
                         continue;
                     SetEnabled(control, enabled);
                 }
@@ -700,11 +699,6 @@ namespace SolidWorksReport
             return ((string)value).Replace((string)oldValue, (string)newValue);
         }
 
-        internal static void AddEntryItem(object exporter, object value)
-        {
-            ((PptExport.SlideExporter)exporter).Qumk2rkDmlw((string)value);
-        }
-
         internal static object GetArrangedEnumerator(object collection)
         {
             // Control.Controls is a ControlCollection, which derives from
@@ -715,11 +709,6 @@ namespace SolidWorksReport
         internal static object GetCurrentItem(object enumerator)
         {
             return ((IEnumerator)enumerator).Current;
-        }
-
-        internal static RuntimeTypeHandle GetTypeHandle(int token)
-        {
-            return MetadataTokens.TokenResolver.GetTypeHandle(token);
         }
 
         internal static Type GetTypeFromHandle(RuntimeTypeHandle handle)

@@ -35,9 +35,6 @@ namespace ToolbarApp
 			textValue4 = GetResourceString(227236);
 			textValue5 = GetResourceString(14138);
 			textValue6 = GetResourceString(4046);
-			// Registered before InitializeComponent, so the instance is known even if building the
-			// controls throws.
-			RegisterInstance(this);
 			InitializeComponent();
 		}
 
@@ -165,12 +162,6 @@ namespace ToolbarApp
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetControlEnabled(object c, bool d)
-		{
-			ProcessMonitor.Utilities.AppMonitor.SetControlEnabled(c, d);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ConfirmAction(object c, object d, bool e)
 		{
 			SettingsPersistence.SettingsManager.BuildWindowStateString(c, d, e);
@@ -206,12 +197,6 @@ namespace ToolbarApp
 		{
 			// An index outside 0..Count-1 throws ArgumentOutOfRangeException.
 			return ((ListBox.ObjectCollection)c)[d];
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object FormatGrid(object c, object d)
-		{
-			return ((GridExport.GridDataExporter)c).ConvertGridToTable((DataGridView)d);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -288,12 +273,6 @@ namespace ToolbarApp
 		{
 			// Null elements count as empty. A null array throws ArgumentNullException.
 			return string.Concat((string[])c);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool TryCopyFile(object c, object d, bool e)
-		{
-			return TreeXmlExport.TreeExportHelper.TryCopyFile(c, d, e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -406,12 +385,6 @@ namespace ToolbarApp
 		internal static void AddClickHandler(object c, object d)
 		{
 			((Control)c).Click += (EventHandler)d;
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetToolbarResource()
-		{
-			return Resources.GetToolbarImage();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -130,7 +130,6 @@ namespace ToolbarApp
 
 		internal DrawingCollectorForm()
 		{
-			GsPwsMb4AgQkloTdQCSG(this);
 			AhLmYFN4CCR();
 			// Only the parameterless form opens on the second tab; the list form keeps the
 			// designer default.
@@ -139,7 +138,6 @@ namespace ToolbarApp
 
 		internal DrawingCollectorForm(ref ListBox list)
 		{
-			GsPwsMb4AgQkloTdQCSG(this);
 			AhLmYFN4CCR();
 			targetList = list;
 		}
@@ -251,12 +249,12 @@ namespace ToolbarApp
 
 		private void CollectButton_Click(object sender, EventArgs e)
 		{
-			x1dmYq4e0NR(false);
+			ProcessDrawingItems(false);
 		}
 
 		private void OpenButton_Click(object sender, EventArgs e)
 		{
-			x1dmYq4e0NR(true);
+			ProcessDrawingItems(true);
 		}
 
 		internal static object LookupResource(int id)

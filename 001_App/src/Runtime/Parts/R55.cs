@@ -75,3 +75,40 @@ namespace AddInHost
         internal static int BlemhNW3YNt() { return Conversion.UnitConverter.DefaultDigits; }
     }
 }
+
+namespace AddInHost
+{
+    internal static partial class AppInstance
+    {
+        /// <summary>Restores the saved states of the controls under the key (ToolbarApp's drawing collector on Load;
+        /// SheetExporter, ColumnExport, BallonsDrawingModel): the settings manager's restore, the count of states applied.</summary>
+        internal static int VL2mUgasdeb(object controls, object key) { return SettingsStore.SettingsManager.CountMatchingItems(controls, key); }
+
+        /// <summary>Saves the states of the controls under the key (the same callers, on closing).</summary>
+        internal static bool J9qmUVEHYqQ(object controls, object key) { return SettingsStore.SettingsManager.MatchesControlValue(controls, key); }
+    }
+}
+
+namespace Formatting2
+{
+    internal partial class NumberFormatter
+    {
+        /// <summary>A path split into its folder, its file name without extension and its extension (ToolbarApp's drawing
+        /// collector builds the drawing beside a model from the three; SheetExporter finds a tile's image by the first two).</summary>
+        internal static string[] FMyRrE1NAQ4(object path)
+        {
+            string text = (string)path;
+            return new string[] { System.IO.Path.GetDirectoryName(text), System.IO.Path.GetFileNameWithoutExtension(text), System.IO.Path.GetExtension(text) };
+        }
+    }
+}
+
+namespace ComReleaseHelper
+{
+    internal static partial class ComCleanup
+    {
+        /// <summary>Hands a collected text on through the clipboard (ToolbarApp's drawing collector, which passes only a
+        /// non-empty text when it has no list to fill).</summary>
+        internal static void orqETBpP3tg(object text) { System.Windows.Forms.Clipboard.SetText((string)text); }
+    }
+}
