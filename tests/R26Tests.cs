@@ -125,6 +125,125 @@ public class R26Tests : IDisposable
         Assert.Equal("b.slddrw", SettingsStore.SettingsManager.ReadStringSetting("S129056"));
     }
 
+    /// <summary>Runs the action while a timer closes any message box it shows; returns the messages reported meanwhile.</summary>
+    private static string WithMessagesClosed(Action action)
+    {
+        string before = ComHelpers.ComHelper.ReportedMessages;
+        Timer closer = new Timer { Interval = 200 };
+        closer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { box.Close(); } };
+        closer.Start();
+        try
+        {
+            action();
+        }
+        finally
+        {
+            closer.Stop();
+        }
+        return ComHelpers.ComHelper.ReportedMessages.Substring(before.Length);
+    }
+
+    [Fact]
+    public void GridForm_menu_renames_headers_selects_a_column_and_opens_the_grid_windows()
+    {
+        // A grid tool borrows the menu as the SQL table editor does (UpdateContextMenu).
+        Form host = new Form();
+        DataGridView grid = new DataGridView { AllowUserToAddRows = false };
+        host.Controls.Add(grid);
+        host.Show();
+        grid.ContextMenuStrip = (ContextMenuStrip)new DataGridTools.GridForm().contextMenuSource;
+        grid.Columns.Add("a", "a");
+        grid.Columns.Add("b", "b");
+        grid.Columns.Add("c", "c");
+        grid.Rows.Add("Id", "", "Id");
+        grid.Rows.Add("1", "2", "3");
+        ContextMenuStrip menu = grid.ContextMenuStrip;
+        // Mono sets the menu's source control only on a real right click; .NET also on Show(control, point).
+        typeof(ContextMenuStrip).GetField("source_control", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(menu, grid);
+        menu.Show(grid, new System.Drawing.Point(5, 5));
+        Application.DoEvents();
+        menu.Close();
+        ToolStripItem Item(string name) => menu.Items[name];
+
+        Item("control2").PerformClick();
+        // Empty header cells and repeated texts keep the old name.
+        Assert.Equal(new[] { "Id", "b", "c" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
+        Assert.Contains("Id" + Environment.NewLine + "b" + Environment.NewLine + "c", WithMessagesClosed(() => Item("control1").PerformClick()));
+
+        grid.ClearSelection();
+        grid.CurrentCell = grid.Rows[1].Cells[2];
+        Item("control3").PerformClick();
+        Assert.True(grid.Rows[0].Cells[2].Selected && grid.Rows[1].Cells[2].Selected);
+        Assert.False(grid.Rows[0].Cells[0].Selected);
+
+        // The column-settings item is shown on request only; both items open their window on the grid.
+        Assert.False(Item("visibleTarget").Available);
+        Item("visibleTarget").PerformClick();
+        Item("Slot44").PerformClick();
+        Assert.Single(Application.OpenForms.OfType<App.ColumnSettings.ColumnSettingsForm>());
+        Assert.Single(Application.OpenForms.OfType<GridForms.GridReportForm>());
+    }
+
+    [Fact]
+    public void ColorGridApp_reads_the_mode_list_gives_its_colours_and_saves_it_on_close()
+    {
+        // Mode 2 (the layer exporter's) keeps its list in the hidden file name S454394 of the data folder.
+        string file = AppStorage.UserDataStore.GetDataFilePath() + "S454394";
+        File.WriteAllLines(file, new[] { "255,0,0", "1,2", "bad,x,y", "0,128,255" });
+        Form form = null;
+        string messages = WithMessagesClosed(() => form = Open(184));
+        // A text that is no colour is reported and taken as red.
+        Assert.Contains("bad,x,y", messages);
+        ColorGridApp.MainForm grid = (ColorGridApp.MainForm)form;
+        List<System.Drawing.Color> colors = null;
+        WithMessagesClosed(() => colors = grid.CollectRowColors());
+        Assert.Equal(new[] { System.Drawing.Color.FromArgb(255, 0, 0), System.Drawing.Color.Red, System.Drawing.Color.FromArgb(0, 128, 255) }, colors);
+        DataGridView view = Field<DataGridView>(form, "dataGridView1");
+        Assert.Equal(System.Drawing.Color.FromArgb(0, 128, 255), view.Rows[3].Cells[0].Style.BackColor);
+        view.ClearSelection();
+        view.Rows[0].Cells[0].Selected = true;
+        Call(form, "deleteButton_Click", null, EventArgs.Empty);
+        WithMessagesClosed(() => form.Close());
+        // Rows too short to be a colour are dropped on saving.
+        Assert.Equal(new[] { "bad,x,y", "0,128,255" }, File.ReadAllLines(file));
+    }
+
+    [Fact]
+    public void DataGridApp_shows_the_given_table_and_keeps_its_window_position()
+    {
+        Assert.True(Open(185).Visible);
+        DataGridApp.MainForm form = new DataGridApp.MainForm(Table(new[] { "a", "b" }, new[] { "c", "d" }));
+        form.currentFilter = "x";
+        form.Show();
+        DataGridView grid = Field<DataGridView>(form, "dataGridView1");
+        Assert.Equal(2, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+        Assert.Equal("x", grid.Tag);
+        form.Location = new System.Drawing.Point(40, 50);
+        form.Close();
+        // Saved under the hidden key S140604 (with the settings prefix S329002), parts joined by the hidden S4176.
+        Assert.Equal("40S417650", SettingsStore.SettingsManager.ReadStringSetting("S329002S140604"));
+    }
+
+    [Fact]
+    public void DataGridViewer_shows_the_given_table_and_keeps_its_window_position()
+    {
+        Assert.True(Open(186).Visible);
+        DataTable table = Table(new[] { "a", "b" }, new[] { "c", "d" }, new[] { "e", "f" });
+        DataGridViewer.DataGridViewerForm form = new DataGridViewer.DataGridViewerForm(table);
+        form.GridTag = "filter";
+        form.Show();
+        DataGridView grid = Field<DataGridView>(form, "dataGridView");
+        Assert.Same(table, grid.DataSource);
+        Assert.Equal("filter", grid.Tag);
+        // Edits in the grid reach the caller's table.
+        grid.Rows[0].Cells[0].Value = "z";
+        grid.EndEdit();
+        Assert.Equal("z", table.Rows[0][0]);
+        form.Location = new System.Drawing.Point(60, 70);
+        form.Close();
+        Assert.Equal("60S417670", SettingsStore.SettingsManager.ReadStringSetting("S329002S438858"));
+    }
+
     private static DataTable Table(params string[][] rows)
     {
         DataTable table = new DataTable();

@@ -428,4 +428,199 @@ public class R4CTests : IDisposable
         Assert.Equal("Steel", found.ProtectedValue);
         Assert.Throws<InvalidCastException>(() => Settings.SettingEntry.FindByKey(5, list));
     }
+    // A sheet file of two sheets (the table-file format, with its schema): "Parts" (Code, Name, Qty) and "S4612" (Code,
+    // Mass), the second under the hidden name the merge takes its source from (placeholder).
+    private static string WriteSheets(string folder, string firstName)
+    {
+        var set = new System.Data.DataSet();
+        var parts = set.Tables.Add(firstName);
+        parts.Columns.Add("Code"); parts.Columns.Add("Name"); parts.Columns.Add("Qty");
+        parts.Rows.Add("A1", "Plate", "2");
+        parts.Rows.Add("B2", "Bolt", "");
+        var masses = set.Tables.Add("S4612");
+        masses.Columns.Add("Code"); masses.Columns.Add("Mass");
+        masses.Rows.Add("B2", "0.05");
+        string path = System.IO.Path.Combine(folder, "sheets.xml");
+        set.WriteXml(path, System.Data.XmlWriteMode.WriteSchema);
+        return path;
+    }
+
+    private static string TempFolder()
+    {
+        string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "r4c-" + Guid.NewGuid().ToString("N"));
+        System.IO.Directory.CreateDirectory(folder);
+        return folder;
+    }
+
+    [Fact]
+    public void Sheet_editor_loads_the_sheets_edits_rows_and_columns_switches_sheet_and_saves_all_sheets()
+    {
+        string path = WriteSheets(TempFolder(), "Parts");
+        Form form = Open(347);
+        Call(form, "LoadFile", path);
+        DataGridView grid = Field<DataGridView>(form, "dataGridView");
+        var parts = (System.Data.DataTable)grid.DataSource;
+        Assert.Equal("Parts", Field<ToolStripItem>(form, "sheetNameItem").Text);
+
+        // A row goes in before the selected one; the selected column is duplicated right after it ("S4598" suffix).
+        grid.CurrentCell = grid.Rows[1].Cells[1];
+        grid.Rows[1].Selected = true;
+        Call(form, "InsertRowButton_Click", null, EventArgs.Empty);
+        Assert.Equal(3, parts.Rows.Count);
+        Assert.Equal("B2", parts.Rows[2]["Code"]);
+        Call(form, "DuplicateColumnButton_Click", null, EventArgs.Empty);
+        Assert.Equal(new[] { "Code", "Name", "NameS4598", "Qty" }, parts.Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName));
+        Assert.Equal("Plate", parts.Rows[0]["NameS4598"]);
+
+        Call(form, "NextSheetButton_Click", null, EventArgs.Empty);
+        Assert.Equal("S4612", Field<ToolStripItem>(form, "sheetNameItem").Text);
+        Assert.Equal("S4612", ((System.Data.DataTable)grid.DataSource).TableName);
+        Call(form, "NextSheetButton_Click", null, EventArgs.Empty);
+        Assert.Equal("Parts", ((System.Data.DataTable)grid.DataSource).TableName);
+
+        Call(form, "SaveButton_Click", null, EventArgs.Empty);
+        var saved = new System.Data.DataSet();
+        saved.ReadXml(path);
+        Assert.Equal(new[] { "Parts", "S4612" }, saved.Tables.Cast<System.Data.DataTable>().Select(t => t.TableName));
+        Assert.Equal(3, saved.Tables["Parts"].Rows.Count);
+        Assert.True(saved.Tables["Parts"].Columns.Contains("NameS4598"));
+    }
+
+    [Fact]
+    public void Sheet_editor_opens_the_column_settings_on_the_selected_column()
+    {
+        Form form = Open(347);
+        Call(form, "LoadFile", WriteSheets(TempFolder(), "Parts"));
+        DataGridView grid = Field<DataGridView>(form, "dataGridView");
+        grid.CurrentCell = grid.Rows[0].Cells[2];
+        Call(form, "ColumnSettingsButton_Click", null, EventArgs.Empty);
+        Application.DoEvents();
+
+        Form settings = Application.OpenForms.OfType<App.ColumnSettings.ColumnSettingsForm>().Single();
+        Assert.Equal("Qty", ((ComboBox)Field<object>(settings, "columnComboBox")).Text);
+        settings.Close();
+    }
+
+    [Fact]
+    public void Sheet_editor_merges_the_source_sheet_into_the_target_by_first_column_and_drops_the_source()
+    {
+        // The merge's target and source are hidden sheet names (placeholders S1516 and S4612).
+        Form form = Open(347);
+        Call(form, "LoadFile", WriteSheets(TempFolder(), "S1516"));
+        Call(form, "MergeTablesButton_Click", null, EventArgs.Empty);
+
+        List<System.Data.DataTable> tables = Field<List<System.Data.DataTable>>(form, "tables");
+        System.Data.DataTable target = Assert.Single(tables);
+        Assert.Equal("0.05", target.Rows[1]["Mass"]);
+        Assert.Equal(DBNull.Value, target.Rows[0]["Mass"]);
+    }
+
+    [Fact]
+    public void Sheet_editor_removes_only_columns_with_no_value_in_any_row_and_keeps_a_missing_file_empty()
+    {
+        Form form = Open(347);
+        Call(form, "LoadFile", System.IO.Path.Combine(TempFolder(), "missing.xml"));
+        DataGridView grid = Field<DataGridView>(form, "dataGridView");
+        Assert.Null(grid.DataSource);
+
+        var table = new System.Data.DataTable("T");
+        table.Columns.Add("Code"); table.Columns.Add("Empty"); table.Columns.Add("Qty");
+        table.Rows.Add("A1", "", null);
+        table.Rows.Add("B2", null, "4");
+        grid.DataSource = table;
+        Application.DoEvents();
+        Call(form, "RemoveEmptyColumnsButton_Click", null, EventArgs.Empty);
+        Assert.Equal(new[] { "Code", "Qty" }, table.Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName));
+    }
+
+    private static string MaterialFile => AppStorage.UserDataStore.GetExecutableFolder() + "S33192";
+
+    [Fact]
+    public void Material_table_shows_the_built_in_list_saves_the_edited_grid_and_shows_the_saved_file_when_reopened()
+    {
+        System.IO.File.Delete(MaterialFile);
+        try
+        {
+            Form form = Open(348);
+            DataGridView grid = Field<DataGridView>(form, "dgvList");
+            // No file yet: the built-in list (hidden texts), eleven rows.
+            Assert.Equal(11, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            Assert.Equal("S648", grid.Rows[0].Cells["S7076"].Value);
+
+            // The set-value item writes its hidden text into the selected row's last column; clear empties it.
+            grid.CurrentCell = grid.Rows[1].Cells[0];
+            Call(form, "tmiSetValue_Click", null, EventArgs.Empty);
+            Assert.Equal("S33698", grid.Rows[1].Cells["S32152"].Value);
+            grid.Rows[0].Cells["S32070"].Value = "Steel";
+            Call(form, "btnSave_Click", null, EventArgs.Empty);
+            form.Close();
+
+            var saved = (System.Data.DataTable)TreeXmlExport.TreeExportHelper.LoadTable(MaterialFile, false);
+            Assert.Equal("Steel", saved.Rows[0]["S32070"]);
+            Assert.Equal("", saved.Rows[0]["S32120"]);
+
+            Form again = Open(348);
+            grid = Field<DataGridView>(again, "dgvList");
+            Assert.Equal("Steel", grid.Rows[0].Cells["S32070"].Value);
+            Assert.Equal("S33698", grid.Rows[1].Cells["S32152"].Value);
+        }
+        finally
+        {
+            System.IO.File.Delete(MaterialFile);
+        }
+    }
+
+    [Fact]
+    public void Material_table_shows_the_built_in_list_for_an_empty_file_and_a_copy_button_keeps_an_existing_copy()
+    {
+        string copy = AppStorage.UserDataStore.GetExecutableFolder() + "S33232";
+        var table = new System.Data.DataTable("M");
+        table.Columns.Add("S7076"); table.Columns.Add("S32070"); table.Columns.Add("S32120"); table.Columns.Add("S32152");
+        TreeXmlExport.TreeExportHelper.SaveTable(MaterialFile, table, false);
+        table.Rows.Add("C1", "Copper", "", "");
+        TreeXmlExport.TreeExportHelper.SaveTable(copy, table, false);
+        try
+        {
+            // The file in use holds no rows: the built-in list comes back. (The mode that picks a copy is compared
+            // lower-cased with a hidden text, which as a placeholder starts upper-case, so no mode picks a copy here.)
+            Form form = Open(348);
+            Assert.Equal(11, Field<DataGridView>(form, "dgvList").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+
+            // The copy exists, so its button asks nothing, copies nothing and keeps the file in use.
+            Call(form, "btnStlPath_Click", null, EventArgs.Empty);
+            Assert.Equal(MaterialFile, Field<string>(form, "dataFilePath"));
+            Assert.Equal(Color.FromArgb(255, 222, 222), Field<Button>(form, "btnStlPath").BackColor);
+            Assert.Equal(Color.White, Field<Button>(form, "btnFindPPT").BackColor);
+            Assert.Equal("Copper", ((System.Data.DataTable)TreeXmlExport.TreeExportHelper.LoadTable(copy, false)).Rows[0][1]);
+        }
+        finally
+        {
+            System.IO.File.Delete(copy);
+            System.IO.File.Delete(MaterialFile);
+        }
+    }
+    [Fact]
+    public void Radio_group_gets_one_button_per_settings_entry_and_hands_the_checked_key_to_the_caller()
+    {
+        // The entries file is a hidden name in the program folder (placeholder S199792): key=value lines.
+        string file = AppStorage.UserDataStore.GetExecutableFolder() + "S199792";
+        System.IO.File.WriteAllLines(file, new[] { "Steel=7.85", "Alu=2.7", "no entry" });
+        try
+        {
+            var box = new GroupBox();
+            var chosen = new List<string>();
+            new RadioOptions.RadioGroupLoader().PopulateRadioButtons(box, key => chosen.Add(key));
+            RadioButton[] buttons = box.Controls.OfType<RadioButton>().ToArray();
+            Assert.Equal(new[] { "Steel", "Alu" }, buttons.Select(b => (string)b.Tag));
+            Assert.Equal(new Point(20, 60), buttons[1].Location);
+
+            buttons[0].Checked = true;
+            buttons[1].Checked = true;
+            Assert.Equal(new[] { "Steel", "Alu" }, chosen);
+        }
+        finally
+        {
+            System.IO.File.Delete(file);
+        }
+    }
 }

@@ -8,7 +8,7 @@ namespace ColorUtilities
 	/// Small helpers for colors, strings and logging, plus conversion of a color into fractional
 	/// channels.
 	/// </summary>
-	internal class ColorNormalizer
+	internal partial class ColorNormalizer
 	{
 		private static object localizedText;
 

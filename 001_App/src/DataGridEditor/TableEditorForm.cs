@@ -151,7 +151,7 @@ namespace DataGridEditor
                 {
                     dataGridView1.Columns[columnName].ReadOnly = true;
 
-                    dataGridView1.Columns[columnName].DefaultCellStyle = gridStyles.ErrorCellStyle;
+                    dataGridView1.Columns[columnName].DefaultCellStyle = (DataGridViewCellStyle)gridStyles.ErrorCellStyle;
                 }
             }
 
@@ -180,7 +180,7 @@ namespace DataGridEditor
                         // from the grid throws, which skips the remaining rows.
                         if (columnStyle.Length > 0)
                         {
-                            dataGridView1.Columns[columnName].DefaultCellStyle = gridStyles.DisabledCellStyle;
+                            dataGridView1.Columns[columnName].DefaultCellStyle = (DataGridViewCellStyle)gridStyles.DisabledCellStyle;
                         }
                     }
                 }

@@ -97,7 +97,7 @@ namespace DataGridTools
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowReportMenuItem_Click(object sender, EventArgs e)
         {
-            ReportingApp.ReportForm reportForm = new ReportingApp.ReportForm(
+            App.ColumnSettings.ColumnSettingsForm reportForm = new App.ColumnSettings.ColumnSettingsForm(
                 (DataGridView)sourceGrid, "", false);
             GridForm.ShowControl(reportForm);
         }

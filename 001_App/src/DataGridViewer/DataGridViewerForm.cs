@@ -9,8 +9,8 @@ namespace DataGridViewer
     internal partial class DataGridViewerForm : Form
     {
         /// <summary>
-        /// The caption strings are resolved before InitializeForm and SetupComponents run, so those
-        /// steps can read them. The table is stored last and is not read until Load.
+        /// The caption strings are resolved before SetupComponents runs, so that
+        /// step can read them. The table is stored last and is not read until Load.
         /// </summary>
         internal DataGridViewerForm(DataTable c)
         {
@@ -25,7 +25,6 @@ namespace DataGridViewer
             text6 = LookupResource(233196);
             text7 = LookupResource(438754);
             text8 = LookupResource(438806);
-            InitializeForm(this);
             SetupComponents();
             dataTable = c;
         }
@@ -193,11 +192,6 @@ namespace DataGridViewer
         internal static void CloseResource(object c)
         {
             DiagnosticsLogging.DiagnosticLogger.ReportNoStack(c);
-        }
-
-        internal static void SetLabelText(object c, object d)
-        {
-            (c as App.Reporting.MainForm).lUcb1DHCrum((d as String));
         }
 
         internal static object GetGridDataSource(object c)

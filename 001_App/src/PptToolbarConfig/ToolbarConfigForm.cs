@@ -56,7 +56,7 @@ namespace PptToolbarConfig
                 // Only a stored name longer than one character replaces the combo box text; a
                 // one-character or empty value keeps the designer default. A missing setting goes
                 // to the catch block and does not stop the form from loading.
-                string name = (string)Settings.Default.AddPPT_NameStl2;
+                string name = (string)swtoolbar.Properties.Settings.Default.AddPPT_NameStl2;
                 if (name.Length > 1)
                 {
                     fileComboBox.Text = name;
@@ -78,8 +78,8 @@ namespace PptToolbarConfig
                 // Failures while saving settings are ignored so that closing is never blocked.
                 if (fileComboBox.Text.Length > 0)
                 {
-                    Settings.Default.AddPPT_NameStl2 = fileComboBox.Text;
-                    Settings.Default.Save();
+                    swtoolbar.Properties.Settings.Default.AddPPT_NameStl2 = fileComboBox.Text;
+                    swtoolbar.Properties.Settings.Default.Save();
                 }
             }
             catch

@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using App.ColumnSettings;
 using DataTableTools;
-using Metadata;
 using OptionsUi2;
 using ProcessMonitor.Utilities;
 using StringResources;
@@ -192,12 +191,7 @@ namespace SheetEditor
 
 		private static string GetResourceText(int id)
 		{
-			return (string)StringTable.GetString(id);
-		}
-
-		private static Type ResolveType(int token)
-		{
-			return Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(token));
+			return (string)StringResources.StringTable.GetString(id);
 		}
 
 		private void SheetEditorForm_Load(object sender, EventArgs e)
@@ -376,12 +370,12 @@ namespace SheetEditor
 			{
 				return;
 			}
-			string columnName = dialog.OptionsComboBox.Text;
+			string columnName = ((Control)dialog.OptionsComboBox).Text;
 			DataTable table = (DataTable)dataGridView.DataSource;
 			// The new column is appended and then moved to the selected column's ordinal. That
 			// moves the selected column and everything after it one place to the right; for
 			// example, selecting index 2 of 5 puts the new column at 2 and the old one at 3.
-			table.Columns.Add(columnName, ResolveType(DefaultColumnTypeToken));
+			table.Columns.Add(columnName, typeof(string));
 			table.Columns[table.Columns.Count - 1].SetOrdinal(columnIndex);
 			dataGridView.DataSource = table;
 			dataGridView.Refresh();
@@ -395,7 +389,7 @@ namespace SheetEditor
 			DataTable table = (DataTable)dataGridView.DataSource;
 			if (!table.Columns.Contains(columnName))
 			{
-				table.Columns.Add(columnName, ResolveType(DefaultColumnTypeToken));
+				table.Columns.Add(columnName, typeof(string));
 			}
 			ToolStripMenuItem item = sender as ToolStripMenuItem;
 			string value = item.Text;
@@ -424,7 +418,7 @@ namespace SheetEditor
 				{
 					bool value = Convert.ToBoolean(columnName);
 					columnName = item.Tag.ToString();
-					table.Columns.Add(columnName, ResolveType(FlagColumnTypeToken));
+					table.Columns.Add(columnName, typeof(bool));
 					// Makes the flag column writable so the fill loop below can set every row.
 					table.Columns[columnName].ReadOnly = false;
 					foreach (DataRow row in table.Rows)
@@ -440,7 +434,7 @@ namespace SheetEditor
 					{
 						columnName = item.Tag.ToString();
 					}
-					table.Columns.Add(columnName, ResolveType(DefaultColumnTypeToken));
+					table.Columns.Add(columnName, typeof(string));
 				}
 			}
 			dataGridView.DataSource = table;
@@ -513,12 +507,12 @@ namespace SheetEditor
 			OptionsForm dialog = new OptionsForm(options);
 			// The options panel is disabled, so only the text box edit of the current name is
 			// used.
-			dialog.ContainerPanel.Enabled = false;
+			((Control)dialog.ContainerPanel).Enabled = false;
 			if (dialog.ShowDialog() != DialogResult.OK)
 			{
 				return;
 			}
-			string columnName = dialog.OptionsComboBox.Text;
+			string columnName = ((Control)dialog.OptionsComboBox).Text;
 			DataTable table = (DataTable)dataGridView.DataSource;
 			DataColumn column = table.Columns[columnIndex];
 			column.ColumnName = columnName;
@@ -715,7 +709,7 @@ namespace SheetEditor
 			}
 			DataTable table = (DataTable)dataGridView.DataSource;
 			int sourceIndex = dataGridView.Columns[column.Name].Index;
-			table.Columns.Add(copyName, ResolveType(DefaultColumnTypeToken));
+			table.Columns.Add(copyName, typeof(string));
 			foreach (DataRow row in table.Rows)
 			{
 				// Values are copied as strings. Null values become "" instead of DBNull.
@@ -751,7 +745,7 @@ namespace SheetEditor
 			{
 				if (!targetTable.Columns.Contains(column.ColumnName))
 				{
-					targetTable.Columns.Add(column.ColumnName, ResolveType(DefaultColumnTypeToken));
+					targetTable.Columns.Add(column.ColumnName, typeof(string));
 					addedColumns.Add(column.ColumnName);
 				}
 			}
