@@ -397,4 +397,97 @@ public class R3GTests : IDisposable
         }
         Assert.Equal(content, File.ReadAllBytes(target));
     }
+
+    [Fact]
+    public void File_selector_saves_its_controls_under_its_key_when_closed()
+    {
+        // The stored entries are the controls' own texts: the settings store reads a control by type
+        // only when its name starts with a hidden prefix (S328932 here), so none is restored.
+        Form form = Open(285);
+        Field<CheckBox>(form, "optionCheckBox").Checked = true;
+        form.Close();
+        string saved = SettingsPersistence.SettingsManager.GetSettingValue(Field<string>(form, "settingsKey"));
+        Assert.Contains("CheckState: 1", saved);
+    }
+
+    [Fact]
+    public void File_selector_shows_the_path_of_the_folder_node_it_is_given()
+    {
+        TreeNodeExport.TreeNodeBuilder builder = new TreeNodeExport.TreeNodeBuilder { secondPath = folder + "\\" };
+        TreeNode node = new TreeNode("docs") { Name = "docs", ImageIndex = 0 };
+        using (Form form = new FileSelection.FileSelectorForm(node, builder))
+        {
+            Assert.Equal(folder + "\\docs", Field<Label>(form, "pathLabel").Text);
+        }
+    }
+
+    // The common folder of dropped files is found by backslashes (MONO_IOMAP=all maps them).
+    private static string Win(string path) => path.Replace('/', '\\');
+
+    [Fact]
+    public void File_explorer_lists_dropped_files_and_renames_a_file_when_its_name_cell_is_edited()
+    {
+        string a = Touch("sub", "a.txt");
+        string b = Touch("sub", "b.txt");
+        Form form = Open(286);
+        DataGridView grid = Field<DataGridView>(form, "fileGrid");
+        Call(form, "Control_DragDrop", form, Drop(Win(a), Win(b)));
+        Assert.Equal(2, grid.Rows.Count);
+
+        grid.Rows[0].Cells[1].Value = "renamed";
+        Assert.False(File.Exists(a));
+        Assert.True(File.Exists(Path.Combine(folder, "sub", "renamed.txt")));
+        Assert.Equal(Path.Combine(folder, "sub", "renamed.txt"), grid.Rows[0].Tag);
+        Assert.Contains(Path.Combine(folder, "sub", "renamed.txt"), File.ReadAllText(AppStorage.UserDataStore.GetDataFilePath() + "rename.log"));
+    }
+
+    [Fact]
+    public void File_explorer_keeps_the_old_name_when_the_new_one_exists_and_loads_no_folder_unlicensed()
+    {
+        string a = Touch("sub", "a.txt");
+        string b = Touch("sub", "b.txt");
+        Form form = Open(286);
+        DataGridView grid = Field<DataGridView>(form, "fileGrid");
+        Call(form, "Control_DragDrop", form, Drop(Win(a), Win(b)));
+        grid.Rows[0].Cells[1].Value = "b";
+        Assert.True(File.Exists(a));
+        Assert.Equal("a", grid.Rows[0].Cells[1].Value);
+        Assert.NotEqual("", grid.Rows[0].Cells[1].ErrorText);
+
+        // The Load button stays off without the toolbar's licence, so a dropped folder lists nothing.
+        Assert.False(Field<Button>(form, "loadButton").Enabled);
+        Call(form, "Control_DragDrop", form, Drop(Path.Combine(folder, "sub")));
+        Assert.Equal(2, grid.Rows.Count);
+    }
+
+    [Fact]
+    public void File_drop_tool_removes_selected_entries_with_delete_and_shows_its_run_panel_on_the_folder_button()
+    {
+        Form form = Open(287);
+        ListBox list = Field<ListBox>(form, "listBoxFiles");
+        list.Items.Clear();
+        list.Items.AddRange(new object[] { Touch("a.sldprt"), Touch("b.sldprt") });
+        list.SelectedIndex = 0;
+        Call(form, "OnListKeyDown", list, new KeyEventArgs(Keys.Delete));
+        Assert.Equal(new object[] { Path.Combine(folder, "b.sldprt") }, list.Items.Cast<object>().ToArray());
+
+        // Closing keeps the list; the folder button reads it back and hosts the progress panel.
+        form.Close();
+        form = Open(287);
+        list = Field<ListBox>(form, "listBoxFiles");
+        list.Items.Clear();
+        Field<Button>(form, "control1").PerformClick();
+        Assert.Equal(new object[] { Path.Combine(folder, "b.sldprt") }, list.Items.Cast<object>().ToArray());
+        Assert.Single(Field<Panel>(form, "progressHost").Controls.Cast<Control>());
+    }
+
+    [Fact]
+    public void File_drop_tool_skips_dropped_files_whose_path_lacks_its_hidden_text()
+    {
+        Form form = Open(287);
+        ListBox list = Field<ListBox>(form, "listBoxFiles");
+        list.Items.Clear();
+        Call(form, "OnListDragDrop", list, Drop(Touch("a.sldprt"), folder));
+        Assert.Empty(list.Items);
+    }
 }

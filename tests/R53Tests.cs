@@ -5,6 +5,10 @@
 // so the tree tests give the form an extension list (".sldprt") and fill the tree again. The file browser's search
 // pattern is hidden too: its placeholder "S19698" matches only a file of that name, so that test lists such a file
 // with the extension filter off ("").
+// The document tools (681) list the files of a folder named by the hidden search pattern under the data folder: on its
+// placeholder that folder is "S363240" (+ "S363222" and the last character of a filter label's text, e.g. "S3632228").
+// A folder's files are listed through FileHelper.ListFiles with its default pattern, hidden too: on its placeholder only
+// files named "S6812" are listed (in subfolders too), so these tests name their files so. Their run buttons pass the licence check first: unlicensed, a run only takes the form's choices and stops.
 using System;
 using System.IO;
 using System.Linq;
@@ -164,5 +168,140 @@ public class R53Tests : IDisposable
         DocumentHelper.CloseOpenDocument(copy, true);
         Assert.Null(app.GetOpenDocument(copy));
         DocumentHelper.CloseOpenDocument(Path.Combine(dir, "never-open.sldprt"), true);   // not open: nothing to do
+    }
+
+    private static string DataFolder(string name)
+    {
+        string folder = Path.Combine(AppStorage.UserDataStore.GetDataFilePath(), name);
+        Directory.CreateDirectory(folder);
+        return folder;
+    }
+
+    private static DataGridView Grid(Form form) => Field<DataGridView>(form, "fileGrid");
+
+    [Fact]
+    public void Document_tools_list_the_search_folder_and_a_filter_label_switches_and_reset_returns()
+    {
+        string listed = Path.Combine(DataFolder("S363240"), "S6812");
+        File.WriteAllText(listed, "x");
+        File.WriteAllText(Path.Combine(DataFolder("S363240"), "other.sldprt"), "x");
+        string filtered = Path.Combine(DataFolder("S363240S3632228"), "S6812");   // the first label's text ends in 8
+        File.WriteAllText(filtered, "x");
+        try
+        {
+            Form form = (Form)AppMonitor.FindOrCreateForm(681, false);
+            Application.DoEvents();
+            Assert.Contains(listed, Grid(form).Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
+
+            Label filter = Field<Label[]>(form, "filterLabels")[0];
+            form.GetType().GetMethod("OnFilterMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { filter, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+            Assert.Equal(new[] { filtered }, Grid(form).Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
+
+            Field<Button>(form, "resetButton").PerformClick();
+            Assert.Contains(listed, Grid(form).Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
+        }
+        finally
+        {
+            Directory.Delete(DataFolder("S363240"), true);
+            Directory.Delete(DataFolder("S363240S3632228"), true);
+        }
+    }
+
+    [Fact]
+    public void Document_tools_clean_empties_the_data_search_folder_only_when_it_holds_over_100_files()
+    {
+        string folder = DataFolder("S363240");
+        string sub = DataFolder(Path.Combine("S363240S363210", "old"));
+        try
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                File.WriteAllText(Path.Combine(DataFolder(Path.Combine("S363240", i.ToString())), "S6812"), "x");
+            }
+            Form form = (Form)AppMonitor.FindOrCreateForm(681, false);
+            Button clean = Field<Button>(form, "cleanButton");
+            clean.PerformClick();   // 100 files are not enough: the program folder is picked, the data folder stays
+            Assert.Equal(100, Directory.GetFiles(folder, "*", SearchOption.AllDirectories).Length);
+
+            File.WriteAllText(Path.Combine(folder, "S6812"), "x");
+            Field<Button>(form, "reloadButton").PerformClick();   // the folder is picked again on the next clean
+            clean.PerformClick();
+            Assert.Empty(Directory.GetFiles(folder, "*", SearchOption.AllDirectories));
+            Assert.False(Directory.Exists(sub));
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+            Directory.Delete(DataFolder("S363240S363210"), true);
+        }
+    }
+
+    [Fact]
+    public void Document_tools_options_link_shows_the_checked_options_and_an_unlicensed_run_only_takes_the_choices()
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(681, false);
+        Application.DoEvents();
+        Label result = (Label)Field<Control>(form, "resultLabel");
+
+        Timer picker = new Timer { Interval = 200 };
+        picker.Tick += (s, e) =>
+        {
+            foreach (OptionsApp.OptionsForm options in Application.OpenForms.OfType<OptionsApp.OptionsForm>().ToList())
+            {
+                picker.Stop();
+                foreach (CheckBox box in options.Controls.OfType<CheckBox>())
+                {
+                    box.Checked = box.Name == Field<CheckBox>(options, "checkBox1").Name;
+                }
+                options.DialogResult = DialogResult.OK;
+            }
+        };
+        picker.Start();
+        form.GetType().GetMethod("OnOptionsLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+        picker.Stop();
+        // The checked box and the radio button checked by default, nothing else.
+        Assert.Equal(new[] { "S194354", "S194908" }, result.Text.Split(';').OrderBy(t => t));
+
+        // Unlicensed: the run buttons are disabled, and a run takes mode and path but starts no batch.
+        Button run = (Button)Field<Control>(form, "versionControl5");
+        Assert.False(run.Enabled);
+        Field<RadioButton>(form, "modeRadioButton3").Checked = true;
+        ((TextBox)Field<Control>(form, "pathTextBox")).Text = dir + "\\parts";
+        form.GetType().GetMethod("OnRunClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { run, EventArgs.Empty });
+        Assert.Equal(3, Field<int>(form, "selectedMode"));
+        Assert.Equal(dir + "\\parts", Field<string>(form, "selectedPath"));
+        Assert.Equal("", ((SwToolbarApp.ToolbarForm)Field<object>(form, "toolbarForm")).OutputTextBox.Text);
+    }
+
+    [Fact]
+    public void Component_list_shows_the_assembly_tree_and_moving_then_applying_reorders_it()
+    {
+        string assembly = Path.Combine(dir, "frame.sldasm");
+        File.WriteAllText(assembly, "<document type='2'><configuration name='Default' />" +
+            "<component name='a-1' path='a.sldprt' configuration='Default' /><component name='b-1' path='b.sldprt' configuration='Default' />" +
+            "<component name='c-1' path='c.sldprt' configuration='Default' /></document>");
+        IAssemblyDoc document = (IAssemblyDoc)DocumentHelper.FindDocument(assembly);
+
+        Form form = (Form)AppMonitor.FindOrCreateForm(682, false);
+        Application.DoEvents();
+        ListBox list = Field<ListBox>(form, "componentListBox");
+        Assert.Equal(new[] { "a-1", "b-1", "c-1" }, list.Items.Cast<string>());
+
+        list.SelectedIndex = 2;
+        Field<Button>(form, "control1").PerformClick();   // up
+        Assert.Equal(new[] { "a-1", "c-1", "b-1" }, list.Items.Cast<string>());
+        Field<Button>(form, "control3").PerformClick();   // apply to the tree
+        Assert.Equal(new[] { "a-1", "c-1", "b-1" }, ((object[])document.GetComponents(true)).Cast<Component2>().Select(c => c.Name2));
+    }
+
+    [Fact]
+    public void Component_list_of_a_part_is_empty_and_cannot_be_applied()
+    {
+        DocumentHelper.FindDocument(Part("pin.sldprt"));
+        Form form = (Form)AppMonitor.FindOrCreateForm(682, false);
+        Application.DoEvents();
+        Assert.Empty(Field<ListBox>(form, "componentListBox").Items);
+        Assert.False(Field<Button>(form, "control3").Enabled);
     }
 }

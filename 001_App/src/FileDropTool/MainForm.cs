@@ -689,10 +689,6 @@ namespace FileDropTool
         {
             return ((System.Windows.Forms.KeyEventArgs)c).KeyCode;
         }
-        internal static bool IsDeleteAllowed(object c)
-        {
-            return CheckHost.CheckProvider.IsAllowed(c);
-        }
         internal static void ClearListItems(object c)
         {
             ((System.Windows.Forms.ListBox.ObjectCollection)c).Clear();

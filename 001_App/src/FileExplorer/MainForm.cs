@@ -87,7 +87,6 @@ namespace FileExplorer
             // Starts empty rather than null, so length and string use work before any folder is
             // loaded.
             currentFolder = "";
-            PrepareForm(this);
             // The text fields are filled before InitializeComponent, so they hold values while the
             // controls are built.
             InitializeComponent();
@@ -219,7 +218,7 @@ namespace FileExplorer
         }
         private void ExportButton_Click(object sender, EventArgs e)
         {
-            ExcelExport.OfficeExporter exporter = new ExcelExport.OfficeExporter();
+            ExcelExport.ExcelExporter exporter = new ExcelExport.ExcelExporter();
             // The grid passed here is the live control, so the export reflects its current rows
             // and edits.
             exporter.ExportGridToExcel((DataGridView) fileGrid, true, false, "", false);
@@ -247,7 +246,7 @@ namespace FileExplorer
         {
             // The dialog receives the text box content at the moment of the click. Later edits to
             // the box do not reach it.
-            SettingsUi.MainDialog dialog = new SettingsUi.MainDialog((folderTextBox as TextBox).Text);
+            FileSync.FolderSyncForm dialog = new FileSync.FolderSyncForm((folderTextBox as TextBox).Text);
             dialog.Show();
         }
         private void ColumnSettings_Click(object sender, EventArgs e)
@@ -1016,7 +1015,7 @@ namespace FileExplorer
         /// </summary>
         internal static void ShowFolderDialog(object exporter, object grid, bool first, bool second, object text, bool third)
         {
-            ((ExcelExport.OfficeExporter)exporter).ExportGridToExcel((System.Windows.Forms.DataGridView)grid, first, second, (string) text, third);
+            ((ExcelExport.ExcelExporter)exporter).ExportGridToExcel((System.Windows.Forms.DataGridView)grid, first, second, (string) text, third);
         }
         internal static object GetSelectedRows(object target)
         {
@@ -1037,14 +1036,6 @@ namespace FileExplorer
         internal static object GetCurrent(object enumerator)
         {
             return ((System.Collections.IEnumerator)enumerator).Current;
-        }
-        internal static object ResolveItem(object path, bool flag)
-        {
-            return FileTools.FileHelper.ResolveItemName(path, flag);
-        }
-        internal static object ResolveChild(object path, bool flag)
-        {
-            return FileTools.FileHelper.ResolveChildName(path, flag);
         }
         internal static bool MoveNext15(object enumerator)
         {

@@ -23,7 +23,7 @@ namespace FileSelection
 			// shows the path of the node the dialog was opened for.
 			TreeNodeFileLoader fileLoader = new TreeNodeFileLoader(treeNode, nodeBuilder);
 			this.message6 = "9nh643;*;51,$6k.90+*!>0eze:~!mXf:U\\8";
-			this.pathLabel.Text = fileLoader.FilePath;
+			this.pathLabel.Text = (string)fileLoader.FilePath;
 			this.message7 = "9nh643;*;51~7k-2.\"";
 			this.message8 = "v9:?%#%e%7-#n?aj+#";
 			this.message10 = "&A&[$v[)[~(oUzDFKsa";

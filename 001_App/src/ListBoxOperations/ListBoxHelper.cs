@@ -337,7 +337,7 @@ namespace ListBoxOperations {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int CountMatchingItems(object folder, bool firstFlag, bool secondFlag, ref ListBox listBox, object context) {
-            List<string> files = FileUtilities.FileTools.sjpL12gdf0X("", folder, firstFlag, secondFlag, "");
+            List<string> files = FileTools.FileHelper.YkabohZaggB("", folder, firstFlag, secondFlag, "");
             // -1 tells a failed listing apart from zero new files; otherwise the result is the
             // number of files added, skipping ones already listed.
             if(files == null) {

@@ -10,6 +10,8 @@ using StringResources;
 
 namespace SolidWorksDocumentTools
 {
+    using StringTable = StringResources.StringTable;
+
     internal partial class MainForm : Form
     {
         private string text01 = StringTable.GetString(357754);
@@ -437,7 +439,7 @@ namespace SolidWorksDocumentTools
 
         private void OnAboutLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            AboutApp.AboutForm aboutForm = new AboutApp.AboutForm();
+            ImageViewer.AboutForm aboutForm = new ImageViewer.AboutForm();
             aboutForm.Show();
         }
 

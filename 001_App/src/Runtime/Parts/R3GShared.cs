@@ -109,3 +109,62 @@ namespace ProcessMonitor.Utilities
         internal static void SetFormEnabled(object form, bool value) { SetEnabledState(form, value); }
     }
 }
+
+namespace Toolbar.Support
+{
+    internal static partial class ToolbarController
+    {
+        /// <summary>
+        /// Whether the toolbar's licensed configuration is in place (FileExplorer keeps its Load and
+        /// Apply buttons off without it). No licence is stored, so it is not.
+        /// </summary>
+        internal static bool IsConfigured() { return false; }
+    }
+}
+
+namespace swtoolbar.Properties
+{
+    internal partial class Resources
+    {
+        /// <summary>FileExplorer's form icon and refresh image (blank placeholders, as every image here).</summary>
+        internal static System.Drawing.Bitmap MainIcon { get { return Placeholder(); } }
+
+        internal static System.Drawing.Bitmap RefreshIcon { get { return Placeholder(); } }
+    }
+}
+
+namespace Factories
+{
+    internal static partial class SettingsStore2
+    {
+        // The option flags FileDropTool.MainForm reads when it is created, stored under their own names
+        // in the user-data settings file (false until saved).
+        internal static bool GetAutoAddAuthor() { return AppStorage.UserDataStore.ReadFlag("AutoAddAuthor"); }
+        internal static bool GetAutoSave() { return AppStorage.UserDataStore.ReadFlag("AutoSave"); }
+        internal static bool GetUpdateCheck() { return AppStorage.UserDataStore.ReadFlag("UpdateCheck"); }
+        internal static bool GetTemplate() { return AppStorage.UserDataStore.ReadFlag("Template"); }
+        internal static bool GetPromptOnSave() { return AppStorage.UserDataStore.ReadFlag("PromptOnSave"); }
+        internal static bool GetConfirmDelete() { return AppStorage.UserDataStore.ReadFlag("ConfirmDelete"); }
+        internal static bool GetRecursiveScan() { return AppStorage.UserDataStore.ReadFlag("RecursiveScan"); }
+        internal static bool GetUpdateCheckEnabled() { return AppStorage.UserDataStore.ReadFlag("UpdateCheckEnabled"); }
+        internal static bool GetStartupReady() { return AppStorage.UserDataStore.ReadFlag("StartupReady"); }
+        internal static bool GetTemplateEnabled() { return AppStorage.UserDataStore.ReadFlag("TemplateEnabled"); }
+        /// <summary>A text setting, "" until saved.</summary>
+        internal static string GetDefaultCursor() { return AppStorage.UserDataStore.Read("DefaultCursor") ?? ""; }
+    }
+}
+
+namespace AppContextLib
+{
+    /// <summary>
+    /// The product block under the names FileDropTool.MainForm reads (name, code, version, language
+    /// index: the order swtoolbar.SettingsForm reads them in).
+    /// </summary>
+    internal static partial class AppContext
+    {
+        internal static string PrimaryValue { get { return ProductName; } }
+        internal static string SecondaryValue { get { return ProductCode; } }
+        internal static float CurrentValue { get { return ProductVersion; } }
+        internal static int GetCount() { return GetLanguageIndex(); }
+    }
+}
