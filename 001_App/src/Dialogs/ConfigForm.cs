@@ -1,4 +1,3 @@
-using Valuation;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -50,7 +49,7 @@ namespace Dialogs
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal ConfigForm(ValuationModel valuationModel)
+        internal ConfigForm(Orbital.OrbitSolver valuationModel)
         {
             // The captions are read from the string table before InitializeComponent runs. Each id
             // is passed through unchanged, so they must match entries in
@@ -69,14 +68,14 @@ namespace Dialogs
             // The form is registered before its controls are built.
             RegisterForm(this);
             InitializeComponent();
-            // The model is stored before the cast below, which assumes it is a ValuationModel. A
+            // The model is stored before the cast below, which assumes it is an Orbital.OrbitSolver. A
             // null argument makes the Tolerance read throw.
             model = valuationModel;
             // TargetControl must already be created by InitializeComponent, or the cast yields
             // null and setting Text throws NullReferenceException. Tolerance is formatted with the
             // current culture, so ParseDouble reads it back the same way only under that same
             // culture.
-            SetText(TargetControl, ((ValuationModel)model).Tolerance.ToString());
+            SetText(TargetControl, ((Orbital.OrbitSolver)model).Tolerance.ToString());
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -299,15 +298,15 @@ namespace Dialogs
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetSourceValue(object source)
         {
-            // The source must be a ValuationModel, or the cast throws InvalidCastException. The
+            // The source must be an Orbital.OrbitSolver, or the cast throws InvalidCastException. The
             // same rule applies to GetSourceNumber and GetSourceCount.
-            return ((ValuationModel)source).GetOwner();
+            return ((Orbital.OrbitSolver)source).GetPrimaryBody();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static double GetSourceNumber(object source)
         {
-            return ((ValuationModel)source).ComputeTarget();
+            return ((Orbital.OrbitSolver)source).ComputeDistance();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -321,7 +320,7 @@ namespace Dialogs
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetSourceCount(object source)
         {
-            return ((ValuationModel)source).CountPeriods();
+            return ((Orbital.OrbitSolver)source).SolveIterations();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -308,7 +308,7 @@ namespace DimensionEditor
 			{
 				return;
 			}
-			((Curves.Curve2)GetCurrentModel().UpperCurve).Phase = value;
+			((Sectors.SectorCalculator)GetCurrentModel().FirstPoint).SectorCount = value;
 			// The result is recalculated before the scale limits are checked, because both depend
 			// on the phase that was just stored.
 			RecalculateIfNeeded();
@@ -331,7 +331,7 @@ namespace DimensionEditor
 			{
 				return;
 			}
-			((Curves.Curve2)GetCurrentModel().LowerCurve).Phase = value;
+			((Sectors.SectorCalculator)GetCurrentModel().SecondPoint).SectorCount = value;
 			RecalculateIfNeeded();
 			UpdateScaleLimits();
 		}
@@ -347,7 +347,7 @@ namespace DimensionEditor
 				return;
 			}
 			double value = ParseDouble(TrimText(GetControlText(this.upperScaleCombo)));
-			((Curves.Curve2)GetCurrentModel().UpperCurve).Scale = value;
+			((Sectors.SectorCalculator)GetCurrentModel().FirstPoint).Offset = value;
 			UpdateScaleLimits();
 			// A scale change only redraws the preview. It does not recalculate the result, unlike
 			// a phase change.
@@ -361,7 +361,7 @@ namespace DimensionEditor
 				return;
 			}
 			double value = ParseDouble(TrimText(GetControlText(this.lowerScaleCombo)));
-			((Curves.Curve2)GetCurrentModel().LowerCurve).Scale = value;
+			((Sectors.SectorCalculator)GetCurrentModel().SecondPoint).Offset = value;
 			UpdateScaleLimits();
 			RedrawPreview();
 		}
@@ -373,8 +373,8 @@ namespace DimensionEditor
 		/// </summary>
 		private void UpdateScaleLimits()
 		{
-			double upperLimit = ComputeCurveExcess(GetCurrentModel().UpperCurve) * 0.8;
-			if (((Curves.Curve2)GetCurrentModel().UpperCurve).Scale > upperLimit)
+			double upperLimit = ComputeCurveExcess(GetCurrentModel().FirstPoint) * 0.8;
+			if (((Sectors.SectorCalculator)GetCurrentModel().FirstPoint).Offset > upperLimit)
 			{
 				SetBackColor(this.upperScaleCombo, MakeColor(255, 128, 128));
 				// The item list is cleared and refilled, but the typed text stays. The box stays
@@ -390,8 +390,8 @@ namespace DimensionEditor
 				// back in range.
 				SetBackColor(this.upperScaleCombo, DefaultBackColor());
 			}
-			double lowerLimit = ComputeCurveExcess(GetCurrentModel().LowerCurve) * 0.8;
-			if (((Curves.Curve2)GetCurrentModel().LowerCurve).Scale > lowerLimit)
+			double lowerLimit = ComputeCurveExcess(GetCurrentModel().SecondPoint) * 0.8;
+			if (((Sectors.SectorCalculator)GetCurrentModel().SecondPoint).Offset > lowerLimit)
 			{
 				SetBackColor(this.lowerScaleCombo, MakeColor(255, 128, 128));
 				ClearComboItems(GetComboItems(this.lowerScaleCombo));
@@ -409,24 +409,24 @@ namespace DimensionEditor
 		/// </summary>
 		private void CalculateResult(object sender, EventArgs e)
 		{
-			Valuation.ValuationModel model = GetCurrentModel();
+			Orbital.OrbitSolver model = GetCurrentModel();
 			// The text from resource 58566 is stripped from the multiplier text before parsing, so
 			// input that includes that text still parses.
 			double multiplier = ParseDouble(TrimText(ReplaceText(GetControlText(this.multiplierBox), LookupString(58566), "")));
-			model.Multiplier = multiplier;
+			model.Distance = multiplier;
 			// This first write fires ResultBox_TextChanged with the model's own target before the
 			// formula below replaces it. The handler therefore runs twice per calculation.
 			SetControlText(this.resultBox, GetModelScale(model).ToString());
 			// offset is the period count minus the mean of the two phases. spread is the square of
 			// the phase difference divided by 2π.
-			double offset = CountModelPeriods(model) - (((Curves.Curve2)model.UpperCurve).Phase + ((Curves.Curve2)model.LowerCurve).Phase) * 0.5;
-			double spread = (((Curves.Curve2)model.UpperCurve).Phase - ((Curves.Curve2)model.LowerCurve).Phase) / (2.0 * Math.PI);
+			double offset = CountModelPeriods(model) - (((Sectors.SectorCalculator)model.FirstPoint).SectorCount + ((Sectors.SectorCalculator)model.SecondPoint).SectorCount) * 0.5;
+			double spread = (((Sectors.SectorCalculator)model.FirstPoint).SectorCount - ((Sectors.SectorCalculator)model.SecondPoint).SectorCount) / (2.0 * Math.PI);
 			spread *= spread;
 			// The result is base × 0.25 × (offset + √(offset² − 8·spread)). Example: 40 periods
 			// with phases 20 and 30 give offset 15 and spread ≈ 2.533, so √(225 − 20.26) ≈ 14.31
 			// and, with a base of 2, the result ≈ 14.65. When offset² < 8·spread, Math.Sqrt
 			// returns NaN and NaN propagates to the box.
-			double baseResult = ((Pricing.RateTable)GetModelOwner(model)).BasePremium * 0.25 * (offset + SquareRoot(offset * offset - 8.0 * spread));
+			double baseResult = ((Rating.RatingParameters)GetModelOwner(model)).NominalSize * 0.25 * (offset + SquareRoot(offset * offset - 8.0 * spread));
 			// The tolerance reduces the result proportionally. A tolerance of 0.1 turns 14.65 into
 			// about 13.19 before rounding to two decimals.
 			double result = baseResult - model.Tolerance * baseResult;
@@ -444,13 +444,13 @@ namespace DimensionEditor
 				return;
 			}
 			double value = ParseDouble(GetControlText(this.resultBox));
-			Valuation.ValuationModel model = GetCurrentModel();
+			Orbital.OrbitSolver model = GetCurrentModel();
 			// The target never falls below the mean of the two curves' SinRatio values. With
 			// ratios 0.3 and 0.5, an entry of 0.2 is raised to 0.4, while 5 is kept.
-			model.Target = MaxValue(value, GetSinRatio(model.UpperCurve) * 0.5 + GetSinRatio(model.LowerCurve) * 0.5);
+			model.Velocity = MaxValue(value, GetSinRatio(model.FirstPoint) * 0.5 + GetSinRatio(model.SecondPoint) * 0.5);
 			// The periods box is refreshed from the model after the target changes.
 			SetControlText(this.periodsBox, CountModelPeriods(model).ToString());
-			SetControlText(this.resultOutput, model.Result.ToString());
+			SetControlText(this.resultOutput, model.RoundedValue.ToString());
 			RedrawPreview();
 		}
 
@@ -460,7 +460,7 @@ namespace DimensionEditor
 		/// </summary>
 		private void RecalculateIfNeeded()
 		{
-			double basePremium = ((Pricing.RateTable)GetModelOwner(GetCurrentModel())).BasePremium;
+			double basePremium = ((Rating.RatingParameters)GetModelOwner(GetCurrentModel())).NominalSize;
 			if (!(basePremium <= 1.0))
 			{
 				CalculateResult(null, null);
@@ -552,12 +552,12 @@ namespace DimensionEditor
 
 		private void EditUpperCurve_Click(object sender, EventArgs e)
 		{
-			this.EditCurve((Curves.Curve2)GetCurrentModel().UpperCurve);
+			this.EditCurve((Sectors.SectorCalculator)GetCurrentModel().FirstPoint);
 		}
 
 		private void EditLowerCurve_Click(object sender, EventArgs e)
 		{
-			this.EditCurve((Curves.Curve2)GetCurrentModel().LowerCurve);
+			this.EditCurve((Sectors.SectorCalculator)GetCurrentModel().SecondPoint);
 		}
 
 		/// <summary>
@@ -565,25 +565,25 @@ namespace DimensionEditor
 		/// 0.0127 in the model. The model is rebuilt and its relations are deleted before any
 		/// dimension is set, so the new values are not held back by existing relations.
 		/// </summary>
-		private void ApplyCurveDimensions(ModelDoc2 model, Curves.Curve2 curve)
+		private void ApplyCurveDimensions(ModelDoc2 model, Sectors.SectorCalculator curve)
 		{
-			Pricing.RateTable rates = (Pricing.RateTable)GetModelOwner(GetCurrentModel());
-			double baseValue = rates.BasePremium / 1000.0;
-			double phase = curve.Phase;
-			double threshold = rates.Threshold / 1000.0;
-			double allowance = rates.Allowance / 1000.0;
-			double payout = rates.Payout / 1000.0;
+			Rating.RatingParameters rates = (Rating.RatingParameters)GetModelOwner(GetCurrentModel());
+			double baseValue = rates.NominalSize / 1000.0;
+			double phase = curve.SectorCount;
+			double threshold = rates.Limit / 1000.0;
+			double allowance = rates.Reference / 1000.0;
+			double payout = rates.BaseValue / 1000.0;
 			RebuildModel(model);
 			DeleteRelations(model);
 			// The height is 0.93 of payout by default. It is 0.95 for tier 1 at a premium of 12.7
 			// or more, and 0.91 for higher tiers at 12.7 or less. The two conditions never both
 			// hold, because they require different tier levels.
 			double height = 0.93 * payout;
-			if (rates.BasePremium >= 12.7 && rates.TierLevel == 1)
+			if (rates.NominalSize >= 12.7 && rates.Grade == 1)
 			{
 				height = 0.95 * payout;
 			}
-			if (rates.BasePremium <= 12.7 && rates.TierLevel > 1)
+			if (rates.NominalSize <= 12.7 && rates.Grade > 1)
 			{
 				height = 0.91 * payout;
 			}
@@ -674,19 +674,19 @@ namespace DimensionEditor
 		/// </summary>
 		private ModelDoc2 ApplyRateDimensions(ModelDoc2 model)
 		{
-			Pricing.RateTable rates = (Pricing.RateTable)GetModelOwner(GetCurrentModel());
+			Rating.RatingParameters rates = (Rating.RatingParameters)GetModelOwner(GetCurrentModel());
 			Dimension dimension = (Dimension)model.Parameter((string)LookupString(58636));
-			dimension.SetSystemValue2(rates.BasePremium / 1000.0, this.ThisConfigurationOption);
+			dimension.SetSystemValue2(rates.NominalSize / 1000.0, this.ThisConfigurationOption);
 			dimension = (Dimension)model.Parameter((string)LookupString(58726));
-			dimension.SetSystemValue2(rates.Payout / 1000.0, this.ThisConfigurationOption);
+			dimension.SetSystemValue2(rates.BaseValue / 1000.0, this.ThisConfigurationOption);
 			dimension = (Dimension)model.Parameter((string)LookupString(59720));
-			dimension.SetSystemValue2(rates.Ceiling / 1000.0, this.ThisConfigurationOption);
+			dimension.SetSystemValue2(rates.Margin / 1000.0, this.ThisConfigurationOption);
 			dimension = (Dimension)model.Parameter((string)LookupString(59744));
-			dimension.SetSystemValue2(rates.Threshold / 1000.0, this.ThisConfigurationOption);
+			dimension.SetSystemValue2(rates.Limit / 1000.0, this.ThisConfigurationOption);
 			dimension = (Dimension)model.Parameter((string)LookupString(59768));
-			dimension.SetSystemValue2(rates.Reserve / 1000.0, this.ThisConfigurationOption);
+			dimension.SetSystemValue2(rates.Coefficient / 1000.0, this.ThisConfigurationOption);
 			dimension = (Dimension)model.Parameter((string)LookupString(59792));
-			dimension.SetSystemValue2(rates.Allowance / 1000.0, this.ThisConfigurationOption);
+			dimension.SetSystemValue2(rates.Reference / 1000.0, this.ThisConfigurationOption);
 			dimension = (Dimension)model.Parameter((string)LookupString(59816));
 			dimension.SetSystemValue2(GetPartHeight(GetModelOwner(GetCurrentModel())) / 1000.0, this.ThisConfigurationOption);
 			// The rebuild, zoom and cache reload run after all seven base values are set and
@@ -694,9 +694,9 @@ namespace DimensionEditor
 			RebuildModel(model);
 			ZoomToFit(model);
 			ReloadModelCache();
-			double payout = rates.Payout / 1000.0;
-			double ceiling = rates.Ceiling / 1000.0;
-			double allowance = rates.Allowance / 1000.0;
+			double payout = rates.BaseValue / 1000.0;
+			double ceiling = rates.Margin / 1000.0;
+			double allowance = rates.Reference / 1000.0;
 			// The title is matched by substring and only the first matching branch runs. A title
 			// containing both texts gets only the first adjustment.
 			if (IndexOfText(model.GetTitle(), LookupString(60568)) != -1)
@@ -907,32 +907,32 @@ namespace DimensionEditor
 
 		internal static object GetModelOwner(object model)
 		{
-			return ((Valuation.ValuationModel)model).GetOwner();
+			return ((Orbital.OrbitSolver)model).GetPrimaryBody();
 		}
 
 		internal static double GetTotalValue(object model)
 		{
-			return ((Valuation.ValuationModel)model).TotalValue;
+			return ((Orbital.OrbitSolver)model).Duration;
 		}
 
 		internal static int CountModelPeriods(object model)
 		{
-			return ((Valuation.ValuationModel)model).CountPeriods();
+			return ((Orbital.OrbitSolver)model).SolveIterations();
 		}
 
 		internal static double GetSinRatio(object curve)
 		{
-			return ((Curves.Curve2)curve).SinRatio;
+			return ((Sectors.SectorCalculator)curve).ChordLength;
 		}
 
 		internal static double ComputeCurveTangentTerm(object curve)
 		{
-			return ((Curves.Curve2)curve).ComputeTangentTerm();
+			return ((Sectors.SectorCalculator)curve).ComputeSectorFactor();
 		}
 
 		internal static double ComputeCurveExcess(object curve)
 		{
-			return ((Curves.Curve2)curve).ComputeExcess();
+			return ((Sectors.SectorCalculator)curve).ExcessOverLimit();
 		}
 
 		internal static void SetControlText(object control, object text)
@@ -952,7 +952,7 @@ namespace DimensionEditor
 
 		internal static void SetModelValue(object model, object owner)
 		{
-			((Valuation.ValuationModel)model).AssignOwner((Pricing.RateTable)owner);
+			((Orbital.OrbitSolver)model).AssignPrimaryBody((Rating.RatingParameters)owner);
 		}
 
 		internal static int GetTextLength(object text)
@@ -998,7 +998,7 @@ namespace DimensionEditor
 
 		internal static double GetModelScale(object model)
 		{
-			return ((Valuation.ValuationModel)model).ComputeTarget();
+			return ((Orbital.OrbitSolver)model).ComputeDistance();
 		}
 
 		internal static double SquareRoot(double value)
@@ -1155,7 +1155,7 @@ namespace DimensionEditor
 
 		internal static double ComputeCurveAdjustedValue(object curve)
 		{
-			return ((Curves.Curve2)curve).ComputeAdjustedValue();
+			return ((Sectors.SectorCalculator)curve).ComputeAdjustedValue();
 		}
 
 		internal static double MinValue(double first, double second)
@@ -1215,7 +1215,7 @@ namespace DimensionEditor
 
 		internal static double GetPartHeight(object rates)
 		{
-			return ((Pricing.RateTable)rates).DiscountedAllowance;
+			return ((Rating.RatingParameters)rates).ReducedReference;
 		}
 
 		internal static double ArcSine(double value)
