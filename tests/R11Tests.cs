@@ -337,3 +337,50 @@ public class R11Tests : IDisposable
         Assert.Equal("", new App.TreeNodes.TreeNodeFileLoader(null, builder).ResolvedValue);
     }
 }
+
+/// <summary>The note writer (AnnotationTools.DrawingNoteWriter) with its labels (App.Layout.LayoutMetrics, which is
+/// AnnotationItems.TextSegment under its callers' names). Each note it writes starts the update check (issue 7's job);
+/// in the "Update" collection because it shares the check's settings.</summary>
+[Collection("Update")]
+public class R11NoteWriterTests
+{
+    [Fact]
+    public void LabelsGoFromTheViewCornerOnTheTagLayerAndEachNoteRunsTheUpdateCheck()
+    {
+        swtoolbar.Properties.Settings settings = swtoolbar.Properties.Settings.Default;
+        settings.KY_UpdateDistance = 1;
+        settings.KY_UpdateLastCheckTime = DateTime.Now;
+        AppUpdate.UpdateChecker.UpdateInProgress = false;
+        int skipped = settings.Z_TM2;
+        var drawing = new SolidWorks.Interop.sldworks.DrawingDocument(new SolidWorks.Interop.sldworks.SldWorksApplication(), Path.Combine(Path.GetTempPath(), "r11-notes.slddrw"));
+        var view = drawing.CurrentSheet.AddView("Front", "", "");
+        view.X = 0.2;
+        view.Y = 0.1;
+        view.HalfWidth = 0.05;
+        view.HalfHeight = 0.04;
+        var writer = new AnnotationTools.DrawingNoteWriter { Justification = 2, FontName = "", TextHeight = 3.5, LineSpacing = 5, UseFallbackPosition = true, Tag = "LABELS", NoteColor = Color.FromArgb(0, 2, 0) };
+        var items = new System.Collections.Generic.List<App.Layout.LayoutMetrics>
+        {
+            new App.Layout.LayoutMetrics("A", 0.01, 0.02, 6),
+            new App.Layout.LayoutMetrics("", 0.0, 0.0, 6),
+            new App.Layout.LayoutMetrics("B", 0.03, 0.0, 6) { IsReversed = true },
+        };
+        writer.PlaceLabelsOnView(drawing, null, view, items);
+
+        // The empty label is skipped; offsets count from the outline's lower-left corner (0.15, 0.06), a reversed
+        // (centred) label from the middle of its width. The note text holds the height, between placeholders.
+        var notes = drawing.CurrentSheet.SheetView.Notes;
+        Assert.Equal(2, notes.Count);
+        Assert.Equal("S138788" + 3.5 + "S138814A", notes[0].GetText());
+        double[] first = (double[])notes[0].Annotation.GetPosition(), second = (double[])notes[1].Annotation.GetPosition();
+        Assert.Equal(0.16, first[0], 9);
+        Assert.Equal(0.08, first[1], 9);
+        Assert.Equal(0.23, second[0], 9);
+        Assert.Equal(0.06, second[1], 9);
+        Assert.Equal(0.005, notes[0].Annotation.TextFormat.LineSpacing, 9);
+        Assert.All(notes, n => Assert.Equal("LABELS", n.Annotation.Layer));
+        Assert.Equal(2 * 256, drawing.Layers.Single(l => l.Name == "LABELS").Color);
+        // Checked today: each note's check is skipped and counted.
+        Assert.Equal(skipped + 2, settings.Z_TM2);
+    }
+}

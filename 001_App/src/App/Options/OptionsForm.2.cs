@@ -378,7 +378,7 @@ namespace App.Options
             HandleThirdGridToggle(null, null);
             // The dragger is not stored; it is kept alive only through whatever it attaches to the
             // panel.
-            new Layout.ControlDragger((Control)draggablePanel);
+            new global::Layout.ControlDragger((Control)draggablePanel);
             isLoading = false;
         }
 
