@@ -194,3 +194,20 @@ public class LauncherTests : IDisposable
         Assert.Null(AppMonitor.FindOrCreateForm(99999, false));
     }
 }
+
+/// <summary>
+/// A fault raised inside the shared message loop (Mono's own menu painting can fault on a menu whose window is gone)
+/// would otherwise open Mono's modal error dialog and stop the whole run: it is written to the log instead.
+/// </summary>
+internal static class MessageLoopFaults
+{
+    [System.Runtime.CompilerServices.ModuleInitializer]
+    internal static void Log() => Application.ThreadException += (s, e) => Console.Error.WriteLine("message loop fault: " + e.Exception.GetType().Name + ": " + e.Exception.Message);
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>The compiler's module-initializer marker, which net48 does not ship.</summary>
+    [AttributeUsage(AttributeTargets.Method, Inherited = false)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
+}

@@ -206,6 +206,8 @@ public class R26Tests : IDisposable
         WithMessagesClosed(() => form.Close());
         // Rows too short to be a colour are dropped on saving.
         Assert.Equal(new[] { "bad,x,y", "0,128,255" }, File.ReadAllLines(file));
+        // The layer exporter reads the same list: no bad line is left for it.
+        File.Delete(file);
     }
 
     [Fact]

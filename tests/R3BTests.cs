@@ -283,4 +283,185 @@ public class R3BTests : IDisposable
         Assert.False(window.Scale.Visible);
         Assert.Equal(0, part.RebuildCount);
     }
+    // DrawingSheetTools.MainForm (id 323): the batch list of drawing files beside the shared toolbar panel.
+    private static Form OpenSheetTools() => (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(323, false);
+
+    private static void Handle(object form, string handler, object args) =>
+        form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, args });
+
+    [Fact]
+    public void SheetToolsForm_DeletesSelectedFilesAndKeepsTheListForNextTime()
+    {
+        var form = OpenSheetTools();
+        var list = Field<ListBox>(form, "fileListBox");
+        list.Items.Clear();
+        list.Items.AddRange(new object[] { "/tmp/r3b-a.slddrw", "/tmp/r3b-b.slddrw", "/tmp/r3b-c.sldprt" });
+        list.SelectedIndices.Add(0);
+        list.SelectedIndices.Add(2);
+        Handle(form, "OnListKeyDown", new KeyEventArgs(Keys.Delete));
+        Assert.Equal(new[] { "/tmp/r3b-b.slddrw" }, list.Items.Cast<string>());
+        form.Close();
+        form = OpenSheetTools();
+        Assert.Equal(new[] { "/tmp/r3b-b.slddrw" }, Field<ListBox>(form, "fileListBox").Items.Cast<string>());
+        Field<ListBox>(form, "fileListBox").Items.Clear();
+        form.Close();
+    }
+
+    [Fact]
+    public void SheetToolsForm_HandsThePanelFilesToTheToolItOpens()
+    {
+        var form = OpenSheetTools();
+        var panel = Field<SwToolbarForms.ToolbarForm>(form, "toolbarForm");
+        Assert.Same(form, panel.PresentationHost.FindForm());
+        panel.AddFiles(new[] { "/tmp/r3b-x.slddrw", "/tmp/r3b-y.slddrw" });
+        Handle(form, "OnItemsAction47Click", EventArgs.Empty);
+        Assert.Equal(new[] { "/tmp/r3b-x.slddrw", "/tmp/r3b-y.slddrw" }, SwToolbarApp.ToolbarForm.ItemNames);
+        form.Close();
+    }
+
+    [Fact]
+    public void SheetToolsForm_TakesOnlyFileDropsAndSkipsMissingOrForeignPaths()
+    {
+        var form = OpenSheetTools();
+        var list = Field<ListBox>(form, "fileListBox");
+        list.Items.Clear();
+        var text = new DragEventArgs(new DataObject(DataFormats.Text, "x"), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+        Handle(form, "OnListDragEnter", text);
+        Assert.Equal(DragDropEffects.None, text.Effect);
+        string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "r3b-drop.slddrw");
+        System.IO.File.WriteAllText(file, "");
+        var files = new DataObject(DataFormats.FileDrop, new[] { file, "/tmp/r3b-missing.slddrw" });
+        var drop = new DragEventArgs(files, 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+        Handle(form, "OnListDragEnter", drop);
+        Assert.Equal(DragDropEffects.All, drop.Effect);
+        // A path must hold the folder fragment and one of three extensions, all hidden texts: on the placeholders the
+        // dropped drawing is not taken, and the missing path never reaches that check.
+        Handle(form, "OnListDragDrop", drop);
+        Assert.Empty(list.Items);
+        form.Close();
+    }
+    // DrawingLayerExport.LayerExportForm (id 324): one layer per component shown in the drawing's views.
+    private static DrawingDocument FrameDrawing(out SwView front, out SwView top)
+    {
+        string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "r3b-layers-" + Guid.NewGuid().ToString("N"));
+        System.IO.Directory.CreateDirectory(folder);
+        var app = new SldWorksApplication();
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        string bolt = System.IO.Path.Combine(folder, "bolt.sldprt"), nut = System.IO.Path.Combine(folder, "nut.sldprt");
+        new PartDocument(app, bolt).Save();
+        new PartDocument(app, nut).Save();
+        var frame = new AssemblyDocument(app, System.IO.Path.Combine(folder, "frame.sldasm"));
+        frame.AddComponent4(bolt, "", 0, 0, 0);
+        frame.AddComponent4(bolt, "", 0, 0, 0);
+        ((SwComponent)frame.AddComponent4(nut, "", 0, 0, 0)).Suppression = 0;
+        frame.AddComponent4(nut, "", 0, 0, 0);
+        frame.Save();
+        var drawing = new DrawingDocument(app, System.IO.Path.Combine(folder, "frame.slddrw"));
+        front = drawing.CurrentSheet.AddView("Front", frame.GetPathName(), "");
+        top = drawing.AddSheet("Sheet2").AddView("Top", frame.GetPathName(), "");
+        app.Documents.Add(drawing);
+        app.Active = drawing;
+        return drawing;
+    }
+
+    [Fact]
+    public void LayerExportForm_PutsEachShownComponentOnItsLayerAndSaves()
+    {
+        DrawingDocument drawing = FrameDrawing(out SwView front, out SwView top);
+        var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(324, false);
+        Click(form, "RunButton_Click");
+        // "bolt-1" and "bolt-2" share the layer "bolt"; the suppressed "nut-1" gets none.
+        Assert.Equal(new[] { "bolt", "nut" }, drawing.Layers.Select(l => l.Name));
+        foreach (SwView view in new[] { front, top })
+        {
+            Assert.Equal("bolt", view.ComponentDisplay["bolt-2"].Layer);
+            Assert.Equal("nut", view.ComponentDisplay["nut-2"].Layer);
+            Assert.Equal("", view.ComponentDisplay["nut-1"].Layer);
+        }
+        Assert.True(System.IO.File.Exists(drawing.GetPathName()));
+        form.Close();
+    }
+
+    [Fact]
+    public void LayerExportForm_RunsTheListedDrawingsThroughTheToolbarPanel()
+    {
+        DrawingDocument drawing = FrameDrawing(out SwView front, out SwView top);
+        drawing.Save();
+        var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(324, false);
+        var panel = Field<SwToolbarForms.ToolbarForm>(form, "toolbar");
+        panel.AddFiles(new[] { drawing.GetPathName() });
+        Field<Button>(form, "exportButton").PerformClick();
+        Assert.Equal("frame.slddrw: done", panel.OutputTextBox.Lines.Last());
+        Assert.Equal(new[] { "bolt", "nut" }, drawing.Layers.Select(l => l.Name));
+        Assert.Equal("bolt", top.ComponentDisplay["bolt-1"].Layer);
+        form.Close();
+    }
+
+    [Fact]
+    public void LayerExportForm_RefusesADocumentThatIsNoDrawing()
+    {
+        var app = new SldWorksApplication();
+        var part = new PartDocument(app, "/tmp/r3b-layers.sldprt");
+        var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(324, false);
+        var run = form.GetType().GetMethod("IsMenuItemAvailable", BindingFlags.NonPublic | BindingFlags.Instance);
+        Assert.Equal(StringResources.StringTable.GetString(86734), run.Invoke(form, new object[] { part, false }));
+        Assert.Equal(StringResources.StringTable.GetString(86734), run.Invoke(form, new object[] { null, false }));
+        form.Close();
+    }
+    // DrawingNoteExport.NoteExportForm (id 325): find/replace in the notes of a list of drawings.
+    private static Form OpenNoteReplacer() => (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(325, false);
+
+    [Fact]
+    public void NoteExportForm_KeepsTheFindReplaceTableForNextTime()
+    {
+        string saved = AppStorage.UserDataStore.GetExecutableFolder() + StringResources.StringTable.GetString(41310);
+        System.IO.File.Delete(saved);
+        var form = OpenNoteReplacer();
+        Field<DataGridView>(form, "replaceGrid").Rows.Add("STEEL", "S355");
+        form.Close();
+        Assert.True(System.IO.File.Exists(saved));
+        form = OpenNoteReplacer();
+        var grid = Field<DataGridView>(form, "replaceGrid");
+        Assert.Equal("STEEL", grid.Rows[0].Cells[0].Value);
+        Assert.Equal("S355", grid.Rows[0].Cells[1].Value);
+        // An emptied grid leaves the saved table as it was.
+        grid.Rows.Clear();
+        form.Close();
+        Assert.True(System.IO.File.Exists(saved));
+        System.IO.File.Delete(saved);
+    }
+
+    [Fact]
+    public void NoteExportForm_ListsDroppedDrawingsOnceAndRemovesSelected()
+    {
+        string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "r3b-notes-" + Guid.NewGuid().ToString("N"));
+        System.IO.Directory.CreateDirectory(folder);
+        string first = System.IO.Path.Combine(folder, "a.slddrw"), second = System.IO.Path.Combine(folder, "b.slddrw");
+        foreach (string file in new[] { first, second, System.IO.Path.Combine(folder, "c.sldprt") }) System.IO.File.WriteAllText(file, "");
+        var form = OpenNoteReplacer();
+        var list = Field<ListBox>(form, "fileListBox");
+        var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { first, folder, "/tmp/r3b-none.slddrw" }), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+        Handle(form, "fileListBox_DragDrop", drop);
+        Assert.Equal(new[] { first, second }, list.Items.Cast<string>());
+        list.SelectedIndex = 0;
+        Handle(form, "fileListBox_KeyDown", new KeyEventArgs(Keys.Delete));
+        Assert.Equal(new[] { second }, list.Items.Cast<string>());
+        Click(form, "clearMenuItem_Click");
+        Assert.Empty(list.Items);
+        form.Close();
+    }
+
+    [Fact]
+    public void NoteExportForm_RunStopsAtTheLicenceGateUnlicensed()
+    {
+        DrawingDocument drawing = ActiveDrawing("/tmp/r3b-gate.slddrw");
+        var form = OpenNoteReplacer();
+        Field<ListBox>(form, "fileListBox").Items.Add(drawing.GetPathName());
+        Field<DataGridView>(form, "replaceGrid").Rows.Add("STEEL", "S355");
+        Click(form, "runButton_Click");
+        Assert.Equal(new[] { "STEEL" }, Texts(drawing.Sheets[1].SheetView));
+        Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is Reporting.SheetWriter);
+        Field<DataGridView>(form, "replaceGrid").Rows.Clear();
+        form.Close();
+    }
 }

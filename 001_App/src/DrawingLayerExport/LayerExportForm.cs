@@ -407,7 +407,7 @@ namespace DrawingLayerExport
 
 		internal static object LookupResource(int id)
 		{
-			return StringTable.GetString(id);
+			return StringResources.StringTable.GetString(id);
 		}
 
 		internal static bool GetShowHiddenComponents()

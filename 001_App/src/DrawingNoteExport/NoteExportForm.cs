@@ -11,6 +11,8 @@ using System.Windows.Forms;
 
 namespace DrawingNoteExport
 {
+    using StringTable = Localization.StringTable;
+
     internal partial class NoteExportForm : Form
     {
         private IContainer components;
@@ -310,12 +312,12 @@ namespace DrawingNoteExport
                 query = new QueryCommand();
                 DataTable table;
                 table = (DataTable)query.fSpHGsrb1VE(replaceGrid);
-                h8MWEiYRWs392li4Pn.ServerLink link;
-                link = new h8MWEiYRWs392li4Pn.ServerLink();
-                table = (DataTable)link.BEkLhDHhHv(table);
+                DataTableTools.TableUtilities link;
+                link = new DataTableTools.TableUtilities();
+                table = (DataTable)link.RemoveEmptyRows(table);
                 if (table.Rows.Count > 0)
                 {
-                    G2WoFdlGve4YUQWTGb8.VS7SpPld8x5f3PI7wwS.d7qq4wtJlD(settingsPath, table, false);
+                    TreeXmlExport.TreeExportHelper.SaveTable(settingsPath, table, false);
                 }
             }
             catch (Exception ex)

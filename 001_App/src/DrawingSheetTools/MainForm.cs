@@ -1170,7 +1170,7 @@ namespace DrawingSheetTools
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetSlddrwImage()
         {
-            return Resources.slddrw;
+            return swtoolbar.Properties.Resources.slddrw;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1206,13 +1206,13 @@ namespace DrawingSheetTools
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetQ2ebImage()
         {
-            return Resources.q2ebpV8bmh4();
+            return swtoolbar.Properties.Resources.q2ebpV8bmh4();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetF3NbImage()
         {
-            return Resources.F3NbpHcvwqY();
+            return swtoolbar.Properties.Resources.F3NbpHcvwqY();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -138,7 +138,7 @@ namespace swtoolbar.Properties
 namespace Telemetry
 {
     /// <summary>The sample a note clean-up is given (DXhIV0NSktAgf2U9wnb.DocumentHelper.RemoveOverlappingNotes); it reads nothing from it.</summary>
-    internal class SampleRecord
+    internal partial class SampleRecord
     {
     }
 }
