@@ -1,21 +1,74 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ProcessMonitor.Utilities;
 using Xunit;
 
-/// <summary>R2-5: the PPT tool windows opened through the launcher's id table (540 AuthorPptTools, 541 AutoAuthorPpt), and the slide/notes table that the PPT
-/// export writes its rows into (DrawingDocs.SlideExporter).</summary>
+/// <summary>R2-5: the PPT tool windows opened through the launcher's id table (540 AuthorPptTools, 541 AutoAuthorPpt), the slide/notes table that the PPT
+/// export writes its rows into (DrawingDocs.SlideExporter), and the bulk custom-property editor (542) run on stand-in documents.</summary>
 public class R25Tests : IDisposable
 {
+    private readonly string dir = Path.Combine(Path.GetTempPath(), "r25-" + Guid.NewGuid().ToString("N"));
+    private readonly SolidWorks.Interop.sldworks.SldWorksApplication app = new SolidWorks.Interop.sldworks.SldWorksApplication();
+
+    public R25Tests()
+    {
+        Directory.CreateDirectory(dir);
+        BinderServices.SolidWorksSessionManager.SolidWorksApp = null;
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        SolidWorksAutomation2.SolidWorksLauncher.SolidWorksApp = app;
+    }
+
     public void Dispose()
     {
         foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
         {
             open.Close();
         }
+        BinderServices.SolidWorksSessionManager.SolidWorksApp = null;
+        SolidWorksAutomation2.SolidWorksLauncher.SolidWorksApp = null;
+        Directory.Delete(dir, true);
+    }
+
+    // Opens a stand-in document (it becomes the active one) with properties given as configuration/name/value triples.
+    private SolidWorks.Interop.sldworks.ModelDoc2 Open(string name, int type, params string[] properties)
+    {
+        string xml = "<document type='" + type + "'><configuration name='Default' /><configuration name='Other' />";
+        for (int i = 0; i < properties.Length; i += 3)
+        {
+            xml += "<property configuration='" + properties[i] + "' name='" + properties[i + 1] + "' value='" + properties[i + 2] + "' />";
+        }
+        string path = Path.Combine(dir, name);
+        File.WriteAllText(path, xml + "</document>");
+        return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocument(path);
+    }
+
+    private static Dictionary<string, string> Saved(string path, string configuration)
+    {
+        var doc = System.Xml.Linq.XDocument.Load(path);
+        return doc.Root.Elements("property").Where(e => (string)e.Attribute("configuration") == configuration)
+            .ToDictionary(e => (string)e.Attribute("name"), e => (string)e.Attribute("value"));
+    }
+
+    // Opens the property editor as the launcher does, fills its name/value grid and runs the pass of the given page.
+    private Form RunEditor(int page, Action<Form> options, params string[] rows)
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(542, false);
+        TabControl tabs = Field<TabControl>(form, "mainTabControl");
+        tabs.SelectedIndex = page;
+        DataGridView grid = (DataGridView)Field<object>(form, "sharedControl");
+        Assert.Same(tabs.SelectedTab, grid.Parent);
+        for (int i = 0; i < rows.Length; i += 2)
+        {
+            grid.Rows.Add(rows[i], rows[i + 1]);
+        }
+        options?.Invoke(form);
+        Field<Button>(form, "runButton").PerformClick();
+        return form;
     }
 
     private static T Field<T>(object target, string name)
@@ -128,5 +181,73 @@ public class R25Tests : IDisposable
         Assert.Equal("y", exporter.ReadCellText("Extra", -1));
         Assert.Equal("4", exporter.ReadCellText("", exporter.RowIndex));
         Assert.False(exporter.HasAuthorName("nobody"));
+    }
+
+    [Fact]
+    public void PropertyEditor_replaces_text_in_values_and_names_of_the_active_configuration_and_saves()
+    {
+        var doc = Open("p.sldprt", 1, "Default", "Material", "Steel 1", "Default", "OldName", "Steel", "Other", "Material", "Steel", "", "Material", "Steel");
+        Form form = RunEditor(0, f => { Field<RadioButton>(f, "textRadio").Checked = true; Field<CheckBox>(f, "replaceInNamesBox").Checked = true; },
+            "Steel", "Iron", "Old", "New");
+
+        Assert.Equal("2", Field<Label>(form, "statusLabel").Text);
+        var active = Saved(doc.GetPathName(), "Default");
+        Assert.Equal("Iron 1", active["Material"]);
+        Assert.Equal("Iron", active["NewName"]);
+        Assert.False(active.ContainsKey("OldName"));
+        // Only the active configuration was in scope.
+        Assert.Equal("Steel", Saved(doc.GetPathName(), "Other")["Material"]);
+        Assert.Equal("Steel", Saved(doc.GetPathName(), "")["Material"]);
+    }
+
+    [Fact]
+    public void PropertyEditor_whole_value_replacement_changes_only_values_that_equal_a_key()
+    {
+        var doc = Open("w.sldprt", 1, "Default", "Material", "Steel", "Default", "Note", "Steel 1");
+        Form form = RunEditor(0, null, "Steel", "Iron");
+
+        Assert.Equal("1", Field<Label>(form, "statusLabel").Text);
+        Assert.Equal("Iron", Saved(doc.GetPathName(), "Default")["Material"]);
+        Assert.Equal("Steel 1", Saved(doc.GetPathName(), "Default")["Note"]);
+    }
+
+    [Fact]
+    public void PropertyEditor_adds_listed_properties_to_every_configuration_and_keeps_existing_ones_unless_told()
+    {
+        var doc = Open("a.sldasm", 2, "Default", "Author", "Ann", "Other", "Author", "Ann");
+        Form form = RunEditor(1, f => Field<CheckBox>(f, "allConfigurationsBox").Checked = true, "Author", "Bob", "Project", "P1");
+
+        Assert.Equal("2", Field<Label>(form, "statusLabel").Text);
+        foreach (string configuration in new[] { "Default", "Other" })
+        {
+            Assert.Equal("Ann", Saved(doc.GetPathName(), configuration)["Author"]);
+            Assert.Equal("P1", Saved(doc.GetPathName(), configuration)["Project"]);
+        }
+        Assert.Empty(Saved(doc.GetPathName(), ""));
+
+        form.Close();
+        form = RunEditor(1, f => Field<CheckBox>(f, "overwriteExistingBox").Checked = true, "Author", "Bob");
+        Assert.Equal("Bob", Saved(doc.GetPathName(), "Default")["Author"]);
+        Assert.Equal("Ann", Saved(doc.GetPathName(), "Other")["Author"]);
+    }
+
+    [Fact]
+    public void PropertyEditor_deletes_the_unlisted_properties_of_a_drawing_from_its_file_level_only()
+    {
+        // A drawing has no configurations in scope: only its own (file-level) properties are touched.
+        var doc = Open("d.slddrw", 3, "", "Keep", "1", "", "Drop", "2", "Default", "Drop", "3");
+        Form form = RunEditor(1, f => { Field<RadioButton>(f, "deleteRadio").Checked = true; Field<CheckBox>(f, "keepListedBox").Checked = true; },
+            "Keep", "");
+
+        Assert.Equal("1", Field<Label>(form, "statusLabel").Text);
+        Assert.Equal(new[] { "Keep" }, Saved(doc.GetPathName(), "").Keys);
+        Assert.Equal("3", Saved(doc.GetPathName(), "Default")["Drop"]);
+    }
+
+    [Fact]
+    public void PropertyEditor_does_nothing_without_an_active_document()
+    {
+        Form form = RunEditor(1, f => Field<RadioButton>(f, "deleteRadio").Checked = true, "Keep", "");
+        Assert.Equal("", Field<Label>(form, "statusLabel").Text);
     }
 }

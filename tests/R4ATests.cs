@@ -13,7 +13,8 @@ using SolidWorks.Interop.sldworks;
 using Xunit;
 
 /// <summary>R4-A: the page import that the PDF tool (PptPdfTools) runs through PdfMerger, the text-block dialog
-/// (ReportViewer, opened by its tools as new MainForm(mode)) and the slide-text table (PptExport.SlideExporter).</summary>
+/// (ReportViewer, opened by its tools as new MainForm(mode)) and the slide-text table (PptExport.SlideExporter); the
+/// sheet option windows (SheetConfigTools 741, PresentationAuthorTools 742, SheetExport2 743) and ReportGridApp (744).</summary>
 public class R4ATests
 {
     /// <summary>A one-page PDF of the given size (a Rotate()d size is written as /Rotate 90).</summary>
@@ -410,6 +411,119 @@ public class R4ATests
         finally
         {
             Directory.Delete(dir, true);
+        }
+    }
+
+    /// <summary>Runs the form's sheet link handler; the picker that opens gets the name typed and is closed by OK or Cancel.</summary>
+    private static string PickSheet(Form form, string box, string name, bool ok)
+    {
+        Timer closer = new Timer { Interval = 200 };
+        closer.Tick += (s, e) =>
+        {
+            foreach (SolidWorksSheetDialog.SheetNameForm picker in Application.OpenForms.OfType<SolidWorksSheetDialog.SheetNameForm>().ToList())
+            {
+                closer.Stop();
+                Field<TextBox>(picker, "SheetNameBox").Text = name;
+                Field<Button>(picker, ok ? "dialogControl1" : "dialogControl2").PerformClick();
+            }
+        };
+        closer.Start();
+        Click(form, "OnSelectSheetLinkClicked", new LinkLabelLinkClickedEventArgs(null));
+        closer.Stop();
+        return Field<TextBox>(form, box).Text;
+    }
+
+    /// <summary>
+    /// The options are stored on close under the form's key (placeholder S23504). Their text is made by
+    /// SettingsStore.SettingsManager, which picks controls by a hidden prefix and joins them with a hidden separator: on
+    /// the placeholders each control is stored as its ToString and the text does not read back into the controls.
+    /// </summary>
+    [Fact]
+    public void SheetConfigTools_HostsTheToolbar_TheCheckboxDrivesThePathBuilder_CloseStoresTheOptions()
+    {
+        using (Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(741, false))
+        {
+            form.Show();
+            Application.DoEvents();
+            Control host = Field<Panel>(form, "hostPanel");
+            Assert.Same(Field<SwToolbarForms.ToolbarForm>(form, "toolbar").PresentationHost, host.Controls[0]);
+            Field<CheckBox>(form, "defaultDirectoryCheckBox").Checked = true;
+            Assert.True(Field<PathUtilities.OutputPathBuilder>(form, "outputPath").useDefaultDirectory);
+            Field<CheckBox>(form, "defaultDirectoryCheckBox").Checked = false;
+            Assert.False(Field<PathUtilities.OutputPathBuilder>(form, "outputPath").useDefaultDirectory);
+            Field<TextBox>(form, "sheetNameTextBox").Text = "Sheet2";
+            // The sheet picker: OK copies its sheet name into the box, Cancel keeps the box.
+            Assert.Equal("Sheet3", PickSheet(form, "sheetNameTextBox", "Sheet3", true));
+            Assert.Equal("Sheet3", PickSheet(form, "sheetNameTextBox", "Other", false));
+            form.Close();
+            Assert.Contains("Text: Sheet3", SettingsPersistence.SettingsManager.GetSettingValue("S23504"));
+        }
+    }
+
+    /// <summary>The slide-sheet tool: the same options window as SheetConfigTools around the progress panel (key S98060).</summary>
+    [Fact]
+    public void PresentationAuthorTools_HostsTheProgressPanel_PicksASheet_CheckboxDrivesItsSetting_CloseStoresTheOptions()
+    {
+        using (Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(742, false))
+        {
+            form.Show();
+            Application.DoEvents();
+            Assert.Same(Field<AuthorPanelTools.ProgressDialog>(form, "progressDialog").xHZQTHtkcua, Field<Panel>(form, "dialogHost").Controls[0]);
+            Field<CheckBox>(form, "settingCheckBox").Checked = true;
+            Assert.True(Field<PathUtilities.OutputPathBuilder>(form, "authorSettings").useDefaultDirectory);
+            Assert.Equal("Sheet3", PickSheet(form, "sheetNameControl", "Sheet3", true));
+            Assert.Equal("Sheet3", PickSheet(form, "sheetNameControl", "Other", false));
+            form.Close();
+            Assert.Contains("Text: Sheet3", SettingsPersistence.SettingsManager.GetSettingValue("S98060"));
+        }
+    }
+
+    /// <summary>The sheet PDF batch window: the progress panel moves in on load; the option box shows only with pending text.</summary>
+    [Fact]
+    public void SheetExport2_HostsTheProgressPanel_OptionBoxHiddenWithoutPendingText_CloseStoresTheOptions()
+    {
+        using (Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(743, false))
+        {
+            form.Show();
+            Application.DoEvents();
+            Assert.Same(Field<AuthorPanelTools.ProgressDialog>(form, "progressDialog").ContentPanel, Field<Panel>(form, "dialogHost").Controls[0]);
+            CheckBox option = Field<CheckBox>(form, "optionCheckBox");
+            Assert.False(option.Visible);
+            option.Checked = true;
+            Assert.True(Field<bool>(form, "optionChecked"));
+            Field<TextBox>(form, "control20").Text = "out";
+            form.Close();
+            Assert.Contains("Text: out", SettingsPersistence.SettingsManager.GetSettingValue("S334644"));
+        }
+    }
+
+    /// <summary>ReportViewer's smaller sibling: its rows become TextSegments (row 0 anchored, the reverse box centres),
+    /// show in the preview, and merge into row 0.</summary>
+    [Fact]
+    public void ReportGridApp_RowsShowInThePreviewAndMergeIntoRowZero()
+    {
+        using (Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(744, false))
+        {
+            form.Show();
+            Application.DoEvents();
+            DataGridView grid = Grid(form);
+            grid.Rows.Add("First", "2", "250", "100");
+            grid.Rows.Add("Second", null, "x", "50");
+            form.Controls.OfType<CheckBox>().Single().Checked = true;
+            List<App.Layout.LayoutMetrics> entries = ((ReportGridApp.ReportGridForm)form).CollectLayouts();
+            Assert.Equal(0.25, entries[0].StartPosition, 9);
+            Assert.Equal("2", entries[0].Value);
+            Assert.True(entries[0].IsAnchored && !entries[1].IsAnchored && entries[1].IsReversed);
+
+            Click(form, "OnShowPreviewLinkClicked", new LinkLabelLinkClickedEventArgs(null));
+            Panel preview = form.Controls.OfType<Panel>().Single();
+            Assert.True(preview.Visible);
+            Assert.Equal(new[] { "First", "Second" }, preview.Controls.OfType<Label>().Where(label => !(label is LinkLabel)).Select(label => label.Text).OrderBy(text => text));
+
+            form.Controls.OfType<Button>().Single(button => button.Name == "mergeRowsButton").PerformClick();
+            string nl = Environment.NewLine;
+            Assert.Equal("First" + nl + "Second" + nl, grid.Rows[0].Cells[0].Value);
+            Assert.Equal(1, grid.Rows.Cast<DataGridViewRow>().Count(row => !row.IsNewRow));
         }
     }
 }

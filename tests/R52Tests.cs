@@ -1,7 +1,9 @@
 // Tests of the R5-2 jobs that are in the build: the sheet-name dialog (SolidWorksSheetDialog.SheetNameForm, opened by
 // its tools as new SheetNameForm(instance)) composing a drawing sheet's name from its token pattern, and the view-choice
 // dialog (SolidWorksDrawingAutomation.DrawingViewForm, id 580) with the routine that places a model view on the sheet.
-// The token names and the settings key are hidden texts: they run on placeholders ("S" + id).
+// The token names and the settings key are hidden texts: they run on placeholders ("S" + id). The drawing-options dialog
+// (kXhcqBGxtGRDJAf1eut.DrawingOptionsForm, id 581): marking listed dimensions for drawing (the name's joiner is a hidden
+// text, so the listed names carry its placeholder), aligning two generated views, and the margin check on a sheet image.
 using System;
 using System.IO;
 using System.Linq;
@@ -137,5 +139,86 @@ public class R52Tests : IDisposable
         Assert.Equal(0.01 + bounds[0] * 0.5, view.X, 6);
         Assert.Equal(0.01 + bounds[0], state.Offset, 6);
         Assert.Equal(bounds[1], state.Ratio, 6);
+    }
+
+    private static object Call(object target, string method, params object[] args) =>
+        target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+
+    [Fact]
+    public void DrawingOptions_mark_exactly_the_listed_dimensions_for_drawing()
+    {
+        var form = (kXhcqBGxtGRDJAf1eut.DrawingOptionsForm)AppMonitor.FindOrCreateForm(581, false);
+        Application.DoEvents();
+        SwDocument part = Open("plate.sldprt", "<document type='1'><configuration name='Default' />" +
+            "<feature name='Boss-Extrude1' type='Extrusion'><dimension name='D1' value='0.01' /><dimension name='D2' value='0.02' /></feature>" +
+            "<feature name='Fillet1' type='Fillet'><dimension name='D1' value='0.002' /></feature></document>");
+        foreach (DisplayDimension d in AllDisplayDimensions(part)) d.MarkedForDrawing = true;
+        var table = new System.Data.DataTable();
+        table.Columns.Add("Name");
+        table.Rows.Add("D2S59486Boss-Extrude1");
+        table.Rows.Add("");
+        table.Rows.Add("D9S59486Missing1");
+
+        System.Collections.ArrayList listed = form.CollectDimensions(part, table);
+
+        Assert.Equal(new object[] { "D2S59486Boss-Extrude1", "D9S59486Missing1" }, listed.ToArray());
+        Assert.True(part.GetUserPreferenceToggle(32));
+        Assert.Equal(new[] { "D2@Boss-Extrude1" },
+            AllDisplayDimensions(part).Where(d => d.MarkedForDrawing).Select(d => ((Dimension)d.GetDimension()).FullName));
+    }
+
+    private static System.Collections.Generic.List<DisplayDimension> AllDisplayDimensions(ModelDoc2 model)
+    {
+        var all = new System.Collections.Generic.List<DisplayDimension>();
+        for (Feature f = (Feature)model.FirstFeature(); f != null; f = (Feature)f.GetNextFeature())
+        {
+            EnumDisplayDimensions e = f.EnumDisplayDimensions();
+            DisplayDimension d = null;
+            int fetched = 0;
+            for (e.Next(1, out d, ref fetched); d != null; e.Next(1, out d, ref fetched)) all.Add(d);
+        }
+        return all;
+    }
+
+    [Fact]
+    public void DrawingOptions_align_puts_two_upright_views_side_by_side_and_leaves_one_alone()
+    {
+        SwDocument drawing = Open("plate.slddrw", "<document type='3'><sheet name='Sheet1'>" +
+            "<view name='Drawing View1' x='0.1' y='0.15' /><view name='Drawing View2' x='0.3' y='0.05' /></sheet></document>");
+        var form = new kXhcqBGxtGRDJAf1eut.DrawingOptionsForm("");
+        var views = ((DrawingDocument)drawing).Sheets[0].Views.Where(v => !v.IsSheet).Cast<SolidWorks.Interop.sldworks.View>().ToList();
+
+        form.AlignDrawingViews(drawing, (DrawingDoc)drawing, views.Take(1).ToList());
+        Assert.Equal(new[] { 0.3, 0.05 }, (double[])views[1].Position);
+
+        // Both views are 0.1 wide and tall: the second goes (0.1 + 0.1) * 1.5 right of the first, on its line.
+        form.AlignDrawingViews(drawing, (DrawingDoc)drawing, views);
+        double[] moved = (double[])views[1].Position;
+        Assert.Equal(0.4, moved[0], 6);
+        Assert.Equal(0.15, moved[1], 6);
+    }
+
+    [Fact]
+    public void DrawingOptions_margin_check_needs_wide_left_top_and_bottom_bands()
+    {
+        var form = new kXhcqBGxtGRDJAf1eut.DrawingOptionsForm("");
+        string centred = SheetImage("centred.png", 40, 30, 60, 70);
+        string topHeavy = SheetImage("top.png", 40, 5, 60, 70);
+        Assert.True((bool)Call(form, "HasWideMargins", centred));
+        Assert.False((bool)Call(form, "HasWideMargins", topHeavy));
+    }
+
+    // A white 100x100 image with a black block from (x0, y0) to (x1, y1).
+    private string SheetImage(string name, int x0, int y0, int x1, int y1)
+    {
+        string path = Path.Combine(dir, name);
+        using (var bitmap = new System.Drawing.Bitmap(100, 100))
+        {
+            for (int y = 0; y < 100; y++)
+                for (int x = 0; x < 100; x++)
+                    bitmap.SetPixel(x, y, x >= x0 && x < x1 && y >= y0 && y < y1 ? System.Drawing.Color.Black : System.Drawing.Color.White);
+            bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+        }
+        return path;
     }
 }

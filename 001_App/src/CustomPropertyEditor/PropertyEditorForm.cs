@@ -574,7 +574,7 @@ namespace CustomPropertyEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string ReplaceMatchingValues(ModelDoc2 doc, string configuration, ref int count)
 		{
-			CustomPropertyManager customPropertyManager = doc.Extension.CustomPropertyManager[configuration];
+			CustomPropertyManager customPropertyManager = doc.Extension.get_CustomPropertyManager(configuration);
 			string result = "";
 			// The second argument tells the reader whether this is a configuration-specific
 			// manager. It is false for an empty name, which means the file-level properties.
@@ -607,7 +607,7 @@ namespace CustomPropertyEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string ReplaceTextInProperties(ModelDoc2 doc, string configuration, ref int count)
 		{
-			CustomPropertyManager customPropertyManager = doc.Extension.CustomPropertyManager[configuration];
+			CustomPropertyManager customPropertyManager = doc.Extension.get_CustomPropertyManager(configuration);
 			string result = "";
 			List<App.Config2.ConfigHolder> properties = App.CustomProperties.CustomPropertyReader.ReadProperties(customPropertyManager, GetStringLength(configuration) > 0, null);
 			List<Settings.SettingEntry> entries = Settings.SettingEntry.WrapAll(properties);
@@ -665,7 +665,7 @@ namespace CustomPropertyEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string AddProperties(ModelDoc2 doc, string configuration, ref int count, List<Settings.SettingEntry> entries)
 		{
-			CustomPropertyManager customPropertyManager = doc.Extension.CustomPropertyManager[configuration];
+			CustomPropertyManager customPropertyManager = doc.Extension.get_CustomPropertyManager(configuration);
 			string[] source = (string[])customPropertyManager.GetNames();
 			ArrayList arrayList = new ArrayList();
 			// GetNames can return null when there are no properties, so the list is filled only
@@ -708,7 +708,7 @@ namespace CustomPropertyEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string AddFileProperties(ModelDoc2 doc, ref int count, List<Settings.SettingEntry> entries)
 		{
-			CustomPropertyManager customPropertyManager = doc.Extension.CustomPropertyManager[string.Empty];
+			CustomPropertyManager customPropertyManager = doc.Extension.get_CustomPropertyManager(string.Empty);
 			string[] source = (string[])customPropertyManager.GetNames();
 			ArrayList arrayList = new ArrayList();
 			if (source != null && source.Length > 0) {
@@ -745,7 +745,7 @@ namespace CustomPropertyEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string DeleteProperties(ModelDoc2 doc, string configuration, ref int count)
 		{
-			CustomPropertyManager customPropertyManager = doc.Extension.CustomPropertyManager[configuration];
+			CustomPropertyManager customPropertyManager = doc.Extension.get_CustomPropertyManager(configuration);
 			string[] names = (string[])customPropertyManager.GetNames();
 			// The names are copied into a separate list before deleting, so the loop never walks a
 			// collection that Delete changes.
@@ -1136,12 +1136,6 @@ namespace CustomPropertyEditor
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetResourceImage()
-		{
-			return swtoolbar.Properties.Resources.GetResourceImage();
-		}
-		
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetButtonImage(object c, object d)
 		{
 			((ButtonBase)c).Image = (Image)d;
@@ -1389,12 +1383,6 @@ namespace CustomPropertyEditor
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetLookupTable(object c)
-		{
-			return TreeXmlExport.TreeExportHelper.GetLookupTable(c);
-		}
-		
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetDataSetTables(object c)
 		{
 			return ((DataSet)c).Tables;
@@ -1461,12 +1449,6 @@ namespace CustomPropertyEditor
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetGridCellValue(object c, object d, bool e)
-		{
-			return ((GridExport.GridDataExporter)c).GetExportTable((DataGridView)d, e);
-		}
-		
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetTableName(object c, object d)
 		{
 			((DataTable)c).TableName = (string)d;
@@ -1476,12 +1458,6 @@ namespace CustomPropertyEditor
 		internal static void AddTableToCollection(object c, object d)
 		{
 			((DataTableCollection)c).Add((DataTable)d);
-		}
-		
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool TryApplyValue(object c, object d, bool e)
-		{
-			return TreeXmlExport.TreeExportHelper.TryApplyValue(c, d, e);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1592,21 +1568,9 @@ namespace CustomPropertyEditor
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool IsLicensed()
-		{
-			return SessionCleanup.SolidWorksSession.IsCleanupDue();
-		}
-		
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ConcatThree(object c, object d, object e)
 		{
 			return string.Concat((string)c, (string)d, (string)e);
-		}
-		
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetDocumentValue(object c, object d, object e, object o, object f)
-		{
-			return App.CustomProperties.CustomPropertyReader.GetDocumentValue(c, d, e, o, f);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1625,12 +1589,6 @@ namespace CustomPropertyEditor
 		internal static bool MoveEnumerator(object c)
 		{
 			return ((IEnumerator)c).MoveNext();
-		}
-		
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool TryGetProperty(object c, object d, object e)
-		{
-			return App.CustomProperties.CustomPropertyReader.TryGetProperty(c, d, e);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1742,12 +1700,6 @@ namespace CustomPropertyEditor
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetSessionState()
-		{
-			return SolidWorksAutomation2.SolidWorksLauncher.GetSessionState();
-		}
-		
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetPanelIndex(object c, int d)
 		{
 			((DrawingDocs.SlideExporter)c).WritePageNumber(d);
@@ -1757,12 +1709,6 @@ namespace CustomPropertyEditor
 		internal static void SetEnabled(object c, bool d)
 		{
 			((Control)c).Enabled = d;
-		}
-		
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object InvokeService(object c, object d, object e)
-		{
-			return FileTools.FileHelper.InvokeService(c, d, e);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -337,13 +337,12 @@ namespace PresentationAuthorTools
             statusText = "";
             // The localized texts, setting values and layout values above are all filled before
             // layout runs, so layout code can read them.
-            InitializeFormComponents(this);
             SetupControls();
-            // This is assigned only after InitializeFormComponents and SetupControls have run, so
-            // nothing those two calls trigger can use authorSettings yet.
+            // This is assigned only after SetupControls has run, so
+            // nothing it triggers can use authorSettings yet.
             // OnSettingCheckBoxCheckedChanged casts this field, so a CheckedChanged raised before
             // this line would hit a null reference.
-            authorSettings = new AuthorSettings();
+            authorSettings = new PathUtilities.OutputPathBuilder();
         }
         internal void OnOpenPageDialogClick(object sender, EventArgs e)
         {
@@ -352,7 +351,7 @@ namespace PresentationAuthorTools
             // any step below throws, the flag stays set.
             isLoading = true;
             InvokeSlideOperation(GetSettingControls(), settingsSection);
-            sheetSelector = new SlideSheetSelector(2);
+            sheetSelector = new SolidWorksSheetDialog.SheetNameForm(2);
             // FindForm on a Form returns that form, so this window is passed as the dialog's
             // parent form. dialogMode goes in as text, e.g. 12 becomes "12".
             progressDialog = new AuthorPanelTools.ProgressDialog(dialogMode.ToString(), (Form)GetParentForm(this));
@@ -394,7 +393,7 @@ namespace PresentationAuthorTools
         }
         private void OnSettingCheckBoxCheckedChanged(object sender, EventArgs e)
         {
-            ((AuthorSettings)authorSettings).iZULotbv03T = IsCheckBoxChecked(settingCheckBox);
+            ((PathUtilities.OutputPathBuilder)authorSettings).useDefaultDirectory = IsCheckBoxChecked(settingCheckBox);
         }
         private bool ValidateDocument(SolidWorks.Interop.sldworks.ModelDoc2 document, string sheetName)
         {
@@ -402,7 +401,7 @@ namespace PresentationAuthorTools
         }
         private void OnSelectSheetLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            SlideSheetSelector selector = new SlideSheetSelector(2);
+            SolidWorksSheetDialog.SheetNameForm selector = new SolidWorksSheetDialog.SheetNameForm(2);
             // Only OK updates the sheet name. Cancel or closing the dialog leaves the current text
             // unchanged.
             if (ShowFormDialog(selector) != DialogResult.OK)
@@ -412,7 +411,7 @@ namespace PresentationAuthorTools
             // The selected value is cast to string by SetText. Null is accepted, but any other
             // type throws InvalidCastException.
             SetText(sheetNameControl, GetSelectedValue(selector));
-            sheetSelector = new SlideSheetSelector(2);
+            sheetSelector = new SolidWorksSheetDialog.SheetNameForm(2);
         }
         private void OnShowForm52Click(object sender, EventArgs e)
         {
@@ -839,11 +838,6 @@ namespace PresentationAuthorTools
             return ((System.Collections.IEnumerator)enumerator).Current;
         }
 
-        internal static RuntimeTypeHandle ResolveTypeHandle(int token)
-        {
-            return MetadataTokens.TokenResolver.GetTypeHandle(token);
-        }
-
         internal static Type ToSystemType(RuntimeTypeHandle handle)
         {
             return Type.GetTypeFromHandle(handle);
@@ -904,19 +898,9 @@ namespace PresentationAuthorTools
             return ActiveDocHost.SolidWorksDocumentHelper.ActivateDocument(document);
         }
 
-        internal static object ReadSheetValue(object selector, object document, object sheet, object name)
-        {
-            return ((SlideSheetSelector)selector).xuY9F6hM4CD((SolidWorks.Interop.sldworks.ModelDoc2)document, (SolidWorks.Interop.sldworks.Sheet)sheet, (string)name);
-        }
-
         internal static object GetUnderlyingObject(object value)
         {
             return FileUtilities.FileTools.ParseSearchPattern(value);
-        }
-
-        internal static object LookupSetting(object settings, object section, object key)
-        {
-            return ((AuthorSettings)settings).Y2NLoWbn9Cj((string)section, (string)key);
         }
 
         internal static object GetCurrentUserName()
@@ -960,11 +944,6 @@ namespace PresentationAuthorTools
             ((SolidWorks.Interop.sldworks.IModelDoc2)document).ViewZoomtofit2();
         }
 
-        internal static bool IsEnvironmentReady()
-        {
-            return SolidWorksScheduler.SolidWorksWatcher.CheckSchedule();
-        }
-
         /// <summary>
         /// Uses the current culture's casing rules, so results can differ between machines with
         /// different cultures.
@@ -996,11 +975,6 @@ namespace PresentationAuthorTools
         internal static object ReadComProperty(object value)
         {
             return FileUtilities.FileTools.BuildPathSegments(value);
-        }
-
-        internal static bool ProcessSheetNames(object helper, object document, object name, object value)
-        {
-            return ((SolidWorksDocumentTools.DocumentHelper)helper).zI0kXus2FHa((SolidWorks.Interop.sldworks.ModelDoc2)document, (string)name, value);
         }
 
         internal static object InvokeMember(object text, object format, bool flag)
@@ -1055,7 +1029,7 @@ namespace PresentationAuthorTools
 
         internal static object GetSelectedValue(object selector)
         {
-            return ((SlideSheetSelector)selector).sRA9FxZmCtP();
+            return ((SolidWorksSheetDialog.SheetNameForm)selector).GetSheetName();
         }
 
         internal static object GetStringById(int index)

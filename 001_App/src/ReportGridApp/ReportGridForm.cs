@@ -4,14 +4,14 @@ using System.Windows.Forms;
 using AnnotationTools;
 using App.Layout;
 using AppHelpers;
-using DialogModels;
+using DrawingAnnotations;
 using Factories;
-using SettingsDialogs;
+using FontColorPicker;
 using Toolkit.Reporting;
 
 namespace ReportGridApp
 {
-    internal class ReportGridForm : Form
+    internal partial class ReportGridForm : Form
     {
         private const int CenterJustification = 2;
 
@@ -180,10 +180,10 @@ namespace ReportGridApp
 
         private void OnSettingsLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            SettingsForm settingsForm = new SettingsForm(settingsMode);
+            FontColorForm settingsForm = new FontColorForm(settingsMode);
             settingsForm.ShowDialog();
             // ShowDialog blocks, and the record is rebuilt however the dialog was closed.
-            currentSettings = settingsForm.BuildSettingsRecord();
+            currentSettings = settingsForm.BuildSettings();
         }
 
         private void OnCloseClick(object sender, EventArgs e)
@@ -315,7 +315,7 @@ namespace ReportGridApp
         {
             // "help.html" is appended directly, so the base path must already end with a
             // separator.
-            HelpDialog helpDialog = new HelpDialog(SettingsStore2.GetBasePath() + "help.html");
+            FormsUi.MainForm helpDialog = new FormsUi.MainForm(SettingsStore2.GetBasePath() + "help.html");
             helpDialog.Show();
         }
 
@@ -369,8 +369,8 @@ namespace ReportGridApp
             int areaTop = area.Top;
             // Each refresh builds a fresh settings record, replacing whatever the settings link
             // stored.
-            SettingsForm settingsForm = new SettingsForm(settingsMode);
-            currentSettings = settingsForm.BuildSettingsRecord();
+            FontColorForm settingsForm = new FontColorForm(settingsMode);
+            currentSettings = settingsForm.BuildSettings();
             for (int index = 0; index < list.Count; index++)
             {
                 LayoutMetrics metrics = list[index];
@@ -392,7 +392,7 @@ namespace ReportGridApp
                 // Label width is read after Text is set, because AutoSize has sized it by then.
                 // Code 2 shifts the label left by half its width, code 3 by its full width, and
                 // any other value leaves it left-aligned.
-                int justification = (int)((DrawingNoteWriter)currentSettings).Justification;
+                int justification = (int)((AnnotationBuilder)currentSettings).Justification;
                 if (justification == CenterJustification)
                 {
                     label.Left = label.Left - Convert.ToInt16(labelWidth * 0.5);

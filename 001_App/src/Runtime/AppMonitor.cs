@@ -93,9 +93,11 @@ namespace ProcessMonitor.Utilities
             { 521, () => new App.Windows.DrawingExportForm(null) },
             { 540, () => new AuthorPptTools.MainForm() },
             { 541, () => new AutoAuthorPpt.MainForm() },
+            { 542, () => new CustomPropertyEditor.PropertyEditorForm() },
             { 560, () => new DraftingStandard.DraftingStandardForm() },
             { 561, () => new DrawingAutomation2.DrawingDimensionForm(1) },
             { 580, () => new SolidWorksDrawingAutomation.DrawingViewForm() },
+            { 581, () => new kXhcqBGxtGRDJAf1eut.DrawingOptionsForm("") },
             { 600, () => new FeatureCleanup.MainForm() },
             { 601, () => new ModelDocToolbar.ToolbarForm(null) },
             { 603, () => new ModelExportApp.ModelExportForm() },
@@ -109,6 +111,10 @@ namespace ProcessMonitor.Utilities
             { 701, () => new App.Dialogs2.MainForm() },
             { 702, () => new App.Export.ExportForm() },
             { 740, () => new PptPdfTools.MainForm() },
+            { 741, () => new SheetConfigTools.SheetConfigForm() },
+            { 742, () => new PresentationAuthorTools.MainForm() },
+            { 743, () => new SheetExport2.ExportForm() },
+            { 744, () => new ReportGridApp.ReportGridForm(0) },
             { 760, () => new App.Automation.ConfigurationForm(0) },
         };
 

@@ -793,24 +793,9 @@ namespace SheetConfigTools
             return ActiveDocumentAccess.SolidWorksDocumentHelper.ActivateDocument(document);
         }
 
-        internal static object GetSheetByName(object dialog, object document, object sheet, object name)
-        {
-            return ((SolidWorksSheetDialog.SheetNameForm)dialog).FindSheet((SolidWorks.Interop.sldworks.ModelDoc2)document, (SolidWorks.Interop.sldworks.Sheet)sheet, (string)name);
-        }
-
         internal static object GetItemValue(object value)
         {
             return FileTools.FileHelper.ParseDirectorySpec(value);
-        }
-
-        internal static object ReadSheetProperty(object builder, object first, object second)
-        {
-            return ((OutputPathBuilder)builder).BuildOutputPath((string)first, (string)second);
-        }
-
-        internal static object GetNewLine()
-        {
-            return SolidWorksAutomation2.SolidWorksLauncher.GetCurrent();
         }
 
         /// <summary>
@@ -841,11 +826,6 @@ namespace SheetConfigTools
             ((SolidWorks.Interop.sldworks.IModelDoc2)document).ViewZoomtofit2();
         }
 
-        internal static bool IsLicensed()
-        {
-            return SessionCleanup.SolidWorksSession.IsCleanupDue();
-        }
-
         /// <summary>
         /// ToLower uses the current culture, so results can differ between machines with different
         /// regional settings.
@@ -853,11 +833,6 @@ namespace SheetConfigTools
         internal static object ToLowerText(object text)
         {
             return ((string)text).ToLower();
-        }
-
-        internal static object GetCustomValue(object builder, object document, bool flag, int index)
-        {
-            return ((Jso953HS9OokCXm4JMY.PdfExportBuilder)builder).BuildPdfExportData((SolidWorks.Interop.sldworks.ModelDoc2)document, flag, index);
         }
 
         internal static bool IsSheetModeEnabled()
@@ -873,11 +848,6 @@ namespace SheetConfigTools
         internal static object GetAuthorName(object value)
         {
             return FileTools.FileHelper.FormatTimestampRecord(value);
-        }
-
-        internal static bool TryApplyProperty(object helper, object document, object name, object value)
-        {
-            return ((SolidWorksDocumentTasks.SolidWorksDocumentHelper)helper).ApplyProperty((SolidWorks.Interop.sldworks.ModelDoc2)document, (string)name, value);
         }
 
         internal static object GetSheetProperty(object first, object second, bool flag)

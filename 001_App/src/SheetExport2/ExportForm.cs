@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ActiveDocHost;
 using AuthorPanelTools;
-using AuthorPptAddin;
 using BinderServices;
 using CheckHost;
 using Factories;
@@ -15,7 +14,6 @@ using Resources;
 using SettingsStore;
 using SheetExport;
 using SolidWorksDocumentTools;
-using SolidWorksScheduler;
 using ValueComparison;
 
 namespace SheetExport2
@@ -627,11 +625,6 @@ namespace SheetExport2
             return ((List<string>)list).Count;
         }
 
-        internal static void ReleaseComObject(object target)
-        {
-            CheckProvider.Release(target);
-        }
-
         internal static object GetControlEnumerator(object collection)
         {
             // ControlCollection derives from ArrangedElementCollection, so the result of
@@ -688,11 +681,6 @@ namespace SheetExport2
             return SolidWorksDocumentHelper.ActivateActiveDocument();
         }
 
-        internal static object WrapObject(object value)
-        {
-            return FileTools.ParseSearchPattern(value);
-        }
-
         internal static object ToLowerText(object text)
         {
             return ((string)text).ToLower();
@@ -718,11 +706,6 @@ namespace SheetExport2
         internal static object ConcatThree(object first, object second, object third)
         {
             return string.Concat((string)first, (string)second, (string)third);
-        }
-
-        internal static object WrapCall(object value)
-        {
-            return FileTools.NormalizeDottedPath(value);
         }
 
         /// <summary>
@@ -773,11 +756,6 @@ namespace SheetExport2
             ((SlideExporter)exporter).AppendToBody((string)text);
         }
 
-        internal static object InvokeModelDoc(object form, object document, bool flag)
-        {
-            return ((AuthorPptForm)form).ProcessModel((SolidWorks.Interop.sldworks.ModelDoc2)document, flag);
-        }
-
         internal static object GetExceptionMessage(object exception)
         {
             return ((Exception)exception).Message;
@@ -786,11 +764,6 @@ namespace SheetExport2
         internal static void ZoomToFit(object document)
         {
             ((SolidWorks.Interop.sldworks.IModelDoc2)document).ViewZoomtofit2();
-        }
-
-        internal static bool IsServerReady()
-        {
-            return SolidWorksWatcher.CheckSchedule();
         }
 
         internal static object ExportDocument(object exporter, object document, bool flag, int index)
@@ -810,21 +783,6 @@ namespace SheetExport2
         internal static object RemoveFromStart(object text, int start)
         {
             return ((string)text).Remove(start);
-        }
-
-        internal static object UnwrapCall(object value)
-        {
-            return FileTools.BuildPathSegments(value);
-        }
-
-        internal static void AppendItem(object exporter, object text)
-        {
-            ((SlideExporter)exporter).AppendItem((string)text);
-        }
-
-        internal static bool ProcessDocument(object helper, object document, object name, object options)
-        {
-            return ((DocumentHelper)helper).ProcessDocument((SolidWorks.Interop.sldworks.ModelDoc2)document, (string)name, options);
         }
 
         internal static object InvokeDynamic(object first, object second, bool flag)

@@ -631,7 +631,7 @@ namespace SolidWorksToolbar3
 
         internal static object ProcessSheet(object form, object model, object sheet, object name)
         {
-            return ((SheetNameForm)form).MogYDNJ2G5I((ModelDoc2)model, (Sheet)sheet, (string)name);
+            return ((SheetNameForm)form).ComposeSheetName((ModelDoc2)model, (Sheet)sheet, (string)name);
         }
 
         internal static int GetControlLeftEdge(object control)

@@ -28,7 +28,7 @@ namespace kXhcqBGxtGRDJAf1eut
 			this.text09 = ResourceLookup.AKyLaFQkogw(390692);
 			this.sourcePath = "";
 			this.imageProcessor = new ImageProcessor();
-			this.settingsStore = new RegistryAccessor();
+			this.settingsStore = new RegistryTools.RegistryAccess();
 			this.resultText = "";
 			this.valueA = 1;
 			this.valueF = 66;
@@ -84,7 +84,6 @@ namespace kXhcqBGxtGRDJAf1eut
 			this.text59 = ResourceLookup.AKyLaFQkogw(109336);
 			this.text60 = ResourceLookup.AKyLaFQkogw(392156);
 			this.text61 = ResourceLookup.AKyLaFQkogw(392208);
-			Doi7kdaxIh6c5V2CBEem(this);
 			this.Y2sQmfZOIhl();
 			// The path is assigned only after initialisation, so the calls above still see an
 			// empty sourcePath.
@@ -141,7 +140,7 @@ namespace kXhcqBGxtGRDJAf1eut
 		private void LoadControlSetting(System.Windows.Forms.Control control)
 		{
 			string key = ResourceLookup.AKyLaFQkogw(392260) + control.Name;
-			string value = (string)((RegistryAccessor)this.settingsStore).nE09ZuK9yR7("", key);
+			string value = (string)((RegistryTools.RegistryAccess)this.settingsStore).ReadRegistryValue("", key);
 			if (control.GetType() == typeof(ComboBox) || control.GetType() == typeof(TextBox))
 			{
 				// An empty value, or the one ignored string, leaves the designer's text in place.
@@ -212,7 +211,7 @@ namespace kXhcqBGxtGRDJAf1eut
 			{
 				value = (control as TextBox).Text;
 			}
-			((RegistryAccessor)this.settingsStore).OjP9ZvTIbts("", key, value);
+			((RegistryTools.RegistryAccess)this.settingsStore).WriteRegistryValue("", key, value);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
