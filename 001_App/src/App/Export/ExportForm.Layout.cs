@@ -16,9 +16,6 @@ namespace App.Export
     /// </summary>
     internal partial class ExportForm
     {
-        /// <summary>Extension of the table files the combos list (DataSet XML, read by TreeExportHelper).</summary>
-        internal const string TableFileExtension = ".xml";
-
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
@@ -110,7 +107,7 @@ namespace App.Export
             combo.Location = new Point(128, 4);
             combo.Size = new Size(260, 21);
             combo.DropDownStyle = ComboBoxStyle.DropDownList;
-            combo.Tag = TableFileExtension;
+            combo.Tag = RuleTableFiles.Extension;
             combo.SelectedIndexChanged += comboChanged;
             grid.Location = new Point(4, 32);
             grid.Size = new Size(580, 380);
@@ -138,20 +135,7 @@ namespace App.Export
         /// <summary>Lists the table files of the program folder (names without the extension) in the three filter combos.</summary>
         private void ListTableFiles()
         {
-            string folder = (string)Factories.SettingsStore2.GetRevisePath();
-            string[] files = Directory.Exists(folder) ? Directory.GetFiles(folder, "*" + TableFileExtension) : new string[0];
-            Array.Sort(files, StringComparer.OrdinalIgnoreCase);
-            foreach (ComboBox combo in new[] { firstFilterComboBox, secondFilterComboBox, thirdFilterComboBox })
-            {
-                foreach (string file in files)
-                {
-                    combo.Items.Add(Path.GetFileNameWithoutExtension(file));
-                }
-                if (combo.Items.Count > 0)
-                {
-                    combo.SelectedIndex = 0;
-                }
-            }
+            RuleTableFiles.ListInto((string)Factories.SettingsStore2.GetRevisePath(), new[] { firstFilterComboBox, secondFilterComboBox, thirdFilterComboBox });
         }
 
         /// <summary>
@@ -161,28 +145,14 @@ namespace App.Export
         /// </summary>
         private void RefreshGrid(DataGridView grid, ComboBox combo)
         {
-            grid.Rows.Clear();
             List<RowRecord> records = new List<RowRecord>();
             string path = (string)Factories.SettingsStore2.GetRevisePath() + combo.Text + combo.Tag;
-            if (combo.Text != "" && File.Exists(path))
+            foreach (DataRow row in RuleTableFiles.FillGrid(grid, combo.Text, path))
             {
-                DataTable table = (DataTable)TreeXmlExport.TreeExportHelper.LoadTable(path, false);
-                if (table != null)
+                RowRecord record = new RowRecord(row);
+                if (record.HasValue)
                 {
-                    foreach (DataRow row in table.Rows)
-                    {
-                        object[] cells = new object[Math.Min(3, table.Columns.Count)];
-                        for (int i = 0; i < cells.Length; i++)
-                        {
-                            cells[i] = Convert.ToString(row[i]);
-                        }
-                        grid.Rows.Add(cells);
-                        RowRecord record = new RowRecord(row);
-                        if (record.HasValue)
-                        {
-                            records.Add(record);
-                        }
-                    }
+                    records.Add(record);
                 }
             }
             if (grid == firstGrid)

@@ -15,9 +15,6 @@ namespace App.Options
     /// </summary>
     internal partial class OptionsForm
     {
-        /// <summary>Extension of the table files the combos list (DataSet XML, read by TreeExportHelper).</summary>
-        internal const string TableFileExtension = ".xml";
-
         private static void InitializeLayout(OptionsForm form)
         {
             form.components = new System.ComponentModel.Container();
@@ -150,22 +147,13 @@ namespace App.Options
         /// </summary>
         private void LoadSettings()
         {
-            string folder = (string)GetAddinFolder();
-            string[] files = Directory.Exists(folder) ? Directory.GetFiles(folder, "*" + TableFileExtension) : new string[0];
-            Array.Sort(files, StringComparer.OrdinalIgnoreCase);
-            foreach (ComboBox combo in new[] { (ComboBox)firstCombo, (ComboBox)secondCombo, (ComboBox)thirdCombo })
+            ComboBox[] combos = { (ComboBox)firstCombo, (ComboBox)secondCombo, (ComboBox)thirdCombo };
+            foreach (ComboBox combo in combos)
             {
-                combo.Tag = TableFileExtension;
+                combo.Tag = RuleTableFiles.Extension;
                 combo.Items.Clear();
-                foreach (string file in files)
-                {
-                    combo.Items.Add(Path.GetFileNameWithoutExtension(file));
-                }
-                if (combo.Items.Count > 0)
-                {
-                    combo.SelectedIndex = 0;
-                }
             }
+            RuleTableFiles.ListInto((string)GetAddinFolder(), combos);
         }
 
         /// <summary>
@@ -175,28 +163,14 @@ namespace App.Options
         /// </summary>
         private void FillGridFromCombo(DataGridView grid, ComboBox combo)
         {
-            ClearGridRows(GetGridRows(grid));
             List<GridRowSnapshots.DataRowSnapshot> rows = new List<GridRowSnapshots.DataRowSnapshot>();
             string path = (string)ConcatThreeStrings(GetAddinFolder(), GetControlText(combo), GetControlTag(combo) as string);
-            if (GetControlText(combo) as string != "" && FileExists(path))
+            foreach (DataRow row in RuleTableFiles.FillGrid(grid, GetControlText(combo) as string, path))
             {
-                DataTable table = (DataTable)TreeXmlExport.TreeExportHelper.LoadTable(path, false);
-                if (table != null)
+                GridRowSnapshots.DataRowSnapshot snapshot = new GridRowSnapshots.DataRowSnapshot(row);
+                if (snapshot.IsMarked)
                 {
-                    foreach (DataRow row in table.Rows)
-                    {
-                        object[] cells = new object[Math.Min(3, table.Columns.Count)];
-                        for (int i = 0; i < cells.Length; i++)
-                        {
-                            cells[i] = Convert.ToString(row[i]);
-                        }
-                        ((DataGridViewRowCollection)GetGridRows(grid)).Add(cells);
-                        GridRowSnapshots.DataRowSnapshot snapshot = new GridRowSnapshots.DataRowSnapshot(row);
-                        if (snapshot.IsMarked)
-                        {
-                            rows.Add(snapshot);
-                        }
-                    }
+                    rows.Add(snapshot);
                 }
             }
             if (grid == firstGrid)
