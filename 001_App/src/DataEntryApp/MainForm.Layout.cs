@@ -9,9 +9,6 @@ namespace DataEntryApp
 {
     internal partial class MainForm
     {
-        /// <summary>The fits offered as labels; a click looks up that fit's limits.</summary>
-        private static readonly string[] FitNames = { "h6", "h7", "h9", "g6", "f7", "js6", "k6", "n6", "p6", "s6", "u6" };
-
         internal MainForm()
         {
             InitializeComponent();
@@ -21,50 +18,16 @@ namespace DataEntryApp
 
         private void InitializeComponent()
         {
-            Panel panel = new Panel { Name = "SharedState", Size = new Size(330, 190), BackColor = GetAliceBlueColor() };
-            SuspendControlLayout(this);
-            codeTextBox = AddBox(panel, "codeTextBox", 10, 10, false);
-            nameTextBox = AddBox(panel, "nameTextBox", 120, 10, false);
-            pathTextBox = AddBox(panel, "pathTextBox", 10, 40, true);
-            titleTextBox = AddBox(panel, "titleTextBox", 120, 40, true);
-            Button lookupButton = new Button { Name = "lookupButton", Text = "=", Location = new Point(230, 8), Size = new Size(40, 23) };
-            AddClickHandler(lookupButton, new EventHandler(OnShortcutInvoked));
-            Button applyButton = new Button { Name = "applyButton", Text = ">>", Location = new Point(280, 8), Size = new Size(40, 23) };
-            AddClickHandler(applyButton, new EventHandler(ClickFormButtons));
-            panel.Controls.Add(lookupButton);
-            panel.Controls.Add(applyButton);
-            for (int i = 0; i < FitNames.Length; i++)
-            {
-                Label label = new Label { Name = "fit" + FitNames[i], Text = FitNames[i], BorderStyle = BorderStyle.FixedSingle, TextAlign = ContentAlignment.MiddleCenter, BackColor = GetAliceBlueColor() };
-                label.Location = new Point(10 + (i % 6) * 52, 80 + (i / 6) * 30);
-                label.Size = new Size(48, 24);
-                AddMouseEnterHandler(label, new EventHandler(OnLabelMouseEnter));
-                AddMouseLeaveHandler(label, new EventHandler(OnLabelMouseLeave));
-                AddClickHandler(label, new EventHandler(ApplyChanges));
-                panel.Controls.Add(label);
-            }
+            Panel panel = FitPanels.FitPanelLayout.Build(this, "SharedState", new[] { "codeTextBox", "nameTextBox", "pathTextBox", "titleTextBox" }, false,
+                OnPrefixedTextChanged, OnShortcutInvoked, ClickFormButtons, FitPanels.FitPanelLayout.ShaftFits, ApplyChanges,
+                OnLabelMouseEnter, OnLabelMouseLeave, out Control[] slots);
+            codeTextBox = slots[0];
+            nameTextBox = slots[1];
+            pathTextBox = slots[2];
+            titleTextBox = slots[3];
             SharedState = panel;
             hostControl = panel;
-            ClientSize = panel.Size;
-            Controls.Add(panel);
-            FormBorderStyle = FormBorderStyle.FixedSingle;
-            MaximizeBox = false;
-            ShowIcon = false;
-            StartPosition = FormStartPosition.CenterScreen;
-            Name = "MainForm";
             AddLoadHandler(this, new EventHandler(OnPlaceholderEvent));
-            ResumeControlLayout(this, false);
-        }
-
-        private TextBox AddBox(Panel panel, string name, int x, int y, bool prefixed)
-        {
-            TextBox box = new TextBox { Name = name, Location = new Point(x, y), Size = new Size(100, 21) };
-            if (prefixed)
-            {
-                AddTextChangedHandler(box, new EventHandler(OnPrefixedTextChanged));
-            }
-            panel.Controls.Add(box);
-            return box;
         }
 
         /// <summary>
@@ -76,39 +39,15 @@ namespace DataEntryApp
         {
             try
             {
-                if (sender != null)
-                {
-                    Label label = (Label)sender;
-                    SetControlText(nameTextBox, GetControlText(label));
-                    ((Control)nameTextBox).BackColor = savedBackColor;
-                }
-                if (GetTextLength(TrimText(GetControlText(codeTextBox))) == 0 || GetTextLength(GetControlText(nameTextBox)) == 0)
-                {
-                    FocusControl(codeTextBox);
-                    return;
-                }
-                string fit = (string)GetControlText(nameTextBox);
-                string tableName = (string)ConcatStrings(ForwardToProxyA(ToUpperText(fit)), GetResourceString(71162));
-                string[] values = FindRangeValues(tableName, (string)ForwardToProxyB(fit));
-                if (values == null)
-                {
-                    SetControlText(pathTextBox, "");
-                    SetControlText(titleTextBox, "");
-                    return;
-                }
-                int digits = DialogService.ConnectionProvider.OgRNY27wL3k();
-                double first = ToDoubleValue(values[0]);
-                double second = ToDoubleValue(values[1]);
-                double maximum = RoundDouble(MaxDouble(first, second) / 1000d, digits);
-                double minimum = RoundDouble(MinDouble(first, second) / 1000d, digits);
-                TextFileTools.TextHelpers2 formatter = new TextFileTools.TextHelpers2();
-                SetControlText(pathTextBox, maximum == 0d ? GetResourceString(18348) : CalculateRoundedValue(formatter, maximum, digits));
-                SetControlText(titleTextBox, minimum == 0d ? GetResourceString(18348) : CalculateRoundedValue(formatter, minimum, digits));
+                FitPanels.FitPanelLayout.ShowLimits(sender, (Control)codeTextBox, (Control)nameTextBox, (Control)pathTextBox, (Control)titleTextBox, savedBackColor,
+                    fit => FindRangeValues((string)ConcatStrings(ForwardToProxyA(ToUpperText(fit)), GetResourceString(71162)), (string)ForwardToProxyB(fit)),
+                    DialogService.ConnectionProvider.OgRNY27wL3k(), (string)GetResourceString(18348),
+                    (value, digits) => (string)CalculateRoundedValue(new TextFileTools.TextHelpers2(), value, digits));
             }
             catch (Exception exception)
             {
                 ReportError(GetExceptionMessage(exception));
             }
         }
-    }
+       }
 }

@@ -9,9 +9,6 @@ namespace DataLookupApp
 {
     internal partial class MainForm
     {
-        /// <summary>The fits offered as labels; a click looks up that fit's limits.</summary>
-        private static readonly string[] FitNames = { "H6", "H7", "H8", "H9", "H11", "G7", "F8", "JS7", "K7", "N7", "P7" };
-
         internal MainForm()
         {
             InitializeComponent();
@@ -24,72 +21,16 @@ namespace DataLookupApp
 
         private void InitializeComponent()
         {
-            Panel panel = new Panel();
-            SuspendPanelLayout(panel);
-            SuspendControlLayout(this);
-            SetControlName(panel, "sharedControl");
-            SetControlSize(panel, new Size(330, 190));
-            SetBackColor(panel, GetAliceBlueColor());
-            nameTextBox = AddBox(panel, "nameTextBox", 10, 10, false);
-            pathTextBox = AddBox(panel, "pathTextBox", 120, 10, false);
-            valueTextBox = AddBox(panel, "valueTextBox", 10, 40, true);
-            codeTextBox = AddBox(panel, "codeTextBox", 120, 40, true);
-            AddButton(panel, "lookupButton", "=", 230, new EventHandler(OnForwardClick));
-            AddButton(panel, "applyButton", ">>", 280, new EventHandler(OnTriggerButtons));
-            for (int i = 0; i < FitNames.Length; i++)
-            {
-                Label label = new Label();
-                SetControlName(label, "fit" + FitNames[i]);
-                SetControlText(label, FitNames[i]);
-                SetLabelBorderStyle(label, BorderStyle.FixedSingle);
-                SetLabelTextAlign(label, ContentAlignment.MiddleCenter);
-                SetLocation(label, new Point(10 + (i % 6) * 52, 80 + (i / 6) * 30));
-                SetControlSize(label, new Size(48, 24));
-                SetBackColor(label, GetAliceBlueColor());
-                AddMouseEnterHandler(label, new EventHandler(OnLabelMouseEnter));
-                AddMouseLeaveHandler(label, new EventHandler(OnLabelMouseLeave));
-                AddClickHandler(label, new EventHandler(KiNNzGY7gJf));
-                AddControl(GetChildControls(panel), label);
-            }
+            Panel panel = FitPanels.FitPanelLayout.Build(this, "sharedControl", new[] { "nameTextBox", "pathTextBox", "valueTextBox", "codeTextBox" }, false,
+                OnTextBoxTextChanged, OnForwardClick, OnTriggerButtons, FitPanels.FitPanelLayout.HoleFits, KiNNzGY7gJf,
+                OnLabelMouseEnter, OnLabelMouseLeave, out Control[] slots);
+            nameTextBox = slots[0];
+            pathTextBox = slots[1];
+            valueTextBox = slots[2];
+            codeTextBox = slots[3];
             sharedControl = panel;
             hostControl = panel;
-            SetClientSize(this, new Size(330, 190));
-            AddControl(GetChildControls(this), panel);
-            SetFormBorderStyle(this, FormBorderStyle.FixedSingle);
-            SetMaximizeBox(this, false);
-            SetShowIcon(this, false);
-            SetStartPosition(this, FormStartPosition.CenterScreen);
-            SetFormName(this, "MainForm");
             AddLoadHandler(this, new EventHandler(OnFormShown));
-            ResumePanelLayout(panel, false);
-            ResumeControlLayout(this, false);
-            PerformControlLayout(this);
-        }
-
-        private TextBox AddBox(Panel panel, string name, int x, int y, bool prefixed)
-        {
-            TextBox box = new TextBox();
-            SetControlName(box, name);
-            SetLocation(box, new Point(x, y));
-            SetControlSize(box, new Size(100, 21));
-            if (prefixed)
-            {
-                AddTextChangedHandler(box, new EventHandler(OnTextBoxTextChanged));
-            }
-            AddControl(GetChildControls(panel), box);
-            return box;
-        }
-
-        private void AddButton(Panel panel, string name, string text, int x, EventHandler click)
-        {
-            Button button = new Button();
-            SetControlName(button, name);
-            SetControlText(button, text);
-            SetLocation(button, new Point(x, 8));
-            SetControlSize(button, new Size(40, 23));
-            SetButtonVisualStyleBackColor(button, true);
-            AddClickHandler(button, click);
-            AddControl(GetChildControls(panel), button);
         }
 
         /// <summary>
@@ -101,39 +42,15 @@ namespace DataLookupApp
         {
             try
             {
-                if (sender != null)
-                {
-                    Label label = (Label)sender;
-                    SetControlText(pathTextBox, GetControlText(label));
-                    SetBackColor(pathTextBox, savedBackColor);
-                }
-                if (GetTextLength(TrimText(GetControlText(nameTextBox))) == 0 || GetTextLength(GetControlText(pathTextBox)) == 0)
-                {
-                    FocusControl(nameTextBox);
-                    return;
-                }
-                string fit = (string)GetControlText(pathTextBox);
-                string tableName = (string)ConcatStrings(WrapValue(ToUpperText(fit)), GetResourceString(71162));
-                string[] values = LookupRangeValues(tableName, (string)UnwrapValue(fit));
-                if (values == null)
-                {
-                    SetControlText(valueTextBox, "");
-                    SetControlText(codeTextBox, "");
-                    return;
-                }
-                int digits = DialogService.ConnectionProvider.OgRNY27wL3k();
-                double first = ToDoubleValue(values[0]);
-                double second = ToDoubleValue(values[1]);
-                double maximum = RoundDouble(MaxDouble(first, second) / 1000d, digits);
-                double minimum = RoundDouble(MinDouble(first, second) / 1000d, digits);
-                TextFileTools.TextHelpers2 formatter = new TextFileTools.TextHelpers2();
-                SetControlText(valueTextBox, maximum == 0d ? GetResourceString(18348) : CallCalculate(formatter, maximum, digits));
-                SetControlText(codeTextBox, minimum == 0d ? GetResourceString(18348) : CallCalculate(formatter, minimum, digits));
+                FitPanels.FitPanelLayout.ShowLimits(sender, (Control)nameTextBox, (Control)pathTextBox, (Control)valueTextBox, (Control)codeTextBox, savedBackColor,
+                    fit => LookupRangeValues((string)ConcatStrings(WrapValue(ToUpperText(fit)), GetResourceString(71162)), (string)UnwrapValue(fit)),
+                    DialogService.ConnectionProvider.OgRNY27wL3k(), (string)GetResourceString(18348),
+                    (value, digits) => (string)CallCalculate(new TextFileTools.TextHelpers2(), value, digits));
             }
             catch (Exception exception)
             {
                 LogError(GetExceptionMessage(exception));
             }
         }
-    }
+       }
 }
