@@ -9,7 +9,7 @@ namespace App.Forms
     using System.Windows.Forms;
     using ThoughtWorks.QRCode.Codec;
 
-    internal partial class BeltDriveForm : Form
+    internal partial class BendModelForm : Form
     {
         private SettingsStore dataSource;
         private ConnectionManager connectionManager;
@@ -140,7 +140,7 @@ namespace App.Forms
         private RadioButton lockedFlag;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal BeltDriveForm()
+        internal BendModelForm()
         {
             // InitializeComponent must run first, because every call below writes to controls it
             // creates. Without it they are still null.

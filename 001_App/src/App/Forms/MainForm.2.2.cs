@@ -3,7 +3,7 @@ using System;
 using System.Runtime.CompilerServices;
 namespace App.Forms
 {
-    internal partial class BeltDriveForm : System.Windows.Forms.Form
+    internal partial class BendModelForm : System.Windows.Forms.Form
     {
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         void Recalculate(bool refresh)

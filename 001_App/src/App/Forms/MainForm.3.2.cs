@@ -4,7 +4,7 @@ using SolidWorks.Interop.sldworks;
 
 namespace App.Forms
 {
-    partial class BeltDriveForm : Form
+    partial class BendModelForm : Form
     {
         /// <summary>
         /// Builds the bend-core part inside the given document and returns the same document. Every

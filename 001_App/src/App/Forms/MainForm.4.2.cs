@@ -6,7 +6,7 @@ using SolidWorks.Interop.sldworks;
 
 namespace App.Forms
 {
-    internal partial class BeltDriveForm : Form
+    internal partial class BendModelForm : Form
     {
         internal void ExportModel(bool c, IModelDoc2 d)
         {

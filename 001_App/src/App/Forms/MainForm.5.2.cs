@@ -8,14 +8,14 @@ using System.Windows.Forms;
 
 namespace App.Forms
 {
-	internal partial class MainForm : Form
+	internal partial class BendModelForm : Form
 	{
 		/// <summary>
 		/// Runs once per application domain, before the first helper here is called or the form is
 		/// built. If it throws, every later use of the class fails with
 		/// TypeInitializationException.
 		/// </summary>
-		static MainForm()
+		static BendModelForm()
 		{
 			RunStartupSequence();
 		}
@@ -533,7 +533,7 @@ namespace App.Forms
 		/// </summary>
 		internal static void DisposeForm(object c, bool d)
 		{
-			((MainForm)c).Dispose(d);
+			((BendModelForm)c).Dispose(d);
 		}
 
 		/// <summary>
