@@ -221,4 +221,44 @@ public class R52Tests : IDisposable
         }
         return path;
     }
+
+    // The batch-drawing pieces in the build (rYjKdS6cqedmI4sU7ir.BatchDrawingForm, its layout still out): the view-display
+    // level applied to every model view of a drawing (the sheet's own view is skipped), and the tangent-edge stage.
+    private (rYjKdS6cqedmI4sU7ir.BatchDrawingForm form, SwDocument drawing, SwView[] views) BatchDrawing()
+    {
+        SwDocument drawing = Open("batch.slddrw", "<document type='3'><sheet name='Sheet1'><view name='V1' model='a.sldprt' />" +
+            "<view name='V2' model='a.sldprt' /></sheet></document>");
+        SwView first = (SwView)((SwView)((DrawingDoc)drawing).GetFirstView()).GetNextView();
+        return (new rYjKdS6cqedmI4sU7ir.BatchDrawingForm(), drawing, new[] { first, (SwView)first.GetNextView() });
+    }
+
+    private static void SetField(object target, string name, object value) =>
+        target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
+
+    [Fact]
+    public void BatchDrawing_view_level_sets_each_model_views_display_mode_and_level_8_leaves_them()
+    {
+        var (form, drawing, views) = BatchDrawing();
+        SetField(form, "currentLevel", 7);
+        Assert.True(form.TryExportViews((ModelDoc2)(object)drawing, (DrawingDoc)drawing));
+        Assert.All(views, v => Assert.Equal(3, v.DisplayMode));
+        SetField(form, "currentLevel", 8);
+        views[0].DisplayMode = 1;
+        Assert.True(form.TryExportViews((ModelDoc2)(object)drawing, (DrawingDoc)drawing));
+        Assert.Equal(1, views[0].DisplayMode);
+        Assert.False(form.TryExportViews((ModelDoc2)(object)drawing, null));
+        form.Dispose();
+    }
+
+    [Fact]
+    public void BatchDrawing_stage_sets_tangent_edges_and_stage_1_keeps_them()
+    {
+        var (form, drawing, views) = BatchDrawing();
+        form.GetType().GetMethod("ProcessDrawingViews", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { drawing, drawing });
+        Assert.All(views, v => Assert.Equal(1, v.TangentEdges));
+        SetField(form, "exportStage", 3);
+        form.GetType().GetMethod("ProcessDrawingViews", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { drawing, drawing });
+        Assert.All(views, v => Assert.Equal(0, v.TangentEdges));
+        form.Dispose();
+    }
 }

@@ -63,3 +63,19 @@ namespace SolidWorks.Interop.sldworks
         public bool EditRebuild() => EditRebuild3();
     }
 }
+
+namespace SolidWorks.Interop.sldworks
+{
+    public partial interface IView
+    {
+        void SetDisplayTangentEdges2(int Mode);
+    }
+
+    public partial class SwView
+    {
+        /// <summary>How tangent edges are shown (the mode last set; 1 until set).</summary>
+        public int TangentEdges { get; set; } = 1;
+
+        public void SetDisplayTangentEdges2(int Mode) { TangentEdges = Mode; }
+    }
+}

@@ -21,7 +21,6 @@ namespace rYjKdS6cqedmI4sU7ir
 
 		[MethodImpl(MethodImplOptions.NoInlining)] internal static bool IsMenuItemChecked(object menuItem) { return ((System.Windows.Forms.ToolStripMenuItem) menuItem).Checked; }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static void SetTangentEdgeDisplay(object view, int mode) { ((SolidWorks.Interop.sldworks.IView) view).SetDisplayTangentEdges2(mode); }
 
 		[MethodImpl(MethodImplOptions.NoInlining)] internal static bool ReadEnabledFlag() { return Loader.StartupLoader.IsInitialized(); }
 
@@ -64,11 +63,8 @@ namespace rYjKdS6cqedmI4sU7ir
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)] internal static bool FocusControl(object control) { return ((System.Windows.Forms.Control) control).Focus(); }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static bool ReadStatusFlag() { return HostStatus.CheckProvider.M8xJislucX5(); }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static bool ApplyFlagState(bool flag) { return DebugChecker.AppHolder.Uk1JrRYP2Hg(flag); }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static bool ReadModeFlag() { return ArgumentFactory.PathProvider.VskJLNH9GCN(); }
 
 		/// <summary>
 		/// CancelAsync only sets CancellationPending and throws InvalidOperationException unless
@@ -88,7 +84,6 @@ namespace rYjKdS6cqedmI4sU7ir
 
 		[MethodImpl(MethodImplOptions.NoInlining)] internal static object GetTableColumns(object table) { return ((System.Data.DataTable) table).Columns; }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static System.RuntimeTypeHandle ResolveTypeHandle(int token) { return TokenResolver.TypeHandleResolver.xNZv0TfdHQvIv(token); }
 
 		[MethodImpl(MethodImplOptions.NoInlining)] internal static System.Type ResolveTypeFromHandle(System.RuntimeTypeHandle handle) { return System.Type.GetTypeFromHandle(handle); }
 
@@ -108,7 +103,6 @@ namespace rYjKdS6cqedmI4sU7ir
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)] internal static int FindCharIndex(object text, char value) { return ((string) text).IndexOf(value); }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static int ReadCountValue() { return DebugChecker.AppHolder.fmJJrsnf8nO(); }
 
 		[MethodImpl(MethodImplOptions.NoInlining)] internal static void BringControlToFront(object control) { ((System.Windows.Forms.Control) control).BringToFront(); }
 
@@ -213,7 +207,6 @@ namespace rYjKdS6cqedmI4sU7ir
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)] internal static void RemoveListItem(object items, object item) { ((System.Windows.Forms.ListBox.ObjectCollection) items).Remove(item); }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static bool ReadAvailability() { return ArgumentFactory.PathProvider.cdsJLOqekbd(); }
 
 		/// <summary>
 		/// Removing a column name that is not in the table throws ArgumentException.
@@ -227,9 +220,7 @@ namespace rYjKdS6cqedmI4sU7ir
 
 		[MethodImpl(MethodImplOptions.NoInlining)] internal static void SaveModelDoc(object model) { ((SolidWorks.Interop.sldworks.IModelDoc2) model).Save(); }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static object LookupNamedItem(object resolver, object name) { return ((DocumentUtilities.ConfigurationPathResolver) resolver).CbhJR9vEINT((string) name); }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static object WrapObjectValue(object value) { return ErrorReporter.ErrorReporter.iI8JlOAKZHi(value); }
 
 		/// <summary>
 		/// SolidWorks API lengths are in meters, so width and height here are meters as well.
@@ -248,7 +239,6 @@ namespace rYjKdS6cqedmI4sU7ir
 
 		[MethodImpl(MethodImplOptions.NoInlining)] internal static object GetCurrentDrawingSheet(object drawing) { return ((SolidWorks.Interop.sldworks.IDrawingDoc) drawing).GetCurrentSheet(); }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static int ComputeSheetResult(object resolver, object model, object sheet) { return ((DocumentUtilities.ConfigurationPathResolver) resolver).FEdJR6PfS1n((SolidWorks.Interop.sldworks.ModelDoc2) model, (SolidWorks.Interop.sldworks.Sheet) sheet); }
 
 		[MethodImpl(MethodImplOptions.NoInlining)] internal static object GetSheetProperties(object sheet) { return ((SolidWorks.Interop.sldworks.ISheet) sheet).GetProperties(); }
 
@@ -256,9 +246,7 @@ namespace rYjKdS6cqedmI4sU7ir
 		/// Takes the model path and places the standard three views in first-angle layout. Use the
 		/// next helper for third-angle layout.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static bool Create1stAngleViews(object drawing, object modelName) { return ((SolidWorks.Interop.sldworks.IDrawingDoc) drawing).Create1stAngleViews2((string) modelName); }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static bool Create3rdAngleViews(object drawing, object modelName) { return ((SolidWorks.Interop.sldworks.IDrawingDoc) drawing).Create3rdAngleViews2((string) modelName); }
 
 		[MethodImpl(MethodImplOptions.NoInlining)] internal static void SetSheetName(object sheet, object name) { ((SolidWorks.Interop.sldworks.ISheet) sheet).SetName((string) name); }
 
@@ -269,17 +257,12 @@ namespace rYjKdS6cqedmI4sU7ir
 
 		[MethodImpl(MethodImplOptions.NoInlining)] internal static object GetViewName(object view) { return ((SolidWorks.Interop.sldworks.IView) view).Name; }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static int GetModelViewIndex(object resolver, object model) { return ((DocumentUtilities.ConfigurationPathResolver) resolver).ejaJR542qud((SolidWorks.Interop.sldworks.ModelDoc2) model); }
 
 		[MethodImpl(MethodImplOptions.NoInlining)] internal static object CreateFlatPatternView(object drawing, object modelName, object configName, double x, double y, double z, bool hideBendLines, bool flipView) { return ((SolidWorks.Interop.sldworks.IDrawingDoc) drawing).CreateFlatPatternViewFromModelView3((string) modelName, (string) configName, x, y, z, hideBendLines, flipView); }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static object BuildDrawingView(object updater, object drawing, object view, object model, bool flag) { return ((DrawingTableExport.BendTableUpdater) updater).ProcessBendTable((SolidWorks.Interop.sldworks.DrawingDoc) drawing, (SolidWorks.Interop.sldworks.View) view, (SolidWorks.Interop.sldworks.ModelDoc2) model, flag); }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static bool CheckDocumentState() { return HostStatus.CheckProvider.cX8JT42Zgxp(); }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static double MeasureViewDimension(object updater, object name, object model, object drawing) { return ((DrawingTableExport.BendTableUpdater) updater).ComputeBomTableHeight((string) name, (SolidWorks.Interop.sldworks.ModelDoc2) model, (SolidWorks.Interop.sldworks.DrawingDoc) drawing); }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static object InsertModelAnnotations(object drawing, int option, int types, bool allViews, bool duplicateDims, bool hiddenFeatureDims, bool usePlacementInSketch) { return ((SolidWorks.Interop.sldworks.IDrawingDoc) drawing).InsertModelAnnotations3(option, types, allViews, duplicateDims, hiddenFeatureDims, usePlacementInSketch); }
 
 		[MethodImpl(MethodImplOptions.NoInlining)] internal static void ZoomToFitView(object model) { ((SolidWorks.Interop.sldworks.IModelDoc2) model).ViewZoomtofit2(); }
 
@@ -314,9 +297,7 @@ namespace rYjKdS6cqedmI4sU7ir
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)] internal static double MaxOfTwo(double first, double second) { return System.Math.Max(first, second); }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static double ReadSheetWidth() { return SheetUtilities.ViewBounds.exGbUjovfK(); }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static double ReadSheetHeight() { return SheetUtilities.ViewBounds.xQJbIqI4kD(); }
 
 		[MethodImpl(MethodImplOptions.NoInlining)] internal static double MinOfTwo(double first, double second) { return System.Math.Min(first, second); }
 
@@ -326,11 +307,8 @@ namespace rYjKdS6cqedmI4sU7ir
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)] internal static double RoundValue(double value, int digits) { return System.Math.Round(value, digits); }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static bool TryApplyViewOptions(object view, double x, double y, bool first, bool second) { return SheetUtilities.ViewBounds.TPobxfdC0F(view, x, y, first, second); }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static bool TryApplyTransform(object view, double x, double y, bool first, bool second) { return SheetUtilities.ViewBounds.M4Rb3NRZOE(view, x, y, first, second); }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static double ReadViewSpacing() { return SheetUtilities.ViewBounds.sVjbuxxTyD(); }
 
 		/// <summary>
 		/// The cast needs exactly a List&lt;View&gt;. Another IList implementation throws
@@ -338,19 +316,12 @@ namespace rYjKdS6cqedmI4sU7ir
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)] internal static int GetViewCount(object views) { return ((List<SolidWorks.Interop.sldworks.View>) views).Count; }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static double ReadMarginValue() { return SheetUtilities.ViewBounds.fVpb0bhxA0(); }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static double ReadCalloutOffset(object bounds) { return ((SheetUtilities.ViewBounds) bounds).IDCbWTB3NB(); }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static double ReadTextHeight(object bounds) { return ((SheetUtilities.ViewBounds) bounds).ESCmMK9XTA(); }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static double ReadDimensionTolerance() { return SheetUtilities.ViewBounds.t60bFN3g0D(); }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static double ReadDimensionScale() { return SheetUtilities.ViewBounds.BcGb2WZb39(); }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static double ReadBorderGap() { return SheetUtilities.ViewBounds.EKSbYlCqiE(); }
 
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static double ReadAnchorOffset() { return SheetUtilities.ViewBounds.ru3bNJq5s1(); }
 
 		/// <summary>
 		/// Position takes an array of two doubles, sheet x and y in meters.

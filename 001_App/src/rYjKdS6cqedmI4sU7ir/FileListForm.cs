@@ -6,7 +6,7 @@ using SolidWorks.Interop.sldworks;
 
 namespace rYjKdS6cqedmI4sU7ir
 {
-    internal partial class FileListForm : Form
+    internal partial class BatchDrawingForm : Form
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         void CollectComponentNames(Component2 component, ModelDoc2 document, ref List<string> names)

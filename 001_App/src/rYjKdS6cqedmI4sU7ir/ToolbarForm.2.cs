@@ -3,10 +3,11 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
+using View = SolidWorks.Interop.sldworks.View;
 
 namespace rYjKdS6cqedmI4sU7ir
 {
-    internal partial class ToolbarForm : Form
+    internal partial class BatchDrawingForm : Form
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         string ReadViewDimensionValues(ModelDoc2 c, DrawingDoc d)

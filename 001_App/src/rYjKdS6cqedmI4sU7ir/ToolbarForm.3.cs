@@ -7,7 +7,7 @@ using System.Windows.Forms.Layout;
 
 namespace rYjKdS6cqedmI4sU7ir
 {
-	internal partial class ToolbarForm : Form
+	internal partial class BatchDrawingForm : Form
 	{
 		/// <summary>
 		/// Runs once per AppDomain, before the first use of any ToolbarForm member. If a call in
@@ -16,11 +16,8 @@ namespace rYjKdS6cqedmI4sU7ir
 		/// caller.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		static ToolbarForm()
+		static BatchDrawingForm()
 		{
-			// This call always runs before Initialize, so anything Bootstrapper needs from it is
-			// already in place.
-			kK03MS32XSGXWSa1bHTN();
 			// AlwaysTrue always returns true, so Initialize and the two flag assignments always
 			// run at type load.
 			if (AlwaysTrue())
@@ -36,7 +33,6 @@ namespace rYjKdS6cqedmI4sU7ir
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void Initialize()
 		{
-			Initializer.Bootstrapper.wMOv0TMzj2fFG();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -57,11 +53,6 @@ namespace rYjKdS6cqedmI4sU7ir
 			return false;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool CanProceed()
-		{
-			return DebugChecker.AppHolder.Xk8JrygjBPx();
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetItemVisible(object item, bool visible)
@@ -69,11 +60,6 @@ namespace rYjKdS6cqedmI4sU7ir
 			((ToolStripItem)item).Visible = visible;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int CompareValues(object first, object second)
-		{
-			return ArgumentFactory.PathProvider.sGyJLAMaILK(first, second);
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetControlText(object control)
@@ -110,11 +96,6 @@ namespace rYjKdS6cqedmI4sU7ir
 			ErrorReporter.ErrorReporter.SXVJljulRxE(value);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool CheckHelperState()
-		{
-			return DebugChecker.AppHolder.KqRJr3ZdvJR();
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetStringLength(object text)
@@ -122,11 +103,6 @@ namespace rYjKdS6cqedmI4sU7ir
 			return ((string)text).Length;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetSelectionValue()
-		{
-			return ArgumentFactory.PathProvider.tfQJL7spo0N();
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ConcatStrings(object first, object second)
@@ -228,23 +204,8 @@ namespace rYjKdS6cqedmI4sU7ir
 			return ((Control)control).FindForm();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetControlState(object control, bool state)
-		{
-			DebugChecker.AppHolder.n82JrtyaAxs(control, state);
-		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool IsSameSelection(object first, object second)
-		{
-			return ArgumentFactory.PathProvider.iKJJLluw4GZ(first, second);
-		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetHelperValue()
-		{
-			return DebugChecker.AppHolder.ETDJr2xHm62();
-		}
 
 		/// <summary>
 		/// ActiveDoc is null when no document is open. Callers must check it before casting to
@@ -284,17 +245,7 @@ namespace rYjKdS6cqedmI4sU7ir
 			return ((System.Collections.Generic.List<string>)list).ToArray();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object InvokeComMethod(object target, object methodName, object arguments)
-		{
-			return kUMlI7YvXJ5hxuQavgD.ComInvoker.ObKJCisxXoM(target, methodName, arguments);
-		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ResolvePath(object path)
-		{
-			return DocumentUtilities.ConfigurationPathResolver.PiMJKm9LO5R(path);
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetComponentPath(object component)
@@ -627,17 +578,7 @@ namespace rYjKdS6cqedmI4sU7ir
 			return Path.GetDirectoryName((string)path);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool IsHelperEnabled()
-		{
-			return DebugChecker.AppHolder.TE3JrIeyVDT();
-		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object InvokeComMethodWithOptions(object target, object methodName, object arguments, object options)
-		{
-			return kUMlI7YvXJ5hxuQavgD.ComInvoker.bUmJC3Uba3j(target, methodName, arguments, options);
-		}
 
 		/// <summary>
 		/// Uses the current culture, so results for some letters, such as 'I' under Turkish, differ
@@ -730,15 +671,6 @@ namespace rYjKdS6cqedmI4sU7ir
 			return DateTime.Now;
 		}
 
-		/// <summary>
-		/// With includeUnsaved true, modified documents are closed as well and their unsaved
-		/// changes are lost. With false, they stay open.
-		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool CloseAllDocuments4(object application, bool includeUnsaved)
-		{
-			return ((SolidWorks.Interop.sldworks.ISldWorks)application).CloseAllDocuments(includeUnsaved);
-		}
 
 		/// <summary>
 		/// Quits the whole CAD program, not only the add-in, so nothing should run against

@@ -4,11 +4,12 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using SolidWorks.Interop.sldworks;
+using View = SolidWorks.Interop.sldworks.View;
 
 
 namespace rYjKdS6cqedmI4sU7ir
 {
-    internal partial class ToolbarForm : Form
+    internal partial class BatchDrawingForm : Form
     {
         void RefreshPathFields(object c, EventArgs d)
         {

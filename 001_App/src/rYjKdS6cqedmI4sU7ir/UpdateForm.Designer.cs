@@ -125,11 +125,6 @@ namespace rYjKdS6cqedmI4sU7ir
             return ((Sw.IAnnotation)annotation).Select2(append, mark);
         }
 
-        internal static bool ReplaceViewWithSketch2(object view)
-        {
-            return ((Sw.IView)view).ReplaceViewWithSketch();
-        }
-
         internal static void CollectGarbage()
         {
             GC.Collect();
@@ -150,11 +145,6 @@ namespace rYjKdS6cqedmI4sU7ir
             return ((Sw.IModelDoc2)model).AddVerticalDimension2(x, y, z);
         }
 
-        internal static object ObtainHelperResult()
-        {
-            return DebugChecker.AppHolder.GetResult();
-        }
-
         internal static double SquareRoot(double value)
         {
             return Math.Sqrt(value);
@@ -170,45 +160,14 @@ namespace rYjKdS6cqedmI4sU7ir
             return ((Sw.ISheet)sheet).SetScale(numerator, denominator, firstAngle, updateViews);
         }
 
-        internal static object QueryModelItem(object resolver, object model, object name, bool flag)
-        {
-            return ((DocumentUtilities.ConfigurationPathResolver)resolver).QueryModelItem((Sw.ModelDoc2)model, (string)name, flag);
-        }
 
-        internal static void AttachFeatureToModel(object resolver, object model, object feature)
-        {
-            ((DocumentUtilities.ConfigurationPathResolver)resolver).AttachFeature((Sw.ModelDoc2)model, (Sw.Feature)feature);
-        }
 
-        internal static object RunModelOperation(object resolver, object first, object model, object second, object third, object fourth)
-        {
-            return ((DocumentUtilities.ConfigurationPathResolver)resolver).RunOperation((string)first, (Sw.ModelDoc2)model, (string)second, (string)third, (string)fourth);
-        }
-
-        internal static object ProcessModelOperation(object writer, object model, object text, double x, double y)
-        {
-            return ((Xp2CrHSbLLFof0iXug2.LabelWriter)writer).ProcessOperation((Sw.ModelDoc2)model, (string)text, x, y);
-        }
-
-        internal static void BindViewToModel(object resolver, object model, object view)
-        {
-            ((DocumentUtilities.ConfigurationPathResolver)resolver).BindView((Sw.ModelDoc2)model, (Sw.View)view);
-        }
 
         internal static bool TableHasKey(object table, object key)
         {
             return ((Hashtable)table).ContainsKey(key);
         }
 
-        internal static double ComputeFeatureMeasure(object resolver, object feature, object model, bool flag)
-        {
-            return ((DocumentUtilities.ConfigurationPathResolver)resolver).ComputeMeasure((Sw.Feature)feature, (Sw.ModelDoc2)model, flag);
-        }
-
-        internal static object ConvertToHostObject(object value)
-        {
-            return ErrorReporter.ErrorReporter.ToHostObject(value);
-        }
 
         internal static object TableValues(object table)
         {
@@ -225,20 +184,7 @@ namespace rYjKdS6cqedmI4sU7ir
             return ((Hashtable)table).Count;
         }
 
-        internal static void ApplyHelperSetting(int value)
-        {
-            DebugChecker.AppHolder.ApplySetting(value);
-        }
 
-        internal static object FetchHelperState()
-        {
-            return DebugChecker.AppHolder.GetState();
-        }
-
-        internal static object CreateHelperItem(int value, bool flag)
-        {
-            return DebugChecker.AppHolder.CreateItem(value, flag);
-        }
 
         internal static void ReleaseFormResources(object form, bool disposing)
         {
