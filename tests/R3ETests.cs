@@ -232,4 +232,74 @@ public class R3ETests : IDisposable
         Assert.Single(ClosingMessages(() => exporter.ApplySheetFormatting(sheet, false)));
         Assert.Equal(1, ((XLWorkbook)typeof(Excel.Workbook).GetField("Book", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(workbook)).Worksheet(1).Pictures.Count);
     }
+
+    /// <summary>A template: sheet 1 with a placeholder cell and a column of equal values, sheet 2 the settings key table.</summary>
+    private static Excel.Workbook Template()
+    {
+        Excel.Workbook book = new Excel.ApplicationClass().Workbooks.Add();
+        Excel.Worksheet data = (Excel.Worksheet)book.Worksheets[1];
+        data.get_Range("A1").Value2 = "{name} S17002nameS17008";
+        data.get_Range("A2").Value2 = "bolt";
+        data.get_Range("A3").Value2 = "bolt";
+        data.get_Range("A4").Value2 = "nut";
+        Excel.Worksheet settings = (Excel.Worksheet)book.Worksheets.Add();
+        settings.get_Range("A1").Value2 = "startIndex";
+        settings.get_Range("B1").Value2 = 2;
+        settings.get_Range("A2").Value2 = "rawColumnList";
+        settings.get_Range("B2").Value2 = "A";
+        return book;
+    }
+
+    [Fact]
+    public void Worksheet_processor_reads_the_settings_sheet_fills_placeholders_and_merges_equal_cells()
+    {
+        Excel.Workbook book = Template();
+        ExcelReportTools.WorksheetProcessor processor = new ExcelReportTools.WorksheetProcessor();
+
+        Excel.Worksheet sheet = (Excel.Worksheet)processor.IPoLgqihbHY(book);
+        processor.StoreValue("name", "Bolt M8");
+        processor.ResetSheet(sheet);
+        processor.FormatSheet(sheet);
+
+        // The settings sheet is read and removed; the placeholder text is the hidden pair 17002/17008 (placeholders).
+        Assert.Equal(1, book.Worksheets.Count);
+        Assert.Equal(2, processor.startIndex);
+        Assert.Equal("{name} Bolt M8", sheet.get_Range("A1").Value2);
+        Assert.Equal(true, sheet.get_Range("A2", "A3").MergeCells);
+        Assert.Equal(false, sheet.get_Range("A4").MergeCells);
+    }
+
+    [Fact]
+    public void Worksheet_processor_keeps_unknown_placeholders_and_deletes_rows_only_when_asked()
+    {
+        Excel.Workbook book = Template();
+        ExcelReportTools.WorksheetProcessor processor = new ExcelReportTools.WorksheetProcessor();
+        Excel.Worksheet sheet = (Excel.Worksheet)processor.IPoLgqihbHY(book);
+
+        processor.ResetSheet(sheet);
+        processor.DeleteRowRange(sheet, 2, 3);
+
+        Assert.Equal("{name} S17002nameS17008", sheet.get_Range("A1").Value2);
+        Assert.Equal("bolt", sheet.get_Range("A2").Value2);
+    }
+
+    [Fact]
+    public void Sheet_exporter_fills_a_workbook_from_a_grid_row_and_merges_the_listed_columns()
+    {
+        Excel.Workbook book = Template();
+        DataGridView grid = new DataGridView();
+        grid.Columns.Add("name", "name");
+        grid.Rows.Add("Plate");
+        ((Excel.Worksheet)book.Worksheets[1]).get_Range("B1").Value2 = "<%=name%> ({name})";
+        object[,] settings = { { "FirstDataRow", 2 }, { "ColumnNames", "A" } };
+
+        ExcelExport2.SheetExporter exporter = new ExcelExport2.SheetExporter(book, settings, grid.Rows[0]);
+        Excel.Worksheet sheet = (Excel.Worksheet)book.Worksheets[1];
+        exporter.ProcessSheet(sheet);
+        exporter.WriteSheetData(sheet);
+
+        Assert.Equal("Plate ({name})", sheet.get_Range("B1").Value2);
+        Assert.Equal(true, sheet.get_Range("A2", "A3").MergeCells);
+        Assert.Equal(2, book.Worksheets.Count);
+    }
 }

@@ -392,3 +392,136 @@ public class R3FGridToolTests : IDisposable
     private static T Field<T>(object target, string name) =>
         (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(target);
 }
+
+/// <summary>
+/// R3-F: the result grids opened from the launcher (800 ResultsForm, 801 GridMenuForm, 802 GridReportForm) and the grid
+/// file export/import (GridDataExporter). A table: column Part, rows bolt-m8, nut-m8, bolt-m10.
+/// </summary>
+public class R3FResultGridTests : IDisposable
+{
+    public void Dispose()
+    {
+        foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+        {
+            open.Close();
+        }
+    }
+
+    private static DataTable Parts()
+    {
+        DataTable table = new DataTable("Parts");
+        table.Columns.Add("Part");
+        table.Rows.Add("bolt-m8");
+        table.Rows.Add("nut-m8");
+        table.Rows.Add("bolt-m10");
+        return table;
+    }
+
+    private static T Field<T>(object target, string name) =>
+        (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(target);
+
+    private static void Call(object target, string name, params object[] args) =>
+        target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+
+    [Fact]
+    public void Results_grid_flags_error_cells_and_search_shows_only_matching_rows()
+    {
+        GridReporting.ResultsForm form = new GridReporting.ResultsForm(Parts(), new List<int> { 1, 0 });
+        form.Show();
+        Application.DoEvents();
+        DataGridView grid = form.dataGrid;
+        Assert.Equal(Color.FromArgb(255, 230, 230), grid.Rows[1].Cells[0].Style.BackColor);
+        Assert.Equal(Color.Empty, grid.Rows[0].Cells[0].Style.BackColor);
+
+        Field<ToolStripTextBox>(form, "searchTextBox").Text = "bolt";
+        Call(form, "Search_Click", form, EventArgs.Empty);
+
+        Assert.Equal(new[] { true, false, true }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Visible).ToArray());
+        Assert.Equal("bolt", Field<TextBox>(form, "lastFilterBox").Text);
+    }
+
+    [Fact]
+    public void Results_form_from_the_launcher_closes_itself_when_the_auto_close_count_runs_out()
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(800, false);
+        Application.DoEvents();
+        Field<CheckBox>(form, "autoCloseCheckBox").Checked = true;
+        Assert.True(Field<Timer>(form, "countdownTimer").Enabled);
+        Assert.True(Field<TextBox>(form, "countdownText").Visible);
+
+        for (int i = 0; i < 5; i++)
+        {
+            Call(form, "countdownTimer_Tick", form, EventArgs.Empty);
+        }
+
+        Assert.True(form.IsDisposed || !form.Visible);
+    }
+
+    [Fact]
+    public void Grid_menu_form_from_the_launcher_shows_its_table_and_colours_the_flagged_cells()
+    {
+        Assert.NotNull(AppMonitor.FindOrCreateForm(801, false));
+        GridMenuApp.GridMenuForm form = new GridMenuApp.GridMenuForm(Parts(), new List<int> { 2, 0 });
+        form.Show();
+        Application.DoEvents();
+        DataGridView grid = Field<DataGridView>(form, "dataGridView");
+
+        Assert.Equal("bolt-m10", grid.Rows[2].Cells[0].Value);
+        Assert.Equal(Color.FromArgb(255, 220, 220), grid.Rows[2].Cells[0].Style.BackColor);
+        Assert.Equal(Color.Empty, grid.Rows[1].Cells[0].Style.BackColor);
+    }
+
+    [Fact]
+    public void Report_grid_apply_keeps_the_values_and_affixes_and_the_next_opening_reloads_them()
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(802, false);
+        Application.DoEvents();
+        DataGridView values = Field<DataGridView>(form, "valuesGrid");
+        values.Rows.Clear();
+        values.Rows.Add("M8", "8 mm");
+        values.Rows.Add("", "skipped");
+        DataGridView affix = Field<DataGridView>(form, "affixGrid");
+        affix.Rows[0].Cells[0].Value = "P-";
+        affix.Rows[0].Cells[1].Value = "-S";
+
+        Call(form, "ApplyButton_Click", form, EventArgs.Empty);
+        SettingsStore.KeyValueStore store = Field<SettingsStore.KeyValueStore>(form, "Configuration");
+
+        Assert.Equal("P-", store.KeyPrefix);
+        Assert.Equal("-S", store.KeySuffix);
+        Assert.Equal(new[] { "M8" }, store.Values.Keys.ToArray());
+        Assert.True(form.IsDisposed);
+        Form again = (Form)AppMonitor.FindOrCreateForm(802, false);
+        Application.DoEvents();
+        Assert.Equal("8 mm", Field<DataGridView>(again, "valuesGrid").Rows[0].Cells[1].Value);
+        Assert.Equal("-S", Field<DataGridView>(again, "affixGrid").Rows[0].Cells[1].Value);
+    }
+
+    [Fact]
+    public void Grid_saved_to_a_table_file_loads_back_and_a_missing_file_or_table_loads_nothing()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "r3f-" + Guid.NewGuid().ToString("N") + ".xml");
+        GridExport.GridDataExporter exporter = new GridExport.GridDataExporter();
+        DataGridView source = new DataGridView { DataSource = Parts() };
+        Form host = new Form();
+        host.Controls.Add(source);
+        host.Show();
+        Application.DoEvents();
+        DataGridView target = new DataGridView();
+        try
+        {
+            Assert.True(exporter.ExportDataSetToFile(ref source, path, "Parts"));
+            Assert.False(exporter.ImportTableFromFile(ref target, path + ".none", "", true));
+            Assert.False(exporter.ImportTableFromFile(ref target, path, "Other", true));
+
+            Assert.True(exporter.ImportTableFromFile(ref target, path, "", true));
+            DataTable loaded = (DataTable)target.DataSource;
+            Assert.Equal(new[] { "bolt-m8", "nut-m8", "bolt-m10" }, loaded.Rows.Cast<DataRow>().Select(r => r["Part"].ToString()).ToArray());
+            Assert.Equal(path, target.Tag);
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
+}

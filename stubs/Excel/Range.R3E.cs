@@ -23,6 +23,7 @@ namespace Microsoft.Office.Interop.Excel
 
     public partial interface _Worksheet
     {
+        Application Application { get; }
         Range Columns { get; }
         Range get_Range(object cell1, object cell2 = null);
         Pictures Pictures(object index = null);

@@ -289,7 +289,7 @@ namespace ExcelExport {
             h = (_Worksheet)GetSheetByIndex(GetApplicationSheets(m), 1);
             r = false;
             g = new List<int>();
-            new SettingsApp.SettingsForm();
+            new SettingsApp.MainForm();
             // Headers take worksheet columns 1..v in the order of the visible-column list, not in
             // the grid's own column indexes.
             for (s = 0; s < GetListCount(f); s++) {
@@ -1166,12 +1166,6 @@ namespace ExcelExport {
         }
         internal static object GetRegistryValue(object c, object d) {
             return ((Microsoft.Win32.RegistryKey)c).GetValue((string)d);
-        }
-        internal static void ReleaseNativeObject(object c) {
-            DiagnosticsLogging.DiagnosticLogger.ReportWarning(c);
-        }
-        internal static object FillAdapterTable(object c, object d) {
-            return ((DataTableTools.TableUtilities)c).FillTable((DataTable)d);
         }
         internal static int GetCollectionCount(object c) {
             return ((InternalDataCollectionBase)c).Count;

@@ -80,8 +80,6 @@ namespace ExcelExport2
         public object LookupTable;
         public SheetExporter(string path)
         {
-            // Instance setup runs before the workbook is opened or used, in both constructors.
-            InitializeInstance(this);
             Workbook workbook =
  (Workbook)OpenWorkbook(ExcelApplication, path
                     , false);
@@ -95,7 +93,6 @@ namespace ExcelExport2
         }
         public SheetExporter(Workbook workbook, object[,] values, DataGridViewRow row)
         {
-            InitializeInstance(this);
             Initialize(workbook, values, row);
         }
         public void TryGetInt(string key, ref int value)
@@ -443,11 +440,6 @@ TextFileTools.TextHelpers2.ExtractCurlyBraced(text);
                 (string)third
                 );
         }
-        public static void ReleaseObject(object target)
-        {
-            ProcessAutomation.WindowAutomator.
-                ReleaseObject(target);
-        }
         public static object ToStringValue(object value)
         {
             return System.Convert.ToString(value);
@@ -546,11 +538,6 @@ TextFileTools.TextHelpers2.ExtractCurlyBraced(text);
         {
             return TextFileTools.
                 TextHelpers2.SplitByString(text, separator);
-        }
-        public static object GetObjectValue(object value)
-        {
-            return TextFileTools.
-                TextHelpers2.GetObjectValue(value);
         }
         public static short ToShortText(object text)
         {

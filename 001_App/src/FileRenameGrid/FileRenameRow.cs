@@ -12,7 +12,6 @@ namespace FileRenameGrid
 		{
 			Initialize();
 			resourceValue = LookupText(133104);
-			PrepareInstance(this);
 			// Row must be set before any cell is read or written, because every cell accessor goes
 			// through it.
 			Row = c;
@@ -35,7 +34,6 @@ namespace FileRenameGrid
 		{
 			Initialize();
 			resourceValue = LookupText(133104);
-			PrepareInstance(this);
 			// Row is assigned before ParseRenameEntry, which writes to the caption, path and name
 			// cells.
 			Row = c;

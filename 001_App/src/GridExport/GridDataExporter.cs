@@ -58,7 +58,7 @@ namespace GridExport
                     }
                 }
             }
-            string fileName = (string)FileHelper.ComposeFileName("", d, o, "", e, -1, -1);
+            string fileName = (string)FileHelper.FormatFilterString("", d, o, "", e, -1, -1);
             // An empty file name (probably a cancelled dialog) returns false without writing
             // anything.
             if (fileName.Length <= 0) return false;
@@ -99,7 +99,7 @@ namespace GridExport
         /// <returns>处理是否成功</returns>
         internal bool ExportUsingSavedPath(ref DataGridView c, bool d)
         {
-            string df = (string)FileHelper.ReadSetting("", GetResourceString(45314), "");
+            string df = (string)FileHelper.ShowOpenFileDialogDefault("", GetResourceString(45314), "");
             if (df.Length <= 0) return false;
             return this.ImportTableFromFile(ref c, df, "", d);
         }
@@ -194,7 +194,7 @@ namespace GridExport
 			{
 				// Values beyond the last column are skipped, not added as new columns.
 				if (@do >= d.Columns.Count) continue;
-				o = o + (string)DataGridHelper.ResolveCellValue(d.Rows[by].Cells[@do], c[@do]);
+				o = o + (string)DataGridHelper.ResolveValue(d.Rows[by].Cells[@do], c[@do]);
 			}
 			return o;
 		}
@@ -213,7 +213,7 @@ namespace GridExport
 			for (int @do = 0; @do < c.Length; @do++)
 			{
 				if (@do >= d.Columns.Count) continue;
-				o = o + (string)DataGridHelper.ResolveCellValue(d.Rows[e].Cells[@do], c[@do]);
+				o = o + (string)DataGridHelper.ResolveValue(d.Rows[e].Cells[@do], c[@do]);
 			}
 			return o;
 		}
@@ -564,7 +564,7 @@ namespace GridExport
         internal object[,] GetSelectedValues(ref DataGridView c, String d, List<int> e, bool o)
 		{
             if (d == null) d = "";
-            new SettingsForm();
+            new SettingsApp.MainForm();
             Hashtable @as = new Hashtable();
             foreach (DataGridViewColumn by in c.Columns)
             {

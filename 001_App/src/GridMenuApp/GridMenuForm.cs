@@ -43,7 +43,7 @@ namespace GridMenuApp
         private void InitializeComponent()
         {
             components = new Container();
-            ComponentResourceManager resources = new ComponentResourceManager(Type.GetTypeFromHandle(Resolution.Handles.mp8tdY4JkPphM(33554495)));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(GridMenuForm));
             menuStrip = new MenuStrip();
             processMenuItem = new ToolStripMenuItem();
             labelMenuItem = new ToolStripMenuItem();

@@ -51,14 +51,14 @@ namespace GridReporting
 
 		internal ResultsForm(DataTable table, List<int> cells)
 		{
-			settingsKey = Conversions.ToString(StringResources.StringTable.GetString(304740));
-			text1 = Conversions.ToString(StringResources.StringTable.GetString(304754));
-			text2 = Conversions.ToString(StringResources.StringTable.GetString(304782));
-			text3 = Conversions.ToString(StringResources.StringTable.GetString(304834));
-			text4 = Conversions.ToString(StringResources.StringTable.GetString(24918));
-			text5 = Conversions.ToString(StringResources.StringTable.GetString(289544));
-			text6 = Conversions.ToString(StringResources.StringTable.GetString(288204));
-			text7 = Conversions.ToString(StringResources.StringTable.GetString(233196));
+			settingsKey = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToString(StringResources.StringTable.GetString(304740));
+			text1 = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToString(StringResources.StringTable.GetString(304754));
+			text2 = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToString(StringResources.StringTable.GetString(304782));
+			text3 = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToString(StringResources.StringTable.GetString(304834));
+			text4 = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToString(StringResources.StringTable.GetString(24918));
+			text5 = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToString(StringResources.StringTable.GetString(289544));
+			text6 = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToString(StringResources.StringTable.GetString(288204));
+			text7 = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToString(StringResources.StringTable.GetString(233196));
 			// isLoading is raised around InitializeComponent because designer property assignments
 			// can fire CheckedChanged before the form is ready.
 			isLoading = true;
@@ -219,7 +219,7 @@ namespace GridReporting
 			// The export uses the unfiltered source table together with the same flat row/column
 			// pair list, so flagged cells are positioned against the full data rather than the
 			// filtered grid.
-			exporter.bLUNCUQ2Pje((DataTable)sourceTable, errorCells);
+			exporter.WriteTableWithHighlights((DataTable)sourceTable, errorCells);
 		}
 
 		private void SendToWindow_Click(object sender, EventArgs e)
@@ -413,7 +413,7 @@ namespace GridReporting
 
 		internal static object GetResourceString(int id)
 		{
-			return Conversions.ToString(StringResources.StringTable.GetString(id));
+			return global::Microsoft.VisualBasic.CompilerServices.Conversions.ToString(StringResources.StringTable.GetString(id));
 		}
 
 		internal static object JoinText(object first, object second)
@@ -623,10 +623,6 @@ namespace GridReporting
 			((ButtonBase)button).FlatStyle = style;
 		}
 
-		internal static object GetIconResource()
-		{
-			return swtoolbar.Properties.Resources.sBnbqm7cgLv();
-		}
 
 		internal static void SetImage(object button, object image)
 		{

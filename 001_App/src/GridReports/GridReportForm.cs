@@ -21,17 +21,17 @@ namespace GridReports
 {
     internal partial class GridReportForm : Form
     {
-        private string reportText1 = StringTable.GetString(390380);
-        private string reportText2 = StringTable.GetString(390496);
-        private string reportText3 = StringTable.GetString(390548);
-        private string reportText4 = StringTable.GetString(28020);
-        private string reportText5 = StringTable.GetString(390640);
-        private string reportText6 = StringTable.GetString(390692);
-        private string reportText7 = StringTable.GetString(390760);
-        private string reportText8 = StringTable.GetString(390828);
-        private string reportText9 = StringTable.GetString(390896);
-        private string reportText10 = StringTable.GetString(391028);
-        private string reportText11 = StringTable.GetString(391080);
+        private string reportText1 = StringResources.StringTable.GetString(390380);
+        private string reportText2 = StringResources.StringTable.GetString(390496);
+        private string reportText3 = StringResources.StringTable.GetString(390548);
+        private string reportText4 = StringResources.StringTable.GetString(28020);
+        private string reportText5 = StringResources.StringTable.GetString(390640);
+        private string reportText6 = StringResources.StringTable.GetString(390692);
+        private string reportText7 = StringResources.StringTable.GetString(390760);
+        private string reportText8 = StringResources.StringTable.GetString(390828);
+        private string reportText9 = StringResources.StringTable.GetString(390896);
+        private string reportText10 = StringResources.StringTable.GetString(391028);
+        private string reportText11 = StringResources.StringTable.GetString(391080);
         private IContainer components;
         private DataGridView reportGrid;
         internal object StatusStrip;
@@ -48,11 +48,11 @@ namespace GridReports
         private object controlItem8;
         private object controlItem9;
         private object controlItem10;
-        private string reportText12 = StringTable.GetString(391148);
+        private string reportText12 = StringResources.StringTable.GetString(391148);
         internal KeyValueStore Configuration;
         internal LinkLabel SourceLinkLabel;
         private GridDataExporter gridExporter = new GridDataExporter();
-        private string settingsName = StringTable.GetString(391240);
+        private string settingsName = StringResources.StringTable.GetString(391240);
 
         protected override void Dispose(bool disposing) {
             if (disposing && components != null) {
@@ -72,7 +72,7 @@ namespace GridReports
         /// </summary>
         private string DataFilePath {
             get {
-                return UserDataStore.GetDataFilePath() + StringTable.GetString(20140) + settingsName + StringTable.GetString(45314);
+                return UserDataStore.GetDataFilePath() + StringResources.StringTable.GetString(20140) + settingsName + StringResources.StringTable.GetString(45314);
             }
         }
 
@@ -81,13 +81,13 @@ namespace GridReports
         /// </summary>
         private string DataFolderPath {
             get {
-                return UserDataStore.GetDataFilePath() + StringTable.GetString(20140) + settingsName + StringTable.GetString(20140);
+                return UserDataStore.GetDataFilePath() + StringResources.StringTable.GetString(20140) + settingsName + StringResources.StringTable.GetString(20140);
             }
         }
 
         //窗体加载时作用
         private void GridReportForm_Load(object sender, EventArgs e) {
-            SettingsManager.ApplyWindowBounds(FindForm(), settingsName);
+            SettingsPersistence.SettingsManager.ApplyWindowBounds(FindForm(), settingsName);
             GridToolbarForm toolbar = new GridToolbarForm();
             reportGrid.ContextMenuStrip = toolbar.contextMenu;
             toolbar.hiddenItem.Visible = true;
@@ -104,7 +104,7 @@ namespace GridReports
             // The saved per-window file is loaded before the file list is filled, so the grids
             // show the last saved state even if the folder is empty.
             LoadSettingsFile(DataFilePath);
-            List<string> files = FileHelper.ListFiles(DataFolderPath, true, StringTable.GetString(66474));
+            List<string> files = FileHelper.ListFiles(DataFolderPath, true, StringResources.StringTable.GetString(66474));
             foreach (string file in files) {
                 fileComboBox.Items.Add(FileHelper.JoinLastTwoParts(file));
             }
@@ -113,7 +113,7 @@ namespace GridReports
         private void GridReportForm_FormClosing(object sender, FormClosingEventArgs e) {
             // Window bounds are recorded before saving the grids, so a failure while saving cannot
             // lose the position.
-            SettingsManager.BuildWindowStateString(FindForm(), settingsName, false);
+            SettingsPersistence.SettingsManager.BuildWindowStateString(FindForm(), settingsName, false);
             // Every close saves both tables, including the close triggered by Apply.
             SaveGrids(DataFilePath);
         }
@@ -125,12 +125,12 @@ namespace GridReports
             try {
                 DataSet ds = new DataSet();
                 DataTable valuesTable = gridExporter.GetExportTable(valuesGrid, true);
-                valuesTable.TableName = StringTable.GetString(141164);
+                valuesTable.TableName = StringResources.StringTable.GetString(141164);
                 ds.Tables.Add(valuesTable);
                 DataTable affixTable = gridExporter.GetExportTable(affixGrid, true);
-                affixTable.TableName = StringTable.GetString(141174);
+                affixTable.TableName = StringResources.StringTable.GetString(141174);
                 ds.Tables.Add(affixTable);
-                TreeExportHelper.ExportGridRecords(path, ds, false);
+                TreeExportHelper.SaveDataSet(path, ds, false);
             } catch (Exception err) {
                 DiagnosticLogger.LogError(err.Message);
             }
@@ -147,8 +147,8 @@ namespace GridReports
 
         //导入表格文件
         private void ImportButton_Click(object sender, EventArgs e) {
-            string filter = TagListParser.BuildQueryString(StringTable.GetString(391264), true, false, false);
-            string fileName = FileHelper.ReadRecordText("", "", filter);
+            string filter = TagListParser.BuildQueryString(StringResources.StringTable.GetString(391264), true, false, false);
+            string fileName = FileHelper.ShowOpenFileDialogDefault("", "", filter);
             if (!File.Exists(fileName)) {
                 return;
             }

@@ -49,11 +49,11 @@ namespace GridToolbarApp
         object element8;
         object element9;
         object element10;
-        internal object contextMenu;
+        internal ContextMenuStrip contextMenu;
         object element11;
         object element12;
         object element13;
-        internal object hiddenItem;
+        internal ToolStripMenuItem hiddenItem;
         object element14;
         object element15;
         object element16;
@@ -63,7 +63,7 @@ namespace GridToolbarApp
         object element20;
         object element21;
         object element22;
-        internal object tooltipProvider;
+        internal ToolStripMenuItem tooltipProvider;
         object element23;
         object element24;
         object element25;

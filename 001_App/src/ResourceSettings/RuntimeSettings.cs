@@ -15,6 +15,8 @@ namespace ResourceSettings
 
 		internal static int MaxItems;
 
+		internal static int ImageWidth;
+
 		internal static bool IsDebugMode;
 
 		internal static bool IsTraceEnabled;

@@ -28,12 +28,12 @@ namespace App.GridViewer
     private IContainer components;
     private DataGridView dataGrid;
     internal object sourceControl;
-    private object formControl1;
-    private object formControl2;
-    private object formControl3;
+    private TabControl formControl1;
+    private TabPage formControl2;
+    private TabPage formControl3;
     private DataGridView mappingGrid;
-    private object formControl4;
-    private object formControl5;
+    private Button formControl4;
+    private Button formControl5;
     private object text7 = StringResources.StringTable.GetString(438000);
     private object text8 = StringResources.StringTable.GetString(438132);
     internal DataGridView gridSource;
@@ -49,12 +49,10 @@ namespace App.GridViewer
     }
 
     /// <summary>
-    /// Takes the target grid whose columns will be mapped. PrepareForm has to run before
-    /// InitializeComponent because it is passed the form before any controls exist.
+    /// Takes the target grid whose columns will be mapped.
     /// </summary>
     internal GridViewerForm(ref DataGridView grid)
     {
-      PrepareForm(this);
       InitializeComponent();
       // gridSource is set after InitializeComponent, so BuildColumns returns early if it is
       // triggered during control setup.
@@ -68,7 +66,6 @@ namespace App.GridViewer
     /// </summary>
     internal GridViewerForm(ref DataGridView grid, string path)
     {
-      PrepareForm(this);
       InitializeComponent();
       gridSource = grid;
       LoadFile(path);
@@ -95,7 +92,7 @@ namespace App.GridViewer
     private void OpenButton_Click(object sender, EventArgs e)
     {
       string filter = (string)TagListParser.BuildQueryString(StringResources.StringTable.GetString(391264), true, false, false);
-      string path = (string)FileHelper.hFeboxcFWar("", "", filter);
+      string path = (string)FileHelper.ShowOpenFileDialogDefault("", "", filter);
       // A cancelled file dialog gives a path that does not exist, so nothing is loaded and the
       // current grids are kept.
       if (File.Exists(path))
@@ -290,10 +287,6 @@ namespace App.GridViewer
       ((ButtonBase)c).FlatStyle = d;
     }
 
-    internal static object GetToolbarImage()
-    {
-      return Resources.tfGbq6jqXw2();
-    }
 
     internal static void SetImage(object c, object d)
     {
@@ -370,10 +363,6 @@ namespace App.GridViewer
       ((Button)c).DialogResult = d;
     }
 
-    internal static object GetResourceIcon()
-    {
-      return Resources.i0fbpAdfbYx();
-    }
 
     internal static void SetAllowAddRows(object c, bool d)
     {
@@ -538,7 +527,7 @@ namespace App.GridViewer
 
     internal static object FormatText(object c, object d, object e)
     {
-      return FileHelper.hFeboxcFWar(c, d, e);
+      return FileHelper.ShowOpenFileDialogDefault(c, d, e);
     }
 
     internal static bool FileExists(object c)
@@ -717,9 +706,5 @@ namespace App.GridViewer
       return ((DataGridViewCell)c).Value;
     }
 
-    internal static object InvokeMember(object c, object d)
-    {
-      return DataGridHelper.R8ZYpI14Imw(c, d);
-    }
   }
 }

@@ -118,3 +118,38 @@ namespace App.GridHelpers
         internal static object StoreCellValue(object cell, object text) { return DataGridTools.DataGridHelper.SetCellText(cell, text); }
     }
 }
+
+namespace DataGridTools
+{
+    internal partial class DataGridHelper
+    {
+        /// <summary>
+        /// Shows only the rows (from startIndex on) with a cell whose text holds the given text (case ignored unless
+        /// matchCase); an empty text shows every row. (Its name stands in no file; written from GridReporting's search.)
+        /// </summary>
+        internal static void Dl9YpOdO6YK(object grid, int startIndex, object text, bool matchCase)
+        {
+            DataGridView view = (DataGridView)grid;
+            string wanted = text == null ? "" : text.ToString();
+            StringComparison comparison = matchCase ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
+            view.CurrentCell = null;
+            for (int row = Math.Max(startIndex, 0); row < view.Rows.Count; row++)
+            {
+                DataGridViewRow current = view.Rows[row];
+                if (current.IsNewRow)
+                {
+                    continue;
+                }
+                bool match = wanted.Length == 0;
+                foreach (DataGridViewCell cell in current.Cells)
+                {
+                    if (!match && cell.Value != null && cell.Value.ToString().IndexOf(wanted, comparison) != -1)
+                    {
+                        match = true;
+                    }
+                }
+                current.Visible = match;
+            }
+        }
+    }
+}
