@@ -1,13 +1,120 @@
 // R3-A drawing sheet scale: the rules the auto-scale job rests on (the nearest standard scale to a view/sheet ratio,
 // restricted to larger or smaller scales by mode; an empty preset list gives -1:-1 so it is never chosen), and the sheet
 // scaler of the layout form (DrawingSheetScale.SheetScaler: best of preset, standard and rounded scales set on the sheet).
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 using Xunit;
 using SheetScaler = DrawingSheetScale.SheetScaler;
+using View = SolidWorks.Interop.sldworks.View;
 
-public class R3ATests
+public class R3ATests : IDisposable
 {
+    private readonly string dir = Path.Combine(Path.GetTempPath(), "r3a-" + Guid.NewGuid().ToString("N"));
+    private readonly SldWorksApplication app = new SldWorksApplication();
+    private Form form;
+
+    public R3ATests()
+    {
+        Directory.CreateDirectory(dir);
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        SolidWorksAutomation2.SolidWorksLauncher.SolidWorksApp = app;
+    }
+
+    public void Dispose()
+    {
+        form?.Close();
+        BinderServices.SolidWorksSessionManager.SolidWorksApp = null;
+        SolidWorksAutomation2.SolidWorksLauncher.SolidWorksApp = null;
+        Directory.Delete(dir, true);
+    }
+
+    /// <summary>A 1:1 A3 drawing with small views, written to its file and opened as the active document.</summary>
+    private DrawingDocument ActiveDrawing(int views, Action<SwSheet> more = null)
+    {
+        string path = Path.Combine(dir, "layout.slddrw");
+        var drawing = new DrawingDocument(app, path);
+        for (int i = 0; i < views; i++)
+        {
+            SwView view = drawing.CurrentSheet.AddView("View" + (i + 1), "", "");
+            view.HalfWidth = 0.02; view.HalfHeight = 0.015;
+        }
+        more?.Invoke(drawing.CurrentSheet);
+        drawing.SaveAs(path);
+        int errors = 0, warnings = 0;
+        return (DrawingDocument)app.OpenDoc6(path, 3, 1, "", ref errors, ref warnings);
+    }
+
+    /// <summary>Opens the layout form as the launcher does (id 780) and clicks one of its run buttons; returns the panel's result lines.</summary>
+    private string[] RunLayoutButton(string button)
+    {
+        form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(780, false);
+        form.Show();
+        Application.DoEvents();
+        ((Button)Field(form, button)).PerformClick();
+        return ((SwToolbarApp.ToolbarForm)Field(form, "Spare064")).DocumentTextBox.Lines;
+    }
+
+    private static object Field(object target, string name) =>
+        target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+
+    [Fact]
+    public void LayoutForm_AutoScalesTheSheetAndPlacesItsViews()
+    {
+        DrawingDocument drawing = ActiveDrawing(2);
+
+        Assert.Equal(new[] { "layout.slddrw: done" }, RunLayoutButton("Spare214"));
+        SwSheet sheet = drawing.CurrentSheet;
+        // The small views leave the sheet nearly empty, so the scale grows past 1:1 to a standard scale.
+        Assert.True(sheet.ScaleNumerator / sheet.ScaleDenominator > 1);
+        Assert.Equal(Math.Round(sheet.ScaleNumerator), sheet.ScaleNumerator);
+        // Both views are placed on the sheet, apart from each other.
+        SwView first = sheet.Views[0], second = sheet.Views[1];
+        Assert.NotEqual(new[] { first.X, first.Y }, new[] { second.X, second.Y });
+        Assert.All(sheet.Views, v => Assert.InRange(v.X, 0, sheet.Width));
+        Assert.All(sheet.Views, v => Assert.InRange(v.Y, 0, sheet.Height));
+    }
+
+    [Fact]
+    public void LayoutForm_ReportsADocumentThatIsNoDrawing()
+    {
+        string path = Path.Combine(dir, "plate.sldprt");
+        File.WriteAllText(path, "<document type='1'><configuration name='Default' /></document>");
+        int errors = 0, warnings = 0;
+        app.OpenDoc6(path, 1, 1, "", ref errors, ref warnings);
+
+        Assert.Equal(new[] { "plate.sldprt: not a drawing" }, RunLayoutButton("Spare214"));
+    }
+
+    [Fact]
+    public void LayoutForm_DeletesDimensionsWhoseValueRepeats_KeepingTheOneMetFromTheLastView()
+    {
+        DrawingDocument drawing = ActiveDrawing(2, sheet =>
+        {
+            sheet.Views[0].AddDimension("D1", 0.05);
+            sheet.Views[0].AddDimension("D2", 0.03);
+            sheet.Views[1].AddDimension("D1", 0.05);
+        });
+
+        Assert.Equal(new[] { "layout.slddrw: done" }, RunLayoutButton("Spare279"));
+        Assert.Equal(new[] { "D2" }, drawing.CurrentSheet.Views[0].Dimensions.Select(d => d.Dimension.Name));
+        Assert.Equal(new[] { "D1" }, drawing.CurrentSheet.Views[1].Dimensions.Select(d => d.Dimension.Name));
+    }
+
+    [Fact]
+    public void LayoutForm_SavesACopyWithItsViewsReplacedBySketches()
+    {
+        DrawingDocument drawing = ActiveDrawing(1);
+
+        Assert.Equal(new[] { "layout.slddrw: done" }, RunLayoutButton("Spare251"));
+        Assert.True(File.Exists(Path.Combine(dir, "layout_sketch.slddrw")));
+        Assert.True(drawing.CurrentSheet.Views[0].IsSketch);
+    }
+
     [Fact]
     public void PresetScale_TakesTheNearestStandardScale_OrOnlyLargerOrSmallerByMode()
     {

@@ -121,16 +121,6 @@ namespace DrawingLayout
         (
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining
         )]
-        internal static int CompareValuesCase(object first, object second, bool flag)
-        {
-            // This forwards to RefreshComboItems with the flag unchanged. The result is that
-            // method's int, not a case-aware comparison.
-            return SettingsPersistence.SettingsManager.RefreshComboItems(first, second, flag);
-        }
-        [System.Runtime.CompilerServices.MethodImpl
-        (
-            System.Runtime.CompilerServices.MethodImplOptions.NoInlining
-        )]
         internal static object GetParentForm(object control)
         {
             // FindForm returns null when the control is not yet placed on a form, for example
@@ -435,25 +425,6 @@ namespace DrawingLayout
         (
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining
         )]
-        internal static object InvokeComMethodWithArgs(object first, object second, object third)
-        {
-            // No COM method is called here. The three arguments go to FileHelper.ResolveFilePath.
-            return FileTools.FileHelper.ResolveFilePath(first, second, third);
-        }
-        [System.Runtime.CompilerServices.MethodImpl
-        (
-            System.Runtime.CompilerServices.MethodImplOptions.NoInlining
-        )]
-        internal static object ReadSheetObject(object value)
-        {
-            // The sheet value is passed to TextHelpers2.ProcessText and its result is returned
-            // unchanged.
-            return TextFileTools.TextHelpers2.ProcessText(value);
-        }
-        [System.Runtime.CompilerServices.MethodImpl
-        (
-            System.Runtime.CompilerServices.MethodImplOptions.NoInlining
-        )]
         internal static short ParseShortValue(object text)
         {
             // Convert.ToInt16 returns 0 for null, throws FormatException for non-numeric text, and
@@ -568,15 +539,6 @@ namespace DrawingLayout
         (
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining
         )]
-        internal static System.RuntimeTypeHandle GetTypeHandleFromToken(int token)
-        {
-            // The token is handed to MetadataResolver, and the handle comes from there.
-            return Metadata.MetadataResolver.GetTypeHandle(token);
-        }
-        [System.Runtime.CompilerServices.MethodImpl
-        (
-            System.Runtime.CompilerServices.MethodImplOptions.NoInlining
-        )]
         internal static System.Type GetTypeFromHandleValue(System.RuntimeTypeHandle handle)
         {
             // Type.GetTypeFromHandle returns null for a default, zeroed handle.
@@ -665,15 +627,6 @@ namespace DrawingLayout
         (
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining
         )]
-        internal static object ReadValue(object timer)
-        {
-            // The timer's Label is returned. The cast requires an ElapsedTimer.
-            return ((FileSystemTools.ElapsedTimer)timer).Label();
-        }
-        [System.Runtime.CompilerServices.MethodImpl
-        (
-            System.Runtime.CompilerServices.MethodImplOptions.NoInlining
-        )]
         internal static void ReleaseComHandle(object handle)
         {
             // The handle goes to WindowAutomator.ReleaseHandle. Do not use it after this call.
@@ -737,9 +690,9 @@ namespace DrawingLayout
         )]
         internal static object ConvertResult(object value)
         {
-            // The conversion is done by SolidWorksDocumentUtils.ConvertDocument. Nothing is
+            // The document is found by SolidWorksDocumentUtils.FindOpenDocument. Nothing is
             // wrapped here.
-            return DocumentAutomation.SolidWorksDocumentUtils.ConvertDocument(value);
+            return DocumentAutomation.SolidWorksDocumentUtils.FindOpenDocument(value);
         }
         [System.Runtime.CompilerServices.MethodImpl
         (
@@ -807,16 +760,6 @@ namespace DrawingLayout
         (
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining
         )]
-        internal static int ProcessDrawingSheet(object helper, object model, object sheet)
-        {
-            // The int is whatever ProcessSheet returns for this model and sheet pair. Both
-            // arguments must be the concrete interop types, or the casts throw.
-            return ((SolidWorksDrawingTools2.DrawingViewHelper)helper).ProcessSheet((SolidWorks.Interop.sldworks.ModelDoc2)model, (SolidWorks.Interop.sldworks.Sheet)sheet);
-        }
-        [System.Runtime.CompilerServices.MethodImpl
-        (
-            System.Runtime.CompilerServices.MethodImplOptions.NoInlining
-        )]
         internal static bool ValidateModelDoc(object helper, object model)
         {
             // The result may be a cached result for the model's path, so changes made to the model
@@ -851,15 +794,6 @@ namespace DrawingLayout
             // EditSuppress2 acts on the current selection in the model and returns false when
             // nothing suitable is selected.
             return ((SolidWorks.Interop.sldworks.IModelDoc2)model).EditSuppress2();
-        }
-        [System.Runtime.CompilerServices.MethodImpl
-        (
-            System.Runtime.CompilerServices.MethodImplOptions.NoInlining
-        )]
-        internal static void RefreshModelView(object model)
-        {
-            // The refresh is done by CutListHelper.RefreshView, not by the model itself.
-            SelectionHelpers.CutListHelper.RefreshView(model);
         }
         [System.Runtime.CompilerServices.MethodImpl
         (
@@ -900,39 +834,11 @@ namespace DrawingLayout
         (
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining
         )]
-        internal static double GetDrawingDimension(object loader, object name, object model, object drawing)
-        {
-            // The dimension is looked up by name through the loader for this model and drawing.
-            // The value's units come from that lookup.
-            return ((SolidWorksAutomation3.ResourceLoader)loader).GetDimensionValue((string)name, (SolidWorks.Interop.sldworks.ModelDoc2)model, (SolidWorks.Interop.sldworks.DrawingDoc)drawing);
-        }
-        [System.Runtime.CompilerServices.MethodImpl
-        (
-            System.Runtime.CompilerServices.MethodImplOptions.NoInlining
-        )]
-        internal static void InsertDrawingView(object form, object model, object drawing)
-        {
-            ((DrawingAutomation2.DrawingDimensionForm)form).InsertView((SolidWorks.Interop.sldworks.ModelDoc2)model, (SolidWorks.Interop.sldworks.DrawingDoc)drawing);
-        }
-        [System.Runtime.CompilerServices.MethodImpl
-        (
-            System.Runtime.CompilerServices.MethodImplOptions.NoInlining
-        )]
         internal static bool ApplyDrawingOptions(object helper, object model, object drawing, int mode, bool flag, object text)
         {
             // The mode and flag are passed unchanged to ApplyDisplayModeToViews, which reports
             // success as a bool.
             return ((SolidWorksDrawingTools2.DrawingViewHelper)helper).ApplyDisplayModeToViews((SolidWorks.Interop.sldworks.ModelDoc2)model, (SolidWorks.Interop.sldworks.DrawingDoc)drawing, mode, flag, (string)text);
-        }
-        [System.Runtime.CompilerServices.MethodImpl
-        (
-            System.Runtime.CompilerServices.MethodImplOptions.NoInlining
-        )]
-        internal static object InspectDrawingView(object loader, object drawing, object view, object model, object text)
-        {
-            // The view is inspected through the loader in the context of the drawing, the model
-            // and the text.
-            return ((SolidWorksAutomation3.ResourceLoader)loader).InspectView((SolidWorks.Interop.sldworks.DrawingDoc)drawing, (SolidWorks.Interop.sldworks.View)view, (SolidWorks.Interop.sldworks.ModelDoc2)model, (string)text);
         }
 
         [System.Runtime.CompilerServices.MethodImpl

@@ -228,9 +228,6 @@ namespace DrawingLayout
             Spare202 = GetLocalizedText(103302);
             Spare203 = GetLocalizedText(103354);
 
-            // PrepareForm gets the form before InitializeComponent, so whatever it sets up is in
-            // place before the designer code builds and lays out the controls.
-            PrepareForm(this);
             // Controls are built only after every caption, flag and size above is assigned, so
             // designer code that reads these fields sees loaded values.
             InitializeComponent();

@@ -232,9 +232,6 @@ namespace DrawingLayout
             Spare202 = GetLocalizedText(103302);
             Spare203 = GetLocalizedText(103354);
 
-            // Runs before InitializeComponent, so any property that InitializeComponent also
-            // assigns ends up with the InitializeComponent value.
-            ApplyFormSettings(this);
             InitializeComponent();
 
             // Stored only after InitializeComponent, so code run during component setup still sees

@@ -25,7 +25,7 @@ namespace DrawingLayout
             // the fit scale before it is enlarged again.
             if (scale > fitScale)
             {
-                SheetScaler.ApplyBestScale(sheet, fitScale, 1d, true, false, ((StateFlags.ConfigurationData)settings).ExcludedNames);
+                SheetScaler.ApplyBestScale(sheet, fitScale, 1d, true, false, ((StateFlags.ConfigurationData)XpAOzBAR0d).ExcludedNames);
             }
 
             // enlarge the scale step by step while the views cover too little of the sheet
@@ -58,7 +58,7 @@ namespace DrawingLayout
             }
             // Commits the scale the loop ended on, passing the configured excluded names. The
             // redraw after it refreshes the outlines used for placement.
-            SheetScaler.ApplyBestScale(sheet, scale, 1d, true, false, ((StateFlags.ConfigurationData)settings).ExcludedNames);
+            SheetScaler.ApplyBestScale(sheet, scale, 1d, true, false, ((StateFlags.ConfigurationData)XpAOzBAR0d).ExcludedNames);
             RedrawModelGraphics(model);
 
             // Views and outlines are paired by index, so Views[i] and Notes[i] must describe the
@@ -97,7 +97,7 @@ namespace DrawingLayout
                 AddViewToList(outline5, view5);
             }
 
-            double left = SheetScaler.LeftMargin;
+            double left = SheetScaler.VerticalMargin;
             // The midpoint of the usable width, measured from the left margin, is where a single
             // view is centred.
             double centerX = ReadMeasureB() * 0.5 + left;
@@ -161,7 +161,7 @@ namespace DrawingLayout
                 // recentred within measure E.
                 if (x2 + GetListValueA(outline2) > ReadMeasureH() && y2 - GetListValueB(outline2) < ReadMeasureF())
                 {
-                    x1 = x2 = SheetScaler.LeftMargin + ReadMeasureE() * 0.5;
+                    x1 = x2 = SheetScaler.VerticalMargin + ReadMeasureE() * 0.5;
                 }
             }
             else if (viewCount == 4)

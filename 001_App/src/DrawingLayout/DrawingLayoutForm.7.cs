@@ -10,13 +10,13 @@ namespace DrawingLayout {
             var tb = (SolidWorks.Interop.sldworks.Sheet)d.GetCurrentSheet();
             var nma = new SheetScaler(null, tb);
 
-            double maxScale = nma.GetMaximumScale(DrawingViewHelper.GetModelSize(d));
+            double maxScale = nma.GetMaximumScale(DrawingViewHelper.GetDrawingViews(d));
             double scale = SheetScaler.ScaleDenominator / SheetScaler.ScaleNumerator;
 
             // A current scale already beyond the largest allowed scale is reduced first, so the
             // growth loop starts from a valid scale.
             if (scale > maxScale) {
-                SheetScaler.ApplyBestScale(tb, maxScale, 1.0, true, false, ((StateFlags.ConfigurationData)configuration).ExcludedNames);
+                SheetScaler.ApplyBestScale(tb, maxScale, 1.0, true, false, ((StateFlags.ConfigurationData)XpAOzBAR0d).ExcludedNames);
             }
 
             double area = SheetScaler.SumViewAreas(nma.Views, false);
@@ -44,7 +44,7 @@ namespace DrawingLayout {
                 area = SheetScaler.SumViewAreas(nma.Views, false);
             }
 
-            SheetScaler.ApplyBestScale(tb, scale, 1.0, true, false, ((StateFlags.ConfigurationData)configuration).ExcludedNames);
+            SheetScaler.ApplyBestScale(tb, scale, 1.0, true, false, ((StateFlags.ConfigurationData)XpAOzBAR0d).ExcludedNames);
             RedrawModelGraphics(c);
 
             double verticalGap = 0.01;

@@ -14,7 +14,7 @@ namespace DrawingLayout
         {
             Sheet sheet = (Sheet)drawing.GetCurrentSheet();
             SheetScaler scaler = new SheetScaler(null, sheet);
-            double maxScale = scaler.ComputeMaxScale(DrawingViewHelper.GetSheetProperties(drawing));
+            double maxScale = scaler.ComputeMaxScale(DrawingViewHelper.GetDrawingViews(drawing));
             double scale = SheetScaler.ScaleDenominator / SheetScaler.ScaleNumerator;
             if (scale > maxScale)
             {

@@ -1,7 +1,7 @@
 using AppStorage;
 using Bootstrap2;
 using DrawingAutomation2;
-using nXNhnBWsocsTNnwpQIo;
+using AboutForm = ImageViewer.AboutForm;
 using SolidWorks.Interop.sldworks;
 using SolidWorksAutomation2;
 using SolidWorksDrawingTools2;
@@ -18,7 +18,7 @@ namespace DrawingLayout
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string DeleteDuplicateDimensions(ModelDoc2 c, DrawingDoc d)
 		{
-			List<View> list = DrawingViewHelper.F4yN79rpryH(d);
+			List<View> list = DrawingViewHelper.GetDrawingViews(d);
 			List<string> list2 = new List<string>();
 			// Views are walked from last to first, so when a value repeats, the dimension kept is
 			// the first one met from the end of the list.
@@ -80,7 +80,7 @@ namespace DrawingLayout
 			// The copy is saved under the new path first, so the view conversion below is made on
 			// that copy and not on the original file.
 			c.SaveAs(e);
-			List<View> list = DrawingViewHelper.F4yN79rpryH(d);
+			List<View> list = DrawingViewHelper.GetDrawingViews(d);
 			foreach (View current in list)
 			{
 				// Views whose orientation name contains the localized text are skipped here and
@@ -95,7 +95,7 @@ namespace DrawingLayout
 			RedrawModelGraphics(c);
 			// Outlines are analyzed after the redraw so they reflect the sketch-converted views.
 			List<OutlineAnalyzer> list2 = new List<OutlineAnalyzer>();
-			list = DrawingViewHelper.F4yN79rpryH(d);
+			list = DrawingViewHelper.GetDrawingViews(d);
 			foreach (View view in list)
 			{
 				if (FindTextPosition(view.GetOrientationName(), GetLocalizedText(103970)) == -1)
@@ -111,7 +111,7 @@ namespace DrawingLayout
 			ModelDoc2 modelDoc = (ModelDoc2)UnwrapComObject(e);
 			DrawingDoc drawingDoc = (DrawingDoc)modelDoc;
 			int num = 0;
-			list = DrawingViewHelper.F4yN79rpryH(drawingDoc);
+			list = DrawingViewHelper.GetDrawingViews(drawingDoc);
 			foreach (View view2 in list)
 			{
 				// Indexing list2 in step with the reopened views assumes the reopened document

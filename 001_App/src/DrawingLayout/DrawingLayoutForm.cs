@@ -76,7 +76,7 @@ namespace DrawingLayout
             Spare173, Spare174, Spare175, Spare176, Spare177, Spare178, Spare179, Spare180, Spare181,
             Spare182, Spare183, Spare184, Spare185, Spare186, Spare187, Spare188, Spare189, Spare190,
             Spare191, Spare192, Spare193, Spare194, Spare195, Spare196, Spare197, Spare198, Spare199,
-            Spare200, Spare201, Spare202, Spare203, Spare204, Spare205;
+            Spare200, Spare201, Spare202, Spare203, Spare205;
 
         /// <summary>
         /// Spare206 is the only internal member here, so other types in the same assembly can read
@@ -85,17 +85,12 @@ namespace DrawingLayout
         /// </summary>
         internal object Spare206;
 
-        private object Spare207, Spare208,
-            Spare209, Spare210, Spare211, Spare212, Spare213, Spare214, Spare215, Spare216, Spare217,
-            Spare218, Spare219, Spare220, Spare221, Spare222, Spare223, Spare224, Spare225, Spare226,
-            Spare227, Spare228, Spare229, Spare230, Spare231, Spare232, Spare233, Spare234, Spare235,
-            Spare236, Spare237, Spare238, Spare239, Spare240, Spare241, Spare242, Spare243, Spare244,
-            Spare245, Spare246, Spare247, Spare248, Spare249, Spare250, Spare251, Spare252, Spare253,
-            Spare254, Spare255, Spare256, Spare257, Spare258, Spare259, Spare260, Spare261, Spare262,
-            Spare263, Spare264, Spare265, Spare266, Spare267, Spare268, Spare269, Spare270, Spare271,
-            Spare272, Spare273, Spare274, Spare275, Spare276, Spare277, Spare278, Spare279, Spare280,
+        private object Spare217,
+            Spare218, Spare219, Spare220, Spare221, Spare226,
+            Spare229, Spare231, Spare233, Spare238, Spare239, Spare263, Spare264, Spare265, Spare266, Spare267, Spare271,
+            Spare274, Spare280,
             Spare281, Spare282, Spare283, Spare284, Spare285, Spare286, Spare287, Spare288, Spare289,
-            Spare290, Spare291, Spare292, Spare293, Spare294, Spare295, Spare296, Spare297, Spare298,
-            Spare299, Spare300, Spare301;
+            Spare290, Spare294, Spare296, Spare297, Spare298,
+            Spare299, Spare301;
     }
 }

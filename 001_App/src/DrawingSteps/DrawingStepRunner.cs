@@ -217,17 +217,7 @@ namespace DrawingSteps
 			((IFeatureManager)value).UpdateFeatureTree();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void ApplyPair(object v1, object v2)
-		{
-			ErrorReporting.ErrorLogger.GqD9fMl9Vyu(v1, v2);
-		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object BoxBool(bool value)
-		{
-			return ActiveDocHost.SolidWorksDocumentHelper.G8QVUbeaMN(value);
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool IsEqualText(object v1, object v2)
@@ -253,23 +243,8 @@ namespace DrawingSteps
 			return SolidWorksDocumentTools.DocumentHelper.FindDocument(value);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void DisposeObject(object value)
-		{
-			CollectionHost.BodyHelper.H26LoSV4I6E(value);
-		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetPropertyValue(object v1, object v2)
-		{
-			CheckHost.CheckProvider.jOE1ScOpQ3(v1, v2);
-		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void HandleValue(object value)
-		{
-			CheckHost.CheckProvider.m5T1nSPOqW(value);
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object CreateSessionObject()

@@ -116,6 +116,7 @@ namespace ProcessMonitor.Utilities
             { 743, () => new SheetExport2.ExportForm() },
             { 744, () => new ReportGridApp.ReportGridForm(0) },
             { 760, () => new App.Automation.ConfigurationForm(0) },
+            { 780, () => new DrawingLayout.DrawingLayoutForm() },
             { 800, () => new GridReporting.ResultsForm(new System.Data.DataTable(), null) },
             { 801, () => new GridMenuApp.GridMenuForm(new System.Data.DataTable(), null) },
             { 802, () => { SettingsStore.KeyValueStore store = new SettingsStore.KeyValueStore(); LinkLabel source = new LinkLabel(); return new GridReports.GridReportForm(ref store, ref source); } },
