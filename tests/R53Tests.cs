@@ -304,4 +304,37 @@ public class R53Tests : IDisposable
         Assert.Empty(Field<ListBox>(form, "componentListBox").Items);
         Assert.False(Field<Button>(form, "control3").Enabled);
     }
+
+    [Fact]
+    public void Face_report_counts_the_part_faces_and_gives_the_largest_area_and_its_action_is_licence_gated()
+    {
+        string part = Path.Combine(dir, "block.sldprt");
+        File.WriteAllText(part, "<document type='1'><configuration name='Default' /><body name='b1' box='0 0 0 2 3 4' /><body name='b2' box='0 0 0 1 1 1' /></document>");
+        DocumentHelper.FindDocument(part);
+        Form form = (Form)AppMonitor.FindOrCreateForm(683, false);
+        Application.DoEvents();
+        Assert.False(Field<Button>(form, "actionControl").Enabled);   // unlicensed
+        form.GetType().GetMethod("OnActionClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+        Assert.Equal("12; 12", Field<Label>(form, "control2").Text);   // 6 + 6 faces, largest face 3 x 4
+    }
+
+    [Fact]
+    public void Four_setting_dialog_names_the_feature_of_the_searched_type_and_saves_its_boxes_on_closing()
+    {
+        string part = Path.Combine(dir, "plate2.sldprt");
+        File.WriteAllText(part, "<document type='1'><configuration name='Default' /><feature name='Boss' type='Extrusion' /><feature name='List1' type='S314942' /></document>");
+        DocumentHelper.FindDocument(part);
+        Form form = (Form)AppMonitor.FindOrCreateForm(684, false);
+        form.Show();
+        Application.DoEvents();
+        Assert.Equal("List1", Field<Label>(form, "statusLabel").Text);   // on the placeholder type names
+        Field<CheckBox>(form, "settingControl2").Checked = true;
+        Field<Button>(form, "control01").PerformClick();
+        // Closing saves the four boxes under the dialog's key, parted by the placeholder separator; on the placeholder of
+        // the control-type prefix each box is stored as its own text, so it is not read back into the box.
+        string[] saved = SettingsStore.SettingsManager.ReadStringSetting("S314912").Split(new[] { "S59318" }, StringSplitOptions.None);
+        Assert.Equal(4, saved.Length);
+        Assert.EndsWith("CheckState: 1", saved[1]);
+        Assert.EndsWith("CheckState: 0", saved[0]);
+    }
 }

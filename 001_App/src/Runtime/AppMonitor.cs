@@ -107,6 +107,8 @@ namespace ProcessMonitor.Utilities
             { 680, () => new f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm() },
             { 681, () => new SolidWorksDocumentTools.MainForm() },
             { 682, () => new SolidWorksAssemblyTools.ComponentSelectionForm() },
+            { 683, () => new SolidWorksFaceReport.MainForm() },
+            { 684, () => new SolidWorksFormTools.SolidWorksMainForm() },
             { 700, () => new App.Options.OptionsForm() },
             { 701, () => new App.Dialogs2.MainForm() },
             { 702, () => new App.Export.ExportForm() },

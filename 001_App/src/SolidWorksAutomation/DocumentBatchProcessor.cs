@@ -37,7 +37,6 @@ internal partial class DocumentBatchProcessor
             // JoinStrings or ConcatFour adds nothing instead of depending on null handling.
             PrefixText= "";
             SuffixText= "";
-            InitializeInstance(this);
         }
          /// <summary>
          /// The static constructor runs once per AppDomain, before the first instance or static
@@ -89,11 +88,6 @@ InitializeBindings();
         internal static object ResolveValue(object c)
         {
              return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocument(c);
-        }
-        
-         internal static void ReleaseObject(object c)
-        {
-DiagnosticsLogging.DiagnosticLogger.Release(c);
         }
         
          /// <summary>
@@ -163,11 +157,6 @@ DiagnosticsLogging.DiagnosticLogger.ReportDetailed(c, d);
          internal static void SetProperty(object c, object d)
         {
 DiagnosticsLogging.DiagnosticLogger.ReportWith(c, d);
-        }
-        
-         internal static System.RuntimeTypeHandle GetTypeHandle(int token)
-        {
-            return Metadata.MetadataResolver.GetTypeHandle(token);
         }
         
          internal static System.Type ResolveType(System.RuntimeTypeHandle c)

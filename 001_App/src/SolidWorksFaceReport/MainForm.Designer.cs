@@ -26,25 +26,13 @@ namespace SolidWorksFaceReport
         #endregion
 
         #region Common methods
-        internal static object BoxBoolean(bool value)
-        {
-            return ActiveDocHost.SolidWorksDocumentHelper.AgLVXIE6ZC(value);
-        }
         internal static void ReportObject(object value)
         {
             ErrorReporting.ErrorLogger.Pkn9fAHDf7k(value);
         }
-        internal static object InvokeMember(object target, object member, bool flag)
-        {
-            return FileUtilities.FileTools.EwdL1vgZTGE(target, member, flag);
-        }
         internal static int GetStringLength(object text)
         {
             return ((string)text).Length;
-        }
-        internal static bool CheckSelectionState()
-        {
-            return Toolbar.Installer.SetupHelper.Xuv9Zy7AJx8();
         }
 
         #endregion
@@ -119,10 +107,6 @@ namespace SolidWorksFaceReport
             return System.Type.GetTypeFromHandle(handle);
         }
 
-        internal static System.RuntimeTypeHandle GetTypeHandleFromToken(int token)
-        {
-            return MetadataTokens.TokenResolver.GetTypeHandle(token);
-        }
         internal static object CreateConvertBinder(Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags flags, System.Type targetType, System.Type context)
         {
             return Microsoft.CSharp.RuntimeBinder.Binder.Convert(flags, targetType, context);

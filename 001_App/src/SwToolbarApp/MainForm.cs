@@ -1,6 +1,6 @@
 namespace SwToolbarApp
 {
-    using FileSearcher;
+    using PrinterEnumeration;
     using ResourceProvider;
     using ApplicationLocator;
 
@@ -383,13 +383,13 @@ namespace SwToolbarApp
                 }
             }
             {
-                FileSearch e = new FileSearch();
+                PrinterCatalog e = new PrinterCatalog();
                 {
                     // The second printer list is tried only when the first comes back empty. If
                     // both are empty, the combo box starts with no items and the user must pick a
                     // printer through the print dialog.
-                    List<string> m = e.zsvm4zPZZOL();
-                    if(m.Count == 0) { m = e.z4Pm7DyXU2T(); }
+                    List<string> m = e.GetInstalledPrinters();
+                    if(m.Count == 0) { m = e.GetPrintQueues(); }
                     foreach(string i in m) {
                         this.printerComboBox.Items.Add((object)i);
                     }
@@ -458,9 +458,9 @@ namespace SwToolbarApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SelectPrinter_Click(object c, EventArgs d)
         {
-            new FileSearch();
+            new PrinterCatalog();
             PrintDialog printDialog = new PrintDialog();
-            printDialog.Document = FileSearch.dj6m7Ev9A43;
+            printDialog.Document = PrinterCatalog.Document;
             printDialog.AllowCurrentPage = true;
             printDialog.AllowPrintToFile = true;
             printDialog.AllowSelection = true;
