@@ -250,4 +250,82 @@ public class R25Tests : IDisposable
         Form form = RunEditor(1, f => Field<RadioButton>(f, "deleteRadio").Checked = true, "Keep", "");
         Assert.Equal("", Field<Label>(form, "statusLabel").Text);
     }
+
+    [Fact]
+    public void Document_copy_replaces_an_old_copy_in_the_configured_display_mode()
+    {
+        // DocumentUtilities.SolidWorksDocumentHelper and DocumentExport.DocumentExporter: two versions of the same save-a-copy step.
+        var doc = Open("p.sldprt", 1);
+        var save = new Func<object, object, bool, object>[] { DocumentUtilities.SolidWorksDocumentHelper.SaveDocument, DocumentExport.DocumentExporter.SaveDocumentCopy };
+        int width = BiVynccGWXvtW0PT1Ku.ValidationStatus.Timeout, width2 = ResourceSettings.RuntimeSettings.DefaultInterval;
+        BiVynccGWXvtW0PT1Ku.ValidationStatus.Timeout = 0; ResourceSettings.RuntimeSettings.DefaultInterval = 0;
+        try
+        {
+            foreach (var step in save)
+            {
+                string copy = Path.Combine(dir, "sub", "copy.sldprt");
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.WriteAllText(copy, "old");
+                ((SolidWorks.Interop.sldworks.SwDocument)doc).DisplayMode = 4;
+                Assert.Equal(copy, step(doc, copy, true));
+                Assert.NotEqual("old", File.ReadAllText(copy));
+                Assert.Equal(1, ((SolidWorks.Interop.sldworks.SwDocument)doc).DisplayMode);
+                Directory.Delete(Path.GetDirectoryName(copy), true);
+            }
+        }
+        finally
+        {
+            BiVynccGWXvtW0PT1Ku.ValidationStatus.Timeout = width; ResourceSettings.RuntimeSettings.DefaultInterval = width2;
+        }
+    }
+
+    [Fact]
+    public void Configuration_saver_leaves_the_model_untouched_while_unlicensed()
+    {
+        var doc = Open("c.sldprt", 1);
+        DateTime written = File.GetLastWriteTimeUtc(doc.GetPathName());
+        new ConfigurationExport.ConfigurationSaver().SaveAllConfigurations();
+        Assert.Empty(((SolidWorks.Interop.sldworks.SwDocument)doc).RebuildSaveMarks);
+        Assert.Equal(written, File.GetLastWriteTimeUtc(doc.GetPathName()));
+    }
+
+    // A drawing with one view of an assembly of bolt, bolt, nut (suppressed), nut; the drawing is the active document.
+    private SolidWorks.Interop.sldworks.DrawingDocument Drawing(out SolidWorks.Interop.sldworks.SwView view)
+    {
+        string bolt = Path.Combine(dir, "bolt.sldprt"), nut = Path.Combine(dir, "nut.sldprt");
+        new SolidWorks.Interop.sldworks.PartDocument(app, bolt).Save();
+        new SolidWorks.Interop.sldworks.PartDocument(app, nut).Save();
+        var frame = new SolidWorks.Interop.sldworks.AssemblyDocument(app, Path.Combine(dir, "frame.sldasm"));
+        frame.AddComponent4(bolt, "", 0, 0, 0);
+        frame.AddComponent4(bolt, "", 0, 0, 0);
+        ((SolidWorks.Interop.sldworks.SwComponent)frame.AddComponent4(nut, "", 0, 0, 0)).Suppression = 0;
+        frame.AddComponent4(nut, "", 0, 0, 0);
+        frame.Save();
+        var drawing = new SolidWorks.Interop.sldworks.DrawingDocument(app, Path.Combine(dir, "frame.slddrw"));
+        view = drawing.CurrentSheet.AddView("Front", frame.GetPathName(), "");
+        app.Documents.Add(drawing);
+        app.Active = drawing;
+        return drawing;
+    }
+
+    [Fact]
+    public void AuthorPpt_check_puts_each_shown_component_on_its_layer_and_remove_mode_clears_them()
+    {
+        var drawing = Drawing(out var view);
+        Form form = (Form)AppMonitor.FindOrCreateForm(543, false);
+        form.GetType().GetMethod("CheckButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+        // "bolt-1" and "bolt-2" share the layer "bolt"; the suppressed "nut-1" gets none; the check saves the drawing.
+        Assert.Equal(new[] { "bolt", "nut" }, drawing.Layers.Select(l => l.Name));
+        Assert.Equal("bolt", view.ComponentDisplay["bolt-2"].Layer);
+        Assert.Equal("", view.ComponentDisplay["nut-1"].Layer);
+        Assert.True(File.Exists(drawing.GetPathName()));
+
+        // The remove button's settings: the pass the progress panel runs then takes every shown component off its layer.
+        var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+        form.GetType().GetMethod("ApplySettings", flags).Invoke(form, new object[] { true });
+        Assert.Equal("", form.GetType().GetMethod("ProcessDrawing", flags).Invoke(form, new object[] { drawing, true }));
+        Assert.Equal("", view.ComponentDisplay["bolt-2"].Layer);
+        // A part is no drawing: the pass names the fault instead.
+        Assert.NotEqual("", form.GetType().GetMethod("ProcessDrawing", flags).Invoke(form, new object[] { Open("x.sldprt", 1), true }));
+    }
 }

@@ -40,13 +40,13 @@ namespace AuthorPptAddin
         private CheckBox lockColorsCheckBox;
         private CheckBox applyChangesCheckBox;
         private CheckBox markChangesCheckBox;
-        private Control statusLabel;
-        private object panelControl1;
-        private object panelControl2;
-        private Control extraOptionControl;
-        private object panelControl3;
-        private object removeLayersButton;
-        private Control customColorsPanel;
+        private Label statusLabel;
+        private GroupBox panelControl1;
+        private GroupBox panelControl2;
+        private CheckBox extraOptionControl;
+        private GroupBox panelControl3;
+        private Button removeLayersButton;
+        private Panel customColorsPanel;
         private object resourceText14;
         private object resourceText15;
         private object resourceText16;
@@ -181,7 +181,6 @@ namespace AuthorPptAddin
             layoutStep9 = 50;
             layoutStep10 = 60;
             layoutStep11 = 70;
-            PrepareForm(this);
             // InitializeComponent must come before the settings load, because SettingControls
             // returns the control fields and they are null until the controls are created.
             InitializeComponent();
@@ -761,7 +760,7 @@ namespace AuthorPptAddin
 
         internal static object GetActiveDocumentObject()
         {
-            return SolidWorksDocumentHelper.GetActiveModel();
+            return SolidWorksDocumentHelper.GetActiveDocument(false);
         }
 
         internal static int GetStringLength(object text)
@@ -810,11 +809,6 @@ namespace AuthorPptAddin
         internal static void SetDocumentIndex(object exporter, int value)
         {
             ((SlideExporter)exporter).AppendIntegerValue(value);
-        }
-
-        internal static void SetDocumentPath(object exporter, object text)
-        {
-            ((SlideExporter)exporter).AppendPath((string)text);
         }
 
         internal static void SaveDocument(object model)

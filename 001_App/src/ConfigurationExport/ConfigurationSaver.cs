@@ -48,7 +48,7 @@ namespace ConfigurationExport
 
         internal static object BoxBoolean(bool c)
         {
-            return ActiveDocumentAccess.SolidWorksDocumentHelper.eh4XKtd5TN(c);
+            return ActiveDocumentAccess.SolidWorksDocumentHelper.H8TXqE3kZR(c);
         }
 
         Configuration ActivateConfiguration(string name)
@@ -153,11 +153,6 @@ namespace ConfigurationExport
         internal static System.Type GetTypeFromHandle(RuntimeTypeHandle c)
         {
             return System.Type.GetTypeFromHandle(c);
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static RuntimeTypeHandle ResolveTypeHandle(int token)
-        {
-            return global::Metadata.MetadataResolver.GetTypeHandle(token);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object CreateConvertBinder(CSharpBinderFlags c, Type d, Type e)
@@ -273,7 +268,6 @@ namespace ConfigurationExport
             thirdMessage = GetResourceString(149078);
             statusText = "";
 
-            InitializeInstance(this);
         }
     }
 }

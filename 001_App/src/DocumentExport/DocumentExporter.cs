@@ -153,7 +153,7 @@ namespace DocumentExport
 			}
 			// A configured width or height of zero turns off the resize step, and the saved file
 			// is kept as written.
-			if (RuntimeSettings.ImageWidth == 0 || RuntimeSettings.MaxItems == 0)
+			if (RuntimeSettings.DefaultInterval == 0 || RuntimeSettings.MaxItems == 0)
 			{
 				return (string)d;
 			}
@@ -166,7 +166,7 @@ namespace DocumentExport
 				try
 				{
 					ImageHelper imageHelper = new ImageHelper();
-					ExportImage(imageHelper, d, RuntimeSettings.ImageWidth, RuntimeSettings.MaxItems, 100);
+					ExportImage(imageHelper, d, RuntimeSettings.DefaultInterval, RuntimeSettings.MaxItems, 100);
 				}
 				catch
 				{
@@ -192,7 +192,7 @@ namespace DocumentExport
 			// The bitmap is disposed before the comparison so that the file is not held open when
 			// the caller rewrites it.
 			DisposeImage(bitmap);
-			if (GetAbsoluteValue(width - RuntimeSettings.ImageWidth) >= 10)
+			if (GetAbsoluteValue(width - RuntimeSettings.DefaultInterval) >= 10)
 			{
 				return false;
 			}
@@ -202,7 +202,6 @@ namespace DocumentExport
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DocumentExporter()
 		{
-			InitializeInstance(this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -254,7 +253,7 @@ namespace DocumentExport
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetLocalizedString(int c)
 		{
-			return StringTable.GetString(c);
+			return StringResources.StringTable.GetString(c);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -302,7 +301,7 @@ namespace DocumentExport
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object CopyValue(object c)
 		{
-			return FileHelper.NormalizeSuffix(c);
+			return FileHelper.ReplaceInvalidFileNameChars(c);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -333,12 +332,6 @@ namespace DocumentExport
 		internal static bool FileExists(object c)
 		{
 			return File.Exists((string)c);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void ApplyDocumentOption(object c, object d, bool e)
-		{
-			ApplyDocumentOptionCore(c, d, e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -378,12 +371,6 @@ namespace DocumentExport
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void ShowSolidBodies(object c)
-		{
-			((IModelDoc2)c).ShowSolidBody();
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool AreStringsDifferent(object c, object d)
 		{
 			return (string)c != (string)d;
@@ -392,13 +379,13 @@ namespace DocumentExport
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ApplyToggle(object c, bool d)
 		{
-			return FileHelper.ApplyFileToggle(c, d);
+			return FileHelper.LoadFileLines(c, d);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool CheckFlag(object c, int d)
 		{
-			return FileHelper.CheckFileFlag(c, d);
+			return FileHelper.CheckMinimumLength(c, d);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -428,7 +415,7 @@ namespace DocumentExport
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetTempFolder()
 		{
-			return FileHelper.GetTempDirectory();
+			return FileHelper.GetTempPath();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

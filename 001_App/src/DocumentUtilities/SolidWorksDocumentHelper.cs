@@ -105,7 +105,7 @@ namespace DocumentUtilities
             }
             CheckOptionFlag((object)d, 1);
             ResetSession();
-            ApplyUserPreference((object)c, BiVynccGWXvtW0PT1Ku.ExcelSettings.Version);
+            ApplyUserPreference((object)c, BiVynccGWXvtW0PT1Ku.ValidationStatus.Version);
             ((IModelDoc2)c).SetUserPreferenceToggle(198, true);
             if (e)
             {
@@ -113,7 +113,7 @@ namespace DocumentUtilities
                 // view.
                 ZoomToFit((object)c);
             }
-            if (BiVynccGWXvtW0PT1Ku.ExcelSettings.ShowHidden)
+            if (BiVynccGWXvtW0PT1Ku.ValidationStatus.ShowHidden)
             {
                 ZoomIn((object)c);
             }
@@ -137,11 +137,11 @@ namespace DocumentUtilities
             }
             // Timeout and RetryLimit serve as the target width and height; zero in either one
             // turns off the size check and re-export.
-            if (BiVynccGWXvtW0PT1Ku.ExcelSettings.Timeout == 0)
+            if (BiVynccGWXvtW0PT1Ku.ValidationStatus.Timeout == 0)
             {
                 return (string)d;
             }
-            if (BiVynccGWXvtW0PT1Ku.ExcelSettings.RetryLimit == 0)
+            if (BiVynccGWXvtW0PT1Ku.ValidationStatus.RetryLimit == 0)
             {
                 return (string)d;
             }
@@ -156,7 +156,7 @@ namespace DocumentUtilities
             try
             {
                 ImageProcessing.ImageProcessor processor = new ImageProcessing.ImageProcessor();
-                ExportDocument((object)processor, (object)d, BiVynccGWXvtW0PT1Ku.ExcelSettings.Timeout, BiVynccGWXvtW0PT1Ku.ExcelSettings.RetryLimit, 100);
+                ExportDocument((object)processor, (object)d, BiVynccGWXvtW0PT1Ku.ValidationStatus.Timeout, BiVynccGWXvtW0PT1Ku.ValidationStatus.RetryLimit, 100);
             }
             catch
             {
@@ -180,18 +180,17 @@ namespace DocumentUtilities
             DisposeImage((object)bitmap);
             // The tolerance is strictly under 10 pixels on each axis. For a target of 800x600, a
             // 809x591 image matches, but 810 wide does not.
-            if (AbsoluteValue(num2 - BiVynccGWXvtW0PT1Ku.ExcelSettings.Timeout) >= 10)
+            if (AbsoluteValue(num2 - BiVynccGWXvtW0PT1Ku.ValidationStatus.Timeout) >= 10)
             {
                 return false;
             }
-            return AbsoluteValue(num - BiVynccGWXvtW0PT1Ku.ExcelSettings.RetryLimit) < 10;
+            return AbsoluteValue(num - BiVynccGWXvtW0PT1Ku.ValidationStatus.RetryLimit) < 10;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public SolidWorksDocumentHelper()
         {
             InitializeState();
-            InitializeInstance((object)this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -283,7 +282,7 @@ namespace DocumentUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetConfiguredValue()
         {
-            return BiVynccGWXvtW0PT1Ku.ExcelSettings.GetInstallPath();
+            return BiVynccGWXvtW0PT1Ku.ValidationStatus.GetInstallPath();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -342,12 +341,6 @@ namespace DocumentUtilities
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ApplyDocumentOption(object c, object d, bool e)
-        {
-            ApplyDocumentOptionCore((object)c, (object)d, (bool)e);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object SaveDocument(object c, object d, bool e)
         {
             return SaveDocumentCopy((object)c, (object)d, (bool)e);
@@ -362,7 +355,7 @@ namespace DocumentUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void WriteLogEntry(int c, object d)
         {
-            ErrorReporting.ErrorLogger.Log(c, (object)d);
+            DiagnosticsLogging.DiagnosticLogger.Log(c, (object)d);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -378,21 +371,9 @@ namespace DocumentUtilities
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static RuntimeTypeHandle ResolveTypeHandle(int token)
-        {
-            return MetadataTokens.TokenResolver.GetTypeHandle(token);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ConvertWithBinder(Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags c, Type d, Type e)
         {
             return Microsoft.CSharp.RuntimeBinder.Binder.Convert(c, d, e);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ShowSolidBody2(object c)
-        {
-            ((IModelDoc2)c).ShowSolidBody();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -404,13 +385,13 @@ namespace DocumentUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object SetOptionValue(object c, bool d)
         {
-            return FileUtilities.FileTools.SetOptionValue(c, d);
+            return FileUtilities.FileTools.DeleteFileWithMessage(c, d);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool CheckOptionFlag(object c, int d)
         {
-            return FileUtilities.FileTools.CheckOptionFlag(c, d);
+            return FileUtilities.FileTools.CreateFolderLevel(c, d);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -422,7 +403,7 @@ namespace DocumentUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyUserPreference(object c, int d)
         {
-            SolidWorksSheetMetalTools.SolidWorksHelpers.ApplyUserPreference(c, d);
+            SheetMetalTools.SheetMetalHelper.ApplyPreference(c, d);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -440,7 +421,7 @@ namespace DocumentUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetSessionTag()
         {
-            return FileUtilities.FileTools.GetSessionTag();
+            return FileUtilities.FileTools.GetTempPath();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -465,7 +446,7 @@ namespace DocumentUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object OpenDocument(object c, object d, bool e, bool o)
         {
-            return FileUtilities.FileTools.OpenDocument((object)c, (object)d, (bool)e, (bool)o);
+            return FileUtilities.FileTools.CopyOrMoveFile((object)c, (object)d, (bool)e, (bool)o);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -477,7 +458,7 @@ namespace DocumentUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ExportDocument(object c, object d, int e, int o, int a)
         {
-            ((ImageProcessing.ImageProcessor)c).Export((string)d, (int)e, (int)o, (int)a);
+            ((ImageProcessing.ImageProcessor)c).ResizeImageInPlace((string)d, (int)e, (int)o, (int)a);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

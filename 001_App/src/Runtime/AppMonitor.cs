@@ -94,6 +94,7 @@ namespace ProcessMonitor.Utilities
             { 540, () => new AuthorPptTools.MainForm() },
             { 541, () => new AutoAuthorPpt.MainForm() },
             { 542, () => new CustomPropertyEditor.PropertyEditorForm() },
+            { 543, () => new AuthorPptAddin.AuthorPptForm() },
             { 560, () => new DraftingStandard.DraftingStandardForm() },
             { 561, () => new DrawingAutomation2.DrawingDimensionForm(1) },
             { 580, () => new SolidWorksDrawingAutomation.DrawingViewForm() },

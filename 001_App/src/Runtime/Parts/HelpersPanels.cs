@@ -256,7 +256,6 @@ namespace SwToolbarApp
         /// <summary>Adds files to the panel's list.</summary>
         internal void AddFiles(IEnumerable<string> paths) { panel.AddFiles(paths); }
 
-        /// <summary>Makes the button run the action on each document, then the handler.</summary>
         /// <summary>Runs the batch now, for the button whose click handler calls this (its callers all do).</summary>
         internal void ConfigureButton(object exporter, Button button, MenuItemPredicate action, ActionHandler handler)
         {
@@ -327,11 +326,10 @@ namespace AuthorPanelTools
 
         internal void AddFiles(IEnumerable<string> paths) { panel.AddFiles(paths); }
 
+        /// <summary>Runs the batch now, for the button whose click handler calls this (its callers all do).</summary>
         internal void Run(object exporter, Button button, ActionKind action, ActionCallback callback, bool save, bool close)
         {
-            Func<ModelDoc2, bool, string> run = action == null ? null : new Func<ModelDoc2, bool, string>(action);
-            Action finish = callback == null ? null : new Action(callback);
-            button.Click += (s, e) => panel.Run(button, run, finish, save, close);
+            panel.Run(button, action == null ? null : new Func<ModelDoc2, bool, string>(action), callback == null ? null : new Action(callback), save, close);
         }
 
         internal void RunWithOptions(object exporter, Button button, ActionKind action, ActionCallback callback, bool save, bool close) { Run(exporter, button, action, callback, save, close); }
