@@ -526,4 +526,96 @@ public class R4ATests
             Assert.Equal(1, grid.Rows.Cast<DataGridViewRow>().Count(row => !row.IsNewRow));
         }
     }
+
+    /// <summary>Opens the batch print tool (745) as the launcher does, on the given active drawing.</summary>
+    private static Form PrintTool(string printer)
+    {
+        Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(745, false);
+        Field<ComboBox>(form, "comboPrinter").Text = printer;
+        return form;
+    }
+
+    [Fact]
+    public void PrintSetup_PrintsTheActiveDrawingWithItsPageSetupAndFilledHeader()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "r4a-print-" + Guid.NewGuid().ToString("N") + ".slddrw");
+        DrawingDocument drawing = ActiveDrawing(path);
+        drawing.PropertiesOf("")["TITLE"] = "Plan";
+        using (Form form = PrintTool("Printer1"))
+        {
+            Field<CheckBox>(form, "option07").Checked = true;
+            Field<TextBox>(form, "option01").Text = "[TITLE]";
+            Field<TextBox>(form, "option06").Text = "[NOPE] x";
+            Field<RadioButton>(form, "option09").Checked = true;
+            Field<NumericUpDown>(form, "option13").Value = 2;
+            Field<DataGridView>(form, "gridSettings").Rows.Add("Sheet1", "a", "b", "c");
+            Field<Button>(form, "control05").PerformClick();
+            SwPrintJob job = ((SldWorksApplication)BinderServices.SolidWorksSessionManager.GetSldWorksInstance()).PrintJobs.Last();
+            Assert.Equal("Printer1", job.Printer);
+            Assert.Equal(2, job.Copies);
+            Assert.Equal("1,2", job.Pages);
+            // A known field takes the property's value, an unknown one stays as written.
+            Assert.Equal("Plan||", job.Header);
+            Assert.Equal("||[NOPE] x", job.Footer);
+            SwPageSetup setup = (SwPageSetup)drawing.PageSetup;
+            Assert.Equal(2, setup.Orientation);
+            Assert.Equal(Field<LinkLabel>(form, "labelFont").Font.Name, ((ITextFormat)setup.HeaderTextFormat).TypeFaceName);
+            // The sheet grid is kept in the settings file and comes back on reload.
+            Field<DataGridView>(form, "gridSettings").Rows.Clear();
+            Field<Button>(form, "control06").PerformClick();
+            Assert.Equal("c", Field<DataGridView>(form, "gridSettings").Rows[0].Cells[3].Value);
+            form.Close();
+        }
+    }
+
+    [Fact]
+    public void PrintSetup_HeaderOffKeepsPageTexts_PrintToFile_OnlyDrawingsPrint()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "r4a-prn-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(folder);
+        string path = Path.Combine(folder, "d1.slddrw");
+        DrawingDocument drawing = ActiveDrawing(path);
+        SldWorksApplication app = (SldWorksApplication)BinderServices.SolidWorksSessionManager.GetSldWorksInstance();
+        ((SwPageSetup)drawing.PageSetup).LeftHeader = "kept";
+        using (Form form = PrintTool("P2"))
+        {
+            // Header/footer off: the page setup keeps its own texts; only the active sheet prints.
+            Field<TextBox>(form, "option01").Text = "new";
+            Field<CheckBox>(form, "option19").Checked = false;
+            Field<CheckBox>(form, "option14").Checked = true;
+            Field<TextBox>(form, "option15").Text = folder;
+            Field<Button>(form, "control05").PerformClick();
+            Assert.Equal("kept||", app.PrintJobs.Last().Header);
+            Assert.Equal("1,1", app.PrintJobs.Last().Pages);
+            Assert.True(File.Exists(Path.Combine(folder, "d1.prn")));
+            // A part as active document prints nothing; "all open" prints each drawing and skips the part.
+            PartDocument part = new PartDocument(app, Path.Combine(folder, "p.sldprt"));
+            app.Documents.Add(part);
+            app.Active = part;
+            int jobs = app.PrintJobs.Count;
+            Field<Button>(form, "control05").PerformClick();
+            Assert.Equal(jobs, app.PrintJobs.Count);
+            Field<RadioButton>(form, "option28").Checked = true;
+            Field<Button>(form, "control05").PerformClick();
+            Assert.Equal(jobs + 1, app.PrintJobs.Count);
+            Assert.Equal(path, app.PrintJobs.Last().Document);
+            form.Close();
+        }
+        Directory.Delete(folder, true);
+    }
+
+    [Fact]
+    public void PptAuthorAddin_HostsTheToolPanel_OpensItsSettings_SavesOptionsOnClose()
+    {
+        Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(746, false);
+        Application.DoEvents();
+        Assert.Same(Field<SwToolbarForms.ToolbarForm>(form, "control22").PresentationHost, Field<Panel>(form, "control04").Controls[0]);
+        Field<TextBox>(form, "control02").Text = "r4a-name-template";
+        Click(form, "SettingsLink_LinkClicked", null);
+        Form settings = Application.OpenForms.OfType<SettingsViews.SettingsModel>().Single();
+        settings.Close();
+        form.Close();
+        // The ten options are stored under the form's settings key when it closes.
+        Assert.Contains("r4a-name-template", SettingsStore.SettingsManager.ReadStringSetting(StringResources.StringTable.GetString(415980)));
+    }
 }

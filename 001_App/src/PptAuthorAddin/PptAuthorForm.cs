@@ -70,21 +70,21 @@ namespace PptAuthorAddin
 
 		private object text30;
 
-		private object components;
+		private System.ComponentModel.IContainer components;
 
 		internal object SharedResource;
 
-		private object control01;
+		private System.Windows.Forms.TabControl control01;
 
-		private object control02;
+		private System.Windows.Forms.TextBox control02;
 
-		private object control03;
+		private System.Windows.Forms.TabPage control03;
 
-		private object control04;
+		private System.Windows.Forms.Panel control04;
 
-		private object control05;
+		private System.Windows.Forms.TabPage control05;
 
-		private object control06;
+		private System.Windows.Forms.TextBox control06;
 
 		private object control07;
 
@@ -96,25 +96,25 @@ namespace PptAuthorAddin
 
 		private object control11;
 
-		private object control12;
+		private System.Windows.Forms.CheckBox control12;
 
-		private object control13;
+		private System.Windows.Forms.CheckBox control13;
 
-		private object control14;
+		private System.Windows.Forms.CheckBox control14;
 
-		private object control15;
+		private System.Windows.Forms.CheckBox control15;
 
-		private object control16;
+		private System.Windows.Forms.CheckBox control16;
 
-		private object control17;
+		private System.Windows.Forms.CheckBox control17;
 
-		private object control18;
+		private System.Windows.Forms.CheckBox control18;
 
-		private object control19;
+		private System.Windows.Forms.CheckBox control19;
 
-		private object control20;
+		private System.Windows.Forms.LinkLabel control20;
 
-		private object control21;
+		private System.Windows.Forms.Button control21;
 
 		private object text31;
 
@@ -964,11 +964,6 @@ namespace PptAuthorAddin
 			return global::ActiveDocumentAccess.SolidWorksDocumentHelper.ActivateDocument(target);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool IsDebugBuild()
-		{
-			return global::SessionCleanup.SolidWorksSession.IsCleanupDue();
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetDialogMessage(object target, object value)
@@ -982,11 +977,6 @@ namespace PptAuthorAddin
 			((IModelDoc2)model).ViewZoomtofit2();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetViewZoom(object model, int value)
-		{
-			global::SheetMetalTools.SheetMetalHelper.SetViewZoom(model, value);
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ZoomInView(object model)
@@ -1052,17 +1042,7 @@ namespace PptAuthorAddin
 			return (string)first == (string)second;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetPageText(object target)
-		{
-			return ((global::SettingsViews.SettingsModel)target).GetPageText();
-		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object InvokeProperty(object target, object value)
-		{
-			return global::App.CustomProperties.CustomPropertyReader.ReadPropertyValue(target, value);
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetDataTableRows(object table)
@@ -1120,11 +1100,6 @@ namespace PptAuthorAddin
 			return ((IEnumerator)enumerator).MoveNext();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool TryInvokeBool(object target, object value, bool flag)
-		{
-			return global::TreeXmlExport.TreeExportHelper.TryExport(target, value, flag);
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetObjectType(object model)

@@ -172,65 +172,65 @@ namespace PrintSetup
         private object text79;
         private object text80;
         private object text81;
-        private object components;
-        private object component1;
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.ToolTip component1;
         private object component2;
-        private object comboPrinter;
-        private object buttonSelectPrinter;
-        private object control01;
-        private object option14;
-        private object control02;
-        private object control03;
-        private object control04;
-        private object control05;
-        private object option11;
-        private object gridSettings;
-        private object control06;
-        private object control07;
-        private object control08;
-        private object control09;
+        private System.Windows.Forms.ComboBox comboPrinter;
+        private System.Windows.Forms.Button buttonSelectPrinter;
+        private System.Windows.Forms.TabControl control01;
+        private System.Windows.Forms.CheckBox option14;
+        private System.Windows.Forms.TabPage control02;
+        private System.Windows.Forms.TabPage control03;
+        private System.Windows.Forms.TabPage control04;
+        private System.Windows.Forms.Button control05;
+        private System.Windows.Forms.CheckBox option11;
+        private System.Windows.Forms.DataGridView gridSettings;
+        private System.Windows.Forms.Button control06;
+        private System.Windows.Forms.Button control07;
+        private System.Windows.Forms.MenuStrip control08;
+        private System.Windows.Forms.ToolStripMenuItem control09;
         private object control10;
         private object control11;
-        private object option23;
-        private object option25;
-        private object option24;
+        private System.Windows.Forms.CheckBox option23;
+        private System.Windows.Forms.CheckBox option25;
+        private System.Windows.Forms.CheckBox option24;
         private object control12;
-        private object option22;
-        private object option21;
-        private object option06;
-        private object option01;
-        private object option02;
-        private object option03;
-        private object option04;
-        private object option05;
+        private System.Windows.Forms.ComboBox option22;
+        private System.Windows.Forms.ComboBox option21;
+        private System.Windows.Forms.TextBox option06;
+        private System.Windows.Forms.TextBox option01;
+        private System.Windows.Forms.TextBox option02;
+        private System.Windows.Forms.TextBox option03;
+        private System.Windows.Forms.TextBox option04;
+        private System.Windows.Forms.TextBox option05;
         private object control13;
-        private object option16;
-        private object option15;
-        private object option09;
-        private object option10;
-        private object option08;
+        private System.Windows.Forms.CheckBox option16;
+        private System.Windows.Forms.TextBox option15;
+        private System.Windows.Forms.RadioButton option09;
+        private System.Windows.Forms.CheckBox option10;
+        private System.Windows.Forms.RadioButton option08;
         private object control14;
-        private object option12;
+        private System.Windows.Forms.NumericUpDown option12;
         private object control15;
         private object control16;
-        private object option18;
+        private System.Windows.Forms.CheckBox option18;
         private object control17;
-        private object labelFont;
-        private object option19;
+        private System.Windows.Forms.LinkLabel labelFont;
+        private System.Windows.Forms.CheckBox option19;
         private object control18;
         private object control19;
-        private object option13;
-        private object option07;
-        private object option17;
-        private object option27;
+        private System.Windows.Forms.NumericUpDown option13;
+        private System.Windows.Forms.CheckBox option07;
+        private System.Windows.Forms.CheckBox option17;
+        private System.Windows.Forms.CheckBox option27;
         private object control20;
         private object control21;
         private object control22;
         private object control23;
         private object control24;
         private object control25;
-        private object option29;
-        private object option28;
+        private System.Windows.Forms.RadioButton option29;
+        private System.Windows.Forms.RadioButton option28;
         private object control26;
         private object control27;
         private object control28;
@@ -309,7 +309,7 @@ namespace PrintSetup
             // The AppContext values are also read once, at construction.
             primarySetting = AppContextLib.AppContext.PrimarySetting;
             secondarySetting = AppContextLib.AppContext.SecondarySetting;
-            settingVersionText = AppContextLib.AppContext.SettingVersion.ToString();
+            settingVersionText = AppContextLib.AppContext.VersionCode.ToString();
             settingCountText = GetSettingCount().ToString();
             presetValue1 = 10;
             presetValue2 = 20;
@@ -391,13 +391,13 @@ namespace PrintSetup
             // InitializeComponent has run.
             InitializeComponent();
 
-            PrinterServices.PrinterHelper printerHelper = new PrinterServices.PrinterHelper();
-            System.Collections.Generic.List<string> printerNames = printerHelper.GetPrinterNames();
+            PrinterEnumeration.PrinterCatalog printerHelper = new PrinterEnumeration.PrinterCatalog();
+            System.Collections.Generic.List<string> printerNames = printerHelper.GetInstalledPrinters();
             // An empty result from the first printer query falls back to a second list. The
             // fallback is not checked, so if both are empty the combo stays empty. GetListCount
             // throws on a null list.
             if (GetListCount(printerNames) == 0)
-                printerNames = printerHelper.GetFallbackPrinterNames();
+                printerNames = printerHelper.GetPrintQueues();
             // Names are added in the order returned, duplicates included, since ComboBox.Items
             // does not filter them. Add throws ArgumentNullException on a null entry.
             foreach (string printerName in printerNames)
@@ -475,12 +475,12 @@ namespace PrintSetup
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnSelectPrinterClick(object sender, System.EventArgs e)
         {
-            new PrinterServices.PrinterHelper();
+            new PrinterEnumeration.PrinterCatalog();
             System.Windows.Forms.PrintDialog printDialog = new System.Windows.Forms.PrintDialog();
             // With Document set, PrintDialog reads and writes Document.PrinterSettings. A printer
             // chosen here therefore changes the shared PrinterHelper.Document rather than settings
             // private to this dialog.
-            SetPrintDocument(printDialog, PrinterServices.PrinterHelper.Document);
+            SetPrintDocument(printDialog, PrinterEnumeration.PrinterCatalog.defaultDocument);
             SetAllowCurrentPage(printDialog, true);
             SetAllowPrintToFile(printDialog, true);
             SetAllowSelection(printDialog, true);
@@ -636,10 +636,10 @@ namespace PrintSetup
             // otherwise, since GetFontName throws on null.
             if (GetStringLength(leftHeader) > 0 || GetStringLength(rightHeader) > 0 || GetStringLength(centerHeader) > 0)
             {
-                pageSetup.HeaderTextFormat.TypeFaceName = (string)GetFontName(headerFooterFont);
+                ((SolidWorks.Interop.sldworks.ITextFormat)pageSetup.HeaderTextFormat).TypeFaceName = (string)GetFontName(headerFooterFont);
                 // Convert.ToInt16 rounds half to even, so 10.5 pt becomes 10 and 11.5 pt becomes
                 // 12. A size above 32767 throws OverflowException.
-                pageSetup.HeaderTextFormat.CharHeightInPts = ToInt16(GetFontSizeInPoints(headerFooterFont));
+                ((SolidWorks.Interop.sldworks.ITextFormat)pageSetup.HeaderTextFormat).CharHeightInPts = ToInt16(GetFontSizeInPoints(headerFooterFont));
             }
             if (GetStringLength(leftFooter) > 0)
                 pageSetup.LeftFooter = ResolveFieldText((string)leftFooter, document);
@@ -652,9 +652,9 @@ namespace PrintSetup
             // slot has text, and headerFooterFont must then be non-null.
             if (GetStringLength(leftFooter) > 0 || GetStringLength(rightFooter) > 0 || GetStringLength(centerFooter) > 0)
             {
-                pageSetup.FooterTextFormat.TypeFaceName = (string)GetFontName(headerFooterFont);
+                ((SolidWorks.Interop.sldworks.ITextFormat)pageSetup.FooterTextFormat).TypeFaceName = (string)GetFontName(headerFooterFont);
                 // Same half-to-even rounding as the header height; 8.5 pt is stored as 8.
-                pageSetup.FooterTextFormat.CharHeightInPts = ToInt16(GetFontSizeInPoints(headerFooterFont));
+                ((SolidWorks.Interop.sldworks.ITextFormat)pageSetup.FooterTextFormat).CharHeightInPts = ToInt16(GetFontSizeInPoints(headerFooterFont));
             }
         }
 
@@ -817,7 +817,7 @@ namespace PrintSetup
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetSettingCount()
         {
-            return AppContextLib.AppContext.GetSettingCount();
+            return AppContextLib.AppContext.GetDisplayMode();
         }
 
         /// <summary>
@@ -912,11 +912,6 @@ namespace PrintSetup
             return swtoolbar.Properties.Settings.Default;
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int GetBorderSize(object settings)
-        {
-            return ((swtoolbar.Properties.Settings)settings).pBorder_Size2;
-        }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static decimal GetNumericValue(object target)
@@ -1033,11 +1028,6 @@ namespace PrintSetup
             return System.Convert.ToInt16(value);
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetBorderSize(object settings, int value)
-        {
-            ((swtoolbar.Properties.Settings)settings).pBorder_Size2 = value;
-        }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool MatchesControlValue(object target, object value)
@@ -1246,11 +1236,6 @@ namespace PrintSetup
             return ((System.Windows.Forms.CheckBox)target).Checked;
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool IsMatch(object target, object value)
-        {
-            return CheckHost.CheckProvider.IsMatch(target, value);
-        }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetCheckBoxChecked(object target, bool value)
@@ -1337,11 +1322,6 @@ namespace PrintSetup
             return string.Concat((string)first, (string)second, (string)third);
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool IsValid(object target)
-        {
-            return CheckHost.CheckProvider.IsValid(target);
-        }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetControlFont(object target)
@@ -1394,11 +1374,6 @@ namespace PrintSetup
             ((SolidWorks.Interop.sldworks.IModelDoc2)document).GraphicsRedraw2();
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void RunWatcher()
-        {
-            SolidWorksScheduler.SolidWorksWatcher.Run();
-        }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Type GetTypeFromHandle(System.RuntimeTypeHandle handle)
@@ -1406,11 +1381,6 @@ namespace PrintSetup
             return System.Type.GetTypeFromHandle(handle);
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.RuntimeTypeHandle GetTypeHandle(int token)
-        {
-            return MetadataTokens.TokenResolver.GetTypeHandle(token);
-        }
 
         /// <summary>
         /// Creates the runtime binder for a dynamic conversion to type; context is the type whose
@@ -1428,11 +1398,6 @@ namespace PrintSetup
             return ((DrawingExport2.DrawingSheetReader)reader).GetPaperSizeName(paperSize, width, height);
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AppendColumnText(object exporter, object text)
-        {
-            ((PptExport.SlideExporter)exporter).AppendColumnText((string)text);
-        }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AppendFifthColumn(object exporter, object text)
@@ -1588,14 +1553,6 @@ namespace PrintSetup
             return ((string)text).Replace((string)oldValue, (string)newValue);
         }
 
-        /// <summary>
-        /// Pairs with ClosePrintPreview2, which closes the preview this opens.
-        /// </summary>
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ShowPrintPreview(object document)
-        {
-            ((SolidWorks.Interop.sldworks.IModelDoc2)document).PrintPreview();
-        }
 
         /// <summary>
         /// A form closed after ShowDialog is hidden, not disposed, so the caller has to dispose it.
@@ -1606,17 +1563,7 @@ namespace PrintSetup
             return ((System.Windows.Forms.Form)form).ShowDialog();
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ClosePrintPreview2(object document)
-        {
-            ((SolidWorks.Interop.sldworks.IModelDoc2)document).ClosePrintPreview();
-        }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void CompleteExport(object exporter)
-        {
-            ((PptExport.SlideExporter)exporter).Finish();
-        }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetMajorVersion()
@@ -1984,11 +1931,6 @@ namespace PrintSetup
             ((System.Windows.Forms.ToolTip)toolTip).SetToolTip((System.Windows.Forms.Control)control, (string)text);
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetButtonImage()
-        {
-            return swtoolbar.Properties.Resources.ButtonImage;
-        }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetImage(object target, object image)

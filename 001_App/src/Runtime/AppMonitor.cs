@@ -118,6 +118,8 @@ namespace ProcessMonitor.Utilities
             { 742, () => new PresentationAuthorTools.MainForm() },
             { 743, () => new SheetExport2.ExportForm() },
             { 744, () => new ReportGridApp.ReportGridForm(0) },
+            { 745, () => new PrintSetup.PrintSetupForm() },
+            { 746, () => new PptAuthorAddin.PptAuthorForm("", 0) },
             { 760, () => new App.Automation.ConfigurationForm(0) },
             { 780, () => new DrawingLayout.DrawingLayoutForm() },
             { 800, () => new GridReporting.ResultsForm(new System.Data.DataTable(), null) },

@@ -363,8 +363,8 @@ namespace SheetNoteTools {
         internal string ReadCustomPropertyValue(SolidWorks.Interop.sldworks.ModelDoc2 model, string configurationName) {
             // configurationName is passed by ref and may be replaced with the active configuration
             // name before the property manager is fetched.
-            SolidWorksPropertyTools.PropertyHelper.GetActiveConfigurationName(model, ref configurationName);
-            SolidWorks.Interop.sldworks.CustomPropertyManager manager = model.Extension.CustomPropertyManager[configurationName];
+            App.CustomProperties.CustomPropertyReader.ResolveConfigurationName(model, ref configurationName);
+            SolidWorks.Interop.sldworks.CustomPropertyManager manager = model.Extension.get_CustomPropertyManager(configurationName);
             string[] names = (string[])manager.GetNames();
             if (names == null)
             return "";
@@ -380,8 +380,8 @@ namespace SheetNoteTools {
                 string name = sortedNames[i].ToString();
                 string rawValue = "";
                 string value = "";
-                SolidWorksPropertyTools.PropertyHelper.TryGetCustomProperty(name, manager, ref rawValue, ref value);
-                value = (string)SolidWorksPropertyTools.PropertyHelper.Hv9LACygf7I(value);
+                App.CustomProperties.CustomPropertyReader.TryGetProperty(name, manager, ref rawValue, ref value);
+                value = App.CustomProperties.CustomPropertyReader.TrimConfigurationSuffix(value);
                 // Each property adds a prefix, the name, a separator, the cleaned value and a
                 // suffix to the text built so far.
                 string[] parts = new string[6];

@@ -263,7 +263,7 @@ layoutValue09 = 50;
 layoutValue10 = 60;
 layoutValue11 = 70;
 
-qrCodeWriter = new QrCodeWriter();
+qrCodeWriter = new EventArgsHolder.QrCodeBuilder();
 sheetProcessor = new SheetProcessor();
 
 messageText01 = GetResourceValue(37972);
@@ -387,7 +387,7 @@ SelectTab(tabControl, tabIndex);
         /// update run. Both are passed by ref but only their members are set; the references
         /// themselves are never replaced.
         /// </summary>
-        internal void ReadSettingsInto(ref QrCodeWriter writer,ref SheetProcessor processor)
+        internal void ReadSettingsInto(ref EventArgsHolder.QrCodeBuilder writer,ref SheetProcessor processor)
         {
 processor.IncludeAllSheets = IsChecked(allSheetsRadio);
 // The same sheet-names text feeds three fields: the raw text, the names found in square brackets,
@@ -543,15 +543,15 @@ InitializeTypes();
         /// </summary>
         internal static decimal DivideDecimal(decimal dividend,decimal divisor)=>dividend/divisor;
         internal static double ConvertToDouble(decimal value)=>Convert.ToDouble(value);
-        internal static void SetSheetName(object writer,object text)=>((QrCodeWriter)writer).DetectEncodeMode((string)text);
-        internal static void SetSheetTitle(object writer,object text)=>((QrCodeWriter)writer).ParseErrorCorrection((string)text);
+        internal static void SetSheetName(object writer,object text)=>((EventArgsHolder.QrCodeBuilder)writer).DetectEncodeMode((string)text);
+        internal static void SetSheetTitle(object writer,object text)=>((EventArgsHolder.QrCodeBuilder)writer).DetectErrorCorrection((string)text);
         /// <summary>
         /// Rounds to the nearest even value at midpoints and throws OverflowException outside
         /// -32768 to 32767.
         /// </summary>
         internal static short ConvertToShort(decimal value)=>Convert.ToInt16(value);
         internal static object TrimText(object text)=>((string)text).Trim();
-        internal static void AddSheetItem(object writer,object text)=>((QrCodeWriter)writer).ParseEncoding((string)text);
+        internal static void AddSheetItem(object writer,object text)=>((EventArgsHolder.QrCodeBuilder)writer).DetectTextEncoding((string)text);
         internal static bool IsBoxChecked(object target)=>((CheckBox)target).Checked;
         internal static void RunModelAction()=>Automation.UpdateScheduler.RunUpdateLoop();
         internal static bool GetStatusFlag()=>SolidWorksAutomation2.SolidWorksLauncher.EnsureAppConnected();
@@ -600,7 +600,7 @@ InitializeTypes();
         internal static void SetControlText(object target,object value)=>((Control)target).Text=(string)value;
         internal static void ShowControl(object target)=>((Control)target).Show();
         internal static object BuildPromptResult(object first,object second,object third,object fourth)=>FileHelper.ShowOpenFileDialog(first,second,third,fourth);
-        internal static void ApplySheetTemplate(object processor,object writer)=>((SheetProcessor)processor).ApplySheetTemplate((QrCodeWriter)writer);
+        internal static void ApplySheetTemplate(object processor,object writer)=>((SheetProcessor)processor).ApplySheetTemplate((EventArgsHolder.QrCodeBuilder)writer);
         internal static void DisposeObject(object target)=>((IDisposable)target).Dispose();
         internal static void SuspendControlLayout(object target)=>((Control)target).SuspendLayout();
         internal static void BeginInitialize(object target)=>((ISupportInitialize)target).BeginInit();

@@ -1,0 +1,9 @@
+// R4-A: the flag SheetNoteTools.DrawingNoteProcessor.CollectNotes skips notes by when asked to skip marked ones.
+namespace Drawing.Annotations
+{
+    internal partial class NoteAnnotation
+    {
+        /// <summary>True for a note marked to be left out of a reconcile run; false until set.</summary>
+        internal bool hrX9degi8tD;
+    }
+}
