@@ -1,7 +1,9 @@
 // Tests of the R2-2 jobs that are in the build: the drafting-standard form (id 560), opened as the launcher opens it,
 // applied to a stand-in part written to a temp folder; the dimensioning options form (id 561) and the sheet list, PDF
-// export data and lookup table of DrawingExport.DrawingSheetExporter. Standard names, the lookup table's key and
-// index column names and the settings store's control tokens are hidden texts: they run on placeholders.
+// export data and lookup table of DrawingExport.DrawingSheetExporter; the flat-pattern drawing form (id 562) and the
+// export options it opens (DrawingExport2), the option page DrawingExport.DrawingExportForm (id 563). Standard names,
+// the lookup table's key and index column names, dimension-name separators and the settings store's control tokens
+// are hidden texts: they run on placeholders.
 using System;
 using System.Collections;
 using System.Data;
@@ -12,6 +14,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using ProcessMonitor.Utilities;
 using SolidWorks.Interop.sldworks;
+using View = SolidWorks.Interop.sldworks.View;
 using Xunit;
 
 public class R22Tests : IDisposable
@@ -198,5 +201,136 @@ public class R22Tests : IDisposable
         Assert.Equal("brass", row["material"]);
         Assert.Equal(1, row["S322238"]);
         Assert.Empty(exporter.BuildLookupTable("p-2"));
+    }
+
+    private T Invoke<T>(object target, string name, params object[] args) =>
+        (T)target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).Invoke(target, args);
+
+    private DrawingAutomation.MainForm FlatPatternForm()
+    {
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        var form = (DrawingAutomation.MainForm)AppMonitor.FindOrCreateForm(562, false);
+        Application.DoEvents();
+        Field<App.DrawingViews.ViewNoteExporter>(form, "viewNoteExporter").buffer = Path.Combine(dir, "a3.drwdot");
+        return form;
+    }
+
+    [Fact]
+    public void FlatPatternDrawing_run_saves_a_drawing_with_the_flat_pattern_of_the_active_part()
+    {
+        SwDocument part = Part();
+        var form = FlatPatternForm();
+
+        ((Button)Field<object>(form, "control1")).PerformClick();
+
+        string drawingPath = Path.Combine(dir, "plate.slddrw");
+        Assert.True(File.Exists(drawingPath));
+        Assert.Null(app.GetOpenDocument(drawingPath));
+        int errors = 0, warnings = 0;
+        var drawing = (DrawingDocument)app.OpenDoc6(drawingPath, 3, 1, "", ref errors, ref warnings);
+        var view = (SwView)((View)drawing.GetFirstView()).GetNextView();
+        Assert.True(view.FlatPattern);
+        Assert.Equal(part.GetPathName(), view.Model);
+        Assert.Equal(0.21, view.X, 6);
+        Assert.Equal(0.1485, view.Y, 6);
+    }
+
+    [Fact]
+    public void FlatPatternDrawing_run_makes_nothing_when_the_active_document_is_no_part()
+    {
+        Drawing("A");
+        var form = FlatPatternForm();
+
+        ((Button)Field<object>(form, "control4")).PerformClick();
+
+        Assert.Equal(new[] { "flat.slddrw" }, Directory.GetFiles(dir).Select(Path.GetFileName).ToArray());
+    }
+
+    [Fact]
+    public void FlatPatternDrawing_option_radio_switches_between_the_offset_and_the_position_controls()
+    {
+        var form = FlatPatternForm();
+        var option = Field<RadioButton>(form, "optionRadioButton");
+        option.Checked = true;
+        Assert.True(((Control)Field<object>(form, "optionControl")).Enabled);
+        Assert.False(((Control)Field<object>(form, "positionControl1")).Enabled);
+        ((RadioButton)Field<object>(form, "control26")).Checked = true;
+        Assert.False(((Control)Field<object>(form, "optionControl")).Enabled);
+        Assert.True(((Control)Field<object>(form, "positionControl2")).Enabled);
+    }
+
+    private DrawingExport2.DrawingExportForm ExportOptions(DrawingAutomation.MainForm form)
+    {
+        Invoke<object>(form, "ExportLink_Click", null, EventArgs.Empty);
+        Application.DoEvents();
+        return Application.OpenForms.OfType<DrawingExport2.DrawingExportForm>().Last();
+    }
+
+    [Fact]
+    public void ExportOptions_opened_from_the_flat_pattern_form_apply_their_enable_rules()
+    {
+        var options = ExportOptions(FlatPatternForm());
+        Field<RadioButton>(options, "defaultModeRadioButton").Checked = true;
+        Assert.False(Field<Control>(options, "control14").Enabled);
+        ((RadioButton)Field<Control>(options, "control60")).Checked = true;
+        Assert.True(Field<Control>(options, "control14").Enabled);
+        Field<RadioButton>(options, "fileTypeRadioButton").Checked = true;
+        Assert.True(Field<Control>(options, "fileTypePanel").Enabled);
+        Assert.False(Field<Control>(options, "control27").Enabled);
+    }
+
+    [Fact]
+    public void DimensionOptions_note_text_joins_the_text_options_and_a_new_drawing_forgets_earlier_sizes()
+    {
+        using (var form = new DrawingAutomation2.DrawingDimensionForm(1))
+        {
+            form.layerName = "DIMS";
+            form.fontName = "1,2,3";
+            Assert.Equal("DIMSS104042S104042" + "1,2,3S104042", form.GetNoteText());
+            form.PrepareDrawing(null, null);
+            Assert.Null(Field<object>(form, "processedKeys"));
+            Assert.Equal("", Field<object>(form, "lastModelName"));
+        }
+    }
+
+    [Fact]
+    public void OptionPage_places_the_second_of_two_tall_views_beside_the_first_and_aligns_it()
+    {
+        var page = (DrawingExport.DrawingExportForm)AppMonitor.FindOrCreateForm(563, false);
+        DrawingDocument drawing = Drawing("A");
+        var first = (SwView)drawing.CreateDrawViewFromModelView3("p.sldprt", "", 0.1, 0.1, 0);
+        var second = (SwView)drawing.CreateDrawViewFromModelView3("p.sldprt", "", 0.3, 0.2, 0);
+        second.HalfWidth = 0.04;
+
+        page.AlignDrawingViews(drawing, drawing, new System.Collections.Generic.List<View> { first, second });
+
+        Assert.Equal(0.1 + (0.1 + 0.08) * 1.5, second.X, 6);
+        Assert.Equal(0.1, second.Y, 6);
+        second.HalfHeight = 0.01;
+        second.X = 0.3;
+        page.AlignDrawingViews(drawing, drawing, new System.Collections.Generic.List<View> { first, second });
+        Assert.Equal(0.3, second.X, 6);
+    }
+
+    [Fact]
+    public void OptionPage_marks_for_drawing_exactly_the_listed_dimensions()
+    {
+        var page = new DrawingExport.DrawingExportForm("");
+        string path = Path.Combine(dir, "boss.sldprt");
+        File.WriteAllText(path, "<document type='1'><feature name='Boss' type='Extrusion'><dimension name='D1' value='0.01' />" +
+            "<dimension name='D2' value='0.02' /></feature></document>");
+        int errors = 0, warnings = 0;
+        var part = (SwDocument)app.OpenDoc6(path, 1, 1, "", ref errors, ref warnings);
+        var table = new DataTable();
+        table.Columns.Add("name");
+        table.Rows.Add("D2S8328Boss");
+        table.Rows.Add("");
+
+        ArrayList names = page.CollectDimensionNames(part, table);
+
+        Assert.Equal(new object[] { "D2S8328Boss" }, names.ToArray());
+        var feature = (SwFeature)part.FirstFeature();
+        Assert.False(feature.Dimensions[0].MarkedForDrawing);
+        Assert.True(feature.Dimensions[1].MarkedForDrawing);
     }
 }

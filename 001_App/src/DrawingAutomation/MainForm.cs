@@ -271,9 +271,9 @@ namespace DrawingAutomation
 
 		private object control9;
 
-		private object dimensionsCheckBox;
+		private CheckBox dimensionsCheckBox;
 
-		private object dimensionsTextBox;
+		private TextBox dimensionsTextBox;
 
 		private object control10;
 
@@ -285,17 +285,17 @@ namespace DrawingAutomation
 
 		private object control14;
 
-		private object optionsTextBox;
+		private TextBox optionsTextBox;
 
 		private object control15;
 
 		private object control16;
 
-		private object reportTextBox;
+		private TextBox reportTextBox;
 
 		private object control17;
 
-		private object reportCheckBox;
+		private CheckBox reportCheckBox;
 
 		private object control18;
 
@@ -309,7 +309,7 @@ namespace DrawingAutomation
 
 		private object control23;
 
-		private object toolbarPanel;
+		private Panel toolbarPanel;
 
 		private object control24;
 
@@ -321,7 +321,7 @@ namespace DrawingAutomation
 
 		private object control26;
 
-		private object optionRadioButton;
+		private RadioButton optionRadioButton;
 
 		private object control27;
 
@@ -536,7 +536,7 @@ namespace DrawingAutomation
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string GetSettingsText()
 		{
-			ControlTextBuilder builder = new ControlTextBuilder("");
+			ControlTextBuilder builder = new ControlTextBuilder();
 			AppendControl(builder, control7);
 			ArrangeControls(builder, control23, control3, control2, 2);
 			AppendControl(builder, reportCheckBox);
@@ -797,7 +797,7 @@ namespace DrawingAutomation
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void AboutLink_Click(object sender, EventArgs e)
 		{
-			nXNhnBWsocsTNnwpQIo.AboutForm aboutForm = new nXNhnBWsocsTNnwpQIo.AboutForm();
+			ToolbarDialogs.AboutForm aboutForm = new ToolbarDialogs.AboutForm();
 			ShowFormDialog(aboutForm);
 		}
 
@@ -833,7 +833,7 @@ namespace DrawingAutomation
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OpenFolderLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			f0TjkGcNajhUOVkAJjd.PathPicker pathPicker = new f0TjkGcNajhUOVkAJjd.PathPicker();
+			f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm pathPicker = new f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm();
 			((ViewNoteExporter)viewNoteExporter).buffer = GetSelectedPath(pathPicker);
 			if (GetTextLength(((ViewNoteExporter)viewNoteExporter).buffer) == 0)
 			{
@@ -1078,12 +1078,6 @@ namespace DrawingAutomation
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool RunDocumentCheck(object check)
-		{
-			return ((DocumentChecks.DocumentCheck)check).Run();
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetControlText(object control)
 		{
 			return ((Control)control).Text;
@@ -1104,7 +1098,8 @@ namespace DrawingAutomation
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetSelectedPath(object picker)
 		{
-			return ((f0TjkGcNajhUOVkAJjd.PathPicker)picker).GetSelectedPath();
+			f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm browser = (f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm)picker;
+			return browser.ShowDialog() == DialogResult.OK ? browser.SelectedPath : "";
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1153,12 +1148,6 @@ namespace DrawingAutomation
 		internal static bool ValidateInputPair(object first, object second)
 		{
 			return StartupDialogs.DialogHelper.ValidateInputPair(first, second);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool ContainsResource(object loader, object name)
-		{
-			return ((App.Resources.ResourceLoader)loader).Contains((string)name);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1260,12 +1249,6 @@ namespace DrawingAutomation
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object NormalizeText(object text)
-		{
-			return TextFileTools.TextHelpers2.Normalize(text);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool IsFeatureSuppressed(object feature)
 		{
 			return ((IFeature)feature).IsSuppressed();
@@ -1281,18 +1264,6 @@ namespace DrawingAutomation
 		internal static double GetSheetMetalThickness(object helper, object feature, object model, short option, int index)
 		{
 			return ((SheetMetalTools.SheetMetalHelper)helper).GetSheetMetalThickness((Feature)feature, (ModelDoc2)model, option, index);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ApplyToFeature(object form, object model, object feature, object first, object second, object third, bool flag, int index)
-		{
-			return ((OptionsApp.OptionsForm)form).ApplyToFeature((ModelDoc2)model, (Feature)feature, (string)first, (string)second, (string)third, flag, index);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object BuildPath(object form, object first, object second, object third)
-		{
-			return ((OptionsApp.OptionsForm)form).BuildPath((string)first, (string)second, (string)third);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1338,12 +1309,6 @@ namespace DrawingAutomation
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object WriteFeatureText(object helper, object text, object model, object first, object second, object third)
-		{
-			return ((SheetMetalTools.SheetMetalHelper)helper).WriteFeatureText((string)text, (ModelDoc2)model, (string)first, (string)second, (string)third);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void WriteRowEntry(object exporter, object text)
 		{
 			((SlideExporter)exporter).WriteRowEntry((string)text);
@@ -1374,12 +1339,6 @@ namespace DrawingAutomation
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetSheetIndex(object helper, object feature, object model)
-		{
-			return ((SheetMetalTools.SheetMetalHelper)helper).GetSheetIndex((Feature)feature, (ModelDoc2)model);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool ShouldKeepNotes(object exporter)
 		{
 			return ((ViewNoteExporter)exporter).ShouldKeepNotes();
@@ -1406,7 +1365,7 @@ namespace DrawingAutomation
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void FinishDrawing(object form, object model, object drawing, object view)
 		{
-			((DrawingDimensionForm)form).FinishDrawing((ModelDoc2)model, (DrawingDoc)drawing, (View)view);
+			((DrawingDimensionForm)form).AddViewAnnotations((ModelDoc2)model, (DrawingDoc)drawing, (View)view);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1471,12 +1430,6 @@ namespace DrawingAutomation
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void UpdateFeature(object first, object second)
-		{
-			SheetMetalTools.SheetMetalHelper.UpdateFeature(first, second);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static double MaxOf(double first, double second)
 		{
 			return Math.Max(first, second);
@@ -1492,12 +1445,6 @@ namespace DrawingAutomation
 		internal static object ConcatArray(object parts)
 		{
 			return string.Concat((string[])parts);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ReadEntries(object path)
-		{
-			return FileTools.FileHelper.ReadEntries(path);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1528,24 +1475,6 @@ namespace DrawingAutomation
 		internal static object GetCurrentItem(object enumerator)
 		{
 			return ((IEnumerator)enumerator).Current;
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void AddBackSheetItems(object form, object model, object drawing)
-		{
-			((DrawingDimensionForm)form).AddBackSheetItems((ModelDoc2)model, (DrawingDoc)drawing);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool ProcessView(object helper, object model, object viewName, object option)
-		{
-			return ((SolidWorksDocumentTasks.SolidWorksDocumentHelper)helper).ProcessView((ModelDoc2)model, (string)viewName, option);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object FormatFlag(bool value)
-		{
-			return TextFormatting.MessageTemplates.FormatFlag(value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1599,7 +1528,7 @@ namespace DrawingAutomation
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetResultText(object form)
 		{
-			return ((DrawingDimensionForm)form).GetResultText();
+			return ((DrawingDimensionForm)form).GetNoteText();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1864,12 +1793,6 @@ namespace DrawingAutomation
 		internal static void SetReadOnly(object textBox, bool value)
 		{
 			((TextBoxBase)textBox).ReadOnly = value;
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetButtonImage()
-		{
-			return Resources.GetButtonImage();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

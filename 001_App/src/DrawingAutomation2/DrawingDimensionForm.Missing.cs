@@ -32,3 +32,30 @@ namespace DrawingAutomation2
         }
     }
 }
+
+namespace DrawingAutomation2
+{
+    // Members that DrawingExport2.DrawingExportForm calls and no file holds (DrawingAutomation.MainForm calls the same
+    // steps as PrepareDrawing / FinishDrawing / GetResultText). Read as the plainest steps of this form's options.
+    internal partial class DrawingDimensionForm
+    {
+        /// <summary>Starts a new drawing: the sizes dimensioned in an earlier drawing are forgotten.</summary>
+        internal void PrepareDrawing(ModelDoc2 model, DrawingDoc drawing)
+        {
+            processedKeys = null;
+            lastModelName = "";
+        }
+
+        /// <summary>Adds the dimensions the chosen direction asks for to the flat-pattern view.</summary>
+        internal void AddViewAnnotations(ModelDoc2 model, DrawingDoc drawing, View view)
+        {
+            ProcessFlatPatternView(model, drawing, view);
+        }
+
+        /// <summary>The chosen text options (layer, annotation, font, prefix), joined by the note separator.</summary>
+        internal object GetNoteText()
+        {
+            return string.Join(StringResources.StringTable.GetString(104042), (string)layerName, (string)annotationText, (string)fontName, (string)prefixText);
+        }
+    }
+}

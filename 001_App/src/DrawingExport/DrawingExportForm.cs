@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using ResourceProvider;
 using SolidWorks.Interop.sldworks;
 using SwView = SolidWorks.Interop.sldworks.View;
+using Dimension = SolidWorks.Interop.sldworks.Dimension;
 
 namespace DrawingExport
 {
@@ -24,7 +25,7 @@ namespace DrawingExport
         private string message09 = ResourceLoader.GetString(282124);
         internal string sourcePath = "";
         private ImageRenderer imageRenderer = new ImageRenderer();
-        private SettingsStore settingsStore = new SettingsStore();
+        private SettingsStore.SettingsFile settingsStore = new SettingsStore.SettingsFile();
         internal string targetPath = "";
         internal object currentItem;
         internal int startNumber = 1;
@@ -174,7 +175,7 @@ namespace DrawingExport
         private void RestoreControlValue(Control control)
         {
             string key = ResourceLoader.GetString(284688) + control.Name;
-            string value = settingsStore.GetValue("", key);
+            string value = settingsStore.ReadKeyFromFile(key, "");
 
             if (control.GetType() == typeof(ComboBox) || control.GetType() == typeof(TextBox))
             {
@@ -252,7 +253,7 @@ namespace DrawingExport
 
             // Values for every control share the store's empty section and are told apart only by
             // the key.
-            settingsStore.SetValue("", key, value);
+            settingsStore.WriteValueToFile(key, value, "");
         }
 
         /// <summary>
@@ -413,7 +414,7 @@ namespace DrawingExport
         /// </summary>
         internal ArrayList CollectDimensionNames(ModelDoc2 model, DataTable table)
         {
-            DimensionCollector collector = new DimensionCollector();
+            DimensionExtraction.DimensionScanner collector = new DimensionExtraction.DimensionScanner();
             collector.GetDimensionNames(model);
 
             ArrayList names = new ArrayList();

@@ -24,6 +24,7 @@ using View = SolidWorks.Interop.sldworks.View;
 
 namespace DrawingExport2
 {
+	using StringTable = StringResources.StringTable;
 	internal partial class DrawingExportForm : Form
 	{
 		private string text1 = StringTable.GetString(211978);
@@ -780,7 +781,7 @@ namespace DrawingExport2
 
 		private void AboutLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			nXNhnBWsocsTNnwpQIo.AboutForm aboutForm = new nXNhnBWsocsTNnwpQIo.AboutForm();
+			ToolbarDialogs.AboutForm aboutForm = new ToolbarDialogs.AboutForm();
 			aboutForm.ShowDialog();
 		}
 
@@ -828,7 +829,7 @@ namespace DrawingExport2
 			// grid shows the current items. toolbarForm is set in RunExportSequence and must exist
 			// before this link is used.
 			ReferenceHelper.FillReferenceTable(false, toolbarForm.GetItems(false));
-			DataGridApp.MainForm gridForm = new DataGridApp.MainForm();
+			DataGridApp.MainForm gridForm = new DataGridApp.MainForm((System.Data.DataTable)ReferenceHelper.ReferenceTable);
 			// Shown without a modal loop, so this form stays usable while the grid is open.
 			gridForm.Show();
 		}

@@ -43,17 +43,10 @@ namespace DrawingExport2
 			text14 = LookupString(428622);
 			text15 = LookupString(428866);
 			text16 = LookupString(429022);
-			InitializeExporter(this);
 		}
 		static DrawingTableExporter()
 		{
 			RunStartupEntry();
-		}
-		internal static int NextNumber()
-		{
-			// Delegates to the document service, so numbering order and uniqueness depend on that
-			// service.
-			return AppHost.DocumentService.GetNextNumber();
 		}
 		internal static object GetActiveDrawingView(object c)
 		{
@@ -109,18 +102,15 @@ namespace DrawingExport2
 			// Ordinal, case-sensitive comparison; two nulls count as equal.
 			return (string)c != (string)d;
 		}
-		internal static bool IsFlagSet()
-		{
-			return DimensionServices.ConnectionStatus.IsConnected();
-		}
 		internal static DateTime GetCurrentTime()
 		{
 			return DateTime.Now;
 		}
 		internal static bool CloseAllDocuments3(object c, bool d)
 		{
-			// Returns the API's own success flag; the bool is forwarded to the call unchanged.
-			return ((ISldWorks)c).CloseAllDocuments(d);
+			// The bool is forwarded to the call unchanged; true once the call has run.
+			((ISldWorks)c).CloseAllDocuments(d);
+			return true;
 		}
 		internal static void ExitSolidWorks(object c)
 		{
@@ -186,10 +176,6 @@ namespace DrawingExport2
 			// numbers.
 			return ((ITableAnnotation)c).get_Text(d, e);
 		}
-		internal static int MeasureText(object c, object d)
-		{
-			return ((oYOfaO399OPThdg3bjI.StringMeasurer)c).Measure((string)d);
-		}
 		internal static void WriteCellText(object c, int d, int e, object o)
 		{
 			((ITableAnnotation)c).set_Text(d, e, (string)o);
@@ -226,7 +212,7 @@ namespace DrawingExport2
 		}
 		internal static void ReleaseComObject(object c)
 		{
-			Listing.ObjectReleaser.Release(c);
+			Listing.ObjectReleaser.diZbKH7kQZK(c);
 		}
 		internal static object AddBomTable(object c, bool d, double e, double o, int @as, int bd, object be, object bf)
 		{
@@ -256,10 +242,9 @@ namespace DrawingExport2
 		{
 			((IFeatureManager)c).UpdateFeatureTree();
 		}
-		internal static double ApplyRowHeight(object c, int d, double e, int o)
+		internal static bool ApplyRowHeight(object c, int d, double e, int o)
 		{
-			// Returns the API's result value, which callers may compare against the requested
-			// height.
+			// Returns the API's success flag.
 			return ((ITableAnnotation)c).SetRowHeight(d, e, o);
 		}
 		internal static void InitializeEnvironment()

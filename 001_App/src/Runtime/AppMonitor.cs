@@ -97,6 +97,8 @@ namespace ProcessMonitor.Utilities
             { 543, () => new AuthorPptAddin.AuthorPptForm() },
             { 560, () => new DraftingStandard.DraftingStandardForm() },
             { 561, () => new DrawingAutomation2.DrawingDimensionForm(1) },
+            { 562, () => new DrawingAutomation.MainForm() },
+            { 563, () => new DrawingExport.DrawingExportForm("") },
             { 580, () => new SolidWorksDrawingAutomation.DrawingViewForm() },
             { 581, () => new kXhcqBGxtGRDJAf1eut.DrawingOptionsForm("") },
             { 600, () => new FeatureCleanup.MainForm() },

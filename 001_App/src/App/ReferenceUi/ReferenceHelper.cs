@@ -11,6 +11,7 @@ using TextBoxUtilities;
 
 namespace App.ReferenceUi
 {
+    using StringTable = StringResources.StringTable;
     partial class ReferenceHelper
     {
         private static object firstResourceText = GetResourceString(383804);
