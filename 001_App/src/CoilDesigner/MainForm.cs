@@ -1,4 +1,4 @@
-using GridMetrics;
+using Geometry;
 using rnSOAOWBpnWlewINRe6;
 using System;
 using System.Collections;
@@ -325,7 +325,7 @@ internal partial class MainForm : Form
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	private void OnImportClick(object sender, EventArgs e)
 	{
-		ToolbarApp.MainForm dialog = new ToolbarApp.MainForm();
+		ToolbarApp.ListPickerForm dialog = new ToolbarApp.ListPickerForm();
 		if (ShowDialogResult(dialog) != DialogResult.OK)
 		{
 			return;
@@ -1609,17 +1609,7 @@ internal partial class MainForm : Form
 		return ((ComboBox.ObjectCollection)items).Contains(item);
 	}
 
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static bool IsSameEntry(object first, object second)
-	{
-		return FileTools.FileHelper.IsSameEntry(first, second);
-	}
 
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void LoadGridFromForm(object form, object grid, object name)
-	{
-		((ToolbarApp.MainForm)form).LoadGrid((DataGridView)grid, (string)name);
-	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	internal static object GetTemplateFolder()
@@ -1675,11 +1665,6 @@ internal partial class MainForm : Form
 		return System.IO.File.Exists((string)path);
 	}
 
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static object ReadTable(object source, bool flag)
-	{
-		return TreeXmlExport.TreeExportHelper.ReadTable(source, flag);
-	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	internal static DialogResult ShowMessage(object text)
@@ -1849,11 +1834,6 @@ internal partial class MainForm : Form
 		return ((Exception)exception).Message;
 	}
 
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void WriteDiagnostic(object value)
-	{
-		DiagnosticsLogging.DiagnosticLogger.Write(value);
-	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	internal static object GetSelectedRows(object grid)
@@ -1936,7 +1916,7 @@ internal partial class MainForm : Form
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	internal static object GetImportedName(object form)
 	{
-		return ((ToolbarApp.MainForm)form).GetImportedName();
+		return ((ToolbarApp.ListPickerForm)form).GetSelectedItemText();
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -2221,11 +2201,6 @@ internal partial class MainForm : Form
 		ProcessAutomation.WindowAutomator.Activate(value);
 	}
 
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static bool IsToolbarAvailable()
-	{
-		return Toolbar.Support.ToolbarController.IsAvailable();
-	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	internal static bool ConnectSolidWorks(bool value)
@@ -2263,11 +2238,6 @@ internal partial class MainForm : Form
 		((SolidWorks.Interop.sldworks.IModelDoc2)model).ViewZoomtofit2();
 	}
 
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static SolidWorksFeatures.ModelInspector.FeatureNames FindFeatureNames(object inspector, object model)
-	{
-		return ((SolidWorksFeatures.ModelInspector)inspector).FindFeatureNames((SolidWorks.Interop.sldworks.IModelDoc2)model);
-	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	internal static double ToDoubleValue(double value)

@@ -23,6 +23,8 @@ namespace ProcessMonitor.Utilities
             { 142, () => new DataEntryApp.MainForm() },
             { 143, () => new DataLookupApp.MainForm() },
             { 144, () => new DimensionEditor2.DimensionEditorForm() },
+            { 145, () => new App.Dimensions.DimensionMainForm() },
+            { 146, () => new CoilDesigner.MainForm() },
             { 160, () => new GaugeToolbar.GaugeForm() },
             { 161, () => new App.Forms2.MainForm() },
             { 162, () => { DataGridView grid = new DataGridView(); return new App.Forms2.SetupForm(ref grid, 0); } },

@@ -8,6 +8,7 @@ using SolidWorks.Interop.sldworks;
 using OrbitSolver = global::Orbital.OrbitSolver;
 using SectorCalculator = global::Sectors.SectorCalculator;
 using RatingParameters = global::Rating.RatingParameters;
+using Dimension = SolidWorks.Interop.sldworks.Dimension;
 
 namespace App.Dimensions
 {
@@ -351,13 +352,13 @@ namespace App.Dimensions
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnToleranceButtonClick(object sender, EventArgs e)
         {
-            global::Dialogs.ToleranceDialog dialog = new global::Dialogs.ToleranceDialog(GetSolver());
+            global::Dialogs.ConfigForm dialog = new global::Dialogs.ConfigForm(GetSolver());
             if (ShowDialog2(dialog) != DialogResult.OK)
                 return;
             // The distance text is set before the new tolerance is stored, so anything reacting to
             // that text change still sees the old tolerance.
-            SetText(centerDistanceTextBox, GetText(dialog.ValueTextBox));
-            GetSolver().Tolerance = ParseDouble(GetText(dialog.ToleranceTextBox));
+            SetText(centerDistanceTextBox, GetText(dialog.ScrollPanel));
+            GetSolver().Tolerance = ParseDouble(GetText(dialog.TargetControl));
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -740,8 +741,6 @@ namespace App.Dimensions
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AddToolStripItems(object items, object values) => ((ToolStripItemCollection) items).AddRange((ToolStripItem[]) values);
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetToolbarIcon() => global::swtoolbar.Properties.Resources.GetToolbarIcon();
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetItemImage(object item, object image) => ((ToolStripItem) item).Image = (global::System.Drawing.Image) image;
@@ -761,8 +760,6 @@ namespace App.Dimensions
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetImageResource() => global::swtoolbar.Properties.Resources.GetImage();
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetIconResource() => global::swtoolbar.Properties.Resources.GetIcon();
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetAutoScaleDimensions(object control, global::System.Drawing.SizeF dimensions) => ((ContainerControl) control).AutoScaleDimensions = dimensions;
@@ -809,8 +806,6 @@ namespace App.Dimensions
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void LogError(object error) => global::ErrorReporting.ErrorLogger.Log(error);
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object LoadTreeXml(object source, bool flag) => global::TreeXmlSync.TreeXmlBridge.Load(source, flag);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetSettingsDirectory() => global::Factories.SettingsStore2.GetDirectory();
@@ -851,8 +846,6 @@ namespace App.Dimensions
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetDataColumns(object table) => ((DataTable) table).Columns;
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static RuntimeTypeHandle ResolveTypeHandle(int token) => global::MetadataTokens.TokenResolver.GetTypeHandle(token);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Type TypeFromHandle(RuntimeTypeHandle handle) => Type.GetTypeFromHandle(handle);
@@ -1020,8 +1013,6 @@ namespace App.Dimensions
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetSolidWorksApplication() => global::BinderServices.SolidWorksSessionManager.GetApplication();
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool IsDebugBuild() => global::Toolbar.Installer.SetupHelper.IsDebugBuild();
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool ConnectSession(bool value) => global::BinderServices.SolidWorksSessionManager.Connect(value);
@@ -1032,8 +1023,6 @@ namespace App.Dimensions
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static global::System.Windows.Forms.DialogResult ShowMessageBox(object text) => MessageBox.Show((string) text);
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetFirstItem(object source) => global::BinderServices.SolidWorksSessionManager.GetFirstItem(source);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ConcatStrings(object values) => (object) string.Concat((string[]) values);
@@ -1053,8 +1042,6 @@ namespace App.Dimensions
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static float ToSingle(double value) => Convert.ToSingle(value);
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object FormatSize(object resources, float value) => (object) ((global::ResourceStrings.StringResources) resources).Format(value);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool EditRebuild(object model) => ((IModelDoc2) model).EditRebuild3();
@@ -1074,8 +1061,6 @@ namespace App.Dimensions
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static double AbsoluteValue(double value) => Math.Abs(value);
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetRelationValue(object first, object second, object third) => global::ErrorReporting.ErrorLogger.LogDetails(first, second, third);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool IsLicensed() => global::BinderServices.SolidWorksSessionManager.IsSolidWorksAvailable();
@@ -1096,8 +1081,6 @@ namespace App.Dimensions
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static double GetSystemDimensionValue(object dimension) => ((global::SolidWorks.Interop.sldworks.IDimension) dimension).SystemValue;
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void EditSketch2(object model) => ((IModelDoc2) model).EditSketch();
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void EditDelete2(object model) => ((IModelDoc2) model).EditDelete();
@@ -1105,11 +1088,7 @@ namespace App.Dimensions
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool EditUnsuppress(object model) => ((IModelDoc2) model).EditUnsuppress2();
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool SetCustomProperty(object target, object name, object value) => global::SolidWorksPropertyTools.PropertyHelper.SetProperty(target, name, value);
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool IsSameObject(object first, object second) => global::PptAuthorAddin.PptAddinSettings.IsSame(first, second);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetExceptionMessage(object exception) => (object) ((Exception) exception).Message;
@@ -1147,8 +1126,6 @@ namespace App.Dimensions
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static short ToShort(double value) => Convert.ToInt16(value);
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void UnfixComponent2(object assembly) => ((IAssemblyDoc) assembly).UnfixComponent();
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ApplyDragTransform(
@@ -1164,20 +1141,7 @@ namespace App.Dimensions
             ((global::AssemblyDependencies.DependencyScanner) scanner).ApplyComponentDragTransform((ModelDoc2) model, (AssemblyDoc) assembly, (Component2) component, x, y, z, angle);
         }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool ExportComponentData(
-          object helper,
-          object model,
-          object component,
-          object path,
-          bool flag,
-          int option)
-        {
-            return ((global::SolidWorksSheetMetalTools.SolidWorksHelpers) helper).ExportComponentData((ModelDoc2) model, (Component2) component, (string) path, flag, option);
-        }
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void FixComponent2(object assembly) => ((IAssemblyDoc) assembly).FixComponent();
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ResetView() => global::Flags.SessionCloser.RunShutdownSequence();
