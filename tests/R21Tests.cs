@@ -306,4 +306,142 @@ public class R21Tests : IDisposable
         Assert.Equal("Hole1", node.ChildItems.Single().FeatureName);
         Assert.Equal(2, node.Snapshots.Count);
     }
+
+    // The document-list menu (DocumentListTools, embedded in ComponentRenamer): each item fills the caller's text box.
+    private static void Click(DocumentListTools.DocumentListForm form, string name) =>
+        ((System.Windows.Forms.ContextMenuStrip)form.ExtraText).Items.OfType<System.Windows.Forms.ToolStripMenuItem>()
+            .SelectMany(group => group.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>()).Single(item => item.Name == name).PerformClick();
+
+    [Fact]
+    public void DocumentListForm_ListsTheActiveAssemblyAndItsComponentsInTheCallersTextBox()
+    {
+        ModelDoc2 rack = BoltAssembly("", $"<component name='bolt-1' path='{Bolt}' /><component name='bolt-2' path='{Bolt}' />");
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        var box = new System.Windows.Forms.TextBox { Multiline = true };
+        using (var form = new DocumentListTools.DocumentListForm(ref box, "", "3"))
+        {
+            Click(form, "ActiveDocumentOnly");
+            Assert.Equal(new[] { rack.GetPathName() }, box.Lines);
+            // The assembly test compares the extension with a hidden text: on the placeholder no components are added.
+            Click(form, "RebuildWithComponents");
+            Assert.Equal(new[] { rack.GetPathName() }, box.Lines);
+            // A second list merges into the first: each path once.
+            Click(form, "RelatedDocuments");
+            Assert.Equal(new[] { rack.GetPathName(), Bolt }, box.Lines);
+            Click(form, "ClearButton");
+            Assert.Equal("", box.Text);
+        }
+    }
+
+    [Fact]
+    public void DocumentListForm_FindsTheDocumentsThatReferenceTheActiveModelAndFiltersByExtension()
+    {
+        ModelDoc2 rack = BoltAssembly("", $"<component name='bolt-1' path='{Bolt}' />");
+        File.WriteAllText(Path.Combine(dir, "other.sldasm"), "<document type='2'><configuration name='Default' /></document>");
+        ModelDoc2 bolt = Open("bolt.sldprt", File.ReadAllText(Bolt));
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        var box = new System.Windows.Forms.TextBox { Multiline = true };
+        var form = new DocumentListTools.DocumentListForm(ref box, "", "3");
+
+        Click(form, "RelatedDocumentsSecond");
+        Assert.Equal(new[] { rack.GetPathName() }, box.Lines);
+        box.Text = Bolt + Environment.NewLine + rack.GetPathName();
+        form.FilterDocuments("", ".SLDASM");
+        Assert.Equal(new[] { Bolt }, box.Lines);
+        form.FilterDocuments(".sldasm", "");
+        Assert.Equal("", box.Text);
+    }
+
+    [Fact]
+    public void DocumentListForm_DoesNothingWithoutAnActiveDocument()
+    {
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        var box = new System.Windows.Forms.TextBox { Multiline = true, Text = "kept" };
+        var form = new DocumentListTools.DocumentListForm(ref box, "", "3");
+
+        Click(form, "ActiveDocumentOnly");
+        Click(form, "LoadComponents");
+        Assert.Equal("kept", box.Text);
+    }
+
+    [Fact]
+    public void BomExporter2_ExportsShownComponentsAndCountsOthersOnlyWhenItsDialogSaysSo()
+    {
+        SwComponent[] parts = Assembly($"<component name='bolt-1' path='{Bolt}' configuration='Default' />",
+            $"<component name='bolt-2' path='{Bolt}' configuration='Default' suppression='0' />");
+        string output = "";
+
+        var exporter = new BomExport2.BomExporter2(77);
+        Assert.True(exporter.TryExportComponent(parts[0], ref output));
+        Assert.Equal(Bolt + "\tDefault", output);
+        // A suppressed component is not exported while counting is off (the default).
+        Assert.False(exporter.TryExportComponent(parts[1], ref output));
+
+        // The option dialog of tag 77 turns counting on; a new exporter of that tag counts the component.
+        using (var dialog = new ConfigurationDialogs.SettingsForm(77))
+        {
+            dialog.Show();
+            dialog.OptionBoxes[1].Checked = true;
+            dialog.OkButton.PerformClick();
+        }
+        exporter = new BomExport2.BomExporter2(77);
+        Assert.True(exporter.TryExportComponent(parts[1], ref output));
+        Assert.Equal(Bolt + "\t1", output);
+        Assert.False(new BomExport2.BomExporter2(78).IsCountEnabled);
+    }
+
+    [Fact]
+    public void BomExport3Exporter_TakesShownComponentsAndRejectsExcludedOnes()
+    {
+        SwComponent[] parts = Assembly($"<component name='bolt-1' path='{Bolt}' configuration='Default' />",
+            $"<component name='bolt-2' path='{Bolt}' configuration='Default' />");
+        parts[1].ExcludeFromBOM = true;
+        string output = "";
+        var exporter = new BomExport3.BomExporter(2);
+
+        Assert.True(exporter.TryIncludeComponent(parts[0], ref output));
+        Assert.Equal(Bolt + "\tDefault", output);
+        Assert.False(exporter.TryIncludeComponent(parts[1], ref output));
+        exporter.isSkipHidden = true;
+        Assert.True(exporter.TryIncludeComponent(parts[1], ref output));
+        Assert.Equal(Bolt + "\t1", output);
+    }
+
+    [Fact]
+    public void AssemblyInspector_ReadsTheActiveAssemblysComponentsAndIgnoresAPart()
+    {
+        ModelDoc2 rack = BoltAssembly("", $"<component name='bolt-1' path='{Bolt}' /><component name='bolt-2' path='{Bolt}' />");
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        var inspector = new AssemblyAutomation.AssemblyInspector();
+
+        inspector.ProcessDocument(true);
+        Assert.Same(rack, inspector.ActiveModel);
+        Assert.Contains(Bolt, inspector.ComponentNames);
+
+        Open("bolt.sldprt", File.ReadAllText(Bolt));
+        var second = new AssemblyAutomation.AssemblyInspector();
+        second.ProcessDocument(true);
+        Assert.Null(second.ActiveModel);
+    }
+
+    [Fact]
+    public void BomTableExportForm_ListsEachTableAndConfigurationOfABomFeature()
+    {
+        ModelDoc2 rack = BoltAssembly("", $"<component name='bolt-1' path='{Bolt}' />");
+        ModelDoc2 drawing = Open("rack.slddrw", $"<document type='3'><sheet name='Sheet1'><view name='Front' model='{rack.GetPathName()}' /></sheet></document>");
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        BomTableAnnotation bom = ((DrawingDocument)drawing).Sheets[0].Views[0].InsertBomTable2(false, 0, 0, 1, 1, "Default", "");
+        var form = (BomExport.BomExportForm)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(840, false);
+        ProcessAutomation.WindowAutomator.ResetEntries();
+
+        form.ExportBomTables(drawing, bom.BomFeature);
+        // Two entries per table and configuration; the texts are hidden (placeholders here).
+        Assert.Equal(new[] { "S322436", "S322550Default" }, ProcessAutomation.WindowAutomator.Entries);
+
+        // The Run button walks the drawing's features: with no BOM feature in it nothing is listed or shown.
+        form.Show();
+        Controls(form).OfType<System.Windows.Forms.Button>().Single(b => b.Name == "btn_ok").PerformClick();
+        Assert.Empty(ProcessAutomation.WindowAutomator.Entries);
+        form.Close();
+    }
 }

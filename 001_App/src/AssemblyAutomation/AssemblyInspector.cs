@@ -116,11 +116,11 @@ namespace AssemblyAutomation
 			// active configuration's name.
 			if (!useActiveConfiguration)
 			{
-				this.CustomProperty = ((IModelDoc2)this.ActiveModel).Extension.CustomPropertyManager[""];
+				this.CustomProperty = ((IModelDoc2)this.ActiveModel).Extension.get_CustomPropertyManager("");
 			}
 			else
 			{
-				this.CustomProperty = ((IModelDoc2)this.ActiveModel).Extension.CustomPropertyManager[configuration.Name];
+				this.CustomProperty = ((IModelDoc2)this.ActiveModel).Extension.get_CustomPropertyManager(configuration.Name);
 			}
 			// This replaces the list the constructor created rather than adding to it.
 			this.ComponentNames = global::DocumentAutomation.SolidWorksDocumentUtils.GetFilteredComponentPaths(this.AssemblyDocument, 0);

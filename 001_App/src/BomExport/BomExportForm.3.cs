@@ -29,7 +29,6 @@ namespace BomExport
 
         internal BomExportForm()
         {
-            B3dopiPTFY6PmUkqugSa(this);
             this.InitializeComponent();
         }
 

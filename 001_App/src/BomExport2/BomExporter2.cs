@@ -151,7 +151,6 @@ namespace BomExport2
             ValueTable = new System.Collections.Hashtable();
             // This runs after the defaults above are set and before exportMode takes the caller's
             // value.
-            SNFOiqIpTxsdBISetUdQ(this);
             // The caller's mode takes effect only after the call above has run.
             exportMode = mode;
             OHmbrkAgIai();
@@ -220,7 +219,7 @@ namespace BomExport2
                 }
 
             StringBuilder builder = new StringBuilder();
-            var accumulator = (SettingsExt.StringAccumulator)SettingsTable;
+            var accumulator = (StringCache.StringAccumulator)SettingsTable;
             foreach (string key in accumulator.entries.Keys)
                 {
                 // Key and value are joined with nothing between them, so the separator from the
@@ -303,7 +302,7 @@ namespace BomExport2
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AddSetting(object table, object key, object value)
             {
-            ((SettingsExt.StringAccumulator)table).AddOrAppend((string)key, (string)value);
+            ((StringCache.StringAccumulator)table).AddOrAppend((string)key, (string)value);
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object AppendLineTo(object builder, object line)
@@ -323,7 +322,7 @@ namespace BomExport2
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool IsVirtualComponent(object component)
             {
-            return ((SolidWorks.Interop.sldworks.IComponent2)component).IsVirtual;
+            return ((SolidWorks.Interop.sldworks.IComponent2)component).IsVirtual();
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetSuppressionState(object component)

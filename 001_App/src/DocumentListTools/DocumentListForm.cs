@@ -69,40 +69,40 @@ namespace DocumentListTools
         private object text41;
         private object text42;
         private object components;
-        private object element01;
-        private object element02;
-        private object element03;
-        private object element04;
-        private object element05;
-        private object element06;
-        private object element07;
-        private object element08;
-        private object element09;
-        private object element10;
-        private object element11;
-        private object element12;
-        private object element13;
-        private object element14;
-        private object element15;
-        private object element16;
-        private object element17;
-        private object element18;
-        private object element19;
-        private object element20;
-        private object element21;
-        private object element22;
-        private object element23;
-        private object element24;
-        private object element25;
-        private object element26;
-        private object element27;
-        private object element28;
-        private object element29;
-        private object element30;
-        private object element31;
-        private object element32;
-        private object element33;
-        private object element34;
+        private ToolStripMenuItem element01;
+        private ToolStripMenuItem element02;
+        private ToolStripMenuItem element03;
+        private ToolStripMenuItem element04;
+        private ToolStripMenuItem element05;
+        private ToolStripMenuItem element06;
+        private ToolStripMenuItem element07;
+        private ToolStripMenuItem element08;
+        private ToolStripMenuItem element09;
+        private ToolStripMenuItem element10;
+        private ToolStripMenuItem element11;
+        private ToolStripMenuItem element12;
+        private ToolStripMenuItem element13;
+        private ToolStripMenuItem element14;
+        private ToolStripMenuItem element15;
+        private ToolStripMenuItem element16;
+        private ToolStripMenuItem element17;
+        private ToolStripMenuItem element18;
+        private ToolStripMenuItem element19;
+        private ToolStripMenuItem element20;
+        private ToolStripMenuItem element21;
+        private ToolStripMenuItem element22;
+        private ToolStripMenuItem element23;
+        private ToolStripMenuItem element24;
+        private ToolStripMenuItem element25;
+        private ToolStripMenuItem element26;
+        private ToolStripMenuItem element27;
+        private ToolStripMenuItem element28;
+        private ToolStripMenuItem element29;
+        private ToolStripMenuItem element30;
+        private ToolStripMenuItem element31;
+        private ToolStripMenuItem element32;
+        private ToolStripMenuItem element33;
+        private ToolStripMenuItem element34;
         private object element35;
         internal object ExtraText;
         private object element36;
@@ -490,7 +490,7 @@ namespace DocumentListTools
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetResourceString(int id)
         {
-            return StringTable.GetString(id);
+            return StringResources.StringTable.GetString(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -523,11 +523,6 @@ namespace DocumentListTools
             return ((Form)form).ShowDialog();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object InvokeComHelper(object first, object second, object third)
-        {
-            return FileHelper.Invoke(first, second, third);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetStringLength(object value)
@@ -544,7 +539,7 @@ namespace DocumentListTools
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetActiveDocument(bool value)
         {
-            return ActiveDocumentAccess.SolidWorksDocumentHelper.GetActiveModel(value);
+            return ActiveDocumentAccess.SolidWorksDocumentHelper.GetActiveDocument(value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -565,11 +560,6 @@ namespace DocumentListTools
             return MessageBox.Show((string)text);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ReleaseComObject(object value)
-        {
-            FileHelper.Release(value);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetControlText(object control, object text)

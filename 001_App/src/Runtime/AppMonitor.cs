@@ -129,6 +129,7 @@ namespace ProcessMonitor.Utilities
             { 800, () => new GridReporting.ResultsForm(new System.Data.DataTable(), null) },
             { 801, () => new GridMenuApp.GridMenuForm(new System.Data.DataTable(), null) },
             { 802, () => { SettingsStore.KeyValueStore store = new SettingsStore.KeyValueStore(); LinkLabel source = new LinkLabel(); return new GridReports.GridReportForm(ref store, ref source); } },
+            { 840, () => new BomExport.BomExportForm() },
         };
 
         /// <summary>Forms opened through the table and not yet closed.</summary>
