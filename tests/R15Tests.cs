@@ -228,4 +228,39 @@ public class R15Tests : IDisposable
             Directory.Delete(fallbackRoot, true);
         }
     }
+
+    /// <summary>
+    /// The reference-table window (DataGridApp.ReferenceForm, MainForm.2.cs), opened the way DrawingExport2's reference
+    /// link opens it: the shared table filled with the listed files, then the window shows that table. A refresh with no
+    /// row looked up yet makes the empty lookup and changes no row; once a lookup has run, each named row's second
+    /// column is written with the lookup of its file (name, extension) and rows with no name are skipped.
+    /// </summary>
+    [Fact]
+    public void Reference_window_shows_the_shared_table_and_refreshes_only_named_rows()
+    {
+        try
+        {
+            App.ReferenceUi.ReferenceHelper.FillReferenceTable(true, new System.Collections.Generic.List<string> { @"C:\lib\bolt.sldprt", "" });
+            DataTable table = (DataTable)App.ReferenceUi.ReferenceHelper.ReferenceTable;
+            DataGridApp.ReferenceForm form = new DataGridApp.ReferenceForm();
+            form.Show();
+            Application.DoEvents();
+            Assert.Same(table, Field<DataGridView>(form, "dataGrid").DataSource);
+            Assert.Equal(2, Field<DataGridView>(form, "dataGrid").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+
+            App.ReferenceUi.ReferenceHelper.LastSelected = null;
+            Field<Button>(form, "actionButton").PerformClick();
+            Assert.All(table.Rows.Cast<DataRow>(), r => Assert.Equal(DBNull.Value, r[1]));
+
+            App.ReferenceUi.ReferenceHelper.LastSelected = table.Rows[0];
+            Field<Button>(form, "actionButton").PerformClick();
+            Assert.IsType<string>(table.Rows[0][1]);
+            Assert.Equal(DBNull.Value, table.Rows[1][1]);
+        }
+        finally
+        {
+            App.ReferenceUi.ReferenceHelper.ReferenceTable = null;
+            App.ReferenceUi.ReferenceHelper.LastSelected = null;
+        }
+    }
 }

@@ -5,6 +5,18 @@ namespace ArgumentParsing
 	internal class ArgumentResolver
 	{
 		/// <summary>
+		/// Splits a file path into its folder, name and extension (the three values the status
+		/// code and DataGridApp's reference refresh read).
+		/// </summary>
+		internal ArgumentResolver(string path)
+		{
+			this.argumentList = UnwrapValue(path);
+			this.firstValue = ((object[])this.argumentList)[0];
+			this.secondValue = ((object[])this.argumentList)[1];
+			this.thirdValue = ((object[])this.argumentList)[2];
+		}
+
+		/// <summary>
 		/// Maps the third argument to 1, 2 or 3 by matching it against three looked-up strings, and
 		/// returns 0 when nothing matches. The list must hold at least three entries or indexing
 		/// throws; a null entry throws in ToLower.

@@ -8,18 +8,18 @@ using SettingsPersistence;
 
 namespace DataGridApp
 {
-	internal partial class MainForm : Form
+	internal partial class ReferenceForm : Form
 	{
 	    /// <summary>
 	    /// Runs once before the first MainForm is created, so the embedded resource loader is ready
 	    /// before the constructor reads the string table.
 	    /// </summary>
-	    static MainForm()
+	    static ReferenceForm()
 	    {
 	        EmbeddedResourceLoader.EnsureInitialized();
 	    }
 
-	    internal MainForm()
+	    internal ReferenceForm()
 	    {
 	        this.resourceText1 = StringResources.StringTable.GetString(185942);
 	        this.resourceText2 = StringResources.StringTable.GetString(186010);
@@ -78,11 +78,11 @@ namespace DataGridApp
 		private object				resourceText2;
 		private object				resourceText3;
 		private object				resourceText4;
-		private object				components;
+		private System.ComponentModel.IContainer	components;
 		private DataGridView		dataGrid;
-		private object				layoutState;
-		private object				containerPanel;
-		private object				actionButton;
+		private Button				layoutState;
+		private Panel				containerPanel;
+		private Button				actionButton;
 		private object				resourceText5;
 		private object				resourceText6;
 		private object				resourceText7;

@@ -829,7 +829,7 @@ namespace DrawingExport2
 			// grid shows the current items. toolbarForm is set in RunExportSequence and must exist
 			// before this link is used.
 			ReferenceHelper.FillReferenceTable(false, toolbarForm.GetItems(false));
-			DataGridApp.MainForm gridForm = new DataGridApp.MainForm((System.Data.DataTable)ReferenceHelper.ReferenceTable);
+			DataGridApp.ReferenceForm gridForm = new DataGridApp.ReferenceForm();
 			// Shown without a modal loop, so this form stays usable while the grid is open.
 			gridForm.Show();
 		}

@@ -212,7 +212,6 @@ namespace App.Geometry {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ShapeMath() {
             InitializeRuntime();
-            JilsByZAhZSZ6uC8WtOe(this);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -225,7 +224,7 @@ namespace App.Geometry {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetPrecision() {
-            return RandomSource.Sampler.qsqCSD6PcmX();
+            return FlagServices.ApplicationHelper.qsqCSD6PcmX();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -284,11 +283,6 @@ namespace App.Geometry {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ReleaseObject(object value) {
-            ResourceHandles.HandleReleaser.FU2CLGgFs9a(value);
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static double AbsoluteDouble(double value) {
             return Math.Abs(value);
         }
@@ -310,7 +304,7 @@ namespace App.Geometry {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object LoadText(int value) {
-            return TextLoader.TextTable.QuGCqqDOBjj(value);
+            return StringResources.StringTable.GetString(value);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
