@@ -410,4 +410,58 @@ public class R54Tests : IDisposable
         Pump();
         Assert.True(form.IsDisposed || !form.Visible);
     }
+
+    private static void Invoke(object target, string name, params object[] args)
+    {
+        target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+    }
+
+    [Fact]
+    public void Addin_options_keep_their_five_boxes_between_openings()
+    {
+        Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(396, false);
+        form.Show();
+        Application.DoEvents();
+        CheckBox third = form.Controls.OfType<CheckBox>().Single(c => c.Name == "settingControl3");
+        third.Checked = true;
+        string expected = string.Join("S59318", form.Controls.OfType<CheckBox>().Select(c => c.ToString()));
+        form.Close();
+        // The box types are told apart by a hidden text: on its placeholder each box is saved as its plain text
+        // (joined by the hidden separator) under the form's key, and nothing is read back into the boxes.
+        Assert.Contains("CheckState: 1", expected);
+        Assert.Equal(expected, SettingsStore.SettingsManager.ReadStringSetting("S113258"));
+        Form again = new SolidWorksToolbar2.AddinOptionsForm();
+        again.Show();
+        Application.DoEvents();
+        Assert.False(again.Controls.OfType<CheckBox>().Single(c => c.Name == "settingControl3").Checked);
+        // The progress dialog's panel is hosted in the form.
+        Assert.Single(again.Controls.OfType<Panel>().Single(p => p.Name == "progressHost").Controls);
+        again.Close();
+    }
+
+    [Fact]
+    public void Navigation_window_opens_the_active_part_in_its_view_and_closes_it_in_SolidWorks()
+    {
+        OpenPart("nav.sldprt");
+        Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(397, false);
+        form.Show();
+        Application.DoEvents();
+        TreeView tree = form.Controls.OfType<TreeView>().Single();
+        tree.SelectedNode = tree.Nodes[0];
+        Application.DoEvents();
+        Panel content = form.Controls.OfType<Panel>().Single();
+        ListBox view = (ListBox)content.Controls[0];
+        Invoke(form, "OnOpenItemClick", null, EventArgs.Empty);
+        Assert.Equal(new object[] { Path.Combine(dir, "nav.sldprt") }, view.Items.Cast<object>().ToArray());
+        Invoke(form, "OnCloseItemClick", null, EventArgs.Empty);
+        Assert.Empty(view.Items);
+        Assert.Null(app.ActiveDoc);
+        // The drawing node's view takes no part: it stays empty.
+        OpenPart("nav2.sldprt");
+        tree.SelectedNode = tree.Nodes[1];
+        Invoke(form, "OnOpenItemClick", null, EventArgs.Empty);
+        Assert.Empty(((ListBox)content.Controls[0]).Items);
+        form.Close();
+    }
 }
+

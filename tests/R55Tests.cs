@@ -552,4 +552,104 @@ public class R55Tests : IDisposable
         Assert.Equal(new object[] { drawing }, target.Items.Cast<object>().ToArray());
         withList.Dispose();
     }
+
+    [Fact]
+    public void Toolbar_options_tick_names_into_the_list_and_apply_them_to_the_flags()
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(394, false);
+        form.Show();
+        Application.DoEvents();
+        CheckBox setting = (CheckBox)Field(form, "settingCheckBox01");
+        TextBox names = (TextBox)Field(form, "selectedNamesTextBox");
+        setting.Checked = true;
+        Assert.Equal(new[] { setting.Text }, names.Lines);
+        ((RadioButton)Field(form, "optionControl06")).Checked = true;
+        Call(form, "ProcessLink_LinkClicked", null, null);
+        Assert.True(Runtime.FeatureFlags.QTYxs5HANH);
+        Assert.Equal(1, Runtime.FeatureFlags.retryCount);
+        Assert.True(Runtime.FeatureFlags.isVisible);
+
+        // Unticking takes the name out again; reset empties the list the flags are read from.
+        setting.Checked = false;
+        Assert.Empty(names.Lines);
+        Call(form, "ResetLink_LinkClicked", null, null);
+        Assert.False(Runtime.FeatureFlags.QTYxs5HANH);
+    }
+
+    [Fact]
+    public void Toolbar_options_read_feature_boxes_as_off_below_version_2012()
+    {
+        int saved = PptAuthorTools.PresentationAddin.BaseYear;
+        try
+        {
+            Form form = (Form)AppMonitor.FindOrCreateForm(394, false);
+            form.Show();
+            Application.DoEvents();
+            ((CheckBox)Field(form, "featureCheckBox06")).Checked = true;
+            PptAuthorTools.PresentationAddin.BaseYear = 2011;
+            Call(form, "ProcessLink_LinkClicked", null, null);
+            Assert.False(PatternFlags.FlagStore.HasPendingLines);
+            Assert.False(PatternFlags.FlagStore.ScanCompleted);
+            PptAuthorTools.PresentationAddin.BaseYear = 2012;
+            Call(form, "ProcessLink_LinkClicked", null, null);
+            Assert.True(PatternFlags.FlagStore.HasPendingLines);
+            Assert.True(PatternFlags.FlagStore.ScanCompleted);
+        }
+        finally
+        {
+            PptAuthorTools.PresentationAddin.BaseYear = saved;
+        }
+    }
+
+    [Fact]
+    public void File_copy_grid_moves_a_file_when_its_name_cell_is_edited_and_reports_an_existing_target()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "r55copy" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        File.WriteAllText(Path.Combine(dir, "part1.sldprt"), "1");
+        File.WriteAllText(Path.Combine(dir, "part2.sldprt"), "2");
+        Form form = (Form)AppMonitor.FindOrCreateForm(395, false);
+        form.Show();
+        Application.DoEvents();
+        // Unlicensed: the readiness check fails, so browsing and copying stay disabled.
+        Assert.False(((Button)Field(form, "btnBrowse")).Enabled);
+        Assert.False(((Button)Field(form, "btnCopy")).Enabled);
+
+        ((TextBox)Field(form, "txtDefFolderPath")).Text = dir;
+        ((CheckBox)Field(form, "chkTarget")).Checked = true;
+        Call(form, "ReloadGrid", null, null);
+        DataGridView grid = (DataGridView)Field(form, "dgvFiles");
+        DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["colRelativePath"].Value == "part1");
+        row.Cells["colRelativePath"].Value = "renamed";
+        Assert.True(File.Exists(Path.Combine(dir, "renamed.sldprt")));
+        Assert.False(File.Exists(Path.Combine(dir, "part1.sldprt")));
+        Assert.Equal("S18926", row.Cells["colStatus"].Value);
+
+        // A target that exists already is not overwritten.
+        row.Cells["colRelativePath"].Value = "part2";
+        Assert.Equal("S66868", row.Cells["colStatus"].Value);
+        Assert.Equal("2", File.ReadAllText(Path.Combine(dir, "part2.sldprt")));
+        Directory.Delete(dir, true);
+    }
+
+    [Fact]
+    public void Options_page_opens_the_toolbar_options_and_saves_its_tab_under_its_key()
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(398, false);
+        form.Show();
+        Application.DoEvents();
+        TabControl tabs = (TabControl)Field(form, "persistedControl");
+        Call(form, "ToolbarLink_LinkClicked", null, null);
+        Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is ToolbarApp.MainForm);
+        // The control types are told apart by a hidden text: on its placeholder the tab control is saved as its text.
+        Call(form, "SaveShortcut_Click", null, EventArgs.Empty);
+        Assert.Equal(tabs.ToString(), SettingsStore.SettingsManager.ReadStringSetting("S440170"));
+
+        // The int constructor picks the start page.
+        var second = new WT3DlkSK36OEmfGNw7Q.OptionsForm(1);
+        second.Show();
+        Application.DoEvents();
+        Assert.Equal(1, ((TabControl)Field(second, "persistedControl")).SelectedIndex);
+    }
 }
+

@@ -207,8 +207,6 @@ namespace SolidWorksToolbar2
             refreshPreferences = true;
             textBuffer2 = "";
 
-            // PrepareForm gets this form before InitializeComponent has created any controls.
-            PrepareForm(this);
             InitializeComponent();
         }
 
@@ -738,10 +736,6 @@ namespace SolidWorksToolbar2
             return ((CheckBox)checkBox).Checked;
         }
 
-        internal static void LogError(object error)
-        {
-            ErrorReporting.ErrorLogger.WVH9fVYd4hw(error);
-        }
 
         internal static object GetSldWorksApp()
         {
@@ -820,20 +814,8 @@ namespace SolidWorksToolbar2
             return FileUtilities.FileTools.IsDriveRoot(path);
         }
 
-        internal static void RunSheetMetalHelper(object first, object second)
-        {
-            SolidWorksSheetMetalTools.SolidWorksHelpers.AAFQsqXk95N(first, second);
-        }
 
-        internal static bool ProcessDocument(object helper, object model, object name, object value)
-        {
-            return ((SolidWorksDocumentTools.DocumentHelper)helper).zI0kXus2FHa((ModelDoc2)model, (string)name, value);
-        }
 
-        internal static object ResolveBox(object source, short kind, int index)
-        {
-            return Resolvers.BoxResolver.k9MLOM6HxPW(source, kind, index);
-        }
 
         internal static void AppendExporterSixthColumn(object exporter, object text)
         {
@@ -889,15 +871,7 @@ namespace SolidWorksToolbar2
             return string.Concat((string)first, (string)second);
         }
 
-        internal static void AppendExporterText(object exporter, object text)
-        {
-            ((SlideExporter)exporter).Qumk2rkDmlw((string)text);
-        }
 
-        internal static object FormatBoolean(bool value)
-        {
-            return ValueComparison.TextFileHelper.bJa9wn6vn6Y(value);
-        }
 
         internal static void AppendExporterInteger(object exporter, int value)
         {

@@ -50,20 +50,19 @@ namespace ToolbarApp
         internal FileCopyForm()
         {
             this.rootPath = "";
-            lfPQMobAbLJ74Hpq1KEl(this);
             this.InitializeComponent();
             this.InitializeState();
         }
 
         private static string LookupText(int id)
         {
-            return (string)ResourceText.StringResources.pMBJH2YhqsT(id);
+            return (string)ResourceAccess.ResourceStrings.pMBJH2YhqsT(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void MainForm_Load(object sender, EventArgs e)
         {
-            WindowHelpers.FormStateHelper.s19JWr2oBiN(this.FindForm(), true);
+            AppHelpers.ShellHelper.P43tJKOGHI(this.FindForm(), true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -71,7 +70,7 @@ namespace ToolbarApp
         {
             // When the readiness check fails, the buttons that load the grid are disabled, so no
             // rows can be listed or edited.
-            bool ready = Checks.ReadinessCheck.VvqJBRZW0pC();
+            bool ready = HostStatus.CheckProvider.IsReady();
             if (!ready)
             {
                 this.btnBrowse.Enabled = false;
@@ -95,7 +94,7 @@ namespace ToolbarApp
             {
                 // A missing or unreadable saved path is ignored, and the dialog simply opens at
                 // its default location.
-                string text = (string)Settings.Default.KY_LastSelPath;
+                string text = (string)global::swtoolbar.Properties.Settings.Default.KY_LastSelPath;
                 if (Directory.Exists(text))
                 {
                     folderBrowserDialog.SelectedPath = text;
@@ -107,7 +106,7 @@ namespace ToolbarApp
             if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
             {
                 this.txtDefFolderPath.Text = folderBrowserDialog.SelectedPath;
-                SettingsStore.SettingsAccess.KY_LastSelPath = folderBrowserDialog.SelectedPath;
+                global::swtoolbar.Properties.Settings.Default.KY_LastSelPath = folderBrowserDialog.SelectedPath;
                 this.ReloadGrid(null, null);
             }
             else
@@ -245,7 +244,7 @@ namespace ToolbarApp
                     array[4] = baseName;
                     array[5] = extension;
                     string targetPath = string.Concat(array);
-                    targetPath = (string)ValueHelpers.ValueUnwrapper.NormalizePathPrefix(targetPath);
+                    targetPath = (string)TextFileUtilities.FileTextHelpers.NormalizePathPrefix(targetPath);
                     // The checks run in a fixed order: missing source, existing target, then same
                     // path. A target that differs from the source only by case counts as an
                     // existing file on a case-insensitive volume, so it is reported as existing
@@ -281,7 +280,7 @@ namespace ToolbarApp
                 else if (columnName == "colCopy2")
                 {
                     string targetFolder = this.rootPath + "\\" + copy2;
-                    targetFolder = (string)ValueHelpers.ValueUnwrapper.NormalizePathPrefix(targetFolder);
+                    targetFolder = (string)TextFileUtilities.FileTextHelpers.NormalizePathPrefix(targetFolder);
                     if (Directory.Exists(targetFolder))
                     {
                         status = LookupText(66894);
@@ -604,7 +603,7 @@ namespace ToolbarApp
             this.btnC2.Click += this.FilterByName;
             this.btnCopy.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
             this.btnCopy.BackColor = Color.FromArgb(180, 240, 90);
-            this.btnCopy.BackgroundImage = (Image)Resources.j0tJm95HAGV();
+            this.btnCopy.BackgroundImage = (Image)global::swtoolbar.Properties.Resources.j0tJm95HAGV();
             this.btnCopy.BackgroundImageLayout = ImageLayout.Center;
             this.btnCopy.FlatStyle = FlatStyle.Flat;
             this.btnCopy.Font = new Font(LookupText(640), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
@@ -763,7 +762,7 @@ namespace ToolbarApp
             this.menuPeek3.Click += this.OpenPathDialog;
             this.toolStripSeparator3.Name = "toolStripSeparator3";
             this.toolStripSeparator3.Size = new Size(157, 6);
-            this.menuPath2BackFolder.Image = (Image)Resources.bjSJsTlJPc6();
+            this.menuPath2BackFolder.Image = (Image)global::swtoolbar.Properties.Resources.bjSJsTlJPc6();
             this.menuPath2BackFolder.Name = "col_Path2_BackFolder";
             this.menuPath2BackFolder.Size = new Size(160, 22);
             this.menuPath2BackFolder.Text = "場所を開く";
@@ -803,6 +802,8 @@ namespace ToolbarApp
             this.linkLabel1.Click += this.ShowHelp;
             this.imageList1.ImageStream = (ImageListStreamer)resources.GetObject("ImageList1.ImageStream");
             this.imageList1.TransparentColor = Color.Transparent;
+            // The list's six images are not in the first commit: blank images stand in, so the keys below have their slots.
+            while (this.imageList1.Images.Count < 6) this.imageList1.Images.Add(new Bitmap(16, 16));
             this.imageList1.Images.SetKeyName(0, LookupText(67944));
             this.imageList1.Images.SetKeyName(1, LookupText(67964));
             this.imageList1.Images.SetKeyName(2, LookupText(67976));

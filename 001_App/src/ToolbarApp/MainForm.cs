@@ -543,7 +543,7 @@ namespace ToolbarApp
 				// a subclass of it is skipped. The cast below requires that type to be CheckBox or
 				// derived from it. A null field in the list throws NullReferenceException at
 				// GetType, so every listed field must be assigned before Load.
-				if (IsSameType(control.GetType(), GetTypeFromHandle(ResolveTypeHandle(16777249))))
+				if (IsSameType(control.GetType(), typeof(CheckBox)))
 				{
 					CheckBox checkBox = (CheckBox)control;
 					SetForeColor(checkBox, GetHighlightColor());
@@ -560,7 +560,7 @@ namespace ToolbarApp
 			for (int i = 0; i < featureControls.Length; i++)
 			{
 				Control control = featureControls[i];
-				if (IsSameType(control.GetType(), GetTypeFromHandle(ResolveTypeHandle(16777249))))
+				if (IsSameType(control.GetType(), typeof(CheckBox)))
 				{
 					CheckBox checkBox = (CheckBox)control;
 					SetForeColor(checkBox, GetHighlightColor());
@@ -984,10 +984,6 @@ namespace ToolbarApp
 			return ((string)text).Trim();
 		}
 
-		internal static object LookupValue(object helper, object key)
-		{
-			return ((cqTFSMG8pHySkTndbdx.aNnPL5GZcsbjXsstJ7I)helper).NGtQWkTfa47((string)key);
-		}
 
 		internal static void SetTextLines(object textBox, object lines)
 		{
@@ -1025,10 +1021,6 @@ namespace ToolbarApp
 			return ((string)text).Substring(startIndex, length);
 		}
 
-		internal static bool IsValidPath(object path)
-		{
-			return BiVynccGWXvtW0PT1Ku.uDoabdcabef81DWttID.IsValidPath(path);
-		}
 
 		/// <summary>
 		/// An index outside 0 to Length-1 throws IndexOutOfRangeException.
@@ -1052,10 +1044,6 @@ namespace ToolbarApp
 			((CheckBox)checkBox).Checked = value;
 		}
 
-		internal static bool CheckActivationState()
-		{
-			return PluginHost.AssemblyLoader.CheckActivationState();
-		}
 
 		/// <summary>
 		/// The argument must be a List&lt;string&gt;; a null argument throws
@@ -1079,10 +1067,6 @@ namespace ToolbarApp
 			((Control)control).BackColor = value;
 		}
 
-		internal static RuntimeTypeHandle ResolveTypeHandle(int token)
-		{
-			return MetadataTokens.TokenResolver.GetTypeHandle(token);
-		}
 
 		internal static Type GetTypeFromHandle(RuntimeTypeHandle handle)
 		{
@@ -1137,10 +1121,6 @@ namespace ToolbarApp
 			ErrorReporting.ErrorLogger.Pkn9fAHDf7k(value);
 		}
 
-		internal static bool IsEqualValues(object first, object second, bool ignoreCase)
-		{
-			return SettingsStore.SettingsManager.Mp4QGq6otfe(first, second, ignoreCase);
-		}
 
 		internal static bool ObjectsEqual(object first, object second)
 		{
@@ -1177,10 +1157,6 @@ namespace ToolbarApp
 			return MessageBox.Show((string)text, (string)caption);
 		}
 
-		internal static object GetInstallPath()
-		{
-			return BiVynccGWXvtW0PT1Ku.uDoabdcabef81DWttID.GetInstallPath();
-		}
 
 		/// <summary>
 		/// Convert.ToInt32 returns 0 for a null string and throws FormatException or
@@ -1214,20 +1190,12 @@ namespace ToolbarApp
 			return FileUtilities.FileTools.IsDriveRoot(path);
 		}
 
-		internal static void CloseItem(object path)
-		{
-			BiVynccGWXvtW0PT1Ku.uDoabdcabef81DWttID.SetInstallPath(path);
-		}
 
 		internal static void LogCode(int code)
 		{
 			Toolkit.Reporting.Workspace2.LogId(code);
 		}
 
-		internal static void SaveItem(object value)
-		{
-			CheckHost.CheckProvider.m5T1nSPOqW(value);
-		}
 
 		internal static void ShowHelp(object value)
 		{
@@ -1278,10 +1246,6 @@ namespace ToolbarApp
 			((ButtonBase)button).FlatStyle = value;
 		}
 
-		internal static object GetButtonImage()
-		{
-			return global::swtoolbar.Properties.Resources.OujLEda0pZ1();
-		}
 
 		internal static void SetButtonImage(object button, object image)
 		{
@@ -1499,10 +1463,6 @@ namespace ToolbarApp
 			((TextBox)textBox).ScrollBars = value;
 		}
 
-		internal static object GetHelpImage()
-		{
-			return global::swtoolbar.Properties.Resources.ETbLRKRnqDa();
-		}
 
 		internal static void SetAutoScaleDimensions(object container, SizeF value)
 		{

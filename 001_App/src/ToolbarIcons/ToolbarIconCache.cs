@@ -124,67 +124,67 @@ namespace ToolbarIcons
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object LoadFallbackIconResource()
 		{
-			return Resources.aGtbU8JfBCV();
+			return global::swtoolbar.Properties.Resources.aGtbU8JfBCV();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object LoadCachedIconResource01()
 		{
-			return Resources.q2ebpV8bmh4();
+			return global::swtoolbar.Properties.Resources.q2ebpV8bmh4();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object LoadCachedIconResource02()
 		{
-			return Resources.DCdbpn6dxqE();
+			return global::swtoolbar.Properties.Resources.DCdbpn6dxqE();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object LoadCachedIconResource03()
 		{
-			return Resources.slddrw;
+			return global::swtoolbar.Properties.Resources.slddrw;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object LoadCachedIconResource04()
 		{
-			return Resources.ufIbpyJdQlW();
+			return global::swtoolbar.Properties.Resources.ufIbpyJdQlW();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object LoadCachedIconResource05()
 		{
-			return Resources.UU5bpfcnZxc();
+			return global::swtoolbar.Properties.Resources.UU5bpfcnZxc();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object LoadCachedIconResource06()
 		{
-			return Resources.mGUbp8DlBgC();
+			return global::swtoolbar.Properties.Resources.mGUbp8DlBgC();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object LoadCachedIconResource07()
 		{
-			return Resources.sBnbqm7cgLv();
+			return global::swtoolbar.Properties.Resources.sBnbqm7cgLv();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object LoadCachedIconResource08()
 		{
-			return Resources.nyDbqARlgvW();
+			return global::swtoolbar.Properties.Resources.nyDbqARlgvW();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object LoadCachedIconResource09()
 		{
-			return Resources.rM7bp9E7m4Z();
+			return global::swtoolbar.Properties.Resources.rM7bp9E7m4Z();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object LoadCachedIconResource10()
 		{
-			return Resources.JH4bp186QSx();
+			return global::swtoolbar.Properties.Resources.JH4bp186QSx();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

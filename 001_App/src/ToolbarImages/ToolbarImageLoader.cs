@@ -29,10 +29,7 @@ namespace ToolbarImages
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ToolbarImageLoader()
         {
-            // Runs before RegisterInstance, so this instance is registered only after its
-            // dependencies are set up.
             InitializeDependencies();
-            RegisterInstance(this);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -274,7 +274,7 @@ namespace WT3DlkSK36OEmfGNw7Q
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AboutLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            AboutForm form = new AboutForm();
+            ToolbarDialogs.AboutForm form = new ToolbarDialogs.AboutForm();
             // Modeless; every click makes a new window, so several can be open at once.
             ShowForm(form);
         }
@@ -289,7 +289,7 @@ namespace WT3DlkSK36OEmfGNw7Q
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LauncherButton_Click(object sender, EventArgs e)
         {
-            LauncherApp.MainForm form = new LauncherApp.MainForm();
+            LinkLauncher.MainForm form = new LinkLauncher.MainForm();
             // Modeless like the other main windows; each click makes a new instance.
             ShowForm(form);
         }
@@ -354,11 +354,6 @@ namespace WT3DlkSK36OEmfGNw7Q
             return (string)first + (string)second + (string)third;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool StoreFlag1()
-        {
-            return Factories.SettingsStore2.bXdLDFovCRN();
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetCheckBoxChecked(object target, bool value)
@@ -384,17 +379,7 @@ namespace WT3DlkSK36OEmfGNw7Q
             return Factories.SettingsStore2.i1mLcPDrGH0();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool StoreFlag5()
-        {
-            return Factories.SettingsStore2.iu1LD49KyeQ();
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool GetTemplateFlag(object settings)
-        {
-            return ((Settings)settings).setKYTemplate;
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object StoreValue()
@@ -414,11 +399,6 @@ namespace WT3DlkSK36OEmfGNw7Q
             return Factories.SettingsStore2.h0eLcxJpru2();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int StoreNumber()
-        {
-            return Factories.SettingsStore2.i8qLDerPihq();
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetRadioChecked(object target, bool value)
@@ -540,17 +520,7 @@ namespace WT3DlkSK36OEmfGNw7Q
             ((Settings)settings).KY_UpdateDistance = value;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetTemplateFlag(object settings, bool value)
-        {
-            ((Settings)settings).setKYTemplate = value;
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetStoreValue(object value)
-        {
-            Factories.SettingsStore2.TYQLDEX0P55(value);
-        }
 
         /// <summary>
         /// Setter calls on Settings only change the in-memory values; nothing lasts past the
@@ -562,35 +532,10 @@ namespace WT3DlkSK36OEmfGNw7Q
             ((SettingsBase)settings).Save();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetStoreFlag1(bool value)
-        {
-            Factories.SettingsStore2.uqYLc8T6sk5(value);
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetStoreFlag2(bool value)
-        {
-            Factories.SettingsStore2.tA9Lc1bnDoC(value);
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetStoreFlag3(bool value)
-        {
-            Factories.SettingsStore2.MXnLDlhHf0C(value);
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetStoreFlag4(bool value)
-        {
-            Factories.SettingsStore2.CJ9LD7L3l86(value);
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetStoreFlag5(bool value)
-        {
-            Factories.SettingsStore2.CCJLcNOqxqt(value);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsRadioChecked(object target)
@@ -598,23 +543,8 @@ namespace WT3DlkSK36OEmfGNw7Q
             return ((RadioButton)target).Checked;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetStoreNumber(int value)
-        {
-            Factories.SettingsStore2.b9xLDnCYllj(value);
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetStoreFlag6(bool value)
-        {
-            Factories.SettingsStore2.LTJLDqRskQc(value);
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetStoreFlag7(bool value)
-        {
-            Factories.SettingsStore2.oBuLDv5ScnM(value);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool SettingsManagerFlag()
@@ -698,11 +628,6 @@ namespace WT3DlkSK36OEmfGNw7Q
             return ((string)text).Length;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool RunCheck(object value)
-        {
-            return CheckHost.CheckProvider.are1iUKCSw(value);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetStoreLink()
@@ -716,11 +641,6 @@ namespace WT3DlkSK36OEmfGNw7Q
             Toolkit.Reporting.Workspace2.LogEntry(entry);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ReadTextFile(object path)
-        {
-            return ValueComparison.TextFileHelper.OMO9w4WIaTB(path);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DisposeObject(object target)

@@ -41,7 +41,6 @@ namespace v6UVSHdRN2pBESst20j
         {
             StartSession();
             this.baseTitle = "";
-            dy5EnVbgXGmgjtGoSW2F(this);
             this.InitializeComponent();
         }
 

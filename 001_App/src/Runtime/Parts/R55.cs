@@ -15,6 +15,27 @@ namespace swtoolbar.Properties
         internal static Bitmap GetIconThree() { return Placeholder(); }
         internal static Bitmap GetIconFour() { return Placeholder(); }
         internal static Bitmap GetIconFive() { return Placeholder(); }
+
+        // ToolbarApp.FileCopyForm: the copy button's background and the open-location menu image.
+        internal static Bitmap j0tJm95HAGV() { return Placeholder(); }
+        internal static Bitmap bjSJsTlJPc6() { return Placeholder(); }
+
+        // ToolbarIcons.ToolbarIconCache and ToolbarImages.ToolbarImageLoader: the file-type icons.
+        internal static Bitmap aGtbU8JfBCV() { return Placeholder(); }
+        internal static Bitmap DCdbpn6dxqE() { return Placeholder(); }
+        internal static Bitmap ufIbpyJdQlW() { return Placeholder(); }
+        internal static Bitmap UU5bpfcnZxc() { return Placeholder(); }
+        internal static Bitmap mGUbp8DlBgC() { return Placeholder(); }
+        internal static Bitmap sBnbqm7cgLv() { return Placeholder(); }
+        internal static Bitmap nyDbqARlgvW() { return Placeholder(); }
+        internal static Bitmap rM7bp9E7m4Z() { return Placeholder(); }
+        internal static Bitmap JH4bp186QSx() { return Placeholder(); }
+        internal static Bitmap dy4bpZkTVdn() { return Placeholder(); }
+
+        // v6UVSHdRN2pBESst20j.ToolbarForm: its window and node images.
+        internal static Bitmap YQwJmf3QJvl() { return Placeholder(); }
+        internal static Bitmap KshJmn4HvBn() { return Placeholder(); }
+        internal static Bitmap L8VJshjeLR5() { return Placeholder(); }
     }
 }
 
