@@ -2,6 +2,8 @@
 // PartsManagement.PartsForm (id 641), the parts-in-configurations table saved next to the program; OptionsDialog.MainForm
 // (id 642), the custom-property tool: values from the file name written as properties, the file saved under a name built
 // from a template, and the assembly's components numbered one property each (hidden texts run on their "S" + id placeholders).
+// SketchAutomation.MainForm (644) and ModelWizard.MainForm (643): version limits and option rules; SelectionWizard's
+// open-document dialog; SettingsDialogs.SettingsForm, the settings window the tool forms open.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -284,5 +286,127 @@ public class R4BTests
         Component2 nut = inspector.FindComponent(assembly, null, "nut-1", false);
         Assert.Equal(Path.Combine(optionsFolder, "nut.sldprt"), nut.GetPathName());
         Assert.Null(inspector.FindComponent(assembly, null, "nut-2", false));
+    }
+
+    // SketchAutomation.MainForm (id 644) and ModelWizard.MainForm (id 643): the generators' option rules. Their apply/export
+    // handlers are in no file, so the jobs that remain are the version limits, the template, lock, panel and logo choices.
+    private static Form OpenGenerator(int id)
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(id, false);
+        form.Show();
+        return form;
+    }
+
+    [Fact]
+    public void SketchGenerator_BeforeSw2012_ForcesLegacyTemplates_From2012_KeepsNewerOnes()
+    {
+        using (Form form = OpenGenerator(644))
+        {
+            Assert.IsType<SketchAutomation.MainForm>(form);
+            Assert.False(Field<RadioButton>(form, "firstTemplateOption").Enabled);
+            Assert.True(Field<RadioButton>(form, "secondTemplateLegacyOption").Checked);
+            Assert.True(Field<Control>(form, "legacyNoticeControl").Visible);
+            Assert.Equal(Field<Control>(form, "firstTemplateLegacyOption").Text, Call(form, "GetFirstTemplateName"));
+        }
+        int year = PptAuthorTools.PresentationAddin.BaseYear;
+        PptAuthorTools.PresentationAddin.BaseYear = 2012;
+        try
+        {
+            using (Form form = OpenGenerator(644))
+            {
+                Assert.True(Field<RadioButton>(form, "firstTemplateOption").Enabled);
+                Assert.False(Field<Control>(form, "legacyNoticeControl").Visible);
+                Assert.Equal(Field<Control>(form, "secondTemplateOption").Text, Call(form, "GetSecondTemplateName"));
+            }
+        }
+        finally { PptAuthorTools.PresentationAddin.BaseYear = year; }
+    }
+
+    [Fact]
+    public void SketchGenerator_LockSwapsEditableBox_VersionRadioEnablesItsPanel_LogoPicksPreview()
+    {
+        using (Form form = OpenGenerator(644))
+        {
+            CheckBox lockBox = Field<CheckBox>(form, "lockCheckBox");
+            lockBox.Checked = true;
+            Assert.True(Field<TextBox>(form, "primaryTextBox").ReadOnly);
+            Assert.False(Field<TextBox>(form, "alternateTextBox").ReadOnly);
+            lockBox.Checked = false;
+            Assert.False(Field<TextBox>(form, "primaryTextBox").ReadOnly);
+            Field<RadioButton>(form, "versionRadioB").Checked = true;
+            Assert.True(Field<Control>(form, "versionPanelB").Enabled);
+            Assert.False(Field<Control>(form, "versionPanelA").Enabled);
+            PictureBox logo = Field<PictureBox>(form, "logoPictureBox");
+            Assert.Equal(AppStorage.UserDataStore.GetExecutableFolder() + "S268494", logo.ImageLocation);
+            // A radio switch sets the preview twice (checked and unchecked radio); Mono's PictureBox refuses a second
+            // background load while one runs, so the test loads in the foreground from real picture files.
+            string[] pictures = { "S268494", "S269010", "S269064" };
+            foreach (string name in pictures) using (var image = new System.Drawing.Bitmap(2, 2)) image.Save(AppStorage.UserDataStore.GetExecutableFolder() + name);
+            try
+            {
+                logo.WaitOnLoad = true;
+                Field<RadioButton>(form, "logoOptionRadio3").Checked = true;
+                Assert.Equal(AppStorage.UserDataStore.GetExecutableFolder() + "S269064", logo.ImageLocation);
+                Assert.NotNull(logo.Image);
+            }
+            finally { foreach (string name in pictures) File.Delete(AppStorage.UserDataStore.GetExecutableFolder() + name); }
+        }
+    }
+
+    [Fact]
+    public void ModelWizard_BeforeSw2012_DisablesNewerVersionsAndChecksTheDefault()
+    {
+        using (Form form = OpenGenerator(643))
+        {
+            Assert.IsType<ModelWizard.MainForm>(form);
+            Assert.False(Field<RadioButton>(form, "versionOption1").Enabled);
+            Assert.False(Field<RadioButton>(form, "versionOption2").Enabled);
+            Assert.True(Field<RadioButton>(form, "defaultRadio").Checked);
+        }
+    }
+
+    [Fact]
+    public void SelectionWizard_NoOpenDocument_NoDialog_OpenAssemblyListed_CancelAnswersTrue()
+    {
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        app.CloseAllDocuments(true);
+        SelectionWizard.StartupDialog wizard = new SelectionWizard.StartupDialog();
+        Assert.False(wizard.RunSelectionDialog());
+        ActiveAssembly();
+        List<string> listed = new List<string>();
+        foreach (DialogResult answer in new[] { DialogResult.Cancel, DialogResult.OK })
+        {
+            Timer timer = new Timer { Interval = 10 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (heXuVdSHlW6vbYmZQ2V.SelectionDialog dialog in Application.OpenForms.OfType<heXuVdSHlW6vbYmZQ2V.SelectionDialog>().ToList())
+                {
+                    listed.AddRange(dialog.DocumentList.Items.Cast<string>());
+                    dialog.DialogResult = answer;
+                }
+            };
+            timer.Start();
+            bool cancelled = wizard.RunSelectionDialog();
+            timer.Stop();
+            Assert.Equal(answer == DialogResult.Cancel, cancelled);
+        }
+        Assert.Contains(listed, path => path.EndsWith(".sldasm", StringComparison.OrdinalIgnoreCase));
+    }
+
+    [Fact]
+    public void SettingsWindow_ListsStoredSettings_OkStoresOnlyTheEditedValue()
+    {
+        SettingsStore.SettingsManager.SaveSetting("R4BOption", "old", false);
+        using (SettingsDialogs.SettingsForm form = new SettingsDialogs.SettingsForm(0))
+        {
+            form.Show();
+            DataGridViewRow row = form.SettingsGrid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "R4BOption");
+            Assert.Equal("old", row.Cells[1].Value);
+            row.Cells[1].Value = "new";
+            Assert.Equal("new", ((System.Collections.Hashtable)form.BuildSettingsRecord())["R4BOption"]);
+            Assert.Equal("old", SettingsStore.SettingsManager.ReadStringSetting("R4BOption"));
+            form.OkButton.PerformClick();
+            Assert.Equal("new", SettingsStore.SettingsManager.ReadStringSetting("R4BOption"));
+        }
     }
 }

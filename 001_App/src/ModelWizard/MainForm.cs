@@ -107,7 +107,7 @@ namespace ModelWizard
         object text49 = StringResources.StringTable.GetString(337314);
         object text50 = StringResources.StringTable.GetString(337382);
         object gridExporter = new GridDataExporter();
-        object modelInspector = new ModelInspector();
+        object modelInspector = null; // SolidWorksFeatures.ModelInspector is a static class in the build: nothing to create
         object text51 = StringResources.StringTable.GetString(57300);
 
         /// <summary>
@@ -914,17 +914,7 @@ namespace ModelWizard
             return SolidWorksAutomation2.SolidWorksLauncher.GetApplication();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object WrapInteropObject(object c)
-        {
-            return SolidWorksAutomation2.SolidWorksLauncher.WrapObject(c);
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool ApplyModelCommand(object c, object d, object e, bool o, int @as)
-        {
-            return ((ModelInspector)c).ApplyCommand((IModelDoc2)d, (string)e, o, @as);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DialogResult ShowMessage(object c)
@@ -948,11 +938,6 @@ namespace ModelWizard
             ((IModelDoc2)c).ViewZoomtofit2();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static RuntimeTypeHandle GetTypeHandleFromToken(int token)
-        {
-            return Metadata.MetadataResolver.GetTypeHandle(token);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Type GetTypeFromHandleValue(RuntimeTypeHandle c)

@@ -114,6 +114,8 @@ namespace ProcessMonitor.Utilities
             { 640, () => new FaceAreaTool.FaceAreaForm() },
             { 641, () => new PartsManagement.PartsForm() },
             { 642, () => new OptionsDialog.MainForm() },
+            { 643, () => new ModelWizard.MainForm() },
+            { 644, () => new SketchAutomation.MainForm() },
             { 680, () => new f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm() },
             { 681, () => new SolidWorksDocumentTools.MainForm() },
             { 682, () => new SolidWorksAssemblyTools.ComponentSelectionForm() },

@@ -31,7 +31,6 @@ namespace SelectionWizard
 		public StartupDialog()
 		{
 			this.resourceText = ResourceLookup.GetString(287038);
-			InitializeInstance(this);
 		}
 
 		private object resourceText;

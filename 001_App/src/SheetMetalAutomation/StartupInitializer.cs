@@ -73,14 +73,13 @@ namespace SheetMetalAutomation
         private static object ResourceValue20;
 
         /// <summary>
-        /// Instance construction runs the runtime setup before InitializeInstance, so the instance
-        /// step never sees the runtime uninitialised.
+        /// Instance construction runs the runtime setup, so the instance
+        /// never sees the runtime uninitialised.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal StartupInitializer()
         {
             InitializeRuntime();
-            InitializeInstance(this);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         static StartupInitializer()
@@ -134,11 +133,6 @@ namespace SheetMetalAutomation
             return false;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object DynamicBinaryAdd(object c, object d)
-        {
-            return SolidWorksPropertyTools.PropertyHelper.RbBLAnnnAc3(c, d);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static double DynamicReadDouble(object c, short d)
@@ -146,11 +140,6 @@ namespace SheetMetalAutomation
             return CultureProvider.UnitFormatter.GetConversionFactor(c, d);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object DynamicInvokeNumeric(object c, int d, double e)
-        {
-            return CultureProvider.UnitFormatter.v44LHESS2u4(c, d, e);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetStringLength(object c)
@@ -198,41 +187,11 @@ namespace SheetMetalAutomation
             return System.IO.File.Exists((string)c);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool TestPrimaryFlag(object c)
-        {
-            return ((DynamicHost.DynamicHandle)c).VAi9cXU8jl2();
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool TestSecondaryFlag(object c)
-        {
-            return ((DynamicHost.DynamicHandle)c).s7V9cZ9O501();
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool TestTertiaryFlag(object c)
-        {
-            return ((DynamicHost.DynamicHandle)c).k7S9cbbkI1f();
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool TestQuaternaryFlag(object c)
-        {
-            return ((DynamicHost.DynamicHandle)c).Ywp9csqYGCR();
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool TestQuinaryFlag(object c)
-        {
-            return ((DynamicHost.DynamicHandle)c).EBJ9caPhTHj();
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool TestSenaryFlag(object c)
-        {
-            return ((DynamicHost.DynamicHandle)c).Iev9cmgsfVV();
-        }
 
         /// <summary>
         /// The suppress state is read for the feature's active configuration.
@@ -269,11 +228,6 @@ namespace SheetMetalAutomation
             return ((SolidWorks.Interop.sldworks.IModelDoc2)c).EditRebuild3();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void StoreBoundValue(object c, object d)
-        {
-            SolidWorksSheetMetalTools.SolidWorksHelpers.HX8QsCpSL4q(c, d);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object DynamicBindMember(object c, object d, bool e)
@@ -335,17 +289,7 @@ namespace SheetMetalAutomation
             return (string)c == (string)d;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double DynamicReadMeasure(object c, short d)
-        {
-            return CultureProvider.UnitFormatter.FA1LHgB8NpA(c, d);
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static RuntimeTypeHandle GetTypeHandleFromToken(int token)
-        {
-            return MetadataTokens.TokenResolver.GetTypeHandle(token);
-        }
 
         /// <summary>
         /// A default RuntimeTypeHandle yields null, not an exception.
@@ -451,11 +395,6 @@ namespace SheetMetalAutomation
             return ((SolidWorks.Interop.sldworks.ISketchSegment)c).GetLength();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ReadNextDouble()
-        {
-            return Cubo8PgbA2EUokUEEl3.GeometryHelper.eQhR1xjfFh();
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetSketchLineCount(object c)

@@ -71,40 +71,11 @@ namespace SheetMetalInterop
             return System.IO.File.Exists((string)path);
         }
 
-        /// <summary>
-        /// The six flag checks map to parts of the builder out of numeric order: Two reads the
-        /// seventh part, Five the fifth, Six the fourth. Keep callers aligned with the part each
-        /// one reads, not with its own number.
-        /// </summary>
-        internal static bool FeatureIsFlagOne(object builder)
-        {
-            return ((global::Caching3.PathBuilder)builder).HasFirstPart();
-        }
 
-        internal static bool FeatureIsFlagTwo(object builder)
-        {
-            return ((global::Caching3.PathBuilder)builder).HasSeventhPart();
-        }
 
-        internal static bool FeatureIsFlagThree(object builder)
-        {
-            return ((global::Caching3.PathBuilder)builder).HasSecondPart();
-        }
 
-        internal static bool FeatureIsFlagFour(object builder)
-        {
-            return ((global::Caching3.PathBuilder)builder).HasThirdPart();
-        }
 
-        internal static bool FeatureIsFlagFive(object builder)
-        {
-            return ((global::Caching3.PathBuilder)builder).HasFifthPart();
-        }
 
-        internal static bool FeatureIsFlagSix(object builder)
-        {
-            return ((global::Caching3.PathBuilder)builder).HasFourthPart();
-        }
 
         internal static bool IsFeatureSuppressed(object feature)
         {
@@ -130,10 +101,6 @@ namespace SheetMetalInterop
             return ((IModelDoc2)model).EditRebuild3();
         }
 
-        internal static void SetBinderValue(object target, object value)
-        {
-            global::SheetMetalTools.SheetMetalHelper.ApplyValue(target, value);
-        }
 
         internal static object BinderInvokeWithFlag(object model, object path, bool flag)
         {
@@ -145,30 +112,14 @@ namespace SheetMetalInterop
             return global::Geometry.BoundingBoxes.BoxBuilder.GetPartBox(model, unit, precision);
         }
 
-        internal static object GetFeatureValueOne(object box)
-        {
-            return ((global::DocumentAccessors.BoundingBox)box).GetFirstValue();
-        }
 
-        internal static object GetFeatureValueTwo(object box)
-        {
-            return ((global::DocumentAccessors.BoundingBox)box).GetSecondValue();
-        }
 
-        internal static object GetFeatureValueThree(object box)
-        {
-            return ((global::DocumentAccessors.BoundingBox)box).GetThirdValue();
-        }
 
         internal static object GetExceptionMessage(object exception)
         {
             return ((Exception)exception).Message;
         }
 
-        internal static void SetLogEntry(int level, object message)
-        {
-            global::DiagnosticsLogging.DiagnosticLogger.Write(level, message);
-        }
 
         internal static bool EditSuppressModel(object model)
         {
@@ -185,10 +136,6 @@ namespace SheetMetalInterop
             return (string)first == (string)second;
         }
 
-        internal static double DynamicToDoubleAlt(object value, short unit)
-        {
-            return global::Conversion.UnitConverter.GetAlternateUnitFactor(value, unit);
-        }
 
         internal static int GetRuntimeCount()
         {

@@ -125,7 +125,7 @@ namespace SketchAutomation
          this.textValue89 = LookupString(268426);
          this.tableUtilities = new DataTableTools.TableUtilities();
          this.gridExporter = new GridExport.GridDataExporter();
-         this.modelInspector = new SolidWorksFeatures.ModelInspector();
+         this.modelInspector = null; // SolidWorksFeatures.ModelInspector is a static class in the build: nothing to create
          // The wrappers below cast each field to its concrete control type, so no handler or
          // helper may touch a control field before this call.
          InitializeFormComponents(this);
@@ -842,10 +842,6 @@ namespace SketchAutomation
          return TreeXmlExport.TreeExportHelper.WJ5bcZlZ9dS(path, flag);
       }
 
-      internal static object GetSettingsControlValue(object control)
-      {
-         return SettingsPersistence.SettingsManager.GetControlValue(control);
-      }
 
       internal static object GetControlTag(object control)
       {
@@ -1015,15 +1011,7 @@ namespace SketchAutomation
          ((IModelDoc2)model).ViewZoomtofit2();
       }
 
-      internal static bool InspectModel(object inspector, object model, object name, bool flag, int mode)
-      {
-         return ((SolidWorksFeatures.ModelInspector)inspector).FmobqlBCg96((IModelDoc2)model, (string)name, flag, mode);
-      }
 
-      internal static RuntimeTypeHandle ResolveTypeHandle(int token)
-      {
-         return Metadata.MetadataResolver.GetTypeHandle(token);
-      }
 
       internal static Type GetTypeFromHandle(RuntimeTypeHandle handle)
       {
@@ -1035,15 +1023,7 @@ namespace SketchAutomation
          return Binder.Convert(flags, type, context);
       }
 
-      internal static bool InsertCompositeCurve2(object model)
-      {
-         return ((IModelDoc2)model).InsertCompositeCurve();
-      }
 
-      internal static void BlankSketch2(object model)
-      {
-         ((IModelDoc2)model).BlankSketch();
-      }
 
       internal static void BlankRefGeometry(object model)
       {
@@ -1081,10 +1061,6 @@ namespace SketchAutomation
          return Automation.UpdateScheduler.ShouldContinuePolling();
       }
 
-      internal static bool IsModelLoaded()
-      {
-         return SessionCleanup.SolidWorksSession.IsCleanupDue();
-      }
 
       internal static bool RebuildModel(object model)
       {
