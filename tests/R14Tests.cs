@@ -9,8 +9,8 @@ using ProcessMonitor.Utilities;
 using SolidWorks.Interop.sldworks;
 using Xunit;
 
-/// <summary>R1-4: batch apply of drawing/document settings (App.Shell.DataImportForm, id 520) and QR stamps on drawings
-/// (App.Windows.DrawingExportForm, id 521).</summary>
+/// <summary>R1-4: batch apply of drawing/document settings (App.Shell.DataImportForm, id 520), QR stamps on drawings
+/// (App.Windows.DrawingExportForm, id 521) and batch print of drawings (App.Windows.ImportForm, id 522).</summary>
 public class R14Tests : IDisposable
 {
     readonly string folder = Path.Combine(Path.GetTempPath(), "r14-" + Guid.NewGuid().ToString("N"));
@@ -239,5 +239,131 @@ public class R14Tests : IDisposable
         {
             AppStorage.UserDataStore.Write("S20372", 0);
         }
+    }
+
+    // ---- Batch print (App.Windows.ImportForm, id 522) ----
+
+    static readonly BindingFlags Own = BindingFlags.NonPublic | BindingFlags.Instance;
+    static T PrintField<T>(object form, string name) => (T)typeof(App.Windows.ImportForm).GetField(name, Own).GetValue(form);
+    static object CallPrint(object form, string name, params object[] args) => typeof(App.Windows.ImportForm).GetMethod(name, Own).Invoke(form, args);
+
+    /// <summary>Opens the form as the launcher does; with no printer installed its paper-source list reports an error
+    /// on load, which is closed here.</summary>
+    static App.Windows.ImportForm OpenPrint(params string[] files)
+    {
+        System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 };
+        closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) f.Close(); };
+        closer.Start();
+        App.Windows.ImportForm form = (App.Windows.ImportForm)AppMonitor.FindOrCreateForm(522, false);
+        closer.Stop();
+        PrintField<ListBox>(form, "Queue").Items.AddRange(files);
+        PrintField<ComboBox>(form, "SourceQueue").Text = "printer";
+        return form;
+    }
+
+    /// <summary>Clicks Print, closing the notices it shows, and waits for the result window; returns the notices.</summary>
+    static string[] Print(App.Windows.ImportForm form, bool waitForResult)
+    {
+        var notices = new System.Collections.Generic.List<string>();
+        System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 };
+        closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { notices.Add(f.Text); f.Close(); } };
+        closer.Start();
+        PrintField<Button>(form, "StatusLabel").PerformClick();
+        for (int i = 0; waitForResult && i < 200 && !Application.OpenForms.OfType<ImportHelper.ColumnMapper>().Any(); i++)
+        {
+            Application.DoEvents();
+            Thread.Sleep(20);
+        }
+        closer.Stop();
+        return notices.ToArray();
+    }
+
+    [Fact]
+    public void Print_runs_the_listed_drawings_in_the_worker_and_lists_a_result_row_for_each()
+    {
+        // Only paths with a folder separator are taken; the drawing-extension check runs on its placeholder (S16724),
+        // which no lower-cased name ends with, so each drawing gets the "not a drawing" result (placeholder S71302).
+        string[] files = { @"C:\dwg\a.slddrw", @"C:\dwg\b.slddrw", @"C:\dwg\c.slddrw" };
+        App.Windows.ImportForm form = OpenPrint(files.Concat(new[] { "loose.slddrw" }).ToArray());
+
+        Assert.Empty(Print(form, true));
+
+        ImportHelper.ColumnMapper result = Application.OpenForms.OfType<ImportHelper.ColumnMapper>().Single();
+        Assert.Equal("S71250", result.Text);
+        DataRow[] rows = ((DataTable)result.Grid.DataSource).Rows.Cast<DataRow>().Where(r => !(r[1] is DBNull)).ToArray();
+        Assert.Equal(files, rows.Select(r => (string)r[1]));
+        Assert.All(rows, r => Assert.Equal("S71302", r[0]));
+        Assert.Equal("S71146", PrintField<Button>(form, "StatusLabel").Text);
+        Assert.False(PrintField<ProgressBar>(form, "DrawingProgressBar").Visible);
+    }
+
+    [Fact]
+    public void Print_refuses_an_empty_list_or_printer_and_keeps_ten_files_when_unlicensed()
+    {
+        App.Windows.ImportForm empty = OpenPrint();
+        Assert.Equal(new[] { "Toolbar" }, Print(empty, false));
+        empty.Close();
+
+        App.Windows.ImportForm noPrinter = OpenPrint(@"C:\dwg\a.slddrw");
+        PrintField<ComboBox>(noPrinter, "SourceQueue").Text = "";
+        Assert.Equal(new[] { "Toolbar" }, Print(noPrinter, false));
+        Assert.Null(PrintField<object>(noPrinter, "pendingFiles"));
+        noPrinter.Close();
+
+        App.Windows.ImportForm many = OpenPrint(Enumerable.Range(0, 12).Select(i => @"C:\dwg\" + i + ".slddrw").ToArray());
+        Assert.Equal(new[] { "Information" }, Print(many, true));
+        Assert.Equal(10, PrintField<ListBox>(many, "Queue").Items.Count);
+        Assert.Equal(10, PrintField<System.Collections.Generic.List<string>>(many, "pendingFiles").Count);
+    }
+
+    [Fact]
+    public void Paper_overrides_take_the_first_row_of_each_format_with_defaults_for_blank_cells()
+    {
+        App.Windows.ImportForm form = OpenPrint();
+        DataGridView grid = PrintField<DataGridView>(form, "dataGridSource");
+        grid.Rows.Add("A3", "", "", "");
+        grid.Rows.Add("A3", "A4", "other", "tray");
+        grid.Rows.Add("S71138", "A2", "plotter", "tray 2");
+        CallPrint(form, "LoadGridRows");
+
+        System.Collections.Hashtable papers = PrintField<System.Collections.Hashtable>(form, "errorLookup");
+        System.Collections.Hashtable printers = PrintField<System.Collections.Hashtable>(form, "rowLookup");
+        System.Collections.Hashtable sources = PrintField<System.Collections.Hashtable>(form, "duplicateLookup");
+        // The first A3 row wins (blank paper -> the default placeholder S71098); the format named by S71138 is stored
+        // under S60546.
+        Assert.Equal("S71098", papers["A3"]);
+        Assert.Equal("", printers["A3"]);
+        Assert.False(sources.ContainsKey("A3"));
+        Assert.Equal("A2", papers["S60546"]);
+        Assert.Equal("plotter", printers["S60546"]);
+        Assert.Equal("tray 2", sources["S60546"]);
+        Assert.Equal(2, papers.Count);
+    }
+
+    [Fact]
+    public void Header_and_footer_texts_get_their_tokens_and_font_on_the_page_setup()
+    {
+        DrawingDocument doc = MakeDrawing();
+        App.Windows.ImportForm form = OpenPrint();
+        typeof(App.Windows.ImportForm).GetField("IsLocked", Own).SetValue(form, true);
+        typeof(App.Windows.ImportForm).GetField("TotalCount", Own).SetValue(form, 7);
+        System.Drawing.Font font = new System.Drawing.Font("Arial", 12f);
+        typeof(App.Windows.ImportForm).GetField("NextValue", Own).SetValue(form, font);
+        // The page, total, file-name and title tokens are placeholders (S71550, S71562, S71574, S71588).
+        typeof(App.Windows.ImportForm).GetField("PreviousValue", Own).SetValue(form, "S71550/S71562");
+        typeof(App.Windows.ImportForm).GetField("SourceValue", Own).SetValue(form, "S71574");
+        SwPageSetup setup = (SwPageSetup)doc.PageSetup;
+
+        CallPrint(form, "ApplyPageSetup", setup, doc);
+
+        Assert.Equal("1/7", setup.LeftHeader);
+        Assert.Equal("", setup.CenterHeader);
+        Assert.Equal("d", setup.LeftFooter);
+        Assert.Equal(font.Name, ((ITextFormat)setup.HeaderTextFormat).TypeFaceName);
+        Assert.Equal(12, ((ITextFormat)setup.FooterTextFormat).CharHeightInPts);
+        typeof(App.Windows.ImportForm).GetField("IsLocked", Own).SetValue(form, false);
+        setup.LeftHeader = "";
+        CallPrint(form, "ApplyPageSetup", setup, doc);
+        Assert.Equal("", setup.LeftHeader);
     }
 }

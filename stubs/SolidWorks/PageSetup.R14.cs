@@ -86,12 +86,23 @@ namespace SolidWorks.Interop.sldworks
     public partial interface IModelDoc2
     {
         object PageSetup { get; }
+        void PrintPreview();
+        void ClosePrintPreview();
     }
 
     public partial class SwDocument
     {
         SwPageSetup pageSetup;
         public object PageSetup => pageSetup ?? (pageSetup = new SwPageSetup());
+        /// <summary>True while the document shows its print preview.</summary>
+        public bool InPrintPreview;
+        public void PrintPreview() { InPrintPreview = true; }
+        public void ClosePrintPreview() { InPrintPreview = false; }
+    }
+
+    public partial interface ISldWorks
+    {
+        object GetDocuments();
     }
 
     public partial interface IModelDocExtension
@@ -144,5 +155,7 @@ namespace SolidWorks.Interop.sldworks
     {
         /// <summary>Print-outs of this session, oldest first.</summary>
         public readonly List<SwPrintJob> PrintJobs = new List<SwPrintJob>();
+        /// <summary>The open documents, in the order they were opened.</summary>
+        public object GetDocuments() => Documents.ToArray();
     }
 }

@@ -98,6 +98,7 @@ namespace ProcessMonitor.Utilities
             { 502, () => new TableEditor.TableEditorForm("", false, true, false, false) },
             { 520, () => new App.Shell.DataImportForm() },
             { 521, () => new App.Windows.DrawingExportForm(null) },
+            { 522, () => new App.Windows.ImportForm(null) },
             { 540, () => new AuthorPptTools.MainForm() },
             { 541, () => new AutoAuthorPpt.MainForm() },
             { 542, () => new CustomPropertyEditor.PropertyEditorForm() },

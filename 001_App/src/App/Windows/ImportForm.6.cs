@@ -57,10 +57,6 @@ internal static void SetControlFont(object control, object font)
 internal static object GetSettings()
 { return swtoolbar.Properties.Settings.Default; }
 
-[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static int GetBorderSize(object settings)
-{ return ((swtoolbar.Properties.Settings)settings).pBorder_Size2; }
-
 /// <summary>
 /// The decimal is exact, so a border size of 3 round-trips through IntToDecimal and back without
 /// loss.
@@ -98,11 +94,7 @@ internal static object ConcatStrings(object first, object second)
 
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static void ProcessItem(object error)
-{ ErrorReporter.ErrorReporter.Report(error); }
-
-[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static object GetSessionPath()
-{ return ArgumentFactory.PathProvider.GetSessionPath(); }
+{ DiagnosticsLogging.DiagnosticLogger.Report(error); }
 
 /// <summary>
 /// Returns false, never throws, for null, empty or invalid paths and for files the process cannot
@@ -123,10 +115,6 @@ internal static object GetGridRows(object grid)
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static int AddGridRow(object rows, object values)
 { return ((System.Windows.Forms.DataGridViewRowCollection)rows).Add((object[])values); }
-
-[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static object UnwrapObject(object value)
-{ return PropertySetter.Unwrap(value); }
 
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static object GetDataSetTables(object dataSet)
@@ -150,10 +138,6 @@ internal static object GetTableByName(object tables, object name)
 internal static object GetParentForm(object control)
 { return ((System.Windows.Forms.Control)control).FindForm(); }
 
-[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static void ApplyFlag(object target, bool flag)
-{ DebugChecker.AppHolder.ApplyFlag(target,flag); }
-
 /// <summary>
 /// The increment works on the copy passed in, so the caller's variable is unchanged. 4.5 returns
 /// 5.5.
@@ -171,14 +155,6 @@ internal static decimal IncrementDecimal(decimal value)
 internal static short DecimalToShort(decimal value)
 { return System.Convert.ToInt16(value); }
 
-/// <summary>
-/// Assigning changes only the in-memory setting. It reaches the user config file only when Save is
-/// called on the settings object.
-/// </summary>
-[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static void SetBorderSize(object settings, int value)
-{ ((swtoolbar.Properties.Settings)settings).pBorder_Size2 = value; }
-
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static bool CheckSameValue(object first, object second)
 { return ArgumentFactory.PathProvider.SameValue(first,second); }
@@ -194,10 +170,6 @@ internal static object GetControlTag(object control)
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static bool StringsEqual(object first, object second)
 { return (string)first == (string)second; }
-
-[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static void NotifyCount(int count)
-{ DebugChecker.AppHolder.NotifyCount(count); }
 
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static void SetPrintDocument(object dialog, object document)
@@ -311,10 +283,6 @@ internal static object RemoveFrom(object text, int startIndex)
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static void SetLastSelectedPath(object path)
 { ArgumentFactory.PathProvider.KY_LastSelPath = path; }
-
-[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static object GetStorageValue()
-{ return StorageAccess.SettingsStore.GetValue(); }
 
 /// <summary>
 /// ToLower and EndsWith(string) both use the current culture, so a case-blind extension check needs
@@ -472,16 +440,8 @@ internal static bool IsStatusReady()
 { return HostStatus.CheckProvider.IsReady(); }
 
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static bool ApplyStateFlag(bool flag)
-{ return DebugChecker.AppHolder.ApplyStateFlag(flag); }
-
-[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static bool IsGreaterThan(decimal first, decimal second)
 { return first > second; }
-
-[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static bool IsSessionValid()
-{ return ArgumentFactory.PathProvider.IsSessionValid(); }
 
 /// <summary>
 /// CancelAsync throws InvalidOperationException unless WorkerSupportsCancellation is true. It only
@@ -561,12 +521,5 @@ internal static bool IsRadioChecked(object radioButton)
 internal static object TrimString(object text)
 { return ((string)text).Trim(); }
 
-[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static bool HasValue(object value)
-{ return ErrorReporter.ErrorReporter.HasValue(value); }
-
-[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static object GetDataValue(object value)
-{ return ErrorReporter.ErrorReporter.GetValue(value); }
 }
 }

@@ -35,7 +35,6 @@ namespace App.Windows
         /// </summary>
         internal static object ConcatThreeStrings(object first, object second, object third) { return string.Concat((string)first, (string)second, (string)third); }
         internal static object GetControlFont(object control) { return ((Control)control).Font; }
-        internal static double GetDoubleValue(object source, int index) { return ValueReader.vuONZQEaWS(source, index); }
         internal static void SetControlEnabled(object control, bool enabled) { ((Control)control).Enabled = enabled; }
         internal static object GetListBoxItemEnumerator(object items) { return ((ListBox.ObjectCollection)items).GetEnumerator(); }
         /// <summary>
@@ -118,7 +117,7 @@ namespace App.Windows
             return DateTime.Now;
         }
 
-        internal static bool CloseAllDocuments3(object app, bool includeUnsaved) { return ((ISldWorks)app).CloseAllDocuments(includeUnsaved); }
+        internal static bool CloseAllDocuments3(object app, bool includeUnsaved) { ((ISldWorks)app).CloseAllDocuments(includeUnsaved); return true; }
         internal static void ExitSolidWorksApp(object app) { ((ISldWorks)app).ExitApp(); }
 
         internal static void ExitApplication()
@@ -178,7 +177,6 @@ namespace App.Windows
         /// </summary>
         internal static int GetPaperSourceRawKind(object source) { return ((PaperSource)source).RawKind; }
         internal static void SetPrinterPaperSource(object pageSetup, int value) { ((IPageSetup)pageSetup).PrinterPaperSource = value; }
-        internal static object ResolveObject(object value) { return ErrorReporter.ErrorReporter.iI8JlOAKZHi(value); }
         internal static object ReplaceText(object text, object oldValue, object newValue) { return ((string)text).Replace((string)oldValue, (string)newValue); }
         internal static void ShowPrintPreview(object model) { ((IModelDoc2)model).PrintPreview(); }
         /// <summary>
@@ -212,7 +210,7 @@ namespace App.Windows
 
         internal static bool IsStatusReady2()
         {
-            return LicenseChecker.j3DjLxD2Ur();
+            return PKaLKM6UcGibrsXgoRI.LicenseChecker.j3DjLxD2Ur();
         }
 
         internal static object GetDocumentPath(object model) { return ((IModelDoc2)model).GetPathName(); }

@@ -52,72 +52,72 @@ namespace App.Windows
 		private bool IsLocked;
 		private object NextValue;
 
-		private object StatusLabel;
+		private Button StatusLabel;
 		private object MessageSink;
-		private object ErrorSink;
+		private System.ComponentModel.BackgroundWorker ErrorSink;
 		private object deleteButton;
 		private object closeButton;
 		private object browseButton;
 		private object exportMenuItem;
 		private object importMenuItem;
-		private object fileNameBox;
+		private Label fileNameBox;
 		private object folderBox;
 		private object sortComboBox;
-		private object SourceQueue;
-		private object printerNameText;
+		private ComboBox SourceQueue;
+		private Button printerNameText;
 		private object headerCache;
-		private object RawRows;
+		private NumericUpDown RawRows;
 		private object marginValue;
 		private object orientationValue;
 		private object copiesValue;
 		private object paperSizeValue;
-		private object SkipFlag;
-		private object dataGridSource;
+		private CheckBox SkipFlag;
+		private DataGridView dataGridSource;
 		private object rowHeightValue;
 		private object zoomValue;
 		private object previewFlag;
 		private object statusLabel;
 		private object progressBar;
 		private object timerValue;
-		private object ItemSource;
-		private object RowSource;
-		private object ColumnSource;
-		private object FileSource;
-		private object PathSource;
-		private object TitleSource;
-		private object ReadyFlag;
-		private object RetryFlag;
-		private object DoneFlag;
-		private object ValidFlag;
-		private object SaveFlag;
-		private object ResetFlag;
+		private TextBox ItemSource;
+		private TextBox RowSource;
+		private TextBox ColumnSource;
+		private TextBox FileSource;
+		private TextBox PathSource;
+		private TextBox TitleSource;
+		private CheckBox ReadyFlag;
+		private CheckBox RetryFlag;
+		private CheckBox DoneFlag;
+		private CheckBox ValidFlag;
+		private CheckBox SaveFlag;
+		private CheckBox ResetFlag;
 		private object websiteUrl;
-		private object lastMessage;
-		private object CancelFlag;
+		private CheckBox lastMessage;
+		private CheckBox CancelFlag;
 		private object backupPath;
 		private object restorePath;
 		private object logPath;
 		private object tempPath;
 		private object archivePath;
-		private object PauseFlag;
-		private object LoadFlag;
-		private object ExitFlag;
+		private RadioButton PauseFlag;
+		private RadioButton LoadFlag;
+		private RadioButton ExitFlag;
 		private object templateName;
-		private object NameSource;
+		private TextBox NameSource;
 		private object reportFooter;
 		private object reportDate;
-		private object EnabledFlag;
+		private CheckBox EnabledFlag;
 		private object reportNotes;
-		private object ValueSource;
-		private object ModeFlag;
+		private TextBox ValueSource;
+		private CheckBox ModeFlag;
 		private object reportFilter;
-		private object folderPathBox;
-		private object StartFlag;
-		private object ElapsedSource;
-		private object SizeSource;
+		private Label folderPathBox;
+		private CheckBox StartFlag;
+		private NumericUpDown ElapsedSource;
+		private CheckBox SizeSource;
 		private object reportPages;
 		private object reportMargins;
-		private object reportHeader;
+		private CheckBox reportHeader;
 		private object reportBody;
 		private object reportWatermark;
 		private object reportLogo;
@@ -132,8 +132,8 @@ namespace App.Windows
 
 		private int ProcessedCount;
 		private int TotalCount;
-		private object components;
-		private object Queue;
+		private System.ComponentModel.IContainer components;
+		private ListBox Queue;
 
 		#endregion
 	
@@ -173,16 +173,16 @@ namespace App.Windows
 				}
 			}
 
-			Oi7S0tuCEmSpXLehcrr.jMC5nCuBP4ScbLwM7Vt helper =
-				new Oi7S0tuCEmSpXLehcrr.jMC5nCuBP4ScbLwM7Vt();
+			PrinterEnumeration.PrinterCatalog helper =
+				new PrinterEnumeration.PrinterCatalog();
 
-			System.Collections.Generic.List<string> names = helper.O87JcjMXMig();
+			System.Collections.Generic.List<string> names = helper.GetInstalledPrinters();
 
 			// If the first printer source returns nothing, the second source is used instead, so
 			// the combo box is filled from one source only, never both.
 			if (names.Count == 0)
 			{
-				names = helper.b2KJcpRin5A();
+				names = helper.GetPrintQueues();
 			}
 
 			foreach (string name in names)
@@ -239,11 +239,11 @@ namespace App.Windows
 		
         private void OnPrintClicked(object c, System.EventArgs d)
         {
-            new Oi7S0tuCEmSpXLehcrr.jMC5nCuBP4ScbLwM7Vt();
+            new PrinterEnumeration.PrinterCatalog();
 
             System.Windows.Forms.PrintDialog printDialog = new System.Windows.Forms.PrintDialog();
 
-            EexkGq3glNeda58kMOg2(printDialog, Oi7S0tuCEmSpXLehcrr.jMC5nCuBP4ScbLwM7Vt.cbQJcbGVVr9);
+            EexkGq3glNeda58kMOg2(printDialog, PrinterEnumeration.PrinterCatalog.Document);
             ngVChA3gvA1xOU7PXRFt(printDialog, true);
             N5ZiJ83gWQlOyQicxaZ9(printDialog, true);
             mBdkYQ3gBIqlgpKEko54(printDialog, true);
