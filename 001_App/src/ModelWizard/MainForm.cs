@@ -107,7 +107,7 @@ namespace ModelWizard
         object text49 = StringResources.StringTable.GetString(337314);
         object text50 = StringResources.StringTable.GetString(337382);
         object gridExporter = new GridDataExporter();
-        object modelInspector = null; // SolidWorksFeatures.ModelInspector is a static class in the build: nothing to create
+        object modelInspector = new ModelInspector();
         object text51 = StringResources.StringTable.GetString(57300);
 
         /// <summary>

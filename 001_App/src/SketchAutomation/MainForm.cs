@@ -125,7 +125,7 @@ namespace SketchAutomation
          this.textValue89 = LookupString(268426);
          this.tableUtilities = new DataTableTools.TableUtilities();
          this.gridExporter = new GridExport.GridDataExporter();
-         this.modelInspector = null; // SolidWorksFeatures.ModelInspector is a static class in the build: nothing to create
+         this.modelInspector = new SolidWorksFeatures.ModelInspector();
          // The wrappers below cast each field to its concrete control type, so no handler or
          // helper may touch a control field before this call.
          InitializeFormComponents(this);

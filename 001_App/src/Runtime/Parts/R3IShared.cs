@@ -49,7 +49,7 @@ namespace SolidWorksFeatures
     /// NumericFormatting); until it joins, there is no list held to reset. When it joins, this forwards
     /// to FeatureReport.ModelReport.SetFilePaths.
     /// </summary>
-    internal static partial class ModelInspector
+    internal partial class ModelInspector
     {
         internal static void SetFilePaths(List<string> paths) { }
     }
