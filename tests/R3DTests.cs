@@ -178,6 +178,7 @@ public class R3DTests : IDisposable
         AppStorage.UserDataStore.Write("NonEmptyValue", " x ");
         try
         {
+            Runtime.FeatureFlags.isExported = false;
             Geometry.BoundingBox box = new Geometry.BoundingBox(new double[] { 0.1, 0, 0.05, 0, 0.25, 0 }, 1000, 0);
             Assert.Equal("250 x 100 x 50", box.Description());
             Runtime.FeatureFlags.isExported = true;

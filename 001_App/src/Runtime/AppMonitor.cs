@@ -125,6 +125,8 @@ namespace ProcessMonitor.Utilities
             { 700, () => new App.Options.OptionsForm() },
             { 701, () => new App.Dialogs2.MainForm() },
             { 702, () => new App.Export.ExportForm() },
+            { 703, () => new App.FolderGrid.MainForm() },
+            { 704, () => new App.Export.SettingsForm() },
             { 740, () => new PptPdfTools.MainForm() },
             { 741, () => new SheetConfigTools.SheetConfigForm() },
             { 742, () => new PresentationAuthorTools.MainForm() },

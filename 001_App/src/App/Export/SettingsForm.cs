@@ -666,12 +666,6 @@ namespace App.Export
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetButtonImage()
-        {
-            return swtoolbar.Properties.Resources.GetButtonIcon();
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetButtonImage(object button, object image)
         {
             ((ButtonBase)button).Image = (Image)image;
@@ -1305,12 +1299,6 @@ namespace App.Export
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ReadSlideProperty(object parser, object key)
-        {
-            return ((TemplateParser)parser).GetValue((string)key);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetSlideProperty(object exporter, object value)
         {
             ((SlideExporter)exporter).WriteCellEntry((string)value);
@@ -1320,18 +1308,6 @@ namespace App.Export
         internal static object GetPropertyValue(object source, object name)
         {
             return SelectionHelpers.CutListHelper.FindFeatureByName(source, name);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool CheckOptionsMatch(object model, object exporter, object key, object parser, object options)
-        {
-            return ModelInspector.MatchesOptions(model, exporter, key, parser, options);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object BoxBoolean(bool value)
-        {
-            return MessageTemplates.FromBoolean(value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

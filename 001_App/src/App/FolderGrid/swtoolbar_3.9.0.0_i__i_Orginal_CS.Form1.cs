@@ -6,8 +6,7 @@ using System.Windows.Forms;
 using AppHelpers;
 using ExcelExport;
 using GridForms;
-using p3YlLha5LfGdt2bhMK6;
-using ReportingApp;
+using ReportForm = App.ColumnSettings.ColumnSettingsForm;
 using Resources;
 using Toolbar.Installer;
 
@@ -190,7 +189,7 @@ namespace App.FolderGrid
             {
                 ReportForm report = new ReportForm(folderGrid, columnName);
                 // The report column is fixed by this form, so the target picker is hidden.
-                report.TargetComboBox.Visible = false;
+                ((Control)report.columnComboBox).Visible = false;
                 report.Show();
             }
         }
@@ -198,21 +197,21 @@ namespace App.FolderGrid
         private void ReportFirst_Click(object sender, EventArgs e)
         {
             ReportForm report = new ReportForm(folderGrid, LookupResource(355492));
-            report.TargetComboBox.Visible = false;
+            ((Control)report.columnComboBox).Visible = false;
             report.Show();
         }
 
         private void ReportThird_Click(object sender, EventArgs e)
         {
             ReportForm report = new ReportForm(folderGrid, LookupResource(355534));
-            report.TargetComboBox.Visible = false;
+            ((Control)report.columnComboBox).Visible = false;
             report.Show();
         }
 
         private void ReportSecond_Click(object sender, EventArgs e)
         {
             ReportForm report = new ReportForm(folderGrid, LookupResource(355514));
-            report.TargetComboBox.Visible = false;
+            ((Control)report.columnComboBox).Visible = false;
             report.Show();
         }
 

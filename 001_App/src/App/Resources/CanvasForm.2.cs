@@ -6,7 +6,7 @@ using SolidWorks.Interop.swconst;
 using System.Windows.Forms;
 using System.ComponentModel.Design;
 using System.Data.OleDb;
-using System.Printing;
+
 
 using System.Net.Sockets;
 

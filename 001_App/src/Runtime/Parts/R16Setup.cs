@@ -7,3 +7,12 @@ namespace Toolbar.Installer
         internal static bool HasPendingChange() { return !HasLicense(); }
     }
 }
+
+// The folder grid (App.FolderGrid.MainForm) asks it whether the full edition runs: only with a licence (none is stored).
+namespace Toolbar.Installer
+{
+    internal partial class SetupHelper
+    {
+        internal static bool Xuv9Zy7AJx8() { return HasLicense(); }
+    }
+}
