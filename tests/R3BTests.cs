@@ -464,4 +464,101 @@ public class R3BTests : IDisposable
         Field<DataGridView>(form, "replaceGrid").Rows.Clear();
         form.Close();
     }
+
+    // DrawingSetupTool.DrawingSetupForm (id 326): sheet names, rebuild and PDF of the drawings listed in its toolbar panel.
+    private static Form OpenDrawingSetup()
+    {
+        var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(326, false);
+        form.Show();
+        Application.DoEvents();
+        return form;
+    }
+
+    [Fact]
+    public void DrawingSetupForm_RenamesSheetsFromThePatternAndWritesThePdf()
+    {
+        string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "r3b-setup-" + Guid.NewGuid().ToString("N"));
+        string output = System.IO.Path.Combine(folder, "out");
+        System.IO.Directory.CreateDirectory(output);
+        DrawingDocument drawing = ActiveDrawing(System.IO.Path.Combine(folder, "frame.slddrw"));
+        drawing.Save();
+        var form = OpenDrawingSetup();
+        // The file-name and sheet-name tokens of SheetNameForm (placeholder texts).
+        Field<TextBox>(form, "sheetNameTextBox").Text = "{" + StringResources.StringTable.GetString(156160) + "}-{" + StringResources.StringTable.GetString(156228) + "}";
+        Field<TextBox>(form, "basePathTextBox").Text = output;
+        Field<CheckBox>(form, "settingControl01").Checked = true;
+        Field<CheckBox>(form, "settingControl04").Checked = true;
+        var panel = Field<SwToolbarForms.ToolbarForm>(form, "toolbarForm");
+        panel.AddFiles(new[] { drawing.GetPathName() });
+        Field<Button>(form, "control08").PerformClick();
+        Assert.Equal("frame.slddrw: done", panel.OutputTextBox.Lines.Last());
+        Assert.Equal(new[] { "frame-Sheet1", "frame-Sheet2" }, drawing.Sheets.Select(sheet => sheet.Name));
+        Assert.True(System.IO.File.Exists(System.IO.Path.Combine(output, "frame.pdf")));
+        form.Close();
+    }
+
+    [Fact]
+    public void DrawingSetupForm_LoadDropsANameWithoutTheTokenAndAMissingFolder_AndRefusesAPart()
+    {
+        var form = OpenDrawingSetup();
+        Field<TextBox>(form, "sheetNameTextBox").Text = "plain";
+        Field<TextBox>(form, "basePathTextBox").Text = "/tmp/r3b-no-such-folder";
+        Click(form, "OnApplyClicked");
+        Assert.Equal("", Field<TextBox>(form, "sheetNameTextBox").Text);
+        Assert.Equal("", Field<TextBox>(form, "basePathTextBox").Text);
+        // The right panel is shown, so the default-directory box is locked off.
+        Assert.False(Field<CheckBox>(form, "defaultDirectoryCheckBox").Enabled);
+        var run = form.GetType().GetMethod("ProcessDrawing", BindingFlags.NonPublic | BindingFlags.Instance);
+        Assert.Equal(StringResources.StringTable.GetString(86734), run.Invoke(form, new object[] { new PartDocument(new SldWorksApplication(), "/tmp/r3b-setup.sldprt"), false }));
+        form.Close();
+    }
+
+    // DrawingLayers.LayerSettingsForm (id 327): the batch version of the layer run, on a background worker.
+    private static Form RunLayerBatch(params string[] files)
+    {
+        var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(327, false);
+        Field<ListBox>(form, "fileListBox").Items.AddRange(files);
+        var worker = Field<System.ComponentModel.BackgroundWorker>(form, "layerWorker");
+        // Unlicensed, the run button starts nothing; the run is driven behind that check.
+        Field<Button>(form, "control03").PerformClick();
+        Assert.False(worker.IsBusy);
+        form.GetType().GetMethod("StartLayerRun", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+        for (int i = 0; i < 500 && (worker.IsBusy || !Field<Button>(form, "control03").Enabled); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        return form;
+    }
+
+    [Fact]
+    public void LayerSettingsForm_ColoursEachComponentLayerFromTheGridInTurn()
+    {
+        DrawingDocument drawing = FrameDrawing(out SwView front, out SwView top);
+        drawing.Save();
+        var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(327, false);
+        Field<RadioButton>(form, "colorTableRadio").Checked = true;
+        Field<DataGridView>(form, "colorGrid").Rows.Add("255,0,0");
+        Field<DataGridView>(form, "colorGrid").Rows.Add("0,0,255");
+        RunLayerBatch(drawing.GetPathName());
+        Assert.Equal(new[] { "bolt", "nut" }, drawing.Layers.Select(l => l.Name));
+        // Packed as 65536 * B + 256 * G + R.
+        Assert.Equal(new[] { 255, 255 * 65536 }, drawing.Layers.Select(l => l.Color));
+        Assert.Equal("nut", top.ComponentDisplay["nut-2"].Layer);
+        Assert.Equal("", Field<Label>(form, "control10").Text);
+        form.Close();
+    }
+
+    [Fact]
+    public void LayerSettingsForm_ListsWhatIsNoDrawingAndDropRefusesOtherFiles()
+    {
+        var part = new PartDocument(new SldWorksApplication(), "/tmp/r3b-batch.sldprt");
+        part.Save();
+        var form = RunLayerBatch(part.GetPathName(), "/tmp/r3b-batch-none.slddrw");
+        string message = StringResources.StringTable.GetString(31906);
+        Assert.Equal("r3b-batch.sldprt: " + message + "\r\nr3b-batch-none.slddrw: " + message, Field<Label>(form, "control10").Text);
+        // The drop keeps files with the drawing extension (a hidden text, so on the placeholder none passes).
+        var list = Field<ListBox>(form, "fileListBox");
+        list.Items.Clear();
+        var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { part.GetPathName() }), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+        form.GetType().GetMethod("FileListDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, drop });
+        Assert.Empty(list.Items);
+        form.Close();
+    }
 }

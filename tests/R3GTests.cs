@@ -490,4 +490,23 @@ public class R3GTests : IDisposable
         Call(form, "OnListDragDrop", list, Drop(Touch("a.sldprt"), folder));
         Assert.Empty(list.Items);
     }
+
+    // FolderSorter.FolderSorterForm (id 288): the folder tool's extension renaming through its folder tree.
+    [Fact]
+    public void Folder_sorter_renames_the_extension_in_every_subfolder_and_needs_both_extensions()
+    {
+        string top = Touch("a.txt"), deep = Touch("sub", "b.TXT"), other = Touch("c.csv.bak");
+        Form form = Open(288);
+        Field<TextBox>(form, "txtPath").Text = folder;
+        Field<ComboBox>(form, "cbFrom").Text = ".txt";
+        Field<ComboBox>(form, "cbTo").Text = "";
+        Call(form, "btnRename_Click", null, EventArgs.Empty);
+        Assert.True(File.Exists(top));
+        Field<ComboBox>(form, "cbTo").Text = ".CSV";
+        Call(form, "btnRename_Click", null, EventArgs.Empty);
+        Assert.Equal(new[] { "a.csv", "c.csv.bak" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n));
+        Assert.True(File.Exists(Path.Combine(folder, "sub", "b.csv")));
+        Assert.False(File.Exists(deep));
+        Assert.True(File.Exists(other));
+    }
 }

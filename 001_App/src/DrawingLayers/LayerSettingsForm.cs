@@ -648,12 +648,6 @@ namespace DrawingLayers
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool IsSolidWorksRunning()
-		{
-			return QJK7yyRWEo4ko1QrYoh.FeatureChecker.YFQCPk3j7d8();
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetListItems(object obj)
 		{
 			return ((ListBox)obj).Items;
@@ -685,12 +679,6 @@ namespace DrawingLayers
 		internal static void InsertGridRow(object obj0, int index, object value)
 		{
 			((DataGridViewRowCollection)obj0).Insert(index, (object[])value);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetPropertyValue(object obj, bool value)
-		{
-			return fRJRfbQ352FkpTsolnh.Yi2kvCQEcwXwMl7BQZM.k2poD6Lsht2(obj, value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -827,24 +815,6 @@ namespace DrawingLayers
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ApplyGridSelection(object obj0, object grid)
-		{
-			return ((MNHdGYRh7Nv1NK7EI2T.YwOy0wR3hZvJ1JTDd9d)obj0).XKlCVf1UFS9((DataGridView)grid);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ApplyTableFilter(object obj, object value)
-		{
-			return ((xoPE2FBNIQIPQHltob.HwfyqTG76iOUEwSmZO)obj).xbYrEk1MG2((DataTable)value);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool TryLookup(object obj0, object value, bool justValue)
-		{
-			return fRJRfbQ352FkpTsolnh.Yi2kvCQEcwXwMl7BQZM.xVAoDVTadxN(obj0, value, justValue);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetSelectedPath()
 		{
 			return VCxsDAdMTD7GR8IQ8mb.M1yYmfdcUYd3epp5dVl.sZsCevp5yKt();
@@ -950,12 +920,6 @@ namespace DrawingLayers
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object InvokeMember(object obj0, object value)
-		{
-			return SolidWorksDocuments.DocumentHelper.n4rowTrJZRS(obj0, value);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool StringsEqual(object obj0, object value)
 		{
 			// String == compares ordinally and is case-sensitive.
@@ -1019,12 +983,6 @@ namespace DrawingLayers
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetLoadedModule()
-		{
-			return AppConfig.RIoZqvd9pcGimc116Hp.wFFCX9lmhAT();
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static DialogResult ShowMessageWithTitle(object obj0, object caption)
 		{
 			return MessageBox.Show((string)obj0, (string)caption);
@@ -1048,12 +1006,6 @@ namespace DrawingLayers
 		internal static object CreateConvertBinder(Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags flags, Type type, Type context)
 		{
 			return Microsoft.CSharp.RuntimeBinder.Binder.Convert(flags, type, context);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object UnwrapObject(object value)
-		{
-			return nPOLA7d7ypd6IFVbxZg.MPar3edQ6HBN0OH8opa.q1dCXxdK9ow(value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1144,18 +1096,6 @@ namespace DrawingLayers
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool IsFeatureEnabled()
-		{
-			return WebServiceInvoker.WebServiceProxy.RL4o9Aiq5wD();
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool ValidateBool(bool value)
-		{
-			return AppHost.ControlStateOperations.mBaea76hut(value);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetControlText(object obj)
 		{
 			return ((Control)obj).Text;
@@ -1213,12 +1153,6 @@ namespace DrawingLayers
 		internal static object GetItemsEnumerator(object obj)
 		{
 			return ((ListBox.ObjectCollection)obj).GetEnumerator();
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static double GetDoubleValue(object obj0, int index)
-		{
-			return WwXkqSRIcu4ZUV1VnvZ.sp5HjmR4LTuIuutrACE.txoCPDBbWoo(obj0, index);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

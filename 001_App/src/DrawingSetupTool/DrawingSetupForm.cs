@@ -1042,12 +1042,6 @@ namespace DrawingSetupTool
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AddPanel(object c, object d)
-        {
-            ((DrawingExport.DrawingSheetExporter)c).AttachPanel((System.Windows.Forms.Panel)d);
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool IsRadioChecked(object c)
         {
             return ((System.Windows.Forms.RadioButton)c).Checked;
@@ -1097,12 +1091,6 @@ namespace DrawingSetupTool
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.RuntimeTypeHandle GetTypeHandle(int token)
-        {
-            return Metadata.MetadataResolver.GetTypeHandle(token);
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ConvertBinder(Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags c, Type d, Type e)
         {
             return Microsoft.CSharp.RuntimeBinder.Binder.Convert(c, d, e);
@@ -1143,33 +1131,15 @@ namespace DrawingSetupTool
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object CallGetSheetInfo(object c, object d, object e, bool o)
-        {
-            return ((SheetNaming.SheetProcessor)c).GetSheetInfo((SolidWorks.Interop.sldworks.ModelDoc2)d, (App.QrCode.QrCodeWriter)e, o);
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AddSheetRow(object c, object d)
         {
             ((DrawingDocs.SlideExporter)c).WriteCellLine((string)d);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int AddSheetToDrawing(object c, object d, object e, object o, object name)
-        {
-            return ((DrawingExport.DrawingSheetExporter)c).AddSheetToDrawing((SolidWorks.Interop.sldworks.ModelDoc2)d, (SolidWorks.Interop.sldworks.DrawingDoc)e, (SolidWorks.Interop.sldworks.Sheet)o, (string)name);
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ConcatStrings(object c, object d)
         {
             return string.Concat((string)c, (string)d);
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetDrawingView(object c, object d, bool e)
-        {
-            return ((DrawingLayerExport.LayerExportForm)c).GetDrawingView((SolidWorks.Interop.sldworks.ModelDoc2)d, e);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1182,13 +1152,6 @@ namespace DrawingSetupTool
         internal static void ZoomToFit(object c)
         {
             ((SolidWorks.Interop.sldworks.IModelDoc2)c).ViewZoomtofit2();
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool IsAddInEnabled()
-        {
-            // This returns SolidWorksSession.IsCleanupDue.
-            return SessionCleanup.SolidWorksSession.IsCleanupDue();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1217,7 +1180,7 @@ namespace DrawingSetupTool
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetViewModel(object c, object d, bool e, int o)
         {
-            return ((Jso953HS9OokCXm4JMY.PdfExportBuilder)c).BuildPdfExportData((SolidWorks.Interop.sldworks.ModelDoc2)d, e, o);
+            return ((Jso953HS9OokCXm4JMY.DrawingPdfExporter)c).BuildPdfExportData((SolidWorks.Interop.sldworks.ModelDoc2)d, e, o);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1231,12 +1194,6 @@ namespace DrawingSetupTool
         {
             // This returns UpdateScheduler.ShouldContinuePolling.
             return Automation.UpdateScheduler.ShouldContinuePolling();
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object CreateSheetName(object c, object d, object e, object o, int index)
-        {
-            return ((DrawingExport.DrawingSheetExporter)c).CreateSheetName((string)d, (string)e, (string)o, index);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1308,12 +1265,6 @@ namespace DrawingSetupTool
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool TrySetSheetFormat(object c, object d, object e, object o)
-        {
-            return ((SolidWorksDocumentTasks.SolidWorksDocumentHelper)c).ApplySheetFormat((SolidWorks.Interop.sldworks.ModelDoc2)d, (string)e, o);
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object InvokeSheetMethod(object c, object d, bool e)
         {
             return TextFormatting.MessageTemplates.FormatPairFlagged(c, d, e);
@@ -1370,12 +1321,6 @@ namespace DrawingSetupTool
         {
             // This delegates to CloseUnlistedDocument with both arguments.
             SolidWorksDocumentTasks.SolidWorksDocumentHelper.CloseUnlistedDocument(c, d);
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetSheetFlag(object c, object d, bool e)
-        {
-            ((ReportExport.ReportWriter)c).WriteReport((string)d, e);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1519,12 +1464,6 @@ namespace DrawingSetupTool
         internal static object GetSettingsValue()
         {
             return AppStorage.UserDataStore.GetDataFilePath();
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetInstance(object c)
-        {
-            return TreeXmlExport.TreeExportHelper.GetInstance(c);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

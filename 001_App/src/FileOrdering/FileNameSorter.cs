@@ -56,7 +56,6 @@ namespace FileOrdering
         public FileNameSorter()
         {
             InitializeSorter();
-            InitializeInstance(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

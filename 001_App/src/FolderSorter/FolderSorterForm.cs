@@ -26,8 +26,7 @@ namespace FolderSorter
             // The reader is created before the designer and localization setup, so it is ready
             // before any button handler can run.
             tableReader = new TableFileReader();
-            initialize(this);
-            // This runs after initialize(this). Control names and texts come from
+            // Control names and texts come from
             // GetResourceString, which is static, so the string table lookup is usable here.
             InitializeComponent();  // ALWAYS LOAD DESIGNER FILE AT 1ST !!
 
@@ -56,9 +55,9 @@ namespace FolderSorter
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 txtPath.Text = dialog.SelectedPath;
-                // The chosen folder is written to AppSettings.SettingsStore, while the start
+                // The chosen folder is written to the user settings, while the start
                 // folder above is read from the swtoolbar Settings.Default object.
-                AppSettings.SettingsStore.KY_LastSelPath = dialog.SelectedPath;
+                Factories.SettingsStore2.KY_LastSelPath = dialog.SelectedPath;
             }
         }
 
@@ -496,7 +495,7 @@ namespace FolderSorter
 
         private void btnConvertFiles_Click(object sender, EventArgs e)
         {
-            CurveFileHelper helper = new CurveFileHelper();
+            TableFileReader helper = tableReader;
             int convertedFiles = 0;
             int failedFiles = 0;
             DirectoryInfo directory = new DirectoryInfo(txtPath.Text);
@@ -527,7 +526,7 @@ namespace FolderSorter
 
         private void btnConvertFormat_Click(object sender, EventArgs e)
         {
-            CurveFileHelper helper = new CurveFileHelper();
+            TableFileReader helper = tableReader;
             int convertedFiles = 0;
             int failedFiles = 0;
             DirectoryInfo directory = new DirectoryInfo(txtPath.Text);
@@ -685,7 +684,7 @@ namespace FolderSorter
         /// </summary>
         private static string GetResourceString(int id)
         {
-            return (string)StringTable.GetString(id);
+            return (string)Localization.StringTable.GetString(id);
         }
 
         #endregion
