@@ -322,6 +322,41 @@ public class R26Tests : IDisposable
         Assert.Equal("", importer.BuildLookup(table, "name", "nothing")["b"]);
         Assert.Empty(importer.BuildLookup(table, "nothing", "value"));
     }
+
+    [Fact]
+    public void DesignerLayout_AClickEmbedsTheTool_ADragSwapsTwoButtons_AndTheOrderIsSavedOnClosing()
+    {
+        string file = Path.Combine(AppStorage.UserDataStore.GetExecutableFolder(), "DesignerLayout.txt");
+        File.Delete(file);
+        Form form = Open(880);
+        var host = (DesignerLayout.MainForm)form;
+        Button a = host.AddToolButton(600, "A", new System.Drawing.Point(5, 5)), b = host.AddToolButton(603, "B", new System.Drawing.Point(5, 60));
+        // A press and release within 0.4 s is a click: the tool opens embedded, once.
+        Call(form, "OnButtonMouseDown", a, new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+        Call(form, "OnButtonMouseMove", a, new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+        Call(form, "ApplyWindowState", 600, false);
+        Form tool = Assert.Single(Field<List<Form>>(form, "OpenForms"));
+        Assert.IsType<FeatureCleanup.MainForm>(tool);
+        Assert.False(tool.TopLevel);
+        // The tool has no "ButtonStyle" panel: nothing is adopted, the header shows.
+        Assert.True(Field<Panel>(form, "HeaderPanel").Visible);
+        // A slower drag that drops A onto B swaps the two.
+        Call(form, "OnButtonMouseDown", a, new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+        form.GetType().GetField("LastClickTicks", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, 0L);
+        Call(form, "OnButtonMouseMove", a, new MouseEventArgs(MouseButtons.Left, 1, 10, 65, 0));
+        Assert.Equal(new System.Drawing.Point(5, 60), a.Location);
+        Assert.Equal(new System.Drawing.Point(5, 5), b.Location);
+        form.Close();
+        Assert.True(tool.IsDisposed);
+        Assert.Equal("600,5,60,603,5,5,", File.ReadAllText(file));
+        // The next window puts the buttons where the file says.
+        form = Open(880);
+        host = (DesignerLayout.MainForm)form;
+        b = host.AddToolButton(603, "B", new System.Drawing.Point(5, 60));
+        Call(form, "LoadControlLayout");
+        Assert.Equal(new System.Drawing.Point(5, 5), b.Location);
+        File.Delete(file);
+    }
 }
 
 /// <summary>R2-6: DataGridTools.DataGridHelper, the grid helper the grid tools hand their grids to.</summary>

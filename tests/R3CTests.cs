@@ -245,4 +245,27 @@ public class R3CTests
             SketchGeometry.SketchPointMath.IsDirty = dirty;
         }
     }
+
+    [Fact]
+    public void FeatureSuppression2_SumsTheCheckedOptionTags_AndOpensTheLayoutAndSettingsWindows()
+    {
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        using (Form form = (Form)AppMonitor.FindOrCreateForm(604, false))
+        {
+            // Version 30 of the stand-in (22 or more): the 2048 box stays on and counts: 1 + 2048.
+            Assert.True(Field<CheckBox>(form, "exportOptionControl").Enabled);
+            Assert.Equal(2049, Field<App.DrawingViews.ViewNoteExporter>(form, "noteExporter").sheetMetalOptions);
+            int before = Application.OpenForms.Count;
+            Field<Button>(form, "control05").PerformClick();
+            Form layout = Application.OpenForms.Cast<Form>().Last();
+            Assert.IsType<DrawingLayout.DrawingLayoutForm>(layout);
+            layout.Close();
+            App.State.AppState.IsSaveRequested = false;
+            Field<Button>(form, "control06").PerformClick();
+            Assert.True(App.State.AppState.IsSaveRequested);
+            Form settings = Application.OpenForms.Cast<Form>().Last();
+            Assert.IsType<SettingsApp.MainForm>(settings);
+            settings.Close();
+        }
+    }
 }

@@ -623,4 +623,17 @@ public class R4CTests : IDisposable
             System.IO.File.Delete(file);
         }
     }
+
+    [Fact]
+    public void ValueSelection_OpensOnItsSecondPage_AndTheOptionButtonsSelectTheMode()
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(881, false);
+        Application.DoEvents();
+        // The parameterless window opens on its second page; option 2 selects mode true.
+        Assert.Equal(1, Field<TabControl>(form, "tabControl").SelectedIndex);
+        Field<RadioButton>(form, "optionButton2").PerformClick();
+        Assert.False(Field<RadioButton>(form, "optionButton1").Checked);
+        Field<RadioButton>(form, "optionButton1").PerformClick();
+        form.Close();
+    }
 }

@@ -15,7 +15,7 @@ namespace DesignerLayout
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ApplyWindowState(int formId, bool standalone)
 		{
-			if (IsBusy())
+			if (IsBusy)
 			{
 				return;
 			}
@@ -64,7 +64,7 @@ namespace DesignerLayout
 				form.Show();
 				// Forms whose Tag already holds this value are left out of OpenForms, so they are
 				// never reused by the lookup above nor closed by CloseChildWindows.
-				if (form.Tag == null || form.Tag.ToString() != Conversions.ToString(115884))
+				if (form.Tag == null || form.Tag.ToString() != global::Microsoft.VisualBasic.CompilerServices.Conversions.ToString(115884))
 				{
 					form.Tag = formId;
 					OpenForms.Add(form);
@@ -80,7 +80,7 @@ namespace DesignerLayout
 			{
 				return;
 			}
-			ApplyWindowState(Conversions.ToInteger(((Control)ActiveRequest).Tag), true);
+			ApplyWindowState(global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(((Control)ActiveRequest).Tag), true);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -61,10 +61,6 @@ namespace DesignerLayout
         {
             return ((Control)c).ClientRectangle;
         }
-        internal static object GetAppResource()
-        {
-            return global::swtoolbar.Properties.Resources.MP5NFq3RiK8();
-        }
         internal static void SetFormIcon(object c, object d)
         {
             ((Form)c).Icon = (Icon)d;
@@ -76,14 +72,6 @@ namespace DesignerLayout
         {
             return ((Control)c).FindForm();
         }
-        internal static bool CheckStoreAvailable()
-        {
-            return CoreUtilities.ControlEnabler.q7iNVeurNHF();
-        }
-        internal static object LoadStoreValue()
-        {
-            return CoreUtilities.ControlEnabler.WXYNVmJ0cpJ();
-        }
         internal static void SetControlText(object c, object d)
         {
             ((Control)c).Text = (string)d;
@@ -91,10 +79,6 @@ namespace DesignerLayout
         internal static void SetItemVisible(object c, bool d)
         {
             ((ToolStripItem)c).Visible = d;
-        }
-        internal static object GetItemByIndex(int c)
-        {
-            return global::ResourceLookup.ResourceLookup.HvrN6Mt2Xay(c);
         }
         internal static object GetExceptionMessage(object c)
         {
@@ -107,25 +91,9 @@ namespace DesignerLayout
         {
             return (string)c + (string)d;
         }
-        internal static void ProcessInput(object c)
-        {
-            MLW1Hm6fnX3pdZAxMXu.EventDispatcher.UGDNOJFZjd5(c);
-        }
-        internal static object GetStoredObject()
-        {
-            return DialogService.ConnectionProvider.CSLNNiCPKVQ();
-        }
         internal static object GetStoredData()
         {
             return DialogService.ConnectionProvider.HGSNNx8nkPv();
-        }
-        internal static void StoreData(object c)
-        {
-            DialogService.ConnectionProvider.QnuNNGQEeWG(c);
-        }
-        internal static object GetStoredList()
-        {
-            return DialogService.ConnectionProvider.KmLNNvn6FGG();
         }
         internal static bool FileExists(object c)
         {
@@ -134,14 +102,6 @@ namespace DesignerLayout
         internal static DialogResult ShowMessage(object c, object d)
         {
             return MessageBox.Show((string)c, (string)d);
-        }
-        internal static void DeleteStoredItem(object c)
-        {
-            DialogService.ConnectionProvider.kLJNNcFlvxr(c);
-        }
-        internal static int GetStoredCount()
-        {
-            return Tasks.UpdateTask.gZbN5i1wRoA();
         }
         internal static DialogResult ShowAlert(object c)
         {
@@ -191,46 +151,26 @@ namespace DesignerLayout
         }
         internal static void SetDialogTitle(object c, object d)
         {
-            ((FileDialog)c).Title = (string)d;
+            ((System.Windows.Forms.FileDialog)c).Title = (string)d;
         }
         internal static void SetMultiselect(object c, bool d)
         {
-            ((OpenFileDialog)c).Multiselect = (bool)d;
+            ((System.Windows.Forms.OpenFileDialog)c).Multiselect = (bool)d;
         }
         internal static void SetDialogFilter(object c, object d)
         {
-            ((FileDialog)c).Filter = (string)d;
+            ((System.Windows.Forms.FileDialog)c).Filter = (string)d;
         }
         internal static DialogResult ShowCommonDialog(object c)
         {
-            return ((CommonDialog)c).ShowDialog();
+            return ((System.Windows.Forms.CommonDialog)c).ShowDialog();
         }
         /// <summary>
         /// Empty string when no file was chosen.
         /// </summary>
         internal static object GetDialogFileName(object c)
         {
-            return ((FileDialog)c).FileName;
-        }
-        internal static object GetStoreItem()
-        {
-            return CoreUtilities.ControlEnabler.n2NNVSGV795();
-        }
-        internal static void StoreValue(object c, object d, object e)
-        {
-            ((CoreUtilities.ControlEnabler)c).EFTNVpZRdOG((string)d, (string)e);
-        }
-        internal static void RemoveStoreEntry(object c, object d)
-        {
-            ((CoreUtilities.ControlEnabler)c).cjtNVafRJCi((string)d);
-        }
-        internal static object ReadStoreValue(object c, object d, object e)
-        {
-            return ((CoreUtilities.ControlEnabler)c).BkINVRnWTYr((string)d, (string)e);
-        }
-        internal static void ClearStoreKey(object c, object d)
-        {
-            ((CoreUtilities.ControlEnabler)c).f1jNVUdkSkU((string)d);
+            return ((System.Windows.Forms.FileDialog)c).FileName;
         }
         /// <summary>
         /// Opens the key read-only and returns null when it does not exist. SetRegistryValue on
@@ -262,10 +202,6 @@ namespace DesignerLayout
         internal static void ReleaseHandle(object c)
         {
             ComHelpers.ComObjectReleaser.yR4NLzePLCy(c);
-        }
-        internal static bool HasStoredEntries()
-        {
-            return CoreUtilities.ControlEnabler.tj8NV30599N();
         }
         internal static object GetItemTag(object c)
         {
@@ -507,17 +443,9 @@ namespace DesignerLayout
         {
             return global::swtoolbar.Properties.Settings.Default;
         }
-        internal static void SetIconSetting(object c, object d)
-        {
-            ((global::swtoolbar.Properties.Settings)c).KY_icon = (string)d;
-        }
         internal static void SaveSettings(object c)
         {
             ((global::System.Configuration.SettingsBase)c).Save();
-        }
-        internal static object GetIconSetting(object c)
-        {
-            return ((global::swtoolbar.Properties.Settings)c).KY_icon;
         }
         /// <summary>
         /// Empty fields are kept, so "a,,b" split on ',' gives three items. A null or empty

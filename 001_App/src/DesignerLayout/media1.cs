@@ -40,21 +40,6 @@ namespace DesignerLayout
             return ((Form)form).FormBorderStyle;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool GetBuildFlag()
-        {
-            return LicenseChecker.Yv1BcoDnZd();
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object InvokeWithFlag(int value, bool flag)
-        {
-            return CoreUtilities.ControlEnabler.mnYNVd4rEce(value, flag);
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ForwardCall(object first, object second)
-        {
-            TextReplacer.ForwardingHelper.ns0NOPhgYaX(first, second);
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetShowInTaskbar(object form, bool value)
         {
             ((Form)form).ShowInTaskbar = value;
@@ -204,13 +189,6 @@ namespace DesignerLayout
             ((MainForm)form).Dispose(disposing);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static RuntimeTypeHandle ResolveTypeHandle(int token)
-        {
-            // The token becomes a handle first; ResolveTypeFromHandle turns that handle into a
-            // Type.
-            return MetadataResolver.RuntimeHandleResolver.ibHGEFsOhpFiA(token);
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Type ResolveTypeFromHandle(RuntimeTypeHandle handle)
         {
             return Type.GetTypeFromHandle(handle);
@@ -315,21 +293,6 @@ namespace DesignerLayout
         internal static void AddItemClickHandler(object item, object handler)
         {
             ((ToolStripItem)item).Click += (EventHandler)handler;
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetToolbarResource2()
-        {
-            return swtoolbar.Properties.Resources.EGCNF0cq6MM();
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetToolbarResource3()
-        {
-            return swtoolbar.Properties.Resources.pDKNFcYYqbc();
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetToolbarResource4()
-        {
-            return swtoolbar.Properties.Resources.vLKNF2lJ2LM();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetItemTag(object item, object tag)

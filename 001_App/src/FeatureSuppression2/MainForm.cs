@@ -16,7 +16,6 @@ using Bootstrap2;
 using DiagnosticsLogging;
 using DrawingDocs;
 using DrawingLayout;
-using DwgExport;
 using EmbeddedResources;
 using FeatureSuppression;
 using FeatureTreeScanner;
@@ -140,20 +139,20 @@ namespace FeatureSuppression2
         object resourceText50;
         object resourceText51;
         object resourceText52;
-        object components;
+        System.ComponentModel.IContainer components;
         object spareValue3;
         internal object defaultTabIndex;
-        object control01;
-        object control02;
-        object control03;
-        object control04;
-        object control05;
-        object control06;
-        object control07;
+        TabControl control01;
+        TabPage control02;
+        CheckBox control03;
+        CheckBox control04;
+        Button control05;
+        Button control06;
+        TextBox control07;
         object control08;
-        object optionsPanel;
+        GroupBox optionsPanel;
         object control09;
-        object exportOptionControl;
+        CheckBox exportOptionControl;
         object control10;
         object control11;
         object control12;
@@ -310,9 +309,6 @@ namespace FeatureSuppression2
             resourceText51 = LookupSetting(401372);
             resourceText52 = LookupSetting(401528);
 
-            // This runs before InitializeComponent, so it sees the form before any designer
-            // controls are added.
-            PrepareForm(this);
             // The designer controls, including optionsPanel and exportOptionControl, exist only
             // after this call. Everything below depends on them.
             InitializeComponent();
@@ -379,7 +375,7 @@ namespace FeatureSuppression2
             {
                 // With showBorder set, the sum is used as it stands. An empty selection, which
                 // gives 0, falls back to 2049.
-                exporter.dS2bvSSDkge = total > 0 ? total : 2049;
+                exporter.sheetMetalOptions = total > 0 ? total : 2049;
             }
             else
             {
@@ -391,7 +387,7 @@ namespace FeatureSuppression2
                     total -= 2048;
                 }
                 // If no box was counted, or the only part was 2048, the code falls back to 65.
-                exporter.dS2bvSSDkge = total > 0 ? total : 65;
+                exporter.sheetMetalOptions = total > 0 ? total : 65;
             }
         }
 
@@ -442,8 +438,8 @@ namespace FeatureSuppression2
         {
             // This is a shared static flag. Any other code reading AppState sees it set as soon as
             // this handler runs.
-            AppState.IsSaveRequested = true;
-            SettingsForm settingsForm = new SettingsForm();
+            App.State.AppState.IsSaveRequested = true;
+            SettingsApp.MainForm settingsForm = new SettingsApp.MainForm();
             ShowControl(
               settingsForm
             );
@@ -477,7 +473,7 @@ namespace FeatureSuppression2
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object LookupSetting(int key)
         {
-            return StringTable.GetString(key);
+            return StringResources.StringTable.GetString(key);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsOptionOneEnabled()
@@ -819,17 +815,6 @@ namespace FeatureSuppression2
             return FileHelper.IsLongerThanTwoChars(value);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool AreValuesEqual(
-            object first,
-            object second
-        )
-        {
-            return FileHelper.bSmboPmRA5X(
-              first,
-              second
-            );
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ToLowerText(object value)
         {
             return ((string)value).ToLower();
@@ -1007,51 +992,9 @@ namespace FeatureSuppression2
             ((SlideExporter)exporter).WriteCellLine((string)text);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int CountMatchingFeatures(
-            object helper,
-            object feature,
-            object model
-        )
-        {
-            return ((SheetMetalHelper)helper).Q6rbv5ghsKk(
-              (Feature)feature,
-              (ModelDoc2)model
-            );
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool ProcessFeatureSuppression(
-            object exporter,
-            object model,
-            object feature,
-            object path,
-            object noteOptions
-        )
-        {
-            return ((DwgExporter)exporter).ExportFeatureToDwg(
-              (ModelDoc2)model,
-              (Feature)feature,
-              (string)path,
-              (ViewNoteExporter)noteOptions
-            );
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool EditSuppressModel(object model)
         {
             return ((IModelDoc2)model).EditSuppress2();
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetFeatureDetails(
-            object builder,
-            object model,
-            bool flag,
-            int count
-        )
-        {
-            return ((JFollYHTuIuiMn3TExn)builder).BuildPdfExportData(
-              (ModelDoc2)model,
-              flag,
-              count
-            );
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void AddTextLineFour(
@@ -1060,25 +1003,6 @@ namespace FeatureSuppression2
         )
         {
             ((SlideExporter)exporter).WriteColumnEntry((string)text);
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool TryProcessDocument(
-            object helper,
-            object model,
-            object name,
-            object value
-        )
-        {
-            return ((SolidWorksDocumentTasks.SolidWorksDocumentHelper)helper).m0tbgnGKvj5(
-              (ModelDoc2)model,
-              (string)name,
-              value
-            );
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object CreateBoolWrapper(bool value)
-        {
-            return MessageTemplates.kv5bcvLDATT(value);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void AddTextLine(

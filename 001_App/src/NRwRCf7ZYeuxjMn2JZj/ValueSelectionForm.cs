@@ -42,11 +42,11 @@ namespace NRwRCf7ZYeuxjMn2JZj
         private object resourceText21;
         private object resourceText22;
         private object resourceText23;
-        private object components;
-        private object control1;
-        private object optionButton1;
-        private object optionButton2;
-        private object control2;
+        private System.ComponentModel.IContainer components;
+        private TabPage control1;
+        private RadioButton optionButton1;
+        private RadioButton optionButton2;
+        private TabPage control2;
         private object control3;
         private object control4;
         private object control5;
@@ -56,7 +56,7 @@ namespace NRwRCf7ZYeuxjMn2JZj
         private object control9;
         private object control10;
         private object control11;
-        private object tabControl;
+        private TabControl tabControl;
         private object control12;
         private object control13;
         private object control14;
@@ -80,7 +80,6 @@ namespace NRwRCf7ZYeuxjMn2JZj
             // Texts are loaded before InitializeComponent, so these fields are set before any
             // component setup runs.
             LoadTexts();
-            PrepareForm(this);
             InitializeComponent();
             // Only the parameterless constructor switches pages. Index 1 is the second tab page.
             SelectTabIndex(tabControl, 1);
@@ -91,7 +90,6 @@ namespace NRwRCf7ZYeuxjMn2JZj
         {
             InitializeSharedState();
             LoadTexts();
-            PrepareForm(this);
             InitializeComponent();
             // Only the reference is stored, and nothing is written back through the ref parameter.
             // Reassigning the caller's variable later does not change which list box this form
@@ -104,7 +102,6 @@ namespace NRwRCf7ZYeuxjMn2JZj
         {
             InitializeSharedState();
             LoadTexts();
-            PrepareForm(this);
             InitializeComponent();
             // As with the list box, the stored reference does not follow later reassignment of the
             // caller's variable.
@@ -269,7 +266,7 @@ namespace NRwRCf7ZYeuxjMn2JZj
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplySharedValue(object form, object key)
         {
-            FlagServices.ApplicationHelper.PEKCI1GTcA0(form, key);
+            FlagServices.ApplicationHelper.OpenForm(form, key);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -281,7 +278,7 @@ namespace NRwRCf7ZYeuxjMn2JZj
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SaveState(object form, object key, bool flag)
         {
-            FlagServices.ApplicationHelper.iM3CIrE3nZv(form, key, flag);
+            FlagServices.ApplicationHelper.SetPropertyValue(form, key, flag);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -312,11 +309,6 @@ namespace NRwRCf7ZYeuxjMn2JZj
             return ((List<string>)list).ToArray();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ReleaseResource(object value)
-        {
-            Diagnostics2.ErrorReporter.FySCLt8VN8P(value);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ClearItems(object items)
@@ -346,11 +338,6 @@ namespace NRwRCf7ZYeuxjMn2JZj
             return File.Exists((string)path);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object WrapValue(object value)
-        {
-            return SolidWorksDocuments.DocumentHelper.GetModelDoc(value);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ToLowerText(object text)
@@ -392,11 +379,6 @@ namespace NRwRCf7ZYeuxjMn2JZj
             return ((List<string>)list).Count;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void FreeResource(object value)
-        {
-            Diagnostics2.ErrorReporter.dDlCLeTnSEJ(value);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object SplitText(object text)
@@ -563,11 +545,6 @@ namespace NRwRCf7ZYeuxjMn2JZj
             File.Copy((string)source, (string)destination);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void DisposeObject(object value)
-        {
-            DisposeHost.DisposeRunner.c43C8pD8oh4(value);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DisposeDisposable(object value)
@@ -575,11 +552,6 @@ namespace NRwRCf7ZYeuxjMn2JZj
             ((IDisposable)value).Dispose();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static RuntimeTypeHandle GetTypeHandle(int token)
-        {
-            return RuntimeTokens.TokenResolver.qdtehlR2nmSOM(token);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Type GetTypeFromHandle(RuntimeTypeHandle handle)
@@ -815,11 +787,6 @@ namespace NRwRCf7ZYeuxjMn2JZj
             ((Control)control).ForeColor = color;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetWarningImage()
-        {
-            return swtoolbar.Properties.Resources.IMB1jWvxNH();
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetResourceObject(object resourceManager, object name)

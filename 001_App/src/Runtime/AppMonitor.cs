@@ -115,6 +115,7 @@ namespace ProcessMonitor.Utilities
             { 600, () => new FeatureCleanup.MainForm() },
             { 601, () => new ModelDocToolbar.ToolbarForm(null) },
             { 603, () => new ModelExportApp.ModelExportForm() },
+            { 604, () => new FeatureSuppression2.MainForm() },
             { 640, () => new FaceAreaTool.FaceAreaForm() },
             { 641, () => new PartsManagement.PartsForm() },
             { 642, () => new OptionsDialog.MainForm() },
@@ -143,6 +144,8 @@ namespace ProcessMonitor.Utilities
             { 801, () => new GridMenuApp.GridMenuForm(new System.Data.DataTable(), null) },
             { 802, () => { SettingsStore.KeyValueStore store = new SettingsStore.KeyValueStore(); LinkLabel source = new LinkLabel(); return new GridReports.GridReportForm(ref store, ref source); } },
             { 840, () => new BomExport.BomExportForm() },
+            { 880, () => new DesignerLayout.MainForm() },
+            { 881, () => new NRwRCf7ZYeuxjMn2JZj.ValueSelectionForm() },
         };
 
         /// <summary>Forms opened through the table and not yet closed.</summary>
