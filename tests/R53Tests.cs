@@ -337,4 +337,140 @@ public class R53Tests : IDisposable
         Assert.EndsWith("CheckState: 1", saved[1]);
         Assert.EndsWith("CheckState: 0", saved[0]);
     }
+
+    // R5-3 leftovers: the file-filter options (685), the property tool window (686), the weldment options (687) and the
+    // toolbar options (271). The property tool parts the model path at '\' (the test runs under MONO_IOMAP=all).
+    // The filter's rule separator is hidden: on its placeholder a property rule reads "<name>S20218<value>".
+    private static object Call(object target, string name, params object[] args) =>
+        target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+
+    private ModelDoc2 PropertyPart(string name, string material)
+    {
+        string path = Path.Combine(dir, name);
+        File.WriteAllText(path, "<document type='1'><configuration name='Default' /><property configuration='' name='Material' value='" + material + "' /></document>");
+        return DocumentHelper.FindDocument(path);
+    }
+
+    [Fact]
+    public void Filter_options_save_takes_the_rules_and_the_first_filter_passes_only_matching_documents()
+    {
+        ModelDoc2 steel = PropertyPart("steel.sldprt", "Steel");
+        ModelDoc2 alu = PropertyPart("alu.sldprt", "Alu");
+        ModelDoc2 bracket = PropertyPart("bracket.sldprt", "Alu");
+        Form form = (Form)AppMonitor.FindOrCreateForm(685, false);
+        form.Show();
+        Application.DoEvents();
+        Field<RadioButton>(form, "radioButtonFirstFilter").Checked = true;
+        Assert.True(Field<TabControl>(form, "tabControlFilters").Enabled);
+        Assert.False(Field<TextBox>(form, "optionInput1").Enabled);
+        Field<CheckBox>(form, "checkBoxOption1").Checked = true;
+        Field<CheckBox>(form, "optionControl2").Checked = true;   // file properties
+        Field<TextBox>(form, "optionInput1").Text = "MaterialS20218Steel\r\n\r\n";
+        Field<CheckBox>(form, "checkBoxOption2").Checked = true;
+        Field<TextBox>(form, "optionInput2").Text = "bracket";
+        Assert.True(Field<TextBox>(form, "optionInput1").Enabled);
+        Field<Button>(form, "formControl1").PerformClick();
+        Assert.Equal(1, Field<int>(form, "ExportMode"));
+        Assert.Equal(2, Call(form, "EvaluateDocumentFilter", steel, "Default"));
+        Assert.Equal(2, Call(form, "EvaluateDocumentFilter", bracket, "Default"));   // by its path
+        Assert.Equal(1, Call(form, "EvaluateDocumentFilter", alu, "Default"));
+    }
+
+    [Fact]
+    public void Filter_options_second_filter_rejects_matches_and_no_filter_passes_everything()
+    {
+        ModelDoc2 steel = PropertyPart("steel.sldprt", "Steel");
+        ModelDoc2 alu = PropertyPart("alu.sldprt", "Alu");
+        Form form = (Form)AppMonitor.FindOrCreateForm(685, false);
+        form.Show();
+        Application.DoEvents();
+        Field<RadioButton>(form, "radioButtonSecondFilter").Checked = true;
+        Assert.Equal(1, Field<TabControl>(form, "tabControlFilters").SelectedIndex);
+        Field<CheckBox>(form, "checkBoxOption3").Checked = true;
+        Field<CheckBox>(form, "optionControl2").Checked = true;
+        Field<TextBox>(form, "optionInput3").Text = "MaterialS20218Steel";
+        Call(form, "LoadOptions");
+        Assert.Equal(1, Call(form, "EvaluateDocumentFilter", steel, ""));
+        Assert.Equal(2, Call(form, "EvaluateDocumentFilter", alu, ""));
+        Field<RadioButton>(form, "radioButtonNoFilter").Checked = true;
+        Assert.False(Field<TabControl>(form, "tabControlFilters").Enabled);
+        Call(form, "LoadOptions");
+        Assert.Equal(2, Call(form, "EvaluateDocumentFilter", steel, ""));
+    }
+
+    [Fact]
+    public void Property_tool_run_copies_the_model_properties_beside_it_and_rebuilds_tracked_drawings()
+    {
+        Directory.CreateDirectory(Path.Combine(dir, "sub"));
+        File.WriteAllText(Path.Combine(dir, "sub", "props.sldprt"), "<document type='1'><configuration name='Default' /><property configuration='' name='Material' value='Steel' /></document>");
+        ModelDoc2 model = DocumentHelper.FindDocument(dir + "/sub\\props.sldprt");   // the tool parts its path at '\'
+        string drawingPath = Path.Combine(dir, "sheet.slddrw");
+        File.WriteAllText(drawingPath, "<document type='3' />");
+        SwDocument drawing = (SwDocument)DocumentHelper.FindDocument(drawingPath);
+        int errors = 0;
+        app.ActivateDoc2(model.GetPathName(), false, ref errors);
+        StateTracking.TrackedState state = StateTracking.TrackedState.GetOrCreateState(this);
+        state.Label = model;
+        state.Tag = drawing;
+        int rebuilds = drawing.RebuildCount;
+        Form form = (Form)AppMonitor.FindOrCreateForm(686, false);
+        Field<Button>(form, "control01").PerformClick();
+        ((System.Collections.Hashtable)StateTracking.TrackedState.StateTable).Remove(this);
+        Assert.Contains("S9452MaterialS20218Steel", File.ReadAllText(Path.Combine(dir, "subS261188")));
+        Assert.Equal(rebuilds + 1, drawing.RebuildCount);
+    }
+
+    [Fact]
+    public void Weldment_options_ticked_labels_make_the_result_text_and_mode_2_hides_the_path_captions()
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(687, false);
+        form.Show();
+        Application.DoEvents();
+        GroupBox options = Field<GroupBox>(form, "optionsGroupBox");
+        CheckBox first = (CheckBox)options.Controls[0];
+        CheckBox second = (CheckBox)options.Controls[1];
+        foreach (CheckBox box in new[] { first, second, first })
+        {
+            box.Checked = !box.Checked;   // a click toggles first, then the handler reads the new state
+            Call(form, "OptionCheckBox_MouseClick", box, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        }
+        Assert.Equal(second.Text, Field<TextBox>(form, "selectionTextBox").Text);
+        Field<Button>(form, "otherControl1").PerformClick();
+        Assert.Equal(second.Text, ((WeldmentTools.WeldmentForm)form).GetResultText());
+        Assert.True(Field<Label>(form, "extraControl1").Visible);
+        using (WeldmentTools.WeldmentForm authorMode = new WeldmentTools.WeldmentForm(2))
+        {
+            authorMode.Show();
+            Assert.False(Field<Label>(authorMode, "extraControl1").Visible);
+            Assert.Equal("DD\\M.S", authorMode.BuildPath("DD\\part.sldprt", "M", ".S"));
+        }
+    }
+
+    [Fact]
+    public void Toolbar_options_run_counts_the_dependencies_apply_writes_the_thickness_and_disable_locks_the_scope()
+    {
+        string sub = Path.Combine(dir, "sub.sldasm");
+        File.WriteAllText(sub, "<document type='2'><configuration name='Default' /><component name='x-1' path='" + Path.Combine(dir, "x.sldprt") +
+            "' configuration='Default' /><component name='y-1' path='" + Path.Combine(dir, "y.sldprt") + "' configuration='Default' /></document>");
+        string top = Path.Combine(dir, "top.sldasm");
+        File.WriteAllText(top, "<document type='2'><configuration name='Default' /><component name='sub-1' path='" + sub +
+            "' configuration='Default' /><component name='a-1' path='" + Path.Combine(dir, "a.sldprt") + "' configuration='Default' /></document>");
+        ModelDoc2 assembly = DocumentHelper.FindDocument(top);
+        Form form = (Form)AppMonitor.FindOrCreateForm(271, false);
+        form.Show();
+        Application.DoEvents();
+        Label result = Field<Label>(form, "formElement10");
+        Field<Button>(form, "formElement4").PerformClick();
+        Assert.EndsWith(" 2", result.Text);   // direct dependencies only
+        Field<RadioButton>(form, "optionControl3").Checked = true;
+        Field<Button>(form, "formElement4").PerformClick();
+        Assert.EndsWith(" 4", result.Text);   // all levels
+        Field<NumericUpDown>(form, "counterUpDown").Value = 3;
+        Field<Button>(form, "formElement5").PerformClick();
+        Assert.Equal("3", assembly.Extension.get_CustomPropertyManager("").Get("S339056"));
+        Field<Button>(form, "formElement7").PerformClick();
+        Assert.False(Field<RadioButton>(form, "optionControl2").Enabled);
+        Field<Button>(form, "formElement6").PerformClick();
+        Assert.True(Field<CheckBox>(form, "optionControl6").Enabled);
+    }
 }

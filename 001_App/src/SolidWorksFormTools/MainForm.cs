@@ -54,14 +54,14 @@ namespace SolidWorksFormTools
         private object resourceText31 = StringTable.GetString(257398);
         private object resourceText32 = StringTable.GetString(257466);
         private object resourceText33 = StringTable.GetString(257558);
-        private object components;
-        private object persistedControl00;
-        private object persistedControl01;
-        internal object control01;
-        private object control02;
-        private object persistedControl11;
-        private object persistedControl12;
-        private object control03;
+        private System.ComponentModel.IContainer components;
+        private CheckBox persistedControl00;
+        private CheckBox persistedControl01;
+        internal Button control01;
+        private LinkLabel control02;
+        private CheckBox persistedControl11;
+        private CheckBox persistedControl12;
+        private LinkLabel control03;
         private object control04;
         private object control05;
         private object control06;
@@ -69,37 +69,37 @@ namespace SolidWorksFormTools
         private object control08;
         private object control09;
         private object control10;
-        private object persistedControl04;
-        private object persistedControl03;
-        private object persistedControl06;
-        private object persistedControl09;
+        private CheckBox persistedControl04;
+        private CheckBox persistedControl03;
+        private CheckBox persistedControl06;
+        private CheckBox persistedControl09;
         private object control11;
         private object control12;
         private object control13;
-        private object persistedControl05;
+        private CheckBox persistedControl05;
         private object control14;
         private object control15;
         private object control16;
         private object control17;
-        private object persistedControl08;
+        private CheckBox persistedControl08;
         private object control18;
         private object control19;
-        private object persistedControl07;
+        private CheckBox persistedControl07;
         private object control20;
         private object control21;
         private object control22;
-        private object persistedControl13;
-        private object persistedControl02;
+        private CheckBox persistedControl13;
+        private CheckBox persistedControl02;
         private object control23;
         private object control24;
-        private object persistedControl10;
+        private TextBox persistedControl10;
         private object control25;
-        private object persistedControl14;
-        private object persistedControl15;
+        private CheckBox persistedControl14;
+        private CheckBox persistedControl15;
         private object control26;
         private object control27;
         private object control28;
-        private object toolbarHost;
+        private Panel toolbarHost;
         private object control29;
         private object resourceText34 = StringTable.GetString(257650);
         private object resourceText35 = StringTable.GetString(257742);
@@ -328,12 +328,12 @@ namespace SolidWorksFormTools
             string keyPrefix = pathParts[1].ToLower() + StringTable.GetString(9452);
             // false and null are passed straight through to the reader; the list is walked in the
             // order it is returned.
-            List<ConfigHolder> properties = CustomPropertyReader.GetPropertyList(propertyManager, false, null);
+            List<ConfigHolder> properties = CustomPropertyReader.ReadProperties(propertyManager, false, null);
             foreach (ConfigHolder property in properties)
             {
                 // A label that repeats, after the prefix is added, overwrites the earlier value,
                 // so the last property in the list wins.
-                settingsFile.SetValue(keyPrefix + property.Label, property.ProtectedSecondary);
+                settingsFile.SetValue(keyPrefix + property.Label, (string)property.ProtectedSecondary);
             }
         }
 
@@ -391,7 +391,7 @@ namespace SolidWorksFormTools
             DrawingDimensionForm form = new DrawingDimensionForm(4);
             if (form.ShowDialog() == DialogResult.OK)
             {
-                ((Control)this.persistedControl10).Text = ((string)form.GetEditedValue()).Replace((string)StringTable.GetString(104042), Environment.NewLine);
+                ((Control)this.persistedControl10).Text = ((string)form.GetNoteText()).Replace((string)StringTable.GetString(104042), Environment.NewLine);
             }
         }
     }

@@ -76,35 +76,35 @@ namespace SwToolbarOptions
 
 		private object resourceText24;
 
-		private object components;
+		private System.ComponentModel.IContainer components;
 
-		private object optionControl4;
+		private RadioButton optionControl4;
 
-		private object optionControl3;
+		private RadioButton optionControl3;
 
-		internal object SharedTooltip;
+		internal ToolTip SharedTooltip;
 
-		private object primaryOptionControl;
+		private CheckBox primaryOptionControl;
 
-		private object formElement4;
+		private Button formElement4;
 
-		private object formElement5;
+		private Button formElement5;
 
-		private object counterUpDown;
+		private NumericUpDown counterUpDown;
 
-		private object formElement6;
+		private Button formElement6;
 
-		private object formElement7;
+		private Button formElement7;
 
-		private object formElement8;
+		private Button formElement8;
 
-		private object formElement9;
+		private LinkLabel formElement9;
 
-		private object optionControl2;
+		private RadioButton optionControl2;
 
-		private object formElement10;
+		private Label formElement10;
 
-		private object bomSummaryControl;
+		private TextBox bomSummaryControl;
 
 		private object formElement11;
 
@@ -112,7 +112,7 @@ namespace SwToolbarOptions
 
 		private object formElement13;
 
-		private object optionControl6;
+		private CheckBox optionControl6;
 
 		private object formElement14;
 
@@ -151,8 +151,8 @@ namespace SwToolbarOptions
 			resourceText24 = GetResourceById(335614);
 			// The style is applied before InitializeComponent, so designer settings made there
 			// take precedence over it.
-			ApplyFormStyle(this);
 			InitializeComponent();
+			bomExporter = new BomExport3.BomExporter(1);
 			// This must follow InitializeComponent, because PersistedControls casts the fields
 			// that InitializeComponent fills in. Called earlier, the array would hold nulls.
 			AttachControls(PersistedControls, windowKey);
@@ -247,7 +247,7 @@ namespace SwToolbarOptions
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnSettingsButtonClick(object sender, EventArgs e)
 		{
-			SettingsApp.SettingsForm settingsForm = new SettingsApp.SettingsForm(HostTag);
+			SettingsApp.MainForm settingsForm = new SettingsApp.MainForm();
 			// The parts-list summary is refreshed only when the dialog returns OK. Cancel or close
 			// leaves the current text unchanged.
 			if (ShowFormDialog(settingsForm) == DialogResult.OK)
@@ -417,7 +417,7 @@ namespace SwToolbarOptions
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int ReadIntOption(object target, int defaultValue)
 		{
-			return AppHelpers.ShellHelper.ParseTagOrDefault(target, defaultValue);
+			return AppHelpers.ShellHelper.ParseTagOrDefault((Form)target, defaultValue);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -460,13 +460,13 @@ namespace SwToolbarOptions
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void CommitEdit(object exporter)
 		{
-			((BomExport3.BomExporter)exporter).CommitEdit();
+			((BomExport3.BomExporter)exporter).Reload();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ReadEditValue(object exporter)
 		{
-			return ((BomExport3.BomExporter)exporter).ReadEditValue();
+			return ((BomExport3.BomExporter)exporter).GetResult();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -520,36 +520,6 @@ namespace SwToolbarOptions
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void AttachAssembly(object inspector, object assembly)
-		{
-			((SolidWorksComponents.AssemblyInspector)inspector).AttachAssembly((SolidWorks.Interop.sldworks.AssemblyDoc)assembly);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void InsertItem(int first, int second, object item)
-		{
-			ComHelpers.CutListCounter.InsertItem(first, second, item);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool HasActiveSelection()
-		{
-			return Factories.SettingsStore2.HasActiveSelection();
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool ContainsItem(object items, int value)
-		{
-			return ComHelpers.CutListCounter.ContainsItem(items, value);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static RuntimeTypeHandle GetTypeHandleByToken(int token)
-		{
-			return MetadataTokens.TokenResolver.GetTypeHandle(token);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Type GetTypeFromHandle(RuntimeTypeHandle handle)
 		{
 			return Type.GetTypeFromHandle(handle);
@@ -559,12 +529,6 @@ namespace SwToolbarOptions
 		internal static object ConvertValue(CSharpBinderFlags flags, Type type, Type context)
 		{
 			return Microsoft.CSharp.RuntimeBinder.Binder.Convert(flags, type, context);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool IsValidValue(object value)
-		{
-			return PptAuthorAddin.PptAddinSettings.IsValidValue(value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -606,12 +570,6 @@ namespace SwToolbarOptions
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool ContainsFlag(object value, bool flag)
-		{
-			return SiteCache.PageStore.ContainsFlag(value, flag);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetDocumentKind(object value)
 		{
 			return SolidWorksDocumentTools.DocumentHelper.ClassifyDocumentKind(value);
@@ -642,12 +600,6 @@ namespace SwToolbarOptions
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool CompareValues(object first, object second, object third)
-		{
-			return SolidWorksPropertyTools.PropertyHelper.CompareValues(first, second, third);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void MarkDocumentDirty(object modelDoc)
 		{
 			((SolidWorks.Interop.sldworks.IModelDoc2)modelDoc).SetSaveFlag();
@@ -658,18 +610,6 @@ namespace SwToolbarOptions
 		{
 			// Null arguments are treated as empty strings.
 			return string.Concat((string)first, (string)second);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void ReleaseHandle(object value)
-		{
-			ErrorReporting.ErrorLogger.ReleaseHandle(value);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetSelectedDocument()
-		{
-			return Factories.SettingsStore2.GetSelectedDocument();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -700,18 +640,6 @@ namespace SwToolbarOptions
 		internal static object GetUtf8Encoding()
 		{
 			return System.Text.Encoding.UTF8;
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object CombineFlags(bool first, bool second)
-		{
-			return SiteCache.PageStore.CombineFlags(first, second);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void DetachObject(object value)
-		{
-			ErrorReporting.ErrorLogger.DetachObject(value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -934,12 +862,6 @@ namespace SwToolbarOptions
 		internal static void SetFlatStyle(object control, FlatStyle value)
 		{
 			((ButtonBase)control).FlatStyle = value;
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetIconResource()
-		{
-			return swtoolbar.Properties.Resources.GetIconImage();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

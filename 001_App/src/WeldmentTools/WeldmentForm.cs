@@ -25,27 +25,27 @@ namespace WeldmentTools
 		private object resourceText12;
 		private object resourceText13;
 		private object resourceText14;
-		private object components;
-		private object otherControl1;
-		private object otherControl2;
-		private object selectionTextBox;
-		private object settingControl1;
-		private object settingControl2;
-		private object settingControl3;
-		private object otherControl3;
-		private object optionsGroupBox;
-		private object extraControl1;
-		private object extraControl3;
-		private object extraControl4;
-		private object extraControl2;
-		private object extraControl5;
-		private object otherControl4;
-		private object otherControl5;
-		private object otherControl6;
-		private object settingControl5;
-		private object settingControl4;
-		private object otherControl7;
-		private object otherControl8;
+		private System.ComponentModel.IContainer components;
+		private Button otherControl1;
+		private Button otherControl2;
+		private TextBox selectionTextBox;
+		private CheckBox settingControl1;
+		private CheckBox settingControl2;
+		private CheckBox settingControl3;
+		private LinkLabel otherControl3;
+		private GroupBox optionsGroupBox;
+		private Label extraControl1;
+		private Label extraControl3;
+		private Label extraControl4;
+		private Label extraControl2;
+		private Label extraControl5;
+		private Label otherControl4;
+		private Label otherControl5;
+		private Label otherControl6;
+		private TextBox settingControl5;
+		private TextBox settingControl4;
+		private Label otherControl7;
+		private Label otherControl8;
 		private object resourceText15;
 		private object resourceText16;
 		private object resourceText17;
@@ -124,6 +124,7 @@ namespace WeldmentTools
 			WeldmentForm.InitializeForm(this);
 			InitializeOptions();
 			settingsSuffix = number.ToString();
+			WeldmentForm.CompareObjects(this.GetSettingControls(), WeldmentForm.ConcatStrings(WeldmentForm.GetResourceString(302698), settingsSuffix));
 			if (number == 2)
 			{
 				WeldmentForm.SetVisible(extraControl1, false);
@@ -132,7 +133,7 @@ namespace WeldmentTools
 				WeldmentForm.SetVisible(extraControl4, false);
 				WeldmentForm.SetVisible(extraControl5, false);
 			}
-			solidWorksHelpers = new SolidWorksSheetMetalTools.SolidWorksHelpers();
+			solidWorksHelpers = new SheetMetalTools.SheetMetalHelper();
 			// Runs last so resultText already matches the initial control state if GetResultText
 			// is never called.
 			UpdateResultText();
@@ -180,7 +181,7 @@ namespace WeldmentTools
 					Control control = (Control)WeldmentForm.GetCurrentItem(enumerator);
 					// Exact type match, so subclasses of the target type are skipped, and the cast
 					// below cannot fail.
-					if (!WeldmentForm.TypesEqual(control.GetType(), WeldmentForm.GetTypeFromHandle(WeldmentForm.GetTypeHandle(16777249))))
+					if (!WeldmentForm.TypesEqual(control.GetType(), typeof(CheckBox)))
 					{
 						continue;
 					}
@@ -598,12 +599,6 @@ namespace WeldmentTools
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static RuntimeTypeHandle GetTypeHandle(int token)
-		{
-			return MetadataTokens.TokenResolver.GetTypeHandle(token);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Type GetTypeFromHandle(RuntimeTypeHandle handle)
 		{
 			return Type.GetTypeFromHandle(handle);
@@ -672,7 +667,7 @@ namespace WeldmentTools
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object RunModelSearch(object helpers, object model, object name)
 		{
-			return ((SolidWorksSheetMetalTools.SolidWorksHelpers)helpers).FindFeatureContainingName((ModelDoc2)model, (string)name);
+			return ((SheetMetalTools.SheetMetalHelper)helpers).FindFeatureInList((ModelDoc2)model, (string)name);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -709,18 +704,6 @@ namespace WeldmentTools
 		internal static DateTime GetNow()
 		{
 			return DateTime.Now;
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object InvokeMethodFive(object first, object second, object third, object fourth, object fifth)
-		{
-			return SolidWorksPropertyTools.PropertyHelper.ResolveExpandedValue(first, second, third, fourth, fifth);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object InvokeMethodTwo(object first, object second)
-		{
-			return SolidWorksPropertyTools.PropertyHelper.RbBLAnnnAc3(first, second);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

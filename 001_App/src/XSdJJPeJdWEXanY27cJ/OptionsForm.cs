@@ -63,7 +63,6 @@ namespace XSdJJPeJdWEXanY27cJ
             this.caption37 = LookupString(198988);
             // InitializeFormBase runs before InitializeComponent. LoadOptions runs last, after
             // settingsFile is set, so the options are loaded from the passed file.
-            InitializeFormBase(this);
             InitializeComponent();
             this.settingsFile = settingsFile;
             this.LoadOptions();
@@ -116,7 +115,6 @@ namespace XSdJJPeJdWEXanY27cJ
             this.caption35 = LookupString(198832);
             this.caption36 = LookupString(4018);
             this.caption37 = LookupString(198988);
-            InitializeFormBase(this);
             InitializeComponent();
             // settingsFile must be assigned before LoadOptions runs, as in the other constructor.
             this.settingsFile = settingsFile;
@@ -309,7 +307,7 @@ namespace XSdJJPeJdWEXanY27cJ
                         // Reads the chosen property names from the given configuration. Each name
                         // can add up to two "name<sep>value" entries, and the property rules below
                         // are tested against those entries.
-                        List<ConfigHolder> configurationProperties = App.CustomProperties.CustomPropertyReader.HQCYglN3MR4(document, configuration, this.firstFilterPropertyNames);
+                        List<ConfigHolder> configurationProperties = App.CustomProperties.CustomPropertyReader.GetConfigurationProperties(document, configuration, this.firstFilterPropertyNames);
                         this.AddPropertyEntries(configurationProperties, ref entries);
                     }
 
@@ -318,7 +316,7 @@ namespace XSdJJPeJdWEXanY27cJ
                         // An empty configuration name reads the file-level properties. With both
                         // flags set, the entries from the configuration and from the file go into
                         // one list, so a rule can match either source.
-                        List<ConfigHolder> fileProperties = App.CustomProperties.CustomPropertyReader.HQCYglN3MR4(document, "", this.firstFilterPropertyNames);
+                        List<ConfigHolder> fileProperties = App.CustomProperties.CustomPropertyReader.GetConfigurationProperties(document, "", this.firstFilterPropertyNames);
                         this.AddPropertyEntries(fileProperties, ref entries);
                     }
 
@@ -396,13 +394,13 @@ namespace XSdJJPeJdWEXanY27cJ
                 {
                     if (this.checkConfigurationProperties)
                     {
-                        List<ConfigHolder> configurationProperties = App.CustomProperties.CustomPropertyReader.HQCYglN3MR4(document, configuration, this.secondFilterPropertyNames);
+                        List<ConfigHolder> configurationProperties = App.CustomProperties.CustomPropertyReader.GetConfigurationProperties(document, configuration, this.secondFilterPropertyNames);
                         this.AddPropertyEntries(configurationProperties, ref entries);
                     }
 
                     if (this.checkFileProperties)
                     {
-                        List<ConfigHolder> fileProperties = App.CustomProperties.CustomPropertyReader.HQCYglN3MR4(document, "", this.secondFilterPropertyNames);
+                        List<ConfigHolder> fileProperties = App.CustomProperties.CustomPropertyReader.GetConfigurationProperties(document, "", this.secondFilterPropertyNames);
                         this.AddPropertyEntries(fileProperties, ref entries);
                     }
 
@@ -500,7 +498,7 @@ namespace XSdJJPeJdWEXanY27cJ
         private object caption14;
         private object settingsFile;
         private object settingsKey;
-        private object statusLabel;
+        private System.Windows.Forms.Label statusLabel;
         internal int ExportMode = 0;
         private bool checkConfigurationProperties;
         private bool checkFileProperties;
@@ -541,32 +539,32 @@ namespace XSdJJPeJdWEXanY27cJ
         private object caption35;
         private object caption36;
         private object caption37;
-        private object components;
-        private object optionInput1;
-        private object formControl1;
-        private object checkBoxOption1;
-        private object tabControlFilters;
-        private object formControl2;
-        private object formControl3;
-        private object optionInput4;
-        private object optionControl1;
-        private object optionControl2;
-        private object formControl4;
-        private object optionInput2;
-        private object optionInput3;
-        private object checkBoxOption2;
-        private object radioButtonFirstFilter;
-        private object radioButtonSecondFilter;
-        private object checkBoxOption3;
-        private object checkBoxOption4;
-        private object optionControl4;
-        private object optionControl3;
-        private object optionControl5;
-        private object radioButtonNoFilter;
-        private object radioButtonMode0;
-        private object formControl5;
-        private object radioButtonMode2;
-        private object radioButtonMode1;
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.TextBox optionInput1;
+        private System.Windows.Forms.Button formControl1;
+        private System.Windows.Forms.CheckBox checkBoxOption1;
+        private System.Windows.Forms.TabControl tabControlFilters;
+        private System.Windows.Forms.TabPage formControl2;
+        private System.Windows.Forms.TabPage formControl3;
+        private System.Windows.Forms.TextBox optionInput4;
+        private System.Windows.Forms.CheckBox optionControl1;
+        private System.Windows.Forms.CheckBox optionControl2;
+        private System.Windows.Forms.LinkLabel formControl4;
+        private System.Windows.Forms.TextBox optionInput2;
+        private System.Windows.Forms.TextBox optionInput3;
+        private System.Windows.Forms.CheckBox checkBoxOption2;
+        private System.Windows.Forms.RadioButton radioButtonFirstFilter;
+        private System.Windows.Forms.RadioButton radioButtonSecondFilter;
+        private System.Windows.Forms.CheckBox checkBoxOption3;
+        private System.Windows.Forms.CheckBox checkBoxOption4;
+        private System.Windows.Forms.CheckBox optionControl4;
+        private System.Windows.Forms.CheckBox optionControl3;
+        private System.Windows.Forms.CheckBox optionControl5;
+        private System.Windows.Forms.RadioButton radioButtonNoFilter;
+        private System.Windows.Forms.RadioButton radioButtonMode0;
+        private System.Windows.Forms.GroupBox formControl5;
+        private System.Windows.Forms.RadioButton radioButtonMode2;
+        private System.Windows.Forms.RadioButton radioButtonMode1;
         #endregion
         #region supporting methods
         internal static void InitializeLibrary()
@@ -700,10 +698,6 @@ namespace XSdJJPeJdWEXanY27cJ
         internal static object AddObjects(object first, object second)
         {
             return TextFormatting.MessageTemplates.FormatPair(first, second);
-        }
-        internal static object GetCollection(object value)
-        {
-            return DocumentAutomation.SolidWorksDocumentUtils.JCLhialEbr(value);
         }
         internal static object ToArrayOf(object value)
         {
