@@ -618,4 +618,130 @@ public class R4ATests
         // The ten options are stored under the form's settings key when it closes.
         Assert.Contains("r4a-name-template", SettingsStore.SettingsManager.ReadStringSetting(StringResources.StringTable.GetString(415980)));
     }
+
+    /// <summary>Opens the sheet-stamp tool (747) as the launcher does, with one drawing (NUMBER = D-1) in its tool panel.</summary>
+    private static Form OpenSheetSetup(string path, out DrawingDocument drawing)
+    {
+        drawing = ActiveDrawing(path);
+        drawing.PropertiesOf("")["NUMBER"] = "D-1";
+        Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(747, false);
+        form.Show();
+        Application.DoEvents();
+        Field<SwToolbarForms.ToolbarForm>(form, "toolbarForm").AddFiles(new[] { path });
+        // [NUMBER] names the property; its marker is the name between the placeholders of the hidden texts 9662 and 9668.
+        Field<TextBox>(form, "sheetNamesTextBox").Text = "[NUMBER] No. S9662NUMBERS9668";
+        return form;
+    }
+
+    private static List<string> SheetNotes(DrawingDocument drawing, string sheet)
+    {
+        return drawing.Sheets.Single(s => s.Name == sheet).SheetView.Notes.Select(n => n.GetText()).ToList();
+    }
+
+    [Fact]
+    public void SheetSetup_StampsTheFilledInTextAsNoteAndQrCodeOnEverySheetAndNumbersThePages()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "r4a-stamp-" + Guid.NewGuid().ToString("N") + ".slddrw");
+        Form form = OpenSheetSetup(path, out DrawingDocument drawing);
+        try
+        {
+            Assert.Same(Field<SwToolbarForms.ToolbarForm>(form, "toolbarForm").PresentationHost, Field<Panel>(form, "toolbarHostPanel").Controls[0]);
+            Field<Button>(form, "control03").PerformClick();
+            Assert.Equal(Path.GetFileName(path) + ": done", Field<SwToolbarForms.ToolbarForm>(form, "toolbarForm").OutputTextBox.Lines.Last());
+            Assert.Contains(SheetNotes(drawing, "Sheet1"), t => t.EndsWith("No. D-1"));
+            Assert.Contains(SheetNotes(drawing, "Sheet2"), t => t.EndsWith("No. D-1"));
+            // Rebuilt and saved (the drawing had no file before the run).
+            Assert.True(File.Exists(path));
+            // The QR code goes onto each sheet, 25 mm (spacing 25 x 0.001) in from the lower right corner.
+            Field<Button>(form, "control02").PerformClick();
+            Assert.Equal(new[] { "Sheet1", "Sheet2" }, drawing.SketchPictures.Select(p => p.Sheet).ToArray());
+            Assert.True(File.Exists(drawing.SketchPictures[0].FileName));
+            Assert.Equal(0.025, drawing.SketchPictures[0].Y, 6);
+            // Page numbers: first page 1, three digits by default.
+            Field<Button>(form, "control05").PerformClick();
+            Assert.Contains(SheetNotes(drawing, "Sheet1"), t => t.EndsWith("001"));
+            Assert.Contains(SheetNotes(drawing, "Sheet2"), t => t.EndsWith("002"));
+            Assert.Equal("Sheet1", ((Sheet)drawing.GetCurrentSheet()).GetName());
+        }
+        finally
+        {
+            form.Close();
+            File.Delete(path);
+        }
+    }
+
+    [Fact]
+    public void SheetSetup_RefusesAnEmptyText_FailsANonDrawingOnItsLine_StoresTheOptionsOnClose()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "r4a-stamp-" + Guid.NewGuid().ToString("N") + ".slddrw");
+        Form form = OpenSheetSetup(path, out DrawingDocument drawing);
+        try
+        {
+            Field<TextBox>(form, "sheetNamesTextBox").Text = "";
+            string notice = null;
+            Timer closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { notice = f.Text; f.Close(); } };
+            closer.Start();
+            Field<Button>(form, "control03").PerformClick();
+            closer.Stop();
+            Assert.NotNull(notice);
+            Assert.Empty(SheetNotes(drawing, "Sheet1"));
+
+            SldWorksApplication app = (SldWorksApplication)BinderServices.SolidWorksSessionManager.GetSldWorksInstance();
+            PartDocument part = new PartDocument(app, "/tmp/r4a-stamp-part.sldprt");
+            app.Documents.Add(part);
+            Field<SwToolbarForms.ToolbarForm>(form, "toolbarForm").AddFiles(new[] { "/tmp/r4a-stamp-part.sldprt" });
+            Field<TextBox>(form, "sheetNamesTextBox").Text = "r4a-stamp-text";
+            Field<Button>(form, "control03").PerformClick();
+            // The part is no drawing: its line carries the placeholder of the hidden text 38104; the drawing is stamped.
+            Assert.Equal("r4a-stamp-part.sldprt: S38104", Field<SwToolbarForms.ToolbarForm>(form, "toolbarForm").OutputTextBox.Lines.Last());
+            Assert.Contains(SheetNotes(drawing, "Sheet2"), t => t.EndsWith("r4a-stamp-text"));
+        }
+        finally
+        {
+            form.Close();
+            File.Delete(path);
+        }
+        // The 19 option controls are stored under the form's section (hidden text 37948) on closing.
+        Assert.Contains("r4a-stamp-text", SettingsStore.SettingsManager.ReadStringSetting("S37948"));
+    }
+
+    [Fact]
+    public void PptAuthorToolbar_StampsTheFilledInTextOnEverySheet_RefusesAnEmptyText()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "r4a-ppt-" + Guid.NewGuid().ToString("N") + ".slddrw");
+        DrawingDocument drawing = ActiveDrawing(path);
+        drawing.PropertiesOf("")["NUMBER"] = "D-2";
+        Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(748, false);
+        form.Show();
+        Application.DoEvents();
+        try
+        {
+            AuthorPanelTools.ProgressDialog panel = Field<AuthorPanelTools.ProgressDialog>(form, "progressDialog");
+            panel.AddFiles(new[] { path });
+            // [NUMBER] names the property; its marker is the name between the placeholders of the hidden texts 3960 and 3954.
+            Field<TextBox>(form, "sheetTextBox").Text = "[NUMBER] No. S3960NUMBERS3954";
+            Field<Button>(form, "formControl4").PerformClick();
+            Assert.Equal(Path.GetFileName(path) + ": done", panel.OutputTextBox.Lines.Last());
+            Assert.Contains(SheetNotes(drawing, "Sheet2"), t => t.EndsWith("No. D-2"));
+            Field<Button>(form, "formControl1").PerformClick();
+            Assert.Equal(2, drawing.SketchPictures.Count);
+
+            Field<TextBox>(form, "sheetTextBox").Text = "";
+            string notice = null;
+            Timer closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { notice = f.Text; f.Close(); } };
+            closer.Start();
+            Field<Button>(form, "formControl3").PerformClick();
+            closer.Stop();
+            Assert.NotNull(notice);
+            Assert.Single(SheetNotes(drawing, "Sheet1"));
+        }
+        finally
+        {
+            form.Close();
+            File.Delete(path);
+        }
+    }
 }
+

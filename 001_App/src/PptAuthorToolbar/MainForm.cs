@@ -124,35 +124,35 @@ namespace PptAuthorToolbar
         private object caption57;
         private object caption58;
         private object caption59;
-        private object components;
-        private object formControl1;
-        private object sheetTextBox;
-        private object tabControl;
-        private object formControl2;
-        private object formControl3;
-        private object formControl4;
-        private object errorCorrectionBox;
-        private object formControl5;
-        private object formControl6;
+        private IContainer components;
+        private Button formControl1;
+        private TextBox sheetTextBox;
+        private TabControl tabControl;
+        private Button formControl2;
+        private Button formControl3;
+        private Button formControl4;
+        private ComboBox errorCorrectionBox;
+        private Button formControl5;
+        private LinkLabel formControl6;
         private object formControl7;
-        private object encodeModeBox;
+        private ComboBox encodeModeBox;
         private object formControl8;
-        private object versionInput;
-        private object scaleInput;
-        private object encodingTextBox;
+        private NumericUpDown versionInput;
+        private NumericUpDown scaleInput;
+        private ComboBox encodingTextBox;
         private object formControl9;
-        private object marginFourRadio;
-        private object settingControl8;
-        private object marginTwoRadio;
-        private object marginOneRadio;
-        private object sizeToleranceInput;
-        private object toleranceInput;
+        private RadioButton marginFourRadio;
+        private RadioButton settingControl8;
+        private RadioButton marginTwoRadio;
+        private RadioButton marginOneRadio;
+        private NumericUpDown sizeToleranceInput;
+        private NumericUpDown toleranceInput;
         private object formControl10;
         private object formControl11;
         private object formControl12;
         private object formControl13;
-        private object qrModeRadio;
-        private object settingControl2;
+        private RadioButton qrModeRadio;
+        private RadioButton settingControl2;
         private object formControl14;
         private object formControl15;
         private object formControl16;
@@ -164,10 +164,10 @@ namespace PptAuthorToolbar
         private object formControl22;
         private object formControl23;
         private object formControl24;
-        private object settingControl0;
+        private RadioButton settingControl0;
         private object formControl25;
-        private object settingControl16;
-        private object templateModeRadio;
+        private RadioButton settingControl16;
+        private RadioButton templateModeRadio;
         private object formControl26;
         private object formControl27;
         private object formControl28;
@@ -180,13 +180,13 @@ namespace PptAuthorToolbar
         private object formControl35;
         private object formControl36;
         private object formControl37;
-        private object currentSheetTextBox;
+        private TextBox currentSheetTextBox;
         private object formControl38;
-        private object includeHiddenCheckBox;
-        private object dialogHost;
+        private CheckBox includeHiddenCheckBox;
+        private Panel dialogHost;
         private object formControl39;
         internal object sharedHost;
-        private object spacingTextBox;
+        private TextBox spacingTextBox;
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal MainForm()
@@ -304,7 +304,6 @@ namespace PptAuthorToolbar
             caption57 = GetResourceString(146770);
             caption58 = GetResourceString(146822);
             caption59 = GetResourceString(146914);
-            PrepareForm(this);
             InitializeFormLayout();
             // This settings form is only built to produce settingsRecord and is not shown from
             // here.
@@ -772,11 +771,6 @@ namespace PptAuthorToolbar
             return Type.GetTypeFromHandle(c);
         }
         
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static RuntimeTypeHandle GetRuntimeHandle(int token)
-        {
-            return MetadataTokens.TokenResolver.GetTypeHandle(token);
-        }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ConvertWithBinder(CSharpBinderFlags c, Type d, Type e)
@@ -902,12 +896,6 @@ namespace PptAuthorToolbar
             return FileUtilities.FileTools.ParseSearchPattern(c);
         }
         
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object CreateDefaultApp()
-        {
-            // Returns the text produced by NowDateText.
-            return WUF6doapD8pUwvWJJqj.DateContext.NowDateText();
-        }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object InvokeOperation(object c, object d, object e, object o, object @as)
@@ -928,11 +916,6 @@ namespace PptAuthorToolbar
             ShellHelpers.ProcessLauncher.AppendReplacedTwice(c, d, e);
         }
         
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void CopyDocument(object c)
-        {
-            ((IModelDoc2)c).EditCopy();
-        }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool EndsWithText(object c, object d)
@@ -981,11 +964,6 @@ namespace PptAuthorToolbar
             return ((Form)c).ShowDialog();
         }
         
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetDefaultPath()
-        {
-            return Factories.SettingsStore2.GetDefaultPath();
-        }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetControlText(object c, object d)
@@ -1183,11 +1161,6 @@ namespace PptAuthorToolbar
             ((Control)c).BackgroundImageLayout = d;
         }
         
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetToolbarImage()
-        {
-            return swtoolbar.Properties.Resources.GetToolbarImage();
-        }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetButtonImage(object c, object d)

@@ -142,6 +142,8 @@ namespace ProcessMonitor.Utilities
             { 744, () => new ReportGridApp.ReportGridForm(0) },
             { 745, () => new PrintSetup.PrintSetupForm() },
             { 746, () => new PptAuthorAddin.PptAuthorForm("", 0) },
+            { 747, () => new SheetSetup.SheetSetupForm() },
+            { 748, () => new PptAuthorToolbar.MainForm() },
             { 760, () => new App.Automation.ConfigurationForm(0) },
             { 780, () => new DrawingLayout.DrawingLayoutForm() },
             { 800, () => new GridReporting.ResultsForm(new System.Data.DataTable(), null) },

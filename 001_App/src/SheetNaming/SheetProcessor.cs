@@ -5,7 +5,7 @@ using SolidWorks.Interop.sldworks;
 
 namespace SheetNaming
 {
-    class SheetProcessor
+    partial class SheetProcessor
     {
         internal short InitialPageIndex = 1;
         internal int PageDigitCount = 3;
