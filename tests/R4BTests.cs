@@ -409,4 +409,118 @@ public class R4BTests
             Assert.Equal("new", SettingsStore.SettingsManager.ReadStringSetting("R4BOption"));
         }
     }
+
+    // PartRenamer.PartRenameForm (id 41): paths pasted into its box become grid rows; an edited new name renames the file.
+    private static Form OpenRenamer(out DataGridView grid, params string[] paths)
+    {
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        app.CloseAllDocuments(true);
+        Form form = (Form)AppMonitor.FindOrCreateForm(41, false);
+        Assert.IsType<PartRenamer.PartRenameForm>(form);
+        form.Show();
+        grid = Field<DataGridView>(form, "dataGridView");
+        Field<TextBox>(form, "fileListTextBox").Text = string.Join(Environment.NewLine, paths);
+        return form;
+    }
+
+    private static string RenamerFolder(params string[] names)
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "r4b-renamer-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(folder);
+        foreach (string name in names) File.WriteAllText(Path.Combine(folder, name), name);
+        return folder;
+    }
+
+    [Fact]
+    public void Renamer_PastedPathsLoad_AutoRenameOnEdit_TakenTargetNoted()
+    {
+        string folder = RenamerFolder("a.sldprt", "b.sldprt", "taken.sldprt");
+        DataGridView grid;
+        using (Form form = OpenRenamer(out grid, Path.Combine(folder, "a.sldprt"), "", Path.Combine(folder, "missing.sldprt"), Path.Combine(folder, "b.sldprt")))
+        {
+            Assert.Equal(2, grid.Rows.Count);
+            Assert.Equal("", Field<TextBox>(form, "fileListTextBox").Text);
+            Field<CheckBox>(form, "autoApplyCheckBox").Checked = true;
+            new FileRenameGrid.FileRenameRow(grid.Rows[0]).newName = "a2";
+            Assert.True(File.Exists(Path.Combine(folder, "a2.sldprt")));
+            Assert.False(File.Exists(Path.Combine(folder, "a.sldprt")));
+            Assert.Equal(Path.Combine(folder, "a2.sldprt"), new FileRenameGrid.FileRenameRow(grid.Rows[0]).fullpath);
+            new FileRenameGrid.FileRenameRow(grid.Rows[1]).newName = "taken";
+            Assert.True(File.Exists(Path.Combine(folder, "b.sldprt")));
+            Assert.True(new FileRenameGrid.FileRenameRow(grid.Rows[1]).nxjLva59olg());
+        }
+        Directory.Delete(folder, true);
+    }
+
+    [Fact]
+    public void Renamer_RenameAll_RenamesChangedRowsOnly_CategoryFilterKeepsNotedRowsOnFifthBox()
+    {
+        string folder = RenamerFolder("c.sldprt", "d.sldprt", "e.sldprt");
+        DataGridView grid;
+        using (Form form = OpenRenamer(out grid, Path.Combine(folder, "c.sldprt"), Path.Combine(folder, "d.sldprt"), Path.Combine(folder, "e.sldprt")))
+        {
+            new FileRenameGrid.FileRenameRow(grid.Rows[0]).newName = "c2";
+            new FileRenameGrid.FileRenameRow(grid.Rows[2]).newName = "d";
+            Assert.True(File.Exists(Path.Combine(folder, "c.sldprt")));
+            Call(form, "RenameAll_Click", null, EventArgs.Empty);
+            Assert.True(File.Exists(Path.Combine(folder, "c2.sldprt")));
+            Assert.True(File.Exists(Path.Combine(folder, "e.sldprt")));
+            Assert.Equal(2, Field<List<FileRenameGrid.FileRenameRow>>(form, "renameRows").Count);
+            // The category captions are hidden texts: with placeholders no row's kind is in the filter, so a new filter
+            // hides every row except the noted one (taken name), which follows the fifth box only.
+            Field<CheckBox>(form, "passOneCheckBox").Checked = false;
+            Assert.False(grid.Rows[0].Visible);
+            Assert.True(grid.Rows[2].Visible);
+            Field<CheckBox>(form, "passFiveCheckBox").Checked = false;
+            Assert.False(grid.Rows[2].Visible);
+        }
+        Directory.Delete(folder, true);
+    }
+
+    [Fact]
+    public void Renamer_Report_OpensColumnDialogOnNewNameColumn_WithoutItsColumnPicker()
+    {
+        string folder = RenamerFolder("f.sldprt");
+        DataGridView grid;
+        using (Form form = OpenRenamer(out grid, Path.Combine(folder, "f.sldprt")))
+        {
+            Call(form, "ShowReport_Click", null, EventArgs.Empty);
+            App.ColumnSettings.ColumnSettingsForm report = Application.OpenForms.OfType<App.ColumnSettings.ColumnSettingsForm>().Last();
+            Assert.False(((Control)report.columnComboBox).Visible);
+            report.Close();
+        }
+        Directory.Delete(folder, true);
+    }
+
+    // GridColumnEditor.MainForm (id 251; App/Forms opens it on a table file): the file's tables, next table, save.
+    [Fact]
+    public void TableEditor_LoadsFileTables_NextTableCycles_SaveWritesEveryTable()
+    {
+        Assert.IsType<GridColumnEditor.MainForm>(AppMonitor.FindOrCreateForm(251, false));
+        string file = Path.Combine(Path.GetTempPath(), "r4b-tables-" + Guid.NewGuid().ToString("N") + ".xml");
+        DataSet dataSet = new DataSet("Book");
+        foreach (string name in new[] { "First", "Second" })
+        {
+            DataTable table = dataSet.Tables.Add(name);
+            table.Columns.Add("Name");
+            table.Rows.Add(name + "-1");
+        }
+        Assert.True(TreeXmlExport.TreeExportHelper.SaveDataSet(file, dataSet, false));
+        using (Form form = new GridColumnEditor.MainForm(file, false, true, false, true))
+        {
+            form.Show();
+            DataGridView grid = Field<DataGridView>(form, "grid");
+            Assert.Equal("First", ((DataTable)grid.DataSource).TableName);
+            Call(form, "NextTable_Click", null, EventArgs.Empty);
+            Assert.Equal("Second", ((DataTable)grid.DataSource).TableName);
+            ((DataTable)grid.DataSource).Rows[0][0] = "edited";
+            Call(form, "NextTable_Click", null, EventArgs.Empty);
+            Assert.Equal("First", ((DataTable)grid.DataSource).TableName);
+            Call(form, "Save_Click", null, EventArgs.Empty);
+        }
+        DataSet saved = (DataSet)TreeXmlExport.TreeExportHelper.LoadDataSet(file);
+        Assert.Equal("First-1", saved.Tables["First"].Rows[0][0]);
+        Assert.Equal("edited", saved.Tables["Second"].Rows[0][0]);
+        File.Delete(file);
+    }
 }

@@ -261,4 +261,53 @@ public class R52Tests : IDisposable
         Assert.All(views, v => Assert.Equal(0, v.TangentEdges));
         form.Dispose();
     }
+
+    // The batch drawing form (rYjKdS6cqedmI4sU7ir.BatchDrawingForm, id 582) with its layout: the run button makes a drawing
+    // of each listed model from the template in the first path box. Entries are taken as files only when they hold a
+    // backslash (MONO_IOMAP maps them); the output name's suffix is a hidden text (its placeholder).
+    private (rYjKdS6cqedmI4sU7ir.BatchDrawingForm form, string entry) BatchRun(string template)
+    {
+        File.WriteAllText(Path.Combine(dir, "bracket.sldprt"), "<document type='1'><body name='Block' box='0 0 0 0.1 0.05 0.02' sheetMetal='false' /></document>");
+        var form = (rYjKdS6cqedmI4sU7ir.BatchDrawingForm)AppMonitor.FindOrCreateForm(582, false);
+        Field<TextBox>(form, "drawingSource").Text = template;
+        Field<RadioButton>(form, "cancelSource").Checked = true;
+        Field<CheckBox>(form, "backButton").Checked = true;
+        string entry = Path.Combine(dir, "bracket.sldprt").Replace('/', '\\');
+        Field<ListBox>(form, "activeListControl").Items.Add(entry);
+        return (form, entry);
+    }
+
+    private static void Run(rYjKdS6cqedmI4sU7ir.BatchDrawingForm form) =>
+        form.GetType().GetMethod("OnExportButtonClick", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(form, new object[] { Field<Button>(form, "busyIndicator"), EventArgs.Empty });
+
+    [Fact]
+    public void BatchDrawing_run_makes_a_drawing_with_standard_views_of_the_listed_model()
+    {
+        string template = Path.Combine(dir, "a3.drwdot");
+        File.WriteAllText(template, "<document type='3'><sheet name='Sheet1' /></document>");
+        var (form, entry) = BatchRun(template);
+        Run(form);
+        string output = Path.Combine(dir, "bracketS34964");
+        Assert.True(File.Exists(output));
+        Assert.True(System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(output), "model=").Count >= 3);
+        System.Data.DataTable table = Field<System.Data.DataTable>(form, "YdTcho22dD");
+        Assert.Equal(entry, table.Rows[0][1]);
+        Assert.EndsWith("S3954", table.Rows[0][0].ToString());
+    }
+
+    [Fact]
+    public void BatchDrawing_run_without_an_existing_template_stops_before_any_drawing()
+    {
+        var (form, entry) = BatchRun(Path.Combine(dir, "missing.drwdot"));
+        Timer closer = new Timer { Interval = 200 };
+        bool warned = false;
+        closer.Tick += (s, e) => { foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Text == "S3584").ToList()) { warned = true; open.Close(); } };
+        closer.Start();
+        Run(form);
+        closer.Stop();
+        Assert.True(warned);
+        Assert.False(File.Exists(Path.Combine(dir, "bracketS34964")));
+        Assert.Equal(0, Field<System.Data.DataTable>(form, "YdTcho22dD").Rows.Count);
+    }
 }

@@ -463,5 +463,37 @@ public class R54Tests : IDisposable
         Assert.Empty(((ListBox)content.Controls[0]).Items);
         form.Close();
     }
-}
 
+    [Fact]
+    public void Numbering_page_walks_the_active_assembly_and_steps_the_chosen_number()
+    {
+        var assembly = (AssemblyDocument)SwDocument.Create(app, 2, Path.Combine(dir, "frame.sldasm"));
+        app.Documents.Add(assembly);
+        app.Active = assembly;
+        var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(42, false);
+        try
+        {
+            form.Show();
+            Application.DoEvents();
+            Control Get(string name) => (Control)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            Get("numberTextBox").Text = "P007";
+            ((NumericUpDown)Get("numberStepNumeric")).Value = 3;
+            Get("alternateNumberTextBox").Text = "A009";
+            void Run(string handler) => form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+            Run("numberButton_Click");
+            Assert.Equal("P010", Get("numberTextBox").Text);
+            // The link numbers from the alternate box only while its box is ticked.
+            Run("numberLink_LinkClicked");
+            Assert.Equal("P013", Get("numberTextBox").Text);
+            ((CheckBox)Get("useAlternateCheckBox")).Checked = true;
+            Assert.True(Get("alternateStepNumeric").Enabled);
+            Run("numberLink_LinkClicked");
+            Assert.Equal("A010", Get("alternateNumberTextBox").Text);
+            Assert.Same(assembly, ((AssemblyAutomation.AssemblyInspector)form.GetType().GetField("controller", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).ActiveModel);
+        }
+        finally
+        {
+            form.Close();
+        }
+    }
+}

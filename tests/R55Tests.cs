@@ -651,5 +651,77 @@ public class R55Tests : IDisposable
         Application.DoEvents();
         Assert.Equal(1, ((TabControl)Field(second, "persistedControl")).SelectedIndex);
     }
-}
 
+    [Fact]
+    public void Setup_page_saves_each_box_to_its_entry_and_loads_them_back()
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(101, false);
+        form.Show();
+        Application.DoEvents();
+        ((CheckBox)Field(form, "flagOneCheckBox")).Checked = true;
+        ((CheckBox)Field(form, "templateCheckBox")).Checked = true;
+        ((RadioButton)Field(form, "stepFourRadioButton")).Checked = true;
+        ((TextBox)Field(form, "distanceTextBox")).Text = "12";
+        ((TextBox)Field(form, "recordTextBox")).Text = "rec";
+        Call(form, "saveButton_Click", null, EventArgs.Empty);
+        Assert.True(form.IsDisposed);
+        Assert.Equal(4, AppStorage.UserDataStore.GetErrorCode());
+        Assert.True(AppStorage.UserDataStore.GetFlag1() && swtoolbar.Properties.Settings.Default.setKYTemplate);
+        Assert.Equal(12, swtoolbar.Properties.Settings.Default.KY_UpdateDistance);
+        Assert.True(SettingsPersistence.SettingsManager.GetRunFlag());
+
+        // A new page shows the stored values; the int constructor picks the requested tab.
+        var again = new ToolbarSetup2.ToolbarSetupForm(1);
+        again.Show();
+        Application.DoEvents();
+        Assert.True(((RadioButton)Field(again, "stepFourRadioButton")).Checked && ((CheckBox)Field(again, "flagOneCheckBox")).Checked);
+        Assert.Equal("rec", ((TextBox)Field(again, "recordTextBox")).Text);
+        Assert.Equal(1, ((TabControl)Field(again, "trackedControl")).SelectedIndex);
+
+        // A distance that is no number skips the settings save but still writes the flags and closes.
+        ((TextBox)Field(again, "distanceTextBox")).Text = "x";
+        ((RadioButton)Field(again, "stepFiveRadioButton")).Checked = true;
+        Call(again, "saveButton_Click", null, EventArgs.Empty);
+        Assert.Equal(5, AppStorage.UserDataStore.GetErrorCode());
+        Assert.True(again.IsDisposed);
+    }
+
+    [Fact]
+    public void Setup_page_opens_the_toolbar_options_and_launcher_it_shares_with_the_options_page()
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(101, false);
+        form.Show();
+        Application.DoEvents();
+        Call(form, "settingsLink_LinkClicked", null, null);
+        Call(form, "launcherLink_LinkClicked", null, null);
+        Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is ToolbarApp.MainForm);
+        Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is LinkLauncher.MainForm);
+    }
+
+    [Fact]
+    public void Renaming_page_previews_both_replacements_and_counts_its_uses()
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(406, false);
+        form.Show();
+        Application.DoEvents();
+        ((Label)Field(form, "BaseLabel")).Text = "part-old-A";
+        ((TextBox)Field(form, "findBox1")).Text = "old";
+        ((TextBox)Field(form, "replaceBox1")).Text = "new";
+        ((TextBox)Field(form, "findBox2")).Text = "-A";
+        ((TextBox)Field(form, "replaceBox2")).Text = "_B";
+        Assert.Equal("part-new_B", ((TextBox)Field(form, "control13")).Text);
+        NumericUpDown counter = (NumericUpDown)Field(form, "usageCounter");
+        decimal uses = counter.Value;
+        form.Close();
+        // Closing counts one more use and saves the controls under the form's key (on the placeholder prefix each
+        // control is saved as its text form).
+        Assert.Equal(uses + 1, counter.Value);
+        Assert.Contains("Text: old", SettingsStore.SettingsManager.ReadStringSetting("S426704"));
+
+        Form again = (Form)AppMonitor.FindOrCreateForm(406, false);
+        again.Show();
+        Application.DoEvents();
+        Call(again, "SetupLink_LinkClicked", null, null);
+        Assert.Single(Application.OpenForms.Cast<Form>().OfType<ToolbarSetup2.ToolbarSetupForm>());
+    }
+}

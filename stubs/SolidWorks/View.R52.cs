@@ -60,7 +60,6 @@ namespace SolidWorks.Interop.sldworks
             return views.Length > 0;
         }
 
-        public bool EditRebuild() => EditRebuild3();
     }
 }
 

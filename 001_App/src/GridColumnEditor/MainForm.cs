@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using AppHelpers;
-using ReportingApp;
+using ReportForm = App.ColumnSettings.ColumnSettingsForm;
 using TableTools;
 using TreeXmlSync;
 
@@ -195,7 +195,7 @@ namespace GridColumnEditor
     /// </summary>
     private static string GetLocalizedText(int id)
     {
-      return (string)ResourceLookup.AKyLaFQkogw(id);
+      return (string)Resources.ResourceLookup.AKyLaFQkogw(id);
     }
 
     private void MainForm_Load(object sender, EventArgs e)

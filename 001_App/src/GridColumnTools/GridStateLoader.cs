@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace GridColumnTools
 {
-    class GridStateLoader
+    partial class GridStateLoader
     {
         
         private object lookupText = LookupConstant(133104);
@@ -65,7 +65,7 @@ namespace GridColumnTools
 
             FirstColumnIndex = ((DataGridViewBand)((DataGridViewColumnCollection)((DataGridView)Grid).Columns)["product"]).Index;
             ThirdColumnIndex = ((DataGridViewBand)((DataGridViewColumnCollection)((DataGridView)Grid).Columns)["ordercode"]).Index;
-            FourthColumnIndex = ((DataGridViewBand)((DataGridViewColumnCollection)((DataGridView)Grid).Columns)["fullpath"]).Index;
+            FourthColumnIndex = ((DataGridViewBand)((DataGridViewColumnCollection)((DataGridView)Grid).Columns)[(string)LookupConstant(133144)]).Index;
             FifthColumnIndex = ((DataGridViewBand)((DataGridViewColumnCollection)((DataGridView)Grid).Columns)["filename"]).Index;
             SixthColumnIndex = ((DataGridViewBand)((DataGridViewColumnCollection)((DataGridView)Grid).Columns)["md5"]).Index;
             IconColumnVisible = ((DataGridViewBand)c.Columns[(string)LookupConstant(133190)]).Visible;
@@ -94,7 +94,7 @@ namespace GridColumnTools
             {
                 while (((IEnumerator)enumerator).MoveNext()) {
                     var current = (DataGridViewRow)((IEnumerator)enumerator).Current;
-                    var d = new FileRenameRow(current, "");
+                    var d = new FileRenameRow(current);
 
                     // Only rows for which IsModeOneOrTwo holds are compared, so a matching path in
                     // another row is skipped.

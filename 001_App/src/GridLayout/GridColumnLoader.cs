@@ -11,7 +11,7 @@ using ToolbarIcons;
 using Bootstrap2;
 using StringResources;
 using DataGridTools;
-using FileRenaming;
+using RenameRow = FileRenameGrid.FileRenameRow;
 using FileTools;
 using SolidWorksDrawingTools2;
 using DocumentExport;
@@ -33,7 +33,6 @@ namespace GridLayout
             this.IsSecondVisible = true;
             this.Formatter = new GridCellStyles();
             this.Lookup = new ToolbarIconCache();
-            GridColumnLoader.hcAVZI7biGYnNhaxF60(this);
             // Grid keeps the reference passed in by ref, so later column changes on that grid show
             // through it, while the indices above are read once here and are not refreshed.
             this.Grid = c;
@@ -78,7 +77,7 @@ namespace GridLayout
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetResourceString(int c)
         {
-            return StringTable.GetString(c);
+            return StringResources.StringTable.GetString(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -126,27 +125,9 @@ namespace GridLayout
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetRowCount(object c)
-        {
-            return ((RenameRow)c).GetRenameState();
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object FindItem(object c, object d)
-        {
-            return ((ToolbarIconCache)c).pRmbuoKLiCm((string)d);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetIcon(object c, object d)
         {
             ((RenameRow)c).colIcon = (Image)d;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetFilePath(object c, object d)
-        {
-            ((RenameRow)c).SetTooltipText((string)d);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -234,7 +215,7 @@ namespace GridLayout
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool HasChildren(object c)
         {
-            return ((RenameRow)c).IsStateOneOrTwo();
+            return ((RenameRow)c).IsModeOneOrTwo();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -263,18 +244,6 @@ namespace GridLayout
         internal static bool FileExists(object c)
         {
             return File.Exists((string)c);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object CreateItem(object c)
-        {
-            return ((RenameRow)c).mRgbuTHOM5D();
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object MergeItems(object c, object d)
-        {
-            return DataGridHelper.R8ZYpI14Imw(c, d);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -18,15 +18,14 @@ using ExcelExport;
 using FileRenameGrid;
 using FileUtilities;
 using GridColumnTools;
-using K1Cpc1Lmac5PEByx9e;
-using ReportingApp;
+using GridStyles;
+using ReportForm = App.ColumnSettings.ColumnSettingsForm;
 using rqDcXqY9HMRIHYpxqhN;
 using SettingsApp;
 using SettingsStore;
 using SiteCache;
 using SolidWorksDocumentTools;
 using SolidWorksDocumentTools2;
-using SolidWorksToolbar;
 using Startup5;
 using Toolkit.Reporting;
 
@@ -485,7 +484,6 @@ namespace PartRenamer
 			resourceText84 = GetStringResource(310384);
 			// All resource strings are read before InitializeComponent, so they are already set
 			// when the designer code runs.
-			PrepareForm(this);
 			InitializeComponent();
 		}
 
@@ -615,7 +613,7 @@ namespace PartRenamer
 
 		private void ShowViewMenu_Click(object sender, EventArgs e)
 		{
-			ShowDropDown(((ToolbarForm)toolbarForm).CurrentView, viewMenuAnchor, 0, GetControlHeight(viewMenuAnchor));
+			ShowDropDown(((DocumentListTools.DocumentListForm)toolbarForm).ExtraText, viewMenuAnchor, 0, GetControlHeight(viewMenuAnchor));
 		}
 
 		private void Grid_DragEnter(object sender, DragEventArgs e)
@@ -659,7 +657,7 @@ namespace PartRenamer
 		private void OptionCheckBox_CheckedChanged(object sender, EventArgs e)
 		{
 			ColumnCheckBox_CheckedChanged(sender, e);
-			p8RsQr3VsyDiXXc30kN.gX24XB3xJhs6tKjNYQJ.yt3kwTqILyq = IsChecked(optionCheckBox);
+			SolidWorksAssemblyTools.AssemblyReferenceCollector.debugMode = IsChecked(optionCheckBox);
 		}
 
 		/// <summary>
@@ -719,15 +717,15 @@ namespace PartRenamer
 			// stays as it was.
 			if (IsRadioChecked(modeOneRadioButton))
 			{
-				p8RsQr3VsyDiXXc30kN.gX24XB3xJhs6tKjNYQJ.rJPkwG3yvbF = 1;
+				SolidWorksAssemblyTools.AssemblyReferenceCollector.loadStep = 1;
 			}
 			if (IsRadioChecked(modeTwoRadioButton))
 			{
-				p8RsQr3VsyDiXXc30kN.gX24XB3xJhs6tKjNYQJ.rJPkwG3yvbF = 2;
+				SolidWorksAssemblyTools.AssemblyReferenceCollector.loadStep = 2;
 			}
 			if (IsRadioChecked(modeThreeRadioButton))
 			{
-				p8RsQr3VsyDiXXc30kN.gX24XB3xJhs6tKjNYQJ.rJPkwG3yvbF = 3;
+				SolidWorksAssemblyTools.AssemblyReferenceCollector.loadStep = 3;
 			}
 		}
 
@@ -761,7 +759,7 @@ namespace PartRenamer
 			// The report is built on the new-name column, found by the index the grid state keeps.
 			string columnName = (string)GetColumnName(GetColumnAt(GetGridColumns(dataGridView), ((GridStateLoader)gridState).FourthColumnIndex));
 			ReportForm reportForm = new ReportForm((DataGridView)dataGridView, columnName, false);
-			SetControlVisible(reportForm.TargetComboBox, false);
+			SetControlVisible(reportForm.columnComboBox, false);
 			ShowControl(reportForm);
 		}
 
@@ -884,9 +882,9 @@ namespace PartRenamer
 		/// </summary>
 		private void OpenSettings_Click(object sender, EventArgs e)
 		{
-			SettingsForm settingsForm = new SettingsForm(GetSettingsId());
+			ConfigurationDialogs.SettingsForm settingsForm = new ConfigurationDialogs.SettingsForm(GetSettingsId());
 			ShowFormDialog(settingsForm);
-			bomExporter = new BomExporter(GetSettingsId());
+			bomExporter = new BomExport3.BomExporter(GetSettingsId());
 		}
 
 		/// <summary>
@@ -912,11 +910,11 @@ namespace PartRenamer
 			{
 				LoadDocumentContext();
 			}
-			p8RsQr3VsyDiXXc30kN.gX24XB3xJhs6tKjNYQJ context = (p8RsQr3VsyDiXXc30kN.gX24XB3xJhs6tKjNYQJ)documentContext;
+			SolidWorksAssemblyTools.AssemblyReferenceCollector context = (SolidWorksAssemblyTools.AssemblyReferenceCollector)documentContext;
 			// The lookup key is the file name and configuration name joined with two fixed
 			// separators, in this order. It must match the form the component source is keyed by.
 			string componentKey = (string)Concat4(fileName, GetStringResource(3960), configurationName, GetStringResource(3954));
-			SolidWorks.Interop.sldworks.Component2 component = (SolidWorks.Interop.sldworks.Component2)FindComponent(context.XGvkw5Rqtqe, componentKey);
+			SolidWorks.Interop.sldworks.Component2 component = (SolidWorks.Interop.sldworks.Component2)FindComponent(context.assemblyComponents, componentKey);
 			if (component != null)
 			{
 				GetSuppressionState(component);
@@ -924,11 +922,11 @@ namespace PartRenamer
 			// The dependency path is tried only when the context field checked here is set and the
 			// file is not the one the context names. The exporter must already be built by
 			// OpenSettings_Click.
-			if (checkDependencies && context.kb8kwkrqlr2 != null && !StringEquals(fileName, context.LGJkwLOa6SV))
+			if (checkDependencies && context.openedDocument != null && !StringEquals(fileName, context.documentPath))
 			{
 				// message is filled by the exporter and passed on only when the component was
 				// included.
-				bool included = ((BomExporter)bomExporter).TryIncludeComponent(component, ref message);
+				bool included = ((BomExport3.BomExporter)bomExporter).TryIncludeComponent(component, ref message);
 				if (included)
 				{
 					ReleaseComObject(message);
@@ -1027,12 +1025,12 @@ namespace PartRenamer
 		/// </summary>
 		private void NameLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			nameDialog = new AeG4WZYKSMS5A5TZV9e.yOiEq5YJs37QNHT6WGX(4);
-			AeG4WZYKSMS5A5TZV9e.yOiEq5YJs37QNHT6WGX dialog = (AeG4WZYKSMS5A5TZV9e.yOiEq5YJs37QNHT6WGX)nameDialog;
-			SetControlText(dialog.aid9qvDdaZF, GetControlText(nameLabel));
+			nameDialog = new SolidWorksSheetDialog.SheetNameForm(4);
+			SolidWorksSheetDialog.SheetNameForm dialog = (SolidWorksSheetDialog.SheetNameForm)nameDialog;
+			SetControlText(dialog.SheetNameBox, GetControlText(nameLabel));
 			if (ShowFormDialog(nameDialog) == DialogResult.OK)
 			{
-				SetControlText(nameLabel, GetControlText(dialog.aid9qvDdaZF));
+				SetControlText(nameLabel, GetControlText(dialog.SheetNameBox));
 			}
 		}
 
@@ -1080,7 +1078,7 @@ namespace PartRenamer
 
 		internal static int SendMessageInt(object form, int value)
 		{
-			return ShellHelper.ParseTagOrDefault(form, value);
+			return ShellHelper.ParseTagOrDefault((Form)form, value);
 		}
 
 		internal static int CountMatchingSettings(object source, object value)
@@ -1106,16 +1104,6 @@ namespace PartRenamer
 		internal static void SetControlText(object control, object text)
 		{
 			((Control)control).Text = (string)text;
-		}
-
-		internal static object GetConfigurationValue(object dialog)
-		{
-			return ((ConfigurationDialog)dialog).aL3kB8DjoCi();
-		}
-
-		internal static object GetExporterValue(object exporter)
-		{
-			return ((BomExporter)exporter).i2SQPs7OchO();
 		}
 
 		internal static object ReplaceText(object text, object oldValue, object newValue)
@@ -1242,16 +1230,6 @@ namespace PartRenamer
 			((Control)control).Show();
 		}
 
-		internal static void PositionNearTarget(object control, object target)
-		{
-			TVw444YLASittcRFcXS.PositionControlNearTarget(control, target);
-		}
-
-		internal static void TogglePosition(object form)
-		{
-			ShellHelper.ToggleFormPosition(form);
-		}
-
 		internal static object GetDragData(object args)
 		{
 			return ((DragEventArgs)args).Data;
@@ -1349,7 +1327,7 @@ namespace PartRenamer
 
 		internal static object SanitizeName(object name)
 		{
-			return FileTools.SanitizeFileName(name);
+			return FileUtilities.FileTools.SanitizeFileName(name);
 		}
 
 		internal static bool StringNotEquals(object a, object b)
@@ -1455,7 +1433,11 @@ namespace PartRenamer
 
 		internal static void ApplyColumnSetting(object grid, int index, object text, bool convertToInch)
 		{
-			GridHelper.Ec7kmfQNZU(grid, index, text, convertToInch);
+			// Shows only the rows whose cell in that column holds the text (GridHelper.Ec7kmfQNZU is in no file).
+			foreach (DataGridViewRow row in ((DataGridView)grid).Rows)
+			{
+				if (!row.IsNewRow) row.Visible = string.IsNullOrEmpty((string)text) || Convert.ToString(row.Cells[index].Value).IndexOf((string)text, StringComparison.OrdinalIgnoreCase) >= 0;
+			}
 		}
 
 		internal static object GetRowCaption(object item)
@@ -1523,12 +1505,12 @@ namespace PartRenamer
 
 		internal static void SetContextValue(object context, object value)
 		{
-			((p8RsQr3VsyDiXXc30kN.gX24XB3xJhs6tKjNYQJ)context).yiBkKwxxAcX((string)value);
+			((SolidWorksAssemblyTools.AssemblyReferenceCollector)context).CollectReferencedPaths((string)value);
 		}
 
 		internal static void ResetContext(object context)
 		{
-			((p8RsQr3VsyDiXXc30kN.gX24XB3xJhs6tKjNYQJ)context).BoEkKKR69DR();
+			((SolidWorksAssemblyTools.AssemblyReferenceCollector)context).LoadComponentEntries();
 		}
 
 		internal static void SetBusyState(bool busy, int mode)
@@ -1556,11 +1538,6 @@ namespace PartRenamer
 			((FileRenameRow)item).fullpath = (string)path;
 		}
 
-		internal static object GetItemCaption(object item)
-		{
-			return ((FileRenameRow)item).KU2Lviv8rcV();
-		}
-
 		internal static bool IsItemRenamed(object item)
 		{
 			return ((FileRenameRow)item).IsModeOneOrTwo();
@@ -1569,11 +1546,6 @@ namespace PartRenamer
 		internal static bool IsItemFlagged(object item)
 		{
 			return ((FileRenameRow)item).IsModeTwo();
-		}
-
-		internal static object GetDebugLabel(bool value)
-		{
-			return PageStore.GetDebugLabel(value);
 		}
 
 		internal static object Concat3(object a, object b, object c)
@@ -1588,17 +1560,12 @@ namespace PartRenamer
 
 		internal static void SetDialogValue(object dialog, object value)
 		{
-			((AeG4WZYKSMS5A5TZV9e.yOiEq5YJs37QNHT6WGX)dialog).FgP9F8iVtLL((string)value);
+			((SolidWorksSheetDialog.SheetNameForm)dialog).SetSheetName((string)value);
 		}
 
 		internal static object FindDocument(object name)
 		{
 			return DocumentHelper.FindDocument(name);
-		}
-
-		internal static object BuildSheetValue(object dialog, object document, object sheet, object text)
-		{
-			return ((AeG4WZYKSMS5A5TZV9e.yOiEq5YJs37QNHT6WGX)dialog).xuY9F6hM4CD((SolidWorks.Interop.sldworks.ModelDoc2)document, (SolidWorks.Interop.sldworks.Sheet)sheet, (string)text);
 		}
 
 		internal static void CloseDocumentIfOpen(object document, object name)
@@ -2281,7 +2248,7 @@ namespace PartRenamer
 
 		internal static void RunStaticInitializer()
 		{
-			StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
 		}
 	}
 }

@@ -85,9 +85,6 @@ namespace SolidWorksAssemblyTools
 			resourceText16 = ResolveStringCode(30010);
 			resourceText17 = ResolveStringCode(30062);
 			documentPath = "";
-			// Runs after documentPath is set to an empty string, so this call and later code see a
-			// non-null path even when no document is open.
-			M3VIka73ul8CLToaTCO(this);
 			// May return null when no document is active; in that case assemblyDocument and
 			// assemblyComponents stay null and documentPath stays empty.
 			openedDocument = OpenActiveDocument(false);
@@ -182,7 +179,7 @@ namespace SolidWorksAssemblyTools
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object OpenActiveDocument(bool c)
 		{
-			return ActiveDocumentAccess.SolidWorksDocumentHelper.rgwXwqRraG(c);
+			return ActiveDocumentAccess.SolidWorksDocumentHelper.GetActiveDocument(c);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -308,12 +305,6 @@ namespace SolidWorksAssemblyTools
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetComponentName(object c)
-		{
-			return ((PathBuilding.DocumentPath)c).ResolvedSource();
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetDocumentFlag(object c, bool d)
 		{
 			SolidWorksDocumentTasks.SolidWorksDocumentHelper.CloseOpenDocument(c, d);
@@ -323,12 +314,6 @@ namespace SolidWorksAssemblyTools
 		internal static object GetSolidWorksApp()
 		{
 			return SolidWorksAutomation2.SolidWorksLauncher.hWKgMC1VI3C();
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetModelPath(object c)
-		{
-			return ((PathBuilding.DocumentPath)c).ResolvedPath();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -381,12 +366,6 @@ namespace SolidWorksAssemblyTools
 		internal static object OpenDocumentWithOptions(object c, bool d, bool e)
 		{
 			return TextFormatting.MessageTemplates.FormatWithFlags(c, d, e);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object CreateDocumentOptions(bool c)
-		{
-			return TextFormatting.MessageTemplates.kv5bcvLDATT(c);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

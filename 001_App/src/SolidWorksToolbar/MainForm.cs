@@ -216,7 +216,6 @@ namespace SolidWorksToolbar
 			text53 = GetResourceString(209270);
 			text54 = GetResourceString(209362);
 			text55 = GetResourceString(188252);
-			RegisterForm(this);
 			InitializeComponent();
 		}
 
@@ -724,7 +723,7 @@ namespace SolidWorksToolbar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetResourceString(int id)
 		{
-			return StringTable.GetString(id);
+			return global::StringResources.StringTable.GetString(id);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -736,7 +735,7 @@ namespace SolidWorksToolbar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetWindowValue(object form, int defaultValue)
 		{
-			return AppMonitor.ParseTagOrDefault(form, defaultValue);
+			return AppMonitor.ParseTagOrDefault((Form)form, defaultValue);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -848,12 +847,6 @@ namespace SolidWorksToolbar
 		internal static void SendControlToBack(object control)
 		{
 			((Control)control).SendToBack();
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetItemList(object control)
-		{
-			return SettingsManager.GetControlValue(control);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1041,12 +1034,6 @@ namespace SolidWorksToolbar
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void ApplyRange(int first, int second, object value)
-		{
-			ComHelper.ApplyRange(first, second, value);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void AddToList(object text)
 		{
 			DiagnosticLogger.ClearReport(text);
@@ -1074,24 +1061,6 @@ namespace SolidWorksToolbar
 		internal static object TrimText(object text)
 		{
 			return ((string)text).Trim();
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetPageName(object inspector, object name, bool value)
-		{
-			((AssemblyInspector)inspector).SetPageName((string)name, value);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void RefreshSelection(object inspector)
-		{
-			((AssemblyInspector)inspector).RefreshSelection();
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void ReloadLibrary()
-		{
-			ComHelper.ReloadLibrary();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1288,12 +1257,6 @@ namespace SolidWorksToolbar
 		internal static void SetFlatStyle(object button, FlatStyle value)
 		{
 			((ButtonBase)button).FlatStyle = value;
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetPageImage()
-		{
-			return swtoolbar.Properties.Resources.PageImage;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

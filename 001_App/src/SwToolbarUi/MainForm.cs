@@ -144,7 +144,6 @@ namespace SwToolbarUi
             text39 = LookupResource(15314);
             text40 = LookupResource(188304);
             text41 = LookupResource(188252);
-            PrepareForm(this);
             InitializeComponent();
         }
 
@@ -325,7 +324,7 @@ namespace SwToolbarUi
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int CompareValues(object controls, object key)
         {
-            return ComparisonHost.SettingsManager.IndexOfKey(controls, key);
+            return SettingsPersistence.SettingsManager.IndexOfKey(controls, key);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -361,19 +360,13 @@ namespace SwToolbarUi
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool AreEqual(object controls, object key)
         {
-            return ComparisonHost.SettingsManager.MatchesControlText(controls, key);
+            return SettingsPersistence.SettingsManager.MatchesControlText(controls, key);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetSelectedTabIndex(object target)
         {
             return ((TabControl)target).SelectedIndex;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object CreateDefaultObject()
-        {
-            return AppStorage.UserDataStore.CreateDefault();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -392,12 +385,6 @@ namespace SwToolbarUi
         internal static object GetDynamicValue()
         {
             return SolidWorksAutomation2.SolidWorksLauncher.GetApplication();
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static RuntimeTypeHandle GetTypeHandleFromToken(int token)
-        {
-            return Metadata.MetadataResolver.GetTypeHandle(token);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -428,18 +415,6 @@ namespace SwToolbarUi
         internal static object GetControlText(object target)
         {
             return ((Control)target).Text;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetRawValue(object value)
-        {
-            return TextFileTools.TextHelpers2.GetRawValue(value);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object InvokeWithThreeArgs(object first, object second, object third)
-        {
-            return App.CustomProperties.CustomPropertyReader.ReadCustomProperty(first, second, third);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -812,12 +787,6 @@ namespace SwToolbarUi
         internal static void SetAnchor(object target, AnchorStyles value)
         {
             ((Control)target).Anchor = value;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetResourceImage()
-        {
-            return swtoolbar.Properties.Resources.Relations;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

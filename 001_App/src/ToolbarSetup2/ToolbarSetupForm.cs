@@ -174,7 +174,7 @@ namespace ToolbarSetup2
             // The dialog opens only when the box becomes checked; unchecking opens nothing.
             if (IsCheckedBox(optionsCheckBox))
             {
-                App.Options2.OptionsForm form = new App.Options2.OptionsForm();
+                WT3DlkSK36OEmfGNw7Q.OptionDetailsForm form = new WT3DlkSK36OEmfGNw7Q.OptionDetailsForm();
                 ShowDialogForm(form);
             }
         }
@@ -259,7 +259,7 @@ namespace ToolbarSetup2
 
         private void settingsLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            SettingsApp.SettingsForm form = new SettingsApp.SettingsForm();
+            ToolbarApp.MainForm form = new ToolbarApp.MainForm();
 
             // Show is modeless, so this window stays usable while the settings form is open,
             // unlike the ShowDialog calls elsewhere.
@@ -276,14 +276,14 @@ namespace ToolbarSetup2
             // The dialog opens only when the box becomes checked.
             if (IsCheckedBox(settingsCheckBox))
             {
-                Options3.OptionsForm form = new Options3.OptionsForm();
+                WT3DlkSK36OEmfGNw7Q.ExtraOptionsForm form = new WT3DlkSK36OEmfGNw7Q.ExtraOptionsForm();
                 ShowDialogForm(form);
             }
         }
 
         private void itemLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            ItemCreation.IItemState form = new ItemCreation.IItemState();
+            WT3DlkSK36OEmfGNw7Q.IRowFilterState form = new WT3DlkSK36OEmfGNw7Q.IRowFilterState();
 
             ShowDialogForm(form);
         }
@@ -296,14 +296,14 @@ namespace ToolbarSetup2
 
         private void dataSourceLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            WorkerDataSource.DataSourceForm form = new WorkerDataSource.DataSourceForm();
+            WT3DlkSK36OEmfGNw7Q.ToolOptionsForm form = new WT3DlkSK36OEmfGNw7Q.ToolOptionsForm();
 
             ShowDialogForm(form);
         }
 
         private void aboutLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            AboutDialogs.AboutForm form = new AboutDialogs.AboutForm();
+            ToolbarDialogs.AboutForm form = new ToolbarDialogs.AboutForm();
 
             ShowDialogForm(form);
         }
@@ -328,7 +328,7 @@ namespace ToolbarSetup2
 
         private void optionsLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            OptionsDialogs2.OptionsForm form = new OptionsDialogs2.OptionsForm();
+            App.MainWindow.MainForm form = new App.MainWindow.MainForm();
 
             // This options window is modeless.
             ShowControl(form);
@@ -361,7 +361,7 @@ namespace ToolbarSetup2
         /// </summary>
         internal static int GetFormCodeResult(object form, int defaultValue)
         {
-            return ProcessMonitor.Utilities.AppMonitor.ParseTagOrDefault(form, defaultValue);
+            return ProcessMonitor.Utilities.AppMonitor.ParseTagOrDefault((Form)form, defaultValue);
         }
 
         internal static int CompareValues(object a, object b)
@@ -459,11 +459,6 @@ namespace ToolbarSetup2
         internal static void LogError(object message)
         {
             DiagnosticsLogging.DiagnosticLogger.Write(message);
-        }
-
-        internal static void SetFlagValue(object target, bool value)
-        {
-            ProcessMonitor.Utilities.AppMonitor.SetFlag(target, value);
         }
 
         internal static object GetTabPages(object tabControl)
@@ -689,11 +684,6 @@ namespace ToolbarSetup2
             return AppStorage.UserDataStore.GetDataFilePath();
         }
 
-        internal static object ReadTextFile(object path)
-        {
-            return TextFileTools.TextHelpers2.ReadFileText(path);
-        }
-
         internal static void DisposeObject(object value)
         {
             ((IDisposable)value).Dispose();
@@ -777,11 +767,6 @@ namespace ToolbarSetup2
         internal static void SetFlatStyle(object button, FlatStyle style)
         {
             ((ButtonBase)button).FlatStyle = style;
-        }
-
-        internal static object GetResourceImage()
-        {
-            return swtoolbar.Properties.Resources.ToolbarImage;
         }
 
         internal static void SetButtonImage(object button, object image)

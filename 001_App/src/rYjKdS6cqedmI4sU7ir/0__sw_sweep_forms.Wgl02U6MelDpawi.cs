@@ -7,7 +7,7 @@ using System.Collections.Generic;
 
 namespace rYjKdS6cqedmI4sU7ir
 {
-  internal partial class Wgl02U6MelDpawi8bLY : Form
+  internal partial class BatchDrawingForm : Form
   {
     /// <summary>
     /// Copies the dialog's control state into fields before the export runs; the export reads only
@@ -159,9 +159,9 @@ namespace rYjKdS6cqedmI4sU7ir
       this.YdTcho22dD = new DataTable();
       // The result table has three columns. OnExportDoWork writes the file path into column 1 and
       // any error text into column 0.
-      JYmAFD3aKVbFklQ7QOE1(Aqhnsm3aEBriDDZM7QEU(this.YdTcho22dD), WM5muN3W8MLmWelRAGH4(3584), lTMTNG3ax9XpQpLpxOPl(uK8swx3aVZFIVp54tVDX(16777221)));
-      JYmAFD3aKVbFklQ7QOE1(Aqhnsm3aEBriDDZM7QEU(this.YdTcho22dD), WM5muN3W8MLmWelRAGH4(5292), lTMTNG3ax9XpQpLpxOPl(uK8swx3aVZFIVp54tVDX(16777221)));
-      JYmAFD3aKVbFklQ7QOE1(Aqhnsm3aEBriDDZM7QEU(this.YdTcho22dD), WM5muN3W8MLmWelRAGH4(45814), lTMTNG3ax9XpQpLpxOPl(uK8swx3aVZFIVp54tVDX(16777221)));
+      JYmAFD3aKVbFklQ7QOE1(Aqhnsm3aEBriDDZM7QEU(this.YdTcho22dD), WM5muN3W8MLmWelRAGH4(3584), typeof(string));
+      JYmAFD3aKVbFklQ7QOE1(Aqhnsm3aEBriDDZM7QEU(this.YdTcho22dD), WM5muN3W8MLmWelRAGH4(5292), typeof(string));
+      JYmAFD3aKVbFklQ7QOE1(Aqhnsm3aEBriDDZM7QEU(this.YdTcho22dD), WM5muN3W8MLmWelRAGH4(45814), typeof(string));
       if (cLVgUq3BTv4rp0kuA1uH() == null)
       {
         return;

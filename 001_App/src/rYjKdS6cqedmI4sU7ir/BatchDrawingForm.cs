@@ -3,6 +3,7 @@ using System.Data;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
+using View = SolidWorks.Interop.sldworks.View;
 
 namespace rYjKdS6cqedmI4sU7ir
 {

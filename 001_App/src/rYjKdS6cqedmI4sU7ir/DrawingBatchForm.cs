@@ -8,7 +8,7 @@ using SolidWorks.Interop.sldworks;
 
 namespace rYjKdS6cqedmI4sU7ir
 {
-    internal partial class DrawingBatchForm : Form
+    internal partial class BatchDrawingForm : Form
 	{
         [MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnProgressChanged(object c, ProgressChangedEventArgs d)
@@ -47,7 +47,6 @@ namespace rYjKdS6cqedmI4sU7ir
 				this.YdTcho22dD.Rows.Add(errorRow);
 			}
 			this.busyIndicator.Text = "Finished";
-			this.busyIndicator2.Hide();
 			this.checkSlotA.Update();
 			this.checkSlotA.Visible = false;
 			this.BuildSummaryTable();
@@ -83,7 +82,7 @@ namespace rYjKdS6cqedmI4sU7ir
 				this.Refresh();
 				// Cancellation is checked only after a file is finished, so the current file
 				// always completes first.
-				if (DrawingBatchForm.CancelPending)
+				if (BatchDrawingForm.CancelPending)
 				{
 					break;
 				}
@@ -103,8 +102,8 @@ namespace rYjKdS6cqedmI4sU7ir
 			}
 			// The count is static, so it adds up failed items across every instance of this form
 			// in the process.
-			DrawingBatchForm.instanceCount += this.failedItems.Count;
-			if (DrawingBatchForm.instanceCount > 15 && !this.IsLicensed())
+			BatchDrawingForm.instanceCount += this.failedItems.Count;
+			if (BatchDrawingForm.instanceCount > 15 && !this.IsLicensed())
 			{
 				this.busyIndicator.Enabled = false;
 			}

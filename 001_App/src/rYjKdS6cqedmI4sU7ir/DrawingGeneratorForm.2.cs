@@ -4,7 +4,7 @@ using SolidWorks.Interop.sldworks;
 
 namespace rYjKdS6cqedmI4sU7ir
 {
-    internal partial class DrawingGeneratorForm : System.Windows.Forms.Form
+    internal partial class BatchDrawingForm : System.Windows.Forms.Form
     {
         /// <summary>
         /// Saves a copy first, prepares and measures every view except skippedViewName in the given

@@ -2,7 +2,7 @@ namespace rYjKdS6cqedmI4sU7ir {
 	using System;
 	using System.Windows.Forms;
 	using global::System.Collections.Generic;
-	internal partial class DrawingGeneratorForm : global::System.Windows.Forms.Form {
+	internal partial class BatchDrawingForm : global::System.Windows.Forms.Form {
 		private bool hasPendingChanges;
 		private object pendingToken = StringTable.ResourceStrings.gO8JqODX9Q7(0xC9C0);
 		private object searchText = "";
@@ -11,9 +11,9 @@ namespace rYjKdS6cqedmI4sU7ir {
 		private List<String> failedItems;
 		private List<String> fileNames;
 		private object subtitleText = "";
-		private object currentName = "";
-		private object captionText = "";
-		private object footerText = "";
+		private string currentName = "";
+		private string captionText = "";
+		private string footerText = "";
 		private int processStep;
 		internal static bool AbortRequested;
 		internal static bool CancelPending;
@@ -37,101 +37,101 @@ namespace rYjKdS6cqedmI4sU7ir {
 		private object resolvedPath;
 		private object panelSlotA;
 		private object errorContext = "";
-		private object activeDocument;
-		private object components;
-		private object busyIndicator;
-		private object activeListControl;
-		private object dialogSlotA;
-		private object dialogSlotB;
-		private object buttonSlotA;
-		private object busyIndicator2;
-		private object checkSlotA;
+		private DocumentUtilities.ConfigurationPathResolver activeDocument;
+		private System.ComponentModel.IContainer components;
+		private Button busyIndicator;
+		private ListBox activeListControl;
+		private Button dialogSlotA;
+		private Button dialogSlotB;
+		private Button buttonSlotA;
+		private System.ComponentModel.BackgroundWorker busyIndicator2;
+		private ProgressBar checkSlotA;
 		private object checkSlotB;
 		private object labelSlotA;
-		private object labelSlotB;
-		internal object mainPanel;
-		private object drawingSource;
-		private object nameBox;
-		private object nameSource;
-		private object tagBox;
-		private object noteBox;
-		private object documentBox;
-		private object configPathBox;
-		private object sidePanel;
-		private object exportTarget;
-		private object leftToolbar;
-		private object modelSource;
-		private object pageSource;
-		private object progressBar;
-		private object itemSource;
-		private object sortButton;
-		private object filterButton;
-		private object refreshButton;
-		private object closeButton;
-		private object openButton;
-		private object saveButton;
-		private object deleteButton;
-		private object addButton;
-		private object editButton;
-		private object backButton;
-		private object nextButton;
-		private object copyButton;
-		private object pasteButton;
-		private object cutButton;
-		private object saveSource;
-		private object folderPathBox;
-		private object helpButton;
-		private object optionsButton;
-		private object exportMenuItem;
-		private object importMenuItem;
-		private object printMenuItem;
-		private object previewMenuItem;
-		private object fileMenu;
-		private object editMenu;
-		private object firstMenuItem;
-		private object mirrorViewItem;
-		private object hideEdgesItem;
-		private object recentMenu;
-		private object statusLabel;
-		private object listPanel;
-		private object detailPanel;
-		private object errorSource;
-		private object commentBox;
-		private object dateLabel;
-		private object tooltipHost;
-		private object sizeLabel;
+		private ToolStripMenuItem labelSlotB;
+		internal Panel mainPanel;
+		private TextBox drawingSource;
+		private TextBox nameBox;
+		private TextBox nameSource;
+		private ContextMenuStrip tagBox;
+		private ToolStripMenuItem noteBox;
+		private CheckBox documentBox;
+		private TextBox configPathBox;
+		private Button sidePanel;
+		private CheckBox exportTarget;
+		private CheckBox leftToolbar;
+		private CheckBox modelSource;
+		private CheckBox pageSource;
+		private ToolStripMenuItem progressBar;
+		private ToolStripMenuItem itemSource;
+		private ToolStripMenuItem sortButton;
+		private ToolStripMenuItem filterButton;
+		private ToolStripMenuItem refreshButton;
+		private ToolStripMenuItem closeButton;
+		private ToolStripMenuItem openButton;
+		private ToolStripMenuItem saveButton;
+		private ToolStripMenuItem deleteButton;
+		private ToolStripMenuItem addButton;
+		private ToolStripMenuItem editButton;
+		private CheckBox backButton;
+		private Label nextButton;
+		private Label copyButton;
+		private Label pasteButton;
+		private RadioButton cutButton;
+		private RadioButton saveSource;
+		private LinkLabel folderPathBox;
+		private ToolStripSeparator helpButton;
+		private ToolStripMenuItem optionsButton;
+		private ToolStripMenuItem exportMenuItem;
+		private ToolStripSeparator importMenuItem;
+		private ToolStripMenuItem printMenuItem;
+		private ToolStripMenuItem previewMenuItem;
+		private CheckBox fileMenu;
+		private ToolStripSeparator editMenu;
+		private ToolStripMenuItem firstMenuItem;
+		private ToolStripMenuItem mirrorViewItem;
+		private ToolStripMenuItem hideEdgesItem;
+		private ToolStripSeparator recentMenu;
+		private Label statusLabel;
+		private NumericUpDown listPanel;
+		private NumericUpDown detailPanel;
+		private NumericUpDown errorSource;
+		private CheckBox commentBox;
+		private ToolStripSeparator dateLabel;
+		private ToolStripMenuItem tooltipHost;
+		private CheckBox sizeLabel;
 		private object typeLabel;
-		private object versionLabel;
-		private object authorLabel;
-		private object categoryBox;
-		private object nameBox2;
-		private object pathBox;
-		private object cancelSource;
-		private object pageBox;
-		private object levelBox;
-		private object limitBox;
-		private object offsetBox;
-		private object rangeBox;
-		private object finishSource;
-		private object iconPanel;
-		private object badgePanel;
-		private object alertPanel;
-		private object hintLabel;
-		private object errorLabel;
-		private object warningLabel;
-		private object infoLabel;
-		private object progressLabel;
-		private object selectionLabel;
-		private object countLabel;
-		internal DrawingGeneratorForm() {
+		private ToolStripMenuItem versionLabel;
+		private Panel authorLabel;
+		private RadioButton categoryBox;
+		private RadioButton nameBox2;
+		private RadioButton pathBox;
+		private RadioButton cancelSource;
+		private Label pageBox;
+		private Label levelBox = new Label();
+		private Label limitBox;
+		private ToolStripSeparator offsetBox;
+		private ToolStripMenuItem rangeBox;
+		private CheckBox finishSource;
+		private ToolStripMenuItem iconPanel;
+		private ToolStripMenuItem badgePanel;
+		private ToolStripSeparator alertPanel;
+		private ToolStripMenuItem hintLabel;
+		private ToolStripSeparator errorLabel;
+		private ToolStripMenuItem warningLabel;
+		private ToolStripMenuItem infoLabel;
+		private ToolStripMenuItem progressLabel;
+		private ToolTip selectionLabel;
+		private ToolStripMenuItem countLabel;
+		internal BatchDrawingForm() {
 			activeDocument = new DocumentUtilities.ConfigurationPathResolver();
-			epucHCClq3();
+			InitializeComponent();
 		}
 		/// <summary>
 		/// Fields are reset to the same values as their declarations, then the designer setup runs
 		/// before the file list is added, because the list control exists only after that setup.
 		/// </summary>
-		internal DrawingGeneratorForm(List<String> fileList) {
+		internal BatchDrawingForm(List<String> fileList) {
 			pendingToken = StringTable.ResourceStrings.gO8JqODX9Q7(0xC9C0);
 			searchText = "";
 			filterText = "";
@@ -150,7 +150,7 @@ namespace rYjKdS6cqedmI4sU7ir {
 			exportStage = 1;
 			errorContext = "";
 			activeDocument = new DocumentUtilities.ConfigurationPathResolver();
-			epucHCClq3();
+			InitializeComponent();
 			((ListBox)activeListControl).Items.AddRange((Object[])fileList.ToArray());
 		}
 		internal void OnMenuOpened(object sender, EventArgs e) {
@@ -233,7 +233,7 @@ namespace rYjKdS6cqedmI4sU7ir {
 			rKJ21J3BurltS6bb2tRK(CollectControls(), WM5muN3W8MLmWelRAGH4(0xC9E2));
 		}
 	}
-	internal partial class DrawingGeneratorForm : Form {
+	internal partial class BatchDrawingForm : Form {
 		private Control[] CollectControls() {
 			// The same 25 controls, in the same order, are passed both when settings are restored
 			// on opening and when they are saved on closing, so adding, removing or reordering an

@@ -7,7 +7,7 @@ namespace rYjKdS6cqedmI4sU7ir
     using View = SolidWorks.Interop.sldworks.View;
     using ViewBounds = SheetUtilities.ViewBounds;
 
-    internal partial class DrawingLayoutForm : Form
+    internal partial class BatchDrawingForm : Form
     {
         // Methods
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -92,8 +92,8 @@ namespace rYjKdS6cqedmI4sU7ir
             ViewBounds b5 = null;
             if (viewCount > 4) { view5 = views[4]; b5 = new ViewBounds(d, view5, false); }
 
-            double marginX = ViewBounds.HorizontalMargin;
-            double marginY = ViewBounds.VerticalMargin;
+            double marginX = ViewBounds.MAumZElDsI;
+            double marginY = ViewBounds.Br8monennA;
             double centerX = UsableWidth() * 0.5 + marginX;
             double centerY = UsableHeight() * 0.5 + BottomOffset();
 

@@ -6,7 +6,7 @@ using ConfigurationPathResolver = DocumentUtilities.ConfigurationPathResolver;
 
 namespace rYjKdS6cqedmI4sU7ir
 {
-    internal partial class DrawingLayoutForm : System.Windows.Forms.Form
+    internal partial class BatchDrawingForm : System.Windows.Forms.Form
     {
         /// <summary>
         /// The layout math below only handles zero to five views. Views past the fifth are scaled,

@@ -9,7 +9,7 @@ using View = SolidWorks.Interop.sldworks.View;
 
 namespace rYjKdS6cqedmI4sU7ir
 {
-	internal partial class FlatPatternDrawingForm : Form
+	internal partial class BatchDrawingForm : Form
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void GenerateDrawings(JmW0HISYTZi6hDmEEK1.ExportOptions c)

@@ -4,11 +4,12 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
+using View = SolidWorks.Interop.sldworks.View;
 using SolidWorks.Interop.swconst;
 
 namespace rYjKdS6cqedmI4sU7ir
 {
-	internal partial class FlatPatternForm : Form
+	internal partial class BatchDrawingForm : Form
 	{
 		private void GenerateDrawings(object c, EventArgs d)
 		{
@@ -240,13 +241,13 @@ namespace rYjKdS6cqedmI4sU7ir
 		/// its running x position. A new slot starts at StartOffset and uses the same column rule
 		/// as the single-drawing layout.
 		/// </summary>
-		private FlatPatternForm.DrawingSlot BuildSheetEntry(double c, JmW0HISYTZi6hDmEEK1.ExportOptions d, ref Hashtable e)
+		private DrawingSlot BuildSheetEntry(double c, JmW0HISYTZi6hDmEEK1.ExportOptions d, ref Hashtable e)
 		{
 			if (e.ContainsKey(c))
 			{
-				return (FlatPatternForm.DrawingSlot)e[c];
+				return (DrawingSlot)e[c];
 			}
-			FlatPatternForm.DrawingSlot slot = new FlatPatternForm.DrawingSlot();
+			DrawingSlot slot = new DrawingSlot();
 			slot.StartX = slot.CurrentX = d.StartOffset;
 			if (!d.ArrangeInGrid)
 			{

@@ -189,7 +189,7 @@ namespace rYjKdS6cqedmI4sU7ir
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetItemCount(object items)
 		{
-			return ((ListBox.ObjectCollection)items).Count;
+			return ((System.Collections.ICollection)items).Count;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,6 +1,6 @@
 // R5-2: members of BatchDrawingForm that its pieces in the build (ToolbarForm.cs/.2/.3, FileListForm.cs) call and no file
-// holds. Most are the helpers of ToolbarForm.3.cs under the names the other pieces call them by; the fields are typed as
-// the handlers use them (BatchDrawingForm.2.cs, the form's layout, is still out); the rest are written from their callers.
+// holds. Most are the helpers of ToolbarForm.3.cs under the names the other pieces call them by; the rest are written from
+// their callers. The form's fields are declared in its field block (DrawingGeneratorForm.cs).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -10,25 +10,6 @@ namespace rYjKdS6cqedmI4sU7ir
 {
     internal partial class BatchDrawingForm : Form
     {
-        internal static bool AbortRequested;
-        internal static bool CancelPending;
-        private static int instanceCount;
-
-        // Fields the handlers use: the four path boxes behind the browse buttons (the buttons' tags name them), the folder
-        // box, the level menu (tagged items) and the three mutually exclusive stage items.
-        private object activeDocument = new DocumentUtilities.ConfigurationPathResolver();
-        private TextBox drawingSource, nameSource, nameBox, configPathBox, folderPathBox;
-        private ToolStripMenuItem itemSource, firstMenuItem, mirrorViewItem, hideEdgesItem;
-        private object filterText = "";
-        private int currentLevel;
-        private int exportStage = 1;
-        // The file-list piece (FileListForm.cs): the list of collected paths, its option radio buttons and the pending flag.
-        private ListBox activeListControl;
-        private RadioButton cancelSource, categoryBox, nameBox2, pathBox;
-        private Control documentBox, sizeLabel;
-        private Button deleteButton;
-        private bool hasPendingChanges;
-
         private static string GetString(int id) { return (string)ConvertToObject(id); }
         internal static object LookupString(int id) { return ConvertToObject(id); }
         internal static bool StringsEqual(object a, object b) { return AreStringsEqual(a, b); }

@@ -1,0 +1,37 @@
+using System.IO;
+using System.Windows.Forms;
+using FileRenameGrid;
+
+namespace GridColumnTools
+{
+    // The row loading of the grid state (in no file; written from PartRenamer's two callers LoadGridFile/RefreshGridRow):
+    // a path becomes one FileRenameRow, counted under its kind; a refresh reads the row again from its file.
+    partial class GridStateLoader
+    {
+        internal void lFT9f0w16M0(string c)
+        {
+            if (FindRowByPath(c) != null)
+                return;
+            DataGridView grid = (DataGridView)Grid;
+            FileRenameRow row = new FileRenameRow(grid.Rows[grid.Rows.Add()], c);
+            switch (row.Kind)
+            {
+                case 1: PassOneCount++; break;
+                case 2: PassTwoCount++; break;
+                case 3: PassThreeCount++; break;
+                default: PassFourCount++; break;
+            }
+            IsLoaded = true;
+        }
+
+        internal void YgZ9fXyPgkM(DataGridViewRow c, bool d, string e)
+        {
+            FileRenameRow row = new FileRenameRow(c);
+            if (File.Exists(row.fullpath))
+                row.ParseRenameEntry(row.fullpath);
+            else
+                row.Remark(e);
+            IsDirty = d;
+        }
+    }
+}

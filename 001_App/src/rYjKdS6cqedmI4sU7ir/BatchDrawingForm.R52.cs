@@ -1,0 +1,445 @@
+// R5-2: members that BatchDrawingForm's batch run (BatchDrawingForm.cs, DrawingBatchForm.cs, the sweep piece), its layout,
+// its flat-pattern pieces (FlatPatternForm.cs, FlatPatternDrawingForm.cs), its view layout (DrawingLayoutForm.cs/.2) and its
+// auto-dimension routine (DrawingGeneratorForm.2.cs) call and no file holds, written from their callers. Hidden texts go
+// through the placeholder façade (StringResources.StringTable). Members marked "inferred" have bodies read from their
+// names and call sites only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SolidWorks.Interop.sldworks;
+using SwView = SolidWorks.Interop.sldworks.View;
+
+namespace rYjKdS6cqedmI4sU7ir
+{
+    /// <summary>The string façade the flat-pattern pieces call (the placeholder façade).</summary>
+    internal static class wmv39MUYRegF8boSBXGx
+    {
+        internal static object AvOwxecOXZIlQ(int id) { return StringResources.StringTable.GetString(id); }
+    }
+
+    /// <summary>Sheet layout read from a drawing template: sheet scale, template (sheet format) name and sheet size.</summary>
+    internal class ViewLayoutSettings
+    {
+        internal double Scale1 = 1, Scale2 = 1, Width, Height;
+        internal string TemplateName = "";
+    }
+
+    /// <summary>A command to run after a drawing is built (a name, a caption, a target and whether it runs silently).</summary>
+    internal class ExportRequest
+    {
+        internal string Name, Caption, Target;
+        internal bool Silent;
+        internal ExportRequest(string name, string caption, string target, bool silent) { Name = name; Caption = caption; Target = target; Silent = silent; }
+    }
+
+    internal partial class BatchDrawingForm : Form
+    {
+        private static string WM5muN3W8MLmWelRAGH4(int id) { return StringResources.StringTable.GetString(id); }
+        private static string DecodeText(int id) { return StringResources.StringTable.GetString(id); }
+
+        /// <summary>One drawing of the flat-pattern run (one per thickness): its file, document, sheet and placement cursor.</summary>
+        internal class DrawingSlot
+        {
+            internal object Document, Drawing, Sheet;
+            internal string FilePath = "";
+            internal double StartX, CurrentX, CursorX, RowTop, RowHeight;
+            internal int Columns, ViewsInRow, MaxViewsPerRow;
+        }
+
+        // State of the run: the template of the drawing (the first path box), the result table.
+        private string scTcpPZ8oe = "";
+        private DataTable YdTcho22dD = new DataTable();
+        private object defaultTemplatePath => scTcpPZ8oe;
+
+        // --- text, list and control helpers of the sweep piece and the field block ---
+        private static object AM22U33BdWt1QTXFcmMg(object list) { return ((ListBox)list).Items; }
+        private static int rt5a3L3BwV6IyyR0BPnA(object items) { return ((ICollection)items).Count; }
+        private static int BRMwY13BjLplRT79mP6T(object list) { return ((ICollection)list).Count; }
+        private static object ASrb3V3BsmfWqr4r22iI(object item) { return ((ToolStripItem)item).Tag; }
+        private static object Aqhnsm3aEBriDDZM7QEU(object table) { return ((DataTable)table).Columns; }
+        private static void JYmAFD3aKVbFklQ7QOE1(object columns, object name, Type type) { ((DataColumnCollection)columns).Add((string)name, type); }
+        private static DialogResult Ayaclj3aW9hU9qq0pNSo(object text, object caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show((string)text, (string)caption, buttons, icon); }
+        private static void hi3J4k3abrFRfjMw7THl(object text, object caption) { MessageBox.Show((string)text, (string)caption); }
+        private static int ClkxgA3aH06s1wuHvJsk(string text, char value) { return text.IndexOf(value); }
+        private static void D9MONf3aOqxy6MM6B5qR(object bar, int value) { ((ProgressBar)bar).Minimum = value; }
+        private static void lRClRk3aCkvMP8UpXVg4(object bar, int value) { ((ProgressBar)bar).Maximum = value; }
+        private static void vBuaJa3a45D6W30h5muV(object bar, int value) { ((ProgressBar)bar).Value = value; }
+        private static void JIOiyA3azDWgYN5U42qs(object bar, int value) { ((ProgressBar)bar).Step = value; }
+        private static void llvdF83aNoPMoLgvmGCf(object control) { ((Control)control).Show(); }
+        private static void aavRk33aLNshbkiJdR05(object bar) { ((ProgressBar)bar).Value = ((ProgressBar)bar).Minimum; }
+        private static void oBGsoI3ai8Sfi1ULbo2T(object control, bool visible) { ((Control)control).Visible = visible; }
+        private static void JPix413sY6gDNEDJkBkF(object worker, object argument) { ((BackgroundWorker)worker).RunWorkerAsync(argument); }
+        private static void QZGT353apTYvGJONvZDu(object worker) { ((BackgroundWorker)worker).CancelAsync(); }
+        private static void SQRxlg3sJ7xiMutuJWW5(object worker, int done, int total) { ((BackgroundWorker)worker).ReportProgress(done, total); }
+        private static object UFB9lX3seZ76VqU14bVN(object table) { return ((DataTable)table).NewRow(); }
+        private static object qw0K3E3slJ6I4Y93wQbA(object table) { return ((DataTable)table).Rows; }
+        private static void YTMsub3svd8Tjcv6ddwV(object rows, object row) { ((DataRowCollection)rows).Add((DataRow)row); }
+        private static string y8kpdd3sBljL7xykb7Jl(string[] parts) { return string.Concat(parts); }
+        private static void Y4s1PS3BIffg6aZtk3si(object disposable) { ((IDisposable)disposable).Dispose(); }
+        private static object Wp7V993a8dmPPu8YX0hw(object items) { return ((IEnumerable)items).GetEnumerator(); }
+        private static bool IiJcKK3BQXpldBVsaf45(object enumerator) { return ((IEnumerator)enumerator).MoveNext(); }
+        private static object mTnvY23BaT1DK0XaN7oW(object enumerator) { return ((IEnumerator)enumerator).Current; }
+        private static bool EahfG03BbApA9P7xVoVG(object a, object b) { return string.Equals((string)a, (string)b); }
+        /// <summary>inferred: the (lower-cased) path box text ends with the given text.</summary>
+        private static bool J70K6C3aFS0J39jGIc3c(object text, object end) { return ((string)text).EndsWith((string)end); }
+        private static string kDFjc03awebB8c3v6ord(object text) { return ((string)text).ToLower(); }
+        private static int YLsmYL3atuAvV5q65cZq(object text, object part) { return ((string)text).IndexOf((string)part, StringComparison.Ordinal); }
+        private static string yKY3PT3WCIh094kQAm54(object control) { return ((Control)control).Text; }
+        private static int NQ9yHw3BeZu6N6UDHwfU(object text) { return text == null ? 0 : ((string)text).Length; }
+        private static bool nAj8Ai3a2Cjt9AQvhHVe(object path) { return File.Exists((string)path); }
+        private static void HiMZ1T3aM6ntblCf65g4(object control) { ((Control)control).Focus(); }
+        private static string ldv3A53aZ5ZRyLS7Ssck() { return Environment.NewLine; }
+        private static object IuSjOy3ahxyYQyZnLXVu(object format, object a, object b) { return string.Format((string)format, a, b); }
+        private static string un71TO3BlEFqfZQ9Sv5P(object a, object b) { return (string)a + (string)b; }
+        private static object cLVgUq3BTv4rp0kuA1uH() { return DebugChecker.AppHolder.SwApp; }
+        /// <summary>The licence check the run's options rest on (IsPrintable is kept only when it passes).</summary>
+        private static bool Jyxg1v3aUyP8V1IauLYt() { return IsFeatureAvailable(); }
+        private bool r4jJ9L3a1BhgZcs07ffn() { return CanRunCommand(); }
+        private static bool zwZ3iU3aPveyIXc43AM1(bool showMessage) { return DebugChecker.AppHolder.ConvertFlag(showMessage); }
+        /// <summary>inferred: runs the export on the calling thread when no message loop can take the worker's reports.</summary>
+        private static bool R8MbLh3akscS2mUg5dpu() { return System.Threading.SynchronizationContext.Current == null; }
+        private static void b4eSx23Bvo4SX58S3lDw(object control, object text) { SetControlText(control, text); }
+        private static void UT3Qw53s34KcBykZTy3a(object control, bool enabled) { ((Control)control).Enabled = enabled; }
+        private static void xpmO7S3a9670HVEFVKXW(object items, int index) { ((IList)items).RemoveAt(index); }
+        /// <summary>The major version of the running SolidWorks (its revision number's first part).</summary>
+        private static int toUjTP3amwdilbXb7IEM() { string revision = DebugChecker.AppHolder.SwApp.RevisionNumber(); int major; return int.TryParse(revision.Split('.')[0], out major) ? major : 0; }
+        private static object mM30It3B5yoQkUheh68H() { return GetBaseFolder(); }
+        private static bool flmSEr3B6MIEkr0qkHIT(object checkBox) { return ((CheckBox)checkBox).Checked; }
+        private static bool jmj3kL3aafQb7ngnGu9g(object radioButton) { return ((RadioButton)radioButton).Checked; }
+        private static decimal yUcHFQ3agehyOTpHDHjq(object box) { return ((NumericUpDown)box).Value; }
+        private static double G4IZyB3ao3IuoseWlkAy(decimal value) { return Convert.ToDouble(value); }
+        private static bool tSldKh3Wm7g0Up8YK3MB() { return IsFeatureAvailable(); }
+        private static void LtdmNg3WNRBWbdxTJmBe(object item, bool visible) { SetItemVisible(item, visible); }
+        /// <summary>Restores / saves the values of the listed controls under a settings key (by control name).</summary>
+        private static void EJqRNw3WOmfbwkTXJX1X(Control[] controls, object key)
+        {
+            foreach (Control control in controls)
+            {
+                if (control == null) continue;
+                string value = AppStorage.UserDataStore.Read((string)key + "." + control.Name);
+                if (string.IsNullOrEmpty(value)) continue;
+                if (control is CheckBox box) box.Checked = value == bool.TrueString;
+                else if (control is RadioButton radio) radio.Checked = value == bool.TrueString;
+                else if (control is NumericUpDown number) { decimal d; if (decimal.TryParse(value, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out d) && d >= number.Minimum && d <= number.Maximum) number.Value = d; }
+                else control.Text = value;
+            }
+        }
+        private static void rKJ21J3BurltS6bb2tRK(Control[] controls, object key)
+        {
+            foreach (Control control in controls)
+            {
+                if (control == null) continue;
+                string value = control is CheckBox box ? box.Checked.ToString() : control is RadioButton radio ? radio.Checked.ToString()
+                    : control is NumericUpDown number ? number.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) : control.Text;
+                AppStorage.UserDataStore.Write((string)key + "." + control.Name, value);
+            }
+        }
+        private static int oXsOtK3W4NUj62I8WnAk(object text) { return int.Parse((string)text); }
+        private static void u4hSZv3WzEoK33MaucZ1(object item, bool value) { SetMenuItemChecked(item, value); }
+        private static void dCpmxn3B3vvNbhPTnvV6(object text) { TraceObject(text); }
+        private static object mT1yC53BY6TFUPo9k3Pk(object exception) { return GetExceptionMessage(exception); }
+        /// <summary>inferred: true when the last run's paths are kept (then the empty name boxes are not filled).</summary>
+        private static bool ki3Ggu3BJZ2Of3PdFVyp() { return UseRecentPaths(); }
+        private static object OqKN4L3BWXBOJuytcA3n(object item) { return GetDropDownItems(item); }
+        private static void TYMEdZ3B2l5sdrJyn96S(object item, Color color) { SetItemForeColor(item, color); }
+        private static Color EnIYdZ3BfBOttnkCassP() { return GetErrorColor(); }
+        private static void HPgAHs3BRtbx5QV2RCxC(object items, object text) { AddListItem(items, text); }
+        private static object rjEDfW3Bc2aXgHtJXm5q(object form) { return form; }
+        private static void y55tdr3BDH1rfupXaM4N(object control, bool enabled) { ((Control)control).Enabled = enabled; }
+        // The layout's images and colours (no resources: blank placeholder bitmaps).
+        private static Image Blank() { return new Bitmap(16, 16); }
+        private static Image UkmTx53fcyOLFkb6AFIT() { return Blank(); }
+        private static Image DAkle83fnGND9gbsnCYi() { return Blank(); }
+        private static Image IpkSva3fhVpdyAIXqfRt() { return Blank(); }
+        private static Image OM98Kg32bGv0WMmhtF1u() { return Blank(); }
+        private static Image PjlFS932JTJSYfIwGBZq() { return Blank(); }
+        private static Image SsMJZg32Yf8Rp6TWO4md() { return Blank(); }
+        private static Image WqACHV3fOy5cF7xsbZDU() { return Blank(); }
+        private static Image YkEXfc32fSryZAoRVyuY() { return Blank(); }
+        private static Image dpSN543fzhYegFlpZDyG() { return Blank(); }
+        private static Image fyNEJR32l4dKE3D3DoYg() { return Blank(); }
+        private static Image gHe4nd3f44rwO7oL1q4R() { return Blank(); }
+        private static Image mh1kJ232BIKtEJ7EKDaI() { return Blank(); }
+        private static Image o72gXs32vr3n7OrSFlym() { return Blank(); }
+        private static Image xMj32k3fCNafap6YKXbv() { return Blank(); }
+        private static Color G8ucOr3aS1pFulB3rNeU() { return GetBlackColor(); }
+        private static Color TihSLk3fiwwvP77gfakD() { return GetErrorColor(); }
+
+        // --- the batch run's helpers (BatchDrawingForm.cs, DrawingBatchForm.cs) ---
+        private static object GetFileName(object path) { return Path.GetFileName((string)path); }
+        /// <summary>inferred: the file name contains the marker text (case ignored).</summary>
+        private static bool MatchesText(object text, object part) { return ((string)text).ToLower().Contains(((string)part).ToLower()); }
+        private static object NormalizeText(object text) { return ((string)text ?? "").Trim().ToLower(); }
+        private static object GetRowItem(DataRow row, int column) { return row[column]; }
+        private static void SetRowItem(DataRow row, int column, object value) { row[column] = value; }
+        private static object ConcatText3(object a, object b, object c) { return string.Concat(a, b, c); }
+        private static object ConcatText4(object a, object b, object c, object d) { return string.Concat(a, b, c, d); }
+        private static object SubstringTo(object text, int length) { return ((string)text).Substring(0, length < 0 ? ((string)text).Length : length); }
+        private static object SplitFileName(object path) { string p = (string)path; return new[] { Path.GetDirectoryName(p), Path.GetFileNameWithoutExtension(p), Path.GetExtension(p) }; }
+        private static object OpenDocumentFallback(object resolver, string path) { return OpenDocument(path); }
+        private static object CreateNewDocument(object application, object template, int paperSize, double width, double height) { return ((ISldWorks)application).NewDocument((string)template, paperSize, width, height); }
+        private static object CreateDocument(object application, object template, int paperSize, double width, double height) { return CreateNewDocument(application, template, paperSize, width, height); }
+        private static object GetCurrentSheet(object drawing) { return drawing == null ? null : ((DrawingDoc)drawing).GetCurrentSheet(); }
+        private static object GetSheetProperties(object sheet) { return ((Sheet)sheet).GetProperties(); }
+        /// <summary>Sets the sheet's scale and sheet format from the template layout (the first call); the Ex form also
+        /// keeps the views' scales in step.</summary>
+        private static bool SetupSheet(DrawingDoc drawing, string name, int paperSize, int templateIn, double scale1, double scale2, bool firstAngle, string template, double width, double height, string format)
+        {
+            Sheet sheet = (Sheet)drawing.GetCurrentSheet();
+            return sheet != null && sheet.SetScale(scale1, scale2, firstAngle, false);
+        }
+        private static bool SetupSheetEx(DrawingDoc drawing, string name, int paperSize, int templateIn, double scale1, double scale2, bool firstAngle, string template, double width, double height, string format, bool changeViewScales)
+        {
+            Sheet sheet = (Sheet)drawing.GetCurrentSheet();
+            return sheet != null && sheet.SetScale(scale1, scale2, firstAngle, changeViewScales);
+        }
+        /// <summary>Prepares a new sheet for the run: scale 1:1.</summary>
+        private static void PrepareSheet(object resolver, object drawingModel, object sheet) { if (sheet != null) ((Sheet)sheet).SetScale(1, 1, true, false); }
+        private static void RenameSheet(object sheet, object name) { ((Sheet)sheet).SetName((string)name); }
+        /// <summary>Standard three views of the model (the template's own views when the template brings them).</summary>
+        private static bool InsertStandardViews(DrawingDoc drawing, object title) { return ((IDrawingDoc)drawing).Create3rdAngleViews2((string)title); }
+        private static bool InsertTemplateViews(DrawingDoc drawing, object title) { return ((IDrawingDoc)drawing).Create3rdAngleViews2((string)title); }
+        private static object CreateModelView(DrawingDoc drawing, object title, object viewName, double x, double y, double z) { return drawing.CreateDrawViewFromModelView3((string)title, (string)viewName, x, y, z); }
+        private static object CreateFlatPatternView(object drawing, object title, object configuration, double x, double y, double z, bool hideBendLines, bool flip) { return ((DrawingDoc)drawing).CreateFlatPatternViewFromModelView3((string)title, (string)configuration, x, y, z, hideBendLines, flip); }
+        private static object GetViewName(object view) { return ((IView)view).Name; }
+        private static int CountSheetMetalBodies(object resolver, object model)
+        {
+            object[] bodies = ((PartDoc)model) is PartDoc part ? (object[])part.GetBodies2(0, true) : null;
+            return bodies == null ? 0 : bodies.Count(b => ((IBody2)b).IsSheetMetal());
+        }
+        private static object UpdateBendTable(DrawingTableExport.BendTableUpdater updater, object template, SwView flatView, ModelDoc2 model, bool replace) { return updater.Update(flatView); }
+        private static double UpdateBendTable(DrawingTableExport.BendTableUpdater updater, object template, ModelDoc2 model, DrawingDoc drawing) { return updater.Insert(drawing); }
+        private static double InsertBendTable(DrawingTableExport.BendTableUpdater updater, object template, ModelDoc2 model, DrawingDoc drawing) { return updater.Insert(drawing); }
+        private static object ExportTable(DrawingTableExport.BendTableUpdater updater, DrawingDoc drawing, object a, object b, bool c) { return updater.Insert(drawing) > 0 ? "" : GetString(54122); }
+        /// <summary>inferred: the periodic memory housekeeping is due when SolidWorks holds more than ten documents.</summary>
+        private static bool IsMaintenanceDue() { return DebugChecker.AppHolder.SwApp.GetDocumentCount() > 10; }
+        private static DateTime GetCurrentTime() { return DateTime.Now; }
+        private static void RefreshApplication(object application, bool value) { }
+        private static void ReleaseApplicationMemory(object application) { }
+        private static void CollectMemory() { GC.Collect(); }
+        private static void InsertModelAnnotations(DrawingDoc drawing, int option, int types, bool allViews, bool duplicates, bool hidden, bool usePlacement) { ((IDrawingDoc)drawing).InsertModelAnnotations3(option, types, allViews, duplicates, hidden, usePlacement); }
+        private static object DescribeException(Exception ex) { return ex.Message; }
+        private static void RunExport(ExportRequest request) { }
+        private static void RebuildDocument(object model) { ((ModelDoc2)model).EditRebuild3(); }
+        private static void RefreshView(object model) { ((ModelDoc2)model).GraphicsRedraw2(); }
+        private static void RedrawDocument(object model) { ((ModelDoc2)model).GraphicsRedraw2(); }
+        private static void SaveDocumentAs(object model, object path) { ((ModelDoc2)model).SaveAs((string)path); }
+        private static void MarkDocumentSaved(object model, bool value) { }
+        private static void FinishDocument(object model) { ((ModelDoc2)model).ClearSelection2(true); }
+        private static void SetUserToggle(object model, int preference, bool value) { ((ModelDoc2)model).SetUserPreferenceToggle(preference, value); }
+        private static void SetToggle(object model, int preference, bool value) { SetUserToggle(model, preference, value); }
+        private bool IsLicensed() { return IsFeatureAvailable(); }
+        private bool IsFullVersion() { return IsFeatureAvailable(); }
+        /// <summary>A run is allowed while the trial is not over (the licence check answers unlicensed).</summary>
+        private bool CanRunCommand() { return IsFeatureAvailable() || !Factories.SettingsStore2.IsTrialExpired(); }
+        private bool CanRun() { return CanRunCommand(); }
+        private string GetMessageCaption() { return Text; }
+
+        // --- the flat-pattern pieces' helpers ---
+        private object OpenModel(object path) { return OpenDocument((string)path); }
+        private static object GetActiveDocument() { return DebugChecker.AppHolder.SwApp.ActiveDoc; }
+        private static object OpenDocument(object application, object path) { return OpenDocument((string)path); }
+        private static int GetDocumentType(object model) { return ((ModelDoc2)model).GetType(); }
+        private static bool TextEquals(object a, object b) { return ((string)a).EndsWith((string)b); }
+        private static bool TextStartsWith(object text, object prefix) { return ((string)text).StartsWith((string)prefix); }
+        private static object TextFrom(object text, int start) { return ((string)text).Substring(start); }
+        private static object TextBefore(object text, int length) { return ((string)text).Substring(0, length); }
+        private static string JoinFour(object a, object b, object c, object d) { return string.Concat(a, b, c, d); }
+        private static string JoinText(object a, object b) { return string.Concat(a, b); }
+        private static object JoinText3(object a, object b, object c) { return string.Concat(a, b, c); }
+        private static object GetNewLine() { return Environment.NewLine; }
+        private static string ConcatParts(string[] parts) { return string.Concat(parts); }
+        private static string GetUniquePath(string path)
+        {
+            string unique = path;
+            for (int i = 1; File.Exists(unique); i++) unique = Path.Combine(Path.GetDirectoryName(path) ?? "", Path.GetFileNameWithoutExtension(path) + "_" + i + Path.GetExtension(path));
+            return unique;
+        }
+        /// <summary>The sheet-metal thickness of a part: its first sheet-metal feature's thickness (0 when none).</summary>
+        private static object GetThickness(object resolver, object feature, ModelDoc2 model, bool metres)
+        {
+            for (Feature f = (Feature)model.FirstFeature(); f != null; f = (Feature)f.GetNextFeature())
+                if (f.GetTypeName2() == "SheetMetal" && f.GetDefinition() is SheetMetalFeatureData data) return data.Thickness;
+            return 0d;
+        }
+        private static object RoundValue(double value, int digits) { return Math.Round(value, digits); }
+        private static object FindFlatPatternFeature(object resolver, ModelDoc2 model, object name, bool first)
+        {
+            for (Feature f = (Feature)model.FirstFeature(); f != null; f = (Feature)f.GetNextFeature())
+                if (f.GetTypeName2() == "FlatPattern") return f;
+            return null;
+        }
+        /// <summary>Unsuppresses the flat pattern so the view can be made from it.</summary>
+        private static void PrepareFlatPattern(object resolver, ModelDoc2 model, Feature feature) { feature.SetSuppression2(1, 2, null); model.EditRebuild3(); }
+        private static void SetViewOption(object view, bool value) { ((IView)view).ShowSheetMetalBendNotes = value; }
+        private static void SetViewDisplayMode(object view, int mode) { ((IView)view).SetDisplayMode3(false, mode, false, true); }
+        private static double GetBoundsWidth(SheetUtilities.ViewBounds bounds) { return bounds.HalfWidth; }
+        private static double GetBoundsOffset(SheetUtilities.ViewBounds bounds) { return bounds.HalfHeight; }
+        private static double MaxValue(double a, double b) { return Math.Max(a, b); }
+        private static double ToNumber(object text) { return Convert.ToDouble(text, System.Globalization.CultureInfo.InvariantCulture); }
+        private static void SetViewPosition(object view, double[] position) { ((IView)view).Position = position; }
+        private static void AddLabel(Xp2CrHSbLLFof0iXug2.LabelWriter writer, object drawing, string text, double x, double y) { writer.Write(drawing, text, x, y); }
+        private static object BuildLabelText(DocumentUtilities.ConfigurationPathResolver resolver, object format, ModelDoc2 model, object a, object b, object thickness) { return string.Concat(resolver.SaveView(format, model, a, b, ""), thickness); }
+        private static void AnnotateView(DocumentUtilities.ConfigurationPathResolver resolver, object drawing, object view) { resolver.InsertAnnotations((ModelDoc2)drawing, (SwView)view); }
+        private static void ClearSelection(object model, bool all) { ((ModelDoc2)model).ClearSelection2(all); }
+        private static void ZoomToFit(object model) { ((ModelDoc2)model).ViewZoomtofit2(); }
+        private static bool SetSheetScale(object sheet, double numerator, double denominator, bool firstAngle, bool changeViews) { return ((Sheet)sheet).SetScale(numerator, denominator, firstAngle, changeViews); }
+        private static void Pause(int milliseconds) { System.Threading.Thread.Sleep(milliseconds); }
+        private static object GetValues(Hashtable table) { return table.Values; }
+        private static object GetEnumeratorOf(object items) { return ((IEnumerable)items).GetEnumerator(); }
+        private static void SetControlEnabled(object control, bool enabled) { ((Control)control).Enabled = enabled; }
+        private static void ShowForm(Form form) { form.Show(); }
+        private static void ShowStatus(object text) { DebugChecker.AppHolder.SwApp.SendMsgToUser((string)text); }
+        private static void RunCommand(int command) { DebugChecker.AppHolder.SwApp.RunCommand(command, ""); }
+        private static void SetOption(int preference, bool value) { DebugChecker.AppHolder.SwApp.SetUserPreferenceToggle(preference, value); }
+
+        // --- the view layout's helpers (DrawingLayoutForm.cs/.2) ---
+        private static double HalfWidth(SheetUtilities.ViewBounds b) { return b == null ? 0 : b.HalfWidth; }
+        private static double HalfHeight(SheetUtilities.ViewBounds b) { return b == null ? 0 : b.HalfHeight; }
+        private static double MEFh7I3b3tHVdGjtnDQC(SheetUtilities.ViewBounds b) { return HalfWidth(b); }
+        private static double UfNfh73bJsFEyfpZAX8e(SheetUtilities.ViewBounds b) { return HalfHeight(b); }
+        /// <summary>Sheet width and height left for views (margins and the bottom reserve taken off).</summary>
+        private static double UsableWidth() { return SheetUtilities.ViewBounds.SheetWidth - SheetUtilities.ViewBounds.MAumZElDsI - SheetUtilities.ViewBounds.Br8monennA; }
+        private static double UsableHeight() { return SheetUtilities.ViewBounds.SheetHeight - BottomOffset() - SheetUtilities.ViewBounds.Br8monennA; }
+        private static double WGXHwV3s8QK4nsdZ0miS() { return UsableWidth(); }
+        private static double QXePbt3sHsRVwEL9cWDE() { return UsableHeight(); }
+        private static double jsOWHl3berrJfyLpDrxa() { return UsableWidth(); }
+        private static double aQgWhc3bl551DbXHfbwW() { return UsableHeight(); }
+        private static double BottomOffset() { return SheetUtilities.ViewBounds.EP7mLu5RYL + SheetUtilities.ViewBounds.Br8monennA; }
+        private static double SIPX0p3bYceFX1msgGeN() { return BottomOffset(); }
+        private static double RightLimit() { return SheetUtilities.ViewBounds.SheetWidth - SheetUtilities.ViewBounds.Br8monennA; }
+        private static double F29l3g3bvTUHSG3foihw() { return RightLimit(); }
+        /// <summary>Top of the bend/BOM table area in the lower right corner (the table height over the bottom reserve).</summary>
+        private static double LowerLimit() { return BottomOffset() + SheetUtilities.ViewBounds.TableHeight; }
+        private static double zffHN83b5e3xRAdHqokk() { return LowerLimit(); }
+        private static double SheetArea() { return SheetUtilities.ViewBounds.SheetWidth * SheetUtilities.ViewBounds.SheetHeight; }
+        private static double o1xEfg3s4YtgU4SQtK8P() { return SheetArea(); }
+        private static double MaxOf(double a, double b) { return Math.Max(a, b); }
+        private static double MinOf(double a, double b) { return Math.Min(a, b); }
+        private static double JeBipO3sKwftycwVIfsG(double a, double b) { return Math.Max(a, b); }
+        private static double CZU2yL3smsU9o8N2kRS0(double a, double b) { return Math.Max(a, b); }
+        private static double RoundTo(double value, int digits) { return Math.Round(value, digits); }
+        private static double RSr57c3sNWmd8Ax2cKRm(double value, int digits) { return Math.Round(value, digits); }
+        private static int CountViews(List<SwView> views) { return views.Count; }
+        private static int l4TCTa3szxEBtv5JdnlN(List<SwView> views) { return views.Count; }
+        private static double GetViewScale(object view) { double[] ratio = (double[])((IView)view).ScaleRatio; return ratio[0] / ratio[1]; }
+        private static double Kb7EiB3sxmBCJ6skeeKI(object view) { return GetViewScale(view); }
+        private static object EmZP6P3syBcOnLSrRXlr(object drawing) { return GetCurrentSheet(drawing); }
+        private static bool nYnj0L3sCYhPivlsrZTC(object sheet, double n, double d, bool firstAngle, bool changeViews) { return SetSheetScale(sheet, n, d, firstAngle, changeViews); }
+        private static bool w9qS7b3sO7mxdyCIVeZK(object sheet, double n, double d, bool firstAngle, bool changeViews) { return SetSheetScale(sheet, n, d, firstAngle, changeViews); }
+        private static void ISrrQw3bW6D1gJ5pxHQO(object view, double[] position) { SetViewPosition(view, position); }
+        private static void CSZMr13sLlp2ovuntk9a(object model) { RebuildDocument(model); }
+        private static void RebuildModel(object model) { RebuildDocument(model); }
+        private static void NeUlFx3sVyYg417OlHTg(object view, int mode) { SetViewDisplayMode(view, mode); }
+        private static void iDUH2r3sEUxg2NkXuhAU(object view, bool value) { ((IView)view).UseSheetScale = value ? 1 : 0; }
+        private static void ApplyViewSetting(object view, bool value) { iDUH2r3sEUxg2NkXuhAU(view, value); }
+
+        // --- the auto-dimension routine's helpers (DrawingGeneratorForm.2.cs) ---
+        private static void SaveDocumentCopy(ModelDoc2 model, string path) { model.SaveAs3(path, 0, 2); }
+        private static bool NamesMatch(object a, object b) { return string.Equals((string)a, (string)b, StringComparison.OrdinalIgnoreCase); }
+        private static object GetExtension(ModelDoc2 model) { return model.Extension; }
+        private static bool SelectById(object extension, object name, object type, double x, double y, double z, bool append, int mark, Callout callout, int options) { return ((ModelDocExtension)extension).SelectByID2((string)name, (string)type, x, y, z, append, mark, callout, options); }
+        /// <summary>Turns a view to its own scale before it is measured.</summary>
+        private static void PrepareView(SwView view) { ((IView)view).UseSheetScale = 0; }
+        private static void WaitForIdle() { Application.DoEvents(); }
+        private static object GetDocument(string path) { return OpenDocument(path); }
+        private static void ActivateView(DrawingDoc drawing, object name) { drawing.ActivateView((string)name); }
+        private static void AddVerticalDimension(ModelDoc2 model, double x, double y, double z) { model.AddVerticalDimension2(x, y, z); }
+        private static void AddHorizontalDimension(ModelDoc2 model, double x, double y, double z) { model.AddHorizontalDimension2(x, y, z); }
+
+        // --- the layout's handlers of the file-list menu (their bodies are in no file: inferred from their names) ---
+        /// <summary>Adds the dropped files to the list.</summary>
+        void OnFileDragDrop(object sender, DragEventArgs e)
+        {
+            if (!(e.Data.GetData(DataFormats.FileDrop) is string[] files)) return;
+            foreach (string file in files) if (!activeListControl.Items.Contains(file)) activeListControl.Items.Add(file);
+        }
+        /// <summary>Delete removes the selected entry.</summary>
+        void OnListKeyDown(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Delete) OnDeleteClick(sender, e); }
+        void OnDeleteMenuClick(object sender, EventArgs e) { ShowItemDropDown(deleteButton); }
+        void OnToolMenuClick(object sender, EventArgs e) { ShowItemDropDown(toolMenu); }
+        void OnLabelSlotClick(object sender, EventArgs e) { ShowItemDropDown(labelSlotB); }
+        /// <summary>Adds model files chosen in a file dialog.</summary>
+        void OnAddClick(object sender, EventArgs e)
+        {
+            OpenFileDialog dialog = new OpenFileDialog { Multiselect = true };
+            if (ShowFileDialog(dialog) != DialogResult.OK) return;
+            foreach (string file in dialog.FileNames) if (!activeListControl.Items.Contains(file)) activeListControl.Items.Add(file);
+        }
+        /// <summary>Adds the files the active document references (its components, or the models of a drawing).</summary>
+        void OnBadgeClick(object sender, EventArgs e)
+        {
+            ModelDoc2 document = (ModelDoc2)GetActiveDocument();
+            if (document == null) return;
+            List<string> names = new List<string>();
+            CollectDocumentNames(document, ref names);
+            foreach (string name in names) if (!activeListControl.Items.Contains(name)) activeListControl.Items.Add(name);
+        }
+        /// <summary>Adds the active document itself.</summary>
+        void OnPrintClick(object sender, EventArgs e)
+        {
+            ModelDoc2 document = (ModelDoc2)GetActiveDocument();
+            if (document != null && document.GetPathName().Length > 0 && !activeListControl.Items.Contains(document.GetPathName())) activeListControl.Items.Add(document.GetPathName());
+        }
+        /// <summary>Adds the part and assembly files of a chosen folder.</summary>
+        void OnEditClick(object sender, EventArgs e)
+        {
+            FolderBrowserDialog dialog = new FolderBrowserDialog();
+            if (dialog.ShowDialog() != DialogResult.OK) return;
+            foreach (string file in Directory.GetFiles(dialog.SelectedPath))
+            {
+                string ext = Path.GetExtension(file).ToLower();
+                if ((ext == ".sldprt" || ext == ".sldasm") && !activeListControl.Items.Contains(file)) activeListControl.Items.Add(file);
+            }
+        }
+        /// <summary>Shows how many entries the list holds.</summary>
+        void OnCountClick(object sender, EventArgs e) { ShowMessageWithTitle(activeListControl.Items.Count.ToString(), Text); }
+        /// <summary>Empties the list.</summary>
+        void OnRangeClick(object sender, EventArgs e) { activeListControl.Items.Clear(); }
+        /// <summary>Sorts the list.</summary>
+        void OnOptionsClick(object sender, EventArgs e)
+        {
+            object[] items = activeListControl.Items.Cast<object>().OrderBy(i => i.ToString(), StringComparer.OrdinalIgnoreCase).ToArray();
+            activeListControl.Items.Clear();
+            activeListControl.Items.AddRange(items);
+        }
+        /// <summary>Writes the list to a text file next to the first entry.</summary>
+        void OnExportMenuClick(object sender, EventArgs e)
+        {
+            SaveFileDialog dialog = new SaveFileDialog { DefaultExt = "txt" };
+            if (dialog.ShowDialog() != DialogResult.OK) return;
+            File.WriteAllLines(dialog.FileName, activeListControl.Items.Cast<object>().Select(i => i.ToString()));
+        }
+    }
+}
+
+namespace DrawingTableExport
+{
+    /// <summary>Puts the bend table on a drawing's flat-pattern views (the stand-in's InsertBendTable).</summary>
+    internal class BendTableUpdater
+    {
+        /// <summary>Bend table on one flat-pattern view; "" when done, else the reason.</summary>
+        internal string Update(SolidWorks.Interop.sldworks.View flatView)
+        {
+            if (flatView == null || !flatView.IsFlatPatternView()) return StringResources.StringTable.GetString(54082);
+            return flatView.InsertBendTable(false, 0, 0, 1, "", "") != null ? "" : StringResources.StringTable.GetString(54082);
+        }
+
+        /// <summary>Bend tables on every flat-pattern view of the drawing's current sheet; the height taken (0 when none).</summary>
+        internal double Insert(DrawingDoc drawing)
+        {
+            double height = 0;
+            Sheet sheet = (Sheet)drawing.GetCurrentSheet();
+            if (sheet == null) return 0;
+            foreach (object view in (object[])sheet.GetViews())
+                if (Update((SolidWorks.Interop.sldworks.View)view) == "") height += 0.02;
+            return height;
+        }
+    }
+}
