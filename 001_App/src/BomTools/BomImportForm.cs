@@ -585,10 +585,6 @@ namespace BomTools
             return Formatting2.NumberFormatter.FMyRrE1NAQ4(value);
         }
 
-        internal static object GetMemberValue(object source, object member)
-        {
-            return SolidWorksAutomation2.DrawingFeatureHelper.OpenModelDocWithPath(source, member);
-        }
 
         /// <summary>
         /// Culture-sensitive. Returns -1 when the value is not found, and 0 for an empty value.
@@ -653,10 +649,6 @@ namespace BomTools
             return ((SolidWorksAutomation2.DrawingFeatureHelper)helper).FindFeatureByTypeName((SolidWorks.Interop.sldworks.ModelDoc2)document, (string)typeName);
         }
 
-        internal static bool TrySelectObject(object first, object second, object third)
-        {
-            return CallDispatcher.CustomPropertyHelper.sGNLMGpgeE(first, second, third);
-        }
 
         internal static bool ApplySelection(object first, object second, object third, object fourth)
         {
@@ -668,10 +660,6 @@ namespace BomTools
             return ((SolidWorks.Interop.sldworks.IModelDoc2)document).GetPathName();
         }
 
-        internal static void SetDocumentFlags(object document, bool first, bool second)
-        {
-            CallDispatcher.CustomPropertyHelper.viw0colsm8(document, first, second);
-        }
 
         internal static void SetSettingFlag(object target, bool value)
         {
@@ -687,10 +675,6 @@ namespace BomTools
             return ((SolidWorks.Interop.sldworks.IFeature)feature).Select2(append, mark);
         }
 
-        internal static bool ExecuteQuery(object first, object second, object third, object fourth, object fifth)
-        {
-            return ApplicationLocator.AppHost.gOMgzcLJ45(first, second, third, fourth, fifth);
-        }
 
         internal static void SetMultiselect(object dialog, bool value)
         {
@@ -766,13 +750,6 @@ namespace BomTools
             return ((FileDialog)dialog).FileName;
         }
 
-        /// <summary>
-        /// Written to the host instance, not to the settings object that GetLastSelPath reads.
-        /// </summary>
-        internal static void SetLastSelPath(object path)
-        {
-            AddInHost.AppInstance.KY_LastSelPath = (string)path;
-        }
 
         internal static void ShowHelpTopic(int topic)
         {
@@ -991,10 +968,6 @@ namespace BomTools
             ((DataGridViewColumn)column).Name = (string)name;
         }
 
-        internal static object GetResourceObject()
-        {
-            return swtoolbar.Properties.Resources.oMJEF92kKov();
-        }
 
         internal static void SetLabelImage(object label, object image)
         {

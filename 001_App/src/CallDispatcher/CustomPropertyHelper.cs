@@ -10,9 +10,7 @@ using ComReleaseHelper;
 using Factories;
 using Formatting2;
 using Licensing;
-using Reflection2;
 using ResourceProvider;
-using SessionStateStore;
 using SolidWorksAutomation2;
 using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
@@ -56,7 +54,6 @@ internal partial class CustomPropertyHelper
     internal CustomPropertyHelper()
     {
         InitializeServices();
-        fxyfMhKrGDi7SB1iPJU(this);
     }
 
     static CustomPropertyHelper()
@@ -113,7 +110,7 @@ internal partial class CustomPropertyHelper
             if (activate)
             {
                 int errors = 0;
-                ((ISldWorks)AppHost.RV8rUUKADe).ActivateDoc2((string)GetDocumentTitle(document), true, ref errors);
+                ((ISldWorks)ApplicationLocator.AppHost.RV8rUUKADe).ActivateDoc2((string)GetDocumentTitle(document), true, ref errors);
             }
             SaveDocument(document);
             // CloseDocument casts its first argument to ISldWorks, so GetActiveDocument must
@@ -685,7 +682,7 @@ internal partial class CustomPropertyHelper
         }
         catch (Exception ex)
         {
-            ComCleanup.vuiETL3EDiy(string.Concat(StringTable.nlCm8hcSTor(22484), ex.Message));
+            ComCleanup.vuiETL3EDiy(string.Concat(ResourceProvider.StringTable.nlCm8hcSTor(22484), ex.Message));
         }
         return result;
     }
@@ -752,7 +749,7 @@ internal partial class CustomPropertyHelper
 
     internal static object GetActiveDocument()
     {
-        return AppHost.cU6GbrvgbT();
+        return ApplicationLocator.AppHost.cU6GbrvgbT();
     }
 
     internal static void CloseDocument(object application, object title)
@@ -762,7 +759,7 @@ internal partial class CustomPropertyHelper
 
     internal static object GetLocalizedString(int id)
     {
-        return StringTable.nlCm8hcSTor(id);
+        return ResourceProvider.StringTable.nlCm8hcSTor(id);
     }
 
     internal static object GetExceptionMessage(object exception)
@@ -893,7 +890,7 @@ internal partial class CustomPropertyHelper
 
     internal static int GetRevisionNumber()
     {
-        return AppHost.CBFGXOJUSn();
+        return ApplicationLocator.AppHost.CBFGXOJUSn();
     }
 
     internal static bool UpdatePropertyValue(object manager, object propertyName, object value)
@@ -1021,20 +1018,12 @@ internal partial class CustomPropertyHelper
         return NumberFormatter.FMyRrE1NAQ4(value);
     }
 
-    internal static object GetDocumentState(object value)
-    {
-        return NumberFormatter.oflRrmZaEb6(value);
-    }
 
     internal static void WriteLog(object first, object second)
     {
         ComCleanup.fpkET774JRg(first, second);
     }
 
-    internal static object GetSessionState()
-    {
-        return SessionState.ikwBcebLj8();
-    }
 
     internal static object GetSelectByIdString(object component)
     {
@@ -1046,10 +1035,6 @@ internal partial class CustomPropertyHelper
         return ((string)text).Split((char[])separators);
     }
 
-    internal static object InvokeDynamic(object target, bool flag, object first, object second)
-    {
-        return DynamicInvoker.HcDmNzde7vt(target, flag, first, second);
-    }
 
     internal static int GetDiagnosticsCount()
     {
@@ -1071,10 +1056,6 @@ internal partial class CustomPropertyHelper
         return ((DrawingFeatureHelper)helper).GetMassRounded((ModelDoc2)model, decimals);
     }
 
-    internal static object CalculateBodyFeatureValue(object helper, object model, object body, object feature)
-    {
-        return ((DrawingFeatureHelper)helper).kGyR4LM1Hy((ModelDoc2)model, (Body2)body, (Feature)feature);
-    }
 
     internal static object CalculateModelValue(object helper, object model)
     {
@@ -1126,10 +1107,6 @@ internal partial class CustomPropertyHelper
         return ((ArrayList)list).Count;
     }
 
-    internal static object CreateFactoryObject()
-    {
-        return ObjectFactory.Y2H9wqJkYt();
-    }
 
     internal static object GetListItem(object list, int index)
     {

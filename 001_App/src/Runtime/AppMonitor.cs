@@ -156,6 +156,7 @@ namespace ProcessMonitor.Utilities
             { 801, () => new GridMenuApp.GridMenuForm(new System.Data.DataTable(), null) },
             { 802, () => { SettingsStore.KeyValueStore store = new SettingsStore.KeyValueStore(); LinkLabel source = new LinkLabel(); return new GridReports.GridReportForm(ref store, ref source); } },
             { 840, () => new BomExport.BomExportForm() },
+            { 860, () => new BomTools.BomImportForm() },
             { 880, () => new DesignerLayout.MainForm() },
             { 881, () => new NRwRCf7ZYeuxjMn2JZj.ValueSelectionForm() },
         };

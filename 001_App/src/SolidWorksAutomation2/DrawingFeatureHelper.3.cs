@@ -201,7 +201,7 @@ namespace SolidWorksAutomation2
                 name = (string)GetNoteLinkedText(note);
 
                 // A note is hidden when its linked text contains any one of three markers.
-                if (name.IndexOf(ResolveStringToken(8404)) != -1 || name.IndexOf(ResolveStringToken(8440)) != -1 || name.IndexOf(ResolveStringToken(8468)) != -1)
+                if (name.IndexOf((string)ResolveStringToken(8404)) != -1 || name.IndexOf((string)ResolveStringToken(8440)) != -1 || name.IndexOf((string)ResolveStringToken(8468)) != -1)
                 {
                     SetNoteVisible(note, false);
                     // The selection name is the note name joined to the view name; dimensions are

@@ -200,10 +200,6 @@ namespace SolidWorksAutomation2
         {
             return System.IO.File.Exists((string)path);
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] static internal object UnwrapValue(object value)
-        {
-            return Formatting2.NumberFormatter.Unwrap(value);
-        }
         /// <summary>
         /// ToLower uses the current culture, so the result can differ between machine locales for
         /// some letters.
@@ -246,10 +242,6 @@ namespace SolidWorksAutomation2
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] static internal object ConcatThreeStrings(object first, object second, object third)
         {
             return string.Concat((string)first, (string)second, (string)third);
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] static internal object InvokeGenericOperation(object first, object second, object third, object fourth, object fifth)
-        {
-            return CallDispatcher.CustomPropertyHelper.ResolveBracketedValue(first, second, third, fourth, fifth);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] static internal object ReplaceText(object text, object oldValue, object newValue)
         {
@@ -321,10 +313,6 @@ namespace SolidWorksAutomation2
         {
             return ((System.Data.DataTable)table).Columns;
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] static internal RuntimeTypeHandle GetTypeHandle(int token)
-        {
-            return RuntimeSupport.MetadataResolver.ResolveTypeHandle(token);
-        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] static internal Type GetTypeFromHandle(RuntimeTypeHandle handle)
         {
             return Type.GetTypeFromHandle(handle);
@@ -379,10 +367,6 @@ namespace SolidWorksAutomation2
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] static internal object GetRowValueByIndex(object row, int columnIndex)
         {
             return ((System.Data.DataRow)row)[columnIndex];
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] static internal object InvokeFourArguments(object first, object second, object third, object fourth)
-        {
-            return CallDispatcher.CustomPropertyHelper.ResolveValue(first, second, third, fourth);
         }
         /// <summary>
         /// Column name lookup in DataColumnCollection is case-insensitive unless names differ only

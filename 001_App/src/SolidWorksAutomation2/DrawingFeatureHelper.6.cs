@@ -23,11 +23,6 @@ namespace SolidWorksAutomation2
             return ((SolidWorks.Interop.sldworks.IComponent2)component).SetSuppression2(state);
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object InvokeLateBound(object target, object argument)
-        {
-            return CallDispatcher.CustomPropertyHelper.GetDocumentPropertyValues(target, argument);
-        }
-		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static double ParseDouble(object text)
         {
             // A null string gives 0 rather than an exception. Parsing follows the current culture,
@@ -239,21 +234,11 @@ namespace SolidWorksAutomation2
             File.Delete((string)path);
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RunSetup()
-        {
-            ApplicationLocator.AppHost.Run();
-        }
-		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static object CreateDirectoryPath(object path)
         {
             // If the folder already exists this does nothing and returns its DirectoryInfo.
             // Missing parent folders are created too.
             return Directory.CreateDirectory((string)path);
-        }
-		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ApplyIntSetting(object target, int value)
-        {
-            DrawingFeatureHelper.ApplySettingValue(target, value);
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ZoomToFitView(object model)
@@ -297,16 +282,6 @@ namespace SolidWorksAutomation2
             // The path returned ends with a directory separator, so a file name can be appended to
             // it directly.
             return Path.GetTempPath();
-        }
-		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool CompareValues(object first, object second)
-        {
-            return DrawingFeatureHelper.SaveModelAs(first, second);
-        }
-		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ExportWithOptions(object writer, object fileName, int firstOption, int secondOption, int thirdOption)
-        {
-            ((ExportHelper.ExportWriter)writer).Export((string)fileName, firstOption, secondOption, thirdOption);
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetImageWidth(object image)

@@ -4,18 +4,6 @@ namespace SolidWorksAutomation2
 {
         internal partial class DrawingFeatureHelper
         {
-            /// <summary>
-            /// Every wrapper here takes plain object arguments and casts to the SolidWorks interop
-            /// interface inside, so callers need no interop types; a wrong object type fails with
-            /// InvalidCastException at the cast, not at the call site.
-            /// </summary>
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal static void ForwardFourArguments(object first, object second, object third, object fourth)
-            {
-                // Passes the four arguments through unchanged and in the same order; any
-                // reordering here silently changes what the forwarder receives.
-                ApiBridge.CallForwarder.Forward(first, second, third, fourth);
-            }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static bool EditSuppress(object model)
@@ -189,19 +177,7 @@ namespace SolidWorksAutomation2
                 return ((SolidWorks.Interop.sldworks.INote)note).GetNext();
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal static object InvokeFiveArguments(object first, object second, object third, object fourth, object fifth)
-            {
-                // The five arguments are forwarded unchanged and in order, and the first resolved
-                // value is returned as is.
-                return CallDispatcher.CustomPropertyHelper.ResolveFirstValue(first, second, third, fourth, fifth);
-            }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal static bool IsHostReady()
-            {
-                return SessionStatus.EnvironmentChecker.IsReady();
-            }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static DateTime GetCurrentTime()

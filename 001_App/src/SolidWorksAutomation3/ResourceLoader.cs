@@ -122,12 +122,6 @@ namespace SolidWorksAutomation3
             return SolidWorksAutomation2.SolidWorksLauncher.GetMajorVersion();
         }
 
-        internal static RuntimeTypeHandle ResolveTypeHandle(
-            int token)
-        {
-            return Metadata.MetadataResolver.GetTypeHandle(
-                token);
-        }
 
         internal static Type GetTypeFromHandle(RuntimeTypeHandle c)
         {
@@ -345,10 +339,6 @@ namespace SolidWorksAutomation3
             return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocument(c);
         }
 
-        internal static void DisposeObject(object c)
-        {
-            SelectionHelpers.CutListHelper.ViQMGSFrmM(c);
-        }
 
         internal static void InvokeMethod(object c, object d)
         {

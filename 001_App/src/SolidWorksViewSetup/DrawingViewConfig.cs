@@ -76,8 +76,6 @@ namespace SolidWorksViewSetup
 			this.SheetHeight = 260;
 			this.MarginLeft = 66;
 			this.annotationNote = new ImageHelper();
-			// Runs last so it sees the fields already filled in above.
-			InitializeInstance(this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -89,7 +87,7 @@ namespace SolidWorksViewSetup
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object LookupString(int c)
 		{
-			return StringTable.GetString(c);
+			return StringResources.StringTable.GetString(c);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -141,11 +139,6 @@ namespace SolidWorksViewSetup
 			((IModelDoc2)c).ViewZoomtofit2();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetViewScale(object c, int d)
-		{
-			SheetMetalHelper.SetScale(c, d);
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ZoomIn(object c)
