@@ -509,4 +509,42 @@ public class R3GTests : IDisposable
         Assert.False(File.Exists(deep));
         Assert.True(File.Exists(other));
     }
+
+    // FileExport.ExportForm (id 281): the link copies the bundled file (base folder + its hidden name) to the path given
+    // in the save dialog; the dialog is answered from a timer (its name box filled, Save clicked).
+    [Fact]
+    public void File_export_link_copies_the_bundled_file_to_the_chosen_path()
+    {
+        string bundled = AppStorage.UserDataStore.GetExecutableFolder() + "S397178", target = Path.Combine(folder, "copy.bin");
+        File.WriteAllText(bundled, "bundled");
+        string current = Directory.GetCurrentDirectory();
+        Directory.SetCurrentDirectory(folder); // the dialog opens here: Mono's thumbnail thread for the images of the test folder deadlocks its closing
+        try
+        {
+            Form form = Open(281);
+            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 300 };
+            answer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != form);
+                if (dialog == null) return;
+                List<Control> all = new List<Control>();
+                Action<Control> walk = null;
+                walk = c => { all.Add(c); foreach (Control child in c.Controls) walk(child); };
+                walk(dialog);
+                ComboBox name = all.OfType<ComboBox>().FirstOrDefault(b => b.Text == "S397236");
+                if (name == null) return;
+                answer.Stop();
+                name.Text = target;
+                all.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            };
+            answer.Start();
+            Call(form, "DownloadLink_LinkClicked", null, null);
+            Assert.Equal("bundled", File.ReadAllText(target));
+        }
+        finally
+        {
+            Directory.SetCurrentDirectory(current);
+            File.Delete(bundled);
+        }
+    }
 }

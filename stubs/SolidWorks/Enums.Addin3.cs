@@ -4,7 +4,7 @@
 namespace SolidWorks.Interop.swconst
 {
     public enum swFileSaveTypes_e { swFileSave = 0, swFileSaveAs = 1, swFileSaveAsCopy = 2, swFileSaveAsCopyAndOpen = 3 }
-    public enum swOpenDocOptions_e { swOpenDocOptions_Silent = 1, swOpenDocOptions_ViewOnly = 2 }
+    public enum swOpenDocOptions_e { swOpenDocOptions_Silent = 1, swOpenDocOptions_ViewOnly = 2, swOpenDocOptions_LoadLightweight = 128 }
     public enum swSaveAsVersion_e { swSaveAsCurrentVersion = 0, swSaveAsDetachedDrawing = 1 }
     public enum swSaveAsOptions_e { swSaveAsOptions_Silent = 1, swSaveAsOptions_Copy = 2, swSaveAsOptions_DetachedDrawing = 4 }
     public enum swComponentSuppressionState_e { swComponentSuppressed = 0, swComponentFullyLightweight = 1, swComponentResolved = 2, swComponentFullyResolved = 3 }

@@ -97,7 +97,7 @@ namespace DataImport
             if (e.UserState != null)
             {
                 bar.Minimum = 0;
-                bar.Maximum = Conversions.ToInteger(e.UserState);
+                bar.Maximum = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(e.UserState);
             }
             bar.Value = e.ProgressPercentage;
         }
@@ -134,7 +134,6 @@ namespace DataImport
             }
 
             ((Control)sheetCombo).Text = GetText(3454);
-            ((BindingSource)bindingSource).ResumeBinding();
             bar.Update();
             bar.Visible = false;
 

@@ -44,10 +44,6 @@ namespace DataImport
 			return false;
 		}
 
-		internal static int CompareValues(object c, object d)
-		{
-			return DOaGNsxwvtWEcqWXSv0.AppState.NYZAykEMhE(c, d);
-		}
 
 		internal static object GetStoredSelection()
 		{
@@ -60,10 +56,6 @@ namespace DataImport
 			return string.Concat((string)c, (string)d);
 		}
 
-		internal static object ResolveName(object c)
-		{
-			return Resolver.TableStore.UXVSI0Fgus(c);
-		}
 
 		internal static object GetDataSetTables(object c)
 		{
@@ -114,15 +106,7 @@ namespace DataImport
 			AppState.ControlFlagHelper.s19JWr2oBiN(c, d);
 		}
 
-		internal static bool AreEqual(object c, object d)
-		{
-			return DOaGNsxwvtWEcqWXSv0.AppState.w4xA1XeJlE(c, d);
-		}
 
-		internal static object ReadGridRows(object c, object d, bool e)
-		{
-			return ((Grids.GridRowReader)c).g0aJHn2nTh9((DataGridView)d, e);
-		}
 
 		internal static void SetTableName(object c, object d)
 		{
@@ -138,10 +122,6 @@ namespace DataImport
 			((DataTableCollection)c).Add((DataTable)d);
 		}
 
-		internal static bool CheckMatch(object c, object d, bool e)
-		{
-			return Resolver.TableStore.DVwSt9rhR4(c, d, e);
-		}
 
 		internal static void OpenDropDown(object c)
 		{
@@ -170,7 +150,7 @@ namespace DataImport
 
 		internal static object GetLastSelectedPath()
 		{
-			return DOaGNsxwvtWEcqWXSv0.AppState.KY_LastSelPath;
+			return Factories.SettingsStore2.KY_LastSelPath;
 		}
 
 		internal static void SetInitialDirectory(object c, object d)
@@ -213,7 +193,7 @@ namespace DataImport
 		internal static void SetLastSelectedPath(object c)
 		{
 			// This path is shared state that other dialogs read back through GetLastSelectedPath.
-			DOaGNsxwvtWEcqWXSv0.AppState.KY_LastSelPath = c;
+			Factories.SettingsStore2.KY_LastSelPath = (string)c;
 		}
 
 		internal static Keys GetPressedKey(object c)
@@ -343,7 +323,7 @@ namespace DataImport
 
 		internal static object GetActiveDocument()
 		{
-			return AppState.ControlFlagHelper.zvWJTsdyFGH();
+			return AppState.ControlFlagHelper.SwApp;
 		}
 
 		internal static bool IsPartMirrored(object c)
@@ -410,10 +390,6 @@ namespace DataImport
 			return ((SolidWorks.Interop.sldworks.ICustomPropertyManager)c).Delete((string)d);
 		}
 
-		internal static int GetStoredCount()
-		{
-			return AppState.ControlFlagHelper.raLJTEyPSia();
-		}
 
 		internal static int GetPropertyType(object c, object d)
 		{
@@ -430,10 +406,6 @@ namespace DataImport
 			return ((SolidWorks.Interop.sldworks.ICustomPropertyManager)c).Add2((string)d, e, (string)o);
 		}
 
-		internal static object ApplyTransform(object c, object d, object e)
-		{
-			return Transforms.TransformHelper.d5FPvgymZx(c, d, e);
-		}
 
 		internal static bool IsChecked(object c)
 		{
@@ -524,10 +496,6 @@ namespace DataImport
 			return ((string)c).IndexOf(d);
 		}
 
-		internal static object ProcessComponentProperty(object c, object d, object e, object o, object @as, object az)
-		{
-			return ((AssemblyTools.ConfigurationWalker)c).nnFJVzVn2s1((SolidWorks.Interop.sldworks.CustomPropertyManager)d, (string)e, (SolidWorks.Interop.sldworks.Component2)o, (SolidWorks.Interop.sldworks.ModelDoc2)@as, (string)az);
-		}
 
 		internal static bool IsRadioChecked(object c)
 		{
@@ -556,25 +524,13 @@ namespace DataImport
 			((IDisposable)c).Dispose();
 		}
 
-		internal static bool IsFeatureAvailable()
-		{
-			return ehWV07ZjgmLuY0h58gp.ScriptHost.VvqJBRZW0pC();
-		}
 
-		internal static bool ApplyBoolState(bool c)
-		{
-			return AppState.ControlFlagHelper.SIKJWtSiFvg(c);
-		}
 
 		internal static object GetControlText(object c)
 		{
 			return ((Control)c).Text;
 		}
 
-		internal static bool HasStoredSelection()
-		{
-			return DOaGNsxwvtWEcqWXSv0.AppState.QW9A7QTi4X();
-		}
 
 		internal static void SetControlText(object c, object d)
 		{

@@ -22,11 +22,6 @@ namespace DataImport
         {
             return ((ListBox.ObjectCollection)c).Count;
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool IsDataReady()
-        {
-            return ClipboardReader.h5oIz9QMWc();
-        }
         /// <summary>
         /// The index must be 0 to Count - 1, else ArgumentOutOfRangeException. Each removal shifts
         /// later items down by one, so remove several items from the highest index to the lowest.
@@ -50,11 +45,6 @@ namespace DataImport
         internal static object GetTableColumns(object c)
         {
             return ((DataTable)c).Columns;
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static RuntimeTypeHandle ResolveTypeHandle(int token)
-        {
-            return Resolution.Handles.mp8tdY4JkPphM(token);
         }
         /// <summary>
         /// A default handle gives null here rather than an exception.
@@ -560,23 +550,13 @@ namespace DataImport
             ((System.Windows.Forms.ToolStripItem)c).Click += (System.EventHandler)d;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetToolbarResource2() { return swtoolbar.Properties.Resources.Q1lJsr4jLbU(); }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetToolbarResource3() { return swtoolbar.Properties.Resources.SrQJsbNitXK(); }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetToolbarResource4() { return swtoolbar.Properties.Resources.FKTJsadgqDK(); }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetToolbarResource5() { return swtoolbar.Properties.Resources.bjSJsTlJPc6(); }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetToolbarResource6() { return swtoolbar.Properties.Resources.TdPJsBr5Mw6(); }
         /// <summary>
         /// GetObject returns null when no resource has that name, so a misspelled name gives no
         /// image rather than an exception.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetResourceObjectByName(object c, object d) { return ((System.Resources.ResourceManager)c).GetObject((string)d); }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetToolbarResource7() { return swtoolbar.Properties.Resources.qdHJso60TTn(); }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetToolbarResource8() { return swtoolbar.Properties.Resources.L8VJshjeLR5(); }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

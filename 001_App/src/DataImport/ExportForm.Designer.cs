@@ -98,8 +98,8 @@ namespace DataImport
 			this.deleteTarget.SelectionMode = global::System.Windows.Forms.SelectionMode.MultiSimple;
 			this.deleteTarget.Size = new global::System.Drawing.Size(687, 232);
 			this.deleteTarget.TabIndex = 1;
-			this.deleteTarget.DragEnter += new global::System.Windows.Forms.DragEventHandler(this.HandleDragEnter);
-			this.deleteTarget.DragDrop += new global::System.Windows.Forms.DragEventHandler(this.HandleFileDrop);
+			this.deleteTarget.DragEnter += new global::System.Windows.Forms.DragEventHandler(this.HandleFileDrop);
+			this.deleteTarget.DragDrop += new global::System.Windows.Forms.DragEventHandler(this.AddDroppedFiles);
 			this.deleteTarget.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.HandleDeleteKey);
 			this.bindingSource.WorkerReportsProgress = true;
 			this.bindingSource.WorkerSupportsCancellation = true;
@@ -142,7 +142,7 @@ namespace DataImport
 				this.depthBox,
 				this.depthCombo
 			});
-			this.refreshButton.Image = global::swtoolbar.Properties.Resources.RefreshImage;
+			this.refreshButton.Image = global::swtoolbar.Properties.Resources.RefreshImage();
 			this.refreshButton.Name = "";
 			this.refreshButton.Size = new global::System.Drawing.Size(84, 21);
 			this.refreshButton.Text = "";
@@ -197,7 +197,7 @@ namespace DataImport
 			this.browseButton.Text = "";
 			this.browseButton.ToolTipText = "";
 			this.browseButton.Click += new global::System.EventHandler(this.BrowseClicked);
-			this.exportButton.Image = global::swtoolbar.Properties.Resources.ExportImage;
+			this.exportButton.Image = global::swtoolbar.Properties.Resources.ExportImage();
 			this.exportButton.Name = "";
 			this.exportButton.Size = new global::System.Drawing.Size(72, 21);
 			this.exportButton.Text = "";

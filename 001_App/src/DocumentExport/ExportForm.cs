@@ -76,12 +76,12 @@ namespace DocumentExport
         private object text59;
         private object text60;
         private object text61;
-        internal object resultGrid;
+        internal DataGridView resultGrid;
         private object excelExporter;
         internal object exportContext;
         private object mainForm;
         private object gridHelper;
-        private object selectedPanel;
+        private Panel selectedPanel;
         internal object sheetData;
         private object currentText;
         private object columnMap;
@@ -100,25 +100,25 @@ namespace DocumentExport
         private object text74;
         private object text75;
         private object text76;
-        private object components;
+        private System.ComponentModel.IContainer components;
         private object uiElement1;
         private object uiElement2;
-        private object templateContainer;
+        private FlowLayoutPanel templateContainer;
         private object uiElement3;
         private object uiElement4;
-        private object templateMenu;
+        private ContextMenuStrip templateMenu;
         private object uiElement5;
         private object uiElement6;
-        private object extraFilterCheckBox;
-        private object builtInCheckBox;
-        private object userCheckBox;
+        private CheckBox extraFilterCheckBox;
+        private CheckBox builtInCheckBox;
+        private CheckBox userCheckBox;
         private object uiElement7;
         private object uiElement8;
-        private object optionControl1;
-        private object dropDownAnchor;
-        private object dropDownMenu;
-        private object exportOptionRadio;
-        private object optionControl2;
+        private RadioButton optionControl1;
+        private Button dropDownAnchor;
+        private ContextMenuStrip dropDownMenu;
+        private RadioButton exportOptionRadio;
+        private RadioButton optionControl2;
         private object uiElement9;
         private object uiElement10;
 
@@ -630,7 +630,7 @@ namespace DocumentExport
             }
             // Formatting runs only when that Entries list has items. GetListCount casts it to
             // List<string>, so any other list type throws InvalidCastException.
-            if (GetListCount(BiVynccGWXvtW0PT1Ku.uDoabdcabef81DWttID.Entries) > 0)
+            if (GetListCount(BiVynccGWXvtW0PT1Ku.ToolbarSettings.Entries) > 0)
             {
                 FormatSheet(excelExporter, sheet, false);
             }
@@ -1165,11 +1165,6 @@ namespace DocumentExport
             return App.GridHelpers.GridHelper.GetColumnIndex(grid, name);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetGridItem(object grid, int index)
-        {
-            return App.GridHelpers.GridHelper.nyA9gswemp(grid, index);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetBandIndex(object band)
@@ -1216,11 +1211,6 @@ namespace DocumentExport
             return ((string)value).Length;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ReportWarning(object value)
-        {
-            ErrorReporting.ErrorLogger.WVH9fVYd4hw(value);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetGridRows(object grid)
@@ -1235,23 +1225,8 @@ namespace DocumentExport
             return ((DataGridViewRowCollection)rows).Count;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object BuildFileList(object first, object second, object third, object fourth, object fifth, int sixth, int seventh)
-        {
-            return FileUtilities.FileTools.SupL1qpvrJk(first, second, third, fourth, fifth, sixth, seventh);
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object QueryFiles(object path, bool value)
-        {
-            return FileUtilities.FileTools.wOFL1nJKVDe(path, value);
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ReportMessage(object first, object second)
-        {
-            ErrorReporting.ErrorLogger.CVc9fddurhT(first, second);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void CopyFileOverwrite(object source, object target, bool overwrite)
@@ -1497,12 +1472,6 @@ namespace DocumentExport
             return ((Microsoft.Office.Interop.Excel.Range)range).EntireRow;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object CopyRange(object range, object destination)
-        {
-            // With a destination given, Excel copies straight there without using the clipboard.
-            return ((Microsoft.Office.Interop.Excel.Range)range).Copy(destination);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object InsertRange(object range, object shift, object copyOrigin)
@@ -1594,11 +1563,6 @@ namespace DocumentExport
             return ((System.Collections.Hashtable)table)[key];
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool IsValidSettingsPath(object path)
-        {
-            return BiVynccGWXvtW0PT1Ku.uDoabdcabef81DWttID.IsValidPath(path);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetRowCells(object row)
@@ -1654,11 +1618,6 @@ namespace DocumentExport
             return ((DataGridViewCellCollection)cells)[(string)name];
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ProcessDrawing(object processor, object drawing, object name)
-        {
-            return ((App.DocumentTools.DocumentProcessor)processor).zH9LUjsmccA((SolidWorks.Interop.sldworks.DrawingDoc)drawing, (string)name);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object CleanTable(object processor, object table)
@@ -1918,7 +1877,7 @@ namespace DocumentExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetNowText()
         {
-            return WUF6doapD8pUwvWJJqj.FiOxpNahcqUawapRspo.NowTimeText();
+            return WUF6doapD8pUwvWJJqj.TimeKeeper.NowTimeText();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -2032,17 +1991,7 @@ namespace DocumentExport
             return DateTime.Now;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetActiveDocument()
-        {
-            return ActiveDocHost.SolidWorksDocumentHelper.WO0VsN1hCv();
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetHyperlinks(object sheet)
-        {
-            return ((Microsoft.Office.Interop.Excel._Worksheet)sheet).Hyperlinks;
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object AddHyperlink(object hyperlinks, object anchor, object address, object subAddress, object screenTip, object textToDisplay)
@@ -2051,11 +2000,6 @@ namespace DocumentExport
             return ((Microsoft.Office.Interop.Excel.Hyperlinks)hyperlinks).Add(anchor, (string)address, subAddress, screenTip, textToDisplay);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool CheckAvailable(object value)
-        {
-            return CheckHost.CheckProvider.tTG1din7vP(value);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object FindDocument(object value)
@@ -2063,11 +2007,6 @@ namespace DocumentExport
             return SolidWorksDocumentTools.DocumentHelper.FindDocument(value);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool SetPropertyAndSave(object first, object second, object third, object fourth)
-        {
-            return SolidWorksPropertyTools.PropertyHelper.SetPropertyAndSave(first, second, third, fourth);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SaveModel(object model)
@@ -2081,17 +2020,7 @@ namespace DocumentExport
             return ((Microsoft.Office.Interop.Excel.Range)range).Font;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetFontUnderline(object font, object value)
-        {
-            ((Microsoft.Office.Interop.Excel.Font)font).Underline = value;
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetFontColorIndex(object font, object value)
-        {
-            ((Microsoft.Office.Interop.Excel.Font)font).ColorIndex = value;
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static double ToDouble(object value)
@@ -2282,11 +2211,6 @@ namespace DocumentExport
             ((System.Windows.Forms.ToolStripItem)item).Click += (EventHandler)handler;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetMenuImage2()
-        {
-            return swtoolbar.Properties.Resources.ppsLEjUCx5t();
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetAutoScaleDimensions(object control, SizeF value)

@@ -399,7 +399,7 @@ namespace ExcelReportTool
             // result is ignored.
             foreach (global::ComboNamespace.CacheEntry entry in entries)
             {
-                iniFile.SetValue(keyPrefix + (string)entry.Name, (string)entry.Value);
+                iniFile.SetValue(keyPrefix + (string)entry.SX1LlM4myck, (string)entry.wN8Llim5ydo);
             }
         }
 
@@ -1003,10 +1003,6 @@ namespace ExcelReportTool
             return ((RadioButton)target).Checked;
         }
 
-        internal static object GetBrowserSelection(object browser)
-        {
-            return ((global::SolidWorksFileBrowser.FileBrowserForm)browser).GetSelectedPath();
-        }
 
         internal static bool IsCheckBoxChecked(object target)
         {
@@ -1068,15 +1064,7 @@ namespace ExcelReportTool
             return global::FileUtilities.FileTools.ParseSearchPattern(path);
         }
 
-        internal static void UpdateDrawingViews(object form, object cache, object model, object metrics, object name)
-        {
-            ((global::DrawingViewAutomation.DrawingViewForm)form).UpdateDrawingViews((global::App.Storage.ValueCache)cache, (SolidWorks.Interop.sldworks.ModelDoc2)model, (global::Geometry.Metrics.ModelMetrics)metrics, (string)name);
-        }
 
-        internal static void RunWatcher()
-        {
-            global::SolidWorksScheduler.SolidWorksWatcher.Run();
-        }
 
         internal static int LastIndexOfText(object text, object value)
         {
@@ -1129,10 +1117,6 @@ namespace ExcelReportTool
             return ((string)text).Replace((string)oldValue, (string)newValue);
         }
 
-        internal static void CreateDrawingViews(object form, object cache, object model, object metrics, object name)
-        {
-            ((global::DrawingViewAutomation.DrawingViewForm)form).CreateDrawingViews((global::App.Storage.ValueCache)cache, (SolidWorks.Interop.sldworks.ModelDoc2)model, (global::Geometry.Metrics.ModelMetrics)metrics, (string)name);
-        }
 
         internal static object ConcatTwo(object first, object second)
         {
@@ -1224,15 +1208,7 @@ namespace ExcelReportTool
             ((Hashtable)table).Add(key, value);
         }
 
-        internal static bool HasProperty(object first, object second, object third)
-        {
-            return global::SolidWorksPropertyTools.PropertyHelper.HasProperty(first, second, third);
-        }
 
-        internal static object ReadPropertyText(object first, object second, object third, object fourth)
-        {
-            return global::SolidWorksPropertyTools.PropertyHelper.ReadPropertyText(first, second, third, fourth);
-        }
 
         internal static object FormatBodyDimensions(object bodyInfo)
         {
@@ -1249,20 +1225,12 @@ namespace ExcelReportTool
             return ((global::BodyMetrics.BodyInfo)bodyInfo).FindClosestFace((SolidWorks.Interop.sldworks.Body2)body, (SolidWorks.Interop.sldworks.ModelDoc2)model, flag);
         }
 
-        internal static object BuildBodyAnalyzer(object measure, object inspector, object body)
-        {
-            return ((global::SolidWorksMeasure.FeatureMeasure)measure).BuildBodyAnalyzer((global::FaceGeometryAnalysis.FaceInspector)inspector, (SolidWorks.Interop.sldworks.Body2)body);
-        }
 
         internal static double GetActiveDegrees(object tracker)
         {
             return ((global::Angles.AngleTracker)tracker).ActiveDegrees();
         }
 
-        internal static object FormatNumber(object value, int digits)
-        {
-            return global::ValueComparison.TextFileHelper.FormatNumber(value, digits);
-        }
 
         internal static void AppendBodyColumn(object exporter, object text)
         {
@@ -1308,10 +1276,6 @@ namespace ExcelReportTool
             System.Threading.Thread.Sleep(milliseconds);
         }
 
-        internal static void ProcessModelDrawing(object form, object model, object drawing)
-        {
-            ((global::DimensionTool.DimensionForm)form).ApplyDimensions((SolidWorks.Interop.sldworks.ModelDoc2)model, (SolidWorks.Interop.sldworks.DrawingDoc)drawing);
-        }
 
         internal static double RoundValue(double value, int digits)
         {
@@ -1330,10 +1294,6 @@ namespace ExcelReportTool
             return global::ValueComparison.TextFileHelper.StripTrailingMarks(value);
         }
 
-        internal static object ExecuteBinding(object first, object second, object third, object fourth, object fifth)
-        {
-            return global::SolidWorksPropertyTools.PropertyHelper.ResolveFirstNonEmpty(first, second, third, fourth, fifth);
-        }
 
         internal static void ResetHashtable(object table)
         {
@@ -1362,10 +1322,6 @@ namespace ExcelReportTool
             return ((IEnumerator)enumerator).MoveNext();
         }
 
-        internal static void ClearDimensions(object form, object model, object drawing)
-        {
-            ((global::DimensionTool.DimensionForm)form).ClearDimensions((SolidWorks.Interop.sldworks.ModelDoc2)model, (SolidWorks.Interop.sldworks.DrawingDoc)drawing);
-        }
 
         internal static void RedrawGraphics(object model)
         {
@@ -1377,15 +1333,7 @@ namespace ExcelReportTool
             ((SolidWorks.Interop.sldworks.IModelDoc2)model).ViewZoomtofit2();
         }
 
-        internal static bool ApplyToModel(object helper, object model, object name, object value)
-        {
-            return ((global::SolidWorksDocumentTools.DocumentHelper)helper).ApplyToModel((SolidWorks.Interop.sldworks.ModelDoc2)model, (string)name, value);
-        }
 
-        internal static object BoxBoolean(bool value)
-        {
-            return global::ValueComparison.TextFileHelper.FormatBoolean(value);
-        }
 
         internal static void SetDocumentTitle(object exporter, object text)
         {
@@ -1510,10 +1458,6 @@ namespace ExcelReportTool
             return ((global::ExcelExport.ExcelExporter)exporter).GetFirstWorksheet((Excel.Workbook)workbook);
         }
 
-        internal static object GetExcelApplication()
-        {
-            return global::ActiveDocHost.SolidWorksDocumentHelper.GetExcelApplication();
-        }
 
         internal static object GetDataColumns(object table)
         {
@@ -1568,15 +1512,7 @@ namespace ExcelReportTool
             return ((global::IniFiles.IniFile)iniFile).ReadValue((string)key);
         }
 
-        internal static bool RowMatches(object processor, object row, int index, object value)
-        {
-            return ((global::TableTools.DataTableProcessor)processor).RowMatches((System.Data.DataRow)row, index, value);
-        }
 
-        internal static object GetPropertyValue(object first, object second)
-        {
-            return global::SolidWorksPropertyTools.PropertyHelper.GetPropertyValue(first, second);
-        }
 
         internal static object GetRows(object table)
         {
@@ -1687,10 +1623,6 @@ namespace ExcelReportTool
             global::ShellHelpers.ProcessLauncher.ProcessFileContent(value);
         }
 
-        internal static object ReadStoredValue()
-        {
-            return global::Factories.SettingsStore2.GetStoredValue();
-        }
 
         internal static DialogResult ShowMessage(object text)
         {
@@ -1702,10 +1634,6 @@ namespace ExcelReportTool
             global::Toolkit.Reporting.Workspace2.Release(value);
         }
 
-        internal static object GetDimensionResult(object form)
-        {
-            return ((global::DimensionTool.DimensionForm)form).GetResultText();
-        }
 
         #endregion Helpers
     }

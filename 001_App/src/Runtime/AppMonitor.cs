@@ -159,6 +159,9 @@ namespace ProcessMonitor.Utilities
             { 860, () => new BomTools.BomImportForm() },
             { 880, () => new DesignerLayout.MainForm() },
             { 881, () => new NRwRCf7ZYeuxjMn2JZj.ValueSelectionForm() },
+            { 915, () => new DataImport.ExportForm() },
+            { 920, () => new DocumentExport.ExportForm() },
+            { 921, () => new ExcelReportTool.ReportMainForm() },
         };
 
         /// <summary>Forms opened through the table and not yet closed.</summary>
