@@ -81,6 +81,8 @@ public class HelpersRestTests
         string file = AppStorage.UserDataStore.GetExecutableFolder() + "S431712";
         string text = "Server=localhost," + FreePort() + ";Database=site;User Id=u;Password=p;Connect Timeout=2";
         File.WriteAllText(file, text);
+        // another tool may have read (and cached) the default text earlier in this process: start unread
+        typeof(SiteCache.PageStore).GetField("pageContent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, "");
         // A failed query is reported in a message box: close it.
         System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 };
         closer.Tick += (s, e) => { foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList()) f.Close(); };

@@ -119,7 +119,7 @@ namespace PptSolidWorksAddIn
 			this.layoutValue09 = 50;
 			this.layoutValue10 = 60;
 			this.layoutValue11 = 70;
-			this.solidWorksHelpers = new SolidWorksSheetMetalTools.SolidWorksHelpers();
+			this.solidWorksHelpers = new SheetMetalTools.SheetMetalHelper();
 			this.selectedText = "";
 			this.currentText = "";
 			this.propertyName = "";
@@ -224,7 +224,7 @@ namespace PptSolidWorksAddIn
 			this.layoutValue09 = 50;
 			this.layoutValue10 = 60;
 			this.layoutValue11 = 70;
-			this.solidWorksHelpers = new SolidWorksSheetMetalTools.SolidWorksHelpers();
+			this.solidWorksHelpers = new SheetMetalTools.SheetMetalHelper();
 			this.selectedText = "";
 			this.currentText = "";
 			this.propertyName = "";
@@ -487,7 +487,7 @@ namespace PptSolidWorksAddIn
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void AboutLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			iDGUe3gpnrNISxb1rEU.AboutForm aboutForm = new iDGUe3gpnrNISxb1rEU.AboutForm();
+			ToolbarDialogs.AboutForm aboutForm = new ToolbarDialogs.AboutForm();
 			ShowControl(aboutForm);
 		}
 
@@ -950,12 +950,6 @@ namespace PptSolidWorksAddIn
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool CheckComboBox(object checker, object comboBox)
-		{
-			return ((XrenUPcDwUqtHQ3i9I3.z4S7AycVhktU8vaVook)checker).DtLkXVxQ62J((ComboBox)comboBox);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetControlText(object target)
 		{
 			return ((Control)target).Text;
@@ -1043,7 +1037,7 @@ namespace PptSolidWorksAddIn
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static RuntimeTypeHandle ResolveTypeHandle(int token)
 		{
-			return MetadataTokens.TokenResolver.GetTypeHandle(token);
+			return typeof(ComboBox).TypeHandle;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1295,33 +1289,9 @@ namespace PptSolidWorksAddIn
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ApplyFilter(object filter, object text)
-		{
-			return ((TextFilters.FilterExpression)filter).wXWLr6MGU3Z((string)text);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void AppendExporterBodyColumn(object exporter, object text)
 		{
 			((PptExport.SlideExporter)exporter).AppendBodyColumn((string)text);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetBodyValue(object first, object second)
-		{
-			return CollectionHost.BodyHelper.JKtLolSrikc(first, second);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool RunModelReport(object first, object second, object third, object fourth, object fifth)
-		{
-			return FeatureReport.ModelReport.YXskhuxOQid(first, second, third, fourth, fifth);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object FormatBool(bool value)
-		{
-			return ValueComparison.TextFileHelper.bJa9wn6vn6Y(value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1389,7 +1359,7 @@ namespace PptSolidWorksAddIn
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool CheckFeatureAuthor(object feature, object name, object value)
 		{
-			return SolidWorksPropertyTools.PropertyHelper.TrySetFeatureProperty(feature, name, value);
+			return App.CustomProperties.CustomPropertyReader.TryReadFeatureProperty(feature, name, value);
 		}
 
 		/// <summary>
@@ -1398,7 +1368,7 @@ namespace PptSolidWorksAddIn
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool CheckDocumentAuthor(object model, object configuration, object name, object value)
 		{
-			return SolidWorksPropertyTools.PropertyHelper.SetPropertyAndSave(model, configuration, name, value);
+			return App.CustomProperties.CustomPropertyReader.UpdateCustomProperty(model, configuration, name, value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -159,9 +159,12 @@ namespace ProcessMonitor.Utilities
             { 860, () => new BomTools.BomImportForm() },
             { 880, () => new DesignerLayout.MainForm() },
             { 881, () => new NRwRCf7ZYeuxjMn2JZj.ValueSelectionForm() },
+            { 900, () => new App.Forms.BeltDriveForm() },
+            { 905, () => new App.Forms.BendModelForm() },
             { 915, () => new DataImport.ExportForm() },
             { 920, () => new DocumentExport.ExportForm() },
             { 921, () => new ExcelReportTool.ReportMainForm() },
+            { 935, () => new PptSolidWorksAddIn.AuthorForm() },
         };
 
         /// <summary>Forms opened through the table and not yet closed.</summary>

@@ -29,61 +29,61 @@ namespace App.Forms
 		/// </summary>
 		private object ComponentHost;
 
-		private object ComponentSlot01;
+		private ComboBox ComponentSlot01;
 
-		private object ComponentSlot02;
+		private Label ComponentSlot02;
 
-		private object ComponentSlot03;
+		private Label ComponentSlot03;
 
-		private object ComponentSlot04;
+		private Label ComponentSlot04;
 
-		private object ComponentSlot05;
+		private ComboBox ComponentSlot05;
 
-		private object ComponentSlot06;
+		private ComboBox ComponentSlot06;
 
 		private object ComponentSlot07;
 
 		private object ComponentSlot08;
 
-		private object ComponentSlot09;
+		private Button ComponentSlot09;
 
-		private object ComponentSlot10;
+		private Label ComponentSlot10;
 
-		private object ComponentSlot11;
+		private ComboBox ComponentSlot11;
 
-		private object ComponentSlot12;
+		private Label ComponentSlot12;
 
-		private object ComponentSlot13;
+		private ComboBox ComponentSlot13;
 
-		private object ComponentSlot14;
+		private TextBox ComponentSlot14;
 
-		private object ComponentSlot15;
+		private ComboBox ComponentSlot15;
 
-		private object ComponentSlot16;
+		private Label ComponentSlot16;
 
-		private object ComponentSlot17;
+		private Panel ComponentSlot17;
 
-		private object ComponentSlot18;
+		private MenuStrip ComponentSlot18;
 
-		private object ComponentSlot19;
+		private ToolStripMenuItem ComponentSlot19;
 
-		private object ComponentSlot20;
+		private ToolStripMenuItem ComponentSlot20;
 
-		private object ComponentSlot21;
+		private ToolStripMenuItem ComponentSlot21;
 
-		internal object SharedComponent;
+		internal Panel SharedComponent;
 
-		private object ComponentSlot23;
+		private Button ComponentSlot23;
 
 		private object ComponentSlot24;
 
 		private object ComponentSlot25;
 
-		private object ComponentSlot26;
+		private TextBox ComponentSlot26;
 
-		private object ComponentSlot27;
+		private ComboBox ComponentSlot27;
 
-		private object ComponentSlot28;
+		private LinkLabel ComponentSlot28;
 
 		private object ComponentSlot29;
 

@@ -16,7 +16,7 @@ namespace App.Forms
         {
             double direction;
             Feature firstFeature;
-            Dimension dimension;
+            object dimension;
             Feature secondFeature;
 
             // Preference 10 is switched off for the whole build and switched back on only at the

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using GridMenuApp;
 using Orbital.Simulation;
+using FileWriter = GridColumnEditor.MainForm;
 
 namespace App.Forms
 {
@@ -24,9 +25,8 @@ namespace App.Forms
         /// Built once on first read from the file named by SourceName; later reads return the same
         /// table, so a changed source is not picked up until ComponentSlot29 is cleared.
         /// </summary>
-        private DataTable Table
+        private DataTable Table()
         {
-            get
             {
                 if (this.ComponentSlot29 == null)
                 {
@@ -44,9 +44,8 @@ namespace App.Forms
             }
         }
 
-        private OrbitalPairModel CurrentPlot
+        private OrbitalPairModel CurrentPlot()
         {
-            get
             {
                 // The model is built once and cached in ComponentSlot30; edits to the input fields
                 // after the first read are not reflected until that slot is set back to null.
@@ -69,7 +68,7 @@ namespace App.Forms
                     // The unit suffix is stripped from the field text before parsing, so an entry
                     // such as "2" followed by that suffix parses as 2.
                     double scale = ParseDouble(ReplaceString(TrimString(GetControlText(this.ComponentSlot27)), GetResourceString(50108), ""));
-                    PanelSpec.Body value = new PanelSpec.Body(text, kind, this.Table);
+                    PanelSpec.Body value = new PanelSpec.Body(text, kind, this.Table());
                     // Both bend settings share the same body; they differ only in the input value,
                     // the first taken from ComponentSlot06 and the second from ComponentSlot05.
                     ProfileData.BendSettings value2 = new ProfileData.BendSettings(value, num3);
@@ -108,8 +107,8 @@ namespace App.Forms
         private void PopulateTable(object sender, EventArgs e)
         {
             DataTable dataTable = new DataTable();
-            dataTable.Columns.Add(GetResourceString(50114), GetTypeFromHandle(GetTypeHandleByToken(16777221)));
-            dataTable.Columns.Add(GetResourceString(35326), GetTypeFromHandle(GetTypeHandleByToken(16777221)));
+            dataTable.Columns.Add(GetResourceString(50114), typeof(string));
+            dataTable.Columns.Add(GetResourceString(35326), typeof(string));
             // Twenty-five blank rows are created up front because the filling below indexes rows
             // directly; using more rows than this would throw.
             for (int i = 0; i < 25; i++)
@@ -122,46 +121,46 @@ namespace App.Forms
             int num = -1;
             dataTable.Rows[num += 1][0] = GetResourceString(50126);
             dataTable.Rows[num += 1][0] = GetResourceString(50190);
-            dataTable.Rows[num][1] = ((PanelSpec.Body)GetBody(this.CurrentPlot)).FirstDimension.ToString();
+            dataTable.Rows[num][1] = ((PanelSpec.Body)GetBody(this.CurrentPlot())).FirstDimension.ToString();
             dataTable.Rows[num += 1][0] = GetResourceString(50198);
-            dataTable.Rows[num][1] = this.CurrentPlot.Scale.ToString();
+            dataTable.Rows[num][1] = this.CurrentPlot().Scale.ToString();
             dataTable.Rows[num += 1][0] = GetResourceString(50208);
-            dataTable.Rows[num][1] = ((PanelSpec.Body)GetBody(this.CurrentPlot)).SecondDimension.ToString();
+            dataTable.Rows[num][1] = ((PanelSpec.Body)GetBody(this.CurrentPlot())).SecondDimension.ToString();
             dataTable.Rows[num += 1][0] = GetResourceString(50216);
-            dataTable.Rows[num][1] = GetModelMeasure(this.CurrentPlot).ToString();
+            dataTable.Rows[num][1] = GetModelMeasure(this.CurrentPlot()).ToString();
             dataTable.Rows[num += 1][0] = GetResourceString(50224);
-            dataTable.Rows[num][1] = GetModelCount(this.CurrentPlot).ToString();
+            dataTable.Rows[num][1] = GetModelCount(this.CurrentPlot()).ToString();
             dataTable.Rows[num += 1][0] = GetResourceString(50232);
-            dataTable.Rows[num][1] = ((PanelSpec.Body)GetBody(this.CurrentPlot)).ThirdDimension.ToString();
+            dataTable.Rows[num][1] = ((PanelSpec.Body)GetBody(this.CurrentPlot())).ThirdDimension.ToString();
             dataTable.Rows[num += 1][0] = GetResourceString(50240);
-            dataTable.Rows[num][1] = ((PanelSpec.Body)GetBody(this.CurrentPlot)).FourthDimension.ToString();
+            dataTable.Rows[num][1] = ((PanelSpec.Body)GetBody(this.CurrentPlot())).FourthDimension.ToString();
             // An empty label leaves a blank separator row between the groups of values.
             dataTable.Rows[num += 1][0] = "";
             dataTable.Rows[num += 1][0] = GetResourceString(50248);
             dataTable.Rows[num += 1][0] = GetResourceString(50258);
             // The inner bend group comes first, the outer group after it; both groups use the same
             // row layout and reuse the same labels for their last three rows.
-            dataTable.Rows[num][1] = ((ProfileData.BendSettings)this.CurrentPlot.InnerNode).InputValue.ToString();
+            dataTable.Rows[num][1] = ((ProfileData.BendSettings)this.CurrentPlot().InnerNode).InputValue.ToString();
             dataTable.Rows[num += 1][0] = GetResourceString(50270);
-            dataTable.Rows[num][1] = GetPrimaryMeasure(this.CurrentPlot.InnerNode).ToString();
+            dataTable.Rows[num][1] = GetPrimaryMeasure(this.CurrentPlot().InnerNode).ToString();
             dataTable.Rows[num += 1][0] = GetResourceString(50286);
-            dataTable.Rows[num][1] = GetSecondaryMeasure(this.CurrentPlot.InnerNode).ToString();
+            dataTable.Rows[num][1] = GetSecondaryMeasure(this.CurrentPlot().InnerNode).ToString();
             dataTable.Rows[num += 1][0] = GetResourceString(50304);
-            dataTable.Rows[num][1] = GetTertiaryMeasure(this.CurrentPlot.InnerNode).ToString();
+            dataTable.Rows[num][1] = GetTertiaryMeasure(this.CurrentPlot().InnerNode).ToString();
             dataTable.Rows[num += 1][0] = GetResourceString(50322);
-            dataTable.Rows[num][1] = ((ProfileData.BendSettings)this.CurrentPlot.InnerNode).ResultValue.ToString();
+            dataTable.Rows[num][1] = ((ProfileData.BendSettings)this.CurrentPlot().InnerNode).ResultValue.ToString();
             dataTable.Rows[num += 1][0] = "";
             dataTable.Rows[num += 1][0] = GetResourceString(50334);
             dataTable.Rows[num += 1][0] = GetResourceString(50344);
-            dataTable.Rows[num][1] = ((ProfileData.BendSettings)this.CurrentPlot.OuterNode).InputValue.ToString();
+            dataTable.Rows[num][1] = ((ProfileData.BendSettings)this.CurrentPlot().OuterNode).InputValue.ToString();
             dataTable.Rows[num += 1][0] = GetResourceString(50356);
-            dataTable.Rows[num][1] = GetPrimaryMeasure(this.CurrentPlot.OuterNode).ToString();
+            dataTable.Rows[num][1] = GetPrimaryMeasure(this.CurrentPlot().OuterNode).ToString();
             dataTable.Rows[num += 1][0] = GetResourceString(50286);
-            dataTable.Rows[num][1] = GetSecondaryMeasure(this.CurrentPlot.OuterNode).ToString();
+            dataTable.Rows[num][1] = GetSecondaryMeasure(this.CurrentPlot().OuterNode).ToString();
             dataTable.Rows[num += 1][0] = GetResourceString(50304);
-            dataTable.Rows[num][1] = GetTertiaryMeasure(this.CurrentPlot.OuterNode).ToString();
+            dataTable.Rows[num][1] = GetTertiaryMeasure(this.CurrentPlot().OuterNode).ToString();
             dataTable.Rows[num += 1][0] = GetResourceString(50322);
-            dataTable.Rows[num][1] = ((ProfileData.BendSettings)this.CurrentPlot.OuterNode).ResultValue.ToString();
+            dataTable.Rows[num][1] = ((ProfileData.BendSettings)this.CurrentPlot().OuterNode).ResultValue.ToString();
             GridMenuForm gridMenuForm = new GridMenuForm(dataTable, null);
             SetText(gridMenuForm, GetResourceString(50374));
             ShowWindow(gridMenuForm);

@@ -10,7 +10,7 @@ namespace App.Forms
     {
         internal void ExportModel(bool c, IModelDoc2 d)
         {
-            reportCell.Value = null;
+            reportCell.Tag = null;
             Recalculate(true);
             // The cast expects a DataTable with at least three columns, or the caption lines below
             // throw.
@@ -18,12 +18,12 @@ namespace App.Forms
             e.Columns[0].Caption = "";
             e.Columns[1].Caption = "";
             e.Columns[2].Caption = "";
-            reportCell.Value = null;
+            reportCell.Tag = null;
             // Export to file happens only when c is true and a document is open. Otherwise the
             // same table goes to the mapping dialog.
             if (c && d != null)
             {
-                string o = (string)Properties.Resources.ResourceManager.GetObject("");
+                string o = (string)swtoolbar.Properties.Resources.ResourceManager.GetObject("");
                 string text = (string)connectionManager.GetText(reportCell);
                 ModelWriter writer = new ModelWriter();
                 writer.Write(o, text, Encoding.Default);
@@ -60,17 +60,17 @@ namespace App.Forms
             // The first focused control wins. If none is focused, the status text stays as it was.
             if (cancelButton.Focused)
             {
-                commandObject.Text = (string)Properties.Resources.ResourceManager.GetObject("");
+                commandObject.Text = (string)swtoolbar.Properties.Resources.ResourceManager.GetObject("");
                 return;
             }
             if (cutterBody.Focused)
             {
-                commandObject.Text = (string)Properties.Resources.ResourceManager.GetObject("");
+                commandObject.Text = (string)swtoolbar.Properties.Resources.ResourceManager.GetObject("");
                 return;
             }
             if (altTextBox.Focused)
             {
-                commandObject.Text = (string)Properties.Resources.ResourceManager.GetObject("");
+                commandObject.Text = (string)swtoolbar.Properties.Resources.ResourceManager.GetObject("");
             }
         }
 

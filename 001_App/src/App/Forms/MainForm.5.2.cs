@@ -17,17 +17,12 @@ namespace App.Forms
 		/// </summary>
 		static BendModelForm()
 		{
-			RunStartupSequence();
+			RunStartup();
 		}
 
 		internal static void RunStartup()
 		{
 			Initializer.Bootstrapper.Run();
-		}
-
-		internal static object GetLateBoundValue()
-		{
-			return ArgumentFactory.PathProvider.GetValue();
 		}
 
 		internal static object ReadIndexedValue(int c)
@@ -86,16 +81,6 @@ namespace App.Forms
 		internal static object GetControlText(object c)
 		{
 			return ((Control)c).Text;
-		}
-
-		internal static object SetPropertyValue(object c, bool d)
-		{
-			return PropertySetter.SetValue(c, d);
-		}
-
-		internal static object InvokeLateBound(object c)
-		{
-			return ArgumentFactory.PathProvider.Invoke(c);
 		}
 
 		internal static object GetControlTag(object c)
@@ -250,16 +235,6 @@ namespace App.Forms
 			return MessageBox.Show((string)c, (string)d, e, o);
 		}
 
-		internal static object GetDefaultSource()
-		{
-			return DebugChecker.AppHolder.GetDefaultSource();
-		}
-
-		internal static object GetSourceFor(object c)
-		{
-			return DebugChecker.AppHolder.GetSourceFor(c);
-		}
-
 		internal static void ZoomToFit(object c)
 		{
 			((SolidWorks.Interop.sldworks.IModelDoc2)c).ViewZoomtofit2();
@@ -285,15 +260,6 @@ namespace App.Forms
 			return ((DocumentUtilities.ConfigurationPathResolver)c).InsertModel((SolidWorks.Interop.sldworks.IModelDoc2)d, (string)e, o, f);
 		}
 
-		/// <summary>
-		/// Takes the centre, then a point on the circle, in metres, and the radius is their
-		/// distance. For example, (0,0,0) and (0.01,0,0) give a 10 mm circle.
-		/// </summary>
-		internal static bool CreateCircle2(object c, double d, double e, double o, double f, double g, double h)
-		{
-			return ((SolidWorks.Interop.sldworks.IModelDoc2)c).CreateCircle(d, e, o, f, g, h);
-		}
-
 		internal static void InsertHelix2(object c, bool d, bool e, bool o, bool f, int g, double h, double i, double j, double k, double l)
 		{
 			((SolidWorks.Interop.sldworks.IModelDoc2)c).InsertHelix(d, e, o, f, g, h, i, j, k, l);
@@ -305,11 +271,6 @@ namespace App.Forms
 		internal static void ClearSelection(object c, bool d)
 		{
 			((SolidWorks.Interop.sldworks.IModelDoc2)c).ClearSelection2(d);
-		}
-
-		internal static void CreateCenterLine(object c, double d, double e, double o, double f, double g, double h)
-		{
-			((SolidWorks.Interop.sldworks.IModelDoc2)c).CreateCenterLineVB(d, e, o, f, g, h);
 		}
 
 		/// <summary>
@@ -335,11 +296,6 @@ namespace App.Forms
 			((SolidWorks.Interop.sldworks.ISketchManager)c).InsertSketch(d);
 		}
 
-		internal static bool CreateTangentArc(object c, double d, double e, double o, double f, double g, double h, int i)
-		{
-			return ((SolidWorks.Interop.sldworks.IModelDoc2)c).CreateTangentArc2(d, e, o, f, g, h, i);
-		}
-
 		internal static object GetModelExtension(object c)
 		{
 			return ((SolidWorks.Interop.sldworks.IModelDoc2)c).Extension;
@@ -350,24 +306,9 @@ namespace App.Forms
 			return ((SolidWorks.Interop.sldworks.IModelDocExtension)c).SelectByID2((string)d, (string)e, o, f, g, h, i, (SolidWorks.Interop.sldworks.Callout)j, k);
 		}
 
-		internal static object InsertProjectedSketch(object c, int d)
-		{
-			return ((SolidWorks.Interop.sldworks.IModelDoc2)c).InsertProjectedSketch2(d);
-		}
-
-		internal static object CreatePlaneAtOffset(object c, double d, bool e, bool o)
-		{
-			return ((SolidWorks.Interop.sldworks.IModelDoc2)c).CreatePlaneAtOffset3(d, e, o);
-		}
-
 		internal static object GetFeatureName(object c)
 		{
 			return ((SolidWorks.Interop.sldworks.IFeature)c).Name;
-		}
-
-		internal static object CreatePlaneParallel(object c, bool d)
-		{
-			return ((SolidWorks.Interop.sldworks.IModelDoc2)c).CreatePlaneThruPtParallelToPlane(d);
 		}
 
 		internal static bool AddCompositeCurve(object c)
@@ -418,19 +359,9 @@ namespace App.Forms
 			return Math.Tan(c);
 		}
 
-		internal static bool IsConnectionReady()
-		{
-			return LicenseChecker.IsReady();
-		}
-
 		internal static void AddSketchConstraints(object c, object d)
 		{
 			((SolidWorks.Interop.sldworks.IModelDoc2)c).SketchAddConstraints((string)d);
-		}
-
-		internal static bool CreateThreePointArc(object c, double d, double e, double o, double f, double g, double h, double i, double j, double k)
-		{
-			return ((SolidWorks.Interop.sldworks.IModelDoc2)c).Create3PointArc(d, e, o, f, g, h, i, j, k);
 		}
 
 		/// <summary>
@@ -466,11 +397,6 @@ namespace App.Forms
 			return ((SolidWorks.Interop.sldworks.IModelDoc2)c).EditRebuild3();
 		}
 
-		internal static object LoadGridData(object c, object d)
-		{
-			return ((ConnectionManager)c).LoadGridData((DataGridView)d);
-		}
-
 		internal static object GetTableColumns(object c)
 		{
 			return ((DataTable)c).Columns;
@@ -486,24 +412,9 @@ namespace App.Forms
 			((DataColumn)c).ColumnName = (string)d;
 		}
 
-		internal static object LoadGridHeaders(object c, object d)
-		{
-			return ((ConnectionManager)c).LoadGridHeaders((DataGridView)d);
-		}
-
 		internal static object GetUtf8Encoding()
 		{
 			return Encoding.UTF8;
-		}
-
-		internal static bool WriteTextFile(object c, object d, object e, object o)
-		{
-			return ((ErrorReporter.ModelWriter)c).WriteTextFile((string)d, (string)e, (Encoding)o);
-		}
-
-		internal static bool InsertFileObject(object c, object d, bool e, double f, double g, double h)
-		{
-			return ((SolidWorks.Interop.sldworks.IModelDoc2)c).InsertObjectFromFile((string)d, e, f, g, h);
 		}
 
 		internal static void ShowControl(object c)

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using SolidWorks.Interop.sldworks;
+using Rl25Kb5D5a7XwR0RoJn;
 
 namespace App.Forms
 {

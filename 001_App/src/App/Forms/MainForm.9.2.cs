@@ -145,7 +145,7 @@ namespace App.Forms {
 		/// Every dimension and feature name used above is looked up by numeric id, so renaming an
 		/// entry in the resource table changes which model dimension is driven.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]internal static object GetResourceString(int id) {
+		[MethodImpl(MethodImplOptions.NoInlining)]internal static string GetResourceString(int id) {
 			return ResourceAccess.ResourceStrings.GetString(id);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]internal static void SetName(object control, object value) {
@@ -289,10 +289,10 @@ namespace App.Forms {
 			return Color.Red;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]internal static object CallWithFlag(object value, bool flag) {
-			return TableStore.Lookup(value, flag);
+			return TreeXmlExport.TreeExportHelper.LoadTable(value, flag);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]internal static object GetDefaultValue() {
-			return AppState.GetDefault();
+			return HostBridge.DefaultValues.GetDefault();
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]internal static object ConcatStrings(object first, object second) {
 			return String.Concat((string)first, (string)second);

@@ -1,6 +1,6 @@
 namespace Orbital.Simulation
 {
-	internal class OrbitalPairModel
+	internal partial class OrbitalPairModel
 	{
 		internal object PrimaryObject;
 
