@@ -13,6 +13,7 @@ using System.Net.NetworkInformation;
 using ICSharpCode.SharpZipLib.Zip;
 using ThoughtWorks.QRCode.Codec;
 using Hv90WrcQETonc2S8SDu;
+using ModelItems;
 
 
 namespace ApiBridge
@@ -203,9 +204,9 @@ namespace ApiBridge
 
 		private object Holder082;
 
-		private object Holder083;
+		private DrawingViewProvider Holder083;
 
-		private object Holder084;
+		private System.Data.DataTable Holder084;
 
 		/// <summary>
 		/// The List fields start as null, not as empty lists, so calling Add or Count on them
@@ -431,31 +432,31 @@ namespace ApiBridge
 
 		private object Holder160;
 
-		private object Holder161;
+		private System.ComponentModel.IContainer Holder161;
 
 		private object Holder162;
 
-		private object Holder163;
+		private ListBox Holder163;
 
-		private object Holder164;
+		private System.ComponentModel.BackgroundWorker Holder164;
 
-		private object Holder165;
+		private ProgressBar Holder165;
 
-		private object Holder166;
+		private DataGridView Holder166;
 
-		private object Holder167;
+		private Button Holder167;
 
 		private object Holder168;
 
 		private object Holder169;
 
-		private object Holder170;
+		private CheckBox Holder170;
 
-		private object Holder171;
+		private CheckBox Holder171;
 
-		private object Holder172;
+		private CheckBox Holder172;
 
-		private object Holder173;
+		private CheckBox Holder173;
 
 		private object Holder174;
 
@@ -465,17 +466,17 @@ namespace ApiBridge
 		/// </summary>
 		internal object Holder175;
 
-		private object Holder176;
+		private ToolStripMenuItem Holder176;
 
-		private object Holder177;
+		private ToolStripMenuItem Holder177;
 
-		private object Holder178;
+		private ToolStripMenuItem Holder178;
 
-		private object Holder179;
+		private ToolStripMenuItem Holder179;
 
 		private object Holder180;
 
-		private object Holder181;
+		private ToolStripMenuItem Holder181;
 
 		private object Holder182;
 
@@ -505,17 +506,17 @@ namespace ApiBridge
 
 		private object Holder195;
 
-		private object Holder196;
+		private ToolStripMenuItem Holder196;
 
-		private object Holder197;
+		private ToolStripMenuItem Holder197;
 
-		private object Holder198;
+		private Label Holder198;
 
-		private object Holder199;
+		private TextBox Holder199;
 
-		private object Holder200;
+		private CheckBox Holder200;
 
-		private object Holder201;
+		private CheckBox Holder201;
 
 		private object Holder202;
 
@@ -607,9 +608,9 @@ namespace ApiBridge
 		/// Typed object like the other holders, so it has to be cast to the real control type
 		/// before its members can be used.
 		/// </summary>
-		private object ConfirmControl;
+		private CheckBox ConfirmControl;
 
-		private object Holder246;
+		private TextBox Holder246;
 
 		private object Holder247;
 
@@ -617,14 +618,14 @@ namespace ApiBridge
 
 		private object Holder249;
 
-		private object Holder250;
+		private TextBox Holder250;
 
 		private object Holder251;
 
 		/// <summary>
 		/// Typed object, so list operations need a cast to the real control type first.
 		/// </summary>
-		private object FileListBox;
+		private TextBox FileListBox;
 
 		private object Holder253;
 

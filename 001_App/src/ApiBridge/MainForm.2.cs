@@ -8,6 +8,7 @@ using DrawingDimensionTools;
 using DrawingLayout;
 using DXMmuV3dJ8l35v6tG5y;
 using Hv90WrcQETonc2S8SDu;
+using ModelItems;
 using Rhx2RDQe3Z0nRjEshP3;
 using View = SolidWorks.Interop.sldworks.View;
 

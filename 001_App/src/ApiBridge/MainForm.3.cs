@@ -6,7 +6,7 @@ using System.Data;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Windows.Forms.Layout;
-using Microsoft.Win32;
+
 using SolidWorks.Interop.sldworks;
 
 using SolidWorks.Interop.swconst;
@@ -46,7 +46,7 @@ namespace ApiBridge
             }
             // This runs whether or not disposing is true, so the base form cleanup happens on both
             // paths.
-            MainForm.DisposeForm(this, disposing);
+            base.Dispose(disposing);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -89,17 +89,7 @@ namespace ApiBridge
 			return false;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void ResetState()
-		{
-			Com.ComCleanup.ResetState();
-		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int CompareValues(object first, object second)
-		{
-			return Interop2.AppSettings.CompareValues(first, second);
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetControlText(object control)
@@ -161,11 +151,6 @@ namespace ApiBridge
 			((IDisposable)disposable).Dispose();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void ModifyRange(object target, int start, int count)
-		{
-			Listing.ObjectReleaser.ModifyRange(target, start, count);
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetListItems(object listBox)
@@ -193,11 +178,6 @@ namespace ApiBridge
 			return ((Control)control).FindForm();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetEnabledFlag(object target, bool value)
-		{
-			AppHost.DocumentService.SetEnabledFlag(target, value);
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool IsCheckBoxChecked(object checkBox)
@@ -229,23 +209,8 @@ namespace ApiBridge
 			return ((Exception)exception).Message;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void ReleaseResource(object resource)
-		{
-			Listing.ObjectReleaser.ReleaseResource(resource);
-		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool IsSameValue(object first, object second)
-		{
-			return Interop2.AppSettings.IsSameValue(first, second);
-		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetCurrentSelection()
-		{
-			return AppHost.DocumentService.GetCurrentSelection();
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetActiveDocument(object application)
@@ -276,7 +241,7 @@ namespace ApiBridge
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object InvokeMethod(object first, object second, object third)
 		{
-			return WinFormsHelpers.UiHelpers.PickSingleFile(first, second, third);
+			return WinFormsHelpers.UiHelpers.PickSingleFile((string)first, (string)second, (string)third);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -285,11 +250,6 @@ namespace ApiBridge
 			return ((string)text).Length;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetDisplayName(object item)
-		{
-			return DataBinder.DrawingViewProvider.GetDisplayName(item);
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ShowControl(object control)
@@ -380,7 +340,7 @@ namespace ApiBridge
 		{
 			// The path is kept in shared AppSettings as an object. Any later GetLastSelectedPath
 			// call sees this value.
-			Interop2.AppSettings.KY_LastSelPath = path;
+			Interop2.AppSettings.KY_LastSelPath = (string)path;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -501,14 +461,6 @@ namespace ApiBridge
 			return ((string)text).Substring(startIndex, length);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool ExportToDwg(object part, object filePath, object modelName, int action, bool exportToSingleFile, object alignment, bool isXDirFlipped, bool isYDirFlipped, int sheetMetalOptions, object views)
-		{
-			// Arguments pass straight to IPartDoc.ExportToDWG2, and the result is true on success.
-			// The cast throws InvalidCastException unless the document is a part, so an assembly
-			// or drawing must be filtered out first.
-			return ((IPartDoc)part).ExportToDWG2((string)filePath, (string)modelName, action, exportToSingleFile, alignment, isXDirFlipped, isYDirFlipped, sheetMetalOptions, views);
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object JoinFourStrings(object first, object second, object third, object fourth)
@@ -534,11 +486,6 @@ namespace ApiBridge
 			return string.Concat((string[])parts);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool IsReady()
-		{
-			return Interop2.AppSettings.IsReady();
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetNewLine()
@@ -566,11 +513,6 @@ namespace ApiBridge
 			return (string)first == (string)second;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool IsFlagSet()
-		{
-			return Interop2.AppSettings.IsFlagSet();
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void CancelBackgroundWork(object worker)
@@ -590,11 +532,6 @@ namespace ApiBridge
 			((Control)control).Visible = value;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetCustomValue(object provider)
-		{
-			return ((Values.ItemProvider)provider).GetCustomValue();
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetListCount2(object list)
@@ -609,35 +546,10 @@ namespace ApiBridge
 			return ((TabControl)tabControl).SelectedIndex;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void ClearSession()
-		{
-			Listing.ObjectReleaser.ClearSession();
-		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool IsAvailable()
-		{
-			return LicenseChecker.LicenseChecker.IsAvailable();
-		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool ProcessFlag(bool flag)
-		{
-			return AppHost.DocumentService.ProcessFlag(flag);
-		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool IsConnected()
-		{
-			return PlatformChecker.InstallChecker.IsConnected();
-		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static double GetNumericValue(object value, int index)
-		{
-			return Numeric.NumericHelper.GetNumericValue(value, index);
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetColumns(object table)
@@ -645,11 +557,6 @@ namespace ApiBridge
 			return ((DataTable)table).Columns;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static RuntimeTypeHandle GetTypeHandle(int token)
-		{
-			return TypeResolver.TypeResolver.GetTypeHandle(token);
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Type ResolveType(RuntimeTypeHandle handle)
@@ -665,16 +572,6 @@ namespace ApiBridge
 			return ((DataColumnCollection)columns).Add((string)name, type);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetCollectionValue(object host)
-		{
-			return ((Collections.FolderDialogHost)host).GetCollectionValue();
-		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetPendingCount()
-		{
-			return AppHost.DocumentService.GetPendingCount();
-		}
 	}
 }

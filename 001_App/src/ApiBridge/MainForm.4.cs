@@ -65,12 +65,6 @@ namespace ApiBridge
 			((List<ModelItem>)list).Clear();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool MatchesNameFilter(object list, object name)
-		{
-			return ((ItemList)list)
-				.mBmb7D6klbD((string)name);
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool IsControlEnabled(object control)
@@ -254,12 +248,6 @@ namespace ApiBridge
 			return FileHelper.ParseTypeName(value);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool IsDocumentValid(object provider, object document)
-		{
-			return ((DrawingViewProvider)provider)
-				.uZLwbm9vN3((ModelDoc2)document);
-		}
 
 		/// <summary>
 		/// The title must match the one GetDocumentTitle returns for the open document.
@@ -276,18 +264,7 @@ namespace ApiBridge
 			return ((IFeature)feature).Name;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool IsLicenseValid()
-		{
-			return AppSettings.Y8U1fqXrjjc();
-		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetFeatureIndex(object provider, object feature, object document)
-		{
-			return ((DrawingViewProvider)provider)
-				.OxZbAoJpd1((Feature)feature, (ModelDoc2)document);
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetModelDocExtension(object document)
@@ -443,11 +420,6 @@ namespace ApiBridge
 			return FileHelper.FormatRecordFields(value);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool IsDrawingReady()
-		{
-			return AppSettings.qmG1fXP38rJ();
-		}
 
 		/// <summary>
 		/// Returns false when no configuration with that exact name exists, and the active
@@ -460,18 +432,7 @@ namespace ApiBridge
 				.ShowConfiguration2((string)configurationName);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void ReleaseSession(object releaser)
-		{
-			((SessionReleaser)releaser).X7MmFMIMSn();
-		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object CreateSheetView(object provider, object document, object name, bool flag)
-		{
-			return ((DrawingViewProvider)provider)
-				.wPIbzvJ2oW((ModelDoc2)document, (string)name, flag);
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ConvertToSheet(object value)
@@ -479,12 +440,6 @@ namespace ApiBridge
 			return FileHelper.RemoveInvalidChars(value);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static double GetFeatureDimension(object provider, object feature, object document, bool flag)
-		{
-			return ((DrawingViewProvider)provider)
-				.tRkw1vCd7K((Feature)feature, (ModelDoc2)document, flag);
-		}
 
 		/// <summary>
 		/// Midpoint values round to the even neighbour, so Math.Round(2.5, 0) gives 2. Binary
@@ -496,12 +451,6 @@ namespace ApiBridge
 			return Math.Round(value, digits);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ExportFeatureData(object exporter, object document, object feature, object firstText, object secondText, object thirdText, object fourthText, object fifthText, bool flag)
-		{
-			return ((DrawingExporter)exporter)
-				.LxcbFaGGLGs((ModelDoc2)document, (Feature)feature, (string)firstText, (string)secondText, (string)thirdText, (string)fourthText, (string)fifthText, flag);
-		}
 
 		/// <summary>
 		/// This returns null for a root path. In .NET Framework it throws ArgumentException for an
@@ -540,12 +489,6 @@ namespace ApiBridge
 			return File.Exists((string)path);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object BuildOutputPath(object provider, object baseText, object document, object firstText, object secondText, object thirdText)
-		{
-			return ((DrawingViewProvider)provider)
-				.Og6wgCPGs6((string)baseText, (ModelDoc2)document, (string)firstText, (string)secondText, (string)thirdText);
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetCollectionCount(object collection)
@@ -576,11 +519,6 @@ namespace ApiBridge
 				.ExportToDWG((string)filePath, (string)modelName, action, exportToSingleFile, alignment, isXDirFlipped, isYDirFlipped, sheetMetalOptions, views);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void ReleaseObject(object item)
-		{
-			ObjectReleaser.diZbKH7kQZK(item);
-		}
 
 		/// <summary>
 		/// Width and height are passed straight through to INewDocument2. The returned document is
@@ -663,11 +601,6 @@ namespace ApiBridge
 			return ((ISheet)sheet).SetScale(numerator, denominator, firstAngle, checkBoundaries);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ReadSetting(object first, bool flag, object second, object third)
-		{
-			return SettingsReader.iHh1uwhv7oE(first, flag, second, third);
-		}
 
 		/// <summary>
 		/// A null string gives 0, while non-numeric text throws FormatException. Any digits outside
@@ -679,11 +612,6 @@ namespace ApiBridge
 			return Convert.ToInt32((string)text);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void ProcessFeatureView(object provider, object document, object feature)
-		{
-			((DrawingViewProvider)provider).Sglwk4OjDf((ModelDoc2)document, (Feature)feature);
-		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetUseParentScale(object view, bool value)

@@ -15,7 +15,6 @@ namespace ApiBridge
     internal partial class MainForm :Form
     {
         // Methods
-        internal static object InvokeDocumentOperation(object c, object d, object e, double o, double a) { return ((ViewCreator)c).CreateView((ModelDoc2)d, (string)e, o, a); }
         /// <summary>
         /// File.Delete does not throw when the file is already absent. A null path throws
         /// ArgumentNullException.
@@ -44,14 +43,11 @@ namespace ApiBridge
         internal static bool SetupDrawingSheet(object c, object d, int e, int o, double a, double b, bool cc, object f, double g, double h, object ii, bool j) { return ((IDrawingDoc)c).SetupSheet5((string)d, e, o, a, b, cc, (string)f, g, h, (string)ii, j); }
         internal static void SetSheetFormatVisible(object c, bool d) { ((ISheet)c).SheetFormatVisible = d; }
         internal static bool SetUserPreference(object c, int d, bool e) { return ((IModelDoc2)c).SetUserPreferenceToggle(d, e); }
-        internal static void BindModelToDrawing(object c, object d, object e) { ((DimensionLayoutForm)c).ProcessDrawingViews((ModelDoc2)d, (DrawingDoc)e); }
-        internal static bool ValidateModelEntry(object c, object d, object e, object o) { return ((ModelFileValidator)c).ValidateModel((ModelDoc2)d, (string)e, o); }
         /// <summary>
         /// The non-recursive overload only removes an empty directory. Any remaining file or
         /// subfolder throws IOException, so delete the contents first.
         /// </summary>
         internal static void DeleteDirectory(object c) { Directory.Delete((string)c); }
-        internal static void ReleaseInstance(object c) { ExitService.HelpLauncher.ReleaseObject(c); }
         /// <summary>
         /// Setting Parent also adds the control to the parent's Controls collection. Adding it to
         /// that collection again is redundant.
@@ -68,8 +64,6 @@ namespace ApiBridge
         /// must dispose it.
         /// </summary>
         internal static DialogResult ShowFormDialog(object c) { return ((Form)c).ShowDialog(); }
-        internal static object CreateSettingValue(int c, bool d) { return AppHost.DocumentService.CreateSettingValue(c, d); }
-        internal static object ReadModelState(object c) { return ((DimensionLayoutForm)c).GetModelState(); }
         /// <summary>
         /// Process.Start can return null when no new process is started, for example when an
         /// existing instance handles a document path. Check before using the result.
@@ -137,7 +131,6 @@ namespace ApiBridge
         internal static void AddToolStripItems(object c, object d) { ((ToolStripItemCollection)c).AddRange(((ToolStripItem[])d)); }
         internal static void SetControlMargin(object c, Padding d) { ((Control)c).Margin = d; }
         internal static void SetToolStripItemAutoToolTip(object c, bool d) { ((ToolStripItem)c).AutoToolTip = d; }
-        internal static object GetToolbarIconA() { return Resources.ToolbarIconA(); }
         internal static void SetToolStripItemImage(object c, object d) { ((ToolStripItem)c).Image = ((Image)d); }
         internal static void SetToolStripItemName(object c, object d) { ((ToolStripItem)c).Name = (string)d; }
         internal static void SetToolStripItemSize(object c, Size d) { ((ToolStripItem)c).Size = d; }
@@ -145,18 +138,10 @@ namespace ApiBridge
         internal static void SetToolStripItemToolTip(object c, object d) { ((ToolStripItem)c).ToolTipText = (string)d; }
         internal static void AddToolStripItemClickHandler(object c, object d) { ((ToolStripItem)c).Click += ((EventHandler)d); }
         internal static void AddToolStripItemMouseEnterHandler(object c, object d) { ((ToolStripItem)c).MouseEnter += ((EventHandler)d); }
-        internal static object GetToolbarIconB() { return Resources.ToolbarIconB(); }
-        internal static object GetToolbarIconC() { return Resources.ToolbarIconC(); }
-        internal static object GetToolbarIconD() { return Resources.ToolbarIconD(); }
-        internal static object GetToolbarIconE() { return Resources.ToolbarIconE(); }
-        internal static object GetToolbarIconF() { return Resources.ToolbarIconF(); }
         /// <summary>
         /// Returns null when no resource has the given name.
         /// </summary>
         internal static object GetResourceObject(object c, object d) { return ((ResourceManager)c).GetObject((string)d); }
-        internal static object GetToolbarIconG() { return Resources.ToolbarIconG(); }
-        internal static object GetToolbarIconH() { return Resources.ToolbarIconH(); }
-        internal static object GetToolbarIconI() { return Resources.ToolbarIconI(); }
         internal static void SetToolStripItemTag(object c, object d) { ((ToolStripItem)c).Tag = d; }
         internal static void SetMenuItemCheckState(object c, CheckState d) { ((ToolStripMenuItem)c).CheckState = d; }
         internal static void AddMenuItemCheckedChangedHandler(object c, object d) { ((ToolStripMenuItem)c).CheckedChanged += ((EventHandler)d); }
@@ -186,7 +171,6 @@ namespace ApiBridge
         internal static void SetCheckBoxCheckState(object c, CheckState d) { ((CheckBox)c).CheckState = d; }
         internal static void SetLabelTabStop(object c, bool d) { ((Label)c).TabStop = d; }
         internal static void AddLinkLabelClickedHandler(object c, object d) { ((LinkLabel)c).LinkClicked += ((LinkLabelLinkClickedEventHandler)d); }
-        internal static object GetToolbarIconJ() { return Resources.ToolbarIconJ(); }
         internal static void SetButtonImage(object c, object d) { ((ButtonBase)c).Image = ((Image)d); }
         internal static void SetButtonTextImageRelation(object c, TextImageRelation d) { ((ButtonBase)c).TextImageRelation = d; }
         internal static Color GetWhiteColor() { return Color.White; }

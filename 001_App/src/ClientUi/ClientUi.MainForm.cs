@@ -6,15 +6,6 @@ using System.Drawing;
 
 namespace ClientUi {
     internal partial class MainForm : System.Windows.Forms.Form {
-/// <summary>
-/// Every helper in this part takes plain objects and casts them to the expected type, so a wrong
-/// argument fails with InvalidCastException inside the helper rather than at the call. NoInlining
-/// keeps each one a separate frame that the JIT never folds into its caller.
-/// </summary>
-[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static int GetHelperCode() {
-return global::Hosting.HostExtensions.GetCode();
-}
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static System.Windows.Forms.DialogResult ShowMessageBox(object text, object caption) {
 return System.Windows.Forms.MessageBox.Show ((string) text, (string) caption);
@@ -38,14 +29,6 @@ internal static object CreateFlatPatternView(object drawing, object modelName, o
 return ((global::SolidWorks.Interop.sldworks.IDrawingDoc) drawing).CreateFlatPatternViewFromModelView3 ((string) modelName, (string) viewName, x, y, z, hideBendLines, flipView);
 }
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static void AttachViewToModel(object reader, object model, object view) {
-((global::SketchGeometry.RecordReader) reader).AttachView ((global::SolidWorks.Interop.sldworks.ModelDoc2) model, (global::SolidWorks.Interop.sldworks.View) view);
-}
-[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static object InsertNoteAt(object helper, object model, object text, double x, double y) {
-return ((global::ModelAnnotationHelper) helper).InsertNote ((global::SolidWorks.Interop.sldworks.ModelDoc2) model, (string) text, x, y);
-}
-[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static bool SaveDocumentAs(object model, object fileName) {
 return ((global::SolidWorks.Interop.sldworks.IModelDoc2) model).SaveAs ((string) fileName);
 }
@@ -65,30 +48,8 @@ internal static bool AreStringsEqual(object left, object right) {
 return (string) left == (string) right;
 }
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static object SetComponentProperties(object reader, object propertyManager, object configuration, object component, object model, object names) {
-// names must be an actual string[]; an object[] that happens to hold strings still fails this
-// cast.
-return ((global::SketchGeometry.RecordReader) reader).SetProperties ((global::SolidWorks.Interop.sldworks.CustomPropertyManager) propertyManager, (string) configuration, (global::SolidWorks.Interop.sldworks.Component2) component, (global::SolidWorks.Interop.sldworks.ModelDoc2) model, (string[]) names);
-}
-[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static object NormalizeValue(object value) {
-return global::DrawingTables.CurveFileHelper.Normalize (value);
-}
-[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static object GetSubstring(object text, int startIndex, int length) {
 return ((string) text).Substring (startIndex, length);
-}
-[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static bool CheckFeatureEnabled() {
-return global::FeatureFlags.IsEnabled();
-}
-[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static bool ProcessFlag(bool flag) {
-return global::Hosting.HostExtensions.ProcessFlag (flag);
-}
-[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static bool IsSessionValid() {
-return global::AppSettings.ServiceProvider.IsSessionValid ();
 }
 /// <summary>
 /// CancelAsync throws InvalidOperationException unless WorkerSupportsCancellation is true. It only
@@ -106,14 +67,6 @@ internal static void SendControlToBack(object control) {
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static void SetControlVisible(object control, bool value) {
 ((global::System.Windows.Forms.Control) control).Visible = value;
-}
-[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static bool CheckLicenseState() {
-return global::ConditionChecker.Check ();
-}
-[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static double ReadDoubleAt(object source, int index) {
-return global::DoubleReader.ReadDouble (source, index);
 }
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static void SetControlEnabled(object control, bool value) {
@@ -144,10 +97,6 @@ internal static object GetTableColumns(object table) {
 return ((global::System.Data.DataTable) table).Columns;
 }
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static System.RuntimeTypeHandle ResolveTypeHandle(int token) {
-return global::Metadata.TokenResolver.Resolve (token);
-}
-[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static global::System.Type ConvertHandleToType(System.RuntimeTypeHandle handle) {
 return global::System.Type.GetTypeFromHandle (handle);
 }
@@ -174,10 +123,6 @@ return ((global::System.Windows.Forms.ListBox.ObjectCollection) items).GetEnumer
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static bool IsCheckBoxChecked(object checkBox) {
 return ((global::System.Windows.Forms.CheckBox) checkBox).Checked;
-}
-[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static bool IsValueValid(object value) {
-return global::AppConfig.ExportOptions.IsValid (value);
 }
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static bool IsToolItemEnabled(object item) {
@@ -313,10 +258,6 @@ internal static void RemoveItem(object items, object item) {
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static void ShowControl(object control) {
 ((global::System.Windows.Forms.Control) control).Show ();
-}
-[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static void ApplyStatusCode(int code) {
-global::Hosting.HostExtensions.ApplyStatus (code);
 }
 /// <summary>
 /// Dispose(bool) is protected, and this helper can call it only because it sits inside MainForm.
@@ -482,10 +423,6 @@ internal static void SetToolItemAutoToolTip(object item, bool value) {
 ((global::System.Windows.Forms.ToolStripItem) item).AutoToolTip = value;
 }
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static object GetPrimaryToolbarIcon() {
-return global::swtoolbar.Properties.Resources.PrimaryToolbarIcon ();
-}
-[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static void SetToolItemImage(object item, object image) {
 ((global::System.Windows.Forms.ToolStripItem) item).Image = (global::System.Drawing.Image) image;
 }
@@ -512,10 +449,6 @@ internal static void AddToolItemMouseEnterHandler(object item, object handler) {
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static void AddToolItemClickHandler(object item, object handler) {
 ((global::System.Windows.Forms.ToolStripItem) item).Click += ((global::System.EventHandler) handler);
-}
-[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static object GetSecondaryToolbarIcon() {
-return global::swtoolbar.Properties.Resources.SecondaryToolbarIcon ();
 }
     }
 }

@@ -108,7 +108,7 @@ namespace ClientUi
             // Version 22 or later hosts enable this option and also change the buffer sizing
             // below.
             isEnabled = GetHostVersion() >= 22;
-            ((Control)dialogSource).Enabled = isEnabled;
+            dialogSource.Enabled = isEnabled;
             baseName = ((Control)browseButton).Text;
             fileNames = DrawingTables.CurveFileHelper.l3RHSjABMqg(((Control)browseButton).Text);
             hasChanges = ((CheckBox)changesSource).Checked;

@@ -76,9 +76,9 @@ namespace ClientUi
 				try
 				{
 					string exportName = BuildExportFileName(path);
-					if (exportName.Length == 0 || exportName.Contains(""))
+					if (exportName.Length == 0 || exportName.Contains(GetString(3646)))
 					{
-						row[0] = exportName.Replace("", "");
+						row[0] = exportName.Replace(GetString(3646), "");
 						IcaHRiodpLb.Add(path);
 					}
 					else
@@ -130,7 +130,7 @@ namespace ClientUi
 			{
 				return;
 			}
-			if (!cancelToken.IsCancellationRequested)
+			if (!((CheckBox)cancelToken).Checked)
 			{
 				return;
 			}

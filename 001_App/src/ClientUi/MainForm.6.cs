@@ -10,7 +10,6 @@ using Excel = Microsoft.Office.Interop.Excel;
 using SolidWorks.Interop.swconst;
 using System.Timers;
 using System.Drawing.Imaging;
-using System.Printing;
 using System.Collections.Generic;
 using System.Management;
 using System.Linq;
@@ -19,26 +18,11 @@ namespace ClientUi
 {
     internal partial class MainForm : Form
     {
-        /// <summary>
-        /// Runs once, before the first MainForm is created or any static helper below is called. If
-        /// it throws, every later use of MainForm fails with TypeInitializationException.
-        /// </summary>
-        static MainForm()
-        {
-            RunStartupInitialization();
-        }
-
-        internal static void RunStartup()
-        {
-            Startup.Bootstrapper.dHCPgIFzYE0Ui();
-        }
-
         internal static object LookupByIndex(int c) { return Localization.StringTable.OsqH5FwPhAd(c); }
 
         internal static bool IsAvailable() { return true; }
         internal static bool IsDisabled() { return false; }
 
-        internal static int CompareValues(object c, object d) { return AppSettings.ServiceProvider.foSHlKUDZ3U(c, d); }
 
         internal static object GetControlText(object c) { return ((Control)c).Text; }
 
@@ -89,7 +73,6 @@ namespace ClientUi
 
         internal static void LogError(object c) { DrawingTables.CurveFileHelper.BqTHSUPZ5Q3(c); }
 
-        internal static bool AreEqual(object c, object d) { return AppSettings.ServiceProvider.Au2HlDXc0kV(c, d); }
 
         internal static object GetSelectionContext() { return Hosting.HostExtensions.VI0HXwLat0F(); }
 
@@ -105,11 +88,9 @@ namespace ClientUi
 
         internal static object ToStringArray(object c) { return ((System.Collections.Generic.List<string>)c).ToArray(); }
 
-        internal static object CombineThree(object c, object d, object e) { return jf0cXyCEwiExue8cPgs.ControlHelper.PickFileName(c, d, e); }
 
         internal static int GetStringLength(object c) { return ((string)c).Length; }
 
-        internal static object GetExportResult(object c) { return SketchGeometry.RecordReader.ex3Hdh1BhWM(c); }
 
         internal static void ShowDropDownMenu(object c) { ((ToolStripDropDownItem)c).ShowDropDown(); }
 
@@ -128,7 +109,6 @@ namespace ClientUi
         /// <summary>
         /// Held in static settings, so the value is shared by every dialog that reads it.
         /// </summary>
-        internal static object GetLastSelectedPath() { return AppSettings.ServiceProvider.KY_LastSelPath; }
 
         internal static void SetInitialDirectory(object c, object d) { ((FileDialog)c).InitialDirectory = (string)d; }
 
@@ -154,7 +134,6 @@ namespace ClientUi
         /// </summary>
         internal static object RemoveFromIndex(object c, int d) { return ((string)c).Remove(d); }
 
-        internal static void SetLastSelectedPath(object c) { AppSettings.ServiceProvider.KY_LastSelPath = c; }
 
         internal static Keys GetKeyCode(object c) { return ((KeyEventArgs)c).KeyCode; }
 
@@ -199,19 +178,15 @@ namespace ClientUi
         /// </summary>
         internal static object SubstringFrom(object c, int d) { return ((string)c).Substring(d); }
 
-        internal static object ResolveDocument(object c) { return DrawingTables.CurveFileHelper.YVjHSGcoyZO(c); }
 
-        internal static object ResolveConfiguration(object c) { return DrawingTables.CurveFileHelper.Yb3HS56hoaC(c); }
 
         internal static object JoinFourStrings(object c, object d, object e, object o) { return (string)c + (string)d + (string)e + (string)o; }
 
-        internal static object ResolveModel(object c) { return DrawingTables.CurveFileHelper.A7MHSrMbe19(c); }
 
-        internal static int ProcessModel(object c, object d) { return ((SketchGeometry.RecordReader)c).Ma5HFbq877i((ModelDoc2)d); }
 
         internal static void CloseDocument(object c, object d) { ((ISldWorks)c).CloseDoc((string)d); }
 
-        internal static bool CloseAllModels(object c, bool d) { return ((ISldWorks)c).CloseAllDocuments(d); }
+        internal static bool CloseAllModels(object c, bool d) { ((ISldWorks)c).CloseAllDocuments(d); return true; }
 
         internal static object GetConfigurationManager(object c) { return ((IModelDoc2)c).ConfigurationManager; }
 
@@ -243,7 +218,6 @@ namespace ClientUi
 
         internal static object GetConfigurationByName2(object c, object d) { return ((IModelDoc2)c).GetConfigurationByName((string)d); }
 
-        internal static bool IsLicenseValid() { return yCBkkrl14jBgdqV3ian.LicenseChecker.RlEscWL0Qn(); }
 
         /// <summary>
         /// Local time, so differences can jump across daylight-saving changes.
@@ -254,7 +228,6 @@ namespace ClientUi
 
         internal static object GetFeatureName(object c) { return ((IFeature)c).Name; }
 
-        internal static object GetFeatureTypeName(object c) { return DrawingTables.CurveFileHelper.E5HHS7mwmr0(c); }
 
         internal static bool SelectFeature(object c, bool d, int e) { return ((IFeature)c).Select2(d, e); }
 
@@ -277,9 +250,7 @@ namespace ClientUi
         /// </summary>
         internal static object CreateDirectoryPath(object c) { return Directory.CreateDirectory((string)c); }
 
-        internal static object FormatExportName(object c, object d, object e, object o, object @as, object be) { return ((SketchGeometry.RecordReader)c).FmtHOly0ItM((string)d, (ModelDoc2)e, (string)o, (string)@as, (string)be); }
 
-        internal static void ProcessModelDoc(object c, object d) { ((SketchGeometry.RecordReader)c).XtnHOyjs1ur((ModelDoc2)d); }
 
         internal static void ClearModelSelection(object c, bool d) { ((IModelDoc2)c).ClearSelection2(d); }
 
@@ -318,6 +289,5 @@ namespace ClientUi
 
         internal static bool SuppressModel(object c) { return ((IModelDoc2)c).EditSuppress2(); }
 
-        internal static object GetCurrentSelection() { return AppSettings.ServiceProvider.sOeHlOVpx8N(); }
     }
 }

@@ -25,7 +25,7 @@ namespace ClientUi
         
         private object documentService;
         
-        private object dataTable;
+        private System.Data.DataTable dataTable;
         
         private System.Collections.Generic.List<string> tagList;
         
@@ -61,155 +61,155 @@ namespace ClientUi
         
         private System.Collections.Generic.List<string> fileNames;
         
-        private object components;
+        private System.ComponentModel.IContainer components;
         
-        private object statusLabel;
+        private System.Windows.Forms.Button statusLabel;
         
-        private object outputSheet;
+        private System.Windows.Forms.ListBox outputSheet;
         
-        private object pendingOperation;
+        private System.ComponentModel.BackgroundWorker pendingOperation;
         
-        private object progressBar;
+        private System.Windows.Forms.ProgressBar progressBar;
         
-        private object listHeader;
+        private System.Windows.Forms.MenuStrip listHeader;
         
-        private object filterMenu;
+        private System.Windows.Forms.ToolStripMenuItem filterMenu;
         
-        private object recentFolder;
+        private System.Windows.Forms.ToolStripMenuItem recentFolder;
         
-        private object recentTag;
+        private System.Windows.Forms.ToolStripMenuItem recentTag;
         
-        private object undoState;
+        private System.Windows.Forms.Panel undoState;
         
-        private Control addTagButton;
+        private System.Windows.Forms.RadioButton addTagButton;
         
-        private Control flagSource;
+        private System.Windows.Forms.RadioButton flagSource;
         
-        private object moveUpButton;
+        private System.Windows.Forms.Label moveUpButton;
         
-        private object moveDownButton;
+        private System.Windows.Forms.Label moveDownButton;
         
-        private object renameBox;
+        private System.Windows.Forms.Panel renameBox;
         
-        private Control loadButton;
+        private System.Windows.Forms.RadioButton loadButton;
         
-        private Control saveButton;
+        private System.Windows.Forms.RadioButton saveButton;
         
-        private ToolStripDropDownItem menuSource;
+        private System.Windows.Forms.ToolStripMenuItem menuSource;
         
-        private object countLabel;
+        private System.Windows.Forms.ToolStripMenuItem countLabel;
         
         private object extraControl;
         
-        private object colorPicker;
+        private System.Windows.Forms.ToolStripMenuItem colorPicker;
         
-        private object colorSwatch;
+        private System.Windows.Forms.ToolStripMenuItem colorSwatch;
         
-        private object groupBox;
+        private System.Windows.Forms.ToolStripMenuItem groupBox;
         
-        private object groupNameBox;
+        private System.Windows.Forms.ToolStripMenuItem groupNameBox;
         
-        private object groupList;
+        private System.Windows.Forms.ToolStripMenuItem groupList;
         
-        private object tooltipHelper;
+        private System.Windows.Forms.ToolStripMenuItem tooltipHelper;
         
-        internal object statusStrip;
+        internal System.Windows.Forms.Panel statusStrip;
         
-        private object dialogSource;
+        private System.Windows.Forms.ToolStripMenuItem dialogSource;
         
-        private object contextMenu;
+        private System.Windows.Forms.ToolStripMenuItem contextMenu;
         
-        private ToolStripMenuItem pendingTags;
+        private System.Windows.Forms.ToolStripMenuItem pendingTags;
         
-        private ToolStripMenuItem previousTags;
+        private System.Windows.Forms.ToolStripMenuItem previousTags;
         
-        private ToolStripMenuItem selectAllItem;
+        private System.Windows.Forms.ToolStripMenuItem selectAllItem;
         
-        private object clearAllItem;
+        private System.Windows.Forms.ToolStripSeparator clearAllItem;
         
-        private ToolStripDropDownItem tagToolbar;
+        private System.Windows.Forms.ToolStripMenuItem tagToolbar;
         
-        private object invertItem;
+        private System.Windows.Forms.ToolStripMenuItem invertItem;
         
-        private object sortItem;
+        private System.Windows.Forms.ToolStripMenuItem sortItem;
         
-        private object filterItem;
+        private System.Windows.Forms.ToolStripMenuItem filterItem;
         
-        private object importItem;
+        private System.Windows.Forms.ToolStripMenuItem importItem;
         
-        private object exportItem;
+        private System.Windows.Forms.ToolStripMenuItem exportItem;
         
-        private object browseItem;
+        private System.Windows.Forms.ToolStripMenuItem browseItem;
         
-        private object recentItem;
+        private System.Windows.Forms.ToolStripMenuItem recentItem;
         
-        private object helpItem;
+        private System.Windows.Forms.ToolStripMenuItem helpItem;
         
-        private object aboutItem;
+        private System.Windows.Forms.ToolStripMenuItem aboutItem;
         
-        private object exitItem;
+        private System.Windows.Forms.ToolStripMenuItem exitItem;
         
         private object optionsItem;
         
-        private object searchBox;
+        private System.Windows.Forms.ToolStripMenuItem searchBox;
         
-        private object searchButton;
+        private System.Windows.Forms.ToolStripMenuItem searchButton;
         
-        private object resultList;
+        private System.Windows.Forms.ToolStripSeparator resultList;
         
-        private ToolStripMenuItem checkAllFlag;
+        private System.Windows.Forms.ToolStripMenuItem checkAllFlag;
         
-        private ToolStripMenuItem cancelMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem cancelMenuItem;
         
         private Control actionButton;
         
-        private Control browseButton;
+        private System.Windows.Forms.ComboBox browseButton;
         
-        private Control selectAllButton;
+        private System.Windows.Forms.CheckBox selectAllButton;
         
-        private object previewLabel;
+        private System.Windows.Forms.Label previewLabel;
         
-        private Control pathTextBox;
+        private System.Windows.Forms.Label pathTextBox;
         
-        private Control filterBox;
+        private System.Windows.Forms.Label filterBox;
         
-        private Control lineSource;
+        private System.Windows.Forms.CheckBox lineSource;
         
-        private Control folderStatus;
+        private System.Windows.Forms.LinkLabel folderStatus;
         
-        private object dropHint;
+        private System.Windows.Forms.TextBox dropHint;
         
-        private object dropZone;
+        private System.Windows.Forms.ToolStripMenuItem dropZone;
         
-        private object dropCount;
+        private System.Windows.Forms.ToolStripMenuItem dropCount;
         
-        private object thumbnailBox;
+        private System.Windows.Forms.ToolStripSeparator thumbnailBox;
         
-        private object zoomBar;
+        private System.Windows.Forms.ToolStripMenuItem zoomBar;
         
-        private object zoomLabel;
+        private System.Windows.Forms.ToolStripSeparator zoomLabel;
         
-        private object undoButton;
+        private System.Windows.Forms.ToolStripMenuItem undoButton;
         
-        private object redoButton;
+        private System.Windows.Forms.ToolStripMenuItem redoButton;
         
-        private object cancelButton;
+        private System.Windows.Forms.ToolStripMenuItem cancelButton;
         
-        private Control cancelToken;
+        private System.Windows.Forms.CheckBox cancelToken;
         
-        private Control closeButton;
+        private System.Windows.Forms.TextBox closeButton;
         
-        private Control enabledSource;
+        private System.Windows.Forms.CheckBox enabledSource;
         
-        private object helpLabel;
+        private System.Windows.Forms.GroupBox helpLabel;
         
-        private object versionLabel;
+        private System.Windows.Forms.ToolStripSeparator versionLabel;
         
-        private object hintPanel;
+        private System.Windows.Forms.ToolStripMenuItem hintPanel;
         
-        private object sideBar;
+        private System.Windows.Forms.ToolStripMenuItem sideBar;
         
-        private object footerPanel;
+        private System.Windows.Forms.ToolTip footerPanel;
         
         #endregion
         

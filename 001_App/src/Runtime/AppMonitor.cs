@@ -161,9 +161,12 @@ namespace ProcessMonitor.Utilities
             { 881, () => new NRwRCf7ZYeuxjMn2JZj.ValueSelectionForm() },
             { 900, () => new App.Forms.BeltDriveForm() },
             { 905, () => new App.Forms.BendModelForm() },
+            { 910, () => new App.ConfigEditor.MainForm() },
             { 915, () => new DataImport.ExportForm() },
             { 920, () => new DocumentExport.ExportForm() },
             { 921, () => new ExcelReportTool.ReportMainForm() },
+            { 925, () => new ClientUi.MainForm() },
+            { 930, () => new ApiBridge.MainForm() },
             { 935, () => new PptSolidWorksAddIn.AuthorForm() },
         };
 

@@ -15,6 +15,7 @@ namespace SolidWorksDrawingTools
     using System.Drawing;
     using System.Windows.Forms;
     using View = SolidWorks.Interop.sldworks.View;
+    using Dimension = SolidWorks.Interop.sldworks.Dimension;
 
     internal partial class DrawingAutomationForm : Form
     {
@@ -119,9 +120,8 @@ namespace SolidWorksDrawingTools
             resourceText58 = StringTable.GetString(170228);
             resourceText59 = StringTable.GetString(170280);
             resourceText60 = StringTable.GetString(170332);
-            // PrepareForm runs before InitializeComponent, and InputPath is set afterwards, so the
+            // InputPath is set after InitializeComponent, so the
             // designer code sees it as empty.
-            PrepareForm(this);
             InitializeComponent();
             InputPath = inputPath;
         }
@@ -176,7 +176,7 @@ namespace SolidWorksDrawingTools
 
         private void OutputBrowseButton_Click(object sender, EventArgs e)
         {
-            ((Control) this.outputPathBox).Text = (string) FileHelper.gMcbosRpGWO("", ((Control) this.outputPathBox).Text, true);
+            ((Control) this.outputPathBox).Text = (string) FileHelper.BrowseForFolder("", ((Control) this.outputPathBox).Text, true);
         }
 
         /// <summary>
@@ -386,10 +386,10 @@ namespace SolidWorksDrawingTools
 
         private void FolderBrowseButton_Click(object sender, EventArgs e)
         {
-            HorOefccDNAtgTOendE dialog = new HorOefccDNAtgTOendE();
+            f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm dialog = new f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm();
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                ((Control) this.folderPathBox).Text = dialog.SelectedPath;
+                ((Control) this.folderPathBox).Text = (string) dialog.SelectedPath;
             }
         }
 

@@ -121,7 +121,7 @@ namespace App.ConfigEditor
                     TreeNode fileNode = null;
                     if (hasMarker)
                     {
-                        if (extension == ((TreeNodePaths.TreeNodePathBuilder)appSettings).J6lgsM7fdds
+                        if (extension == (string)MarkedExtension(folder.FullName)
                             && ((string)sMPEKqI3h4Q3OoS3W7qU(file.Name)).IndexOf(Q4wIiiIJVmuL3PorilA1(449004)) == -1)
                         {
                             fileNode = new TreeNode(title, 4, 4);

@@ -201,9 +201,9 @@ namespace App.ConfigEditor
 			int rowIndex = 0;
 			if (activeModel.SelectedRows.Count > 0)
 			{
-				rowIndex = GetSelectedRow(activeModel.SelectedRows, 0).Index;
+				rowIndex = ((DataGridViewRow)GetSelectedRow(activeModel.SelectedRows, 0)).Index;
 			}
-			else if (GetSelectedCells(activeModel).Count > 0)
+			else if (((DataGridViewSelectedCellCollection)GetSelectedCells(activeModel)).Count > 0)
 			{
 				rowIndex = GetCellRowIndex(GetSelectedCell(GetSelectedCells(activeModel), 0));
 			}
@@ -227,9 +227,9 @@ namespace App.ConfigEditor
 			int rowIndex = 0;
 			if (activeModel.SelectedRows.Count > 0)
 			{
-				rowIndex = GetSelectedRow(activeModel.SelectedRows, 0).Index;
+				rowIndex = ((DataGridViewRow)GetSelectedRow(activeModel.SelectedRows, 0)).Index;
 			}
-			else if (GetSelectedCells(activeModel).Count > 0)
+			else if (((DataGridViewSelectedCellCollection)GetSelectedCells(activeModel)).Count > 0)
 			{
 				rowIndex = GetCellRowIndex(GetSelectedCell(GetSelectedCells(activeModel), 0));
 			}

@@ -283,7 +283,7 @@ namespace App.ConfigEditor
       configurations.AddRange((IEnumerable<string>) configurationNames);
       foreach (string configuration in configurations)
       {
-        CustomPropertyManager propertyManager = c.Extension.CustomPropertyManager[configuration];
+        CustomPropertyManager propertyManager = c.Extension.get_CustomPropertyManager(configuration);
         string[] propertyNames = (string[]) propertyManager.GetNames();
         // Configurations without any custom properties return null names and are skipped.
         if (propertyNames == null)

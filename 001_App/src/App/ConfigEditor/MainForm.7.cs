@@ -167,7 +167,7 @@ namespace App.ConfigEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnOpenDocumentClick2(object c, EventArgs d)
 		{
-			FileOrganizerForm sender = new FileOrganizerForm(((TreeNodeInfo)currentSelection).fileName);
+			FolderSorter.FolderSorterForm sender = new FolderSorter.FolderSorterForm(((TreeNodeInfo)currentSelection).fileName);
 			sender.Show();
 		}
 
@@ -200,7 +200,7 @@ namespace App.ConfigEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnDrawingAutomationClick(object c, EventArgs d)
 		{
-			DrawingAutomationForm drawingAutomationForm = new DrawingAutomationForm(Conversions.ToString(appSettings));
+			DrawingAutomationForm drawingAutomationForm = new DrawingAutomationForm((string)GetSettingValue(appSettings));
 			// Leaving the dialog by any means other than OK opens nothing.
 			if (drawingAutomationForm.ShowDialog() != DialogResult.OK)
 			{

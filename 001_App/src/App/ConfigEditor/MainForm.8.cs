@@ -335,16 +335,6 @@ namespace App.ConfigEditor
 			return swtoolbar.Properties.Resources.FolderIcon;
 		}
 
-		internal static object GetDocumentIcon()
-		{
-			return swtoolbar.Properties.Resources.DocumentIcon;
-		}
-
-		internal static object GetSettingsIcon()
-		{
-			return swtoolbar.Properties.Resources.SettingsIcon;
-		}
-
 		internal static void SetToolStripItemTag(object c, object d)
 		{
 			((ToolStripItem)c).Tag = d;

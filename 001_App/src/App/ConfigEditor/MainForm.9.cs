@@ -29,11 +29,6 @@ namespace App.ConfigEditor
             return SolidWorksAutomation2.SolidWorksLauncher.hWKgMC1VI3C();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object CreateBoolValue(bool flag)
-        {
-            return ActiveDocumentAccess.SolidWorksDocumentHelper.rgwXwqRraG(flag);
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ClickToolStripItem(object item)
         {
             ((ToolStripItem)item).PerformClick();
@@ -145,19 +140,9 @@ namespace App.ConfigEditor
             return ((ItemCreation.IItemState)state).ssxNRtYhm8O();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool ExecuteRequest(object first, object second, object third, object fourth, object fifth)
-        {
-            return SolidWorksFeatures.ModelInspector.eiebqUVXdFm(first, second, third, fourth, fifth);
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ReleaseHandle(object value)
         {
             DiagnosticsLogging.DiagnosticLogger.aXgjyfquN1(value);
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ResetState()
-        {
-            Automation.UpdateScheduler.RunUpdateLoop();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetRowValue(object row, int index)
@@ -165,11 +150,6 @@ namespace App.ConfigEditor
             // This throws IndexOutOfRangeException when the index is not a column of the row, and
             // a null database value comes back as DBNull.Value rather than null.
             return ((System.Data.DataRow)row)[index];
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool CheckRecordMatch(object first, object second, object third)
-        {
-            return App.CustomProperties.CustomPropertyReader.sF5YgUsHLbM(first, second, third);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object FetchRecord(object first, object second, object third, object fourth)
@@ -180,11 +160,6 @@ namespace App.ConfigEditor
         internal static object FetchRecordWithOptions(object first, object second, object third, object fourth, object fifth)
         {
             return App.CustomProperties.CustomPropertyReader.ResolvePropertyValue(first, second, third, fourth, fifth);
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool IsConnected()
-        {
-            return SessionCleanup.SolidWorksSession.IsCleanupDue();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool AreStringsDifferent(object first, object second)
@@ -239,7 +214,7 @@ namespace App.ConfigEditor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool HasNamedItem(object launcher, object name)
         {
-            return ((FileWorkflow.AppLauncher)launcher).RSGgohPNixK((string)name);
+            return System.IO.File.Exists((string)name);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetLinkedObject(object value)
@@ -489,11 +464,6 @@ namespace App.ConfigEditor
             return StartupDialogs.DialogHelper.ValidateInput(input);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ClearSketch(object model)
-        {
-            ((SolidWorks.Interop.sldworks.IModelDoc2)model).BlankSketch();
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool ApplyOption(object first, object second, bool flag)
         {
             return TreeXmlExport.TreeExportHelper.DflbcQA00Zy(first, second, flag);
@@ -541,12 +511,6 @@ namespace App.ConfigEditor
             ((System.Data.DataRowCollection)rows).Add((System.Data.DataRow)row);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool ClearDisplayStates(object part)
-        {
-            // Applies only to part documents; the cast fails for assemblies and drawings.
-            return ((SolidWorks.Interop.sldworks.IPartDoc)part).RemoveAllDisplayStates();
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetEquationStatus(object equationManager)
         {
             return ((SolidWorks.Interop.sldworks.IEquationMgr)equationManager).Status;
@@ -556,11 +520,6 @@ namespace App.ConfigEditor
         {
             // Equation indexes run from 0 to this count minus 1.
             return ((SolidWorks.Interop.sldworks.IEquationMgr)equationManager).GetCount();
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void OpenSketch(object model)
-        {
-            ((SolidWorks.Interop.sldworks.IModelDoc2)model).EditSketch();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetTableKeys(object table)

@@ -606,25 +606,6 @@ namespace App.ConfigEditor
             ((System.Windows.Forms.Control)target).KeyPress += (System.Windows.Forms.KeyPressEventHandler)handler;
         }
         /// <summary>
-        /// Each of these returns the accessor's result as object. The caller casts it, so a type
-        /// mismatch fails at the caller.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetFirstResource()
-        {
-            return swtoolbar.Properties.Resources.JAWbpdl1Fdi();
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSecondResource()
-        {
-            return swtoolbar.Properties.Resources.Y2abqSOj2gn();
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetThirdResource()
-        {
-            return swtoolbar.Properties.Resources.gPkbqjxD1mr();
-        }
-        /// <summary>
         /// Auto-scaling multiplies sizes by the ratio of the current dimensions to these. Under
         /// AutoScaleMode.Dpi with 96 by 96 recorded, a 144 dpi screen gives a factor of 1.5, so a
         /// 200-pixel-wide control becomes 300.

@@ -156,12 +156,6 @@ namespace App.ConfigEditor
 			return System.Math.Min(c, d);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object LoadStoreData(object c)
-        {
-			return ((TreeNodePathBuilder) c).LoadData();
-		}
-
 		/// <summary>
 		/// Directory.Exists and File.Exists return false rather than throwing for null, empty,
 		/// malformed or inaccessible paths. So false does not prove the path is absent.
@@ -201,12 +195,6 @@ namespace App.ConfigEditor
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static void HandleNodeAction(object c)
-        {
-			ShellHelper.HandleAction(c);
-		}
-
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static void DispatchChange(object c)
         {
 			DiagnosticLogger.ReportNoStack(c);
@@ -226,12 +214,6 @@ namespace App.ConfigEditor
 		internal static DialogResult ShowDialogResult(object c)
         {
 			return ((Form) c).ShowDialog();
-		}
-
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object LookupByName(object c, object d)
-        {
-			return ((BrowserTabs.MainForm) c).GetByName((string) d);
 		}
 
 		/// <summary>
@@ -324,12 +306,6 @@ namespace App.ConfigEditor
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static bool IsEmptyValue(object c)
-        {
-			return FileHelper.IsEmpty(c);
-		}
-
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object FetchCurrentValue()
         {
 			return UserDataStore.GetDataFilePath();
@@ -338,7 +314,7 @@ namespace App.ConfigEditor
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static void SetLibraryPath(object c)
         {
-			UserDataStore.strLibPath = c;
+			UserDataStore.strLibPath = (string)c;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -439,12 +415,6 @@ namespace App.ConfigEditor
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object ResolveNodeData(object c)
-        {
-			return TreeExportHelper.ResolveData(c);
-		}
-
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object GetDataSetTables(object c)
         {
 			return ((DataSet) c).Tables;
@@ -534,12 +504,6 @@ namespace App.ConfigEditor
 		internal static bool MoveNextItem(object c)
         {
 			return ((System.Collections.IEnumerator) c).MoveNext();
-		}
-
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object FindNodeItem(object c, object d)
-        {
-			return ((TreeNodePathBuilder) c).FindNode((TreeNode) d);
 		}
 
 		/// <summary>

@@ -105,13 +105,13 @@ namespace App.ConfigEditor
 
 		private object slot044;
 
-		private object rootNodeCache;
+		private Panel rootNodeCache;
 
-		private object activeModel;
+		private DataGridView activeModel;
 
-		private object fileNodeCache;
+		private Label fileNodeCache;
 
-		private object configTree;
+		private TreeView configTree;
 
 		private object slot049;
 
@@ -119,7 +119,7 @@ namespace App.ConfigEditor
 
 		private object slot051;
 
-		private object directoryNodeCache;
+		private PictureBox directoryNodeCache;
 
 		private object slot053;
 
@@ -129,7 +129,7 @@ namespace App.ConfigEditor
 
 		private object slot056;
 
-		private object dataSource;
+		private TextBox dataSource;
 
 		private object slot058;
 
@@ -216,7 +216,7 @@ namespace App.ConfigEditor
 		private object slot099;
 
 
-		private object comboHost;
+		private ComboBox comboHost;
 
 		private object slot101;
 
@@ -464,9 +464,9 @@ namespace App.ConfigEditor
 
 		private object activeSheet;
 
-		private object lookupContext;
+		private System.Data.DataTable lookupContext;
 
-		private object descriptionText;
+		private System.Data.DataTable descriptionText;
 
 		private object slot210;
 
