@@ -717,10 +717,6 @@ namespace DocumentAuthorTools {
       ((System.Windows.Forms.Control)c).ForeColor = d;
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object GetToolbarImage() {
-      return swtoolbar.Properties.Resources.ToolbarImage();
-    }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void SetButtonImage(object c, object d) {
       ((System.Windows.Forms.ButtonBase)c).Image = (System.Drawing.Image)d;
     }
@@ -1050,10 +1046,6 @@ namespace DocumentAuthorTools {
       return ((System.Collections.Generic.List<SolidWorks.Interop.sldworks.Feature>)c).Count;
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object RunWeldmentFeature(object c, object d, object e, object o, object @as, object by, bool @do, int @if) {
-      return ((WeldmentTools.WeldmentForm)c).RunFeature((SolidWorks.Interop.sldworks.ModelDoc2)d, (SolidWorks.Interop.sldworks.Feature)e, (string)o, (string)@as, (string)by, @do, @if);
-    }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object GetFileNameOf(object c) {
       return FileUtilities.FileTools.SanitizeFileName(c);
     }
@@ -1066,20 +1058,12 @@ namespace DocumentAuthorTools {
       return FileUtilities.FileTools.ComposeFilePath(c, d);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static bool TryOpenDocument(object c, object d, bool e) {
-      return CollectionHost.BodyHelper.OpenDocument(c, d, e);
-    }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object GetLeadingSegment(object c, object d) {
       return DocumentUtilities.SolidWorksDocumentHelper.ResolveLeadingSegment(c, d);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object FindOpenDocument(object c) {
       return SolidWorksDocumentTools.DocumentHelper.FindDocument(c);
-    }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void CopyDocumentFile(object c, object d, bool e) {
-      DocumentUtilities.SolidWorksDocumentHelper.CopyDocument(c, d, e);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object SaveCopy(object c, object d, bool e) {
@@ -1110,16 +1094,8 @@ namespace DocumentAuthorTools {
       return System.Type.GetTypeFromHandle(c);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static System.RuntimeTypeHandle ResolveTypeHandle(int token) {
-      return MetadataTokens.TokenResolver.GetTypeHandle(token);
-    }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object CreateConvertBinder(Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags c, System.Type d, System.Type e) {
       return Microsoft.CSharp.RuntimeBinder.Binder.Convert(c, d, e);
-    }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object RunWeldmentModel(object c, object d, object e, object o, int @as) {
-      return ((WeldmentTools.WeldmentForm)c).RunModel((SolidWorks.Interop.sldworks.ModelDoc2)d, (string)e, (string)o, @as);
     }
     /// <summary>
     /// Returns false instead of throwing for null, empty, invalid or inaccessible paths.
@@ -1159,18 +1135,6 @@ namespace DocumentAuthorTools {
     internal static bool ListContains(object c, object d) {
       return ((System.Collections.ArrayList)c).Contains(d);
     }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static bool RunScheduleCheck() {
-      return SolidWorksScheduler.SolidWorksWatcher.CheckSchedule();
-    }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object QueryBodies(object c, object d, bool e, bool o) {
-      return CollectionHost.BodyHelper.QueryBodies(c, d, e, o);
-    }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object GetPropertyValue(object c, object d, object e, object o, object @as) {
-      return SolidWorksPropertyTools.PropertyHelper.GetPropertyValue(c, d, e, o, @as);
-    }
     /// <summary>
     /// string.Replace throws ArgumentException when the old value is empty and
     /// ArgumentNullException when it is null.
@@ -1178,22 +1142,6 @@ namespace DocumentAuthorTools {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object ReplaceText(object c, object d, object e) {
       return ((string)c).Replace((string)d, (string)e);
-    }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static bool PropertyExists(object c, object d, object e) {
-      return SolidWorksPropertyTools.PropertyHelper.PropertyExists(c, d, e);
-    }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void AppendBodyText(object c, object d) {
-      ((PptExport.SlideExporter)c).AppendBodyText((string)d);
-    }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void ReportDrawingWarning(object c) {
-      ErrorReporting.ErrorLogger.ReportWarning(c);
-    }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object GetExpandedValue(object c, object d, object e, object o, object @as) {
-      return SolidWorksPropertyTools.PropertyHelper.ResolveExpandedValue(c, d, e, o, @as);
     }
     /// <summary>
     /// Uses the current culture, so the decimal separator follows the user's settings. null gives
@@ -1208,10 +1156,6 @@ namespace DocumentAuthorTools {
       return ActiveDocHost.SolidWorksDocumentHelper.GetActiveDocument(c);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void ReportDrawingNotice(object c) {
-      ErrorReporting.ErrorLogger.ReportNotice(c);
-    }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object GetActiveDocumentPath() {
       return ActiveDocHost.SolidWorksDocumentHelper.GetActiveDocumentPath();
     }
@@ -1222,18 +1166,6 @@ namespace DocumentAuthorTools {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void WriteLogEntry(object c) {
       Toolkit.Reporting.Workspace2.LogEntry(c);
-    }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object GetActiveDrawing(bool c) {
-      return ActiveDocHost.SolidWorksDocumentHelper.GetActiveDrawing(c);
-    }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object ProcessDrawingView(object c, object d, object e, object o, object @as) {
-      return ((DrawingSteps.DrawingStepRunner)c).ProcessView((SolidWorks.Interop.sldworks.DrawingDoc)d, (SolidWorks.Interop.sldworks.View)e, (SolidWorks.Interop.sldworks.ModelDoc2)o, (string)@as);
-    }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double MeasureDrawing(object c, object d, object e, object o) {
-      return ((DrawingSteps.DrawingStepRunner)c).Measure((string)d, (SolidWorks.Interop.sldworks.ModelDoc2)e, (SolidWorks.Interop.sldworks.DrawingDoc)o);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object EnsureFolder(object c, bool d) {
@@ -1267,20 +1199,8 @@ namespace DocumentAuthorTools {
       return FileUtilities.FileTools.TryWriteBackup(c);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object GetTemplateFolder() {
-      return BinderServices.SolidWorksSessionManager.GetTemplateFolder();
-    }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static System.Windows.Forms.DialogResult ShowMessage(object c) {
       return System.Windows.Forms.MessageBox.Show((string)c);
-    }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void ApplyCheck(object c) {
-      CheckHost.CheckProvider.Apply(c);
-    }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static bool IsCheckEnabled(object c) {
-      return CheckHost.CheckProvider.IsEnabled(c);
     }
     /// <summary>
     /// This overload compares with the current culture. StringStartsWith and StringIndexOf below do
@@ -1289,10 +1209,6 @@ namespace DocumentAuthorTools {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static bool StringEndsWith(object c, object d) {
       return ((string)c).EndsWith((string)d);
-    }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object TrimTrailingSeparator(object c, object d) {
-      return ((BrowserShell.MainForm)c).TrimTrailingSeparator((string)d);
     }
     /// <summary>
     /// Uses the current culture, so results can differ between user locales.
@@ -1326,10 +1242,6 @@ namespace DocumentAuthorTools {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static System.Windows.Forms.DialogResult ShowMessageWithTitle(object c, object d) {
       return System.Windows.Forms.MessageBox.Show((string)c, (string)d);
-    }
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetCheckEnabled(object c, bool d) {
-      CheckHost.CheckProvider.SetEnabled(c, d);
     }
   }
 }

@@ -11,7 +11,7 @@ namespace DrawingSteps
 	/// wrap a single call and cast their object arguments, so a wrong argument type throws
 	/// InvalidCastException inside the helper.
 	/// </summary>
-	internal class DrawingStepRunner
+	internal partial class DrawingStepRunner
 	{
 		public DrawingStepRunner()
 		{

@@ -165,6 +165,7 @@ namespace ProcessMonitor.Utilities
             { 915, () => new DataImport.ExportForm() },
             { 920, () => new DocumentExport.ExportForm() },
             { 921, () => new ExcelReportTool.ReportMainForm() },
+            { 922, () => new DocumentAuthorTools.AuthorPropertiesForm() },
             { 925, () => new ClientUi.MainForm() },
             { 930, () => new ApiBridge.MainForm() },
             { 935, () => new PptSolidWorksAddIn.AuthorForm() },
