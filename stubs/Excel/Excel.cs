@@ -233,7 +233,7 @@ namespace Microsoft.Office.Interop.Excel
             get
             {
                 int r = Convert.ToInt32(row);
-                int c = column == null ? 1 : Convert.ToInt32(column);
+                int c = column == null || column is System.Reflection.Missing ? 1 : Convert.ToInt32(column);
                 IXLCell cell = Cells2.Cell(r, c);
                 return new Range(Worksheet, cell.AsRange());
             }

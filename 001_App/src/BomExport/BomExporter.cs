@@ -43,12 +43,12 @@ namespace BomExport
         /// Maps node Name to the column values for that component. An entry is added only the first
         /// time a key is seen.
         /// </summary>
-        private object nodeData;
+        private object nodeData = new Hashtable();
         /// <summary>
         /// Maps a component's select-by-ID string to the configuration it referenced before
         /// BuildComponentTree switched it. ExportBom uses it to switch those components back.
         /// </summary>
-        internal object componentConfigs;
+        internal object componentConfigs = new Hashtable();
         private List<string> selectedList;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -255,7 +255,7 @@ namespace BomExport
             DataTable dt = new DataTable();
             foreach (string s in columnNames)
             {
-                AddColumn(GetColumns(dt), new DataColumn(s, ToType(GetTypeHandle(16777221))));
+                AddColumn(GetColumns(dt), new DataColumn(s, typeof(string)));
             }
             return (dt);
         }
@@ -534,12 +534,6 @@ namespace BomExport
         internal static object GetSettings()
         {
             return swtoolbar.Properties.Settings.Default;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool IsReadConfigEnabled(object c)
-        {
-            return ((swtoolbar.Properties.Settings)c).BM2_bReadPeizhi;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -918,12 +912,6 @@ namespace BomExport
         internal static object GetColumns(object c)
         {
             return ((DataTable)c).Columns;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static RuntimeTypeHandle GetTypeHandle(int token)
-        {
-            return Resolution.Handles.mp8tdY4JkPphM(token);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,6 +1,6 @@
 // SWLIB (R2-1's BomTools): the layout of BomImportForm and its start step, written from the fields its code uses (the
 // number and field boxes, the check box, the in-configuration option, the help link) and from its closing handler,
-// whose saved settings InitializeData reads back.
+// whose saved settings InitializeData reads back; the write button (R2-1) runs btnWritePPT_Click in BomImportForm.Write.cs.
 namespace BomTools
 {
     using System;
@@ -25,11 +25,14 @@ namespace BomTools
             Button exit = new Button { Name = "cmdExit", Text = (string)LookupString(70548), Location = new Point(12, 120), Size = new Size(90, 25), TabIndex = 5 };
             exit.Click += (s, e) => form.Close();
             this.cmdExit = exit;
+            Button write = new Button { Name = "btnWritePPT", Text = (string)LookupString(67232), Location = new Point(110, 120), Size = new Size(120, 25), TabIndex = 7 };
+            write.Click += this.btnWritePPT_Click;
+            this.btnWritePPT = write;
             form.AutoScaleDimensions = new SizeF(6f, 12f);
             form.AutoScaleMode = AutoScaleMode.Font;
             form.ClientSize = new Size(352, 156);
             form.Controls.AddRange(new Control[] { numberLabel, (Control)this.txtNumberReg, fieldLabel, (Control)this.txtFieldBhPpt, (Control)this.chkCPI,
-                (Control)this.radInConfig, (Control)this.radPPTCustom, help, exit });
+                (Control)this.radInConfig, (Control)this.radPPTCustom, help, exit, write });
             form.MaximizeBox = false;
             form.MinimizeBox = false;
             form.Name = "BomImportForm";
