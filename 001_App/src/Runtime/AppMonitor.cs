@@ -169,6 +169,8 @@ namespace ProcessMonitor.Utilities
             { 925, () => new ClientUi.MainForm() },
             { 930, () => new ApiBridge.MainForm() },
             { 935, () => new PptSolidWorksAddIn.AuthorForm() },
+            { 960, () => new SolidWorksToolbar.ProfileCutForm() },
+            { 961, () => new SwToolbar.ToolboxForm() },
         };
 
         /// <summary>Forms opened through the table and not yet closed.</summary>

@@ -13,6 +13,7 @@ using swtoolbar.Properties;
 
 namespace SolidWorksToolbar
 {
+    using Settings = global::swtoolbar.Properties.Settings;
     internal class ProfileCutForm : System.Windows.Forms.Form
     {
         private System.ComponentModel.IContainer components = null;

@@ -20,17 +20,17 @@ namespace SwToolbar
         
         private object nodeText5;
         
-        private object components;
+        private System.ComponentModel.IContainer components;
         
-        private object contentPanel;
+        private Panel contentPanel;
         
-        private object leftPane;
+        private TreeView leftPane;
         
-        internal object toolButton1;
+        internal Button toolButton1;
         
-        internal object contextMenuButton;
+        internal Button contextMenuButton;
         
-        internal object toolButton3;
+        internal Button toolButton3;
         
         private object extraControl;
         
@@ -77,7 +77,6 @@ namespace SwToolbar
             nodeText10 = StringTable.GetString(127644);
             baseTitle = "";
             firstRun = true;
-            PrepareWindow(this);
             // Captions are loaded before InitializeComponent, so they are ready when the designer
             // code runs.
             InitializeComponent();

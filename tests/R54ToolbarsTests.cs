@@ -1,0 +1,105 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SolidWorks.Interop.sldworks;
+using Xunit;
+
+/// <summary>R5-4 leftovers: the profile cut calculator (SolidWorksToolbar.ProfileCutForm, id 960) and the toolbox window
+/// (SwToolbar.ToolboxForm, id 961), both opened the way the launcher does.</summary>
+public class R54ToolbarsTests : IDisposable
+{
+    private readonly string dir = Path.Combine(Path.GetTempPath(), "r54t-" + Guid.NewGuid().ToString("N"));
+    private readonly SldWorksApplication app = new SldWorksApplication();
+
+    public R54ToolbarsTests()
+    {
+        Directory.CreateDirectory(dir);
+        BinderServices.SolidWorksSessionManager.SolidWorksApp = null;
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+    }
+
+    public void Dispose()
+    {
+        BinderServices.SolidWorksSessionManager.SolidWorksApp = null;
+        Directory.Delete(dir, true);
+    }
+
+    private static T Field<T>(Form form, string name) => (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+    private static void Call(Form form, string name, params object[] args) => form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+
+    // Greedy pass, largest first: 6000 fits, 4000 would overshoot 9000, 2500 fits: 8500 used. The joining sign is a
+    // hidden text, so the pieces are read around its placeholder.
+    [Fact]
+    public void CutCalculatorTakesTheLargestStockLengthsThatStillFit()
+    {
+        using (var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(960, false))
+        {
+            Field<TextBox>(form, "txtStockLengths").Text = "4000,\r\n2500，6000";
+            Field<TextBox>(form, "txtGianCat").Text = "9000";
+            Assert.Equal("6000S28902500S2890", Field<TextBox>(form, "txtDen").Text);
+            Assert.Equal("S8148500", Field<Label>(form, "labelRefWeight").Text);
+            Field<TextBox>(form, "txtGianCat").Text = "2000";
+            Assert.Equal("S58800", Field<TextBox>(form, "txtDen").Text);
+            Assert.Equal("S8140", Field<Label>(form, "labelRefWeight").Text);
+        }
+    }
+
+    [Fact]
+    public void CutCalculatorExportWritesTheDrawingsViewListBesideIt()
+    {
+        string part = Path.Combine(dir, "beam.sldprt"), drawing = Path.Combine(dir, "beam.slddrw");
+        File.WriteAllText(part, "<document type='1'><configuration name='Default' /></document>");
+        File.WriteAllText(drawing, "<document type='3'><sheet name='Sheet1'><view name='Front' model='" + part + "' /></sheet></document>");
+        int errors = 0, warnings = 0;
+        app.OpenDoc6(drawing, 3, 0, "", ref errors, ref warnings);
+        var closer = new Timer { Interval = 100 };
+        closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.DialogResult = DialogResult.OK; };
+        closer.Start();
+        using (var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(960, false))
+        {
+            Field<Button>(form, "btnAddRow").PerformClick();
+        }
+        closer.Stop();
+        string csv = Path.Combine(dir, "beam.csv");
+        Assert.True(File.Exists(csv));
+        Assert.Equal("Front," + part, File.ReadAllText(csv).Trim());
+    }
+
+    [Fact]
+    public void CutCalculatorSavesItsStockListAndSkipsTheSaveOnAnUnreadableProfile()
+    {
+        using (var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(960, false))
+        {
+            Field<TextBox>(form, "txtStockLengths").Text = "1000,500";
+            Field<ComboBox>(form, "cmbProfile").Text = "1500";
+            Call(form, "MainForm_FormClosing", form, new FormClosingEventArgs(CloseReason.UserClosing, false));
+            Assert.Equal("1000,500", swtoolbar.Properties.Settings.Default.BJ_ZWDao);
+            Assert.Equal(1500.0, swtoolbar.Properties.Settings.Default.BJ_ZWKC);
+            Field<ComboBox>(form, "cmbProfile").Text = "wide";
+            Call(form, "MainForm_FormClosing", form, new FormClosingEventArgs(CloseReason.UserClosing, false));
+            Assert.Equal(1500.0, swtoolbar.Properties.Settings.Default.BJ_ZWKC);
+        }
+    }
+
+    [Fact]
+    public void ToolboxHangsItsMenuOnTheButtonAndResizesThePaneOnlyInsideTheDragLimits()
+    {
+        using (var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(961, false))
+        {
+            Call(form, "ToolboxForm_Load", form, EventArgs.Empty);
+            Assert.Equal("S528", Field<Button>(form, "contextMenuButton").ContextMenuStrip.Name);
+            TreeView pane = Field<TreeView>(form, "leftPane");
+            Call(form, "Splitter_MouseMove", form, new MouseEventArgs(MouseButtons.Left, 0, 250, 100, 0));
+            Assert.Equal(180, pane.Width);
+            Call(form, "Splitter_MouseDown", form, new MouseEventArgs(MouseButtons.Left, 1, 183, 100, 0));
+            Call(form, "Splitter_MouseMove", form, new MouseEventArgs(MouseButtons.Left, 0, 250, 100, 0));
+            Assert.Equal(247, pane.Width);
+            Assert.Equal(252, Field<Panel>(form, "contentPanel").Left);
+            Call(form, "Splitter_MouseMove", form, new MouseEventArgs(MouseButtons.Left, 0, 450, 100, 0));
+            Assert.Equal(247, pane.Width);
+        }
+    }
+}
