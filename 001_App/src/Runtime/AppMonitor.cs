@@ -169,6 +169,10 @@ namespace ProcessMonitor.Utilities
             { 925, () => new ClientUi.MainForm() },
             { 930, () => new ApiBridge.MainForm() },
             { 935, () => new PptSolidWorksAddIn.AuthorForm() },
+            { 936, () => new SolidWorksAutomation.MainForm() },
+            { 937, () => new SolidWorksAutomation.AutomationForm() },
+            { 938, () => new mbQvOC43fdl6o9m5FDh.SheetFoilAdder_all_files() },
+            { 939, () => new SolidWorksAddIn.MainForm() },
             { 960, () => new SolidWorksToolbar.ProfileCutForm() },
             { 961, () => new SwToolbar.ToolboxForm() },
         };

@@ -7,6 +7,7 @@ namespace SolidWorksAddIn
     using Factories;
     using Geometry;
     using HoleGeometry;
+    using BmMPKKSQtf0WUJ0tkF7;
     using HoleWizardExport;
     using SettingsApp;
     using SettingsStore;
@@ -41,16 +42,16 @@ namespace SolidWorksAddIn
         private object text10 = GetResourceString(167256);
         private object text11 = GetResourceString(167308);
         private object components;
-        private object element1;
-        private object element2;
-        private object element3;
-        private object settingControl1;
-        private object settingControl2;
-        private object settingControl3;
-        private object settingControl5;
-        private object settingControl4;
+        private Button element1;
+        private Button element2;
+        private Button element3;
+        private CheckBox settingControl1;
+        private CheckBox settingControl2;
+        private CheckBox settingControl3;
+        private CheckBox settingControl5;
+        private CheckBox settingControl4;
         private object element4;
-        private object outputTextBox;
+        private TextBox outputTextBox;
         private object text12 = GetResourceString(167376);
         private object text13 = GetResourceString(167572);
         private object text14 = GetResourceString(167624);
@@ -189,7 +190,7 @@ namespace SolidWorksAddIn
                 // The clearance is added to each hole's own radius, so larger holes push the point
                 // further away. With clearance 2 and radius 3, a distance of 4.9 is rejected and a
                 // distance of exactly 5 passes, because the test is strict less-than.
-                double distance = ComputeDistance(point.X, point.Y, point.Z, hole.X, hole.Y, hole.Z);
+                double distance = ComputeDistance(point.lIOL4P2nUbK, point.HGJL41LpMuu, point.iF7L4Wxa741, hole.X, hole.Y, hole.Z);
                 if (distance < clearance + hole.Radius)
                 {
                     return false;
@@ -200,7 +201,7 @@ namespace SolidWorksAddIn
 
         private void SettingsButton_Click(object sender, EventArgs e)
         {
-            SettingsForm settingsForm = new SettingsForm(1);
+            SettingsApp.MainForm settingsForm = new SettingsApp.MainForm();
             // The exporter is reloaded only when the dialog returns OK. Cancel or closing the
             // dialog leaves the current output text unchanged.
             if (ShowForm(settingsForm) != DialogResult.OK)
@@ -421,10 +422,6 @@ namespace SolidWorksAddIn
             return SettingsManager.MatchesControlValue(controls, key);
         }
 
-        internal static object BoxBoolean(bool value)
-        {
-            return SolidWorksDocumentHelper.BoxValue(value);
-        }
 
         internal static object ToLowerString(object value)
         {
@@ -467,10 +464,6 @@ namespace SolidWorksAddIn
             return SolidWorksSessionManager.GetApplication();
         }
 
-        internal static void AddAssemblyDoc(object inspector, object assembly)
-        {
-            ((AssemblyInspector) inspector).AddAssembly((AssemblyDoc) assembly);
-        }
 
         internal static void ResetState()
         {

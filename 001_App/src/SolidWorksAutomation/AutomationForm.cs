@@ -123,18 +123,18 @@ namespace SolidWorksAutomation
 		object components;
 		object control01;
 		object control02;
-		object inputControl3;
+		TextBox inputControl3;
 		object control03;
-		object newerVersionControl;
-		object previewPicture;
+		Button newerVersionControl;
+		PictureBox previewPicture;
 		object control04;
-		object inputControl4;
+		TextBox inputControl4;
 		object control05;
-		object inputControl1;
+		TextBox inputControl1;
 		object control06;
-		object inputControl2;
+		TextBox inputControl2;
 		object control07;
-		object inputControl5;
+		TextBox inputControl5;
 		object control08;
 		object control09;
 		object control10;
@@ -146,18 +146,18 @@ namespace SolidWorksAutomation
 		/// This is the only control field marked internal, so other classes in the assembly can
 		/// reach it.
 		/// </summary>
-		internal object control15;
+		internal DataGridView control15;
 		object control16;
 		object control17;
 		object control18;
-		object secondValueTextBox;
-		object inputControl8;
+		TextBox secondValueTextBox;
+		TextBox inputControl8;
 		object control19;
 		object control20;
 		object control21;
-		object firstValueTextBox;
+		TextBox firstValueTextBox;
 		object control22;
-		object inputControl6;
+		TextBox inputControl6;
 		object control23;
 		object control24;
 		object control25;
@@ -209,15 +209,15 @@ namespace SolidWorksAutomation
 		object control71;
 		object control72;
 		object control73;
-		object inputControl7;
-		object readOnlyToggleCheckBox;
-		object firstGroupRadio1;
-		object firstGroupRadio2;
-		object secondGroupRadio1;
-		object secondGroupRadio2;
-		object styleRadio1;
-		object styleRadio2;
-		object styleRadio3;
+		TextBox inputControl7;
+		CheckBox readOnlyToggleCheckBox;
+		RadioButton firstGroupRadio1;
+		RadioButton firstGroupRadio2;
+		RadioButton secondGroupRadio1;
+		RadioButton secondGroupRadio2;
+		RadioButton styleRadio1;
+		RadioButton styleRadio2;
+		RadioButton styleRadio3;
 		object control74;
 		object control75;
 		object control76;
@@ -228,13 +228,13 @@ namespace SolidWorksAutomation
 		object control81;
 		object control82;
 		object control83;
-		object modeRadio2;
-		object modeRadio1;
-		object modeControl1;
-		object modeControl2;
-		object initialFocusControl;
-		object inputControl9;
-		object legacyVersionNotice;
+		RadioButton modeRadio2;
+		RadioButton modeRadio1;
+		TextBox modeControl1;
+		TextBox modeControl2;
+		TextBox initialFocusControl;
+		TextBox inputControl9;
+		Label legacyVersionNotice;
 		object control84;
 
 		internal AutomationForm()
@@ -333,7 +333,6 @@ namespace SolidWorksAutomation
 			textResource87 = GetResourceValue(93500);
 			textResource88 = GetResourceValue(93592);
 			textResource89 = GetResourceValue(93660);
-			nlXtepb3Le6HGywHcox(this);
 			bwMExtfICl();
 			// This has to run after the two calls above, because nothing earlier in this
 			// constructor assigns the controls it casts. It uses the same image as the styleRadio3
@@ -738,10 +737,6 @@ namespace SolidWorksAutomation
 			return (((string)(text)).Length);
 		}
 
-		internal static void ReleaseObject(object value)
-		{
-			CheckHost.CheckProvider.m5T1nSPOqW(value);
-		}
 
 		internal static object GetApplicationInstance()
 		{
@@ -763,10 +758,6 @@ namespace SolidWorksAutomation
 			return (((FeatureReport.ModelReport)(report)).H1kkhYNE8Va((SolidWorks.Interop.sldworks.IModelDoc2)(model), (string)(name), flag, option));
 		}
 
-		internal static System.RuntimeTypeHandle GetTypeHandleByToken(int token)
-		{
-			return (MetadataTokens.TokenResolver.GetTypeHandle(token));
-		}
 
 		internal static System.Type GetTypeFromHandle(System.RuntimeTypeHandle handle)
 		{
@@ -823,10 +814,6 @@ namespace SolidWorksAutomation
 			return (Flags.SessionCloser.CanCloseSession());
 		}
 
-		internal static bool CheckSchedule()
-		{
-			return (SolidWorksScheduler.SolidWorksWatcher.CheckSchedule());
-		}
 
 		internal static bool RebuildModel(object model)
 		{

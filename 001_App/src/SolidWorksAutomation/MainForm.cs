@@ -46,18 +46,18 @@ namespace SolidWorksAutomation
         private object components;
         private object controlSlot035;
         private object controlSlot036;
-        private object controlSlot037;
+        private TextBox controlSlot037;
         private object controlSlot038;
-        private object lockedControl;
-        private object splashPicture;
+        private Button lockedControl;
+        private PictureBox splashPicture;
         private object controlSlot041;
-        private object controlSlot042;
+        private TextBox controlSlot042;
         private object controlSlot043;
-        private object controlSlot044;
+        private TextBox controlSlot044;
         private object controlSlot045;
-        private object controlSlot046;
+        private TextBox controlSlot046;
         private object controlSlot047;
-        private object controlSlot048;
+        private TextBox controlSlot048;
         private object controlSlot049;
         private object controlSlot050;
         private object controlSlot051;
@@ -65,18 +65,18 @@ namespace SolidWorksAutomation
         private object controlSlot053;
         private object controlSlot054;
         private object controlSlot055;
-        internal object ControlSlot056;
+        internal DataGridView ControlSlot056;
         private object controlSlot057;
         private object controlSlot058;
         private object controlSlot059;
-        private object secondValueTextBox;
-        private object controlSlot061;
+        private TextBox secondValueTextBox;
+        private TextBox controlSlot061;
         private object controlSlot062;
         private object controlSlot063;
         private object controlSlot064;
-        private object firstValueTextBox;
+        private TextBox firstValueTextBox;
         private object controlSlot066;
-        private object controlSlot067;
+        private TextBox controlSlot067;
         private object controlSlot068;
         private object controlSlot069;
         private object controlSlot070;
@@ -128,15 +128,15 @@ namespace SolidWorksAutomation
         private object controlSlot116;
         private object controlSlot117;
         private object controlSlot118;
-        private object controlSlot119;
-        private object readOnlyCheckBox;
-        private object primaryValueBox;
-        private object primaryOptionRadio;
-        private object secondaryValueBox;
-        private object secondaryOptionRadio;
-        private object thirdModeRadio;
-        private object secondModeRadio;
-        private object firstModeRadio;
+        private TextBox controlSlot119;
+        private CheckBox readOnlyCheckBox;
+        private TextBox primaryValueBox;
+        private RadioButton primaryOptionRadio;
+        private TextBox secondaryValueBox;
+        private RadioButton secondaryOptionRadio;
+        private RadioButton thirdModeRadio;
+        private RadioButton secondModeRadio;
+        private RadioButton firstModeRadio;
         private object controlSlot128;
         private object controlSlot129;
         private object controlSlot130;
@@ -147,13 +147,13 @@ namespace SolidWorksAutomation
         private object controlSlot135;
         private object controlSlot136;
         private object controlSlot137;
-        private object secondToggleRadio;
-        private object firstToggleRadio;
-        private object firstDependentControl;
-        private object secondDependentControl;
-        private object focusTarget;
-        private object controlSlot143;
-        private object notePanel;
+        private RadioButton secondToggleRadio;
+        private RadioButton firstToggleRadio;
+        private TextBox firstDependentControl;
+        private TextBox secondDependentControl;
+        private TextBox focusTarget;
+        private TextBox controlSlot143;
+        private Label notePanel;
         private object controlSlot145;
         private object textSlot146;
         private object textSlot147;
@@ -1030,10 +1030,6 @@ namespace SolidWorksAutomation
             return DataAccess.DataLoader.T0m5NrWkKF(path, flag);
         }
 
-        internal static object GetDataObject(object key)
-        {
-            return AddInHost.AppInstance.aZDmUtKXwIJ(key);
-        }
 
         internal static object GetTag(object control)
         {
@@ -1070,10 +1066,6 @@ namespace SolidWorksAutomation
             return ((TextBoxBase)textBox).ReadOnly;
         }
 
-        internal static object ComputeTableValue(object calculator, object table, object key, double value)
-        {
-            return ((TableTools.TableCalculator)calculator).q1XmDlA7DYM((DataTable)table, (string)key, value);
-        }
 
         internal static object GetRowValue(object row, object columnName)
         {
@@ -1101,20 +1093,8 @@ namespace SolidWorksAutomation
             return Math.Atan(value);
         }
 
-        internal static object CallFormatRows(object reader, object values, object grid)
-        {
-            return ((GridFormatting.CellReader)reader).IbYE92NKooq((object[])values, (DataGridView)grid);
-        }
 
-        internal static object CallFormatRow(object reader, object values, object grid, int index)
-        {
-            return ((GridFormatting.CellReader)reader).JyVE9HWrxm2((object[])values, (DataGridView)grid, index);
-        }
 
-        internal static int CallRowIndex(object reader, object grid, int first, int second)
-        {
-            return ((GridFormatting.CellReader)reader).lWXE9aXDjKd((DataGridView)grid, first, second);
-        }
 
         internal static void SetHeight(object control, int value)
         {
@@ -1141,10 +1121,6 @@ namespace SolidWorksAutomation
             return ((DataGridViewCellCollection)cells)[index];
         }
 
-        internal static void CallSetCell(object reader, object cell, int value)
-        {
-            ((GridFormatting.CellReader)reader).akPE9InCkTa((DataGridViewCell)cell, value);
-        }
 
         internal static bool MoveNextOf(object enumerator)
         {
@@ -1166,10 +1142,6 @@ namespace SolidWorksAutomation
             return ApplicationLocator.AppHost.cU6GbrvgbT();
         }
 
-        internal static object GetModelExtension(object model)
-        {
-            return ApplicationLocator.AppHost.o98gdeqqEX(model);
-        }
 
         internal static void ZoomToFit(object model)
         {
@@ -1191,10 +1163,6 @@ namespace SolidWorksAutomation
             ((SolidWorks.Interop.sldworks.IModelDoc2)model).ViewZoomTo2(x1, y1, z1, x2, y2, z2);
         }
 
-        internal static bool SelectSketchEntity(object helper, object model, object name, bool append, int mark)
-        {
-            return ((SolidWorksAutomation2.DrawingFeatureHelper)helper).Xy3E1jr4HB((SolidWorks.Interop.sldworks.IModelDoc2)model, (string)name, append, mark);
-        }
 
         internal static bool CreateCircle2(object model, double xc, double yc, double zc, double xp, double yp, double zp)
         {
@@ -1360,10 +1328,6 @@ namespace SolidWorksAutomation
             return ((SolidWorks.Interop.sldworks.IModelDoc2)model).EditRebuild3();
         }
 
-        internal static object GetFormattedRows(object reader, object grid)
-        {
-            return ((GridFormatting.CellReader)reader).kK1E95HQ1mh((DataGridView)grid);
-        }
 
         internal static object GetTableColumns(object table)
         {
@@ -1380,20 +1344,12 @@ namespace SolidWorksAutomation
             ((DataColumn)column).ColumnName = (string)value;
         }
 
-        internal static object GetHandledRows(object reader, object grid)
-        {
-            return ((GridFormatting.CellReader)reader).EhJE9yllqSh((DataGridView)grid);
-        }
 
         internal static object Utf8Encoding()
         {
             return System.Text.Encoding.UTF8;
         }
 
-        internal static bool ReadTextFile(object formatter, object path, object text, object encoding)
-        {
-            return ((Formatting2.NumberFormatter)formatter).HffRGOcygDB((string)path, (string)text, (System.Text.Encoding)encoding);
-        }
 
         internal static bool InsertObjectFromFile2(object model, object path, bool createLink, double x, double y, double z)
         {
