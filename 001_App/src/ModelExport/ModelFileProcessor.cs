@@ -49,7 +49,6 @@ namespace ModelExport
             // Empty prefix and suffix leave a name unchanged when they are joined around it.
             Suffix = "";
             Prefix = "";
-            InitializeInstance(this);
             return;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -59,7 +58,6 @@ namespace ModelExport
         /// </summary>
         static internal int GetLength(object text) { return ((string)(text)).Length; }
         static internal bool CheckCondition(object document, bool flag) { return SolidWorksDocumentTools.DocumentHelper.SaveAndCloseDocument(document, flag); }
-        static internal object ReplaceAllText(object text, object replacement, bool first, bool second) { return FileUtilities.FileTools.yj0L1rvgJtQ(text, replacement, first, second); }
         static internal object OpenDocument(object path) { return SolidWorksDocumentTools.DocumentHelper.FindDocument(path); }
         static internal void FreeComObject(object value) { ErrorReporting.ErrorLogger.VRp9fBYvyLV(value); }
         static internal object JoinStrings(object first, object second) { return  ((string)(first)) + ((string)(second)); }
@@ -81,8 +79,6 @@ namespace ModelExport
         /// process may not read.
         /// </summary>
         static internal bool FileExists(object path) { return System.IO.File.Exists(((string)(path))); }
-        static internal void AssignValue(object target, object value) { ErrorReporting.ErrorLogger.CVc9fddurhT(target, value); }
-        static internal RuntimeTypeHandle GetTypeHandle(int token) { return MetadataTokens.TokenResolver.GetTypeHandle(token); }
         static internal Type ResolveType(RuntimeTypeHandle handle) { return System.Type.GetTypeFromHandle(handle); }
         /// <summary>
         /// Builds the binder used to convert a dynamic result to targetType.
@@ -107,7 +103,6 @@ namespace ModelExport
         /// EditRebuild3 returns true only when the rebuild succeeds.
         /// </summary>
         static internal bool RebuildModel(object model) { return  ((IModelDoc2)(model)).EditRebuild3(); }
-        static internal void ExportFile(object target, object source, object destination) { ErrorReporting.ErrorLogger.gvM9fDKEX5S(target, source, destination); }
         /// <summary>
         /// Save gives back no status, so a failed save goes unreported here.
         /// </summary>

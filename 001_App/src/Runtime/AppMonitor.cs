@@ -175,6 +175,8 @@ namespace ProcessMonitor.Utilities
             { 939, () => new SolidWorksAddIn.MainForm() },
             { 960, () => new SolidWorksToolbar.ProfileCutForm() },
             { 961, () => new SwToolbar.ToolboxForm() },
+            { 970, () => new Se4J1wF8Zp697fGdWbW.PanelLayoutForm(null) },
+            { 971, () => new App.Forms3.SettingsForm() },
         };
 
         /// <summary>Forms opened through the table and not yet closed.</summary>

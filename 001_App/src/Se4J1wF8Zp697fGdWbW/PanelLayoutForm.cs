@@ -292,9 +292,6 @@ namespace Se4J1wF8Zp697fGdWbW
             text64 = LookupResource(119948);
             text65 = LookupResource(284058);
             text66 = LookupResource(284214);
-            // Runs before InitializeComponent, so it acts on the form before any designer control
-            // exists.
-            PrepareForm(this);
             InitializeComponent();
             // A document passed in always wins; the fallback below only runs for null.
             modelDoc = doc;
@@ -439,7 +436,7 @@ namespace Se4J1wF8Zp697fGdWbW
         /// </summary>
         private void OnSelectSheetLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            LMQ9QNPkaiEY0GqbQs.SheetExporter pnl = new LMQ9QNPkaiEY0GqbQs.SheetExporter(3);
+            SolidWorksSheetDialog.SheetNameForm pnl = new SolidWorksSheetDialog.SheetNameForm(3);
             {
                 SetTopMost(pnl, true);
                 // Puts the dialog's left edge at this form's right edge; only Left is set, Top is
@@ -451,7 +448,7 @@ namespace Se4J1wF8Zp697fGdWbW
                 {
                     SetText(anchorControl, GetRowData(pnl));
                     // The stored exporter is a fresh instance, not the dialog that was just shown.
-                    sheetExporter = new LMQ9QNPkaiEY0GqbQs.SheetExporter(3);
+                    sheetExporter = new SolidWorksSheetDialog.SheetNameForm(3);
                     UpdateSheets();
                 }
             }
@@ -507,7 +504,7 @@ namespace Se4J1wF8Zp697fGdWbW
 
         internal static bool IsLicensed()
         {
-            return FlagServices.ApplicationHelper.IsLicensed();
+            return FlagServices.ApplicationHelper.HxfCIsaxg9B();
         }
 
         internal static void SetCheckBoxChecked(object checkBox, bool value)
@@ -520,7 +517,7 @@ namespace Se4J1wF8Zp697fGdWbW
         /// </summary>
         internal static int CompareValues(object controls, object key)
         {
-            return FlagServices.ApplicationHelper.RestoreValues(controls, key);
+            return FlagServices.ApplicationHelper.LoadStates(controls, key);
         }
 
         internal static object GetParentForm(object control)
@@ -530,7 +527,7 @@ namespace Se4J1wF8Zp697fGdWbW
 
         internal static void SetWindowState(object form, bool value)
         {
-            AppHost.ControlStateOperations.SetWindowState(form, value);
+            AppHost.ControlStateOperations.SetEnabled(form, value);
         }
 
         /// <summary>
@@ -538,7 +535,7 @@ namespace Se4J1wF8Zp697fGdWbW
         /// </summary>
         internal static bool MatchesValue(object controls, object key)
         {
-            return FlagServices.ApplicationHelper.StoreValues(controls, key);
+            return FlagServices.ApplicationHelper.SaveStates(controls, key);
         }
 
         internal static object GetSession()
@@ -564,11 +561,6 @@ namespace Se4J1wF8Zp697fGdWbW
         internal static int GetSelectedCount(object selectionMgr)
         {
             return ((ISelectionMgr)selectionMgr).GetSelectedObjectCount();
-        }
-
-        internal static object GetLookupValue(object value)
-        {
-            return ObjectWrapper.LookupHelper.GetValue(value);
         }
 
         internal static void SetText(object control, object text)
@@ -643,17 +635,12 @@ namespace Se4J1wF8Zp697fGdWbW
 
         internal static object GetRowData(object exporter)
         {
-            return ((LMQ9QNPkaiEY0GqbQs.SheetExporter)exporter).GetRowData();
+            return ((SolidWorksSheetDialog.SheetNameForm)exporter).GetSheetName();
         }
 
         internal static bool IsValidComponent(object value)
         {
             return IseWMZ69o2DfgWnkeYF.ComponentValidator.IsValid(value);
-        }
-
-        internal static object InvokeComponentMethod(object invoker, object component, object doc, bool first, bool second, bool third)
-        {
-            return ((jcfeNCFbBe1U4H7h29K.ComponentInvoker)invoker).Invoke((Component2)component, (ModelDoc2)doc, first, second, third);
         }
 
         internal static int GetLeftEdge(object control)
@@ -792,50 +779,14 @@ namespace Se4J1wF8Zp697fGdWbW
             ((Form)form).Close();
         }
 
-        internal static int GetComType(object doc)
-        {
-            return SolidWorksDocuments.DocumentHelper.ClassifyDocument(doc);
-        }
-
-        internal static bool IsLicenseValid()
-        {
-            return OWDpdbJD6Y4hEEuIn7M.LicenseChecker.IsValid();
-        }
-
         internal static DateTime GetCurrentTime()
         {
             return DateTime.Now;
         }
 
-        /// <summary>
-        /// Despite its name, this calls SaveDocumentAs and returns its result.
-        /// </summary>
-        internal static bool ObjectsEqual(object first, object second)
-        {
-            return SolidWorksDocuments.DocumentHelper.SaveDocumentAs(first, second);
-        }
-
-        internal static bool IsFeatureEnabled()
-        {
-            return QJK7yyRWEo4ko1QrYoh.FeatureChecker.IsEnabled();
-        }
-
         internal static object GetSettings()
         {
             return swtoolbar.Properties.Settings.Default;
-        }
-
-        internal static double GetTolerance(object settings)
-        {
-            return ((swtoolbar.Properties.Settings)settings).RNM_Tol;
-        }
-
-        /// <summary>
-        /// Changes only the in-memory setting; it persists only after SaveSettings.
-        /// </summary>
-        internal static void SetTolerance(object settings, double value)
-        {
-            ((swtoolbar.Properties.Settings)settings).RNM_Tol = value;
         }
 
         internal static void SaveSettings(object settings)
@@ -848,11 +799,6 @@ namespace Se4J1wF8Zp697fGdWbW
             return MessageBox.Show((string)text);
         }
 
-        internal static void SetFlag(bool value)
-        {
-            FlagServices.ApplicationHelper.SetFlag(value);
-        }
-
         internal static bool IsComponentSuppressed(object component)
         {
             return ((IComponent2)component).IsSuppressed();
@@ -860,7 +806,7 @@ namespace Se4J1wF8Zp697fGdWbW
 
         internal static object ExportSheet(object exporter, object doc, object sheet, object path)
         {
-            return ((LMQ9QNPkaiEY0GqbQs.SheetExporter)exporter).ExportSheet((ModelDoc2)doc, (Sheet)sheet, (string)path);
+            return ((SolidWorksSheetDialog.SheetNameForm)exporter).ComposeSheetName((ModelDoc2)doc, (Sheet)sheet, (string)path);
         }
 
         /// <summary>

@@ -27,7 +27,10 @@ namespace SolidWorksDrawingTools
             settingControl13 = boxes[5]; settingControl14 = boxes[6]; settingControl15 = boxes[7]; settingControl16 = boxes[8];
             ComboBox Digits(int top, string first) { ComboBox box = new ComboBox { Location = new Point(300, top), Width = 120 }; box.Items.AddRange(new object[] { "1", "2", "3", "4", "5" }); box.Text = first; return box; }
             viewScaleBox = Digits(12, "1"); zoomStepsBox = Digits(40, "1"); marginTopBox = Digits(68, "1");
-            ComboBox sheet = new ComboBox { Location = new Point(300, 96), Width = 120, Text = "A4" }; sheet.Items.AddRange(new object[] { "A4", "A3", "A2", "A1", "A0" }); sheetSizeBox = sheet;
+            // sheet sizes as DrawingViewConfig.ParseSheetSize reads them: width, its separator text, height
+            string sep = StringResources.StringTable.GetString(63796);
+            ComboBox sheet = new ComboBox { Location = new Point(300, 96), Width = 120, Text = "360" + sep + "260" };
+            sheet.Items.AddRange(new object[] { "297" + sep + "210", "360" + sep + "260", "420" + sep + "297", "594" + sep + "420", "841" + sep + "594" }); sheetSizeBox = sheet;
             marginLeftBox = new TextBox { Location = new Point(300, 124), Width = 120, Text = "0" };
             settingControl1 = new CheckBox { Location = new Point(200, 152), AutoSize = true };
             OutputBox = new CheckBox { Location = new Point(200, 176), AutoSize = true };

@@ -12,7 +12,8 @@ namespace TreeNodeLoading
         internal string name, path, label, description, fileName, tooltip, LbPgsDxis7G, ImagePath;
 
         // path: the node's folder; label: the model file (folder + name + the kind's extension); description: the model's
-        // data file; fileName/tooltip: its drawing and its preview image; ImagePath: the thumbnail (inferred file names)
+        // data file; fileName/tooltip: its drawing and its preview image; ImagePath: the thumbnail when there is one (inferred
+        // file names; a missing one is left empty, as Mono's PictureBox fails on a second load of a missing file)
         internal TreeNodeInfo(TreeNode node, TreeNodePathBuilder builder)
         {
             this.node = node;
@@ -25,6 +26,7 @@ namespace TreeNodeLoading
             fileName = file + ".slddrw";
             tooltip = file + ".png";
             ImagePath = node.ImageIndex == 0 ? Path.Combine(file, "folder.png") : tooltip;
+            if (!File.Exists(ImagePath)) ImagePath = null;
             LbPgsDxis7G = node.Text;
         }
     }

@@ -159,9 +159,9 @@ namespace App.Forms3
 			if (StringEquals(func, GetResourceString(71174)) || StringEquals(func, ""))
 			{
 				// GetSize fills the two doubles through ref. They start at zero, and those zeros
-				// reach tn8LnBWSBLb unchanged if the call leaves them untouched.
+				// reach GetStandardSizeName unchanged if the call leaves them untouched.
 				swsheet.GetSize(ref sheetWidth, ref sheetHeight);
-				func = tn8LnBWSBLb(sheetWidth, sheetHeight);
+				func = sheetReader.GetStandardSizeName(sheetWidth, sheetHeight);
 			}
 			return func;
 		}
@@ -255,10 +255,8 @@ namespace App.Forms3
 			layoutValue9 = 50;
 			layoutValue10 = 60;
 			layoutValue11 = 70;
-			// Every field assigned above is already set when this call receives the form.
-			jSg52ldk9sBYeyyllkMQ(this);
 			MwuLnK7BHyN();
-			// Created only after the two calls above, so those run before any settings record
+			// Created only after the layout call above, so it runs before any settings record
 			// exists.
 			settingsRecord = CreateSettingsRecord(new global::SettingsDialogs.SettingsForm(1));
 			valueLookup = new global::eRDdgWSAUNcv6uYJ4Si.Yg6dAjSlOcOeQsvW0pP();
@@ -403,13 +401,9 @@ namespace App.Forms3
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void AddBoldBodyCell(object c, object d) { ((global::PptExport.SlideExporter)c).AppendBodyColumnBold((string)d); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object RunAuthorPpt(object c, object d, bool e) { return ((global::AuthorPptAddin.AuthorPptForm)c).VNokSRTaNTP((ModelDoc2)d, e); }
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetExceptionMessage(object c) { return ((System.Exception)c).Message; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ZoomToFit(object c) { ((IModelDoc2)c).ViewZoomtofit2(); }
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool CheckWatcherSchedule() { return global::SolidWorksScheduler.SolidWorksWatcher.CheckSchedule(); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ToLowerString(object c) { return ((string)c).ToLower(); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -419,17 +413,11 @@ namespace App.Forms3
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool CanCloseCurrentSession() { return global::Flags.SessionCloser.CanCloseSession(); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetEditorValue(object c, object d, object e) { ((global::AeG4WZYKSMS5A5TZV9e.yOiEq5YJs37QNHT6WGX)c).L2N9FZA41n1((string)d, (string)e); }
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ReadEditorSheet(object c, object d, object e) { return ((global::AeG4WZYKSMS5A5TZV9e.yOiEq5YJs37QNHT6WGX)c).fr69FNs4Du1((ModelDoc2)d, (Sheet)e); }
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ReadSecondField(object c) { return global::FileUtilities.FileTools.GetSecondField(c); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetListCount(object c) { return ((List<string>)c).Count; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ConcatFourStrings(object c, object d, object e, object o) { return string.Concat((string)c, (string)d, (string)e, (string)o); }
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object LookupValue(object c, object d, object e) { return ((global::eRDdgWSAUNcv6uYJ4Si.Yg6dAjSlOcOeQsvW0pP)c).Y2NLoWbn9Cj((string)d, (string)e); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ConcatThreeStrings(object c, object d, object e) { return string.Concat((string)c, (string)d, (string)e); }
 		/// <summary>
@@ -449,17 +437,11 @@ namespace App.Forms3
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object SplitPath(object c) { return global::FileUtilities.FileTools.BuildPathSegments(c); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool RunDocumentAction(object c, object d, object e, object o) { return ((global::SolidWorksDocumentTools.DocumentHelper)c).zI0kXus2FHa((ModelDoc2)d, (string)e, o); }
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object FormatText(object c, object d, bool e) { return global::ValueComparison.TextFileHelper.FormatTextWithFlag(c, d, e); }
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void AddSlideCell(object c, object d) { ((global::PptExport.SlideExporter)c).Qumk2rkDmlw((string)d); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void AddSixthCell(object c, object d) { ((global::PptExport.SlideExporter)c).AppendSixthColumn((string)d); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void CloseDocument(object c, object d) { global::SolidWorksDocumentTools.DocumentHelper.CloseDocumentIfOpen(c, d); }
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SaveManifest(object c, object d, bool e) { ((global::FileSync.ManifestWriter)c).WriteManifest((string)d, e); }
 		/// <summary>
 		/// IAnnotation.GetType hides object.GetType here: it returns the annotation type as an int,
 		/// not a System.Type.
