@@ -403,7 +403,7 @@ public class R4BTests
             DataGridViewRow row = form.SettingsGrid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "R4BOption");
             Assert.Equal("old", row.Cells[1].Value);
             row.Cells[1].Value = "new";
-            Assert.Equal("new", ((System.Collections.Hashtable)form.BuildSettingsRecord())["R4BOption"]);
+            Assert.Equal("new", ((System.Collections.Hashtable)((AnnotationTools.DrawingNoteWriter)form.BuildSettingsRecord()).Tag)["R4BOption"]);
             Assert.Equal("old", SettingsStore.SettingsManager.ReadStringSetting("R4BOption"));
             form.OkButton.PerformClick();
             Assert.Equal("new", SettingsStore.SettingsManager.ReadStringSetting("R4BOption"));

@@ -8,8 +8,22 @@ using System.IO;
 using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 using ModelItems;
+using DrawingDimensionTools;
 using View = SolidWorks.Interop.sldworks.View;
-namespace DrawingDimensionTools { } namespace Hv90WrcQETonc2S8SDu { } namespace ykOkWnDkUXwfPVtgtCs { } namespace SettingsStorage { }
+namespace DrawingDimensionTools
+{
+    /// <summary>The dimension layout dialog: which dimensions to add to the flat-pattern views.</summary>
+    internal partial class DimensionLayoutForm : Form
+    {
+        private readonly CheckBox overall = new CheckBox { Text = GetString(16600), Checked = true, Dock = DockStyle.Top };
+        internal DimensionLayoutForm(int mode) { Controls.Add(overall); Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom }; Controls.Add(ok); AcceptButton = ok; }
+        private static string GetString(int id) { return StringResources.StringTable.GetString(id); }
+        internal string GetLayoutSummary() { return overall.Checked ? GetString(16600) : ""; }
+        internal void OeMbqUP9XBU(ModelDoc2 model, DrawingDoc drawing) { }
+        internal void ProcessViewDimensions(ModelDoc2 model, DrawingDoc drawing, SolidWorks.Interop.sldworks.View view) { if (overall.Checked) model.InsertNote(GetString(16600)); }
+    }
+}
+ namespace Hv90WrcQETonc2S8SDu { } namespace ykOkWnDkUXwfPVtgtCs { } namespace SettingsStorage { }
 namespace SessionManagement { } namespace Rhx2RDQe3Z0nRjEshP3 { } namespace ListModels { } namespace F09iS8n1CnT353tQOkb { }
 namespace Exporters { } namespace DataBinding { } namespace DXMmuV3dJ8l35v6tG5y { } namespace ConnectionServices { }
 namespace ModelItems
@@ -52,16 +66,6 @@ namespace ApiBridge
         internal readonly List<string> Labels = new List<string>();
         internal void hyXwHqhpEK(ModelDoc2 model) { Labels.Clear(); CustomPropertyManager props = model.Extension.get_CustomPropertyManager(""); foreach (string name in (string[])props.GetNames() ?? new string[0]) Labels.Add(name + ": " + props.Get(name)); }
         internal void h6RwPCdMSc(ModelDoc2 drawing, View view) { double y = 0.01; foreach (string label in Labels) { drawing.InsertNote(label); y += 0.005; } }
-    }
-    /// <summary>The dimension layout dialog: which dimensions to add to the flat-pattern views.</summary>
-    internal class DimensionLayoutForm : Form
-    {
-        private readonly CheckBox overall = new CheckBox { Text = GetString(16600), Checked = true, Dock = DockStyle.Top };
-        internal DimensionLayoutForm(int mode) { Controls.Add(overall); Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom }; Controls.Add(ok); AcceptButton = ok; }
-        private static string GetString(int id) { return StringResources.StringTable.GetString(id); }
-        internal string GetLayoutSummary() { return overall.Checked ? GetString(16600) : ""; }
-        internal void OeMbqUP9XBU(ModelDoc2 model, DrawingDoc drawing) { }
-        internal void ProcessViewDimensions(ModelDoc2 model, DrawingDoc drawing, View view) { if (overall.Checked) model.InsertNote(GetString(16600)); }
     }
     internal partial class MainForm
     {

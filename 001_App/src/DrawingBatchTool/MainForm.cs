@@ -172,7 +172,7 @@ namespace DrawingBatchTool
         private BackgroundWorker _backgroundWorker;
         private ProgressBar _progressBar;
         private object _uiElement01;
-        private object _processButton;
+        private Button _processButton;
         private object _uiElement02;
         private object _uiElement03;
         private Control _settingControl01;

@@ -78,7 +78,7 @@ namespace DrawingExport
         private int progressMode = 1;
         private object progressDialog;
         private object slideExporter;
-        private object solidWorksHelpers = new SolidWorksHelpers();
+        private object solidWorksHelpers = new SheetMetalTools.SheetMetalHelper();
         private object noteWriter;
         private object noteBendHelper;
         private object text31776 = LookupResource(31776);
@@ -503,7 +503,7 @@ namespace DrawingExport
             {
                 // With the override set, the drawing is saved under a path composed from fileName,
                 // and that path is handed to the slide exporter. fileName itself is not written.
-                string extraPath = (string)FileTools.ComposeFilePath(fileName, LookupResource(4136));
+                string extraPath = (string)FileUtilities.FileTools.ComposeFilePath(fileName, LookupResource(4136));
                 drawingModel.SaveAs(extraPath);
                 ((SlideExporter)slideExporter).AppendSixthColumn(extraPath);
             }
@@ -529,12 +529,12 @@ namespace DrawingExport
             if (!((CheckBox)layoutCheckBox).Checked)
                 return;
             ReportGridForm gridForm = new ReportGridForm(0);
-            ((Control)gridForm.qKK9GuLHAam).Visible = false;
+            ((Control)gridForm.sharedControl).Visible = false;
             // On cancel, the box stays checked and the previous layoutMetrics and text are kept.
             if (gridForm.ShowDialog() != DialogResult.OK)
                 return;
-            layoutMetrics = gridForm.sDC9TLGg3qW();
-            ((Control)layoutTextBox).Text = (string)gridForm.J5H9TJf3U2v();
+            layoutMetrics = gridForm.CollectLayouts();
+            ((Control)layoutTextBox).Text = (string)gridForm.GetGridText();
         }
 
         /// <summary>
@@ -700,7 +700,7 @@ namespace DrawingExport
 
         internal static void ReleaseDocuments()
         {
-            FeatureTreeScanner.aMx95TUfigM();
+            SolidWorksFeatureTree.FeatureTreeScanner.ResetCache();
         }
 
         internal static object GetSolidWorksApp()

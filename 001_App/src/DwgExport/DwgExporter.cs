@@ -133,7 +133,7 @@ namespace DwgExport
         }
         internal static void LogError(object message)
         {
-            DiagnosticsLogging.DiagnosticLogger.WriteError(message);
+            DiagnosticsLogging.DiagnosticLogger.LogError(message);
         }
         internal static void InitializeStatics()
         {

@@ -23,7 +23,6 @@ namespace FlatPatternExport
     using SolidWorksDocumentTools;
     using SolidWorksFeatureTree;
     using SolidWorksFileBrowser;
-    using SolidWorksSheetMetalTools;
     using Toolkit.Reporting;
     using WeldmentTools;
     using ControlTextExport;
@@ -138,7 +137,7 @@ namespace FlatPatternExport
         private int progressKind = 1;
         private ProgressDialog progressDialog;
         private DrawingNoteWriter noteWriter;
-        private SolidWorksHelpers sheetMetalHelpers = new SolidWorksHelpers();
+        private SheetMetalTools.SheetMetalHelper sheetMetalHelpers = new SheetMetalTools.SheetMetalHelper();
         private object extraData;
         private string heading01 = LookupText(31776);
         private string heading02 = LookupText(31790);
@@ -264,7 +263,7 @@ namespace FlatPatternExport
             // isLoading stays true while stored settings are applied to the controls. This lets
             // ReportCheckBox_CheckedChanged tell user clicks from values restored on load.
             isLoading = true;
-            FeatureTreeScanner.aMx95TUfigM();
+            SolidWorksFeatureTree.FeatureTreeScanner.ResetCache();
             SettingsManager.CountMatchingItems(SettingControls, settingsSection);
             progressDialog = new ProgressDialog(progressKind.ToString(), FindForm());
             // The progress dialog's control is moved into progressHost, so it shows inside this
@@ -288,9 +287,9 @@ namespace FlatPatternExport
         /// </summary>
         private string BuildSummaryText()
         {
-            ControlTextCollector collector = new ControlTextCollector("");
+            ControlTextCollector collector = new ControlTextCollector();
             collector.CollectControl(groupLabel02);
-            collector.Luck8WV35HV(groupLabel03, settingControl11, settingControl10, 2);
+            collector.CollectControlTriple(groupLabel03, settingControl11, settingControl10, 2);
             collector.CollectControl(reportCheckBox);
             if (reportCheckBox.Checked)
             {
@@ -310,7 +309,7 @@ namespace FlatPatternExport
             {
                 collector.CollectControl(dimensionsTextBox);
             }
-            collector.Luck8WV35HV(settingControl05, settingControl07, modeRadioButton, 2);
+            collector.CollectControlTriple(settingControl05, settingControl07, modeRadioButton, 2);
             // Only one branch is collected, matching the group that ModeRadioButton_CheckedChanged
             // leaves enabled.
             if (modeRadioButton.Checked)
@@ -568,7 +567,7 @@ namespace FlatPatternExport
             bendHelper.Label = (string)browser.CI4F7ycc61();
             // An empty path from the browser ends here. The empty value is still stored in
             // bendHelper.Label.
-            if (bendHelper.Label.Length == 0)
+            if (((string)bendHelper.Label).Length == 0)
             {
                 return;
             }
@@ -578,7 +577,7 @@ namespace FlatPatternExport
             {
                 return;
             }
-            string folder = Path.GetDirectoryName(bendHelper.Label);
+            string folder = Path.GetDirectoryName((string)bendHelper.Label);
             Workspace2.VeEGhhFOev(folder);
         }
 
@@ -605,15 +604,15 @@ namespace FlatPatternExport
         private void ReportLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             ReportGridForm reportForm = new ReportGridForm(0);
-            reportForm.qKK9GuLHAam.Visible = false;
+            ((Control)reportForm.sharedControl).Visible = false;
             if (reportForm.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
             // Both the metrics and the report text are replaced only when the dialog is confirmed.
             // Cancelling keeps the earlier values.
-            layoutMetrics = reportForm.sDC9TLGg3qW();
-            reportTextBox.Text = (string)reportForm.J5H9TJf3U2v();
+            layoutMetrics = reportForm.CollectLayouts();
+            reportTextBox.Text = (string)reportForm.GetGridText();
         }
     }
 }

@@ -10,7 +10,8 @@ namespace SettingsDialogs
 	/// The program's settings window that the tool forms open (new SettingsForm(page), shown modally, or built only to take
 	/// BuildSettingsRecord). It is in no file of the first commit; written from its callers (inferred): it lists the
 	/// stored settings (key, value) of SettingsStore.SettingsManager, page selects the row shown first, and OK stores the
-	/// edited values. BuildSettingsRecord gives the settings as shown (key -> value).
+	/// edited values. BuildSettingsRecord gives the note-settings record its callers cast (AnnotationTools.DrawingNoteWriter)
+	/// with the settings as shown (key -> value) in its Tag.
 	/// </summary>
 	internal class SettingsForm : Form
 	{
@@ -62,7 +63,7 @@ namespace SettingsDialogs
 			Hashtable record = new Hashtable();
 			foreach (DataGridViewRow row in SettingsGrid.Rows)
 				record[row.Cells[0].Value] = Convert.ToString(row.Cells[1].Value);
-			return record;
+			return new AnnotationTools.DrawingNoteWriter { Tag = record };
 		}
 	}
 }

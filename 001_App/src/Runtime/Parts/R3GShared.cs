@@ -55,7 +55,7 @@ namespace Listing
 
 namespace ExitService
 {
-    internal static class HelpLauncher
+    internal static partial class HelpLauncher
     {
         /// <summary>Opens the page of a help topic.</summary>
         internal static void fhu5B41UlS(int topic) { Toolkit.Reporting.Workspace2.LogId(topic); }

@@ -1,0 +1,8 @@
+// DrawingDimensionTools.DimensionLayoutForm (ApiBridge/MainForm.Missing.cs) as DrawingBatchTool reads it: its layout text.
+namespace DrawingDimensionTools
+{
+    internal partial class DimensionLayoutForm
+    {
+        internal object YAvbqh8LG82() { return GetLayoutSummary(); }
+    }
+}
