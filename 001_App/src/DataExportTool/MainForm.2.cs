@@ -13,7 +13,7 @@ namespace DataExportTool
             System.Windows.Forms.DataGridViewCellStyle rowHeadersCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle sidebarCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dialogHostCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(GetTypeFromHandle(GetTypeHandle(33554516)));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             pageList = new System.Windows.Forms.Panel();
             iconButton = new System.Windows.Forms.Button();
             activeSelection = new System.Windows.Forms.CheckBox();

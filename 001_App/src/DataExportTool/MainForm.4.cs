@@ -78,7 +78,7 @@ namespace DataExportTool
             _with1.Rows.Clear();
             foreach (var filePath in drawingFiles)
             {
-                configName = PbleKsTGGT(folderPath, filePath, false, ((Control)columnSource).Text);
+                configName = PbleKsTGGT(folderPath, filePath, false, columnSource.Checked);
                 rowIndex = _with1.Rows.Add();
                 rowMain = _with1.Rows[rowIndex];
                 rowMain.Cells[GetLocalizedString(87566)].Value = rowIndex;
@@ -114,7 +114,7 @@ namespace DataExportTool
                 for (i = 0; i < arrWords.Length; i += 2)
                 {
                     cellText = arrWords[i + 1].Trim();
-                    configName = PbleKsTGGT(folderPath, arrWords[i], false, ((Control)columnSource).Text);
+                    configName = PbleKsTGGT(folderPath, arrWords[i], false, columnSource.Checked);
                     rowIndex = _with1.Rows.Add();
                     rowItem = _with1.Rows[rowIndex];
                     rowItem.DefaultCellStyle = (DataGridViewCellStyle)dragSource;

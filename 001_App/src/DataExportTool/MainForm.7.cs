@@ -272,7 +272,7 @@ namespace DataExportTool
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetBackColor(object target, Color value)
 		{
-			((Control)target).BackColor = value;
+			if (target is DataGridViewCellStyle style) style.BackColor = value; else ((Control)target).BackColor = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -300,7 +300,7 @@ namespace DataExportTool
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetLocalizedString(int id)
+		internal static string GetLocalizedString(int id)
 		{
 			return ResourceStrings.GetString(id);
 		}
@@ -338,7 +338,7 @@ namespace DataExportTool
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetResourceObject()
 		{
-			return Resources.GetBackgroundImage();
+			return swtoolbar.Properties.Resources.Placeholder();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

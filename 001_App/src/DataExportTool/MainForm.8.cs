@@ -8,12 +8,13 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data;
-using System.Web;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.VisualBasic.Devices;
 using System.Media;
-using System.Web.Services;
 using swtoolbar;
+using AppState;
+using AssemblyTools;
+using ImportModels;
 namespace DataExportTool
 {
     internal partial class MainForm : Form
@@ -29,17 +30,7 @@ namespace DataExportTool
             TextFileUtilities.FileTextHelpers.ShowDebugMessage(target);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool IsAppAvailable()
-        {
-            return ClipboardReader.IsAvailable();
-        }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double ReadDoubleAt(object source, int index)
-        {
-            return ValueConverter.ReadDouble(source, index);
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlEnabled(object control, bool enabled)
@@ -73,20 +64,7 @@ namespace DataExportTool
             return ((System.Windows.Forms.RadioButton)radioButton).Checked;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int CompareValues(object left, object right)
-        {
-            return ValueConverter.Compare(left, right);
-        }
 
-        /// <summary>
-        /// Changes only the in-memory value. It is written to storage only when SaveSettings runs.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetConfigString(object settings, object value)
-        {
-            ((swtoolbar.Properties.Settings)settings).Str_cfg14 = (string)value;
-        }
 
         /// <summary>
         /// Persists all changed user-scoped settings at once, including Str_cfg14.
@@ -264,16 +242,9 @@ namespace DataExportTool
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetLastSelectedPath(object path)
         {
-            // Writes to AppState.KY_LastSelPath, which is a separate target from the Settings
-            // property that GetLastSelectedPath reads.
-            AppState.KY_LastSelPath = path;
+            Factories.SettingsStore2.KY_LastSelPath = (string)path;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object LoadCurrentState()
-        {
-            return ControlFlagHelper.GetState();
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Windows.Forms.DialogResult ShowMessage(object text)
@@ -308,7 +279,8 @@ namespace DataExportTool
         {
             // When includeUnsaved is true, documents with unsaved changes are closed as well. When
             // false, they stay open.
-            return ((SolidWorks.Interop.sldworks.ISldWorks)application).CloseAllDocuments(includeUnsaved);
+            ((SolidWorks.Interop.sldworks.ISldWorks)application).CloseAllDocuments(includeUnsaved);
+            return true;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -589,11 +561,6 @@ namespace DataExportTool
             ((System.Data.DataRowCollection)rows).Add((System.Data.DataRow)row);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ApplyDataTable(object parser, object table)
-        {
-            ((ColumnIndexParser)parser).ApplyTable((System.Data.DataTable)table);
-        }
 
         /// <summary>
         /// The filter text is made of "description|pattern" pairs joined by '|'. An odd number of
@@ -618,11 +585,6 @@ namespace DataExportTool
             return ((System.Windows.Forms.FileDialog)dialog).FileName;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object LookupStringValue(object parser, object key, int index)
-        {
-            return ((ColumnIndexParser)parser).Lookup((string)key, index);
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool HasTableColumn(object columns, object columnName)
@@ -702,11 +664,6 @@ namespace DataExportTool
             return ((System.Windows.Forms.Form)form).ShowDialog();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ProcessItem(object item)
-        {
-            return ConfigurationWalker.Process(item);
-        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ProcessDocument(object walker, object name, object document, object value)
@@ -730,16 +687,6 @@ namespace DataExportTool
             ((System.Windows.Forms.DataGridView)grid).FirstDisplayedScrollingRowIndex = rowIndex;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ApplyOptionValue(int value)
-        {
-            ControlFlagHelper.Apply(value);
-        }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void RunCleanup()
-        {
-            StaticInitializer.Run();
-        }
     }
 }

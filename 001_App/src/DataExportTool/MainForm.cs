@@ -18,49 +18,49 @@ namespace DataExportTool
         /// Holds the designer components released in Dispose; stays null when no component was
         /// created.
         /// </summary>
-        private object components;
-        private object displayColumn;
-        private object exportCheckBox;
-        private object dataGrid;
-        private object searchBox;
+        private System.ComponentModel.Container components;
+        private TextBox displayColumn;
+        private Button exportCheckBox;
+        private DataGridView dataGrid;
+        private Button searchBox;
         private object searchButton;
-        private object loadButton;
-        private object exitButton;
-        private object menuBar;
-        private object toolTip;
-        private object contextMenu;
-        private object pathTextBox;
-        private object filterCombo;
-        private object detailPanel;
-        private object reportToggle;
-        private object columnSource;
-        private object enabledFlag;
-        private object activeSelection;
-        internal object pageList;
-        private object dateFilter;
-        private object columnHeaders;
-        private object sortOrder;
-        private object exportPath;
-        private object userName;
-        private object rowCount;
-        private object selectedRow;
+        private Label loadButton;
+        private TextBox exitButton;
+        private System.Windows.Forms.Panel menuBar;
+        private Label toolTip;
+        private LinkLabel contextMenu;
+        private LinkLabel pathTextBox;
+        private LinkLabel filterCombo;
+        private ImageList detailPanel;
+        private Button reportToggle;
+        private RadioButton columnSource;
+        private RadioButton enabledFlag;
+        private CheckBox activeSelection;
+        internal System.Windows.Forms.Panel pageList;
+        private ContextMenuStrip dateFilter;
+        private ToolStripMenuItem columnHeaders;
+        private ToolStripSeparator sortOrder;
+        private ToolStripMenuItem exportPath;
+        private ToolStripMenuItem userName;
+        private ToolStripSeparator rowCount;
+        private ToolStripMenuItem selectedRow;
         private object selectionList;
-        private object selectAllCheckBox;
-        private object treeView;
-        private object imageList;
-        private object footerLabel;
-        private object headerPanel;
-        private object sidebarPanel;
-        private object toolbar;
-        private object dialogHost;
-        private object errorLabel;
-        private object zoomTrackBar;
-        private object pageSetup;
-        private object printDocument;
-        private object previewPane;
-        private object filterList;
-        private object historyStack;
-        private object connectionInfo;
+        private CheckBox selectAllCheckBox;
+        private Label treeView;
+        private DataGridViewImageColumn imageList;
+        private DataGridViewImageColumn footerLabel;
+        private DataGridViewImageColumn headerPanel;
+        private DataGridViewTextBoxColumn sidebarPanel;
+        private DataGridViewTextBoxColumn toolbar;
+        private DataGridViewTextBoxColumn dialogHost;
+        private DataGridViewTextBoxColumn errorLabel;
+        private DataGridViewTextBoxColumn zoomTrackBar;
+        private DataGridViewTextBoxColumn pageSetup;
+        private DataGridViewTextBoxColumn printDocument;
+        private Button previewPane;
+        private PictureBox filterList;
+        private LinkLabel historyStack;
+        private LinkLabel connectionInfo;
         private object dataSource;
         private bool isLoaded;
         private object errorCellStyle;
@@ -94,7 +94,7 @@ namespace DataExportTool
             // The base-class teardown runs on both the disposing and the finalizer path, and after
             // the component container, so owned components are released while the form is still
             // intact.
-            DisposeForm(this, disposing);
+            base.Dispose(disposing);
         }
     }
 }

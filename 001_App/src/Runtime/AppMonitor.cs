@@ -163,6 +163,7 @@ namespace ProcessMonitor.Utilities
             { 905, () => new App.Forms.BendModelForm() },
             { 910, () => new App.ConfigEditor.MainForm() },
             { 915, () => new DataImport.ExportForm() },
+            { 916, () => new DataExportTool.MainForm() },
             { 920, () => new DocumentExport.ExportForm() },
             { 921, () => new ExcelReportTool.ReportMainForm() },
             { 922, () => new DocumentAuthorTools.AuthorPropertiesForm() },
