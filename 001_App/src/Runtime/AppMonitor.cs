@@ -179,6 +179,8 @@ namespace ProcessMonitor.Utilities
             { 939, () => new SolidWorksAddIn.MainForm() },
             { 960, () => new SolidWorksToolbar.ProfileCutForm() },
             { 961, () => new SwToolbar.ToolboxForm() },
+            { 962, () => new ToolbarApp2.ToolbarForm() },
+            { 963, () => new SolidWorksToolbar3.ToolbarForm(ActiveDocHost.SolidWorksDocumentHelper.GetActiveDocument(false)) },
             { 970, () => new Se4J1wF8Zp697fGdWbW.PanelLayoutForm(null) },
             { 971, () => new App.Forms3.SettingsForm() },
         };

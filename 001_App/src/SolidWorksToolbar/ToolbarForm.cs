@@ -163,7 +163,6 @@ namespace SolidWorksToolbar
             text40 = ResolveString(103874);
             text41 = ResolveString(103942);
             text42 = ResolveString(103994);
-            PrepareForm(this);
             InitializeComponent();
             // Only the TextBox reference is kept. The form never writes back through the ref
             // parameter.
@@ -186,7 +185,7 @@ namespace SolidWorksToolbar
         {
             // ShowDialog blocks this handler until the settings form is closed. The exporter below
             // is therefore built only after the dialog is dismissed.
-            SettingsApp.SettingsForm settingsForm = new SettingsApp.SettingsForm(ParseShort(modeValue));
+            ConfigurationDialogs.SettingsForm settingsForm = new ConfigurationDialogs.SettingsForm(ParseShort(modeValue));
             ShowFormDialog(settingsForm);
             // Every click builds a new exporter with the current mode and replaces any earlier
             // one.

@@ -359,10 +359,6 @@ namespace SolidWorksToolbar3
             ((Control)control).Enabled = value;
         }
 
-        internal static object BoxBoolean(bool value)
-        {
-            return ActiveDocumentAccess.SolidWorksDocumentHelper.rgwXwqRraG(value);
-        }
 
         internal static int GetSelectedObjectCount5(object selectionManager)
         {
@@ -429,10 +425,6 @@ namespace SolidWorksToolbar3
             return ((SheetNameForm)dialog).GetSheetName();
         }
 
-        internal static object InspectComponent(object inspector, object component, object model, bool first, bool second, bool third)
-        {
-            return ((ModelTools.AssemblyInspector)inspector).HxrbAuF6I0((Component2)component, (ModelDoc2)model, first, second, third);
-        }
 
         internal static int GetControlLeft(object control)
         {
@@ -529,10 +521,6 @@ namespace SolidWorksToolbar3
             System.IO.File.Move((string)source, (string)destination);
         }
 
-        internal static object CreateOptionObject(bool value)
-        {
-            return TextFormatting.MessageTemplates.kv5bcvLDATT(value);
-        }
 
         internal static bool RebuildModel(object model)
         {
@@ -599,15 +587,7 @@ namespace SolidWorksToolbar3
             return swtoolbar.Properties.Settings.Default;
         }
 
-        internal static double GetTolerance(object settings)
-        {
-            return ((swtoolbar.Properties.Settings)settings).RNM_Tol;
-        }
 
-        internal static void SetTolerance(object settings, double value)
-        {
-            ((swtoolbar.Properties.Settings)settings).RNM_Tol = value;
-        }
 
         internal static void SaveSettings(object settings)
         {
@@ -619,10 +599,6 @@ namespace SolidWorksToolbar3
             DiagnosticsLogging.DiagnosticLogger.ClearReport(value);
         }
 
-        internal static object ReadProperty(object value, bool flag)
-        {
-            return FileTools.FileHelper.llBbofEuHQZ(value, flag);
-        }
 
         internal static int GetIntValue(object value)
         {

@@ -397,7 +397,7 @@ namespace ToolbarApp2
 		{
 			// An empty result means the folder dialog produced no folder. In that case the method
 			// stops before anything in the list is touched.
-			string targetFolder = (string)FileTools.BrowseForFolder("", "");
+			string targetFolder = (string)FileUtilities.FileTools.BrowseForFolder("", "");
 			if (targetFolder.Length == 0)
 			{
 				return;
@@ -424,12 +424,12 @@ namespace ToolbarApp2
 			// nothing to the results.
 			for (int i = 0; i < lines.Length; i++)
 			{
-				List<string> files = FileTools.ListMatchingFiles(lines[i], recursive, true);
+				List<string> files = FileUtilities.FileTools.ListMatchingFiles(lines[i], recursive, true);
 				foreach (string file in files)
 				{
 					// The messages from every copy are gathered into one string and reported once,
 					// after the folder has been handed on.
-					results = string.Concat(results, FileTools.CheckFileEmpty(file, targetFolder));
+					results = string.Concat(results, FileUtilities.FileTools.CheckFileEmpty(file, targetFolder));
 				}
 			}
 			Workspace2.VeEGhhFOev(targetFolder);
