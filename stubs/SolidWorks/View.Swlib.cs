@@ -152,6 +152,7 @@ namespace SolidWorks.Interop.sldworks
         {
             if (!FlatPattern) return null;
             SwBendTableAnnotation table = new SwBendTableAnnotation(this, TableName);
+            table.Fill(TableTemplate);
             Tables.Add(table);
             return table;
         }
@@ -160,7 +161,8 @@ namespace SolidWorks.Interop.sldworks
         public BomTableAnnotation InsertBomTable2(bool UseAnchorPoint, double X, double Y, int AnchorType, int BomType, string Configuration, string TableTemplate)
         {
             if (!(ReferencedDocument is AssemblyDocument assembly)) return null;
-            SwBomTableAnnotation table = new SwBomTableAnnotation(this, assembly, Configuration);
+            // An empty configuration name takes the view's referenced configuration.
+            SwBomTableAnnotation table = new SwBomTableAnnotation(this, assembly, string.IsNullOrEmpty(Configuration) ? ReferencedConfiguration : Configuration);
             Tables.Add(table);
             KeepLinkedToBom = true;
             return table;

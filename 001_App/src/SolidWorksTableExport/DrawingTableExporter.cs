@@ -11,7 +11,6 @@ namespace SolidWorksTableExport
 		public DrawingTableExporter()
 		{
 			InitializeInstance();
-			InitializeBase(this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -364,7 +363,7 @@ namespace SolidWorksTableExport
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static double SetRowHeight2(object table, int row, double height, int options)
+		internal static bool SetRowHeight2(object table, int row, double height, int options)
 		{
 			return ((ITableAnnotation)table).SetRowHeight(row, height, options);
 		}
