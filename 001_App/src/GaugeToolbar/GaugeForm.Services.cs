@@ -10,29 +10,10 @@ namespace GaugeToolbar
 {
     internal partial class GaugeForm
     {
-        internal static object BoxBool(bool value)
-        {
-            return ActiveDocumentAccess.SolidWorksDocumentHelper.BoxBool(value);
-        }
 
         internal static bool IsPlaneSurface(object surface)
         {
             return ((SolidWorks.Interop.sldworks.ISurface)surface).IsPlane();
-        }
-
-        internal static object GetModelServices(object application)
-        {
-            return SolidWorksAutomation2.SolidWorksLauncher.GetModelServices(application);
-        }
-
-        internal static SolidWorksFeatures.ModelInspector.FeatureNames GetDocumentHelper(object inspector, object document)
-        {
-            return ((SolidWorksFeatures.ModelInspector)inspector).FindFeatureNames((SolidWorks.Interop.sldworks.IModelDoc2)document);
-        }
-
-        internal static object GetDocumentOptions(object inspector, object document)
-        {
-            return ((SolidWorksFeatures.ModelInspector)inspector).FindFeatureByType((SolidWorks.Interop.sldworks.IModelDoc2)document);
         }
 
         internal static object FindFeature(object reader, object document, object typeName)
@@ -45,21 +26,6 @@ namespace GaugeToolbar
             ((SolidWorks.Interop.sldworks.IModelDoc2)document).ClearSelection();
         }
 
-        internal static void ActivateSelectedFeature2(object document)
-        {
-            ((SolidWorks.Interop.sldworks.IModelDoc2)document).ActivateSelectedFeature();
-        }
-
-        internal static object GetViewProvider()
-        {
-            return AddinStateHost.UserDataStore.GetExecutableFolder();
-        }
-
-        internal static object GetDataAccessor(object first, object second, object third, object fourth)
-        {
-            return BoolBoxHost.MessageTemplates.FormatQuad(first, second, third, fourth);
-        }
-
         internal static bool CompareFourValues(object first, object second, object third, object fourth)
         {
             return App.CustomProperties.CustomPropertyReader.UpdateCustomProperty(first, second, third, fourth);
@@ -68,11 +34,6 @@ namespace GaugeToolbar
         internal static void DeleteAllRelations2(object document)
         {
             ((SolidWorks.Interop.sldworks.IModelDoc2)document).DeleteAllRelations();
-        }
-
-        internal static bool EditSuppress2(object document)
-        {
-            return ((SolidWorks.Interop.sldworks.IModelDoc2)document).EditSuppress();
         }
 
         internal static void InsertCurveFileBegin2(object document)
@@ -85,9 +46,5 @@ namespace GaugeToolbar
             return ((SolidWorks.Interop.sldworks.IModelDoc2)document).InsertCurveFileEnd();
         }
 
-        internal static object BoxBoolAlternate(bool value)
-        {
-            return ActiveDocumentAccess.SolidWorksDocumentHelper.BoxBoolAlternate(value);
-        }
     }
 }

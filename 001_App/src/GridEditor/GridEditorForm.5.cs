@@ -79,14 +79,14 @@ namespace GridEditor
 			string columnName = column.Name;
 			// An empty text box falls back to the selected cell's column, so that column alone is
 			// shown.
-			if (((TextBox)textBuffer).Text.Length == 0)
+			if (((ToolStripTextBox)textBuffer).Text.Length == 0)
 			{
 				SetItemText(textBuffer, columnName);
 			}
 			List<string> columnNames = new List<string>();
 			// Both the ASCII comma and the full-width comma separate names, so a list like "a，b,c"
 			// gives three entries.
-			string[] parts = ((TextBox)textBuffer).Text.Split(new char[] { ',', '，' });
+			string[] parts = ((ToolStripTextBox)textBuffer).Text.Split(new char[] { ',', '，' });
 			foreach (string part in parts)
 			{
 				columnNames.Add(part
@@ -98,8 +98,8 @@ namespace GridEditor
 			}
 			DataTable source = (DataTable)grid.DataSource;
 			string tableName = source.TableName;
-			SettingsStore store = new SettingsStore();
-			DataTable result = store.SelectColumns(source, columnNames);
+			DataTableTools.TableUtilities store = new DataTableTools.TableUtilities();
+			DataTable result = store.ExtractNumericColumns(source, columnNames);
 			result.TableName = tableName;
 			// Every table in the list whose name matches is replaced in place: insert at i pushes
 			// the old one to i + 1, which is then removed, keeping the list length and order.
@@ -121,7 +121,7 @@ namespace GridEditor
 		private void ApplyRowFilter(object sender, EventArgs e)
 		{
 			DataGridView grid = (DataGridView)dataGrid;
-			string filter = ((TextBox)textBuffer).Text;
+			string filter = ((ToolStripTextBox)textBuffer).Text;
 			// An empty filter is refused with a message and the table is left unchanged.
 			if (filter.Length == 0)
 			{
@@ -130,8 +130,8 @@ namespace GridEditor
 			}
 			DataTable source = (DataTable)grid.DataSource;
 			string tableName = source.TableName;
-			SettingsStore store = new SettingsStore();
-			DataTable result = store.FilterRows(source, filter);
+			DataTableTools.TableUtilities store = new DataTableTools.TableUtilities();
+			DataTable result = store.SortedCopy(source, filter);
 			result.TableName = tableName;
 			for (int i = 0; i < tables.Count; i++)
 			{
@@ -151,7 +151,7 @@ namespace GridEditor
 			DataGridView grid = (DataGridView)dataGrid;
 			foreach (DataGridViewColumn column in grid.Columns)
 			{
-				if (column.ValueType != ToType(GetTypeHandle(16777221)))
+				if (column.ValueType != typeof(string))
 				{
 					continue;
 				}

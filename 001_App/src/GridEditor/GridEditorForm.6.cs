@@ -69,7 +69,7 @@ namespace GridEditor
         // Index is taken from the grid column and then used as a DataTable column index. This
         // relies on the grid and table having the same column order.
         int sourceIndex = dataGrid.Columns[dgvColumn.Name].Index;
-        dataTable.Columns.Add(copyName, ToType(GetTypeHandle(16777221)));
+        dataTable.Columns.Add(copyName, typeof(string));
 
         foreach (DataRow row in dataTable.Rows)
         {
@@ -120,7 +120,7 @@ namespace GridEditor
                 continue;
             }
 
-            dataTable.Columns.Add(column.ColumnName, ToType(GetTypeHandle(16777221)));
+            dataTable.Columns.Add(column.ColumnName, typeof(string));
             list.Add(column.ColumnName);
         }
 
@@ -168,15 +168,6 @@ namespace GridEditor
     internal static void DisposeForm(object form, bool disposing)
     {
       ((GridEditorForm)form).Dispose(disposing);
-    }
-
-    /// <summary>
-    /// Turns a numeric token into a RuntimeTypeHandle. ToType then resolves that handle to the
-    /// column type used for added columns.
-    /// </summary>
-    internal static RuntimeTypeHandle GetTypeHandle(int token)
-    {
-      return TokenResolver.Vf70AAYiTl12aJD4Wlx.xNZv0TfdHQvIv(token);
     }
 
     internal static Type ToType(RuntimeTypeHandle handle)
@@ -248,7 +239,7 @@ namespace GridEditor
     /// Looks up a text by numeric id. Column suffixes and table names are compared against these
     /// texts, so changing one changes which columns and tables match.
     /// </summary>
-    internal static object GetLocalizedText(int id)
+    internal static string GetLocalizedText(int id)
     {
       return StringTable.ResourceStrings.gO8JqODX9Q7(id);
     }
@@ -348,7 +339,7 @@ namespace GridEditor
       ((ToolStripItem)item).Tag = tag;
     }
 
-    internal static object GetFirstResource()
+    internal static Image GetFirstResource()
     {
       return swtoolbar.Properties.Resources.o3OJ1XXtIKo();
     }
@@ -358,7 +349,7 @@ namespace GridEditor
       ((ToolStripItem)item).ToolTipText = (string)text;
     }
 
-    internal static object GetSecondResource()
+    internal static Image GetSecondResource()
     {
       return swtoolbar.Properties.Resources.djdJ1NhmpYl();
     }

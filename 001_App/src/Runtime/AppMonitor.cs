@@ -177,6 +177,7 @@ namespace ProcessMonitor.Utilities
             { 937, () => new SolidWorksAutomation.AutomationForm() },
             { 938, () => new mbQvOC43fdl6o9m5FDh.SheetFoilAdder_all_files() },
             { 939, () => new SolidWorksAddIn.MainForm() },
+            { 945, () => new GridEditor.GridEditorForm("", false, true, false, true) },
             { 960, () => new SolidWorksToolbar.ProfileCutForm() },
             { 961, () => new SwToolbar.ToolboxForm() },
             { 962, () => new ToolbarApp2.ToolbarForm() },
