@@ -157,6 +157,7 @@ public class R4BTests
         // The form loads its two names from the settings, where an earlier close may have left an empty one.
         swtoolbar.Properties.Settings.Default.KY_DaiHaoNM = first;
         swtoolbar.Properties.Settings.Default.KY_MingChengNM = second;
+        swtoolbar.Properties.Settings.Default.KY_PPTInConfig = false; // file-level properties (the BOM writer shares this option)
         Form form = (Form)AppMonitor.FindOrCreateForm(642, false);
         Assert.IsType<OptionsDialog.MainForm>(form);
         Field<TextBox>(form, "LogWriter").Text = first;
