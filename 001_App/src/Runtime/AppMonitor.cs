@@ -182,6 +182,7 @@ namespace ProcessMonitor.Utilities
             { 961, () => new SwToolbar.ToolboxForm() },
             { 962, () => new ToolbarApp2.ToolbarForm() },
             { 963, () => new SolidWorksToolbar3.ToolbarForm(ActiveDocHost.SolidWorksDocumentHelper.GetActiveDocument(false)) },
+            { 964, () => new SolidWorksToolbar2.DrawingConversionForm() },
             { 970, () => new Se4J1wF8Zp697fGdWbW.PanelLayoutForm(null) },
             { 971, () => new App.Forms3.SettingsForm() },
         };

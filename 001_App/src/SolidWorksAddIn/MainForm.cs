@@ -201,7 +201,7 @@ namespace SolidWorksAddIn
 
         private void SettingsButton_Click(object sender, EventArgs e)
         {
-            SettingsApp.MainForm settingsForm = new SettingsApp.MainForm();
+            ConfigurationDialogs.SettingsForm settingsForm = new ConfigurationDialogs.SettingsForm(1);
             // The exporter is reloaded only when the dialog returns OK. Cancel or closing the
             // dialog leaves the current output text unchanged.
             if (ShowForm(settingsForm) != DialogResult.OK)

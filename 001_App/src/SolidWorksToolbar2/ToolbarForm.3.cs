@@ -857,7 +857,7 @@ namespace SolidWorksToolbar2
 
 		private void HelpLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			HelpDialog dialog = new HelpDialog();
+			JIRT0oC4urY89uWhM6I.HelpDialog dialog = new JIRT0oC4urY89uWhM6I.HelpDialog();
     		dialog.ShowDialog();
 		}
 
@@ -939,7 +939,7 @@ namespace SolidWorksToolbar2
 
 		private static string GetBasePath()
 		{
-			return (string)AppSettings.kq4eEI93m07p0XkyIdY.sOeHlOVpx8N();
+			return (string)RXgV1bC6KsQItIw2IK5.AppSettings.kq4eEI93m07p0XkyIdY.sOeHlOVpx8N();
 		}
 
 		private static DialogResult ShowMessage(string text)

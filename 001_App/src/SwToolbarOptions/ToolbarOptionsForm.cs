@@ -247,7 +247,7 @@ namespace SwToolbarOptions
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnSettingsButtonClick(object sender, EventArgs e)
 		{
-			SettingsApp.MainForm settingsForm = new SettingsApp.MainForm();
+			ConfigurationDialogs.SettingsForm settingsForm = new ConfigurationDialogs.SettingsForm(HostTag);
 			// The parts-list summary is refreshed only when the dialog returns OK. Cancel or close
 			// leaves the current text unchanged.
 			if (ShowFormDialog(settingsForm) == DialogResult.OK)

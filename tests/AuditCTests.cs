@@ -1,0 +1,127 @@
+// Audit C: jobs of issues 25, 32 and 34 that had no test: FileExplorer's report button (id 286), the reference collector
+// behind the renamer's include-components box (SolidWorksAssemblyTools.AssemblyReferenceCollector, id 41) and the
+// OK/Cancel options dialog elXKkhKBQMRf6urTLvd.OptionsDialog that ModelDocToolbar (id 601) opens from its browse link.
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ProcessMonitor.Utilities;
+using SolidWorks.Interop.sldworks;
+using Xunit;
+
+public class AuditCTests : IDisposable
+{
+    private readonly SldWorksApplication app = new SldWorksApplication();
+    private readonly string folder = Path.Combine(Path.GetTempPath(), "auditc-" + Guid.NewGuid().ToString("N"));
+
+    public AuditCTests()
+    {
+        Directory.CreateDirectory(folder);
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+    }
+
+    public void Dispose()
+    {
+        foreach (Form open in Application.OpenForms.Cast<Form>().ToList()) open.Close();
+        Directory.Delete(folder, true);
+    }
+
+    private static object Call(object target, string name, params object[] args)
+    {
+        try { return target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args); }
+        catch (TargetInvocationException e) { throw e.InnerException; }
+    }
+
+    private static T Field<T>(object target, string name) =>
+        (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+
+    private string Touch(string name)
+    {
+        string path = Path.Combine(folder, name);
+        File.WriteAllText(path, name);
+        return path;
+    }
+
+    // FileExplorer.MainForm (id 286): the report button opens the grid report on the explorer's own grid; the report
+    // takes the selected name cells.
+    [Fact]
+    public void File_explorer_report_shows_the_selected_names_of_its_grid()
+    {
+        string a = Touch("a.txt"), b = Touch("b.txt");
+        Form form = (Form)AppMonitor.FindOrCreateForm(286, false);
+        Application.DoEvents();
+        DataGridView grid = Field<DataGridView>(form, "fileGrid");
+        DataObject data = new DataObject(DataFormats.FileDrop, new[] { a.Replace('/', '\\'), b.Replace('/', '\\') });
+        Call(form, "Control_DragDrop", form, new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.None));
+        Assert.Equal(2, grid.Rows.Count);
+        grid.ClearSelection();
+        grid.Rows[0].Cells[1].Selected = true;
+        grid.Rows[1].Cells[1].Selected = true;
+
+        Call(form, "ReportButton_Click", null, EventArgs.Empty);
+        GridReports2.ReportForm report = Application.OpenForms.OfType<GridReports2.ReportForm>().Single();
+        DataGridView preview = Field<DataGridView>(report, "previewGrid");
+        Assert.Equal(new object[] { "a", "b" }, preview.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).OrderBy(v => v).ToArray());
+    }
+
+    // PartRenamer.PartRenameForm (id 41): ticking "include components" loads the documents the reference collector lists,
+    // the open assemblies (GetOpenDocumentPaths(visible, assemblies only)); an open part is not listed.
+    [Fact]
+    public void Renamer_include_components_loads_the_open_assembly_the_reference_collector_lists()
+    {
+        string partPath = Path.Combine(folder, "pin.sldprt"), asmPath = Path.Combine(folder, "frame.sldasm");
+        PartDocument part = new PartDocument(app, partPath);
+        part.Save();
+        AssemblyDocument assembly = new AssemblyDocument(app, asmPath);
+        assembly.AddComponent4(partPath, "", 0, 0, 0);
+        assembly.Save();
+        app.Documents.Add(part);
+        app.Documents.Add(assembly);
+        app.Active = assembly;
+        using (Form form = (Form)AppMonitor.FindOrCreateForm(41, false))
+        {
+            form.Show();
+            Application.DoEvents();
+            DataGridView grid = Field<DataGridView>(form, "dataGridView");
+            Assert.Equal(0, grid.Rows.Count);
+            ((CheckBox)Field<object>(form, "includeComponentsCheckBox")).Checked = true;
+            Assert.Equal(new[] { asmPath }, grid.Rows.Cast<DataGridViewRow>().Select(r => new FileRenameGrid.FileRenameRow(r).fullpath).ToArray());
+        }
+    }
+
+    // ModelDocToolbar.ToolbarForm (id 601): its browse link opens the OK/Cancel options dialog; Cancel keeps the path box,
+    // OK hands the dialog's result text on (empty: the first commit's dialog fills no value).
+    [Fact]
+    public void Model_toolbar_browse_dialog_cancel_keeps_the_path_and_ok_hands_on_its_result()
+    {
+        PartDocument part = new PartDocument(app, Path.Combine(folder, "plate.sldprt"));
+        app.Documents.Add(part);
+        app.Active = part;
+        using (Form form = (Form)AppMonitor.FindOrCreateForm(601, false))
+        {
+            form.Show();
+            Application.DoEvents();
+            Control pathBox = Field<Control>(form, "pathBox");
+            Assert.Equal(part.GetPathName(), pathBox.Text);
+            foreach (string button in new[] { "cancelButton", "okButton" })
+            {
+                bool shown = false;
+                Timer answer = new Timer { Interval = 200 };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (elXKkhKBQMRf6urTLvd.OptionsDialog dialog in Application.OpenForms.OfType<elXKkhKBQMRf6urTLvd.OptionsDialog>().ToList())
+                    {
+                        shown = true;
+                        Field<Button>(dialog, button).PerformClick();
+                    }
+                };
+                answer.Start();
+                Call(form, "BrowseLink_LinkClicked", null, null);
+                answer.Stop();
+                Assert.True(shown);
+                Assert.Equal(button == "okButton" ? "" : part.GetPathName(), pathBox.Text);
+            }
+        }
+    }
+}

@@ -1,0 +1,118 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SolidWorks.Interop.sldworks;
+using Xunit;
+
+/// <summary>R5-4 toolbars3: the drawing tool SolidWorksToolbar2.DrawingConversionForm (id 964), opened as the launcher does.</summary>
+public class R54Toolbars3Tests : IDisposable
+{
+    private readonly string dir = Path.Combine(Path.GetTempPath(), "r54t3-" + Guid.NewGuid().ToString("N"));
+    private readonly SldWorksApplication app = new SldWorksApplication();
+
+    public R54Toolbars3Tests()
+    {
+        Directory.CreateDirectory(dir);
+        BinderServices.SolidWorksSessionManager.SolidWorksApp = null;
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+    }
+
+    public void Dispose()
+    {
+        BinderServices.SolidWorksSessionManager.SolidWorksApp = null;
+        Directory.Delete(dir, true);
+    }
+
+    private static void Call(Form form, string name, object sender) => form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { sender, EventArgs.Empty });
+
+    private ModelDoc2 Open(string name, int type, string body)
+    {
+        string path = Path.Combine(dir, name);
+        File.WriteAllText(path, "<document type='" + type + "'><configuration name='Default' />" + body + "</document>");
+        int errors = 0, warnings = 0;
+        return app.OpenDoc6(path, type, 0, "", ref errors, ref warnings);
+    }
+
+    private string Weldment() => Open("frame.sldprt", 1, "<feature name='Weldment' type='WeldmentFeature' /><feature name='Cut list' type='SolidBodyFolder'>" +
+        "<feature name='Tube' type='CutListFolder'><property name='ながさ' value='1200' /><property name='重量' value='3.5' /></feature></feature>").GetPathName();
+
+    /// <summary>Runs the action while a timer closes the message boxes it shows; returns how many it closed.</summary>
+    private static int ClosingMessages(Action action)
+    {
+        int closed = 0;
+        Timer closer = new Timer { Interval = 300 };
+        closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { closed++; f.Close(); } };
+        closer.Start();
+        try { action(); } finally { closer.Stop(); }
+        return closed;
+    }
+
+    // The cut-list button puts a weldment cut-list table (its template named by the button's tag) on the drawing's view of
+    // the weldment part and writes length x weight into the quantity column. The trial limit skips the insert when the
+    // second is a multiple of 6: the test clicks outside those seconds.
+    [Fact]
+    public void CutListButtonInsertsTheWeldmentTableAndFillsTheComputedColumn()
+    {
+        string part = Weldment();
+        string template = Path.Combine(AppStorage.UserDataStore.GetExecutableFolder(), "DKMHH00215", "PPKPGOHIRM", "A.html");
+        Directory.CreateDirectory(Path.GetDirectoryName(template));
+        File.WriteAllText(template, "数量,ながさ,重量\n");
+        try
+        {
+            Open("frame.slddrw", 3, "<sheet name='Sheet1'><view name='Drawing View1' model='" + part + "' configuration='Default' /></sheet>");
+            using (Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(964, false))
+            {
+                while (DateTime.Now.Second % 6 == 0 || DateTime.Now.Second % 6 == 5) System.Threading.Thread.Sleep(100);
+                Call(form, "CutListButton_Click", form.Controls.Find("cutListButton1", true).Single());
+            }
+            SwView view = ((DrawingDocument)app.ActiveDoc).CurrentSheet.Views[0];
+            SwWeldmentCutListAnnotation table = (SwWeldmentCutListAnnotation)view.Tables.Single();
+            Assert.Equal(new[] { "4200", "1200", "3.5" }, table.Rows[1]);
+            Assert.Equal(0.014, table.RowHeights[1]);
+        }
+        finally { Directory.Delete(Path.Combine(AppStorage.UserDataStore.GetExecutableFolder(), "DKMHH00215"), true); }
+    }
+
+    // The notes button counts the notes and tables of the drawing: none found is told in a message, notes are not.
+    [Fact]
+    public void NotesButtonTellsWhenTheDrawingHasNoNotes()
+    {
+        using (Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(964, false))
+        {
+            Open("empty.slddrw", 3, "<sheet name='Sheet1'><view name='V1' model='' configuration='' /></sheet>");
+            Assert.Equal(1, ClosingMessages(() => Call(form, "ExportButton_Click", null)));
+            Open("noted.slddrw", 3, "<sheet name='Sheet1'><view name='V1' model='' configuration=''><note name='N1' text='x' /></view></sheet>");
+            Assert.Equal(0, ClosingMessages(() => Call(form, "ExportButton_Click", null)));
+        }
+    }
+
+    // The drawing button opens the drawing options for an active part; for a drawing it only tells that it is no part.
+    [Fact]
+    public void DrawingButtonOpensTheDrawingOptionsForAPart()
+    {
+        using (Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(964, false))
+        {
+            Open("d.slddrw", 3, "<sheet name='Sheet1' />");
+            Assert.Equal(1, ClosingMessages(() => Call(form, "DrawingOptionsButton_Click", null)));
+            Open("p.sldprt", 1, "");
+            Call(form, "DrawingOptionsButton_Click", null);
+            Form options = Application.OpenForms.OfType<kXhcqBGxtGRDJAf1eut.DrawingOptionsForm>().Single();
+            options.Close();
+        }
+    }
+
+    // Unlicensed, the weldment export stops at the licence message before asking for a folder, and nothing is written.
+    [Fact]
+    public void WeldmentExportStopsAtTheLicenceMessageUnlicensed()
+    {
+        Weldment();
+        using (Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(964, false))
+        {
+            Assert.Equal(1, ClosingMessages(() => Call(form, "WeldmentExportButton_Click", null)));
+            Assert.False(form.Controls.Find("weldmentExportButton", true).Single().Enabled);
+        }
+        Assert.Single(Directory.GetFiles(dir));
+    }
+}
