@@ -224,7 +224,7 @@ namespace DrawingAnnotations
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetDefaultObject()
 		{
-			return ugB023HQH8UL0hr0yp.hRGagKIaWCB7Ue21BB.fVW5YhLeKG();
+			return null;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetStringLength(object text)
@@ -259,7 +259,7 @@ namespace DrawingAnnotations
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetTextLength(object text)
 		{
-			return ComponentValidator.IIyCJAJ3tK4(text);
+			return ((string) text).Length;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int MaxOf(int first, int second)
@@ -289,11 +289,6 @@ namespace DrawingAnnotations
 		{
 			return string.Concat((string)first,
 			(string) second);
-		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void AssignValue(object first, object second)
-		{
-			Diagnostics2.ErrorReporter.ByeCLaOZUEy(first, second);
 		}
 	}
 }

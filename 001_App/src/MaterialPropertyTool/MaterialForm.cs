@@ -22,7 +22,7 @@ namespace MaterialPropertyTool
 		private object palette;
 		private object settingsKey;
 		private int stateValue;
-		private object progressDialog;
+		private ProgressDialog progressDialog;
 		private object slideExporter;
 		private object text1;
 		private object text2;
@@ -88,24 +88,24 @@ namespace MaterialPropertyTool
 		private object message17;
 		private object message18;
 		private object components;
-		private object runButton;
+		private Button runButton;
 		internal object ExportButton;
-		private object modeRadio1;
-		private object modeRadio2;
-		private object modeRadio3;
-		private object modeRadio4;
-		private object skipRandomColorsRadio;
-		private object optionRadio;
-		private object loadedCheckBox;
-		private object lockCheckBox;
-		private object selectionCheckBox;
-		private object initializedCheckBox;
-		private object extraSettingControl;
+		private RadioButton modeRadio1;
+		private RadioButton modeRadio2;
+		private RadioButton modeRadio3;
+		private RadioButton modeRadio4;
+		private RadioButton skipRandomColorsRadio;
+		private RadioButton optionRadio;
+		private CheckBox loadedCheckBox;
+		private CheckBox lockCheckBox;
+		private CheckBox selectionCheckBox;
+		private CheckBox initializedCheckBox;
+		private CheckBox extraSettingControl;
 		private object otherControl1;
 		private object otherControl2;
 		private object otherControl3;
-		private object clearButton;
-		private object dependentControl;
+		private Button clearButton;
+		private Control dependentControl;
 		private object otherControl4;
 		private object otherControl5;
 		private object otherControl6;
@@ -181,7 +181,6 @@ namespace MaterialPropertyTool
 			message18 = GetResource(264902);
 			// InitializeComponent has to run before the settings call, because SettingsControls
 			// casts the controls it creates.
-			PrepareForm(this);
 			InitializeComponent();
 			// isLoading is true only while saved values are written into the controls.
 			isLoading = true;
@@ -267,7 +266,7 @@ namespace MaterialPropertyTool
 			// A new ProgressArgs(3) is made only to read its colours into the palette before the
 			// run starts.
 			ProgressArgs colorDialog = new ProgressArgs(3);
-			settings.colorPalette = colorDialog.GetColors();
+			settings.colorPalette = colorDialog.GetColorPalette();
 			slideExporter = new SlideExporter();
 			((ProgressDialog)progressDialog).Run((SlideExporter)slideExporter, (Button)runButton, new ProgressDialog.ActionKind(ProcessModel), new ProgressDialog.ActionCallback(RebuildActiveModel));
 		}
@@ -275,7 +274,7 @@ namespace MaterialPropertyTool
 		private void RebuildActiveModel()
 		{
 			// No active document gives null, and then nothing is rebuilt.
-			ModelDoc2 model = (ModelDoc2)SolidWorksDocumentHelper.GetActiveDocument();
+			ModelDoc2 model = (ModelDoc2)SolidWorksDocumentHelper.GetActiveDocument(false);
 			if (model != null)
 			{
 				model.EditRebuild3();

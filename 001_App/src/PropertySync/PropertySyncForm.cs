@@ -12,7 +12,6 @@ namespace PropertySync
 	using global::SolidWorks.Interop.sldworks;
 	using global::SolidWorks.Interop.swconst;
 	using global::ComboNamespace;
-	using global::DynamicBindingNamespace;
 	using global::SolidWorksPropertyTools;
 	using global::App.GridHelpers;
 
@@ -602,7 +601,7 @@ namespace PropertySync
 			// The second argument is true for a named configuration and false for the document
 			// level, which uses the empty name. configName must not be null, because
 			// GetStringLength would throw.
-			List<CacheEntry> cached = PropertyHelper.ReadCustomProperties(manager, GetStringLength(configName) > 0, null);
+			List<CacheEntry> cached = PropertyHelper.ReadProperties(manager, GetStringLength(configName) > 0, null);
 			List<PageEntry> entries = PageEntry.FromCacheEntries(cached);
 
 			foreach (PageEntry entry in entries)
@@ -644,7 +643,7 @@ namespace PropertySync
 		{
 			CustomPropertyManager manager = doc.Extension.CustomPropertyManager[configName];
 			string result = "";
-			List<CacheEntry> cached = PropertyHelper.ReadCustomProperties(manager, GetStringLength(configName) > 0, null);
+			List<CacheEntry> cached = PropertyHelper.ReadProperties(manager, GetStringLength(configName) > 0, null);
 			List<PageEntry> entries = PageEntry.FromCacheEntries(cached);
 			string replacement = null;
 			bool replaceValue = false;
@@ -1032,20 +1031,12 @@ namespace PropertySync
 			return string.Concat((string)first, (string)second);
 		}
 
-		internal static object GetSessionHandle()
-		{
-			return Factories.SettingsStore2.GetSessionHandle();
-		}
 
 		internal static int CompareValues(object first, object second)
 		{
 			return SettingsStore.SettingsManager.CountMatchingItems(first, second);
 		}
 
-		internal static object ResolveBinding(object value)
-		{
-			return TreeXmlSync.TreeXmlBridge.ResolveBinding(value);
-		}
 
 		internal static object GetDataSetTables(object dataSet)
 		{
@@ -1123,10 +1114,6 @@ namespace PropertySync
 			((DataTableCollection)tables).Add((DataTable)table);
 		}
 
-		internal static bool ShouldApplyChange(object first, object second, bool value)
-		{
-			return TreeXmlSync.TreeXmlBridge.ShouldApplyChange(first, second, value);
-		}
 
 		internal static object GetSelectedTab(object tabControl)
 		{
@@ -1200,10 +1187,6 @@ namespace PropertySync
 			return ((RadioButton)radio).Checked;
 		}
 
-		internal static object GetAppSettings()
-		{
-			return Factories.SettingsStore2.GetAppSettings();
-		}
 
 		internal static object LoadImageFromFile(object path)
 		{
@@ -1221,20 +1204,12 @@ namespace PropertySync
 			((Control)control).Show();
 		}
 
-		internal static bool HasOpenDocument()
-		{
-			return SolidWorksScheduler.SolidWorksWatcher.CheckSchedule();
-		}
 
 		internal static object ConcatThreeStrings(object first, object second, object third)
 		{
 			return string.Concat((string)first, (string)second, (string)third);
 		}
 
-		internal static object BuildLabelText(object first, object second, object third, object fourth, object fifth)
-		{
-			return PropertyHelper.BuildLabelText(first, second, third, fourth, fifth);
-		}
 
 		internal static object GetListEnumerator(object list)
 		{
@@ -1256,15 +1231,7 @@ namespace PropertySync
 			((IDisposable)value).Dispose();
 		}
 
-		internal static bool TryWriteProperty(object first, object second, object third)
-		{
-			return PropertyHelper.TryWriteProperty(first, second, third);
-		}
 
-		internal static object GetPropertyValue(object first, object second)
-		{
-			return PropertyHelper.GetPropertyValue(first, second);
-		}
 
 		internal static object InvokeAction(object first, object second, object third)
 		{
@@ -1298,10 +1265,6 @@ namespace PropertySync
 			((CheckBox)checkBox).Checked = value;
 		}
 
-		internal static void DisposeComObject(object value)
-		{
-			ErrorReporting.ErrorLogger.DisposeComObject(value);
-		}
 
 		internal static int GetTabSelectedIndex(object tabControl)
 		{
@@ -1321,10 +1284,6 @@ namespace PropertySync
 			return ((Dictionary<string, string>)dictionary).Count;
 		}
 
-		internal static void DisposeObjectSafely(object value)
-		{
-			ErrorReporting.ErrorLogger.DisposeObjectSafely(value);
-		}
 
 		internal static bool EndsWithString(object text, object value)
 		{
@@ -1347,10 +1306,6 @@ namespace PropertySync
 			((PptExport.SlideExporter)exporter).AppendToBody((string)text);
 		}
 
-		internal static void AddItemText(object exporter, object text)
-		{
-			((PptExport.SlideExporter)exporter).AppendText((string)text);
-		}
 
 		internal static void SaveModelDocument(object doc)
 		{
@@ -1363,10 +1318,6 @@ namespace PropertySync
 			return ((List<string>)list).Count;
 		}
 
-		internal static object GetActiveSelection()
-		{
-			return BinderServices.SolidWorksSessionManager.GetActiveSelection();
-		}
 
 		internal static void SetItemIndex(object exporter, int value)
 		{
@@ -1661,10 +1612,6 @@ namespace PropertySync
 			((Control)control).Font = (Font)font;
 		}
 
-		internal static object GetResourceImage()
-		{
-			return swtoolbar.Properties.Resources.GetToolbarImage();
-		}
 
 		internal static void SetButtonImage(object button, object image)
 		{

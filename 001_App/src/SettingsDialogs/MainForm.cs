@@ -284,7 +284,7 @@ namespace SettingsDialogs
 			System.Windows.Forms.Control source = (System.Windows.Forms.Control)GetContextSourceControl(contextMenu);
 			// A source control of any other type is ignored, so actionButton keeps its earlier
 			// value, which is null if no matching control has opened the menu yet.
-			if (IsSameType(source.GetType(), GetTypeFromHandle(GetTypeHandle(16777317))))
+			if (IsSameType(source.GetType(), typeof(System.Windows.Forms.Button)))
 				actionButton = (System.Windows.Forms.Button)source;
 		}
 
@@ -448,10 +448,6 @@ namespace SettingsDialogs
 			((System.Windows.Forms.ButtonBase)target).FlatStyle = value;
 		}
 
-		internal static object GetIconResource()
-		{
-			return swtoolbar.Properties.Resources.Icon;
-		}
 
 		internal static void SetButtonImage(object target, object value)
 		{
@@ -567,25 +563,9 @@ namespace SettingsDialogs
 			return ((System.Windows.Forms.ToolStripDropDownItem)target).DropDownItems;
 		}
 
-		internal static object GetMinimizeResource()
-		{
-			return swtoolbar.Properties.Resources.Minimize;
-		}
 
-		internal static object GetMaximizeResource()
-		{
-			return swtoolbar.Properties.Resources.Maximize;
-		}
 
-		internal static object GetCloseResource()
-		{
-			return swtoolbar.Properties.Resources.Close;
-		}
 
-		internal static object GetRestoreResource()
-		{
-			return swtoolbar.Properties.Resources.Restore;
-		}
 
 		internal static void SetAutoSize(object target, bool value)
 		{
@@ -602,10 +582,6 @@ namespace SettingsDialogs
 			((System.Windows.Forms.RadioButton)target).TabStop = value;
 		}
 
-		internal static object GetHelpResource()
-		{
-			return swtoolbar.Properties.Resources.Help;
-		}
 
 		internal static void SetAnchor(object target, System.Windows.Forms.AnchorStyles value)
 		{
@@ -667,10 +643,6 @@ namespace SettingsDialogs
 			((System.Windows.Forms.TabPage)target).UseVisualStyleBackColor = value;
 		}
 
-		internal static object GetPlayResource()
-		{
-			return swtoolbar.Properties.Resources.Play;
-		}
 
 		internal static System.Drawing.Color GetRedColor()
 		{
@@ -827,14 +799,6 @@ namespace SettingsDialogs
 			SettingsPersistence.SettingsManager.RestoreWindowPosition(target, key);
 		}
 
-		/// <summary>
-		/// The token is resolved at run time; the type it stands for is decided by the metadata
-		/// resolver.
-		/// </summary>
-		internal static RuntimeTypeHandle GetTypeHandle(int token)
-		{
-			return Metadata.MetadataResolver.GetTypeHandle(token);
-		}
 
 		internal static Type GetTypeFromHandle(RuntimeTypeHandle handle)
 		{

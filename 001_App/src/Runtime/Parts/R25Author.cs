@@ -81,7 +81,7 @@ namespace FileUtilities
 
 namespace CollectionHost
 {
-    internal static class BodyHelper
+    internal static partial class BodyHelper
     {
         /// <summary>Rebuilds the model so its feature tree is current before it is read.</summary>
         internal static void PrepareModel(object model)
