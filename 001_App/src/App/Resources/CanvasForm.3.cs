@@ -80,7 +80,7 @@ namespace App.Resources
 			// under its end. The drop differs per circle (30, 20, 10) to keep labels apart.
 			this.DrawSegmentF(graphics, this.ballPen, labelX, labelY, labelX - 20f, labelY + 30f);
 			this.DrawSegmentF(graphics, this.ballPen, labelX - 20f, labelY + 30f, labelX - 80f, labelY + 30f);
-			double innerLabel = this.RoundTo(this.InnerRadiusOf(this.BuildSnapshot().Primary) * 1000.0, 1);
+			double innerLabel = RoundTo(this.InnerRadiusOf(this.BuildSnapshot().Primary) * 1000.0, 1);
 			this.DrawText(graphics, this.ConcatText(this.GetString(116212), innerLabel.ToString()), this.FontOf(this), this.fillBrush, labelX - 80f, labelY + 32f);
 
 			float pitchRadius = (float)this.PitchRadiusOf(this.BuildSnapshot().Primary) * 500f * scale;
@@ -89,7 +89,7 @@ namespace App.Resources
 			labelY = centerY + pitchRadius * dirY2;
 			this.DrawSegmentF(graphics, this.borderPen, labelX, labelY, labelX - 20f, labelY + 20f);
 			this.DrawSegmentF(graphics, this.borderPen, labelX - 20f, labelY + 20f, labelX - 80f, labelY + 20f);
-			double pitchLabel = this.RoundTo(this.PitchRadiusOf(this.BuildSnapshot().Primary) * 1000.0, 2);
+			double pitchLabel = RoundTo(this.PitchRadiusOf(this.BuildSnapshot().Primary) * 1000.0, 2);
 			this.DrawText(graphics, this.ConcatText(this.GetString(116222), pitchLabel.ToString()), this.FontOf(this), this.fillBrush, labelX - 80f, labelY + 22f);
 
 			outerRadius = (float)this.OuterRadiusOf(this.BuildSnapshot().Primary) * 500f * scale;
@@ -98,7 +98,7 @@ namespace App.Resources
 			labelY = centerY + outerRadius * dirY3;
 			this.DrawSegmentF(graphics, this.ballPen, labelX, labelY, labelX - 20f, labelY + 10f);
 			this.DrawSegmentF(graphics, this.ballPen, labelX - 20f, labelY + 10f, labelX - 80f, labelY + 10f);
-			double outerLabel = this.RoundTo(this.OuterRadiusOf(this.BuildSnapshot().Primary) * 1000.0, 1);
+			double outerLabel = RoundTo(this.OuterRadiusOf(this.BuildSnapshot().Primary) * 1000.0, 1);
 			this.DrawText(graphics, this.ConcatText(this.GetString(54834), outerLabel.ToString()), this.FontOf(this), this.fillBrush, labelX - 80f, labelY + 12f);
 
 			// Rough ruler step in drawing units: a tenth of the panel width.
@@ -127,7 +127,7 @@ namespace App.Resources
 					continue;
 				}
 				leadingFound = true;
-				if (this.ParseInt(digits[i].ToString()) >= 3)
+				if (ParseInt(digits[i].ToString()) >= 3)
 				{
 					digits[i] = '5';
 				}
@@ -137,7 +137,7 @@ namespace App.Resources
 			{
 				text = (string)this.ConcatText(text, digit.ToString());
 			}
-			step = this.ParseDouble(text);
+			step = ParseDouble(text);
 			// A non-positive step would give ticks that never pass the panel edge, so the ruler is
 			// skipped.
 			if (!(step > 0.0))
@@ -223,7 +223,7 @@ namespace App.Resources
 			// logErrors is set. The gauges are redrawn either way.
 			try
 			{
-				((SectionGeometry)this.BuildSnapshot().Primary).Length = this.ParseInt(this.GetText(this.ProductCode));
+				((SectionGeometry)this.BuildSnapshot().Primary).Length = ParseInt(this.GetText(this.ProductCode));
 			}
 			catch (Exception ex)
 			{
@@ -240,7 +240,7 @@ namespace App.Resources
 		{
 			try
 			{
-				((SectionGeometry)this.BuildSnapshot().Secondary).Length = this.ParseInt(this.GetText(this.D6bHKGoubeW));
+				((SectionGeometry)this.BuildSnapshot().Secondary).Length = ParseInt(this.GetText(this.SecondCountSource));
 			}
 			catch (Exception ex)
 			{
@@ -259,7 +259,7 @@ namespace App.Resources
 			{
 				// The angle is typed in degrees and stored in radians, with the same value on both
 				// sections. No redraw follows.
-				double num = this.ParseDouble(this.GetText(this.DateText));
+				double num = ParseDouble(this.GetText(this.DateText));
 				((SectionGeometry)this.BuildSnapshot().Primary).Angle = ((SectionGeometry)this.BuildSnapshot().Secondary).Angle = num * 3.141592653589793 / 180.0;
 			}
 			catch (Exception ex)
@@ -293,7 +293,7 @@ namespace App.Resources
 			{
 				// The typed clearance is divided by 1000 before storing. DrawScene multiplies it
 				// back by 1000.
-				double num = this.ParseDouble(this.GetText(this.CompanyName));
+				double num = ParseDouble(this.GetText(this.CompanyName));
 				((SectionGeometry)this.BuildSnapshot().Primary).Clearance = num / 1000.0;
 			}
 			catch (Exception ex)
@@ -310,7 +310,7 @@ namespace App.Resources
 		{
 			try
 			{
-				double num = this.ParseDouble(this.GetText(this.EmailAddress));
+				double num = ParseDouble(this.GetText(this.EmailAddress));
 				((SectionGeometry)this.BuildSnapshot().Secondary).Clearance = num / 1000.0;
 			}
 			catch (Exception ex)
@@ -327,7 +327,7 @@ namespace App.Resources
 		{
 			try
 			{
-				((SectionGeometry)this.BuildSnapshot().Primary).Offset = this.ParseDouble(this.GetText(this.PhoneNumber));
+				((SectionGeometry)this.BuildSnapshot().Primary).Offset = ParseDouble(this.GetText(this.PhoneNumber));
 			}
 			catch (Exception ex)
 			{
@@ -344,7 +344,7 @@ namespace App.Resources
 		{
 			try
 			{
-				((SectionGeometry)this.BuildSnapshot().Secondary).Offset = this.ParseDouble(this.GetText(this.AddressLine));
+				((SectionGeometry)this.BuildSnapshot().Secondary).Offset = ParseDouble(this.GetText(this.AddressLine));
 			}
 			catch (Exception ex)
 			{

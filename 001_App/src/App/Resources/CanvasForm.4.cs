@@ -20,7 +20,7 @@ namespace App.Resources
 			// The chained assignment keeps both geometries' mirroring in step with the mode
 			// source.
 			BuildSnapshot().NJ1HCPgOeVa = ((SectionGeometry)BuildSnapshot().bIGHCwsb15a).Mirrored = checkState;
-			if (!k4QNsm4RwYOVvJJ9Rxky((CheckBox)GateSource))
+			if (!k4QNsm4RwYOVvJJ9Rxky((RadioButton)GateSource))
 			{
 				sXygW64wP2mEaKjLLlks(spareSlotL, Y94EAd4RZEB2ijWyxVxW(116242));
 			}
@@ -117,7 +117,7 @@ namespace App.Resources
 		{
 			// When the gate box fails this test, the model is built; otherwise only dimension
 			// styling is applied.
-			if (!k4QNsm4RwYOVvJJ9Rxky((CheckBox)GateSource))
+			if (!k4QNsm4RwYOVvJJ9Rxky((RadioButton)GateSource))
 			{
 				BuildCoilModel((SectionGeometry)BuildSnapshot().bIGHCwsb15a);
 				return;

@@ -76,7 +76,7 @@ namespace App.Resources {
 
 			try {
 				RecordReader reader = new RecordReader();
-				RecordReader.SketchPlaneNames planeNames = ReadPlaneNames(reader, model);
+				SketchPlaneNames planeNames = ReadPlaneNames(reader, model);
 				string axisName = (string)DecodeText(55310);
 				Feature axis = (Feature)FindAxisFeature(reader, model);
 				if (axis == null) {

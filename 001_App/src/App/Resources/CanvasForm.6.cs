@@ -16,8 +16,8 @@ namespace App.Resources
             // Builds a two-column sheet: column 0 holds labels, column 1 holds values. Rows are
             // pre-created, so the label/value sequence below must fit in 30 rows.
             DataTable table = new DataTable();
-            AddColumn(ColumnsOf(table), DecodeString(54332), TypeFromHandle(ResolveTypeHandle(16777221)));
-            AddColumn(ColumnsOf(table), DecodeString(38030), TypeFromHandle(ResolveTypeHandle(16777221)));
+            AddColumn(ColumnsOf(table), DecodeString(54332), typeof(string));
+            AddColumn(ColumnsOf(table), DecodeString(38030), typeof(string));
 
             // Thirty empty rows are added up front because the helpers only index existing rows;
             // writing past row 29 would fail.
@@ -75,7 +75,7 @@ namespace App.Resources
             addLabel("");
             addLabel(DecodeString(117282));
             addLabel(DecodeString(117206));
-            setValue(TextOf(D6bHKGoubeW));
+            setValue(TextOf(SecondCountSource));
             addLabel(DecodeString(117216));
             setValue(TextOf(DateText));
             // This second block mirrors the first but reads SecondarySection for its sizes; the

@@ -294,7 +294,7 @@ namespace App.Resources
             spareSlotL.TabIndex = 69;
             spareSlotL.Text = GetString(116242);
             spareSlotL.UseVisualStyleBackColor = false;
-            spareSlotL.Click += new System.EventHandler(HandleSecondButtonClick);
+            spareSlotL.Click += new System.EventHandler(HandleBuildRequested);
             // 
             // SecondCountSource
             // 

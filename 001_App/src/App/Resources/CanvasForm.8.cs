@@ -13,19 +13,6 @@ namespace App.Resources
 {
     internal partial class CanvasForm : System.Windows.Forms.Form
     {
-        /// <summary>
-        /// The static constructor runs once per AppDomain, before any static helper here or any
-        /// form instance is first used. If InitializeHost throws, every later use of CanvasForm
-        /// fails with TypeInitializationException.
-        /// </summary>
-        static CanvasForm()
-        {
-            InitializeHost();
-        }
-        internal static void RunStartup()
-        {
-            Bootstrapper.dHCPgIFzYE0Ui();
-        }
         internal static Color GetBlackColor()
         {
             return Color.Black;
@@ -58,14 +45,6 @@ namespace App.Resources
         {
             return ((Control)c).FindForm();
         }
-        internal static void SetTrackedFlag(object c, bool d)
-        {
-            HostExtensions.CpwHXmLCYIj(c, d);
-        }
-        internal static bool ReadTrackedFlag()
-        {
-            return HostExtensions.dBZHXUQB5R1();
-        }
         internal static void SetItemVisible(object c, bool d)
         {
             ((ToolStripItem)c).Visible = d;
@@ -80,7 +59,7 @@ namespace App.Resources
         }
         internal static object GetLocalizedText(int c)
         {
-            return StringTable.OsqH5FwPhAd(c);
+            return Localization.StringTable.OsqH5FwPhAd(c);
         }
         /// <summary>
         /// String equality is ordinal and case-sensitive, and two nulls compare equal.
@@ -366,21 +345,9 @@ namespace App.Resources
         {
             return MessageBox.Show((string)c, (string)d, e, o);
         }
-        internal static object GetDocumentWrapper(object c)
-        {
-            return HostExtensions.vItHXs6nDfv(c);
-        }
         internal static bool SetDocTitle(object c, object d)
         {
             return ((IModelDoc2)c).SetTitle2((string)d);
-        }
-        internal static RecordReader.SketchPlaneNames FindFeatureByDoc(object c, object d)
-        {
-            return ((RecordReader)c).w7JHFOJUURT((IModelDoc2)d);
-        }
-        internal static object GetFeatureData(object c, object d)
-        {
-            return ((RecordReader)c).q5MHF2cnbJo((IModelDoc2)d);
         }
         internal static object GetModelExtension(object c)
         {

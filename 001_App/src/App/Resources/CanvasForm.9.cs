@@ -21,11 +21,6 @@ namespace App.Resources
             return ((SolidWorks.Interop.sldworks.ISketchManager)sketchManager).CreateLine(x1, y1, z1, x2, y2, z2);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void InsertSketch3(object model, bool updateEditRebuild)
-        {
-            ((SolidWorks.Interop.sldworks.IModelDoc2)model).InsertSketch2(updateEditRebuild);
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object FeatureCut(object featureManager, bool singleEnded, bool flip, bool direction, int endCondition1, int endCondition2, double depth1, double depth2, bool draftOn1, bool draftOn2, bool draftOutward1, bool draftOutward2, double draftAngle1, double draftAngle2, bool offsetReverse1, bool offsetReverse2, bool translateSurface1, bool translateSurface2, bool normalCut, bool useFeatureScope, bool useAutoSelect, bool assemblyFeatureScope, bool autoSelectComponents, bool propagateFeatureToParts, int startCondition, double startOffset, bool flipStartOffset)
         {
             // The twenty-six arguments go to FeatureCut3 by position, in the same order. Most are
@@ -77,21 +72,11 @@ namespace App.Resources
             return ((SolidWorks.Interop.sldworks.IFeatureManager)featureManager).InsertProtrusionSwept3(propagate, alignment, twistControl, keepTangency, forceNonRational, startMatchingType, endMatchingType, isThinBody, thickness1, thickness2, thinType, pathAlign, merge, useFeatureScope, useAutoSelect, twistAngle, mergeSmoothFaces);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ActivateSelectedFeature2(object model)
-        {
-            ((SolidWorks.Interop.sldworks.IModelDoc2)model).ActivateSelectedFeature();
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Windows.Forms.DialogResult ShowMessage(object text, object caption)
         {
             // A null text or caption passes the string cast, but any non-string value throws
             // InvalidCastException.
             return System.Windows.Forms.MessageBox.Show((string)text, (string)caption);
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int GetHelperCount()
-        {
-            return Hosting.HostExtensions.YqsHXb40GhP();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object AddCircularPattern3(object featureManager, int count, double spacing, bool flipDirection, object directionName, bool geometryPattern, bool equalSpacing)
@@ -145,11 +130,6 @@ namespace App.Resources
             return ((SolidWorks.Interop.sldworks.IModelDocExtension)extension).get_CustomPropertyManager((string)configurationName);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetCurrentDocument()
-        {
-            return Hosting.HostExtensions.EhjHXGBUdeq();
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int AddCustomProperty(object propertyManager, object fieldName, int fieldType, object fieldValue)
         {
             // fieldType is a custom-info type code. Add2 reports the outcome as a returned status
@@ -171,11 +151,6 @@ namespace App.Resources
         {
             // This returns false when the rebuild fails.
             return ((SolidWorks.Interop.sldworks.IModelDoc2)model).EditRebuild3();
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetServiceInstance()
-        {
-            return AppSettings.ServiceProvider.sOeHlOVpx8N();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool FileExists(object path)
@@ -215,17 +190,6 @@ namespace App.Resources
             // whichConfigurations chooses which configurations receive it, and the result is a
             // status code.
             return ((SolidWorks.Interop.sldworks.IDimension)dimension).SetSystemValue2(value, whichConfigurations);
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool AreEqual(object first, object second, object third, object fourth)
-        {
-            return SketchGeometry.RecordReader.nwjHdnT5IGO(first, second, third, fourth);
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool ToggleSuppress(object model)
-        {
-            // EditSuppress acts on the current selection and reports whether it succeeded.
-            return ((SolidWorks.Interop.sldworks.IModelDoc2)model).EditSuppress();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static double TangentOf(double angle)
@@ -284,11 +248,6 @@ namespace App.Resources
             return ((System.Data.DataTable)table).Columns;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.RuntimeTypeHandle ResolveTypeHandle(int token)
-        {
-            return Metadata.TokenResolver.Ch8PgINSvZKTv(token);
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Type ToType(System.RuntimeTypeHandle handle)
         {
             return System.Type.GetTypeFromHandle(handle);
@@ -327,11 +286,6 @@ namespace App.Resources
         internal static void SetRowValue(object row, int columnIndex, object value)
         {
             ((System.Data.DataRow)row)[columnIndex] = value;
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double SampleValue(object snapshot)
-        {
-            return ((VyUoqfCdAIwJvuWvykR.FrameSnapshot)snapshot).eV0HCnwF5XB();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ShowControl(object control)

@@ -26,71 +26,71 @@ namespace App.Resources
 
         private object disposableHandle;
 
-        internal TextBox SpeedSource;
+        internal ComboBox SpeedSource;
 
-        internal TextBox StatusText;
+        internal ComboBox StatusText;
 
-        internal TextBox DateText;
+        internal ComboBox DateText;
 
-        internal TextBox DualToleranceText;
+        internal ComboBox DualToleranceText;
 
-        internal TextBox spareSlotB;
+        internal Label spareSlotB;
 
-        internal TextBox spareSlotC;
+        internal Label spareSlotC;
 
-        internal TextBox spareSlotD;
+        internal Label spareSlotD;
 
-        internal TextBox spareSlotE;
+        internal Label spareSlotE;
 
-        internal TextBox CustomerName;
+        internal ComboBox CustomerName;
 
-        internal TextBox AltitudeSource;
+        internal ComboBox AltitudeSource;
 
-        internal TextBox spareSlotF;
+        internal Label spareSlotF;
 
-        internal TextBox spareSlotG;
+        internal Label spareSlotG;
 
         internal TextBox AddressLine;
 
         internal TextBox PhoneNumber;
 
-        internal TextBox spareSlotH;
+        internal Label spareSlotH;
 
         internal TextBox EmailAddress;
 
         internal TextBox CompanyName;
 
-        internal TextBox spareSlotI;
+        internal Label spareSlotI;
 
-        private bool spareSlotJ;
+        private Button spareSlotJ;
 
-        internal TextBox ProductCode;
+        internal ComboBox ProductCode;
 
-        internal double spareSlotK;
+        internal RadioButton spareSlotK;
 
-        internal CheckBox ModeSource;
+        internal RadioButton ModeSource;
 
-        private double spareSlotL;
+        private Button spareSlotL;
 
-        internal TextBox SecondProductCode;
+        internal ComboBox SecondCountSource;
 
         private Panel drawPanel;
 
-        internal int spareSlotN;
+        internal Label spareSlotN;
 
-        private int spareSlotO;
+        private SplitContainer spareSlotO;
 
-        internal int spareSlotP;
+        internal Panel spareSlotP;
 
-        private Panel spareSlotQ;
+        private MenuStrip spareSlotQ;
 
-        private Label spareSlotR;
+        private ToolStripMenuItem spareSlotR;
 
-        private PictureBox panelControl;
+        private ToolStripMenuItem panelControl;
 
-        private PictureBox spareSlotS;
+        private ToolStripMenuItem spareSlotS;
 
-        internal Panel GateSource;
+        internal RadioButton GateSource;
 
         internal CanvasForm()
         {
@@ -121,7 +121,7 @@ namespace App.Resources
             // non-numeric input, so blank boxes produce zero values rather than exceptions.
             double firstCode = Microsoft.VisualBasic.Conversion.Val(ProductCode.Text);
             double firstWidth = Microsoft.VisualBasic.Conversion.Val(PhoneNumber.Text);
-            double secondCode = Microsoft.VisualBasic.Conversion.Val(SecondProductCode.Text);
+            double secondCode = Microsoft.VisualBasic.Conversion.Val(SecondCountSource.Text);
             double secondWidth = Microsoft.VisualBasic.Conversion.Val(AddressLine.Text);
             double firstLength = Microsoft.VisualBasic.Conversion.Val(CompanyName.Text);
             double secondLength = Microsoft.VisualBasic.Conversion.Val(EmailAddress.Text);
