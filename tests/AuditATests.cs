@@ -2,8 +2,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using SolidWorks.Interop.sldworks;
 using Xunit;
 
@@ -15,25 +13,9 @@ public class AuditATests : IDisposable
     public AuditATests() => Directory.CreateDirectory(dir);
     public void Dispose() => Directory.Delete(dir, true);
 
-    // A component feature of the assembly's tree: its type name and the component it stands for (the stand-in's
-    // features hand back themselves from GetSpecificFeature2, so the component feature is given here).
-    private sealed class ComponentFeature : RealProxy
-    {
-        private readonly string type;
-        private readonly Component2 component;
-        public ComponentFeature(string type, Component2 component) : base(typeof(Feature)) { this.type = type; this.component = component; }
-        public override IMessage Invoke(IMessage msg)
-        {
-            var call = (IMethodCallMessage)msg;
-            object[] args = call.Args;
-            object result = null;
-            if (call.MethodName == "GetTypeName2") result = type;
-            else if (call.MethodName == "GetSpecificFeature2") result = component;
-            else if (call.MethodName == "GetNameForSelection") { args[0] = "Component"; result = component.Name2; }
-            return new ReturnMessage(result, args, args.Length, call.LogicalCallContext, call);
-        }
-        public static Feature Of(string type, Component2 component) => (Feature)new ComponentFeature(type, component).GetTransparentProxy();
-    }
+    // A component feature of the assembly's tree: its type name and the component it stands for.
+    private static Feature ComponentFeatureOf(string type, SwComponent component) =>
+        new SwFeature((SwDocument)component.Assembly, null, component.Name2, type) { Component = component };
 
     [Fact]
     public void AssemblyInspector_HandsEachComponentFeatureToBomExporter2_AndAFailedOneOnlyOnce()
@@ -51,17 +33,17 @@ public class AuditATests : IDisposable
         var inspector = new AssemblyAutomation.AssemblyInspector { Exporter = new BomExport2.BomExporter2(91) };
 
         bool exported = false;
-        Assert.Same(shown, inspector.FindComponentForFeature(ComponentFeature.Of("S9512", shown), ref exported));
+        Assert.Same(shown, inspector.FindComponentForFeature(ComponentFeatureOf("S9512", shown), ref exported));
         Assert.True(exported);
         Assert.Equal(1, inspector.FeatureCount);
 
         // A suppressed component is refused (counting off): its key is kept and the next feature of it is skipped.
-        Assert.Same(suppressed, inspector.FindComponentForFeature(ComponentFeature.Of("S9566", suppressed), ref exported));
+        Assert.Same(suppressed, inspector.FindComponentForFeature(ComponentFeatureOf("S9566", suppressed), ref exported));
         Assert.False(exported);
         exported = true;
-        Assert.Null(inspector.FindComponentForFeature(ComponentFeature.Of("S9534", suppressed), ref exported));
+        Assert.Null(inspector.FindComponentForFeature(ComponentFeatureOf("S9534", suppressed), ref exported));
         Assert.True(exported);
-        Assert.Null(inspector.FindComponentForFeature(ComponentFeature.Of("RefPlane", shown), ref exported));
+        Assert.Null(inspector.FindComponentForFeature(ComponentFeatureOf("RefPlane", shown), ref exported));
         Assert.Equal(2, inspector.ComponentIndex);
         Assert.Equal(nut.ToLower() + "S30242default", inspector.BuildReferenceKey(suppressed));
     }

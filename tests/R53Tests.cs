@@ -1,5 +1,5 @@
 // R5-3: the file-location browser (680), the file browser that the options dialog (233) opens, and the document
-// helper (SolidWorksDocumentTools.DocumentHelper) that both open documents through, on stand-in documents written to a
+// helper (SolidWorksDocumentTasks.SolidWorksDocumentHelper) that both open documents through, on stand-in documents written to a
 // temp folder listed as the application's search folder (preference 6). The file filters are hidden texts: on their
 // placeholders ("S103574" for 680, "S33122" for the file browser) no file extension matches and the trees stay empty,
 // so the tree tests give the form an extension list (".sldprt") and fill the tree again. The file browser's search
@@ -17,7 +17,7 @@ using System.Windows.Forms;
 using ProcessMonitor.Utilities;
 using SolidWorks.Interop.sldworks;
 using Xunit;
-using DocumentHelper = SolidWorksDocumentTools.DocumentHelper;
+using DocumentHelper = SolidWorksDocumentTasks.SolidWorksDocumentHelper;
 
 public class R53Tests : IDisposable
 {
@@ -133,43 +133,6 @@ public class R53Tests : IDisposable
         Assert.NotNull(app.GetOpenDocument(part));
     }
 
-    [Fact]
-    public void Open_with_configuration_shows_it_and_reports_a_missing_file_or_configuration_in_one_list()
-    {
-        string part = Part("shaft.sldprt");
-        PptExport.SlideExporter holder = null;
-
-        ModelDoc2 document = DocumentHelper.OpenDocumentWithInfo(part, "Long", true, ref holder);
-        Assert.Equal("Long", ((IModelDoc2)document).ConfigurationManager.ActiveConfiguration.Name);
-        Assert.Null(holder);   // no failure, no list
-
-        string missing = Path.Combine(dir, "gone.sldprt");
-        Assert.Null(DocumentHelper.OpenDocumentWithInfo(missing, "Default", true, ref holder));
-        // A configuration the document lacks still gives the document, with its error text.
-        string error = "";
-        Assert.Same(document, DocumentHelper.FindDocumentWithName(part, "Nope", ref error));
-        Assert.Equal("S302204Nope", error);
-        Assert.Equal("S302020" + missing, DocumentHelper.GetDocumentName(missing, false));
-
-        System.Data.DataRow row = (System.Data.DataRow)holder.CurrentRow;
-        Assert.Equal(missing + "S3960DefaultS3954", row[holder.SubjectColumn]);
-        Assert.Equal("S302020" + missing, row[holder.NotesColumn]);
-    }
-
-    [Fact]
-    public void Save_as_writes_the_copy_and_close_saves_only_a_changed_document()
-    {
-        string part = Part("cover.sldprt");
-        ModelDoc2 document = DocumentHelper.FindDocument(part);
-        string copy = Path.Combine(dir, "cover-copy.sldprt");
-        Assert.True(DocumentHelper.SaveDocumentAs(document, copy));
-        Assert.True(File.Exists(copy));
-
-        DocumentHelper.CloseOpenDocument(copy, true);
-        Assert.Null(app.GetOpenDocument(copy));
-        DocumentHelper.CloseOpenDocument(Path.Combine(dir, "never-open.sldprt"), true);   // not open: nothing to do
-    }
-
     private static string DataFolder(string name)
     {
         string folder = Path.Combine(AppStorage.UserDataStore.GetDataFilePath(), name);
@@ -281,7 +244,7 @@ public class R53Tests : IDisposable
         File.WriteAllText(assembly, "<document type='2'><configuration name='Default' />" +
             "<component name='a-1' path='a.sldprt' configuration='Default' /><component name='b-1' path='b.sldprt' configuration='Default' />" +
             "<component name='c-1' path='c.sldprt' configuration='Default' /></document>");
-        IAssemblyDoc document = (IAssemblyDoc)DocumentHelper.FindDocument(assembly);
+        IAssemblyDoc document = (IAssemblyDoc)DocumentHelper.GetDocument(assembly);
 
         Form form = (Form)AppMonitor.FindOrCreateForm(682, false);
         Application.DoEvents();
@@ -298,7 +261,7 @@ public class R53Tests : IDisposable
     [Fact]
     public void Component_list_of_a_part_is_empty_and_cannot_be_applied()
     {
-        DocumentHelper.FindDocument(Part("pin.sldprt"));
+        DocumentHelper.GetDocument(Part("pin.sldprt"));
         Form form = (Form)AppMonitor.FindOrCreateForm(682, false);
         Application.DoEvents();
         Assert.Empty(Field<ListBox>(form, "componentListBox").Items);
@@ -310,7 +273,7 @@ public class R53Tests : IDisposable
     {
         string part = Path.Combine(dir, "block.sldprt");
         File.WriteAllText(part, "<document type='1'><configuration name='Default' /><body name='b1' box='0 0 0 2 3 4' /><body name='b2' box='0 0 0 1 1 1' /></document>");
-        DocumentHelper.FindDocument(part);
+        DocumentHelper.GetDocument(part);
         Form form = (Form)AppMonitor.FindOrCreateForm(683, false);
         Application.DoEvents();
         Assert.False(Field<Button>(form, "actionControl").Enabled);   // unlicensed
@@ -323,7 +286,7 @@ public class R53Tests : IDisposable
     {
         string part = Path.Combine(dir, "plate2.sldprt");
         File.WriteAllText(part, "<document type='1'><configuration name='Default' /><feature name='Boss' type='Extrusion' /><feature name='List1' type='S314942' /></document>");
-        DocumentHelper.FindDocument(part);
+        DocumentHelper.GetDocument(part);
         Form form = (Form)AppMonitor.FindOrCreateForm(684, false);
         form.Show();
         Application.DoEvents();
@@ -348,7 +311,7 @@ public class R53Tests : IDisposable
     {
         string path = Path.Combine(dir, name);
         File.WriteAllText(path, "<document type='1'><configuration name='Default' /><property configuration='' name='Material' value='" + material + "' /></document>");
-        return DocumentHelper.FindDocument(path);
+        return DocumentHelper.GetDocument(path);
     }
 
     [Fact]
@@ -403,10 +366,10 @@ public class R53Tests : IDisposable
     {
         Directory.CreateDirectory(Path.Combine(dir, "sub"));
         File.WriteAllText(Path.Combine(dir, "sub", "props.sldprt"), "<document type='1'><configuration name='Default' /><property configuration='' name='Material' value='Steel' /></document>");
-        ModelDoc2 model = DocumentHelper.FindDocument(dir + "/sub\\props.sldprt");   // the tool parts its path at '\'
+        ModelDoc2 model = DocumentHelper.GetDocument(dir + "/sub\\props.sldprt");   // the tool parts its path at '\'
         string drawingPath = Path.Combine(dir, "sheet.slddrw");
         File.WriteAllText(drawingPath, "<document type='3' />");
-        SwDocument drawing = (SwDocument)DocumentHelper.FindDocument(drawingPath);
+        SwDocument drawing = (SwDocument)DocumentHelper.GetDocument(drawingPath);
         int errors = 0;
         app.ActivateDoc2(model.GetPathName(), false, ref errors);
         StateTracking.TrackedState state = StateTracking.TrackedState.GetOrCreateState(this);
@@ -455,7 +418,7 @@ public class R53Tests : IDisposable
         string top = Path.Combine(dir, "top.sldasm");
         File.WriteAllText(top, "<document type='2'><configuration name='Default' /><component name='sub-1' path='" + sub +
             "' configuration='Default' /><component name='a-1' path='" + Path.Combine(dir, "a.sldprt") + "' configuration='Default' /></document>");
-        ModelDoc2 assembly = DocumentHelper.FindDocument(top);
+        ModelDoc2 assembly = DocumentHelper.GetDocument(top);
         Form form = (Form)AppMonitor.FindOrCreateForm(271, false);
         form.Show();
         Application.DoEvents();

@@ -97,7 +97,9 @@ namespace SolidWorks.Interop.sldworks
         public string GetTypeName() => TypeName;
         public string GetTypeName2() => TypeName;
         public object GetSpecificFeature() => this;
-        public object GetSpecificFeature2() => this;
+        /// <summary>The component a component feature of an assembly's tree stands for.</summary>
+        public Component2 Component { get; set; }
+        public object GetSpecificFeature2() => (object)Component ?? this;
         public string GetMaterialIdName() => "";
         public object GetFirstSubFeature() => SubFeatures.Count > 0 ? SubFeatures[0] : null;
         public object GetNextSubFeature() => Parent != null ? NextSibling() : null;

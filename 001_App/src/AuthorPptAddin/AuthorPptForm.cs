@@ -260,7 +260,7 @@ namespace AuthorPptAddin
             // The status label is hidden while the check runs and shown again only after it
             // returns. An exception from the check leaves it hidden.
             statusLabel.Visible = false;
-            SolidWorksDocumentHelper.RefreshOpenDocuments(true, 10);
+            ActiveDocumentAccess.SolidWorksDocumentHelper.RefreshDocumentCache(true, 10);
             // Overrides the two checkbox values ApplySettings just copied, so a check always runs
             // with both set to true.
             palette.hasChanges = palette.applyChanges = true;
@@ -755,7 +755,7 @@ namespace AuthorPptAddin
 
         internal static void SetSessionFlag(bool value, int count)
         {
-            SolidWorksDocumentHelper.RefreshOpenDocuments(value, count);
+            ActiveDocumentAccess.SolidWorksDocumentHelper.RefreshDocumentCache(value, count);
         }
 
         internal static object GetActiveDocumentObject()
@@ -798,7 +798,7 @@ namespace AuthorPptAddin
 
         internal static int GetDocumentCount(object document)
         {
-            return DocumentHelper.ClassifyDocumentResult(document);
+            return SolidWorksDocumentTasks.SolidWorksDocumentHelper.TryClassifyDocument(document);
         }
 
         internal static void SetDocumentName(object exporter, object text)
@@ -818,7 +818,7 @@ namespace AuthorPptAddin
 
         internal static void CopyDocumentValue(object source, object target)
         {
-            DocumentHelper.CloseDocumentIfOpen(source, target);
+            SolidWorksDocumentTasks.SolidWorksDocumentHelper.CloseUnlistedDocument(source, target);
         }
 
         internal static object GetBaseObject(object view)
@@ -841,7 +841,7 @@ namespace AuthorPptAddin
         /// </summary>
         internal static int GetLayerCount(object document)
         {
-            return DocumentHelper.GetDocumentTypeCode(document);
+            return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocumentTypeCode(document);
         }
 
         internal static bool IsComponentVisible(object component)

@@ -575,7 +575,7 @@ namespace AutoAuthorPpt
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void RegisterHandler(object application, object document)
 		{
-			SolidWorksDocumentTools.DocumentHelper.CloseDocumentIfOpen(application, document);
+			SolidWorksDocumentTasks.SolidWorksDocumentHelper.CloseUnlistedDocument(application, document);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

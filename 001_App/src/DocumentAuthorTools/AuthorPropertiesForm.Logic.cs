@@ -1063,7 +1063,7 @@ namespace DocumentAuthorTools {
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object FindOpenDocument(object c) {
-      return SolidWorksDocumentTools.DocumentHelper.FindDocument(c);
+      return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocument(c);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object SaveCopy(object c, object d, bool e) {
@@ -1083,7 +1083,7 @@ namespace DocumentAuthorTools {
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void CloseDocument(object c, object d) {
-      SolidWorksDocumentTools.DocumentHelper.CloseDocumentIfOpen(c, d);
+      SolidWorksDocumentTasks.SolidWorksDocumentHelper.CloseUnlistedDocument(c, d);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object JoinPattern(object c) {

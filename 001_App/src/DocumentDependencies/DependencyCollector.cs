@@ -98,7 +98,7 @@ namespace DocumentDependencies
 
         internal static int GetDependencyCount(object filePath)
         {
-            return SolidWorksDocumentTools.DocumentHelper.ClassifyDocumentKind(filePath);
+            return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocumentCategory(filePath);
         }
 
         internal static object GetDirectory(object filePath)

@@ -2004,7 +2004,7 @@ namespace DocumentExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object FindDocument(object value)
         {
-            return SolidWorksDocumentTools.DocumentHelper.FindDocument(value);
+            return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocument(value);
         }
 
 

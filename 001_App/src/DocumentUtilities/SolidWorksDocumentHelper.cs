@@ -240,7 +240,7 @@ namespace DocumentUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetExternalCount(object c)
         {
-            return SolidWorksDocumentTools.DocumentHelper.ClassifyDocumentKind(c);
+            return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocumentCategory(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -361,7 +361,7 @@ namespace DocumentUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetExternalLength(object c)
         {
-            return SolidWorksDocumentTools.DocumentHelper.GetDocumentTypeCode(c);
+            return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocumentTypeCode(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -440,7 +440,7 @@ namespace DocumentUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool TryRegisterDocument(object c, object d)
         {
-            return SolidWorksDocumentTools.DocumentHelper.SaveDocumentAs(c, d);
+            return SolidWorksDocumentTasks.SolidWorksDocumentHelper.SaveDocumentAs(c, d);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -32,7 +32,7 @@ namespace DrawingExport2
                 return false;
             }
 
-            int kind = DocumentHelper.ClassifyDocumentKind(path);
+            int kind = SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocumentCategory(path);
             // Only document kinds 1 and 2 are looked up; any other kind returns false without
             // touching the disk.
             if (kind == 1 || kind == 2)

@@ -240,7 +240,7 @@ namespace DrawingSteps
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetItemValue(object value)
 		{
-			return SolidWorksDocumentTools.DocumentHelper.FindDocument(value);
+			return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocument(value);
 		}
 
 

@@ -1103,7 +1103,7 @@ namespace ExcelReportTool
 
         internal static object GetRawValue(object value)
         {
-            return global::SolidWorksDocumentTools.DocumentHelper.FindDocument(value);
+            return global::SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocument(value);
         }
 
         internal static object ConcatThree(object first, object second, object third)

@@ -834,7 +834,7 @@ namespace FileDropTool
         }
         internal static object InvokeSharedCall(object c, object d)
         {
-            return SolidWorksDocumentTools.DocumentHelper.FindDocumentByPath(c, d);
+            return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocumentByPath(c, d);
         }
         internal static bool EndsWithText(object c, object d)
         {

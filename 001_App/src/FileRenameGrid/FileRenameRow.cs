@@ -255,7 +255,7 @@ namespace FileRenameGrid
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int ParseKindCode(object c)
 		{
-			return SolidWorksDocumentTools.DocumentHelper.ClassifyDocumentKind(c);
+			return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocumentCategory(c);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

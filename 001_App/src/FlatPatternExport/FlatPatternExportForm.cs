@@ -571,7 +571,7 @@ namespace FlatPatternExport
             {
                 return;
             }
-            ModelDoc2 template = (ModelDoc2)DocumentHelper.FindDocument(bendHelper.Label);
+            ModelDoc2 template = (ModelDoc2)SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocument(bendHelper.Label);
             // When the template is already open as a document, the workspace call is skipped.
             if (template != null)
             {

@@ -57,8 +57,8 @@ namespace ModelExport
         /// A null text throws rather than returning 0.
         /// </summary>
         static internal int GetLength(object text) { return ((string)(text)).Length; }
-        static internal bool CheckCondition(object document, bool flag) { return SolidWorksDocumentTools.DocumentHelper.SaveAndCloseDocument(document, flag); }
-        static internal object OpenDocument(object path) { return SolidWorksDocumentTools.DocumentHelper.FindDocument(path); }
+        static internal bool CheckCondition(object document, bool flag) { return SolidWorksDocumentTasks.SolidWorksDocumentHelper.SaveAndCloseDocument(document, flag); }
+        static internal object OpenDocument(object path) { return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocument(path); }
         static internal void FreeComObject(object value) { ErrorReporting.ErrorLogger.VRp9fBYvyLV(value); }
         static internal object JoinStrings(object first, object second) { return  ((string)(first)) + ((string)(second)); }
         static internal object UnwrapValue(object value) { return FileUtilities.FileTools.ParseSearchPattern(value); }

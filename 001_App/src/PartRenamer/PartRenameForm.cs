@@ -1515,12 +1515,12 @@ namespace PartRenamer
 
 		internal static void SetBusyState(bool busy, int mode)
 		{
-			SolidWorksDocumentHelper.RefreshOpenDocuments(busy, mode);
+			ActiveDocumentAccess.SolidWorksDocumentHelper.RefreshDocumentCache(busy, mode);
 		}
 
 		internal static void ClearBusyState(int mode)
 		{
-			SolidWorksDocumentHelper.TrimOpenDocuments(mode);
+			ActiveDocumentAccess.SolidWorksDocumentHelper.TrimOpenDocuments(mode);
 		}
 
 		internal static void SetItemPath(object item, object path)
@@ -1565,12 +1565,12 @@ namespace PartRenamer
 
 		internal static object FindDocument(object name)
 		{
-			return DocumentHelper.FindDocument(name);
+			return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocument(name);
 		}
 
 		internal static void CloseDocumentIfOpen(object document, object name)
 		{
-			DocumentHelper.CloseDocumentIfOpen(document, name);
+			SolidWorksDocumentTasks.SolidWorksDocumentHelper.CloseUnlistedDocument(document, name);
 		}
 
 		internal static void SuspendControlLayout(object control)

@@ -907,7 +907,7 @@ namespace PptAuthorToolbar
         internal static bool CompareEquals(object c, object d)
         {
             // Returns the result of SaveDocumentAs for c and d.
-            return SolidWorksDocumentTools.DocumentHelper.SaveDocumentAs(c, d);
+            return SolidWorksDocumentTasks.SolidWorksDocumentHelper.SaveDocumentAs(c, d);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]

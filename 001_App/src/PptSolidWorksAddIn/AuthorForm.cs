@@ -1303,7 +1303,7 @@ namespace PptSolidWorksAddIn
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void CloseDocumentSafely(object document, bool first, bool second)
 		{
-			SolidWorksDocumentTools.DocumentHelper.CloseDocumentSafely(document, first, second);
+			SolidWorksDocumentTasks.SolidWorksDocumentHelper.CloseDocument(document, first, second);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1315,7 +1315,7 @@ namespace PptSolidWorksAddIn
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void CloseDocumentIfOpen(object application, object document)
 		{
-			SolidWorksDocumentTools.DocumentHelper.CloseDocumentIfOpen(application, document);
+			SolidWorksDocumentTasks.SolidWorksDocumentHelper.CloseUnlistedDocument(application, document);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -1344,7 +1344,7 @@ namespace PrintSetup
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int ClassifyDocumentResult(object document)
         {
-            return SolidWorksDocumentTools.DocumentHelper.ClassifyDocumentResult(document);
+            return SolidWorksDocumentTasks.SolidWorksDocumentHelper.TryClassifyDocument(document);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1356,7 +1356,7 @@ namespace PrintSetup
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object FindDocumentByPath(object application, object path)
         {
-            return SolidWorksDocumentTools.DocumentHelper.FindDocumentByPath(application, path);
+            return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocumentByPath(application, path);
         }
 
         /// <summary>
@@ -1602,7 +1602,7 @@ namespace PrintSetup
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AddListItem(object application, object path)
         {
-            SolidWorksDocumentTools.DocumentHelper.CloseDocumentIfOpen(application, path);
+            SolidWorksDocumentTasks.SolidWorksDocumentHelper.CloseUnlistedDocument(application, path);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -126,7 +126,7 @@ namespace SheetExport2
         /// <summary>
         /// Each form creates its own helper, and ProcessDocument runs through it.
         /// </summary>
-        private object documentHelper = new DocumentHelper();
+        private object documentHelper = new SolidWorksDocumentTasks.SolidWorksDocumentHelper();
 
         private object components;
         internal object MainPanel;

@@ -580,7 +580,7 @@ namespace SolidWorksAddIn
 
         internal static object CloneValue(object value)
         {
-            return DocumentHelper.FindDocument(value);
+            return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocument(value);
         }
 
         internal static bool IsDbNull(object value)

@@ -637,7 +637,7 @@ namespace SolidWorksFileBrowser
 
         internal static Object ParseText(object parm1)
         {
-            return SolidWorksDocumentTools.DocumentHelper.FindDocument(parm1);
+            return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocument(parm1);
         }
 
         internal static int GetPreferenceCount()

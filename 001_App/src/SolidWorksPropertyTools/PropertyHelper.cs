@@ -884,7 +884,7 @@ namespace SolidWorksPropertyTools
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ConcatValues(object first, object second)
         {
-            return SolidWorksDocumentTools.DocumentHelper.BuildDocumentInfo(first, second);
+            return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocumentNameParts(first, second);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

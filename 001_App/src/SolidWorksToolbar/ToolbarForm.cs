@@ -521,7 +521,7 @@ namespace SolidWorksToolbar
         }
         internal static object UnwrapValue(object c)
         {
-            return SolidWorksDocumentTools.DocumentHelper.FindDocument(c);
+            return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocument(c);
         }
         /// <summary>
         /// Callers cast the result to ModelDoc2 and treat null as "no active document".

@@ -510,7 +510,7 @@ namespace SwToolbarOptions
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetDocumentOption(bool flag, int value)
 		{
-			ActiveDocHost.SolidWorksDocumentHelper.RefreshOpenDocuments(flag, value);
+			ActiveDocumentAccess.SolidWorksDocumentHelper.RefreshDocumentCache(flag, value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -566,13 +566,13 @@ namespace SwToolbarOptions
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetValueWithKey(object first, object second)
 		{
-			SolidWorksDocumentTools.DocumentHelper.CloseDocumentIfOpen(first, second);
+			SolidWorksDocumentTasks.SolidWorksDocumentHelper.CloseUnlistedDocument(first, second);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetDocumentKind(object value)
 		{
-			return SolidWorksDocumentTools.DocumentHelper.ClassifyDocumentKind(value);
+			return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocumentCategory(value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

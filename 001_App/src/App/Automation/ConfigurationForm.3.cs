@@ -26,7 +26,7 @@ namespace App.Automation
                 // OpenFile takes this by ref and may write to it. The value it returns is not read
                 // afterwards.
                 string argument = "";
-                SolidWorksDocumentTools.DocumentHelper.YwRkXFWTiy4(file, "", ref argument, 2);
+                SolidWorksDocumentTasks.SolidWorksDocumentHelper.ResolveDocument(file, "", ref argument, 2);
             }
         }
 

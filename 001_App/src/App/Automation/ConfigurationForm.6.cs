@@ -109,7 +109,7 @@ namespace App.Automation
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object UnwrapValue(object c) => DocumentHelper.FindDocument(c);
+        internal static object UnwrapValue(object c) => SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocument(c);
 
         /// <summary>
         /// DataSource is null while the grid is unbound.

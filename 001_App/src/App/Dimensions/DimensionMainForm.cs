@@ -1109,7 +1109,7 @@ namespace App.Dimensions
         internal static void CopyFile(object source, object destination, bool overwrite) => File.Copy((string) source, (string) destination, overwrite);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object InvokeModelMethod(object first, object second) => global::SolidWorksDocumentTools.DocumentHelper.FindDocumentByPath(first, second);
+        internal static object InvokeModelMethod(object first, object second) => global::SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocumentByPath(first, second);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SaveModel(object model) => ((IModelDoc2) model).Save();

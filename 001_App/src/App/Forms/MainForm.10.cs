@@ -101,7 +101,7 @@ namespace App.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetFileName(object c) { return ((FileDialog)c).FileName; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool AreEqual(object c, object d) { return SolidWorksDocumentTools.DocumentHelper.SaveDocumentAs(c, d); }
+        internal static bool AreEqual(object c, object d) { return SolidWorksDocumentTasks.SolidWorksDocumentHelper.SaveDocumentAs(c, d); }
         /// <summary>
         /// The first argument is the message text and the second is the caption.
         /// </summary>
@@ -302,7 +302,7 @@ namespace App.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RemoveComponent(object c) { FileUtilities.FileTools.OpenIfNotEmpty(c); }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetObjectValue(object c, bool d) { return SolidWorksDocumentTools.DocumentHelper.GetDocumentName(c, d); }
+        internal static object GetObjectValue(object c, bool d) { return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocumentPath(c, d); }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetApiCount() { return BinderServices.SolidWorksSessionManager.GetMajorVersion(); }
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -25,7 +25,7 @@ namespace App.Forms2 {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ReleaseHelper(object document) {
-            ActiveDocHost.SolidWorksDocumentHelper.TrackDocument(document);
+            ActiveDocumentAccess.SolidWorksDocumentHelper.TrackOpenDocument(document);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -58,7 +58,7 @@ namespace App.Forms2 {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ResolveWithOption(object document, System.Boolean option) {
-            return SolidWorksDocumentTools.DocumentHelper.GetDocumentName(document, option);
+            return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocumentPath(document, option);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

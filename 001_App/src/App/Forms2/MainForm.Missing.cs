@@ -35,7 +35,7 @@ namespace App.Forms2
         {
             foreach (string path in paths)
             {
-                ModelDoc2 document = SolidWorksDocumentTools.DocumentHelper.FindDocumentByPath(path, "");
+                ModelDoc2 document = SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocumentByPath(path, "");
                 if (document == null) continue;
                 LoadDocument(document, "");
                 return;

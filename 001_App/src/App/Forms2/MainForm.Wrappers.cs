@@ -213,7 +213,7 @@ namespace App.Forms2 {
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SaveState(bool flag, int count) {
-            ActiveDocHost.SolidWorksDocumentHelper.RefreshOpenDocuments(flag, count);
+            ActiveDocumentAccess.SolidWorksDocumentHelper.RefreshDocumentCache(flag, count);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int FindCharIndex(object text, char value) {
@@ -308,7 +308,7 @@ namespace App.Forms2 {
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetSelectedItem(object value) {
-            return SolidWorksDocumentTools.DocumentHelper.FindDocument(value);
+            return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocument(value);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetSelectedImageIndex(object node, int index) {
@@ -376,7 +376,7 @@ namespace App.Forms2 {
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void StoreValue(object first, object second) {
-            SolidWorksDocumentTools.DocumentHelper.CloseDocumentIfOpen(first, second);
+            SolidWorksDocumentTasks.SolidWorksDocumentHelper.CloseUnlistedDocument(first, second);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ProcessItem(object value) {
@@ -403,7 +403,7 @@ namespace App.Forms2 {
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetProgress(int count) {
-            ActiveDocHost.SolidWorksDocumentHelper.TrimOpenDocuments(count);
+            ActiveDocumentAccess.SolidWorksDocumentHelper.TrimOpenDocuments(count);
         }
         /// <summary>
         /// Only the top-level message; inner exceptions and the stack trace are not included.

@@ -441,7 +441,7 @@ namespace App.Forms3
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void AddSixthCell(object c, object d) { ((global::PptExport.SlideExporter)c).AppendSixthColumn((string)d); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void CloseDocument(object c, object d) { global::SolidWorksDocumentTools.DocumentHelper.CloseDocumentIfOpen(c, d); }
+		internal static void CloseDocument(object c, object d) { global::SolidWorksDocumentTasks.SolidWorksDocumentHelper.CloseUnlistedDocument(c, d); }
 		/// <summary>
 		/// IAnnotation.GetType hides object.GetType here: it returns the annotation type as an int,
 		/// not a System.Type.

@@ -908,7 +908,7 @@ namespace App.Settings.Dialogs
 
         internal static void SetDocumentProperty(object c, object d)
         {
-            SolidWorksDocumentTools.DocumentHelper.CloseDocumentIfOpen(c, d);
+            SolidWorksDocumentTasks.SolidWorksDocumentHelper.CloseUnlistedDocument(c, d);
         }
 
         internal static object GetExceptionMessage(object c)
