@@ -79,20 +79,24 @@ public class R3FTests : IDisposable
     [Fact]
     public void Row_copy_shows_the_newest_earlier_value_marks_changes_and_clears_the_notes()
     {
+        // From the launcher (980) it compares the rows chosen in its own grid: the test fills that grid and choice.
+        Form launched = (Form)AppMonitor.FindOrCreateForm(980, false);
+        DataGridView given = Field<DataGridView>(launched, "sourceGrid");
+        given.Rows.Add("a");
+        given.Rows.Add("b");
+        given.Rows[1].Cells[0].ToolTipText = "note " + CopyMarker + "old";
+        Field<List<int>>(launched, "rowIndexes").AddRange(new[] { 0, 1 });
+        Field<Button>(launched, "button2").PerformClick();
+        Assert.Equal("note ", given.Rows[1].Cells[0].ToolTipText);
+        Assert.Equal("", given.Rows[0].Cells[0].ToolTipText);
+
         DataGridView source = SourceGrid(CopyMarker);
         GridRowCopy.RowCopyForm form = new GridRowCopy.RowCopyForm(new List<int> { 0, 1 }, ref source, "Part");
         DataGridView target = Field<DataGridView>(form, "targetGrid");
-        form.Show();
-        Application.DoEvents();
-
         Assert.Equal(new[] { "a", "a" }, Row(target, 0));
         Assert.Equal(new[] { "b", "old" }, Row(target, 1));
         Assert.Equal(Color.FromArgb(255, 230, 230), target.Rows[1].Cells[1].Style.BackColor);
         Assert.NotEqual(Color.FromArgb(255, 230, 230), target.Rows[0].Cells[1].Style.BackColor);
-
-        Field<Button>(form, "button2").PerformClick();
-        Assert.Equal("note ", source.Rows[1].Cells[0].ToolTipText);
-        Assert.Equal("", source.Rows[0].Cells[0].ToolTipText);
     }
 
     [Fact]
@@ -101,18 +105,23 @@ public class R3FTests : IDisposable
         DataGridView source = SourceGrid(TipMarker);
         GridTooltips.TooltipComparisonForm form = new GridTooltips.TooltipComparisonForm(new List<int> { 1, 2 }, ref source, "Part");
         DataGridView target = (DataGridView)form.targetGrid;
-        form.Show();
-        Application.DoEvents();
-
         Assert.Equal(new[] { "b", "old" }, Row(target, 0));
         Assert.Equal(new[] { "c", "c" }, Row(target, 1));
         Assert.Equal(Color.FromArgb(255, 230, 230), target.Rows[0].Cells[1].Style.BackColor);
 
-        form.Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.None).PerformClick();
-        Assert.Equal("note ", source.Rows[1].Cells[0].ToolTipText);
+        // From the launcher (981) it confirms the rows chosen in its own grid: the test fills that grid and choice.
+        Form launched = (Form)AppMonitor.FindOrCreateForm(981, false);
+        Application.DoEvents();
+        DataGridView given = Field<DataGridView>(launched, "sourceGrid");
+        given.Rows.Add("b");
+        given.Rows[0].Cells[0].ToolTipText = "note " + TipMarker + "x " + TipMarker + "old";
+        Field<List<int>>(launched, "rowIndices").Add(0);
+        Button confirm = launched.Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.None);
+        confirm.PerformClick();
+        Assert.Equal("note ", given.Rows[0].Cells[0].ToolTipText);
         // A second confirm finds no marker left and changes nothing.
-        form.Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.None).PerformClick();
-        Assert.Equal("note ", source.Rows[1].Cells[0].ToolTipText);
+        confirm.PerformClick();
+        Assert.Equal("note ", given.Rows[0].Cells[0].ToolTipText);
     }
 
     [Fact]
@@ -126,10 +135,9 @@ public class R3FTests : IDisposable
     [Fact]
     public void Comparison_dialogs_show_one_blank_row_for_no_chosen_rows()
     {
-        DataGridView source = SourceGrid(CopyMarker);
-        GridRowCopy.RowCopyForm form = new GridRowCopy.RowCopyForm(new List<int>(), ref source, "Part");
-        DataGridView target = Field<DataGridView>(form, "targetGrid");
-        Assert.Equal(new string[] { null, null }, Row(target, 0));
+        // The launcher's dialogs (980, 981) open on a grid with no chosen rows.
+        Assert.Equal(new string[] { null, null }, Row(Field<DataGridView>(AppMonitor.FindOrCreateForm(980, false), "targetGrid"), 0));
+        Assert.Equal(new string[] { null, null }, Row((DataGridView)((GridTooltips.TooltipComparisonForm)AppMonitor.FindOrCreateForm(981, false)).targetGrid, 0));
     }
 }
 

@@ -180,24 +180,23 @@ public class R3GTests : IDisposable
         Field<Button>(form, "okButton").PerformClick();
         Assert.Equal(new[] { "C:\\a\\one.txt", "", "C:\\a\\three.DWG" }, target.Items.Cast<string>());
 
-        ListBox all = new ListBox();
-        DropFileLoader.FileDropForm unfiltered = new DropFileLoader.FileDropForm(ref all, "S19382");
+        // The filter's skip token keeps every line; a grid cell gets them joined by a hidden mark.
+        DataGridViewCell cell = new DataGridViewTextBoxCell();
+        DropFileLoader.FileDropForm unfiltered = new DropFileLoader.FileDropForm(ref cell, "S19382");
         unfiltered.Show();
         unfiltered.ContentBox.Lines = new[] { "C:\\a\\two.sldprt" };
         Field<Button>(unfiltered, "okButton").PerformClick();
-        Assert.Equal(new[] { "C:\\a\\two.sldprt" }, all.Items.Cast<string>());
+        Assert.Equal("C:\\a\\two.sldprtS280996", cell.Value);
     }
 
     [Fact]
-    public void Drop_dialog_adds_dropped_paths_a_line_each_and_fills_a_grid_cell()
+    public void Drop_dialog_from_the_launcher_adds_dropped_paths_a_line_each_and_writes_them_to_its_box()
     {
-        DataGridViewCell cell = new DataGridViewTextBoxCell();
-        DropFileLoader.FileDropForm form = new DropFileLoader.FileDropForm(ref cell, "");
-        form.Show();
+        Form form = Open(982);
         Call(form, "ContentBox_DragDrop", null, Drop("C:\\x.txt", "C:\\y.txt"));
-        Assert.Equal(new[] { "", "C:\\x.txt", "C:\\y.txt" }, form.ContentBox.Lines);
+        Assert.Equal(new[] { "", "C:\\x.txt", "C:\\y.txt" }, ((DropFileLoader.FileDropForm)form).ContentBox.Lines);
         Field<Button>(form, "okButton").PerformClick();
-        Assert.Equal("S280996C:\\x.txtS280996C:\\y.txtS280996", cell.Value);
+        Assert.Equal(new[] { "", "C:\\x.txt", "C:\\y.txt" }, Field<TextBox>(form, "targetTextBox").Lines);
     }
 
     [Fact]
@@ -211,6 +210,12 @@ public class R3GTests : IDisposable
         form.filePathBox.Lines = new[] { "C:\\a\\one.txt", "C:\\a\\two.sldprt", "C:\\a\\three.dwg" };
         Field<Button>(form, "okButton").PerformClick();
         Assert.Equal(new[] { "C:\\a\\one.txt", "", "C:\\a\\three.dwg" }, target.Items.Cast<string>());
+
+        // From the launcher (983) dropped files go a line each to its own text box.
+        Form launched = Open(983);
+        Call(launched, "Files_DragDrop", null, Drop("C:\\x.txt"));
+        Field<Button>(launched, "okButton").PerformClick();
+        Assert.Equal(new[] { "", "C:\\x.txt" }, Field<TextBox>(launched, "targetTextBox").Lines);
     }
 
     [Fact]
@@ -305,9 +310,9 @@ public class R3GTests : IDisposable
     {
         // Numbers are the hidden prefix S30058 + n + the hidden mark S30064. The strip cuts one
         // character after the mark's start, so on the placeholder "30064" stays before the text.
-        TextBox target = new TextBox { Multiline = true };
-        FileListEditor.ListEditorForm form = new FileListEditor.ListEditorForm(ref target);
-        form.Show();
+        // Opened from the launcher (984), on its own text box.
+        Form form = Open(984);
+        TextBox target = Field<TextBox>(form, "targetTextBox");
         TextBox box = Field<TextBox>(form, "textBox");
         box.Lines = new[] { "a", " ", "b" };
         Field<CheckBox>(form, "numberingCheckBox").Checked = true;
@@ -368,12 +373,23 @@ public class R3GTests : IDisposable
     {
         byte[] content = Enumerable.Range(0, 10000).Select(i => (byte)i).ToArray();
         string target = Path.Combine(folder, "setup.bin");
+        int messages = 0;
         using (Server server = new Server(content))
+        using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 })
         {
-            FileDownloader.DownloadForm form = new FileDownloader.DownloadForm(server.Url + "setup.bin", target, "");
-            form.Show();
+            answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => { messages++; f.DialogResult = DialogResult.OK; });
+            answer.Start();
+            // The launcher (985) gives no address: the start on load fails, says so, and the form stays open.
+            Form form = Open(985);
+            for (DateTime end = DateTime.Now.AddSeconds(20); messages == 0 && DateTime.Now < end; Thread.Sleep(20)) Application.DoEvents();
+            Assert.False(form.IsDisposed);
+            // The form has no address box: its caller's address and file are set as its constructor stores them.
+            typeof(FileDownloader.DownloadForm).GetField("firstArgument", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, server.Url + "setup.bin");
+            typeof(FileDownloader.DownloadForm).GetField("secondArgument", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, target);
+            Field<Button>(form, "actionButton").PerformClick();
             WaitClosed(form);
         }
+        Assert.NotEqual(0, messages);
         Assert.Equal(content, File.ReadAllBytes(target));
         Assert.False(File.Exists(target + "S6366"));
         Assert.False(File.Exists(target + "S6380"));

@@ -42,9 +42,14 @@ public class R56Tests : IDisposable
         return path;
     }
 
-    private static TreeViewEditor.TreeEditorForm OpenEditor(Control target)
+    /// <summary>The filter tree pops up under the property writer's (704) selection box when it is clicked, on the box's text.</summary>
+    private static TreeViewEditor.TreeEditorForm OpenEditor(string text, out ComboBox box)
     {
-        return new TreeViewEditor.TreeEditorForm(ref target);
+        Form writer = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(704, false);
+        box = Field<ComboBox>(writer, "selectionControl");
+        box.Text = text;
+        LauncherTests.Invoke(writer, "SelectionControl_Click", box, EventArgs.Empty);
+        return Field<TreeViewEditor.TreeEditorForm>(writer, "treeEditorForm");
     }
 
     private static TreeView TreeOf(Form form) => form.Controls.OfType<TreeView>().Single();
@@ -53,18 +58,17 @@ public class R56Tests : IDisposable
     public void Tree_editor_imports_a_filter_file_saves_it_and_a_click_on_a_file_fills_the_calling_box()
     {
         new TreeInfo.TreeViewSeri().SaveTVData(new TreeView(), SavedTree);
-        TextBox box = new TextBox();
-        OpenEditor(box).ImportFilterFile(WriteFilterFile());
+        OpenEditor("", out ComboBox box).ImportFilterFile(WriteFilterFile());
+        box.FindForm().Close();
 
-        // A new editor loads the saved tree: one root (the file's name), filters, their files.
-        TreeViewEditor.TreeEditorForm editor = OpenEditor(box);
+        // The writer's next popup loads the saved tree: one root (the file's name), filters, their files; the box's text is selected.
+        TreeViewEditor.TreeEditorForm editor = OpenEditor("b.cpp", out box);
         TreeView tree = TreeOf(editor);
         Assert.Equal("Tools", tree.Nodes.Cast<TreeNode>().Single().Text);
         Assert.Equal(new[] { "Src", "Doc" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
         Assert.Equal(new[] { "a.cpp", "b.cpp" }, tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
 
-        editor.Show();
-        editor.SelectNodeByText("b.cpp");
+        box.Text = "";
         TreeNode picked = tree.SelectedNode;
         Assert.Equal("b.cpp", picked.Text);
         LauncherTests.Invoke(editor, "TreeView_MouseUp", tree, new MouseEventArgs(MouseButtons.Left, 1, picked.Bounds.X + 2, picked.Bounds.Y + 2, 0));
@@ -76,8 +80,7 @@ public class R56Tests : IDisposable
     public void Tree_editor_selects_only_file_entries_and_moves_stop_at_the_ends()
     {
         new TreeInfo.TreeViewSeri().SaveTVData(new TreeView(), SavedTree);
-        TextBox box = new TextBox();
-        TreeViewEditor.TreeEditorForm editor = OpenEditor(box);
+        TreeViewEditor.TreeEditorForm editor = OpenEditor("", out _);
         editor.ImportFilterFile(WriteFilterFile());
         TreeView tree = TreeOf(editor);
 

@@ -190,6 +190,12 @@ namespace ProcessMonitor.Utilities
             { 970, () => new Se4J1wF8Zp697fGdWbW.PanelLayoutForm(null) },
             { 971, () => new App.Forms3.SettingsForm() },
             { 975, () => new App.Resources.CanvasForm() },
+            { 980, () => { DataGridView grid = new DataGridView(); grid.Columns.Add(new DataGridViewTextBoxColumn()); return new GridRowCopy.RowCopyForm(new List<int>(), ref grid, ""); } },
+            { 981, () => { DataGridView grid = new DataGridView(); grid.Columns.Add(new DataGridViewTextBoxColumn()); return new GridTooltips.TooltipComparisonForm(new List<int>(), ref grid, ""); } },
+            { 982, () => { TextBox target = new TextBox(); return new DropFileLoader.FileDropForm(ref target); } },
+            { 983, () => { TextBox target = new TextBox(); return new FileDropForms.FileListForm(ref target); } },
+            { 984, () => { TextBox target = new TextBox(); return new FileListEditor.ListEditorForm(ref target); } },
+            { 985, () => new FileDownloader.DownloadForm("", "", "") },
         };
 
         /// <summary>Forms opened through the table and not yet closed.</summary>
