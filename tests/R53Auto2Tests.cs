@@ -83,6 +83,41 @@ public class R53Auto2Tests
     }
 
     [Fact]
+    public void HelixBuilder_Build_MakesANewPartWithTheHelixAndSweepOfTheEnteredValues_NoTurnsIsRefused()
+    {
+        string folder = NewFolder();
+        PartDocument seed = ActivePart(folder, "seed.sldprt");
+        using (Form form = (Form)AppMonitor.FindOrCreateForm(936, false))
+        {
+            form.Show();
+            // Pitch 4 mm, base 20 mm, wire 2 mm; first no turns: a message, nothing built.
+            Field<TextBox>(form, "controlSlot044").Text = "4";
+            Field<TextBox>(form, "controlSlot046").Text = "0";
+            Field<TextBox>(form, "controlSlot037").Text = "20";
+            Field<TextBox>(form, "controlSlot042").Text = "2";
+            Button build = (Button)form.Controls.Find("buildButton", true)[0];
+            List<string> seen = new List<string>();
+            Timer answer = AnswerDialogs(seen);
+            build.PerformClick();
+            answer.Stop();
+            Assert.Equal(new[] { "S28422|S1670" }, seen);
+            Assert.Same(seed, app.Active);
+            // Six turns: the first mode's steps build a new part: helix (height 6 x 4 mm, pitch 4 mm, 6 turns), sweep, table.
+            Field<TextBox>(form, "controlSlot046").Text = "6";
+            build.PerformClick();
+            SwDocument part = (SwDocument)app.Active;
+            Assert.NotSame(seed, part);
+            Assert.Equal(new[] { 0.024, 0.004, 6d }, part.HelixValues.Single().Select(v => Math.Round(v, 6)));
+            part.SaveAs(Path.Combine(folder, "coil.sldprt"));
+            string xml = File.ReadAllText(Path.Combine(folder, "coil.sldprt"));
+            foreach (string type in new[] { "Helix", "ProjectedCurve", "RefPlane", "CompositeCurve", "ProtrusionSwept" }) Assert.Contains("\"" + type + "\"", xml);
+            Assert.EndsWith("S38048", part.InsertedObjects.Single());
+            // The inserted table text: the grid rows (hidden separators run on placeholders).
+            Assert.Contains("input3", File.ReadAllText(part.InsertedObjects.Single()));
+        }
+    }
+
+    [Fact]
     public void HelixBuilder2_BeforeVersion2012_OffersOnlyTheLegacyStyle_LaterEveryStyle()
     {
         int year = PptAuthorTools.PresentationAddin.BaseYear;

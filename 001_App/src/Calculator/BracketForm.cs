@@ -1,9 +1,10 @@
 using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 
-namespace Calculator
+// A piece of the helix builder SolidWorksAutomation.MainForm (its build) under another name; joined to it.
+namespace SolidWorksAutomation
 {
-    internal partial class BracketForm : Form
+    internal partial class MainForm : Form
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal bool TryBuildModel()

@@ -6,13 +6,21 @@ namespace SolidWorksAutomation
 {
     // Layout and the missing members of the helix builder, written from the form's fields, its handlers and its
     // constructor: three mode radios with their preview picture, two value/option pairs, the toggle pair with its
-    // dependent boxes, the read-only pair, the input boxes and the values grid. Its build/calculate handlers are in no file.
+    // dependent boxes, the read-only pair, the input boxes, the build button and the values grid.
     partial class MainForm
     {
         private static void RegisterForm(object form) => ProcessMonitor.Utilities.AppMonitor.RegisterForm(form, true);
 
-        /// <summary>Inferred: redraws the preview picture.</summary>
-        private void UpdatePreview(bool force) => splashPicture.Invalidate();
+        /// <summary>Inferred (Recalculate of the form's copies): reads the entered pitch, turns, base and wire size (mm), lists
+        /// them in the values grid and redraws the preview.</summary>
+        private void UpdatePreview(bool force)
+        {
+            Result = ParseDouble(GetText(controlSlot044)); Depth = ParseDouble(GetText(controlSlot046));
+            Base = ParseDouble(GetText(controlSlot037)); thickness = ParseDouble(GetText(controlSlot042));
+            ClearGridRows(GetGridRows(ControlSlot056));
+            foreach (Control box in new Control[] { controlSlot044, controlSlot046, controlSlot037, controlSlot042 }) ControlSlot056.Rows.Add(box.Name, box.Text);
+            splashPicture.Invalidate();
+        }
 
         private void InitializeComponent()
         {
@@ -23,8 +31,9 @@ namespace SolidWorksAutomation
             RadioButton Radio(string text, EventHandler handler, int row, bool check = false) { var r = new RadioButton { AutoSize = true, Text = text, Location = new Point(0, row * 24), TabStop = true, Checked = check }; if (handler != null) r.CheckedChanged += handler; group.Controls.Add(r); return r; }
             TextBox Box(string name, int x) { var t = new TextBox { Name = name, Location = new Point(x, y - 24), Size = new Size(100, 20) }; Controls.Add(t); return t; }
             Group(3); firstModeRadio = Radio((string)textSlot000, OnModeChanged, 0, true); secondModeRadio = Radio((string)textSlot001, OnModeChanged, 1); thirdModeRadio = Radio((string)textSlot002, OnModeChanged, 2);
-            Group(1); primaryOptionRadio = Radio((string)textSlot003, null, 0); group.Controls.Add(primaryValueBox = new TextBox { Name = "primaryValueBox", Location = new Point(188, 0), Size = new Size(100, 20) });
-            Group(1); secondaryOptionRadio = Radio((string)textSlot004, null, 0); group.Controls.Add(secondaryValueBox = new TextBox { Name = "secondaryValueBox", Location = new Point(188, 0), Size = new Size(100, 20) });
+            // Each pair is two radios (as the second builder's pairs): the disabled one and its checked partner.
+            Group(1); primaryOptionRadio = Radio((string)textSlot003, null, 0); primaryValueBox = Radio((string)textSlot017, null, 0); primaryValueBox.Left = 188;
+            Group(1); secondaryOptionRadio = Radio((string)textSlot004, null, 0); secondaryValueBox = Radio((string)textSlot018, null, 0); secondaryValueBox.Left = 188;
             var toggles = new Panel { Location = new Point(12, y), Size = new Size(320, 52) };
             firstToggleRadio = new RadioButton { AutoSize = true, Text = (string)textSlot005, Location = new Point(0, 2), Checked = true };
             secondToggleRadio = new RadioButton { AutoSize = true, Text = (string)textSlot006, Location = new Point(0, 28) };
@@ -43,6 +52,8 @@ namespace SolidWorksAutomation
             y += 4; focusTarget = controlSlot037;
             lockedControl = new Button { Text = (string)textSlot010, Location = new Point(12, y), Size = new Size(120, 26), UseVisualStyleBackColor = true };
             notePanel = new Label { AutoSize = true, ForeColor = Color.Red, Text = (string)textSlot011, Location = new Point(140, y + 6), Visible = false };
+            Button build = new Button { Name = "buildButton", Text = (string)textSlot019, Location = new Point(12, y + 30), Size = new Size(120, 26), UseVisualStyleBackColor = true };
+            build.Click += OnCalculateClicked; controlSlot035 = build; Controls.Add(build); y += 30;
             splashPicture = new PictureBox { Location = new Point(340, 12), Size = new Size(260, 220), SizeMode = PictureBoxSizeMode.Zoom, TabStop = false };
             splashPicture.MouseMove += OnPreviewMouseMove;
             ControlSlot056 = new DataGridView { Location = new Point(340, 240), Size = new Size(260, 180), AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false, BackgroundColor = Color.AliceBlue };

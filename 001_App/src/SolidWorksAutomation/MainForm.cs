@@ -130,9 +130,9 @@ namespace SolidWorksAutomation
         private object controlSlot118;
         private TextBox controlSlot119;
         private CheckBox readOnlyCheckBox;
-        private TextBox primaryValueBox;
+        private RadioButton primaryValueBox;
         private RadioButton primaryOptionRadio;
-        private TextBox secondaryValueBox;
+        private RadioButton secondaryValueBox;
         private RadioButton secondaryOptionRadio;
         private RadioButton thirdModeRadio;
         private RadioButton secondModeRadio;
@@ -1140,6 +1140,26 @@ namespace SolidWorksAutomation
         internal static object GetActiveDocument()
         {
             return ApplicationLocator.AppHost.cU6GbrvgbT();
+        }
+
+        internal static object GetModelExtension(object model)
+        {
+            return ApplicationLocator.AppHost.o98gdeqqEX(model);
+        }
+
+        internal static bool SelectSketchEntity(object helper, object model, object name, bool append, int mark)
+        {
+            return ((SolidWorksAutomation2.DrawingFeatureHelper)helper).Xy3E1jr4HB((SolidWorks.Interop.sldworks.IModelDoc2)model, (string)name, append, mark);
+        }
+
+        internal static object GetHandledRows(object reader, object grid)
+        {
+            return ((GridFormatting.CellReader)reader).EhJE9yllqSh((DataGridView)grid);
+        }
+
+        internal static bool ReadTextFile(object formatter, object path, object text, object encoding)
+        {
+            return ((Formatting2.NumberFormatter)formatter).HffRGOcygDB((string)path, (string)text, (System.Text.Encoding)encoding);
         }
 
 

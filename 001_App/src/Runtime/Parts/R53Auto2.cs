@@ -48,3 +48,44 @@ namespace Factories
         internal static string GetDataFolder() { return AppStorage.UserDataStore.GetDataFilePath(); }
     }
 }
+
+// Members the helix builder's build (SolidWorksAutomation.MainForm with its piece Calculator/BracketForm.cs) calls and no file
+// holds, written from their callers: a new document from a template ("" = a new part), a plane selected by name, the values
+// grid as text, a text file (over)written.
+namespace ApplicationLocator
+{
+    internal static partial class AppHost
+    {
+        internal static object o98gdeqqEX(object template)
+        {
+            return (string)template == "" ? GetSldWorks().NewPart() : GetSldWorks().NewDocument((string)template, 0, 0d, 0d);
+        }
+    }
+}
+
+namespace SolidWorksAutomation2
+{
+    internal partial class DrawingFeatureHelper
+    {
+        internal bool Xy3E1jr4HB(SolidWorks.Interop.sldworks.IModelDoc2 model, string name, bool append, int mark)
+        {
+            return model != null && model.Extension.SelectByID2(name, "PLANE", 0d, 0d, 0d, append, mark, null, 0);
+        }
+    }
+}
+
+namespace GridFormatting
+{
+    internal partial class CellReader
+    {
+        internal string EhJE9yllqSh(System.Windows.Forms.DataGridView grid) => new App.GridHelpers.GridHelper().FormatGridAsText(grid);
+    }
+}
+
+namespace Formatting2
+{
+    internal partial class NumberFormatter
+    {
+        internal bool HffRGOcygDB(string path, string text, System.Text.Encoding encoding) => ValueComparison.TextFileHelper.WriteTextInternal(path, text, encoding, false);
+    }
+}
