@@ -1,5 +1,5 @@
 // Tests of the R3-C jobs: FeatureCleanup.MainForm (id 600), ModelDocToolbar.ToolbarForm (id 601),
-// FaceAreaTool.FaceAreaForm (id 640) and ModelExportApp.ModelExportForm (id 603) on stand-in
+// FaceAreaTool.FaceAreaForm (id 640), ModelExportApp.ModelExportForm (id 603) and FeatureSuppression2.MainForm (id 604) on stand-in
 // documents, and the rules the model-export job rests on (FeatureReport.ModelReport, HoleWizardExport). The feature types FeatureCleanup
 // deletes are hidden texts: they run on their placeholders (S80508, S80474).
 using System;
@@ -266,6 +266,72 @@ public class R3CTests
             Form settings = Application.OpenForms.Cast<Form>().Last();
             Assert.IsType<SettingsApp.MainForm>(settings);
             settings.Close();
+        }
+    }
+    // FeatureScanner's looked-for feature type is a hidden text: the run works on its placeholder (S322288).
+    private PartDocument SheetMetalPart(string path, bool suppressOption, bool unsuppressOption)
+    {
+        AppStorage.UserDataStore.SetFlag0(suppressOption);
+        AppStorage.UserDataStore.SetFlag1(unsuppressOption);
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        PartDocument part = new PartDocument(app, path);
+        part.AddFeature("Sheet-Metal1", "SheetMetal");
+        part.AddFeature("Form1", "S322288").Suppressed = unsuppressOption;
+        part.AddFeature("Boss1", "Extrusion");
+        part.Bodies.Add(new SwBody("Body1") { SheetMetal = true });
+        Assert.True(part.SaveAs(path));
+        app.Documents.Add(part);
+        app.Active = part;
+        return part;
+    }
+
+    [Fact]
+    public void FeatureSuppression2_Run_SuppressesTheScannedFeatures_AndExportsTheSheetMetalToDwg()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "r3c-suppress.sldprt"), dwg = Path.ChangeExtension(path, ".DWG");
+        File.Delete(dwg);
+        PartDocument part = SheetMetalPart(path, true, false);
+        using (Form form = (Form)AppMonitor.FindOrCreateForm(604, false))
+        {
+            Field<Button>(form, "control08").PerformClick();
+            Assert.Equal(new[] { "Form1", dwg }, Field<TextBox>(form, "control07").Lines);
+        }
+        // The scanned feature is suppressed; saved and read back, the document keeps it so.
+        Assert.True(part.Save());
+        Assert.Equal(new[] { false, true, false }, SwDocument.Load(app, path).Features.Select(f => f.Suppressed).ToArray());
+        // The stand-in export names the model and the option code (1 + 2048 from version 22 on).
+        string text = File.ReadAllText(dwg);
+        Assert.Contains(path, text);
+        Assert.Contains("ACTION 1 OPTIONS 2049", text);
+        File.Delete(dwg);
+        File.Delete(path);
+    }
+
+    [Fact]
+    public void FeatureSuppression2_Run_UnsuppressOption_UnsuppressesTheScannedFeature()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "r3c-unsuppress.sldprt");
+        PartDocument part = SheetMetalPart(path, false, true);
+        part.Bodies.Clear();
+        using (Form form = (Form)AppMonitor.FindOrCreateForm(604, false))
+        {
+            Field<Button>(form, "control08").PerformClick();
+            // No sheet-metal body: nothing is exported, only the feature line is shown.
+            Assert.Equal(new[] { "Form1" }, Field<TextBox>(form, "control07").Lines);
+        }
+        Assert.False(part.Features[1].Suppressed);
+        File.Delete(path);
+    }
+
+    [Fact]
+    public void FeatureSuppression2_Run_WithADrawingActive_ShowsTheMessageLineOnly()
+    {
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        app.Active = new DrawingDocument(app, "/tmp/r3c-sheet.slddrw");
+        using (Form form = (Form)AppMonitor.FindOrCreateForm(604, false))
+        {
+            Field<Button>(form, "control08").PerformClick();
+            Assert.Equal(new[] { "S399148" }, Field<TextBox>(form, "control07").Lines);
         }
     }
 }

@@ -16,6 +16,7 @@ using Bootstrap2;
 using DiagnosticsLogging;
 using DrawingDocs;
 using DrawingLayout;
+using DwgExport;
 using EmbeddedResources;
 using FeatureSuppression;
 using FeatureTreeScanner;
@@ -149,7 +150,7 @@ namespace FeatureSuppression2
         Button control05;
         Button control06;
         TextBox control07;
-        object control08;
+        Button control08;
         GroupBox optionsPanel;
         object control09;
         CheckBox exportOptionControl;
@@ -990,6 +991,22 @@ namespace FeatureSuppression2
         )
         {
             ((SlideExporter)exporter).WriteCellLine((string)text);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool ProcessFeatureSuppression(
+            object exporter,
+            object model,
+            object feature,
+            object path,
+            object noteOptions
+        )
+        {
+            return ((DwgExporter)exporter).ExportFeatureToDwg(
+              (ModelDoc2)model,
+              (Feature)feature,
+              (string)path,
+              (ViewNoteExporter)noteOptions
+            );
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool EditSuppressModel(object model)
