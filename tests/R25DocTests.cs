@@ -175,4 +175,49 @@ public class R25DocTests : IDisposable
             File.Delete(ini);
         }
     }
+
+    // Clicks a link of the report window while a timer acts on the modal dialog it opens (on the dialog's own thread).
+    private static void ClickLink<T>(Form form, string handler, Action<T> onDialog) where T : Form
+    {
+        Timer timer = new Timer { Interval = 200 };
+        timer.Tick += (s, e) =>
+        {
+            T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+            if (dialog == null) return;
+            timer.Stop();
+            dialog.BeginInvoke((Action)(() => onDialog(dialog)));
+        };
+        timer.Start();
+        LinkLabel link = new LinkLabel();
+        Call(form, handler, link, new LinkLabelLinkClickedEventArgs(link.Links[0]));
+        timer.Stop();
+    }
+
+    // The dimension link opens the dimensioning options (mode 4); on OK its settings come back into the text box, one
+    // per line (the dialog's separator is a hidden text: S32070).
+    [Fact]
+    public void ReportMainForm_dimension_link_puts_the_chosen_dimension_settings_in_its_text_box()
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(921, false);
+        ClickLink<DimensionTool.DimensionForm>(form, "dimensionLink_LinkClicked", d =>
+        {
+            d.Controls.Find("layerInput", true).Single().Text = "DIMS";
+            ((Button)d.Controls.Find("okButton", true).Single()).PerformClick();
+        });
+        Assert.StartsWith("DIMS" + Environment.NewLine, ((TextBox)Field(form, "dimensionTextBox")).Text);
+    }
+
+    // The settings link opens the program's settings window; a value edited there is stored on OK.
+    [Fact]
+    public void ReportMainForm_settings_link_opens_the_settings_window_which_stores_an_edited_value()
+    {
+        SettingsStore.SettingsManager.SaveSetting("r25docKey", "old", false);
+        Form form = (Form)AppMonitor.FindOrCreateForm(921, false);
+        ClickLink<SettingsDialogs.SettingsForm>(form, "settingsLink_LinkClicked", d =>
+        {
+            d.SettingsGrid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "r25docKey").Cells[1].Value = "new";
+            d.OkButton.PerformClick();
+        });
+        Assert.Equal("new", ((System.Collections.Hashtable)SettingsStore.SettingsManager.GetSettingsTable())["r25docKey"]);
+    }
 }

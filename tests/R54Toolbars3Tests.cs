@@ -115,4 +115,44 @@ public class R54Toolbars3Tests : IDisposable
         }
         Assert.Single(Directory.GetFiles(dir));
     }
+
+    // The template buttons are disabled unlicensed, so the test calls the handler a left click reaches. The folder is the
+    // program folder + hidden names (S112432 + S112372) and counts as prepared with 10 files of the hidden pattern
+    // (placeholder S17400). Unprepared, the rebuild question is declined and nothing changes; prepared, the folder is added
+    // to the template locations (preference 29) after the hidden separator (S66404) and a message tells so.
+    [Fact]
+    public void TemplateButtonAddsItsPreparedFolderToTheTemplateLocations()
+    {
+        string folder = AppStorage.UserDataStore.GetExecutableFolder() + "S112432S112372";
+        app.SetUserPreferenceStringValue(29, "old");
+        MouseEventArgs left = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+        using (Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(964, false))
+        {
+            MethodInfo handler = form.GetType().GetMethod("TemplateButton1_MouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
+            Assert.Equal(1, ClosingMessages(() => handler.Invoke(form, new object[] { form, left })));
+            Assert.Equal("old", app.GetUserPreferenceStringValue(29));
+            try
+            {
+                for (int i = 0; i < 10; i++) { Directory.CreateDirectory(Path.Combine(folder, "t" + i)); File.WriteAllText(Path.Combine(folder, "t" + i, "S17400"), ""); }
+                Assert.Equal(1, ClosingMessages(() => handler.Invoke(form, new object[] { form, left })));
+                Assert.Equal("oldS66404" + folder, app.GetUserPreferenceStringValue(29));
+            }
+            finally { Directory.Delete(folder, true); }
+        }
+    }
+
+    // The "XLSX⇒SLDDRW" button runs the cut-list handler with its own tag (hidden text, placeholder S10674) as the name
+    // of the table template; no workbook is read. Without that template it says so and the drawing stays without a table.
+    [Fact]
+    public void XlsxButtonNeedsTheTemplateItsTagNames()
+    {
+        Open("frame.slddrw", 3, "<sheet name='Sheet1'><view name='Drawing View1' model='" + Weldment() + "' configuration='Default' /></sheet>");
+        using (Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(964, false))
+        {
+            Control button = form.Controls.Find("cutListButton3", true).Single();
+            Assert.Equal("S10674", button.Tag);
+            Assert.Equal(1, ClosingMessages(() => Call(form, "CutListButton_Click", button)));
+        }
+        Assert.Empty(((DrawingDocument)app.ActiveDoc).CurrentSheet.Views[0].Tables);
+    }
 }

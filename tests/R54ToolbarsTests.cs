@@ -102,4 +102,87 @@ public class R54ToolbarsTests : IDisposable
             Assert.Equal(247, pane.Width);
         }
     }
+
+    private static int ClosingMessages(Action action)
+    {
+        int closed = 0;
+        Timer closer = new Timer { Interval = 300 };
+        closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { closed++; f.Close(); } };
+        closer.Start();
+        try { action(); } finally { closer.Stop(); }
+        return closed;
+    }
+
+    // Toolbar.MainForm (400): its two document buttons open the program folder + a hidden name (placeholders S103778,
+    // S113004), run on stand-in documents put there; a missing one is named in a message and nothing opens.
+    [Fact]
+    public void ToolbarMainFormOpensItsTwoBundledDocuments()
+    {
+        string first = AppStorage.UserDataStore.GetExecutableFolder() + "S103778", second = AppStorage.UserDataStore.GetExecutableFolder() + "S113004";
+        try
+        {
+            using (var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(400, false))
+            {
+                Assert.Equal(1, ClosingMessages(() => Field<Button>(form, "control7").PerformClick()));
+                Assert.Null(app.ActiveDoc);
+                File.WriteAllText(first, "<document type='1'><configuration name='Default' /></document>");
+                File.WriteAllText(second, "<document type='2'><configuration name='Default' /></document>");
+                Field<Button>(form, "control7").PerformClick();
+                Assert.Equal(first, ((ModelDoc2)app.ActiveDoc).GetPathName());
+                Field<Button>(form, "control8").PerformClick();
+                Assert.Equal(second, ((ModelDoc2)app.ActiveDoc).GetPathName());
+            }
+        }
+        finally { File.Delete(first); File.Delete(second); }
+    }
+
+    // Its command link hands 51 to Authoring.ShellHelper.WriteIntegerLine, the help-topic opener (Workspace2.LogId, as
+    // SolidWorksToolbar.MainForm's help does with its own 42): the shell opens help/51.htm beside the program. The page
+    // here is a script the shell runs (no browser under Xvfb), so its mark tells what was opened.
+    [Fact]
+    public void ToolbarMainFormCommandLinkOpensHelpPage51()
+    {
+        string help = AppStorage.UserDataStore.GetExecutableFolder() + "help", mark = Path.Combine(dir, "opened");
+        Directory.CreateDirectory(help);
+        File.WriteAllText(Path.Combine(help, "51.htm"), "#!/bin/sh\necho 51 > " + mark + "\n");
+        System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(help, "51.htm")).WaitForExit();
+        try
+        {
+            using (var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(400, false))
+            {
+                LinkLabel link = Field<LinkLabel>(form, "control9");
+                Call(form, "CommandLink_LinkClicked", link, new LinkLabelLinkClickedEventArgs(link.Links[0]));
+            }
+            for (int i = 0; i < 50 && !File.Exists(mark); i++) System.Threading.Thread.Sleep(100);
+            Assert.Equal("51", File.ReadAllText(mark).Trim());
+        }
+        finally { Directory.Delete(help, true); }
+    }
+
+    // The delay (ms) and folder boxes show the stored settings (an empty folder shows the hidden default: S111162) and are
+    // stored on closing; DelaySeconds then gives seconds. A delay that is no number keeps the stored one.
+    [Fact]
+    public void ToolbarMainFormShowsAndStoresItsDelayAndFolder()
+    {
+        swtoolbar.Properties.Settings settings = swtoolbar.Properties.Settings.Default;
+        settings.BJ_ZWKC = 1500;
+        settings.BJ_ZWDao = "";
+        var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(400, false);
+        Assert.Equal("1500", Field<TextBox>(form, "delayTextBox").Text);
+        Assert.Equal("S111162", Field<TextBox>(form, "pathTextBox").Text);
+        Field<TextBox>(form, "delayTextBox").Text = "250";
+        Field<TextBox>(form, "pathTextBox").Text = dir;
+        form.Close();
+        Assert.Equal(250, settings.BJ_ZWKC);
+        Assert.Equal(dir, settings.BJ_ZWDao);
+        Toolbar.MainForm.CachedDelay = -1.0;
+        Assert.Equal(0.25, Toolbar.MainForm.DelaySeconds());
+        form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(400, false);
+        Field<TextBox>(form, "delayTextBox").Text = "soon";
+        Field<TextBox>(form, "pathTextBox").Text = "elsewhere";
+        form.Close();
+        Assert.Equal(250, settings.BJ_ZWKC);
+        Assert.Equal("elsewhere", settings.BJ_ZWDao);
+        Toolbar.MainForm.CachedDelay = -1.0;
+    }
 }

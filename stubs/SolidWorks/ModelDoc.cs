@@ -75,10 +75,12 @@ namespace SolidWorks.Interop.sldworks
         /// <summary>Reads a document file; an empty file is a new document of its extension's type.</summary>
         public static SwDocument Load(SldWorksApplication app, string path)
         {
-            SwDocument doc = Create(app, TypeOf(path), path);
-            if (new FileInfo(path).Length > 0)
+            XElement xml = new FileInfo(path).Length > 0 ? XElement.Load(path) : null;
+            // A name without a document extension (a bundled file under a hidden name) is typed by its saved type.
+            SwDocument doc = Create(app, TypeOf(path) == 0 && xml != null ? (int?)xml.Attribute("type") ?? 0 : TypeOf(path), path);
+            if (xml != null)
             {
-                doc.ReadXml(XElement.Load(path));
+                doc.ReadXml(xml);
             }
             return doc;
         }

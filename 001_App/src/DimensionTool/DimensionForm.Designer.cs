@@ -39,7 +39,7 @@ internal partial class DimensionForm
 		page2.Controls.AddRange(new Control[] { (Control)colorCombo2, (Control)colorButton2, (Control)colorCombo3, (Control)colorButton3, (Control)optionCheck, (Control)dimensionsCheck, (Control)labelsCheck, (Control)settingControl2, (Control)namesRadio });
 		unitPanel.Controls.AddRange(new Control[] { (Control)unitRadio0, (Control)unitRadio1, (Control)unitRadio4 });
 		page2.Controls.Add(unitPanel);
-		Button okButton = new Button { Name = "okButton", Text = (string)text14, Left = 120, Top = 240 };
+		Button okButton = new Button { Name = "okButton", Text = (string)text14, Left = 120, Top = 240, DialogResult = DialogResult.OK };
 		Button cancelButton = new Button { Name = "cancelButton", Text = (string)text15, Left = 210, Top = 240 };
 		okButton.Click += OkButton_Click;
 		cancelButton.Click += CancelButton_Click;
