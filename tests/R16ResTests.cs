@@ -1,12 +1,13 @@
 // Tests of App.Resources.CanvasForm (id 975), the gear-pair designer: opened as the launcher opens it, its fields are
-// filled, its build button makes a part in the stand-in host and its export menu writes the pair's rows; the mode
-// radios and the field rules are driven through its own handlers. Captions and property names are hidden texts:
-// they run on placeholders ("S" + id).
+// filled, its build button makes a part in the stand-in host (read back from its saved XML) and its export menu writes
+// the pair's rows; the mode radios and the field rules are driven through its own handlers. Captions and property names
+// are hidden texts: they run on placeholders ("S" + id).
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
+using System.Xml.Linq;
 using System.Windows.Forms;
 using ProcessMonitor.Utilities;
 using SolidWorks.Interop.sldworks;
@@ -78,13 +79,22 @@ public class R16ResTests : IDisposable
         Assert.Equal(1, ((IModelDoc2)part).GetType());
         Assert.Contains("S116256", part.NewTitle);
         Assert.Contains("20", part.NewTitle);
-        string[] types = part.AllFeatures().Select(f => f.TypeName).ToArray();
-        Assert.Contains("ProfileFeature", types);
-        // The blank is sketched and extruded; the stand-in's AddDimension2 answers no display dimension, so the run
-        // stops at the first radius dimension of the tooth sketch (its error message is closed by the timer).
-        Assert.Contains("Extrusion", types);
-        Assert.NotNull(part.OpenSketch);
-        Assert.True(part.OpenSketch.Segments.Count >= 5);
+        // The built part, saved and read back: blank sketch and extrusion, the tooth sketch with its four circle
+        // dimensions (diameters: tip 2 * (20 + 2) = 44 mm, root 2 * (20 - 2.5) = 35 mm, pitch 2 * 20 = 40 mm), the tooth
+        // gap cut, its circular pattern and the pair's properties (tooth count 20).
+        string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "gear975.sldprt");
+        Assert.True(part.SaveAs(path));
+        XElement saved = XElement.Load(path);
+        System.IO.File.Delete(path);
+        Assert.Equal(new[] { "ProfileFeature", "Extrusion", "ProfileFeature", "Cut", "CircularPattern" },
+            saved.Elements("feature").Select(f => (string)f.Attribute("type")));
+        Dictionary<string, double> dimensions = saved.Elements("feature").ElementAt(2).Elements("dimension")
+            .ToDictionary(d => (string)d.Attribute("name"), d => (double)d.Attribute("value"));
+        Assert.Equal(new[] { "S116408", "S116416", "S116424", "S116432" }, dimensions.Keys);
+        Assert.Equal(0.044, dimensions["S116416"], 9);
+        Assert.Equal(0.035, dimensions["S116424"], 9);
+        Assert.Equal(0.040, dimensions["S116432"], 9);
+        Assert.Equal("20", (string)saved.Elements("property").Single(e => (string)e.Attribute("name") == "S32480").Attribute("value"));
     }
 
     [Fact]

@@ -1,8 +1,9 @@
 // Stand-in for SolidWorks sketching and cuts (R5-4 members, swtoolbar.hole1): a sketch opened on the document with
-// InsertSketch, circles drawn in it (SketchArc), their relations and dimensions kept as plain lists, and FeatureCut2
-// making a "Cut" feature of the open sketch (the sketch and its circles stay on the feature, with the blind depth as
-// D1). Sketch items, faces and components select into the document's selection. The view's mouse also raises the
-// left-button-up event. RunCommand records the command ids it is given; no geometry is cut.
+// InsertSketch, circles drawn in it (SketchArc), their relations kept as a list and their dimensions as display
+// dimensions that go onto the sketch's feature when it closes, and FeatureCut2 making a "Cut" feature of the open sketch
+// (the sketch and its circles stay on the feature, with the blind depth as D1). Sketch items, faces and components
+// select into the document's selection. The view's mouse also raises the left-button-up event. RunCommand records the
+// command ids it is given; no geometry is cut.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -52,6 +53,8 @@ namespace SolidWorks.Interop.sldworks
         public readonly List<string> Relations = new List<string>();
         /// <summary>Values (metres) of the dimensions added to the sketch.</summary>
         public readonly List<double> DimensionValues = new List<double>();
+        /// <summary>The display dimensions added to the sketch; they go onto its feature when the sketch closes.</summary>
+        public readonly List<SwDisplayDimension> Dimensions = new List<SwDisplayDimension>();
     }
 
     public partial interface IEntity
@@ -111,7 +114,9 @@ namespace SolidWorks.Interop.sldworks
             if (OpenSketch.Segments.Count > 0)
             {
                 int number = AllFeatures().Count(f => f.TypeName == "ProfileFeature") + 1;
-                AddFeature("Sketch" + number, "ProfileFeature").Sketch = OpenSketch;
+                SwFeature feature = AddFeature("Sketch" + number, "ProfileFeature");
+                feature.Sketch = OpenSketch;
+                feature.Dimensions.AddRange(OpenSketch.Dimensions);
             }
             OpenSketch = null;
         }
@@ -127,13 +132,23 @@ namespace SolidWorks.Interop.sldworks
             return arc;
         }
 
-        /// <summary>Dimensions the last circle of the open sketch (its diameter); null without one.</summary>
+        /// <summary>
+        /// Dimensions the last selected segment of the open sketch, else its last circle: a circle by its diameter, a
+        /// line by its length. Answers the display dimension ("D" + number, owned by the sketch's coming feature
+        /// "Sketch" + number); null without an open sketch or such a segment.
+        /// </summary>
         public object AddDimension2(double X, double Y, double Z)
         {
-            SwSketchArc arc = OpenSketch?.Segments.OfType<SwSketchArc>().LastOrDefault();
-            if (arc == null) return null;
-            OpenSketch.DimensionValues.Add(arc.GetRadius() * 2);
-            return null;
+            if (OpenSketch == null) return null;
+            SwSketchSegment segment = Selection.Objects.OfType<SwSketchSegment>().LastOrDefault(s => s.Sketch == OpenSketch)
+                ?? OpenSketch.Segments.OfType<SwSketchArc>().LastOrDefault();
+            if (segment == null) return null;
+            double value = segment is SwSketchArc arc ? arc.GetRadius() * 2 : segment.GetLength();
+            OpenSketch.DimensionValues.Add(value);
+            int number = AllFeatures().Count(f => f.TypeName == "ProfileFeature") + 1;
+            SwDisplayDimension dimension = new SwDisplayDimension(OpenSketch.Dimensions, new SwDimension("D" + (OpenSketch.Dimensions.Count + 1), "Sketch" + number, value));
+            OpenSketch.Dimensions.Add(dimension);
+            return dimension;
         }
 
         public void SketchAddConstraints(string IdStr) { OpenSketch?.Relations.Add(IdStr); }
