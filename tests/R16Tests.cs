@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -142,5 +143,41 @@ public class R16Tests : IDisposable
         {
             Directory.Delete(dir, true);
         }
+    }
+
+    // The QR code form (976) encodes its link address, a hidden text: here its placeholder "S389336".
+    [Fact]
+    public void Qr_code_form_shows_the_code_of_its_link_text_at_the_smallest_version()
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(976, false);
+        Bitmap image = (Bitmap)Field<PictureBox>(form, "qrPictureBox").Image;
+        // Version 5: 37 modules + 2 x 4 quiet-zone modules, 4 px each.
+        Assert.Equal(new Size(180, 180), image.Size);
+        Assert.Equal(Color.Black.ToArgb(), image.GetPixel(16, 16).ToArgb());
+        Assert.Equal("S389336", Field<LinkLabel>(form, "linkLabel").Text);
+    }
+
+    [Fact]
+    public void Qr_code_form_steps_up_the_version_until_the_text_fits_and_gives_none_past_version_8()
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(976, false);
+        MethodInfo encode = form.GetType().GetMethod("EncodeImage", BindingFlags.NonPublic | BindingFlags.Instance);
+        // Level Q holds 60 bytes at version 5 and 108 at version 8.
+        Assert.Equal(228, ((Image)encode.Invoke(form, new object[] { new string('a', 100) })).Width);
+        Assert.Null(encode.Invoke(form, new object[] { new string('a', 109) }));
+        Assert.Null(encode.Invoke(form, new object[] { "  " }));
+    }
+
+    [Fact]
+    public void Qr_code_form_keeps_the_chosen_encoding_option()
+    {
+        swtoolbar.Properties.Settings.Default.QR_sEncoding = "";
+        Form form = (Form)AppMonitor.FindOrCreateForm(976, false);
+        Assert.True(Field<RadioButton>(form, "defaultOptionRadioButton").Checked);
+        Field<RadioButton>(form, "secondOptionRadioButton").Checked = true;
+        form.Close();
+        Assert.Equal("S452", swtoolbar.Properties.Settings.Default.QR_sEncoding);
+        form = (Form)AppMonitor.FindOrCreateForm(976, false);
+        Assert.True(Field<RadioButton>(form, "secondOptionRadioButton").Checked);
     }
 }

@@ -190,6 +190,7 @@ namespace ProcessMonitor.Utilities
             { 970, () => new Se4J1wF8Zp697fGdWbW.PanelLayoutForm(null) },
             { 971, () => new App.Forms3.SettingsForm() },
             { 975, () => new App.Resources.CanvasForm() },
+            { 976, () => new App.QrCode.QrCodeForm() },
         };
 
         /// <summary>Forms opened through the table and not yet closed.</summary>

@@ -7,7 +7,7 @@ using System.Text;
 
 namespace App.QrCode
 {
-    internal class QrCodeForm : Form
+    internal partial class QrCodeForm : Form
     {
         /// <summary>
         /// Controls are held as object and cast back inside the static helpers below. A field
