@@ -1,4 +1,4 @@
-// Tests of DrawingBatchTool.MainForm (id 926) DrawingExport.ExportForm (id 927) and FlatPatternExport.FlatPatternExportForm (id 928), the batch task over a file list: opened as the launcher opens it, stand-in
+// Tests of DrawingBatchTool.MainForm (id 926) DrawingExport.ExportForm (id 927, with DimensionTool.DimensionForm's run) and FlatPatternExport.FlatPatternExportForm (id 928), the batch task over a file list: opened as the launcher opens it, stand-in
 // documents are run through its run button and the map file / saved notes and result rows are read back. The map file's
 // suffix, the key separator and the failure marker are hidden texts: they run on placeholders. The tool splits paths at
 // '\', so the listed paths are written with backslashes (MONO_IOMAP=all maps them).
@@ -176,5 +176,20 @@ public class R22BatchTests : IDisposable
         Field<DrawingNotes.NoteBendHelper>(form, "bendHelper").Label = null;
         ClickClosingDialogs(Field<Button>(form, "startButton"));
         Assert.Single(Directory.GetFiles(dir));
+    }
+
+    [Fact]
+    public void ExportForm_dimensions_the_flat_pattern_view_through_the_dimension_form()
+    {
+        File.WriteAllText(FlatPart(), "<document type='1'><configuration name='Default' /><feature name='Flat-Pattern1' type='FlatPattern' />"
+            + "<body name='B' box='-0.05 -0.02 0 0.05 0.02 0.002' sheetMetal='true' /></document>");
+        Form form = OpenExportForm(FlatPart());
+        Field<TextBox>(form, "thirdPageControl5").Text = Path.Combine(dir, "a4.drwdot");
+        ((CheckBox)Field<object>(form, "secondPageControl14")).Checked = true;      // IsAutoFlip: the dimensioning run
+        ((CheckBox)Field<object>(form, "customOptionControl1")).Checked = false;    // IsAlternateEnabled off
+        ClickClosingDialogs(Field<Button>(form, "drawingButton"));
+        var values = System.Xml.Linq.XDocument.Load(Path.Combine(dir, "bracket.slddrw")).Descendants("dimension")
+            .Select(d => Math.Round((double)d.Attribute("value"), 6)).OrderBy(v => v);
+        Assert.Equal(new[] { 0.04, 0.1 }, values);
     }
 }

@@ -1,8 +1,9 @@
 // Tests of the R2-2 jobs that are in the build: the drafting-standard form (id 560), opened as the launcher opens it,
 // applied to a stand-in part written to a temp folder; the dimensioning options form (id 561) and the sheet list, PDF
 // export data and lookup table of DrawingExport.DrawingSheetExporter; the flat-pattern drawing form (id 562) and the
-// export options it opens (DrawingExport2), the option page DrawingExport.DrawingExportForm (id 563). Standard names,
-// the lookup table's key and index column names, dimension-name separators and the settings store's control tokens
+// export sequence of the form it opens (DrawingExport2: drawing + DXF of a sheet-metal part), the option page
+// DrawingExport.DrawingExportForm (id 563). Standard names, the lookup table's key and index column names,
+// dimension-name separators and the settings store's control tokens
 // are hidden texts: they run on placeholders.
 using System;
 using System.Collections;
@@ -332,5 +333,44 @@ public class R22Tests : IDisposable
         var feature = (SwFeature)part.FirstFeature();
         Assert.False(feature.Dimensions[0].MarkedForDrawing);
         Assert.True(feature.Dimensions[1].MarkedForDrawing);
+    }
+
+    private DrawingExport2.DrawingExportForm RunExportSequence(string partXml)
+    {
+        string path = Path.Combine(dir, "plate.sldprt");
+        File.WriteAllText(path, partXml);
+        int errors = 0, warnings = 0;
+        app.OpenDoc6(path, 1, 1, "", ref errors, ref warnings);
+        SolidWorksAutomation2.SolidWorksLauncher.SolidWorksApp = app;              // as the launcher's Main hands it on
+        var options = ExportOptions(FlatPatternForm());
+        // No control of this form picks the template (DrawingAutomation's template link fills its own exporter's).
+        Field<App.DrawingViews.ViewNoteExporter>(options, "viewNoteExporter").buffer = Path.Combine(dir, "a3.drwdot");
+        Field<RadioButton>(options, "option1RadioButton").Checked = true;          // the flat pattern as sheet metal
+        ((CheckBox)Field<Control>(options, "control23")).Checked = true;            // dimensions via the dimension form
+        options.Controls.OfType<Button>().Single().PerformClick();
+        return options;
+    }
+
+    [Fact]
+    public void ExportSequence_writes_the_dimensioned_flat_pattern_drawing_and_the_dxf_of_a_sheet_metal_part()
+    {
+        RunExportSequence("<document type='1'><configuration name='Default' /><feature name='Sheet-Metal1' type='SheetMetal' />"
+            + "<body name='B' box='-0.06 -0.03 0 0.06 0.03 0.002' sheetMetal='true' /></document>");
+
+        var saved = System.Xml.Linq.XDocument.Load(Path.Combine(dir, "plate.slddrw")).Descendants("view").Single();
+        Assert.Equal("true", (string)saved.Attribute("flatPattern"));
+        Assert.Equal(new[] { 0.06, 0.12 }, saved.Elements("dimension").Select(d => Math.Round((double)d.Attribute("value"), 6)).OrderBy(v => v));
+        string dxf = File.ReadAllText(Path.Combine(dir, "plate.dxf"));
+        Assert.Contains("ACTION 1 OPTIONS 0", dxf);
+        Assert.Contains("FEATURE Sheet-Metal1", dxf);
+    }
+
+    [Fact]
+    public void ExportSequence_skips_a_part_without_sheet_metal()
+    {
+        var options = RunExportSequence("<document type='1'><configuration name='Default' /><body name='B' box='0 0 0 0.1 0.1 0.1' /></document>");
+
+        Assert.Equal("plate.sldprt: no sheet-metal part", Field<SwToolbarApp.ToolbarForm>(options, "toolbarForm").OutputTextBox.Text);
+        Assert.Equal(new[] { "plate.sldprt" }, Directory.GetFiles(dir).Select(Path.GetFileName).ToArray());
     }
 }

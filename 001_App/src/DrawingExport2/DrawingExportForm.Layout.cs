@@ -1,12 +1,15 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using ProcessMonitor.Utilities;
+using SolidWorks.Interop.sldworks;
 
 namespace DrawingExport2
 {
 	// Layout of the form, written from its fields, the three persisted control groups and its handlers (the designer
-	// part was missing). Captions are the form's own hidden texts (text1..text36, text99..text106).
+	// part was missing). Captions are the form's own hidden texts (text1..text36, text99..text106). The run button and the
+	// export sequence it runs on the panel's documents (ExportDocument) were in no file either: written here (inferred).
 	internal partial class DrawingExportForm
 	{
 		private void InitializeComponent()
@@ -92,6 +95,9 @@ namespace DrawingExport2
 			aboutLink.LinkClicked += AboutLink_LinkClicked;
 			LinkLabel aboutPageLink = Link(this, text104, 372, 490);
 			aboutPageLink.LinkClicked += AboutPageLink_LinkClicked;
+			Button runButton = new Button { Text = text106, Location = new Point(500, 486), Size = new Size(120, 24) };
+			runButton.Click += RunButton_Click;
+			Controls.Add(runButton);
 
 			Controls.AddRange(new Control[] { drawingGroup, fileGroup, noteGroup, moreGroup });
 			ClientSize = new Size(632, 516);
@@ -116,6 +122,37 @@ namespace DrawingExport2
 			LinkLabel link = new LinkLabel { Text = text, Location = new Point(left, top), Size = new Size(110, 17) };
 			parent.Controls.Add(link);
 			return link;
+		}
+
+		/// <summary>Runs the export sequence on each document of the tool panel (the active one by default).</summary>
+		private void RunButton_Click(object sender, EventArgs e)
+		{
+			toolbarForm.ConfigureButton(drawingLog, (Button)sender, ExportDocument, null);
+		}
+
+		/// <summary>
+		/// The export sequence on one document (inferred): a sheet-metal part gets its flat-pattern drawing beside it
+		/// (dimensioned through the dimension form when the note box is ticked), then its flat pattern as DXF through
+		/// DwgExporter with the options of the file group (sheet metal with the option code, or the ticked views).
+		/// </summary>
+		private string ExportDocument(ModelDoc2 model, bool single)
+		{
+			Feature feature = sheetMetalHelper.GetCachedPathResult(model) ? sheetMetalHelper.FindLastFeatureNamed(model, "", false) : null;
+			if (feature == null)
+			{
+				return "no sheet-metal part";
+			}
+			viewNoteExporter.keepSelection = viewNoteExporter.forceRefresh = ((CheckBox)control23).Checked;
+			viewNoteExporter.depth = fileTypeRadioButton.Checked ? 3 : 1;
+			viewNoteExporter.sheetMetalOptions = (int)((NumericUpDown)control27).Value;
+			UpdateFileFilter();
+			if (textSegments == null)
+			{
+				textSegments = new System.Collections.Generic.List<AnnotationItems.TextSegment>();
+			}
+			string path = model.GetPathName();
+			CreateFlatPatternDrawing(model, Path.ChangeExtension(path, ".slddrw"));
+			return new DwgExport.DwgExporter(model).ExportFeatureToDwg(model, feature, Path.ChangeExtension(path, ".dxf"), viewNoteExporter) ? "" : "no DXF written";
 		}
 
 		/// <summary>Opens the program's about page: the about form of the id table (inferred).</summary>
