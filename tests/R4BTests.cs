@@ -2,7 +2,7 @@
 // PartsManagement.PartsForm (id 641), the parts-in-configurations table saved next to the program; OptionsDialog.MainForm
 // (id 642), the custom-property tool: values from the file name written as properties, the file saved under a name built
 // from a template, and the assembly's components numbered one property each (hidden texts run on their "S" + id placeholders).
-// SketchAutomation.MainForm (644) and ModelWizard.MainForm (643): version limits and option rules; SelectionWizard's
+// SketchAutomation.MainForm (644) and ModelWizard.MainForm (643): version limits, option rules, apply and export; SelectionWizard's
 // open-document dialog; SettingsDialogs.SettingsForm, the settings window the tool forms open.
 using System;
 using System.Collections.Generic;
@@ -289,8 +289,8 @@ public class R4BTests
         Assert.Null(inspector.FindComponent(assembly, null, "nut-2", false));
     }
 
-    // SketchAutomation.MainForm (id 644) and ModelWizard.MainForm (id 643): the generators' option rules. Their apply/export
-    // handlers are in no file, so the jobs that remain are the version limits, the template, lock, panel and logo choices.
+    // SketchAutomation.MainForm (id 644) and ModelWizard.MainForm (id 643): the generators' option rules, then their apply
+    // (grid rows pushed into the active part) and export (grid written as text) handlers.
     private static Form OpenGenerator(int id)
     {
         Form form = (Form)AppMonitor.FindOrCreateForm(id, false);
@@ -364,6 +364,75 @@ public class R4BTests
             Assert.False(Field<RadioButton>(form, "versionOption2").Enabled);
             Assert.True(Field<RadioButton>(form, "defaultRadio").Checked);
         }
+    }
+
+    // The generators' apply and export: the calculation that fills their grid is in no file, so the test gives the rows.
+    private static PartDocument GeneratorPart(Form form, out DataGridView grid)
+    {
+        PartDocument part = ActiveDocument("generated.sldprt", out string path);
+        part.AddFeature("Sketch1", "ProfileFeature").AddDimension("D1", 0.01);
+        grid = Field<DataGridView>(form, "control01");
+        grid.Rows.Add("D1@Sketch1", 12.5);
+        return part;
+    }
+
+    [Fact]
+    public void ModelWizard_ApplyDrivesTheActivePartsDimension_FitsTheView_HidesRefGeometry_ExportWritesTheGrid()
+    {
+        string csv = AppStorage.UserDataStore.GetExecutableFolder() + "S267034"; // file name: a hidden text (placeholder)
+        using (Form form = OpenGenerator(643))
+        {
+            PartDocument part = GeneratorPart(form, out DataGridView grid);
+            Field<Button>(form, "control03").PerformClick();
+            Field<Button>(form, "control03").PerformClick();
+            Assert.Equal(0.0125, ((IDimension)part.Parameter("D1@Sketch1")).SystemValue, 9);
+            Assert.Equal(new[] { "\"D1@Sketch1\" = 12.5" }, part.Equations);
+            Assert.Equal(2, part.ZoomToFitCount);
+            Assert.True(part.RefGeomHidden);
+            try
+            {
+                Field<Button>(form, "control04").PerformClick();
+                string text = File.ReadAllText(csv, System.Text.Encoding.UTF8);
+                Assert.Contains("D1@Sketch1", text);
+                Assert.Contains("12.5", text);
+            }
+            finally { File.Delete(csv); }
+        }
+    }
+
+    [Fact]
+    public void SketchGenerator_ApplyDrivesDimension_AddsCompositeCurve_HidesSketchesAndRefGeometry_Rebuilds_ExportWrites()
+    {
+        using (Form form = OpenGenerator(644))
+        {
+            PartDocument part = GeneratorPart(form, out DataGridView grid);
+            Field<Button>(form, "control04").PerformClick();
+            Assert.Equal(12.5, ((IDimension)part.Parameter("D1@Sketch1")).Value, 9);
+            Assert.NotNull(part.FindFeature("CompositeCurve1"));
+            Assert.True(part.SketchesHidden && part.RefGeomHidden);
+            Assert.Equal(1, part.RebuildCount);
+            string csv = AppStorage.UserDataStore.GetExecutableFolder() + "S267034";
+            try
+            {
+                Field<Button>(form, "control05").PerformClick();
+                Assert.Contains("12.5", File.ReadAllText(csv));
+            }
+            finally { File.Delete(csv); }
+        }
+    }
+
+    [Fact]
+    public void SketchGenerator_NoActiveDocument_ShowsItsMessage_AndStops()
+    {
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        app.Active = null;
+        List<string> seen = new List<string>();
+        using (Form form = OpenGenerator(644))
+        using (Timer answer = AnswerDialogs(seen, DialogResult.OK))
+        {
+            Field<Button>(form, "control04").PerformClick();
+        }
+        Assert.Equal(new[] { "|S266818" }, seen); // the message is a hidden text (placeholder)
     }
 
     [Fact]

@@ -229,7 +229,9 @@ namespace SolidWorks.Interop.sldworks
         public void ViewDisplayShaded() => DisplayMode = 4;
         public void ViewZoomToSelection() { }
         public void ViewZoomin() { }
-        public void ViewZoomtofit2() { }
+        /// <summary>How often the view was zoomed to fit (the stand-in has no view to fit).</summary>
+        public int ZoomToFitCount { get; private set; }
+        public void ViewZoomtofit2() => ZoomToFitCount++;
         public void GraphicsRedraw2() { }
 
         /// <summary>Writes the features, equations and the type's own content (components, bodies, sheets) into root.</summary>

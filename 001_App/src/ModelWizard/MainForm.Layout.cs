@@ -5,7 +5,8 @@ using System.Windows.Forms;
 namespace ModelWizard
 {
     // Written layout (the designer part is in no file): built from the fields GetPanelControls,
-    // ApplyVersionLimits and the handlers use, with the captions the field initializers read.
+    // ApplyVersionLimits and the handlers use, with the captions the field initializers read; the apply and export
+    // buttons start the handlers of MainForm.Apply.cs.
     internal partial class MainForm
     {
         private void InitializeComponent()
@@ -36,13 +37,17 @@ namespace ModelWizard
             logoPicture = picture;
             Label hint = new Label { Name = "lblHint", Text = (string)text18, Location = new Point(270, 320), AutoSize = true, ForeColor = Color.Blue, Visible = false };
             control19 = hint;
+            Button apply = new Button { Name = "btnApply", Text = (string)text19, Location = new Point(270, 340), Size = new Size(160, 26) };
+            Button export = new Button { Name = "btnExport", Text = (string)text20, Location = new Point(440, 340), Size = new Size(160, 26) };
+            apply.Click += OnApplyClick; export.Click += OnExportClick;
+            control03 = apply; control04 = export;
             standard.CheckedChanged += OnOptionChanged; newer1.CheckedChanged += OnOptionChanged; newer2.CheckedChanged += OnOptionChanged;
             SuspendLayout();
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(612, 376);
             Name = "MainForm";
-            Controls.AddRange(new Control[] { grid, versions, keep, picture, hint });
+            Controls.AddRange(new Control[] { grid, versions, keep, picture, hint, apply, export });
             Controls.AddRange(inputs);
             foreach (Control c in Controls) c.MouseMove += OnFormMouseMove;
             MouseMove += OnFormMouseMove;

@@ -914,6 +914,17 @@ namespace ModelWizard
             return SolidWorksAutomation2.SolidWorksLauncher.GetApplication();
         }
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object WrapInteropObject(object c)
+        {
+            return SolidWorksAutomation2.SolidWorksLauncher.WrapObject(c);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool ApplyModelCommand(object c, object d, object e, bool o, int @as)
+        {
+            return ((ModelInspector)c).ApplyCommand((IModelDoc2)d, (string)e, o, @as);
+        }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -5,7 +5,8 @@ using System.Windows.Forms;
 namespace SketchAutomation
 {
    // Written layout (the designer part is in no file): built from the fields the handlers and
-   // GetAllControls use, with the captions the constructor reads.
+   // GetAllControls use, with the captions the constructor reads; the apply and export buttons start the handlers of
+   // MainForm.Apply.cs.
    internal partial class MainForm
    {
       private static void InitializeFormComponents(MainForm f)
@@ -54,12 +55,16 @@ namespace SketchAutomation
          f.control12 = c12; f.control92 = c92; f.focusTargetControl = c12;
          Label hint = new Label { Name = "lblHint", Text = (string)f.textValue16, Location = new Point(270, 400), AutoSize = true, ForeColor = Color.Blue, Visible = false };
          f.control93 = hint;
+         Button apply = new Button { Name = "btnApply", Text = (string)f.textValue37, Location = new Point(270, 430), Size = new Size(160, 26) };
+         Button export = new Button { Name = "btnExport", Text = (string)f.textValue65, Location = new Point(440, 430), Size = new Size(160, 26) };
+         apply.Click += f.ApplyButton_Click; export.Click += f.ExportButton_Click;
+         f.control04 = apply; f.control05 = export;
          f.SuspendLayout();
          f.AutoScaleDimensions = new SizeF(6F, 13F);
          f.AutoScaleMode = AutoScaleMode.Font;
-         f.ClientSize = new Size(612, 424);
+         f.ClientSize = new Size(612, 466);
          f.Name = "MainForm";
-         f.Controls.AddRange(new Control[] { grid, versionA, versionB, panelA, panelB, firstGroup, secondGroup, logoGroup, picture, newVersion, notice, c12, c92, hint });
+         f.Controls.AddRange(new Control[] { grid, versionA, versionB, panelA, panelB, firstGroup, secondGroup, logoGroup, picture, newVersion, notice, c12, c92, hint, apply, export });
          foreach (Control c in f.Controls) c.MouseMove += f.Control_MouseMove;
          f.MouseMove += f.Control_MouseMove;
          picture.Click += f.SetFocusHandler;

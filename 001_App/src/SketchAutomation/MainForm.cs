@@ -1011,6 +1011,10 @@ namespace SketchAutomation
          ((IModelDoc2)model).ViewZoomtofit2();
       }
 
+      internal static bool InspectModel(object inspector, object model, object name, bool flag, int mode)
+      {
+         return ((SolidWorksFeatures.ModelInspector)inspector).FmobqlBCg96((IModelDoc2)model, (string)name, flag, mode);
+      }
 
 
       internal static Type GetTypeFromHandle(RuntimeTypeHandle handle)
@@ -1023,6 +1027,15 @@ namespace SketchAutomation
          return Binder.Convert(flags, type, context);
       }
 
+      internal static bool InsertCompositeCurve2(object model)
+      {
+         return ((IModelDoc2)model).InsertCompositeCurve();
+      }
+
+      internal static void BlankSketch2(object model)
+      {
+         ((IModelDoc2)model).BlankSketch();
+      }
 
 
       internal static void BlankRefGeometry(object model)
