@@ -275,7 +275,7 @@ public class R4ATests
         return drawing;
     }
 
-    /// <summary>Opens the sheet tool as App/Views' options link does (new MainForm, Show) and runs it on the active document.</summary>
+    /// <summary>Runs the sheet tool (973; App/Views' options link opens it too) on the given document.</summary>
     private static TextBox RunSheetForm(SheetForms.MainForm form, string propertyName, bool configuration, string path)
     {
         Field<SwToolbarForms.ToolbarForm>(form, "toolbarForm").AddFiles(new[] { path });
@@ -290,9 +290,8 @@ public class R4ATests
     {
         string path = Path.Combine(Path.GetTempPath(), "r4a-sheet-" + Guid.NewGuid().ToString("N") + ".slddrw");
         DrawingDocument drawing = ActiveDrawing(path);
-        using (SheetForms.MainForm form = new SheetForms.MainForm())
+        using (SheetForms.MainForm form = (SheetForms.MainForm)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(973, false))
         {
-            form.Show();
             Application.DoEvents();
             TextBox output = RunSheetForm(form, "PAPER", false, path);
             Assert.Equal(Path.GetFileName(path) + ": done", output.Lines.Last());
@@ -457,6 +456,56 @@ public class R4ATests
             Assert.Equal("Sheet3", PickSheet(form, "sheetNameTextBox", "Other", false));
             form.Close();
             Assert.Contains("Text: Sheet3", SettingsPersistence.SettingsManager.GetSettingValue("S23504"));
+        }
+    }
+
+    /// <summary>Two active stand-in drawings (each with Sheet1 and Sheet2) in a temp folder; the second joins the first's session.</summary>
+    private static string TwoDrawings(out DrawingDocument first, out DrawingDocument second)
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "r4a-batch-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        first = ActiveDrawing(Path.Combine(dir, "a.slddrw"));
+        SldWorksApplication app = (SldWorksApplication)BinderServices.SolidWorksSessionManager.GetSldWorksInstance();
+        SolidWorksAutomation2.SolidWorksLauncher.SolidWorksApp = app;
+        second = new DrawingDocument(app, Path.Combine(dir, "b.slddrw"));
+        second.CurrentSheet.Name = "Sheet1";
+        second.AddSheet("Sheet2");
+        app.Documents.Add(second);
+        return dir;
+    }
+
+    /// <summary>The sheet PDF batch (741) over two drawings: each sheet becomes a PDF named by the pattern (document
+    /// name and sheet name: the tokens are the placeholders of the hidden texts 156160 and 156228) in the output folder;
+    /// the stand-in writes the drawing's XML as the PDF. A folder that does not exist fails each document on its line.</summary>
+    [Fact]
+    public void SheetConfigTools_SavesEachSheetAsAPdfNamedByThePatternInTheOutputFolder_AMissingFolderFails()
+    {
+        string dir = TwoDrawings(out DrawingDocument first, out DrawingDocument second);
+        string output = Directory.CreateDirectory(Path.Combine(dir, "out")).FullName;
+        Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(741, false);
+        try
+        {
+            Application.DoEvents();
+            SwToolbarForms.ToolbarForm panel = Field<SwToolbarForms.ToolbarForm>(form, "toolbar");
+            panel.AddFiles(new[] { first.GetPathName(), second.GetPathName() });
+            Field<CheckBox>(form, "defaultDirectoryCheckBox").Checked = false;
+            Field<TextBox>(form, "settingControl12").Text = output;
+            Field<TextBox>(form, "sheetNameTextBox").Text = "{S156160}-{S156228}";
+            Field<Button>(form, "element4").PerformClick();
+            Assert.Equal(new[] { "a.slddrw: done", "b.slddrw: done" }, panel.OutputTextBox.Lines);
+            Assert.Equal(new[] { "a-Sheet1.pdf", "a-Sheet2.pdf", "b-Sheet1.pdf", "b-Sheet2.pdf" }, Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(f => f));
+            Assert.Equal("3", System.Xml.Linq.XElement.Load(Path.Combine(output, "b-Sheet2.pdf")).Attribute("type").Value);
+            Assert.Equal(first.GetPathName(), Path.Combine(dir, "a.slddrw"));
+
+            Field<TextBox>(form, "settingControl12").Text = Path.Combine(dir, "missing");
+            Field<Button>(form, "element4").PerformClick();
+            Assert.All(panel.OutputTextBox.Lines, line => Assert.DoesNotContain(": done", line));
+            Assert.False(Directory.Exists(Path.Combine(dir, "missing")));
+        }
+        finally
+        {
+            form.Close();
+            Directory.Delete(dir, true);
         }
     }
 

@@ -83,10 +83,11 @@ namespace SolidWorks.Interop.sldworks
         public SwDocument Document { get; }
         public SwModelDocExtension(SwDocument document) { Document = document; }
 
-        /// <summary>Saves under a new name (a Save As: the document takes that path).</summary>
+        /// <summary>Saves under a new name (a Save As: the document takes that path). With export data (a PDF export)
+        /// a copy is written and the document keeps its path.</summary>
         public bool SaveAs(string Name, int Version, int Options, object ExportData, ref int Errors, ref int Warnings)
         {
-            bool saved = Document.SaveAsNotified(Name, 1);
+            bool saved = ExportData != null ? Document.Write(Name) : Document.SaveAsNotified(Name, 1);
             if (!saved) Errors = 1;
             return saved;
         }

@@ -189,6 +189,7 @@ namespace ProcessMonitor.Utilities
             { 964, () => new SolidWorksToolbar2.DrawingConversionForm() },
             { 970, () => new Se4J1wF8Zp697fGdWbW.PanelLayoutForm(null) },
             { 971, () => new App.Forms3.SettingsForm() },
+            { 973, () => new SheetForms.MainForm() },
             { 975, () => new App.Resources.CanvasForm() },
         };
 

@@ -1,12 +1,14 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Collections.Generic;
+using SolidWorks.Interop.sldworks;
 
 namespace SheetConfigTools
 {
     // The missing layout of SheetConfigForm, written from its fields, handlers and layout helpers: the tool-host panel on
     // top, below it the stored options (SettingControls order), the output-folder and sheet-name boxes, the sheet picker
-    // link and the two help buttons.
+    // link, the two help buttons and the run button; the run's handler and the job it hands to the tool-host panel.
     internal partial class SheetConfigForm
     {
         private void InitializeComponent()
@@ -101,6 +103,15 @@ namespace SheetConfigTools
             AddClickHandler(element3, new EventHandler(HandleSecondAction));
             AddControl(GetFormControls(this), element3);
 
+            element4 = new Button();
+            SetLocation(element4, new Point(422, 496));
+            SetSize(element4, new Size(90, 23));
+            SetText(element4, caption19);
+            SetControlName(element4, "runButton");
+            SetUseVisualStyle(element4, true);
+            AddClickHandler(element4, new EventHandler(RunButton_Click));
+            AddControl(GetFormControls(this), element4);
+
             SetAutoScaleDimensions(this, new SizeF(6F, 13F));
             SetAutoScaleMode(this, AutoScaleMode.Font);
             SetClientSize(this, new Size(520, 528));
@@ -112,6 +123,60 @@ namespace SheetConfigTools
             AddLoadHandler(this, new EventHandler(OnFormLoad));
             ResumeControlLayout(this, false);
             PerformControlLayout(this);
+        }
+            private void RunButton_Click(object sender, EventArgs e)
+        {
+            // A new log for each run; the panel walks its documents and runs ExportDocument on each.
+            element12 = new DrawingDocs.SlideExporter();
+            SetSheetTitle(element12, caption18);
+            ShowPickerDialog(toolbar, element12, sender, new SwToolbarForms.ToolbarForm.MenuItemPredicate(ExportDocument), null);
+        }
+
+        /// <summary>
+        /// The run on one document (in no file; inferred from the form's boxes and wrappers): each sheet of a drawing
+        /// (a part or an assembly as one page) is saved as a PDF with its export data, named from the sheet-name pattern
+        /// (SheetNameForm's tokens; the document's name when the box is empty), in the output folder (the document's own
+        /// with the default-directory box or no folder). Each PDF path is logged. "" when done, else the failed file.
+        /// </summary>
+        private string ExportDocument(ModelDoc2 model, bool single)
+        {
+            if (IsSheetModeEnabled())
+            {
+                return "";
+            }
+            IsEmptyValue(model);
+            ((PathUtilities.OutputPathBuilder)outputPath).basePath = (string)GetControlText(settingControl12);
+            object pattern = TrimText(GetControlText(sheetNameTextBox));
+            SolidWorksSheetDialog.SheetNameForm names = (SolidWorksSheetDialog.SheetNameForm)sheetNameForm;
+            names.SetSheetName((string)pattern);
+            sheetNames = new List<string>();
+            if (model.GetType() == 3)
+            {
+                sheetNames.AddRange((string[])((DrawingDoc)model).GetSheetNames());
+            }
+            else
+            {
+                sheetNames.Add("");
+            }
+            string folder = System.IO.Path.GetDirectoryName(model.GetPathName());
+            foreach (string sheetName in sheetNames)
+            {
+                Sheet sheet = null;
+                if (GetStringLength(sheetName) > 0)
+                {
+                    ((DrawingDoc)model).ActivateSheet(sheetName);
+                    sheet = (Sheet)((DrawingDoc)model).GetCurrentSheet();
+                }
+                object name = GetStringLength(pattern) > 0 ? GetSheetByName(names, model, sheet, "") : System.IO.Path.GetFileNameWithoutExtension(model.GetPathName());
+                object path = ReadSheetProperty(outputPath, System.IO.Path.Combine(folder, (string)ConcatTwo(name, ".pdf")), ".pdf");
+                object data = GetCustomValue(new Jso953HS9OokCXm4JMY.DrawingPdfExporter(), model, false, 0);
+                if (!TryApplyProperty(new SolidWorksDocumentTasks.SolidWorksDocumentHelper(), model, path, data))
+                {
+                    return (string)GetSheetProperty(caption20, path, false);
+                }
+                AddSheetName(element12, path);
+            }
+            return "";
         }
     }
 }

@@ -793,9 +793,19 @@ namespace SheetConfigTools
             return ActiveDocumentAccess.SolidWorksDocumentHelper.ActivateDocument(document);
         }
 
+        internal static object GetSheetByName(object dialog, object document, object sheet, object name)
+        {
+            return ((SolidWorksSheetDialog.SheetNameForm)dialog).ComposeSheetName((SolidWorks.Interop.sldworks.ModelDoc2)document, (SolidWorks.Interop.sldworks.Sheet)sheet, (string)name);
+        }
+
         internal static object GetItemValue(object value)
         {
             return FileTools.FileHelper.ParseDirectorySpec(value);
+        }
+
+        internal static object ReadSheetProperty(object builder, object first, object second)
+        {
+            return ((OutputPathBuilder)builder).BuildOutputPath((string)first, (string)second);
         }
 
         /// <summary>
@@ -835,6 +845,11 @@ namespace SheetConfigTools
             return ((string)text).ToLower();
         }
 
+        internal static object GetCustomValue(object builder, object document, bool flag, int index)
+        {
+            return ((Jso953HS9OokCXm4JMY.DrawingPdfExporter)builder).BuildPdfExportData((SolidWorks.Interop.sldworks.ModelDoc2)document, flag, index);
+        }
+
         internal static bool IsSheetModeEnabled()
         {
             return Automation.UpdateScheduler.ShouldContinuePolling();
@@ -848,6 +863,11 @@ namespace SheetConfigTools
         internal static object GetAuthorName(object value)
         {
             return FileTools.FileHelper.FormatTimestampRecord(value);
+        }
+
+        internal static bool TryApplyProperty(object helper, object document, object name, object value)
+        {
+            return ((SolidWorksDocumentTasks.SolidWorksDocumentHelper)helper).ApplyProperty((SolidWorks.Interop.sldworks.ModelDoc2)document, (string)name, value);
         }
 
         internal static object GetSheetProperty(object first, object second, bool flag)

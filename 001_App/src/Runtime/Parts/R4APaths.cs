@@ -1,10 +1,9 @@
-// R4-A: PathUtilities.OutputPathBuilder (absent): the output-path choice that SheetConfigTools.SheetConfigForm mirrors
-// its "default directory" checkbox into. Only the member its callers use.
+// R4-A: PathUtilities.OutputPathBuilder (absent): the output-path choice of SheetConfigTools.SheetConfigForm and
+// PresentationAuthorTools.MainForm (their "default directory" checkbox, BuildOutputPath). It is DrawingSetupTool's
+// PathUtilities.OutputPathOptions under another name.
 namespace PathUtilities
 {
-    internal class OutputPathBuilder
+    internal class OutputPathBuilder : OutputPathOptions
     {
-        /// <summary>True while the form's default-directory checkbox is ticked.</summary>
-        internal bool useDefaultDirectory;
     }
 }
