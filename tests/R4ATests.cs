@@ -471,35 +471,43 @@ public class R4ATests
         second.CurrentSheet.Name = "Sheet1";
         second.AddSheet("Sheet2");
         app.Documents.Add(second);
+        // The PDF export data asks the update check; a check just made is skipped (no check thread starts).
+        swtoolbar.Properties.Settings.Default.KY_UpdateDistance = 1;
+        swtoolbar.Properties.Settings.Default.KY_UpdateLastCheckTime = DateTime.Now;
         return dir;
     }
 
-    /// <summary>The sheet PDF batch (741) over two drawings: each sheet becomes a PDF named by the pattern (document
-    /// name and sheet name: the tokens are the placeholders of the hidden texts 156160 and 156228) in the output folder;
-    /// the stand-in writes the drawing's XML as the PDF. A folder that does not exist fails each document on its line.</summary>
-    [Fact]
-    public void SheetConfigTools_SavesEachSheetAsAPdfNamedByThePatternInTheOutputFolder_AMissingFolderFails()
+    /// <summary>The twin sheet PDF batches (741 on the tool-host panel, 742 on the progress panel) over two drawings: each
+    /// sheet becomes a PDF named by the pattern (document name and sheet name: the tokens are the placeholders of the
+    /// hidden texts 156160 and 156228) in the output folder; the stand-in writes the drawing's XML as the PDF. A folder
+    /// that does not exist fails each document on its line.</summary>
+    [Theory]
+    [InlineData(741, "toolbar", "settingControl12", "sheetNameTextBox", "defaultDirectoryCheckBox", "element4")]
+    [InlineData(742, "progressDialog", "settingControl13", "sheetNameControl", "settingCheckBox", "uiElement4")]
+    public void SheetPdfBatches_SaveEachSheetAsAPdfNamedByThePatternInTheOutputFolder_AMissingFolderFails(int id, string panelField, string folderBox, string patternBox, string defaultBox, string runButton)
     {
         string dir = TwoDrawings(out DrawingDocument first, out DrawingDocument second);
         string output = Directory.CreateDirectory(Path.Combine(dir, "out")).FullName;
-        Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(741, false);
+        Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(id, false);
         try
         {
             Application.DoEvents();
-            SwToolbarForms.ToolbarForm panel = Field<SwToolbarForms.ToolbarForm>(form, "toolbar");
-            panel.AddFiles(new[] { first.GetPathName(), second.GetPathName() });
-            Field<CheckBox>(form, "defaultDirectoryCheckBox").Checked = false;
-            Field<TextBox>(form, "settingControl12").Text = output;
-            Field<TextBox>(form, "sheetNameTextBox").Text = "{S156160}-{S156228}";
-            Field<Button>(form, "element4").PerformClick();
-            Assert.Equal(new[] { "a.slddrw: done", "b.slddrw: done" }, panel.OutputTextBox.Lines);
+            object panel = Field<object>(form, panelField);
+            TextBox lines = panel is SwToolbarForms.ToolbarForm toolbar ? toolbar.OutputTextBox : ((AuthorPanelTools.ProgressDialog)panel).OutputTextBox;
+            string[] files = { first.GetPathName(), second.GetPathName() };
+            if (panel is SwToolbarForms.ToolbarForm host) host.AddFiles(files); else ((AuthorPanelTools.ProgressDialog)panel).AddFiles(files);
+            Field<CheckBox>(form, defaultBox).Checked = false;
+            Field<TextBox>(form, folderBox).Text = output;
+            Field<TextBox>(form, patternBox).Text = "{S156160}-{S156228}";
+            Field<Button>(form, runButton).PerformClick();
+            Assert.Equal(new[] { "a.slddrw: done", "b.slddrw: done" }, lines.Lines);
             Assert.Equal(new[] { "a-Sheet1.pdf", "a-Sheet2.pdf", "b-Sheet1.pdf", "b-Sheet2.pdf" }, Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(f => f));
             Assert.Equal("3", System.Xml.Linq.XElement.Load(Path.Combine(output, "b-Sheet2.pdf")).Attribute("type").Value);
-            Assert.Equal(first.GetPathName(), Path.Combine(dir, "a.slddrw"));
+            Assert.Equal(Path.Combine(dir, "a.slddrw"), first.GetPathName());
 
-            Field<TextBox>(form, "settingControl12").Text = Path.Combine(dir, "missing");
-            Field<Button>(form, "element4").PerformClick();
-            Assert.All(panel.OutputTextBox.Lines, line => Assert.DoesNotContain(": done", line));
+            Field<TextBox>(form, folderBox).Text = Path.Combine(dir, "missing");
+            Field<Button>(form, runButton).PerformClick();
+            Assert.All(lines.Lines, line => Assert.DoesNotContain(": done", line));
             Assert.False(Directory.Exists(Path.Combine(dir, "missing")));
         }
         finally

@@ -1,12 +1,14 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Collections.Generic;
+using SolidWorks.Interop.sldworks;
 
 namespace PresentationAuthorTools
 {
     // The missing layout of MainForm (SetupControls), written from its fields, handlers and layout helpers: the progress
     // panel's host on top, below it the stored options (GetSettingControls order), the text option and sheet-name boxes,
-    // the sheet picker link and the two help buttons.
+    // the sheet picker link, the two help buttons and the run button; the run's handler and the job it hands to the panel.
     internal partial class MainForm
     {
         private void SetupControls()
@@ -96,6 +98,15 @@ namespace PresentationAuthorTools
             AddClickHandler(uiElement3, new EventHandler(OnShowForm6Click));
             AddControl(GetChildControls(this), uiElement3);
 
+            uiElement4 = new Button();
+            SetLocation(uiElement4, new Point(422, 496));
+            SetSize(uiElement4, new Size(90, 23));
+            SetText(uiElement4, caption19);
+            SetControlName(uiElement4, "runButton");
+            SetUseVisualStyleBackColor(uiElement4, true);
+            AddClickHandler(uiElement4, new EventHandler(RunButton_Click));
+            AddControl(GetChildControls(this), uiElement4);
+
             SetAutoScaleDimensions(this, new SizeF(6F, 13F));
             SetAutoScaleMode(this, AutoScaleMode.Font);
             SetClientSize(this, new Size(520, 528));
@@ -107,6 +118,60 @@ namespace PresentationAuthorTools
             AddLoadHandler(this, new EventHandler(OnOpenPageDialogClick));
             ResumeControlLayout(this, false);
             PerformControlLayout(this);
+        }
+            private void RunButton_Click(object sender, EventArgs e)
+        {
+            // A new log for each run; the progress panel walks its documents and runs ExportDocument on each.
+            uiElement12 = new PptExport.SlideExporter();
+            SetStepTitle(uiElement12, caption18);
+            ConfigureWizardStep(progressDialog, uiElement12, sender, new AuthorPanelTools.ProgressDialog.ActionKind(ExportDocument), null);
+        }
+
+        /// <summary>
+        /// The run on one document (in no file; the same job as its twin SheetConfigTools.SheetConfigForm's, inferred from
+        /// the form's boxes and wrappers): each sheet of a drawing (a part or an assembly as one page) is saved as a PDF
+        /// with its export data (SheetPdfExporter), named from the sheet-name pattern (the document's name when the box is
+        /// empty), in the folder of the text box (the document's own with the setting box or no folder). Each PDF path is
+        /// logged. "" when done, else the failed file.
+        /// </summary>
+        private string ExportDocument(ModelDoc2 model, bool single)
+        {
+            if (HasValidLicense())
+            {
+                return "";
+            }
+            IsEmptyValue(model);
+            ((PathUtilities.OutputPathBuilder)authorSettings).basePath = (string)GetControlText(settingControl13);
+            object pattern = TrimString(GetControlText(sheetNameControl));
+            ((SolidWorksSheetDialog.SheetNameForm)sheetSelector).SetSheetName((string)pattern);
+            sheetNames = new List<string>();
+            if (model.GetType() == 3)
+            {
+                sheetNames.AddRange((string[])((DrawingDoc)model).GetSheetNames());
+            }
+            else
+            {
+                sheetNames.Add("");
+            }
+            string folder = System.IO.Path.GetDirectoryName(model.GetPathName());
+            foreach (string sheetName in sheetNames)
+            {
+                Sheet sheet = null;
+                if (GetStringLength(sheetName) > 0)
+                {
+                    ((DrawingDoc)model).ActivateSheet(sheetName);
+                    sheet = (Sheet)((DrawingDoc)model).GetCurrentSheet();
+                }
+                object name = GetStringLength(pattern) > 0 ? ReadSheetValue(sheetSelector, model, sheet, "") : System.IO.Path.GetFileNameWithoutExtension(model.GetPathName());
+                object path = LookupSetting(authorSettings, System.IO.Path.Combine(folder, (string)ConcatStrings(name, ".pdf")), ".pdf");
+                object data = GetDocumentSheetInfo(new SheetExport.SheetPdfExporter(), model, false, 0);
+                if (!ProcessSheetNames(new SolidWorksDocumentTasks.SolidWorksDocumentHelper(), model, path, data))
+                {
+                    return (string)InvokeMember(caption20, path, false);
+                }
+                AddEntry(uiElement12, path);
+            }
+            return "";
         }
     }
 }

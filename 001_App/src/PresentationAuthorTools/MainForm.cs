@@ -903,6 +903,16 @@ namespace PresentationAuthorTools
             return FileUtilities.FileTools.ParseSearchPattern(value);
         }
 
+        internal static object ReadSheetValue(object selector, object document, object sheet, object name)
+        {
+            return ((SolidWorksSheetDialog.SheetNameForm)selector).ComposeSheetName((SolidWorks.Interop.sldworks.ModelDoc2)document, (SolidWorks.Interop.sldworks.Sheet)sheet, (string)name);
+        }
+
+        internal static object LookupSetting(object settings, object section, object key)
+        {
+            return ((PathUtilities.OutputPathBuilder)settings).BuildOutputPath((string)section, (string)key);
+        }
+
         internal static object GetCurrentUserName()
         {
             return BinderServices.SolidWorksSessionManager.s5ck040Qxm2();
@@ -975,6 +985,11 @@ namespace PresentationAuthorTools
         internal static object ReadComProperty(object value)
         {
             return FileUtilities.FileTools.BuildPathSegments(value);
+        }
+
+        internal static bool ProcessSheetNames(object helper, object document, object name, object value)
+        {
+            return ((SolidWorksDocumentTasks.SolidWorksDocumentHelper)helper).ApplyProperty((SolidWorks.Interop.sldworks.ModelDoc2)document, (string)name, value);
         }
 
         internal static object InvokeMember(object text, object format, bool flag)
