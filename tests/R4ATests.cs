@@ -554,6 +554,45 @@ public class R4ATests
         }
     }
 
+    /// <summary>The sheet PDF batch with progress panel (743) over two drawings: each is rebuilt and saved as a PDF in the
+    /// output folder (made when missing; the stand-in writes the drawing's XML); its log row lists the views with a scale
+    /// of their own and the PDF path. A PDF path that cannot be written (a folder stands there) fails its line.</summary>
+    [Fact]
+    public void SheetExport2_SavesEachDrawingAsAPdfInTheOutputFolder_LogsViewsWithTheirOwnScale()
+    {
+        string dir = TwoDrawings(out DrawingDocument first, out DrawingDocument second);
+        first.CurrentSheet.AddView("Front", "", "").ScaleDecimal = 0.5;
+        first.CurrentSheet.AddView("Top", "", "");
+        string output = Path.Combine(dir, "out");
+        Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(743, false);
+        try
+        {
+            Application.DoEvents();
+            AuthorPanelTools.ProgressDialog panel = Field<AuthorPanelTools.ProgressDialog>(form, "progressDialog");
+            panel.AddFiles(new[] { first.GetPathName(), second.GetPathName() });
+            Field<TextBox>(form, "control20").Text = output;
+            Field<Button>(form, "element01").PerformClick();
+            Assert.Equal(new[] { "a.slddrw: done", "b.slddrw: done" }, panel.OutputTextBox.Lines);
+            Assert.Equal("3", System.Xml.Linq.XElement.Load(Path.Combine(output, "a.pdf")).Attribute("type").Value);
+            PptExport.SlideExporter log = Field<PptExport.SlideExporter>(form, "MainPanel");
+            DataTable rows = (DataTable)log.PageTable;
+            Assert.Equal(first.GetPathName(), rows.Rows[0][(string)log.CaptionText]);
+            Assert.Equal("Front 0.5", rows.Rows[0][log.LayoutColumn]);
+            Assert.Equal(Path.Combine(output, "b.pdf"), rows.Rows[1][(string)log.BodyText]);
+
+            File.Delete(Path.Combine(output, "b.pdf"));
+            Directory.CreateDirectory(Path.Combine(output, "b.pdf"));
+            Field<Button>(form, "element01").PerformClick();
+            Assert.Equal("a.slddrw: done", panel.OutputTextBox.Lines[0]);
+            Assert.NotEqual("b.slddrw: done", panel.OutputTextBox.Lines[1]);
+        }
+        finally
+        {
+            form.Close();
+            Directory.Delete(dir, true);
+        }
+    }
+
     /// <summary>ReportViewer's smaller sibling: its rows become TextSegments (row 0 anchored, the reverse box centres),
     /// show in the preview, and merge into row 0.</summary>
     [Fact]

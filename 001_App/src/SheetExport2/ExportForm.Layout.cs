@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -65,9 +66,17 @@ namespace SheetExport2
             SetTabIndex(control20, 20);
             AddControlTo(GetControls(this), control20);
 
+            element01 = new Button();
+            SetLocation(element01, new Point(422, 508));
+            SetSize(element01, new Size(90, 23));
+            SetText(element01, text21);
+            SetControlName(element01, "runButton");
+            ((Button)element01).Click += new EventHandler(RunButton_Click);
+            AddControlTo(GetControls(this), element01);
+
             SetAutoScaleDimensions(this, new SizeF(6F, 13F));
             SetAutoScaleMode(this, AutoScaleMode.Font);
-            SetClientSize(this, new Size(520, 512));
+            SetClientSize(this, new Size(520, 540));
             SetKeyPreview(this, true);
             SetName(this, "ExportForm");
             SetText(this, text20);
@@ -76,6 +85,67 @@ namespace SheetExport2
             AddFormLoad(this, new EventHandler(HandleRunClick));
             ResumeControlLayout(this, false);
             PerformControlLayout(this);
+        }
+            private void RunButton_Click(object sender, EventArgs e)
+        {
+            // A new log for each run; the progress panel walks its documents and runs ExportDrawing on each.
+            MainPanel = new PptExport.SlideExporter();
+            InvokeRunStep(progressDialog, MainPanel, sender, new AuthorPanelTools.ProgressDialog.ActionKind(ExportDrawing), null);
+        }
+
+        /// <summary>
+        /// The run on one document (in no file; inferred from the form's boxes and wrappers): the document is activated and
+        /// starts a log row; of a drawing the views that keep a scale of their own (neither the sheet's nor the parent
+        /// view's) are listed in it (name and scale); it is rebuilt and zoomed to fit, and its PDF (SheetPdfExporter's export data, the current
+        /// sheet) is saved in the output folder of the text box (made when missing; the document's own when empty).
+        /// The PDF path goes in the row's body. "" when done, else the file that could not be written.
+        /// </summary>
+        private string ExportDrawing(SolidWorks.Interop.sldworks.ModelDoc2 model, bool single)
+        {
+            if (IsLicensed())
+            {
+                return "";
+            }
+            IsFileValid(model);
+            AddItemText(MainPanel, model.GetPathName());
+            object folder = TrimText(GetControlText(control20));
+            if (GetLength(folder) == 0)
+            {
+                folder = GetDirectoryPath(model.GetPathName());
+            }
+            else if (!DirectoryExists(folder))
+            {
+                CreateDirectoryAt(folder);
+            }
+            textListA = new List<string>();
+            if (model.GetType() == 3)
+            {
+                SolidWorks.Interop.sldworks.DrawingDoc drawing = (SolidWorks.Interop.sldworks.DrawingDoc)model;
+                string active = ((SolidWorks.Interop.sldworks.Sheet)drawing.GetCurrentSheet()).GetName();
+                foreach (string sheetName in (string[])drawing.GetSheetNames())
+                {
+                    drawing.ActivateSheet(sheetName);
+                    foreach (SolidWorks.Interop.sldworks.IView view in (object[])((SolidWorks.Interop.sldworks.Sheet)drawing.GetCurrentSheet()).GetViews())
+                    {
+                        if (GetUseSheetScale(view) == 0 && !GetUseParentScale(view))
+                        {
+                            textListA.Add((string)ConcatThree(view.GetName2(), " ", GetScaleDecimal(view).ToString(System.Globalization.CultureInfo.InvariantCulture)));
+                        }
+                    }
+                }
+                drawing.ActivateSheet(active);
+                AddLine(MainPanel, string.Join((string)GetNewLine(), textListA));
+            }
+            RebuildModel(model);
+            ZoomToFit(model);
+            object data = ExportDocument(new SheetExport.SheetPdfExporter(), model, false, 0);
+            object path = System.IO.Path.Combine((string)folder, (string)ConcatTwo(System.IO.Path.GetFileNameWithoutExtension(model.GetPathName()), ".pdf"));
+            if (!ProcessDocument(new SolidWorksDocumentTasks.SolidWorksDocumentHelper(), model, path, data))
+            {
+                return (string)InvokeDynamic(text22, path, false);
+            }
+            SetFileName(MainPanel, path);
+            return "";
         }
     }
 }

@@ -785,6 +785,11 @@ namespace SheetExport2
             return ((string)text).Remove(start);
         }
 
+        internal static bool ProcessDocument(object helper, object document, object name, object options)
+        {
+            return ((SolidWorksDocumentTasks.SolidWorksDocumentHelper)helper).ApplyProperty((SolidWorks.Interop.sldworks.ModelDoc2)document, (string)name, options);
+        }
+
         internal static object InvokeDynamic(object first, object second, bool flag)
         {
             return TextFileHelper.FormatTextWithFlag(first, second, flag);
