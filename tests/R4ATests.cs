@@ -715,6 +715,49 @@ public class R4ATests
         Assert.Contains("r4a-name-template", SettingsStore.SettingsManager.ReadStringSetting(StringResources.StringTable.GetString(415980)));
     }
 
+    /// <summary>The image tool (746) over two drawings: each is zoomed to fit, its picture saved as a copy named from the
+    /// property template (NUMBER) in the folder of the second box and sized to the panel (260 x 360), logged in the notes and closed. An image that cannot be written (a folder
+    /// stands there) fails its line.</summary>
+    [Fact]
+    public void PptAuthorAddin_SavesAnImageOfEachModelNamedFromItsPropertyTemplate_AndClosesIt()
+    {
+        string dir = TwoDrawings(out DrawingDocument first, out DrawingDocument second);
+        first.PropertiesOf("")["NUMBER"] = "P-1";
+        second.PropertiesOf("")["NUMBER"] = "P-2";
+        first.Save();
+        second.Save();
+        string output = Directory.CreateDirectory(Path.Combine(dir, "img")).FullName;
+        Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(746, false);
+        try
+        {
+            Application.DoEvents();
+            SwToolbarForms.ToolbarForm panel = Field<SwToolbarForms.ToolbarForm>(form, "control22");
+            panel.AddFiles(new[] { first.GetPathName(), second.GetPathName() });
+            // A template without braced names is one property name.
+            Field<TextBox>(form, "control02").Text = "NUMBER";
+            Field<TextBox>(form, "control06").Text = output;
+            Field<Button>(form, "control21").PerformClick();
+            Assert.Equal(new[] { "a.slddrw: done", "b.slddrw: done" }, panel.OutputTextBox.Lines);
+            using (System.Drawing.Image image = System.Drawing.Image.FromFile(Path.Combine(output, "P-2.png")))
+            {
+                Assert.Equal(new System.Drawing.Size(260, 360), image.Size);
+            }
+            DrawingDocs.SlideExporter log = Field<DrawingDocs.SlideExporter>(form, "SharedResource");
+            Assert.Equal(Path.Combine(output, "P-1.png"), log.DataTableSource.Rows[0][log.NotesColumn]);
+            Assert.Null(BinderServices.SolidWorksSessionManager.GetSldWorksInstance().GetOpenDocument(first.GetPathName()));
+
+            File.Delete(Path.Combine(output, "P-2.png"));
+            Directory.CreateDirectory(Path.Combine(output, "P-2.png"));
+            Field<Button>(form, "control21").PerformClick();
+            Assert.Equal(new[] { "a.slddrw: done", "b.slddrw: " + Path.Combine(output, "P-2.png") }, panel.OutputTextBox.Lines);
+        }
+        finally
+        {
+            form.Close();
+            Directory.Delete(dir, true);
+        }
+    }
+
     /// <summary>Opens the sheet-stamp tool (747) as the launcher does, with one drawing (NUMBER = D-1) in its tool panel.</summary>
     private static Form OpenSheetSetup(string path, out DrawingDocument drawing)
     {

@@ -92,7 +92,8 @@ namespace SolidWorks.Interop.sldworks
         public bool SaveAs(string newName)
         {
             if (!Write(newName)) return false;
-            Path = newName;
+            // An image is an export: the document keeps its path.
+            if (!SwImage.IsImage(newName)) Path = newName;
             return true;
         }
 
@@ -100,7 +101,7 @@ namespace SolidWorks.Interop.sldworks
         {
             try
             {
-                WriteXml().Save(path);
+                if (SwImage.IsImage(path)) SwImage.Write(path); else WriteXml().Save(path);
                 return true;
             }
             catch (IOException)

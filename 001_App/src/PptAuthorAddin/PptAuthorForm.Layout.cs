@@ -1,5 +1,6 @@
 // R4-A: the layout of PptAuthorForm, in no file, written from its fields and handlers: a page with the tool-host
-// panel (created on Load, as in PptPdfTools.MainForm) and a page with the ten saved options and the settings link.
+// panel (created on Load, as in PptPdfTools.MainForm) and a page with the ten saved options and the settings link; the
+// run button's handler and the per-model job it hands to the panel.
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -37,7 +38,8 @@ namespace PptAuthorAddin
 			control05.Controls.Add(options);
 			control01.TabPages.Add(control03);
 			control01.TabPages.Add(control05);
-			control21 = new Button { Text = (string)text12, Dock = DockStyle.Bottom };
+			control21 = new Button { Text = (string)text12, Dock = DockStyle.Bottom, Name = "runButton" };
+			control21.Click += RunButton_Click;
 			Controls.Add(control01);
 			Controls.Add(control21);
 			Name = "PptAuthorForm";
@@ -53,6 +55,44 @@ namespace PptAuthorAddin
 			control22 = toolbar;
 			toolbar.PresentationHost.Parent = control04;
 			toolbar.SplitterPanel.Visible = false;
+		}
+			private void RunButton_Click(object sender, System.EventArgs e)
+		{
+			// A new log for each run; the panel walks its documents and runs SaveModelImage on each.
+			SharedResource = new DrawingDocs.SlideExporter();
+			RunButtonCommand(control22, SharedResource, sender, new SwToolbarForms.ToolbarForm.MenuItemPredicate(SaveModelImage), null);
+		}
+
+		/// <summary>
+		/// The run on one model (in no file; inferred from the form's boxes and wrappers): it is activated and zoomed to
+		/// fit, and its picture is saved as a copy named from the name template of the first box (property names between
+		/// the markers, CustomPropertyReader.ExpandPropertyTemplate; the model's name when the box is empty) in the folder of
+		/// the second box (the model's own when it does not exist), sized to the panel (PanelWidth x WindowHeight). The
+		/// model and its image path make a log row (notes); the model is then closed unless it is listed as open before
+		/// (CloseUnlistedDocument). "" when done, else the image that could not be written.
+		/// </summary>
+		private string SaveModelImage(SolidWorks.Interop.sldworks.ModelDoc2 model, bool single)
+		{
+			IsComObjectValid(model);
+			ZoomToFitView(model);
+			object template = GetControlText(control02);
+			object name = GetStringLength(template) > 0 ? InvokeMethod(null, template, null, model, "") : System.IO.Path.GetFileNameWithoutExtension(model.GetPathName());
+			object folder = GetControlText(control06);
+			if (!DirectoryExists(folder))
+			{
+				folder = System.IO.Path.GetDirectoryName(model.GetPathName());
+			}
+			string path = System.IO.Path.Combine((string)folder, (string)ConcatFour(name, "", "", ".png"));
+			int errors = 0, warnings = 0;
+			if (!model.Extension.SaveAs(path, 0, 1, null, ref errors, ref warnings))
+			{
+				return path;
+			}
+			SetReplacement(imageHelper, path, PanelWidth, WindowHeight, 90);
+			SetDialogTitle(SharedResource, model.GetPathName());
+			SetDialogMessage(SharedResource, path);
+			SetObjectProperty(model, "");
+			return "";
 		}
 	}
 }
