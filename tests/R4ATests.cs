@@ -14,7 +14,8 @@ using Xunit;
 
 /// <summary>R4-A: the page import that the PDF tool (PptPdfTools) runs through PdfMerger, the text-block dialog
 /// (ReportViewer, opened by its tools as new MainForm(mode)) and the slide-text table (PptExport.SlideExporter); the
-/// sheet option windows (SheetConfigTools 741, PresentationAuthorTools 742, SheetExport2 743) and ReportGridApp (744).</summary>
+/// sheet batches (SheetConfigTools 741, PresentationAuthorTools 742, SheetExport2 743, SheetForms 973), ReportGridApp (744),
+/// the image tool (PptAuthorAddin 746).</summary>
 public class R4ATests
 {
     /// <summary>A one-page PDF of the given size (a Rotate()d size is written as /Rotate 90).</summary>
