@@ -14,7 +14,8 @@ using Xunit;
 
 /// <summary>R4-A: the page import that the PDF tool (PptPdfTools) runs through PdfMerger, the text-block dialog
 /// (ReportViewer, opened by its tools as new MainForm(mode)) and the slide-text table (PptExport.SlideExporter); the
-/// sheet option windows (SheetConfigTools 741, PresentationAuthorTools 742, SheetExport2 743) and ReportGridApp (744).</summary>
+/// sheet batches (SheetConfigTools 741, PresentationAuthorTools 742, SheetExport2 743, SheetForms 973), ReportGridApp (744),
+/// the image tool (PptAuthorAddin 746).</summary>
 public class R4ATests
 {
     /// <summary>A one-page PDF of the given size (a Rotate()d size is written as /Rotate 90).</summary>
@@ -275,7 +276,7 @@ public class R4ATests
         return drawing;
     }
 
-    /// <summary>Opens the sheet tool as App/Views' options link does (new MainForm, Show) and runs it on the active document.</summary>
+    /// <summary>Runs the sheet tool (973; App/Views' options link opens it too) on the given document.</summary>
     private static TextBox RunSheetForm(SheetForms.MainForm form, string propertyName, bool configuration, string path)
     {
         Field<SwToolbarForms.ToolbarForm>(form, "toolbarForm").AddFiles(new[] { path });
@@ -290,9 +291,8 @@ public class R4ATests
     {
         string path = Path.Combine(Path.GetTempPath(), "r4a-sheet-" + Guid.NewGuid().ToString("N") + ".slddrw");
         DrawingDocument drawing = ActiveDrawing(path);
-        using (SheetForms.MainForm form = new SheetForms.MainForm())
+        using (SheetForms.MainForm form = (SheetForms.MainForm)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(973, false))
         {
-            form.Show();
             Application.DoEvents();
             TextBox output = RunSheetForm(form, "PAPER", false, path);
             Assert.Equal(Path.GetFileName(path) + ": done", output.Lines.Last());
@@ -460,6 +460,64 @@ public class R4ATests
         }
     }
 
+    /// <summary>Two active stand-in drawings (each with Sheet1 and Sheet2) in a temp folder; the second joins the first's session.</summary>
+    private static string TwoDrawings(out DrawingDocument first, out DrawingDocument second)
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "r4a-batch-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        first = ActiveDrawing(Path.Combine(dir, "a.slddrw"));
+        SldWorksApplication app = (SldWorksApplication)BinderServices.SolidWorksSessionManager.GetSldWorksInstance();
+        SolidWorksAutomation2.SolidWorksLauncher.SolidWorksApp = app;
+        second = new DrawingDocument(app, Path.Combine(dir, "b.slddrw"));
+        second.CurrentSheet.Name = "Sheet1";
+        second.AddSheet("Sheet2");
+        app.Documents.Add(second);
+        // The PDF export data asks the update check; a check just made is skipped (no check thread starts).
+        swtoolbar.Properties.Settings.Default.KY_UpdateDistance = 1;
+        swtoolbar.Properties.Settings.Default.KY_UpdateLastCheckTime = DateTime.Now;
+        return dir;
+    }
+
+    /// <summary>The twin sheet PDF batches (741 on the tool-host panel, 742 on the progress panel) over two drawings: each
+    /// sheet becomes a PDF named by the pattern (document name and sheet name: the tokens are the placeholders of the
+    /// hidden texts 156160 and 156228) in the output folder; the stand-in writes the drawing's XML as the PDF. A folder
+    /// that does not exist fails each document on its line.</summary>
+    [Theory]
+    [InlineData(741, "toolbar", "settingControl12", "sheetNameTextBox", "defaultDirectoryCheckBox", "element4")]
+    [InlineData(742, "progressDialog", "settingControl13", "sheetNameControl", "settingCheckBox", "uiElement4")]
+    public void SheetPdfBatches_SaveEachSheetAsAPdfNamedByThePatternInTheOutputFolder_AMissingFolderFails(int id, string panelField, string folderBox, string patternBox, string defaultBox, string runButton)
+    {
+        string dir = TwoDrawings(out DrawingDocument first, out DrawingDocument second);
+        string output = Directory.CreateDirectory(Path.Combine(dir, "out")).FullName;
+        Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(id, false);
+        try
+        {
+            Application.DoEvents();
+            object panel = Field<object>(form, panelField);
+            TextBox lines = panel is SwToolbarForms.ToolbarForm toolbar ? toolbar.OutputTextBox : ((AuthorPanelTools.ProgressDialog)panel).OutputTextBox;
+            string[] files = { first.GetPathName(), second.GetPathName() };
+            if (panel is SwToolbarForms.ToolbarForm host) host.AddFiles(files); else ((AuthorPanelTools.ProgressDialog)panel).AddFiles(files);
+            Field<CheckBox>(form, defaultBox).Checked = false;
+            Field<TextBox>(form, folderBox).Text = output;
+            Field<TextBox>(form, patternBox).Text = "{S156160}-{S156228}";
+            Field<Button>(form, runButton).PerformClick();
+            Assert.Equal(new[] { "a.slddrw: done", "b.slddrw: done" }, lines.Lines);
+            Assert.Equal(new[] { "a-Sheet1.pdf", "a-Sheet2.pdf", "b-Sheet1.pdf", "b-Sheet2.pdf" }, Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(f => f));
+            Assert.Equal("3", System.Xml.Linq.XElement.Load(Path.Combine(output, "b-Sheet2.pdf")).Attribute("type").Value);
+            Assert.Equal(Path.Combine(dir, "a.slddrw"), first.GetPathName());
+
+            Field<TextBox>(form, folderBox).Text = Path.Combine(dir, "missing");
+            Field<Button>(form, runButton).PerformClick();
+            Assert.All(lines.Lines, line => Assert.DoesNotContain(": done", line));
+            Assert.False(Directory.Exists(Path.Combine(dir, "missing")));
+        }
+        finally
+        {
+            form.Close();
+            Directory.Delete(dir, true);
+        }
+    }
+
     /// <summary>The slide-sheet tool: the same options window as SheetConfigTools around the progress panel (key S98060).</summary>
     [Fact]
     public void PresentationAuthorTools_HostsTheProgressPanel_PicksASheet_CheckboxDrivesItsSetting_CloseStoresTheOptions()
@@ -494,6 +552,45 @@ public class R4ATests
             Field<TextBox>(form, "control20").Text = "out";
             form.Close();
             Assert.Contains("Text: out", SettingsPersistence.SettingsManager.GetSettingValue("S334644"));
+        }
+    }
+
+    /// <summary>The sheet PDF batch with progress panel (743) over two drawings: each is rebuilt and saved as a PDF in the
+    /// output folder (made when missing; the stand-in writes the drawing's XML); its log row lists the views with a scale
+    /// of their own and the PDF path. A PDF path that cannot be written (a folder stands there) fails its line.</summary>
+    [Fact]
+    public void SheetExport2_SavesEachDrawingAsAPdfInTheOutputFolder_LogsViewsWithTheirOwnScale()
+    {
+        string dir = TwoDrawings(out DrawingDocument first, out DrawingDocument second);
+        first.CurrentSheet.AddView("Front", "", "").ScaleDecimal = 0.5;
+        first.CurrentSheet.AddView("Top", "", "");
+        string output = Path.Combine(dir, "out");
+        Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(743, false);
+        try
+        {
+            Application.DoEvents();
+            AuthorPanelTools.ProgressDialog panel = Field<AuthorPanelTools.ProgressDialog>(form, "progressDialog");
+            panel.AddFiles(new[] { first.GetPathName(), second.GetPathName() });
+            Field<TextBox>(form, "control20").Text = output;
+            Field<Button>(form, "element01").PerformClick();
+            Assert.Equal(new[] { "a.slddrw: done", "b.slddrw: done" }, panel.OutputTextBox.Lines);
+            Assert.Equal("3", System.Xml.Linq.XElement.Load(Path.Combine(output, "a.pdf")).Attribute("type").Value);
+            PptExport.SlideExporter log = Field<PptExport.SlideExporter>(form, "MainPanel");
+            DataTable rows = (DataTable)log.PageTable;
+            Assert.Equal(first.GetPathName(), rows.Rows[0][(string)log.CaptionText]);
+            Assert.Equal("Front 0.5", rows.Rows[0][log.LayoutColumn]);
+            Assert.Equal(Path.Combine(output, "b.pdf"), rows.Rows[1][(string)log.BodyText]);
+
+            File.Delete(Path.Combine(output, "b.pdf"));
+            Directory.CreateDirectory(Path.Combine(output, "b.pdf"));
+            Field<Button>(form, "element01").PerformClick();
+            Assert.Equal("a.slddrw: done", panel.OutputTextBox.Lines[0]);
+            Assert.NotEqual("b.slddrw: done", panel.OutputTextBox.Lines[1]);
+        }
+        finally
+        {
+            form.Close();
+            Directory.Delete(dir, true);
         }
     }
 
@@ -617,6 +714,49 @@ public class R4ATests
         form.Close();
         // The ten options are stored under the form's settings key when it closes.
         Assert.Contains("r4a-name-template", SettingsStore.SettingsManager.ReadStringSetting(StringResources.StringTable.GetString(415980)));
+    }
+
+    /// <summary>The image tool (746) over two drawings: each is zoomed to fit, its picture saved as a copy named from the
+    /// property template (NUMBER) in the folder of the second box and sized to the panel (260 x 360), logged in the notes and closed. An image that cannot be written (a folder
+    /// stands there) fails its line.</summary>
+    [Fact]
+    public void PptAuthorAddin_SavesAnImageOfEachModelNamedFromItsPropertyTemplate_AndClosesIt()
+    {
+        string dir = TwoDrawings(out DrawingDocument first, out DrawingDocument second);
+        first.PropertiesOf("")["NUMBER"] = "P-1";
+        second.PropertiesOf("")["NUMBER"] = "P-2";
+        first.Save();
+        second.Save();
+        string output = Directory.CreateDirectory(Path.Combine(dir, "img")).FullName;
+        Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(746, false);
+        try
+        {
+            Application.DoEvents();
+            SwToolbarForms.ToolbarForm panel = Field<SwToolbarForms.ToolbarForm>(form, "control22");
+            panel.AddFiles(new[] { first.GetPathName(), second.GetPathName() });
+            // A template without braced names is one property name.
+            Field<TextBox>(form, "control02").Text = "NUMBER";
+            Field<TextBox>(form, "control06").Text = output;
+            Field<Button>(form, "control21").PerformClick();
+            Assert.Equal(new[] { "a.slddrw: done", "b.slddrw: done" }, panel.OutputTextBox.Lines);
+            using (System.Drawing.Image image = System.Drawing.Image.FromFile(Path.Combine(output, "P-2.png")))
+            {
+                Assert.Equal(new System.Drawing.Size(260, 360), image.Size);
+            }
+            DrawingDocs.SlideExporter log = Field<DrawingDocs.SlideExporter>(form, "SharedResource");
+            Assert.Equal(Path.Combine(output, "P-1.png"), log.DataTableSource.Rows[0][log.NotesColumn]);
+            Assert.Null(BinderServices.SolidWorksSessionManager.GetSldWorksInstance().GetOpenDocument(first.GetPathName()));
+
+            File.Delete(Path.Combine(output, "P-2.png"));
+            Directory.CreateDirectory(Path.Combine(output, "P-2.png"));
+            Field<Button>(form, "control21").PerformClick();
+            Assert.Equal(new[] { "a.slddrw: done", "b.slddrw: " + Path.Combine(output, "P-2.png") }, panel.OutputTextBox.Lines);
+        }
+        finally
+        {
+            form.Close();
+            Directory.Delete(dir, true);
+        }
     }
 
     /// <summary>Opens the sheet-stamp tool (747) as the launcher does, with one drawing (NUMBER = D-1) in its tool panel.</summary>
