@@ -215,4 +215,39 @@ public class R53Auto2Tests
         }
         finally { answer.Stop(); }
     }
+
+    // Its settings button opens the BOM exporter's option dialog; OK reloads the exporter, whose text output (its log
+    // file, named by a hidden text: "S383072" in the working folder) then fills the output box; cancel keeps the box.
+    [Fact]
+    public void AddInOptions_SettingsOkReloadsTheExporterOutput_CancelKeepsIt()
+    {
+        string folder = NewFolder(), cwd = Directory.GetCurrentDirectory();
+        Directory.SetCurrentDirectory(folder);
+        bool ok = true;
+        Timer answer = new Timer { Interval = 50 };
+        answer.Tick += (s, e) =>
+        {
+            foreach (ConfigurationDialogs.SettingsForm f in Application.OpenForms.OfType<ConfigurationDialogs.SettingsForm>().ToList())
+            {
+                f.BeginInvoke((Action)(() => (ok ? f.OkButton : f.CancelButton2).PerformClick()));
+            }
+        };
+        answer.Start();
+        try
+        {
+            using (Form form = (Form)AppMonitor.FindOrCreateForm(939, false))
+            {
+                form.Show();
+                TextBox output = Field<TextBox>(form, "outputTextBox");
+                File.WriteAllText("S383072", "3 parts");
+                Field<Button>(form, "element3").PerformClick();
+                Assert.Equal("3 parts", output.Text);
+                File.WriteAllText("S383072", "4 parts");
+                ok = false;
+                Field<Button>(form, "element3").PerformClick();
+                Assert.Equal("3 parts", output.Text);
+            }
+        }
+        finally { answer.Stop(); Directory.SetCurrentDirectory(cwd); }
+    }
 }

@@ -136,6 +136,25 @@ public class R54ToolbarsTests : IDisposable
         finally { File.Delete(first); File.Delete(second); }
     }
 
+    // Its calculator (BuildDetails): the stock lengths of the list box, largest first, each taken once while it fits; the
+    // joining sign (S2890), the total's prefix (S20218) and the too-short answer (S58800) are hidden texts.
+    [Fact]
+    public void ToolbarMainFormCalculatesTheStockLengthsOfAnAmount()
+    {
+        using (var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(400, false))
+        {
+            Field<ComboBox>(form, "control5").Text = "2500,6000\r\n,4000";
+            Field<TextBox>(form, "amountTextBox").Text = "9000";
+            Field<Button>(form, "control6").PerformClick();
+            Assert.Equal("6000S28902500S2890", Field<TextBox>(form, "resultTextBox").Text);
+            Assert.Equal("S202188500", Field<Label>(form, "countLabel").Text);
+            Field<TextBox>(form, "amountTextBox").Text = "2000";   // shorter than every stock length
+            Field<Button>(form, "control6").PerformClick();
+            Assert.Equal("S58800", Field<TextBox>(form, "resultTextBox").Text);
+            Assert.Equal("S202180", Field<Label>(form, "countLabel").Text);
+        }
+    }
+
     // Its command link hands 51 to Authoring.ShellHelper.WriteIntegerLine, the help-topic opener (Workspace2.LogId, as
     // SolidWorksToolbar.MainForm's help does with its own 42): the shell opens help/51.htm beside the program. The page
     // here is a script the shell runs (no browser under Xvfb), so its mark tells what was opened.
