@@ -366,6 +366,26 @@ public class R4BTests
         }
     }
 
+    // OptionsDialog.OptionsForm (id 950): layout only, its handlers are empty in the first commit: a row's choice and
+    // button leave the form as it is. Captions and entries are hidden texts (placeholders).
+    [Fact]
+    public void OptionsRows_ShowsFourRowsOfChoices_ChoiceAndButtonChangeNothing()
+    {
+        using (Form form = OpenGenerator(950))
+        {
+            Assert.IsType<OptionsDialog.OptionsForm>(form);
+            ComboBox row1 = Field<ComboBox>(form, "row1ComboBox");
+            Assert.Equal(29, row1.Items.Count);
+            Assert.Equal("S12712", row1.Text);
+            Assert.Equal(new[] { "S13040", "S12230", "S13028", "S12320" }, new[] { "row1Label", "row2Label", "row3Label", "row4Label" }.Select(n => Field<Label>(form, n).Text));
+            row1.SelectedIndex = 0;
+            foreach (string button in new[] { "row1Button", "row2Button", "row3Button", "row4Button" }) Field<Button>(form, button).PerformClick();
+            Assert.Equal("S12652", row1.Text);
+            Assert.Equal("S11646", Field<TextBox>(form, "row1TextBox").Text);
+            Assert.Equal(22, form.Controls.Count);
+        }
+    }
+
     // The generators' apply and export: the calculation that fills their grid is in no file, so the test gives the rows.
     private static PartDocument GeneratorPart(Form form, out DataGridView grid)
     {

@@ -182,6 +182,7 @@ namespace ProcessMonitor.Utilities
             { 945, () => new GridEditor.GridEditorForm("", false, true, false, true) },
             { 946, () => new MaterialPropertyTool.MaterialForm() },
             { 947, () => new Geometry.MainForm(new PS8kZt6Fbw2BAOr6PJO.Sample()) },
+            { 950, () => new OptionsDialog.OptionsForm() },
             { 960, () => new SolidWorksToolbar.ProfileCutForm() },
             { 961, () => new SwToolbar.ToolboxForm() },
             { 962, () => new ToolbarApp2.ToolbarForm() },
