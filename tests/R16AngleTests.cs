@@ -8,10 +8,13 @@ public class R16AngleTests
     [Fact]
     public void Angle_converter_turns_degrees_into_radians_and_the_involute_and_back()
     {
-        using (AngleConverter.AngleConverterForm form = new AngleConverter.AngleConverterForm())
+        // As the launcher reaches it: the gear calculator (160) opens it from its converter handler.
+        Form gauge = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(160, false);
+        gauge.GetType().GetMethod("OpenAngleConverter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(gauge, new object[] { null, System.EventArgs.Empty });
+        Application.DoEvents();
+        using (gauge)
+        using (AngleConverter.AngleConverterForm form = System.Linq.Enumerable.Last(System.Linq.Enumerable.OfType<AngleConverter.AngleConverterForm>(Application.OpenForms)))
         {
-            form.Show();
-            Application.DoEvents();
             TextBox Box(string name) => (TextBox)typeof(AngleConverter.AngleConverterForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
             Button calculate = (Button)typeof(AngleConverter.AngleConverterForm).GetField("control1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 

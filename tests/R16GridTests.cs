@@ -140,18 +140,59 @@ public class R16GridTests : IDisposable
     [Fact]
     public void Column_dialog_lists_the_visible_columns_of_its_grid_and_titles_the_chosen_one()
     {
-        DataGridView grid = new DataGridView();
+        // As the launcher reaches it: the table editor (945) opens it modally on the selected cell's column.
+        var editor = (GridEditor.GridEditorForm)AppMonitor.FindOrCreateForm(945, false);
+        DataGridView grid = Field<DataGridView>(editor, "dataGrid");
+        grid.DataSource = null;
+        grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;   // Mono's grid throws auto-sizing an empty row
         grid.Columns.Add("Width", "W");
         grid.Columns.Add("Hidden", "H");
         grid.Columns.Add("Length", "L");
         grid.Columns["Hidden"].Visible = false;
-        // As GridEditor opens it: the grid and the column of the selected cell.
-        var dialog = new App.Dialogs.MainForm(grid, "Length");
-        dialog.Show();
-        Assert.Equal(new object[] { "Width", "Length" }, Field<ComboBox>(dialog, "comboBoxTarget").Items.Cast<object>());
-        Assert.Equal("S77526LS77538", dialog.Text);
+        grid.Rows.Add();
+        grid.ClearSelection();
+        grid.Rows[0].Cells[2].Selected = true;
+        object[] items = null; string title = null; bool? pageEnabled = null;
+        using (Timer closer = new Timer { Interval = 150 })
+        {
+            closer.Tick += (s, e) =>
+            {
+                foreach (var dialog in Application.OpenForms.OfType<App.Dialogs.MainForm>().ToList())
+                {
+                    items = Field<ComboBox>(dialog, "comboBoxTarget").Items.Cast<object>().ToArray();
+                    title = dialog.Text;
+                    pageEnabled = Field<Button>(dialog, "buttonPage1").Enabled;
+                    dialog.BeginInvoke((Action)dialog.Close);
+                }
+            };
+            closer.Start();
+            Field<ToolStripItem>(editor, "registry").PerformClick();
+        }
+        Assert.Equal(new object[] { "Width", "Length" }, items);
+        Assert.Equal("S77526LS77538", title);
         // Unlicensed, the six page buttons are disabled.
-        Assert.False(Field<Button>(dialog, "buttonPage1").Enabled);
-        dialog.Close();
+        Assert.False(pageEnabled);
+    }
+
+    [Fact]
+    public void Workbook_viewer_loads_the_first_sheet_and_maps_each_grid_column_by_name_else_by_position()
+    {
+        string path = Path.Combine(dir, "parts.xlsx");
+        using (var book = new ClosedXML.Excel.XLWorkbook())
+        {
+            var sheet = book.AddWorksheet("Parts");
+            sheet.Cell(1, 1).Value = "Qty"; sheet.Cell(1, 2).Value = "Part";
+            sheet.Cell(2, 1).Value = "4"; sheet.Cell(2, 2).Value = "bolt";
+            book.SaveAs(path);
+        }
+        var form = (App.GridViewer.GridViewerForm)AppMonitor.FindOrCreateForm(978, false);
+        form.gridSource.Columns.Add("Part", "Part");
+        form.gridSource.Columns.Add("Note", "Note");
+        // The step its open button reaches after the file dialog.
+        Call(form, "LoadFile", path);
+        // The reader takes the header row as the column names and keeps it as the first row too.
+        Assert.Equal(new[] { new[] { "Qty", "Part" }, new[] { "4", "bolt" } }, Rows(Field<DataGridView>(form, "dataGrid")));
+        DataGridView mapping = Field<DataGridView>(form, "mappingGrid");
+        Assert.Equal(new object[] { "Part", "Part" }, mapping.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray());
     }
 }

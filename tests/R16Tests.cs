@@ -77,7 +77,7 @@ public class R16Tests : IDisposable
     [Fact]
     public void About_dialog_groups_a_code_in_fours_with_the_separator_after_each_group()
     {
-        Form form = new AboutDialogApp.AboutForm("");
+        Form form = (Form)AppMonitor.FindOrCreateForm(120, false);
         MethodInfo format = typeof(AboutDialogApp.AboutForm).GetMethod("FormatInGroups", BindingFlags.NonPublic | BindingFlags.Instance);
         Assert.Equal("ABCDS50EFGHS50IJS50", format.Invoke(form, new object[] { "ABCDEFGHIJ" }));
         Assert.Equal("", format.Invoke(form, new object[] { "" }));
@@ -93,6 +93,12 @@ public class R16Tests : IDisposable
         Assert.False(Field<CheckBox>(form, "optionControl4").Enabled);
         Assert.False(Field<CheckBox>(form, "optionControl5").Enabled);
         Assert.True(Toolbar.Installer.SetupHelper.HasPendingChange());
+        // Its job: the options and texts are saved on closing under its key. Reading them back into the controls
+        // rests on hidden texts (the control-type prefix S328932 and the separator), so on the placeholders each
+        // control is saved as its ToString and only that is checked.
+        Field<TextBox>(form, "sourceTextControl").Text = "r16 source";
+        form.Close();
+        Assert.Contains("r16 source", SettingsStore.SettingsManager.ReadStringSetting(Field<object>(form, "settingsKey")));
     }
 
     [Fact]
@@ -122,10 +128,12 @@ public class R16Tests : IDisposable
                 int errors = 0, warnings = 0;
                 return app.OpenDoc6(path, 1, 1, "", ref errors, ref warnings);
             };
-            Label status = new Label();
-            // As PartRenamer opens it: the settings key of its caller and the caller's status label.
-            var dialog = new App.Settings.Dialogs.ConfigurationDialog("r16parts", ref status);
-            dialog.Show();
+            // From its launcher id (977; PartRenamer reads a dialog field that nothing sets).
+            var dialog = (App.Settings.Dialogs.ConfigurationDialog)AppMonitor.FindOrCreateForm(977, false);
+            Field<RadioButton>(dialog, "firstModeRadioButton").Checked = true;
+            Field<Button>(dialog, "layoutControl4").PerformClick();
+            dialog = (App.Settings.Dialogs.ConfigurationDialog)AppMonitor.FindOrCreateForm(977, false);
+            Assert.Equal(0, dialog.exportMode);
             Field<RadioButton>(dialog, "secondModeRadioButton").Checked = true;
             Field<CheckBox>(dialog, "firstOptionCheckBox").Checked = true;
             Field<CheckBox>(dialog, "settingControl2").Checked = true;
@@ -133,11 +141,15 @@ public class R16Tests : IDisposable
             Field<TextBox>(dialog, "firstOptionControl").Text = "MaterialS4318Steel\r\n\r\n";
             Field<Button>(dialog, "layoutControl4").PerformClick();
 
+            Assert.True(dialog.IsDisposed);
             Assert.Equal(1, dialog.exportMode);
-            Assert.NotEqual("", status.Text);
             Assert.Equal(2, dialog.B09kBZddRft("", open("steel.sldprt", "Steel"), ""));
             Assert.Equal(1, dialog.B09kBZddRft("", open("alu.sldprt", "Alu"), ""));
             Assert.Equal(0, dialog.B09kBZddRft(Path.Combine(dir, "closed.sldprt"), null, ""));
+            // The stored mode comes back on the next opening (the rules are read back under another key: the
+            // constructor loads them before it takes its caller's key).
+            dialog = (App.Settings.Dialogs.ConfigurationDialog)AppMonitor.FindOrCreateForm(977, false);
+            Assert.True(Field<RadioButton>(dialog, "secondModeRadioButton").Checked);
         }
         finally
         {

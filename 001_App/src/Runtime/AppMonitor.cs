@@ -191,6 +191,8 @@ namespace ProcessMonitor.Utilities
             { 971, () => new App.Forms3.SettingsForm() },
             { 975, () => new App.Resources.CanvasForm() },
             { 976, () => new App.QrCode.QrCodeForm() },
+            { 977, () => new App.Settings.Dialogs.ConfigurationDialog("") },
+            { 978, () => { DataGridView grid = new DataGridView(); return new App.GridViewer.GridViewerForm(ref grid); } },
             { 980, () => { DataGridView grid = new DataGridView(); grid.Columns.Add(new DataGridViewTextBoxColumn()); return new GridRowCopy.RowCopyForm(new List<int>(), ref grid, ""); } },
             { 981, () => { DataGridView grid = new DataGridView(); grid.Columns.Add(new DataGridViewTextBoxColumn()); return new GridTooltips.TooltipComparisonForm(new List<int>(), ref grid, ""); } },
             { 982, () => { TextBox target = new TextBox(); return new DropFileLoader.FileDropForm(ref target); } },
