@@ -123,6 +123,33 @@ public class R4ATests
         }
     }
 
+    /// <summary>The dialog as its tools open it: the flat-pattern tool's (562) report link shows it modally; OK hands
+    /// its rows back as the tool's text segments and joined report text.</summary>
+    [Fact]
+    public void ReportViewer_OpenedByTheFlatPatternToolsReportLink_OkHandsTheRowsBack()
+    {
+        Form tool = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(562, false);
+        Timer closer = new Timer { Interval = 200 };
+        closer.Tick += (s, e) =>
+        {
+            foreach (ReportViewer.MainForm dialog in Application.OpenForms.OfType<ReportViewer.MainForm>().ToList())
+            {
+                closer.Stop();
+                Grid(dialog).Rows.Add("First", "2", "250", "100");
+                Grid(dialog).Rows.Add("Second", null, null, null);
+                Field<Button>(dialog, "okButton").PerformClick();
+            }
+        };
+        closer.Start();
+        Click(tool, "ReportLink_LinkClicked", new LinkLabelLinkClickedEventArgs(null));
+        closer.Stop();
+        List<AnnotationItems.TextSegment> segments = Field<List<AnnotationItems.TextSegment>>(tool, "textSegments");
+        Assert.Equal(new[] { "First", "Second" }, segments.Select(entry => (string)entry.SourceText));
+        Assert.Equal(0.25, segments[0].StartPosition, 9);
+        Assert.Equal("First" + Environment.NewLine + Environment.NewLine + "Second", Field<TextBox>(tool, "reportTextBox").Text);
+        tool.Close();
+    }
+
     [Fact]
     public void ReportViewer_MergeRowsJoinsTheTextsIntoRowZero_AndJoinRowTextSeparatesWithABlankLine()
     {
@@ -311,7 +338,7 @@ public class R4ATests
     {
         string path = Path.Combine(Path.GetTempPath(), "r4a-sheet-" + Guid.NewGuid().ToString("N") + ".slddrw");
         DrawingDocument drawing = ActiveDrawing(path);
-        using (SheetForms.MainForm form = new SheetForms.MainForm())
+        using (SheetForms.MainForm form = (SheetForms.MainForm)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(973, false))
         {
             form.Show();
             Application.DoEvents();
