@@ -1,5 +1,5 @@
-// Audit B: jobs of issues 14, 17, 20, 23, 24 that had no test of their own. GridColumnEditor.MainForm (id 251; App/Forms
-// opens it on a table file): two column operations of its menu on the bound table, saved back to the file.
+// Audit B: jobs of issues 14, 17, 20, 23, 24 that had no test of their own. GridColumnEditor.MainForm (the belt designer,
+// id 900, opens it on its size table file): two column operations of its menu on the bound table, saved back to the file.
 using System;
 using System.Data;
 using System.IO;
@@ -23,36 +23,37 @@ public class AuditBTests
     [Fact]
     public void TableEditor_removes_the_empty_columns_and_the_selected_one_and_saves()
     {
-        Assert.IsType<GridColumnEditor.MainForm>(AppMonitor.FindOrCreateForm(251, false));
-        string file = Path.Combine(Path.GetTempPath(), "auditb-table-" + Guid.NewGuid().ToString("N") + ".xml");
-        DataSet dataSet = new DataSet("Book");
-        DataTable source = dataSet.Tables.Add("Parts");
-        foreach (string name in new[] { "A", "B", "C" })
+        // Opened as the belt designer (900) opens it: its export button edits the designer's size table file
+        // (S0S50068 in the working folder, a placeholder name), here one with an empty column.
+        string file = Path.GetFullPath("S0S50068");
+        DataTable source = new DataTable("Chains");
+        foreach (string name in new[] { "Code", "Pitch", "RollerDiameter", "InnerWidth", "PlateHeight", "Thickness", "TransversePitch", "Width", "Spare" })
         {
             source.Columns.Add(name);
         }
-        source.Rows.Add("a1", "", "c1");
-        source.Rows.Add("a2", "", "c2");
-        Assert.True(TreeXmlExport.TreeExportHelper.SaveDataSet(file, dataSet, false));
+        source.Rows.Add("40", "12.7", "7.95", "7.85", "12", "1.5", "14.4", "7.85", "");
+        Assert.True(TreeXmlExport.TreeExportHelper.SaveTable(file, source, false));
         try
         {
-            using (Form form = new GridColumnEditor.MainForm(file, false, true, false, true))
+            Form designer = (Form)AppMonitor.FindOrCreateForm(900, false);
+            Call(designer, "HandleExport", null, EventArgs.Empty);
+            using (Form form = Application.OpenForms.OfType<GridColumnEditor.MainForm>().Last())
             {
-                form.Show();
                 DataGridView grid = Field<DataGridView>(form, "grid");
                 DataTable table = (DataTable)grid.DataSource;
                 Call(form, "RemoveEmptyColumns_Click", null, EventArgs.Empty);
-                Assert.False(table.Columns.Contains("B"));
+                Assert.False(table.Columns.Contains("Spare"));
 
                 grid.ClearSelection();
-                grid.Rows[0].Cells[grid.Columns["C"].Index].Selected = true;
+                grid.Rows[0].Cells[grid.Columns["Width"].Index].Selected = true;
                 Call(form, "DeleteColumn_Click", null, EventArgs.Empty);
-                Assert.Equal(new[] { "A" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray());
+                Assert.Equal(7, table.Columns.Count);
                 Call(form, "Save_Click", null, EventArgs.Empty);
             }
-            DataTable saved = ((DataSet)TreeXmlExport.TreeExportHelper.LoadDataSet(file)).Tables["Parts"];
-            Assert.Equal(new[] { "A" }, saved.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray());
-            Assert.Equal(new object[] { "a1", "a2" }, saved.Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
+            designer.Close();
+            DataTable saved = ((DataSet)TreeXmlExport.TreeExportHelper.LoadDataSet(file)).Tables["Chains"];
+            Assert.Equal("TransversePitch", saved.Columns[saved.Columns.Count - 1].ColumnName);
+            Assert.Equal("14.4", saved.Rows[0]["TransversePitch"]);
         }
         finally
         {

@@ -226,10 +226,11 @@ public class R3FGridToolTests : IDisposable
         }
     }
 
-    /// <summary>Borrows the toolbar's menu for the grid and opens it there, as a right click does.</summary>
+    /// <summary>Borrows the toolbar's menu from the report grid of 802 (its Load gives its grid the menu with the report and
+    /// column-settings items shown) for the grid and opens it there, as a right click does.</summary>
     private static ContextMenuStrip OpenMenu(DataGridView grid)
     {
-        ContextMenuStrip menu = new GridToolbarApp.GridToolbarForm(true).GridContextMenu;
+        ContextMenuStrip menu = Field<DataGridView>(AppMonitor.FindOrCreateForm(802, false), "reportGrid").ContextMenuStrip;
         grid.ContextMenuStrip = menu;
         // Mono sets the menu's source control only on a real right click; .NET also on Show(control, point).
         typeof(ContextMenuStrip).GetField("source_control", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(menu, grid);
@@ -345,13 +346,15 @@ public class R3FGridToolTests : IDisposable
     [Fact]
     public void Result_grid_replaces_keywords_fills_a_value_and_writes_back_on_reload()
     {
-        using (Form host = new Form())
+        // Opened as the folder grid (703) opens it, on the folder grid's rows.
+        Form folderGrid = (Form)AppMonitor.FindOrCreateForm(703, false);
         {
-            DataGridView grid = Grid(host);
+            DataGridView grid = Field<DataGridView>(folderGrid, "folderGrid");
+            grid.Rows.Add("bolt", "", ".sldprt");
+            grid.Rows.Add("nut", "", ".sldprt");
             Select(grid, new[] { 0, 0 }, new[] { 1, 0 });
-            GridForms.GridReportForm report = new GridForms.GridReportForm(grid);
-            report.Show();
-            Application.DoEvents();
+            folderGrid.GetType().GetMethod("GridReport_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(folderGrid, new object[] { null, null });
+            GridForms.GridReportForm report = Open<GridForms.GridReportForm>();
             DataGridView result = Field<DataGridView>(report, "dataGridView1");
             DataGridView keywords = Field<DataGridView>(report, "keywordGridView");
             keywords.Rows.Add("ol", "OL");
@@ -468,7 +471,26 @@ public class R3FResultGridTests : IDisposable
     [Fact]
     public void Grid_menu_form_from_the_launcher_shows_its_table_and_colours_the_flagged_cells()
     {
-        Assert.NotNull(AppMonitor.FindOrCreateForm(801, false));
+        // From the launcher (801) it shows the table it was handed (the test fills it); its "send" item (the second of
+        // the grid's context menu) shows the rows as text in a message window, closed and read here.
+        Form launched = (Form)AppMonitor.FindOrCreateForm(801, false);
+        DataTable given = Field<DataTable>(launched, "dataTable");
+        given.Columns.Add("Part");
+        given.Rows.Add("bolt-m8");
+        // Mono's grid does not take columns added to its bound table: it is bound again as Load binds it.
+        Field<DataGridView>(launched, "dataGridView").DataSource = null;
+        Call(launched, "GridMenuForm_Load", launched, EventArgs.Empty);
+        List<string> shown = new List<string>();
+        Timer closer = new Timer { Interval = 200 };
+        closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList().ForEach(box =>
+        {
+            shown.Add(string.Join(" ", box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))));
+            box.Close();
+        });
+        closer.Start();
+        Field<ContextMenuStrip>(launched, "gridContextMenu").Items[1].PerformClick();
+        closer.Stop();
+        Assert.Contains("bolt-m8", Assert.Single(shown));
         GridMenuApp.GridMenuForm form = new GridMenuApp.GridMenuForm(Parts(), new List<int> { 2, 0 });
         form.Show();
         Application.DoEvents();
