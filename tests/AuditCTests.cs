@@ -1,4 +1,4 @@
-// Audit C: jobs of issues 25, 32 and 34 that had no test: FileExplorer's report button (id 286), the reference collector
+// Audit C: jobs of issues 25, 32 and 34 that had no test: FileExplorer's report and column-settings buttons (id 286), the reference collector
 // behind the renamer's include-components box (SolidWorksAssemblyTools.AssemblyReferenceCollector, id 41) and the
 // OK/Cancel options dialog elXKkhKBQMRf6urTLvd.OptionsDialog that ModelDocToolbar (id 601) opens from its browse link.
 using System;
@@ -63,6 +63,10 @@ public class AuditCTests : IDisposable
         GridReports2.ReportForm report = Application.OpenForms.OfType<GridReports2.ReportForm>().Single();
         DataGridView preview = Field<DataGridView>(report, "previewGrid");
         Assert.Equal(new object[] { "a", "b" }, preview.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).OrderBy(v => v).ToArray());
+
+        // The column-settings button opens the settings of the selected cell's column (the name column, hidden name S331692).
+        Call(form, "ColumnSettings_Click", null, EventArgs.Empty);
+        Assert.Equal("S331692", Field<object>(Application.OpenForms.OfType<App.ColumnSettings.ColumnSettingsForm>().Single(), "columnName"));
     }
 
     // PartRenamer.PartRenameForm (id 41): ticking "include components" loads the documents the reference collector lists,
