@@ -210,6 +210,45 @@ public class R3CTests
         finally { PptAuthorTools.PresentationAddin.BaseYear = year; }
     }
 
+    // Apply and export as the model wizard's (643); the calculation that fills the grid is in no file, so the test gives the row.
+    [Fact]
+    public void ModelExport_ApplyDrivesTheActivePartsDimension_ExportWritesTheGrid_NoModelShowsTheMessage()
+    {
+        string text = AppStorage.UserDataStore.GetExecutableFolder() + "S90328"; // file name: a hidden text (placeholder)
+        File.Delete(text);
+        PartDocument part = ActivePart(Path.Combine(Path.GetTempPath(), "r3c-export.sldprt"));
+        part.Features.First(f => f.Name == "Sketch1").AddDimension("D1", 0.01);
+        using (Form form = (Form)AppMonitor.FindOrCreateForm(603, false))
+        {
+            form.Show();
+            Field<DataGridView>(form, "PublicDataSource").Rows.Add("D1@Sketch1", 12.5);
+            Field<Button>(form, "control03").PerformClick();
+            Assert.Equal(0.0125, ((IDimension)part.Parameter("D1@Sketch1")).SystemValue, 9);
+            Assert.Equal(new[] { "\"D1@Sketch1\" = 12.5" }, part.Equations);
+            Assert.Equal(1, part.ZoomToFitCount);
+            Assert.True(part.RefGeomHidden);
+            try
+            {
+                Field<Button>(form, "control04").PerformClick();
+                string written = File.ReadAllText(text, System.Text.Encoding.UTF8);
+                Assert.Contains("D1@Sketch1", written);
+                Assert.Contains("12.5", written);
+            }
+            finally { File.Delete(text); }
+            // No active model: the message (a hidden text), and nothing more is pushed.
+            app.Active = null;
+            bool closed = false;
+            Timer closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { closed = true; box.Close(); } };
+            closer.Start();
+            Field<Button>(form, "control03").PerformClick();
+            closer.Stop();
+            Assert.True(closed);
+            Assert.Single(part.Equations);
+            Assert.Equal(1, part.ZoomToFitCount);
+        }
+    }
+
     private static SwFeature Hole(PartDocument part, SwWizardHoleFeatureData2 data)
     {
         SwFeature feature = part.AddFeature("Hole1", "HoleWzd");

@@ -1,15 +1,18 @@
 // The member of FeatureReport.ModelReport that ModelExportApp.ModelExportForm calls and no file holds, written from its
-// caller (SaveModelDocument: report, document, path, flag, option).
+// caller (document, text, flag, number). ModelReport is the model inspector under another name (SolidWorksFeatures.
+// ModelInspector: the same SetFilePaths, FormatMass, FormatVolume, FormatSurfaceArea), and H1kkhYNE8Va sits where the
+// model wizard and the sketch generator call the inspector's value push (ApplyCommand, FmobqlBCg96), with the same
+// arguments: it forwards there.
 using SolidWorks.Interop.sldworks;
 
 namespace FeatureReport
 {
 	internal partial class ModelReport
 	{
-		/// <summary>Saves the model under path (as a copy when asCopy is set) in the given version; true when it worked.</summary>
-		internal bool H1kkhYNE8Va(IModelDoc2 model, string path, bool asCopy, int version)
+		/// <summary>Writes the equation into the model at index (-1 = at the end), solved when solve is set; true when it was taken.</summary>
+		internal bool H1kkhYNE8Va(IModelDoc2 model, string equation, bool solve, int index)
 		{
-			return model.SaveAs2(path, version, asCopy, true) == 0;
+			return new SolidWorksFeatures.ModelInspector().ApplyCommand(model, equation, solve, index);
 		}
 	}
 }

@@ -1,5 +1,6 @@
 // The pieces of ModelExportApp.ModelExportForm that the first commit lacks (layout and the hover step its mouse handler
-// calls), written from the form's fields, handlers and layout helpers.
+// calls), written from the form's fields, handlers and layout helpers; the grid's two columns (name, value) and the
+// apply and export buttons start the handlers of ModelExportForm.Apply.cs, as in the model wizard's layout.
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -20,6 +21,10 @@ namespace ModelExportApp
             this.logoPictureBox = new PictureBox();
             this.focusTarget = new TextBox();
             this.PublicDataSource = new DataGridView();
+            this.control03 = new Button();
+            this.control04 = new Button();
+            DataGridViewTextBoxColumn nameColumn = new DataGridViewTextBoxColumn();
+            DataGridViewTextBoxColumn valueColumn = new DataGridViewTextBoxColumn();
             SuspendControlLayout(this);
             BeginComponentInit(this.logoPictureBox);
             BeginComponentInit(this.PublicDataSource);
@@ -43,15 +48,30 @@ namespace ModelExportApp
             SetGridAllowUserToAddRows(this.PublicDataSource, false);
             SetControlLocation(this.PublicDataSource, new Point(12, 150));
             SetControlSize(this.PublicDataSource, new Size(440, 180));
+            SetColumnName(nameColumn, "colName");
+            SetColumnHeaderText(nameColumn, this.text16);
+            SetColumnName(valueColumn, "colValue");
+            SetColumnHeaderText(valueColumn, this.text17);
+            AddGridColumns(GetGridColumns(this.PublicDataSource), new DataGridViewColumn[] { nameColumn, valueColumn });
+            SetControlName(this.control03, "btnApply");
+            SetControlText(this.control03, this.text19);
+            SetControlLocation(this.control03, new Point(132, 340));
+            SetControlSize(this.control03, new Size(160, 26));
+            AddControlClickHandler(this.control03, new System.EventHandler(this.OnApplyClick));
+            SetControlName(this.control04, "btnExport");
+            SetControlText(this.control04, this.text20);
+            SetControlLocation(this.control04, new Point(292, 340));
+            SetControlSize(this.control04, new Size(160, 26));
+            AddControlClickHandler(this.control04, new System.EventHandler(this.OnExportClick));
             SetScrollableAutoScroll(panel, true);
             SetControlDock(panel, DockStyle.Fill);
             SetControlBackColor(panel, GetWhiteColor());
-            panel.Controls.AddRange(new Control[] { versionGroup, (Control)this.focusTarget, (Control)this.logoPictureBox, (Control)this.PublicDataSource });
+            panel.Controls.AddRange(new Control[] { versionGroup, (Control)this.focusTarget, (Control)this.logoPictureBox, (Control)this.PublicDataSource, (Control)this.control03, (Control)this.control04 });
             AddControlClickHandler(panel, new System.EventHandler(this.OnFocusRequest));
             AddControlMouseMoveHandler(panel, new MouseEventHandler(this.OnControlMouseMove));
             SetContainerAutoScaleDimensions(this, new SizeF(6f, 13f));
             SetContainerAutoScaleMode(this, AutoScaleMode.Font);
-            SetFormClientSize(this, new Size(464, 342));
+            SetFormClientSize(this, new Size(464, 376));
             AddControlToCollection(GetControlChildren(this), panel);
             SetControlName(this, "ModelExportForm");
             AddFormLoadHandler(this, new System.EventHandler(this.NoOpHandler));
