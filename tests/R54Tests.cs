@@ -464,32 +464,108 @@ public class R54Tests : IDisposable
         form.Close();
     }
 
-    [Fact]
-    public void Numbering_page_walks_the_active_assembly_and_steps_the_chosen_number()
+    // Stand-in assemblies: frame.sldasm holds the parts a-1 and b-1 around the sub-assembly sub-1 (parts c-1, d-1), each a
+    // component feature of its tree. The three component feature types are hidden texts: they run on their placeholders.
+    private AssemblyDocument[] NumberingAssemblies()
     {
-        var assembly = (AssemblyDocument)SwDocument.Create(app, 2, Path.Combine(dir, "frame.sldasm"));
-        app.Documents.Add(assembly);
-        app.Active = assembly;
-        var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(42, false);
-        try
+        string Part(string name) { string path = Path.Combine(dir, name + ".sldprt"); File.WriteAllText(path, "<document type='1' />"); return path; }
+        string Feature(string name, string type) => $"<feature name='{name}' type='{type}' component='{name}' />";
+        string inner = $"<component name='c-1' path='{Part("c")}' /><component name='d-1' path='{Part("d")}' />", sub = Path.Combine(dir, "sub.sldasm");
+        File.WriteAllText(sub, "<document type='2'><configuration name='Default' />" + Feature("c-1", "S9512") + Feature("d-1", "S9512") + inner + "</document>");
+        File.WriteAllText(Path.Combine(dir, "frame.sldasm"), "<document type='2'><configuration name='Default' /><feature name='Origin' type='OriginProfileFeature' />" +
+            Feature("a-1", "S9512") + Feature("sub-1", "S9534") + Feature("b-1", "S9566") + $"<component name='a-1' path='{Part("a")}' />" +
+            $"<component name='sub-1' path='{sub}'>{inner}</component><component name='b-1' path='{Part("b")}' /></document>");
+        int errors = 0, warnings = 0;
+        return new[] { sub, Path.Combine(dir, "frame.sldasm") }.Select(p => (AssemblyDocument)app.OpenDoc6(p, 2, 1, "", ref errors, ref warnings)).ToArray();
+    }
+
+    [Fact]
+    public void Numbering_page_renames_the_components_of_the_active_assembly_and_steps_the_chosen_number()
+    {
+        AssemblyDocument[] assemblies = NumberingAssemblies();
+        AssemblyDocument sub = assemblies[0], assembly = assemblies[1];
+        string[] Names(AssemblyDocument document) => document.Components.Select(c => c.Name2).ToArray();
+        int year = PptAuthorTools.PresentationAddin.BaseYear;
+        Form form = null;
+        Control Get(string name) => (Control)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        void Run(string handler) => form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+        // Each opening sets the boxes: the settings store keeps them under hidden control-type texts (placeholders) and
+        // does not bring them back.
+        void Open()
         {
-            form.Show();
-            Application.DoEvents();
-            Control Get(string name) => (Control)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            form?.Close();
+            form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(42, false);
             Get("numberTextBox").Text = "P007";
             ((NumericUpDown)Get("numberStepNumeric")).Value = 3;
-            Get("alternateNumberTextBox").Text = "A009";
-            void Run(string handler) => form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+            Get("suffixTextBox").Text = "-r";
+            ((CheckBox)Get("useAlternateCheckBox")).Checked = false;
+        }
+        try
+        {
+            // The walk counts each component against the edition (licence gate): unlicensed it stops at the first one and
+            // the form's walks stay stopped. Nothing is renamed; the number still steps.
+            PptAuthorTools.PresentationAddin.BaseYear = 2011;
+            Open();
+            // The settings dialog (exporter options of tag 42): with the listing option off no component is kept back.
+            var closer = new Timer { Interval = 100 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (var dialog in Application.OpenForms.OfType<ConfigurationDialogs.SettingsForm>().ToList())
+                {
+                    foreach (CheckBox box in dialog.OptionBoxes) box.Checked = false;
+                    dialog.BeginInvoke((Action)dialog.OkButton.PerformClick);
+                }
+            };
+            closer.Start();
+            try { Run("settingsButton_Click"); } finally { closer.Stop(); }
             Run("numberButton_Click");
+            Assert.Equal(new[] { "a-1", "sub-1", "b-1" }, Names(assembly));
             Assert.Equal("P010", Get("numberTextBox").Text);
-            // The link numbers from the alternate box only while its box is ticked.
-            Run("numberLink_LinkClicked");
-            Assert.Equal("P013", Get("numberTextBox").Text);
+            // From the 2012 edition on: parts and sub-assemblies count on separately from the number; the sub-assembly is
+            // opened, its parts numbered after its own number, and closed again.
+            PptAuthorTools.PresentationAddin.BaseYear = 2012;
+            Open();
+            Get("alternateNumberTextBox").Text = "A009";
+            Run("numberButton_Click");
+            Assert.Equal(new[] { "P008-r", "P008-r", "P009-r" }, Names(assembly));
+            Assert.Equal(new[] { "P0081-r", "P0082-r" }, Names(sub));
+            Assert.DoesNotContain(sub, app.Documents);
+            Assert.Equal("P010", Get("numberTextBox").Text);
+            // The link numbers from the alternate box while its box is ticked; each file is numbered once a session.
             ((CheckBox)Get("useAlternateCheckBox")).Checked = true;
             Assert.True(Get("alternateStepNumeric").Enabled);
             Run("numberLink_LinkClicked");
             Assert.Equal("A010", Get("alternateNumberTextBox").Text);
-            Assert.Same(assembly, ((AssemblyAutomation.AssemblyInspector)form.GetType().GetField("controller", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).ActiveModel);
+            Assert.Equal(new[] { "P008-r", "P008-r", "P009-r" }, Names(assembly));
+            // Saved, the renamed components keep their tree features.
+            assembly.Save();
+            Assert.Equal(new[] { "P008-r", "P008-r", "P009-r" }, System.Xml.Linq.XElement.Load(assembly.GetPathName()).Elements("feature").Skip(1).Select(f => (string)f.Attribute("component")));
+            // The reference update walks the components, showing each in the label. Its file-ending test is a hidden text
+            // (placeholder S9458) that no lower-cased path ends with: no sub-assembly is opened.
+            Open();
+            Run("referenceButton_Click");
+            Assert.Equal("P009-r", Get("selectionLabel").Text);
+            Assert.Single(app.Documents);
+        }
+        finally
+        {
+            PptAuthorTools.PresentationAddin.BaseYear = year;
+            form?.Close();
+        }
+    }
+
+    [Fact]
+    public void Numbering_page_leaves_a_part_and_its_number_alone()
+    {
+        // A part is active, not an assembly: the inspector finds no assembly, so nothing is numbered or stepped.
+        OpenPart("single.sldprt");
+        var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(42, false);
+        try
+        {
+            form.Show();
+            FieldOf<TextBox>(form, "numberTextBox").Text = "P007";
+            Invoke(form, "numberButton_Click", null, EventArgs.Empty);
+            Assert.Equal("P007", FieldOf<TextBox>(form, "numberTextBox").Text);
         }
         finally
         {

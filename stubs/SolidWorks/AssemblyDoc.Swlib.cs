@@ -70,6 +70,7 @@ namespace SolidWorks.Interop.sldworks
         protected override void ReadTypeContent(XElement root)
         {
             foreach (XElement e in root.Elements("component")) Components.Add(SwComponent.FromXml(this, null, e));
+            foreach (SwFeature feature in Features.Where(f => f.ComponentName != null)) feature.Component = (Component2)GetComponentByName(feature.ComponentName);
         }
     }
 }

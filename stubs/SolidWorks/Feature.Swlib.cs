@@ -162,6 +162,7 @@ namespace SolidWorks.Interop.sldworks
         {
             XElement e = new XElement("feature", new XAttribute("name", Name), new XAttribute("type", TypeName));
             if (Suppressed) e.Add(new XAttribute("suppressed", true));
+            if (Component != null) e.Add(new XAttribute("component", Component.Name2));
             foreach (KeyValuePair<string, string> p in properties) e.Add(new XElement("property", new XAttribute("name", p.Key), new XAttribute("value", p.Value)));
             foreach (SwDisplayDimension d in Dimensions) e.Add(new XElement("dimension", new XAttribute("name", d.Dimension.Name), new XAttribute("value", d.Dimension.SystemValue)));
             foreach (SwFeature sub in SubFeatures) e.Add(sub.ToXml());
@@ -172,6 +173,7 @@ namespace SolidWorks.Interop.sldworks
         {
             SwFeature feature = new SwFeature(document, parent, (string)e.Attribute("name"), (string)e.Attribute("type"));
             feature.Suppressed = (bool?)e.Attribute("suppressed") ?? false;
+            feature.ComponentName = (string)e.Attribute("component");
             foreach (XElement p in e.Elements("property")) feature.properties[(string)p.Attribute("name")] = (string)p.Attribute("value");
             foreach (XElement d in e.Elements("dimension")) feature.AddDimension((string)d.Attribute("name"), (double)d.Attribute("value"));
             foreach (XElement s in e.Elements("feature")) feature.SubFeatures.Add(FromXml(document, feature, s));
