@@ -384,6 +384,35 @@ public class R53Tests : IDisposable
     }
 
     [Fact]
+    public void Property_tool_links_open_the_font_colour_and_drawing_dimension_dialogs_and_keep_their_choices()
+    {
+        // Each link opens its dialog modally; a timer fills it and presses its OK/save button. The font-colour dialog
+        // (instance 0) saves its choices under its key (hidden prefix: placeholder "S14166" + "0"); the dimension
+        // dialog's text options come back into the tool's text box, one per line (their separator is hidden, "S104042").
+        Form form = (Form)AppMonitor.FindOrCreateForm(686, false);
+        var answer = new System.Windows.Forms.Timer { Interval = 100 };
+        answer.Tick += (s, e) =>
+        {
+            foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+            {
+                if (dialog is FontColorPicker.FontColorForm) Field<TextBox>(dialog, "colorTextBox").Text = "10,20,30";
+                else dialog.Controls.Find("layerInput", true)[0].Text = "DIMS";
+                Button ok = dialog is FontColorPicker.FontColorForm ? Field<Button>(dialog, "control01") : (Button)dialog.Controls.Find("okButton", true)[0];
+                dialog.BeginInvoke((Action)ok.PerformClick);
+            }
+        };
+        answer.Start();
+        try
+        {
+            Call(form, "OnFontColorLinkClicked", null, null);
+            Call(form, "OnDrawingDimensionLinkClicked", null, null);
+        }
+        finally { answer.Stop(); }
+        Assert.Contains("10,20,30", (string)SettingsStore.SettingsManager.ReadStringSetting("S141660"));
+        Assert.StartsWith("DIMS" + Environment.NewLine, Field<TextBox>(form, "persistedControl10").Text);
+    }
+
+    [Fact]
     public void Weldment_options_ticked_labels_make_the_result_text_and_mode_2_hides_the_path_captions()
     {
         Form form = (Form)AppMonitor.FindOrCreateForm(687, false);

@@ -60,7 +60,7 @@ namespace DrawingAutomation2
             textPage.Controls.AddRange(new Control[] { (Control)designerControl6, fontColorCombo, fontColorButton, (Control)designerControl7, prefixColorCombo,
                 prefixColorButton, horizontalCheckBox, verticalCheckBox, flipCheckBox, directionGroup, layerGroup });
 
-            Button okButton = new Button { Name = "okButton", Text = (string)resourceText19, Location = new Point(170, 266), Size = new Size(80, 25) };
+            Button okButton = new Button { Name = "okButton", Text = (string)resourceText19, Location = new Point(170, 266), Size = new Size(80, 25), DialogResult = DialogResult.OK };
             Button cancelButton = new Button { Name = "cancelButton", Text = (string)resourceText20, Location = new Point(258, 266), Size = new Size(80, 25), DialogResult = DialogResult.Cancel };
             designerControl12 = okButton;
             designerControl13 = cancelButton;
