@@ -1,6 +1,7 @@
-// Audit C: jobs of issues 25, 32 and 34 that had no test: FileExplorer's report and column-settings buttons (id 286), the reference collector
-// behind the renamer's include-components box (SolidWorksAssemblyTools.AssemblyReferenceCollector, id 41) and the
-// OK/Cancel options dialog elXKkhKBQMRf6urTLvd.OptionsDialog that ModelDocToolbar (id 601) opens from its browse link.
+// Audit C: jobs of issues 25, 32 and 34 that had no test: FileExplorer's report, column-settings and export buttons
+// (id 286), the reference collector behind the renamer's include-components box
+// (SolidWorksAssemblyTools.AssemblyReferenceCollector, id 41) and the OK/Cancel options dialog
+// elXKkhKBQMRf6urTLvd.OptionsDialog that ModelDocToolbar (id 601) opens from its browse link.
 using System;
 using System.IO;
 using System.Linq;
@@ -44,9 +45,9 @@ public class AuditCTests : IDisposable
     }
 
     // FileExplorer.MainForm (id 286): the report button opens the grid report on the explorer's own grid; the report
-    // takes the selected name cells.
+    // takes the selected name cells; the export writes the grid.
     [Fact]
-    public void File_explorer_report_shows_the_selected_names_of_its_grid()
+    public void File_explorer_report_shows_the_selected_names_and_export_writes_the_grid()
     {
         string a = Touch("a.txt"), b = Touch("b.txt");
         Form form = (Form)AppMonitor.FindOrCreateForm(286, false);
@@ -67,6 +68,14 @@ public class AuditCTests : IDisposable
         // The column-settings button opens the settings of the selected cell's column (the name column, hidden name S331692).
         Call(form, "ColumnSettings_Click", null, EventArgs.Empty);
         Assert.Equal("S331692", Field<object>(Application.OpenForms.OfType<App.ColumnSettings.ColumnSettingsForm>().Single(), "columnName"));
+
+        // The export button (off without the toolbar's licence: its handler is called) writes the grid to a new workbook
+        // left open in the Excel it started (the stand-in's last running application): a header row, a row per file.
+        Call(form, "ExportButton_Click", null, EventArgs.Empty);
+        Microsoft.Office.Interop.Excel.ApplicationClass excel = Microsoft.Office.Interop.Excel.ApplicationClass.Running.Last();
+        object[,] cells = (object[,])((Microsoft.Office.Interop.Excel.Worksheet)excel.Workbooks[1].Worksheets[1]).UsedRange.Value2;
+        excel.Quit();
+        Assert.Equal(new object[] { "a", "b" }, new[] { cells[2, 2], cells[3, 2] });
     }
 
     // PartRenamer.PartRenameForm (id 41): ticking "include components" loads the documents the reference collector lists,

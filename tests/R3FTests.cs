@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using ProcessMonitor.Utilities;
 using Xunit;
+using Excel = Microsoft.Office.Interop.Excel;
 
 /// <summary>R3-F: the grid tools that build now (product grid, earlier-value comparison dialogs).</summary>
 public class R3FTests : IDisposable
@@ -434,6 +435,16 @@ public class R3FResultGridTests : IDisposable
     private static void Call(object target, string name, params object[] args) =>
         target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
 
+    // An export leaves its new workbook open in the Excel it started (the stand-in's last running application): its
+    // first sheet, read after that Excel is quit.
+    private static Excel.Worksheet Exported()
+    {
+        Excel.ApplicationClass excel = Excel.ApplicationClass.Running.Last();
+        Excel.Worksheet sheet = (Excel.Worksheet)excel.Workbooks[1].Worksheets[1];
+        excel.Quit();
+        return sheet;
+    }
+
     [Fact]
     public void Results_grid_flags_error_cells_and_search_shows_only_matching_rows()
     {
@@ -452,10 +463,16 @@ public class R3FResultGridTests : IDisposable
     }
 
     [Fact]
-    public void Results_form_from_the_launcher_closes_itself_when_the_auto_close_count_runs_out()
+    public void Results_form_from_the_launcher_exports_its_table_and_closes_itself_when_the_auto_close_count_runs_out()
     {
         Form form = (Form)AppMonitor.FindOrCreateForm(800, false);
         Application.DoEvents();
+        // The launcher hands an empty table: the test fills it; the first tool button exports it with a header row.
+        DataTable given = Field<DataTable>(form, "sourceTable");
+        given.Columns.Add("Part");
+        given.Rows.Add("nut-m8");
+        Field<ToolStrip>(form, "ToolbarPanel").Items[0].PerformClick();
+        Assert.Equal(new object[] { "Part", "nut-m8" }, ((object[,])Exported().UsedRange.Value2).Cast<object>().ToArray());
         Field<CheckBox>(form, "autoCloseCheckBox").Checked = true;
         Assert.True(Field<Timer>(form, "countdownTimer").Enabled);
         Assert.True(Field<TextBox>(form, "countdownText").Visible);
@@ -491,6 +508,12 @@ public class R3FResultGridTests : IDisposable
         Field<ContextMenuStrip>(launched, "gridContextMenu").Items[1].PerformClick();
         closer.Stop();
         Assert.Contains("bolt-m8", Assert.Single(shown));
+        // The first item exports the table to a new workbook, the flagged cells (row, column pairs) coloured (index 38).
+        typeof(GridMenuApp.GridMenuForm).GetField("highlightCells", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(launched, new List<int> { 0, 0 });
+        Field<ContextMenuStrip>(launched, "gridContextMenu").Items[0].PerformClick();
+        Excel.Worksheet sheet = Exported();
+        Assert.Equal(new object[] { "Part", "bolt-m8" }, ((object[,])sheet.UsedRange.Value2).Cast<object>().ToArray());
+        Assert.Equal(38, ((Excel.Range)sheet.Cells[2, 1]).Interior.ColorIndex);
         GridMenuApp.GridMenuForm form = new GridMenuApp.GridMenuForm(Parts(), new List<int> { 2, 0 });
         form.Show();
         Application.DoEvents();

@@ -32,12 +32,16 @@ namespace Microsoft.Office.Interop.Excel
     /// <summary>The application: holds the open workbooks.</summary>
     public partial class ApplicationClass : Application
     {
-        public ApplicationClass() { Workbooks = new Workbooks(this); }
+        /// <summary>The applications started and not quit, as a running Excel stays reachable (GetActiveObject) with
+        /// the workbooks left open in it.</summary>
+        public static readonly List<ApplicationClass> Running = new List<ApplicationClass>();
+
+        public ApplicationClass() { Workbooks = new Workbooks(this); Running.Add(this); }
         public bool Visible { get; set; }
         public bool DisplayAlerts { get; set; } = true;
         public Workbooks Workbooks { get; }
         public Application Application => this;
-        public void Quit() { Workbooks.CloseAll(); }
+        public void Quit() { Workbooks.CloseAll(); Running.Remove(this); }
     }
 
     public partial class Workbooks : IEnumerable
