@@ -18,7 +18,7 @@ public class AuditATests : IDisposable
         new SwFeature((SwDocument)component.Assembly, null, component.Name2, type) { Component = component };
 
     [Fact]
-    public void AssemblyInspector_HandsEachComponentFeatureToBomExporter2_AndAFailedOneOnlyOnce()
+    public void AssemblyInspector_HandsEachComponentFeatureToBomExporter2_AndAPassedOneOnlyOnce()
     {
         // The three component feature types are hidden texts: they run on their placeholders (S9512, S9534, S9566).
         string bolt = Path.Combine(dir, "bolt.sldprt"), nut = Path.Combine(dir, "nut.sldprt");
@@ -32,16 +32,17 @@ public class AuditATests : IDisposable
         SwComponent shown = assembly.Components[0], suppressed = assembly.Components[1];
         var inspector = new AssemblyAutomation.AssemblyInspector { Exporter = new BomExport2.BomExporter2(91) };
 
+        // A suppressed component is kept back by the exporter (handled: counted, its key not kept).
         bool exported = false;
-        Assert.Same(shown, inspector.FindComponentForFeature(ComponentFeatureOf("S9512", shown), ref exported));
+        Assert.Same(suppressed, inspector.FindComponentForFeature(ComponentFeatureOf("S9566", suppressed), ref exported));
         Assert.True(exported);
         Assert.Equal(1, inspector.FeatureCount);
 
-        // A suppressed component is refused (counting off): its key is kept and the next feature of it is skipped.
-        Assert.Same(suppressed, inspector.FindComponentForFeature(ComponentFeatureOf("S9566", suppressed), ref exported));
+        // A shown component passes (counting off): its key is kept and the next feature of it is skipped.
+        Assert.Same(shown, inspector.FindComponentForFeature(ComponentFeatureOf("S9512", shown), ref exported));
         Assert.False(exported);
         exported = true;
-        Assert.Null(inspector.FindComponentForFeature(ComponentFeatureOf("S9534", suppressed), ref exported));
+        Assert.Null(inspector.FindComponentForFeature(ComponentFeatureOf("S9534", shown), ref exported));
         Assert.True(exported);
         Assert.Null(inspector.FindComponentForFeature(ComponentFeatureOf("RefPlane", shown), ref exported));
         Assert.Equal(2, inspector.ComponentIndex);

@@ -365,17 +365,17 @@ public class R21Tests : IDisposable
     }
 
     [Fact]
-    public void BomExporter2_ExportsShownComponentsAndCountsOthersOnlyWhenItsDialogSaysSo()
+    public void BomExporter2_KeepsBackHiddenComponentsAndCountsOthersOnlyWhenItsDialogSaysSo()
     {
         SwComponent[] parts = Assembly($"<component name='bolt-1' path='{Bolt}' configuration='Default' />",
             $"<component name='bolt-2' path='{Bolt}' configuration='Default' suppression='0' />");
         string output = "";
 
         var exporter = new BomExport2.BomExporter2(77);
-        Assert.True(exporter.TryExportComponent(parts[0], ref output));
+        // A suppressed component is kept back (its callers skip it); a shown one is not while counting is off (the default).
+        Assert.True(exporter.TryExportComponent(parts[1], ref output));
         Assert.Equal(Bolt + "\tDefault", output);
-        // A suppressed component is not exported while counting is off (the default).
-        Assert.False(exporter.TryExportComponent(parts[1], ref output));
+        Assert.False(exporter.TryExportComponent(parts[0], ref output));
 
         // The option dialog of tag 77 turns counting on; a new exporter of that tag counts the component.
         using (var dialog = new ConfigurationDialogs.SettingsForm(77))
@@ -385,7 +385,7 @@ public class R21Tests : IDisposable
             dialog.OkButton.PerformClick();
         }
         exporter = new BomExport2.BomExporter2(77);
-        Assert.True(exporter.TryExportComponent(parts[1], ref output));
+        Assert.True(exporter.TryExportComponent(parts[0], ref output));
         Assert.Equal(Bolt + "\t1", output);
         Assert.False(new BomExport2.BomExporter2(78).IsCountEnabled);
     }

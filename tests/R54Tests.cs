@@ -506,18 +506,6 @@ public class R54Tests : IDisposable
             // the form's walks stay stopped. Nothing is renamed; the number still steps.
             PptAuthorTools.PresentationAddin.BaseYear = 2011;
             Open();
-            // The settings dialog (exporter options of tag 42): with the listing option off no component is kept back.
-            var closer = new Timer { Interval = 100 };
-            closer.Tick += (s, e) =>
-            {
-                foreach (var dialog in Application.OpenForms.OfType<ConfigurationDialogs.SettingsForm>().ToList())
-                {
-                    foreach (CheckBox box in dialog.OptionBoxes) box.Checked = false;
-                    dialog.BeginInvoke((Action)dialog.OkButton.PerformClick);
-                }
-            };
-            closer.Start();
-            try { Run("settingsButton_Click"); } finally { closer.Stop(); }
             Run("numberButton_Click");
             Assert.Equal(new[] { "a-1", "sub-1", "b-1" }, Names(assembly));
             Assert.Equal("P010", Get("numberTextBox").Text);

@@ -4,7 +4,8 @@ using SolidWorks.Interop.sldworks;
 namespace BomExport2
 {
     // The constructor's closing step and the two export paths of TryExportComponent, in no file of the first commit:
-    // written as the plainest reading of their callers and of the helpers beside them (inferred).
+    // written as the plainest reading of their callers and of the helpers beside them (inferred): true means the
+    // component is kept back, as the callers take it (AssemblyInspector.FindComponentForFeature, the numbering page).
     internal partial class BomExporter2
     {
         /// <summary>Closing step of the constructor: the options saved for the mode by its option dialog
@@ -23,11 +24,11 @@ namespace BomExport2
             nameList3 = new List<string>();
         }
 
-        /// <summary>First path: a component that shows in the BOM (resolved, not excluded, not an envelope) is written
-        /// to output as its model path and referenced configuration.</summary>
+        /// <summary>First path: a component that does not show in the BOM (suppressed, excluded or an envelope) is kept
+        /// back from its callers (true; they skip it), output getting its model path and referenced configuration.</summary>
         private bool BbHbr8Ty3Ag(Component2 component, ref string output)
         {
-            if (component == null || GetSuppressionState(component) == 0 || IsExcludedFromBom(component) || IsEnvelopeComponent(component))
+            if (component == null || !(GetSuppressionState(component) == 0 || IsExcludedFromBom(component) || IsEnvelopeComponent(component)))
             {
                 return false;
             }
