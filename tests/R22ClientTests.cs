@@ -80,6 +80,7 @@ public class R22ClientTests : IDisposable
         report = Run(form, missing);
         Assert.Equal("S77712", report.Rows[0][0]);
         Assert.Single(Directory.GetFiles(dir).Where(f => !f.EndsWith(".sldprt")));
+        form.Close(); Assert.NotEmpty(SettingsStore.SettingsManager.ReadStringSetting("S102058")); // closing saves the option controls' states
     }
 
     [Fact]

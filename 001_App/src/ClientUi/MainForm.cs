@@ -161,7 +161,7 @@ namespace ClientUi
         
         private System.Windows.Forms.ToolStripMenuItem cancelMenuItem;
         
-        private Control actionButton;
+        private Control actionButton { get { return optionCheckBox; } }
         
         private System.Windows.Forms.ComboBox browseButton;
         
