@@ -52,7 +52,7 @@ namespace SolidWorks.Interop.sldworks
         /// <summary>Relations added by name, in order.</summary>
         public readonly List<string> Relations = new List<string>();
         /// <summary>Values (metres) of the dimensions added to the sketch.</summary>
-        public readonly List<double> DimensionValues = new List<double>();
+        public IEnumerable<double> DimensionValues => Dimensions.Select(d => d.Dimension.SystemValue);
         /// <summary>The display dimensions added to the sketch; they go onto its feature when the sketch closes.</summary>
         public readonly List<SwDisplayDimension> Dimensions = new List<SwDisplayDimension>();
     }
@@ -144,7 +144,6 @@ namespace SolidWorks.Interop.sldworks
                 ?? OpenSketch.Segments.OfType<SwSketchArc>().LastOrDefault();
             if (segment == null) return null;
             double value = segment is SwSketchArc arc ? arc.GetRadius() * 2 : segment.GetLength();
-            OpenSketch.DimensionValues.Add(value);
             int number = AllFeatures().Count(f => f.TypeName == "ProfileFeature") + 1;
             SwDisplayDimension dimension = new SwDisplayDimension(OpenSketch.Dimensions, new SwDimension("D" + (OpenSketch.Dimensions.Count + 1), "Sketch" + number, value));
             OpenSketch.Dimensions.Add(dimension);
