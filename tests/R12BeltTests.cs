@@ -73,6 +73,12 @@ public class R12BeltTests : IDisposable
         Assert.Equal("12.7", table.Rows[1][1]);
         Assert.Equal("17", table.Rows[10][1]);
         Assert.Equal("34", table.Rows[17][1]);
+        // Its first menu item exports the table to a new workbook, left open in the (stand-in) Excel it started.
+        Field<ContextMenuStrip>(grid, "gridContextMenu").Items[0].PerformClick();
+        Microsoft.Office.Interop.Excel.ApplicationClass excel = Microsoft.Office.Interop.Excel.ApplicationClass.Running.Last();
+        var sheet = (Microsoft.Office.Interop.Excel.Worksheet)excel.Workbooks[1].Worksheets[1];
+        excel.Quit();
+        Assert.Equal("12.7", ((Microsoft.Office.Interop.Excel.Range)sheet.Cells[3, 2]).Value2);
     }
 
     [Fact]

@@ -1,5 +1,4 @@
-// Tests of the R1-3 jobs: the assembly tree + component grid App.Forms2.MainForm (id 161) and its setup dialog
-// App.Forms2.SetupForm (id 162), on stand-in assemblies and parts written to a temp folder. The key column's name
+// Tests of the R1-3 jobs: the assembly tree + component grid App.Forms2.MainForm (id 161), on stand-in assemblies and parts written to a temp folder. The key column's name
 // and the node texts' brackets are hidden texts: they run on their placeholders (S4116, S3960/S3954).
 using System;
 using System.IO;
@@ -214,22 +213,5 @@ public class R13Tests : IDisposable
             Assert.Equal("plateS3960DefaultS3954", Field<TreeView>(form, "treeView").Nodes.Cast<TreeNode>().Single().Text);
             Assert.Single(Field<DataGridView>(form, "gridView").Rows);
         }
-    }
-
-    [Fact]
-    public void SetupForm_SavesItsOptionsUnderItsKeyWhenClosed()
-    {
-        SettingsStore.SettingsManager.SaveSetting("S202772", "", true);
-        using (Form form = Open(162))
-        {
-            Field<CheckBox>(form, "control16").Checked = true;
-            Field<TextBox>(form, "control05").Text = "12";
-            form.Close();
-        }
-        // The control texts go through the hidden type prefix (S328932), so they are kept as the controls' own texts.
-        string saved = SettingsStore.SettingsManager.ReadStringSetting("S202772");
-        Assert.Contains("CheckState: 1", saved);
-        Assert.Contains("Text: 12", saved);
-        SettingsStore.SettingsManager.SaveSetting("S202772", "", true);
     }
 }

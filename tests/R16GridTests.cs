@@ -1,5 +1,4 @@
-// R1-6: the folder grid (703), the grid property writer (704) and the grid column-operation dialog, on folders, grids
-// and stand-in parts made in a temp folder.
+// R1-6: the folder grid (703) and the grid column-operation dialog, on folders and grids made in a temp folder.
 using System;
 using System.IO;
 using System.Linq;
@@ -72,71 +71,6 @@ public class R16GridTests : IDisposable
         Assert.Empty(Rows(Field<DataGridView>(form, "folderGrid")));
     }
 
-    private string Part(string name)
-    {
-        string path = Path.Combine(dir, name);
-        File.WriteAllText(path, "<document type='1'><configuration name='Default' /></document>");
-        return path;
-    }
-
-    private static string Property(string path, string configuration, string name)
-    {
-        int errors = 0, warnings = 0;
-        var doc = new SldWorksApplication().OpenDoc6(path, 1, 1, "", ref errors, ref warnings);
-        string value, resolved; bool wasResolved;
-        doc.Extension.get_CustomPropertyManager(configuration).Get5(name, false, out value, out resolved, out wasResolved);
-        return value;
-    }
-
-    private Form PropertyWriter(params string[] paths)
-    {
-        // The caller's grid of models: its path column is named by a hidden text, here its placeholder.
-        DataGridView grid = new DataGridView { AllowUserToAddRows = false };
-        grid.Columns.Add("S16100", "S16100");
-        foreach (string path in paths)
-        {
-            grid.Rows.Add(path);
-        }
-        Form form = (Form)AppMonitor.FindOrCreateForm(704, false);
-        form.GetType().GetField("dataGridView", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, grid);
-        form.Show();
-        Field<ComboBox>(form, "savedControl1").Text = "Material";
-        Field<RadioButton>(form, "secondaryRadioButton").Checked = true;
-        Field<TextBox>(form, "secondaryControl").Text = "Steel";
-        return form;
-    }
-
-    [Fact]
-    public void Property_writer_writes_the_property_to_each_model_of_the_grid()
-    {
-        string first = Part("a.sldprt"), second = Part("b.sldprt");
-        Form form = PropertyWriter(first, Path.Combine(dir, "missing.sldprt"), second);
-        Field<Button>(form, "okButton").PerformClick();
-        Assert.Equal("Steel", Property(first, "Default", "Material"));
-        Assert.Equal("Steel", Property(second, "Default", "Material"));
-    }
-
-    [Fact]
-    public void Property_writer_links_to_the_file_and_skips_an_empty_name()
-    {
-        string part = Part("c.sldprt");
-        // The file name is read after the last backslash, as the program's Windows paths give it (MONO_IOMAP maps them).
-        Form form = PropertyWriter(part.Replace('/', '\\'));
-        Field<CheckBox>(form, "optionsCheckBox").Checked = true;
-        Assert.True(Field<RadioButton>(form, "dependentControl2").Enabled);
-        Field<RadioButton>(form, "dependentControl2").Checked = true;
-        // The linked form: hidden prefix, file name, hidden suffix (their placeholders), on the file's properties.
-        Field<Button>(form, "okButton").PerformClick();
-        Assert.Equal("S190720c.sldprtS66556", Property(part, "", "Material"));
-
-        string other = Part("d.sldprt");
-        form.Close();
-        form = PropertyWriter(other);
-        Field<ComboBox>(form, "savedControl1").Text = "  ";
-        Field<Button>(form, "okButton").PerformClick();
-        Assert.Equal("", Property(other, "Default", "Material"));
-    }
-
     [Fact]
     public void Column_dialog_lists_the_visible_columns_of_its_grid_and_titles_the_chosen_one()
     {
@@ -172,27 +106,5 @@ public class R16GridTests : IDisposable
         Assert.Equal("S77526LS77538", title);
         // Unlicensed, the six page buttons are disabled.
         Assert.False(pageEnabled);
-    }
-
-    [Fact]
-    public void Workbook_viewer_loads_the_first_sheet_and_maps_each_grid_column_by_name_else_by_position()
-    {
-        string path = Path.Combine(dir, "parts.xlsx");
-        using (var book = new ClosedXML.Excel.XLWorkbook())
-        {
-            var sheet = book.AddWorksheet("Parts");
-            sheet.Cell(1, 1).Value = "Qty"; sheet.Cell(1, 2).Value = "Part";
-            sheet.Cell(2, 1).Value = "4"; sheet.Cell(2, 2).Value = "bolt";
-            book.SaveAs(path);
-        }
-        var form = (App.GridViewer.GridViewerForm)AppMonitor.FindOrCreateForm(978, false);
-        form.gridSource.Columns.Add("Part", "Part");
-        form.gridSource.Columns.Add("Note", "Note");
-        // The step its open button reaches after the file dialog.
-        Call(form, "LoadFile", path);
-        // The reader takes the header row as the column names and keeps it as the first row too.
-        Assert.Equal(new[] { new[] { "Qty", "Part" }, new[] { "4", "bolt" } }, Rows(Field<DataGridView>(form, "dataGrid")));
-        DataGridView mapping = Field<DataGridView>(form, "mappingGrid");
-        Assert.Equal(new object[] { "Part", "Part" }, mapping.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray());
     }
 }

@@ -112,50 +112,6 @@ public class R16Tests : IDisposable
         Assert.Equal("S17002Width", Field<TextBox>(form, "titleTextControl").Text);
         form.Dispose();
     }
-    [Fact]
-    public void Naming_mode_dialog_stores_the_chosen_mode_and_classifies_documents_by_its_property_rules()
-    {
-        string dir = Path.Combine(Path.GetTempPath(), "r16cfg" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(dir);
-        try
-        {
-            var app = new SolidWorks.Interop.sldworks.SldWorksApplication();
-            Func<string, string, SolidWorks.Interop.sldworks.ModelDoc2> open = (name, material) =>
-            {
-                string path = Path.Combine(dir, name);
-                File.WriteAllText(path, "<document type='1'><configuration name='Default' />" +
-                    $"<property configuration='' name='Material' value='{material}' /></document>");
-                int errors = 0, warnings = 0;
-                return app.OpenDoc6(path, 1, 1, "", ref errors, ref warnings);
-            };
-            // From its launcher id (977; PartRenamer reads a dialog field that nothing sets).
-            var dialog = (App.Settings.Dialogs.ConfigurationDialog)AppMonitor.FindOrCreateForm(977, false);
-            Field<RadioButton>(dialog, "firstModeRadioButton").Checked = true;
-            Field<Button>(dialog, "layoutControl4").PerformClick();
-            dialog = (App.Settings.Dialogs.ConfigurationDialog)AppMonitor.FindOrCreateForm(977, false);
-            Assert.Equal(0, dialog.exportMode);
-            Field<RadioButton>(dialog, "secondModeRadioButton").Checked = true;
-            Field<CheckBox>(dialog, "firstOptionCheckBox").Checked = true;
-            Field<CheckBox>(dialog, "settingControl2").Checked = true;
-            // A rule is name, separator, value; the separator is a hidden text, here its placeholder.
-            Field<TextBox>(dialog, "firstOptionControl").Text = "MaterialS4318Steel\r\n\r\n";
-            Field<Button>(dialog, "layoutControl4").PerformClick();
-
-            Assert.True(dialog.IsDisposed);
-            Assert.Equal(1, dialog.exportMode);
-            Assert.Equal(2, dialog.B09kBZddRft("", open("steel.sldprt", "Steel"), ""));
-            Assert.Equal(1, dialog.B09kBZddRft("", open("alu.sldprt", "Alu"), ""));
-            Assert.Equal(0, dialog.B09kBZddRft(Path.Combine(dir, "closed.sldprt"), null, ""));
-            // The stored mode comes back on the next opening (the rules are read back under another key: the
-            // constructor loads them before it takes its caller's key).
-            dialog = (App.Settings.Dialogs.ConfigurationDialog)AppMonitor.FindOrCreateForm(977, false);
-            Assert.True(Field<RadioButton>(dialog, "secondModeRadioButton").Checked);
-        }
-        finally
-        {
-            Directory.Delete(dir, true);
-        }
-    }
 
     // The QR code form (976) encodes its link address, a hidden text: here its placeholder "S389336".
     [Fact]

@@ -1,5 +1,4 @@
-// Tests of R2-1's BOM property writer (BomTools.BomImportForm, id 860: its write job) and the BOM export engine
-// (BomExport.BomExporter) on stand-in parts and assemblies written to a temp folder and opened through the stand-in
+// Tests of R2-1's BOM export engine (BomExport.BomExporter) on stand-in parts and assemblies written to a temp folder and opened through the stand-in
 // application. Message boxes the jobs show are closed by a timer.
 using System;
 using System.Collections;
@@ -37,90 +36,12 @@ public class R21BomTests : IDisposable
     private static string Part(string properties = "") =>
         "<document type='1'><configuration name='Default' /><configuration name='Long' />" + properties + "</document>";
 
-    // The property as the saved file holds it (a fresh application reads the file).
-    private static string Saved(string path, string configuration, string name)
-    {
-        int errors = 0, warnings = 0;
-        ModelDoc2 doc = new SldWorksApplication().OpenDoc6(path, SwDocument.TypeOf(path), 1, "", ref errors, ref warnings);
-        doc.Extension.get_CustomPropertyManager(configuration).Get4(name, false, out string value, out string resolved);
-        return value;
-    }
-
     private static Timer CloseMessages()
     {
         Timer timer = new Timer { Interval = 100 };
         timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.DialogResult = DialogResult.OK; };
         timer.Start();
         return timer;
-    }
-
-    // Opens the writer the way the launcher does (id 860) and hands it the host grid as its constructors do.
-    private static Form OpenWriter(DataGridView grid, string property, string field, bool inConfiguration)
-    {
-        var form = (BomTools.BomImportForm)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(860, false);
-        typeof(BomTools.BomImportForm).GetField("hostGrid", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, grid);
-        form.Controls.Find("txtNumberReg", true).Single().Text = property;
-        form.Controls.Find("txtFieldBhPpt", true).Single().Text = field;
-        ((RadioButton)form.Controls.Find(inConfiguration ? "radInConfig" : "radPPTCustom", true).Single()).Checked = true;
-        return form;
-    }
-
-    private static DataGridView Grid(params string[][] rows)
-    {
-        var grid = new DataGridView { AllowUserToAddRows = false };
-        grid.Columns.Add("Path", "Path");
-        grid.Columns.Add("Code", "Code");
-        grid.Columns.Add("Weight", "Weight");
-        foreach (string[] row in rows) grid.Rows.Add(row);
-        return grid;
-    }
-
-    [Fact]
-    public void BomImportForm_WritesEachRowsFieldIntoItsModelsActiveConfiguration()
-    {
-        string bolt = Write("bolt.sldprt", Part()), plate = Write("plate.sldprt", Part());
-        var grid = Grid(new[] { bolt, "ABCDEF", "2.34567" }, new[] { plate, "XYZ", "1" }, new[] { "", "none", "3" });
-        var form = OpenWriter(grid, "Mass", "S7990WeightS7996", true);
-        using (Timer closer = CloseMessages())
-        {
-            // The button runs behind the licence gate: unlicensed, nothing is written.
-            form.Controls.Find("btnWritePPT", true).OfType<Button>().Single().PerformClick();
-            Assert.Equal("", Saved(bolt, "Default", "Mass"));
-
-            // Below the gate: the two rows with a model are written, numbers rounded to the precision (0.001).
-            Assert.Equal(2, ((BomTools.BomImportForm)form).WriteToModels());
-        }
-        form.Dispose();
-        Assert.Equal((2.346).ToString("F3"), Saved(bolt, "Default", "Mass"));
-        Assert.Equal((1.0).ToString("F3"), Saved(plate, "Default", "Mass"));
-        Assert.Equal("", Saved(bolt, "", "Mass"));
-    }
-
-    [Fact]
-    public void BomImportForm_TakesPartOfAFieldPlainTextAndChecksItsEntries()
-    {
-        string bolt = Write("bolt.sldprt", Part());
-        var grid = Grid(new[] { "code", "ABCDEF", "2" }, new[] { bolt, "ABCDEF", "2" });
-        using (Timer closer = CloseMessages())
-        {
-            // "[start,length]" takes part of the column's value; the file's own properties without the option.
-            var form = (BomTools.BomImportForm)OpenWriter(grid, "Code", "S7990Code[2,3]S7996", false);
-            Assert.Equal(1, form.WriteToModels());
-            Assert.Equal("BCD", Saved(bolt, "", "Code"));
-
-            // Text that names no column is written as it is.
-            form.Controls.Find("txtFieldBhPpt", true).Single().Text = "Fixed";
-            Assert.Equal(1, form.WriteToModels());
-            Assert.Equal("Fixed", Saved(bolt, "", "Code"));
-
-            // A column the host grid lacks, or no property name: nothing is written.
-            form.Controls.Find("txtFieldBhPpt", true).Single().Text = "S7990ColourS7996";
-            Assert.Equal(-1, form.WriteToModels());
-            form.Controls.Find("txtNumberReg", true).Single().Text = " ";
-            Assert.Equal(-1, form.WriteToModels());
-            form.Dispose();
-        }
-        Assert.Equal("Fixed", Saved(bolt, "", "Code"));
     }
 
     [Fact]

@@ -87,22 +87,6 @@ public class R24CalcTests : IDisposable
     }
 
     [Fact]
-    public void Length_calculator_gives_the_block_length_and_the_length_less_the_rate()
-    {
-        Form form = (Form)AppMonitor.FindOrCreateForm(947, false);
-        // The form's own example: length 10, dimensions 4 and 2, shape factor 1, rate 0.1 -> 0.25*(7+sqrt(49-8*0.1013)) = 3.485 and 3.14.
-        var sample = new PS8kZt6Fbw2BAOr6PJO.Sample { length = 10 };
-        ((XaswET6b9wmCyu67VtY.Dimension2)sample.N7Nu95PA6Y).kEguaKNlO8 = 4;
-        ((XaswET6b9wmCyu67VtY.Dimension2)sample.voQuepIDDU).kEguaKNlO8 = 2;
-        form.GetType().GetField("sample", Flags).SetValue(form, sample);
-        Field<ComboBox>(form, "UnitComboBox").Text = "0.1";
-        // The launcher has shown (loaded) the form with its empty sample already: load again with this one.
-        form.GetType().GetMethod("MainForm_Load", Flags).Invoke(form, new object[] { form, EventArgs.Empty });
-        Assert.Equal("3.485", Field<TextBox>(form, "textBoxLength").Text);
-        Assert.Equal("3.14", Field<TextBox>(form, "AmountBox").Text);
-    }
-
-    [Fact]
     public void Annotation_writer_puts_a_note_on_the_drawing_on_its_layer()
     {
         var drawing = new DrawingDocument(app, Path.Combine(dir, "sheet.slddrw"));

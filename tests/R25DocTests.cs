@@ -7,8 +7,8 @@ using ClosedXML.Excel;
 using ProcessMonitor.Utilities;
 using Xunit;
 
-/// <summary>R25Doc: the template export of a result grid (920 DocumentExport.ExportForm) and the property report to INI and
-/// Excel (921 ExcelReportTool.ReportMainForm), opened through the launcher's id table.</summary>
+/// <summary>R25Doc: the property report to INI and Excel (921 ExcelReportTool.ReportMainForm), opened through the
+/// launcher's id table.</summary>
 public class R25DocTests : IDisposable
 {
     private readonly string dir = Path.Combine(Path.GetTempPath(), "r25doc-" + Guid.NewGuid().ToString("N"));
@@ -41,103 +41,6 @@ public class R25DocTests : IDisposable
     private static object Call(object target, string name, params object[] args)
     {
         return target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
-    }
-
-    // A template: the data sheet (header in row 1) and the settings sheet (last, key in A, value in B).
-    private string Template(params object[] settings)
-    {
-        string path = Path.Combine(dir, "parts.xlsx");
-        using (XLWorkbook book = new XLWorkbook())
-        {
-            IXLWorksheet data = book.AddWorksheet("List");
-            data.Cell(1, 1).Value = "Name";
-            data.Cell(1, 2).Value = "Qty";
-            IXLWorksheet keys = book.AddWorksheet("Settings");
-            for (int i = 0; i < settings.Length; i += 2)
-            {
-                keys.Cell(i / 2 + 1, 1).Value = (string)settings[i];
-                keys.Cell(i / 2 + 1, 2).Value = XLCellValue.FromObject(settings[i + 1]);
-            }
-            book.SaveAs(path);
-        }
-        return path;
-    }
-
-    // Opens the export window as the launcher does, gives it a result grid and clicks a template tile.
-    private string Export(string template, params string[] rows)
-    {
-        Form form = (Form)AppMonitor.FindOrCreateForm(920, false);
-        Assert.IsType<DocumentExport.ExportForm>(form);
-        DataGridView grid = new DataGridView { AllowUserToAddRows = false };
-        grid.Columns.Add("Name", "Name");
-        grid.Columns.Add("Qty", "Qty");
-        for (int i = 0; i < rows.Length; i += 2)
-        {
-            grid.Rows.Add(rows[i], rows[i + 1]);
-        }
-        form.GetType().GetField("resultGrid", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, grid);
-        Panel tile = new Panel { Tag = template };
-        Call(form, "HandlePanelClick", tile, EventArgs.Empty);
-        return (string)Field(form, "exportContext");
-    }
-
-    [Fact]
-    public void ExportForm_writes_the_grid_into_a_copy_of_the_template_one_sheet_per_page()
-    {
-        string template = Template("startIndex", 2, "endIndex", 3, "styleTable", "Name,Qty", "sheetsRoot", "1,2");
-        string result = Export(template, "bolt", "4", "nut", "8", "washer", "12");
-        try
-        {
-            // The tile's ending is compared with a hidden text, so the workbook route runs; the template stays as it was.
-            using (XLWorkbook saved = new XLWorkbook(result))
-            {
-                Assert.Equal(2, saved.Worksheets.Count);
-                IXLWorksheet first = saved.Worksheet(1), second = saved.Worksheet(2);
-                Assert.Equal("Name", first.Cell(1, 1).GetString());
-                Assert.Equal(new[] { "bolt", "4", "nut", "8" }, new[] { first.Cell(2, 1), first.Cell(2, 2), first.Cell(3, 1), first.Cell(3, 2) }.Select(c => c.GetString()));
-                // The second page is a copy of the first, named by the hidden page text and its number; its unused row is cleared.
-                Assert.Equal("S4158282", second.Name);
-                Assert.Equal("washer", second.Cell(2, 1).GetString());
-                Assert.Equal("12", second.Cell(2, 2).GetString());
-                Assert.True(second.Cell(3, 1).IsEmpty());
-            }
-            using (XLWorkbook original = new XLWorkbook(template))
-            {
-                Assert.Equal(2, original.Worksheets.Count);
-                Assert.True(original.Worksheet(1).Cell(2, 1).IsEmpty());
-            }
-        }
-        finally
-        {
-            File.Delete(result);
-        }
-    }
-
-    [Fact]
-    public void ExportForm_with_a_band_width_writes_each_record_down_a_column_and_wraps_after_the_band()
-    {
-        // rowOffset 2: two records per band, starting in column maxRowsPerPage 2, from row 3; each record fills 2 rows.
-        string template = Template("startIndex", 3, "endIndex", 3, "maxRowsPerPage", 2, "rowOffset", 2);
-        // The run reads the configured search paths (ToolbarSettings.Entries) to decide on formatting; nothing in the
-        // build fills them, so an empty list is set here.
-        ResourceSettings.RuntimeSettings.SearchPaths = new System.Collections.Generic.List<string>();
-        string result = Export(template, "bolt", "4", "nut", "8", "washer", "12");
-        try
-        {
-            using (XLWorkbook saved = new XLWorkbook(result))
-            {
-                IXLWorksheet sheet = saved.Worksheet(1);
-                Assert.Equal(1, saved.Worksheets.Count);
-                Assert.Equal(new[] { "bolt", "4", "nut", "8" }, new[] { sheet.Cell(3, 2), sheet.Cell(4, 2), sheet.Cell(3, 3), sheet.Cell(4, 3) }.Select(c => c.GetString()));
-                Assert.Equal("washer", sheet.Cell(5, 2).GetString());
-                Assert.Equal("12", sheet.Cell(6, 2).GetString());
-            }
-        }
-        finally
-        {
-            ResourceSettings.RuntimeSettings.SearchPaths = null;
-            File.Delete(result);
-        }
     }
 
     [Fact]

@@ -213,7 +213,6 @@ public class R26Tests : IDisposable
     [Fact]
     public void DataGridApp_shows_the_given_table_and_keeps_its_window_position()
     {
-        Assert.True(Open(185).Visible);
         DataGridApp.MainForm form = new DataGridApp.MainForm(Table(new[] { "a", "b" }, new[] { "c", "d" }));
         form.currentFilter = "x";
         form.Show();
@@ -229,7 +228,6 @@ public class R26Tests : IDisposable
     [Fact]
     public void DataGridViewer_shows_the_given_table_and_keeps_its_window_position()
     {
-        Assert.True(Open(186).Visible);
         DataTable table = Table(new[] { "a", "b" }, new[] { "c", "d" }, new[] { "e", "f" });
         DataGridViewer.DataGridViewerForm form = new DataGridViewer.DataGridViewerForm(table);
         form.GridTag = "filter";

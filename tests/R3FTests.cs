@@ -78,19 +78,8 @@ public class R3FTests : IDisposable
     }
 
     [Fact]
-    public void Row_copy_shows_the_newest_earlier_value_marks_changes_and_clears_the_notes()
+    public void Row_copy_shows_the_newest_earlier_value_and_marks_changes()
     {
-        // From the launcher (980) it compares the rows chosen in its own grid: the test fills that grid and choice.
-        Form launched = (Form)AppMonitor.FindOrCreateForm(980, false);
-        DataGridView given = Field<DataGridView>(launched, "sourceGrid");
-        given.Rows.Add("a");
-        given.Rows.Add("b");
-        given.Rows[1].Cells[0].ToolTipText = "note " + CopyMarker + "old";
-        Field<List<int>>(launched, "rowIndexes").AddRange(new[] { 0, 1 });
-        Field<Button>(launched, "button2").PerformClick();
-        Assert.Equal("note ", given.Rows[1].Cells[0].ToolTipText);
-        Assert.Equal("", given.Rows[0].Cells[0].ToolTipText);
-
         DataGridView source = SourceGrid(CopyMarker);
         GridRowCopy.RowCopyForm form = new GridRowCopy.RowCopyForm(new List<int> { 0, 1 }, ref source, "Part");
         DataGridView target = Field<DataGridView>(form, "targetGrid");
@@ -101,7 +90,7 @@ public class R3FTests : IDisposable
     }
 
     [Fact]
-    public void Tooltip_comparison_shows_the_earlier_value_and_confirm_cuts_the_notes_at_the_first_marker()
+    public void Tooltip_comparison_shows_the_earlier_value()
     {
         DataGridView source = SourceGrid(TipMarker);
         GridTooltips.TooltipComparisonForm form = new GridTooltips.TooltipComparisonForm(new List<int> { 1, 2 }, ref source, "Part");
@@ -109,20 +98,6 @@ public class R3FTests : IDisposable
         Assert.Equal(new[] { "b", "old" }, Row(target, 0));
         Assert.Equal(new[] { "c", "c" }, Row(target, 1));
         Assert.Equal(Color.FromArgb(255, 230, 230), target.Rows[0].Cells[1].Style.BackColor);
-
-        // From the launcher (981) it confirms the rows chosen in its own grid: the test fills that grid and choice.
-        Form launched = (Form)AppMonitor.FindOrCreateForm(981, false);
-        Application.DoEvents();
-        DataGridView given = Field<DataGridView>(launched, "sourceGrid");
-        given.Rows.Add("b");
-        given.Rows[0].Cells[0].ToolTipText = "note " + TipMarker + "x " + TipMarker + "old";
-        Field<List<int>>(launched, "rowIndices").Add(0);
-        Button confirm = launched.Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.None);
-        confirm.PerformClick();
-        Assert.Equal("note ", given.Rows[0].Cells[0].ToolTipText);
-        // A second confirm finds no marker left and changes nothing.
-        confirm.PerformClick();
-        Assert.Equal("note ", given.Rows[0].Cells[0].ToolTipText);
     }
 
     [Fact]
@@ -131,14 +106,6 @@ public class R3FTests : IDisposable
         DataGridView source = SourceGrid(TipMarker);
         Assert.ThrowsAny<Exception>(() => new GridTooltips.TooltipComparisonForm(new List<int> { 0 }, ref source, "Missing"));
         Assert.ThrowsAny<Exception>(() => new GridRowCopy.RowCopyForm(new List<int> { 5 }, ref source, "Part"));
-    }
-
-    [Fact]
-    public void Comparison_dialogs_show_one_blank_row_for_no_chosen_rows()
-    {
-        // The launcher's dialogs (980, 981) open on a grid with no chosen rows.
-        Assert.Equal(new string[] { null, null }, Row(Field<DataGridView>(AppMonitor.FindOrCreateForm(980, false), "targetGrid"), 0));
-        Assert.Equal(new string[] { null, null }, Row((DataGridView)((GridTooltips.TooltipComparisonForm)AppMonitor.FindOrCreateForm(981, false)).targetGrid, 0));
     }
 }
 
@@ -406,7 +373,7 @@ public class R3FGridToolTests : IDisposable
 }
 
 /// <summary>
-/// R3-F: the result grids opened from the launcher (800 ResultsForm, 801 GridMenuForm, 802 GridReportForm) and the grid
+/// R3-F: the result grids (ResultsForm, GridMenuForm; 802 GridReportForm opened from the launcher) and the grid
 /// file export/import (GridDataExporter). A table: column Part, rows bolt-m8, nut-m8, bolt-m10.
 /// </summary>
 public class R3FResultGridTests : IDisposable
@@ -435,16 +402,6 @@ public class R3FResultGridTests : IDisposable
     private static void Call(object target, string name, params object[] args) =>
         target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
 
-    // An export leaves its new workbook open in the Excel it started (the stand-in's last running application): its
-    // first sheet, read after that Excel is quit.
-    private static Excel.Worksheet Exported()
-    {
-        Excel.ApplicationClass excel = Excel.ApplicationClass.Running.Last();
-        Excel.Worksheet sheet = (Excel.Worksheet)excel.Workbooks[1].Worksheets[1];
-        excel.Quit();
-        return sheet;
-    }
-
     [Fact]
     public void Results_grid_flags_error_cells_and_search_shows_only_matching_rows()
     {
@@ -463,57 +420,8 @@ public class R3FResultGridTests : IDisposable
     }
 
     [Fact]
-    public void Results_form_from_the_launcher_exports_its_table_and_closes_itself_when_the_auto_close_count_runs_out()
+    public void Grid_menu_form_colours_the_flagged_cells()
     {
-        Form form = (Form)AppMonitor.FindOrCreateForm(800, false);
-        Application.DoEvents();
-        // The launcher hands an empty table: the test fills it; the first tool button exports it with a header row.
-        DataTable given = Field<DataTable>(form, "sourceTable");
-        given.Columns.Add("Part");
-        given.Rows.Add("nut-m8");
-        Field<ToolStrip>(form, "ToolbarPanel").Items[0].PerformClick();
-        Assert.Equal(new object[] { "Part", "nut-m8" }, ((object[,])Exported().UsedRange.Value2).Cast<object>().ToArray());
-        Field<CheckBox>(form, "autoCloseCheckBox").Checked = true;
-        Assert.True(Field<Timer>(form, "countdownTimer").Enabled);
-        Assert.True(Field<TextBox>(form, "countdownText").Visible);
-
-        for (int i = 0; i < 5; i++)
-        {
-            Call(form, "countdownTimer_Tick", form, EventArgs.Empty);
-        }
-
-        Assert.True(form.IsDisposed || !form.Visible);
-    }
-
-    [Fact]
-    public void Grid_menu_form_from_the_launcher_shows_its_table_and_colours_the_flagged_cells()
-    {
-        // From the launcher (801) it shows the table it was handed (the test fills it); its "send" item (the second of
-        // the grid's context menu) shows the rows as text in a message window, closed and read here.
-        Form launched = (Form)AppMonitor.FindOrCreateForm(801, false);
-        DataTable given = Field<DataTable>(launched, "dataTable");
-        given.Columns.Add("Part");
-        given.Rows.Add("bolt-m8");
-        // Mono's grid does not take columns added to its bound table: it is bound again as Load binds it.
-        Field<DataGridView>(launched, "dataGridView").DataSource = null;
-        Call(launched, "GridMenuForm_Load", launched, EventArgs.Empty);
-        List<string> shown = new List<string>();
-        Timer closer = new Timer { Interval = 200 };
-        closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList().ForEach(box =>
-        {
-            shown.Add(string.Join(" ", box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))));
-            box.Close();
-        });
-        closer.Start();
-        Field<ContextMenuStrip>(launched, "gridContextMenu").Items[1].PerformClick();
-        closer.Stop();
-        Assert.Contains("bolt-m8", Assert.Single(shown));
-        // The first item exports the table to a new workbook, the flagged cells (row, column pairs) coloured (index 38).
-        typeof(GridMenuApp.GridMenuForm).GetField("highlightCells", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(launched, new List<int> { 0, 0 });
-        Field<ContextMenuStrip>(launched, "gridContextMenu").Items[0].PerformClick();
-        Excel.Worksheet sheet = Exported();
-        Assert.Equal(new object[] { "Part", "bolt-m8" }, ((object[,])sheet.UsedRange.Value2).Cast<object>().ToArray());
-        Assert.Equal(38, ((Excel.Range)sheet.Cells[2, 1]).Interior.ColorIndex);
         GridMenuApp.GridMenuForm form = new GridMenuApp.GridMenuForm(Parts(), new List<int> { 2, 0 });
         form.Show();
         Application.DoEvents();

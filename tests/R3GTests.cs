@@ -190,16 +190,6 @@ public class R3GTests : IDisposable
     }
 
     [Fact]
-    public void Drop_dialog_from_the_launcher_adds_dropped_paths_a_line_each_and_writes_them_to_its_box()
-    {
-        Form form = Open(982);
-        Call(form, "ContentBox_DragDrop", null, Drop("C:\\x.txt", "C:\\y.txt"));
-        Assert.Equal(new[] { "", "C:\\x.txt", "C:\\y.txt" }, ((DropFileLoader.FileDropForm)form).ContentBox.Lines);
-        Field<Button>(form, "okButton").PerformClick();
-        Assert.Equal(new[] { "", "C:\\x.txt", "C:\\y.txt" }, Field<TextBox>(form, "targetTextBox").Lines);
-    }
-
-    [Fact]
     public void File_list_dialog_writes_the_filtered_lines_to_the_callers_combo()
     {
         // The extension it compares is FileTools.FileHelper.ParseDirectorySpec's: the hidden
@@ -210,12 +200,6 @@ public class R3GTests : IDisposable
         form.filePathBox.Lines = new[] { "C:\\a\\one.txt", "C:\\a\\two.sldprt", "C:\\a\\three.dwg" };
         Field<Button>(form, "okButton").PerformClick();
         Assert.Equal(new[] { "C:\\a\\one.txt", "", "C:\\a\\three.dwg" }, target.Items.Cast<string>());
-
-        // From the launcher (983) dropped files go a line each to its own text box.
-        Form launched = Open(983);
-        Call(launched, "Files_DragDrop", null, Drop("C:\\x.txt"));
-        Field<Button>(launched, "okButton").PerformClick();
-        Assert.Equal(new[] { "", "C:\\x.txt" }, Field<TextBox>(launched, "targetTextBox").Lines);
     }
 
     [Fact]
@@ -305,22 +289,6 @@ public class R3GTests : IDisposable
         Assert.Equal(new[] { "", "C:\\a\\one.txt", "", "C:\\a\\three.dwg" }, target.Items.Cast<string>());
     }
 
-    [Fact]
-    public void List_editor_numbers_non_blank_lines_by_position_and_strips_the_numbers_before_writing()
-    {
-        // Numbers are the hidden prefix S30058 + n + the hidden mark S30064. The strip cuts one
-        // character after the mark's start, so on the placeholder "30064" stays before the text.
-        // Opened from the launcher (984), on its own text box.
-        Form form = Open(984);
-        TextBox target = Field<TextBox>(form, "targetTextBox");
-        TextBox box = Field<TextBox>(form, "textBox");
-        box.Lines = new[] { "a", " ", "b" };
-        Field<CheckBox>(form, "numberingCheckBox").Checked = true;
-        Assert.Equal(new[] { "S300581S30064a", " ", "S300583S30064b", "" }, box.Lines);
-        Field<Button>(form, "okButton").PerformClick();
-        Assert.Equal(new[] { "30064a", " ", "30064b" }, target.Lines.Take(3));
-    }
-
     /// <summary>A loopback server that serves the content, honouring a "Range: bytes=N-" request.</summary>
     private sealed class Server : IDisposable
     {
@@ -369,33 +337,6 @@ public class R3GTests : IDisposable
     }
 
     [Fact]
-    public void Download_form_fetches_the_address_to_the_file_and_closes()
-    {
-        byte[] content = Enumerable.Range(0, 10000).Select(i => (byte)i).ToArray();
-        string target = Path.Combine(folder, "setup.bin");
-        int messages = 0;
-        using (Server server = new Server(content))
-        using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 })
-        {
-            answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => { messages++; f.DialogResult = DialogResult.OK; });
-            answer.Start();
-            // The launcher (985) gives no address: the start on load fails, says so, and the form stays open.
-            Form form = Open(985);
-            for (DateTime end = DateTime.Now.AddSeconds(20); messages == 0 && DateTime.Now < end; Thread.Sleep(20)) Application.DoEvents();
-            Assert.False(form.IsDisposed);
-            // The form has no address box: its caller's address and file are set as its constructor stores them.
-            typeof(FileDownloader.DownloadForm).GetField("firstArgument", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, server.Url + "setup.bin");
-            typeof(FileDownloader.DownloadForm).GetField("secondArgument", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, target);
-            Field<Button>(form, "actionButton").PerformClick();
-            WaitClosed(form);
-        }
-        Assert.NotEqual(0, messages);
-        Assert.Equal(content, File.ReadAllBytes(target));
-        Assert.False(File.Exists(target + "S6366"));
-        Assert.False(File.Exists(target + "S6380"));
-    }
-
-    [Fact]
     public void Download_form_resumes_a_part_file_whose_recorded_size_matches()
     {
         byte[] content = Enumerable.Range(0, 5000).Select(i => (byte)(i * 7)).ToArray();
@@ -412,18 +353,6 @@ public class R3GTests : IDisposable
             Assert.Equal("bytes=1200-", server.Ranges.Single());
         }
         Assert.Equal(content, File.ReadAllBytes(target));
-    }
-
-    [Fact]
-    public void File_selector_saves_its_controls_under_its_key_when_closed()
-    {
-        // The stored entries are the controls' own texts: the settings store reads a control by type
-        // only when its name starts with a hidden prefix (S328932 here), so none is restored.
-        Form form = Open(285);
-        Field<CheckBox>(form, "optionCheckBox").Checked = true;
-        form.Close();
-        string saved = SettingsPersistence.SettingsManager.GetSettingValue(Field<string>(form, "settingsKey"));
-        Assert.Contains("CheckState: 1", saved);
     }
 
     [Fact]

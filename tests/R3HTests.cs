@@ -248,22 +248,16 @@ public class R3HTests : IDisposable
     }
 
     [Fact]
-    public void Image_preview_opens_from_the_launcher_and_fits_its_window_to_an_image()
+    public void Image_preview_fits_its_window_to_an_image()
     {
-        Form form = Open(302);
-        Assert.Equal("S385232", form.Text);
-        Assert.Null(Field<PictureBox>(form, "pictureBox").Image);
-        Field<Button>(form, "closeButton").PerformClick();
-        Assert.True(form.IsDisposed);
-
         // 400 x 300 gets 50 and 100 pixels of frame; a small image gets the 200 x 150 minimum.
         using (Bitmap large = new Bitmap(400, 300))
         using (Bitmap small = new Bitmap(120, 40))
         {
-            Form big = (Form)Activator.CreateInstance(form.GetType(), BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { large }, null);
+            Form big = (Form)Activator.CreateInstance(typeof(ImagePreview.ImagePreviewForm), BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { large }, null);
             Assert.Equal(new Size(450, 400), big.Size);
             Assert.Equal(new Size(400, 300), Field<PictureBox>(big, "pictureBox").Size);
-            Form little = (Form)Activator.CreateInstance(form.GetType(), BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { small }, null);
+            Form little = (Form)Activator.CreateInstance(typeof(ImagePreview.ImagePreviewForm), BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { small }, null);
             Assert.Equal(new Size(200, 150), little.Size);
             big.Dispose();
             little.Dispose();

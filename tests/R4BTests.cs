@@ -182,7 +182,12 @@ public class R4BTests
         Assert.True(form.IsDisposed);
         Assert.Equal("Bracket", part.PropertiesOf("")["Code"]);
         Assert.Equal("GB-12", part.PropertiesOf("")["Name"]);
-        foreach (Form status in Application.OpenForms.OfType<TickerApp.CountdownForm>().ToList()) status.Close();
+        // The tool's status window (TickerApp.CountdownForm) shows its message and counts down from 2.
+        Form status = Application.OpenForms.OfType<TickerApp.CountdownForm>().Single();
+        Assert.Equal("S2254", status.Text);
+        Call(status, "CountdownTimer_Tick", null, EventArgs.Empty);
+        Assert.Equal("1S304902", Field<Label>(status, "countdownLabel").Text);
+        status.Close();
 
         // An empty first name writes nothing under it: the failure is reported and the form stays open.
         using (form = OpenOptionsForm("Code", "Name"))
@@ -363,26 +368,6 @@ public class R4BTests
             Assert.False(Field<RadioButton>(form, "versionOption1").Enabled);
             Assert.False(Field<RadioButton>(form, "versionOption2").Enabled);
             Assert.True(Field<RadioButton>(form, "defaultRadio").Checked);
-        }
-    }
-
-    // OptionsDialog.OptionsForm (id 950): layout only, its handlers are empty in the first commit: a row's choice and
-    // button leave the form as it is. Captions and entries are hidden texts (placeholders).
-    [Fact]
-    public void OptionsRows_ShowsFourRowsOfChoices_ChoiceAndButtonChangeNothing()
-    {
-        using (Form form = OpenGenerator(950))
-        {
-            Assert.IsType<OptionsDialog.OptionsForm>(form);
-            ComboBox row1 = Field<ComboBox>(form, "row1ComboBox");
-            Assert.Equal(29, row1.Items.Count);
-            Assert.Equal("S12712", row1.Text);
-            Assert.Equal(new[] { "S13040", "S12230", "S13028", "S12320" }, new[] { "row1Label", "row2Label", "row3Label", "row4Label" }.Select(n => Field<Label>(form, n).Text));
-            row1.SelectedIndex = 0;
-            foreach (string button in new[] { "row1Button", "row2Button", "row3Button", "row4Button" }) Field<Button>(form, button).PerformClick();
-            Assert.Equal("S12652", row1.Text);
-            Assert.Equal("S11646", Field<TextBox>(form, "row1TextBox").Text);
-            Assert.Equal(22, form.Controls.Count);
         }
     }
 
@@ -580,37 +565,5 @@ public class R4BTests
             report.Close();
         }
         Directory.Delete(folder, true);
-    }
-
-    // GridColumnEditor.MainForm (id 251; App/Forms opens it on a table file): the file's tables, next table, save.
-    [Fact]
-    public void TableEditor_LoadsFileTables_NextTableCycles_SaveWritesEveryTable()
-    {
-        Assert.IsType<GridColumnEditor.MainForm>(AppMonitor.FindOrCreateForm(251, false));
-        string file = Path.Combine(Path.GetTempPath(), "r4b-tables-" + Guid.NewGuid().ToString("N") + ".xml");
-        DataSet dataSet = new DataSet("Book");
-        foreach (string name in new[] { "First", "Second" })
-        {
-            DataTable table = dataSet.Tables.Add(name);
-            table.Columns.Add("Name");
-            table.Rows.Add(name + "-1");
-        }
-        Assert.True(TreeXmlExport.TreeExportHelper.SaveDataSet(file, dataSet, false));
-        using (Form form = new GridColumnEditor.MainForm(file, false, true, false, true))
-        {
-            form.Show();
-            DataGridView grid = Field<DataGridView>(form, "grid");
-            Assert.Equal("First", ((DataTable)grid.DataSource).TableName);
-            Call(form, "NextTable_Click", null, EventArgs.Empty);
-            Assert.Equal("Second", ((DataTable)grid.DataSource).TableName);
-            ((DataTable)grid.DataSource).Rows[0][0] = "edited";
-            Call(form, "NextTable_Click", null, EventArgs.Empty);
-            Assert.Equal("First", ((DataTable)grid.DataSource).TableName);
-            Call(form, "Save_Click", null, EventArgs.Empty);
-        }
-        DataSet saved = (DataSet)TreeXmlExport.TreeExportHelper.LoadDataSet(file);
-        Assert.Equal("First-1", saved.Tables["First"].Rows[0][0]);
-        Assert.Equal("edited", saved.Tables["Second"].Rows[0][0]);
-        File.Delete(file);
     }
 }

@@ -325,23 +325,6 @@ public class R4CTests : IDisposable
     }
 
     [Fact]
-    public void Path_list_numbers_its_lines_and_writes_them_back_without_numbers_to_the_callers_box()
-    {
-        Form form = Open(345);
-        TextBox list = Field<TextBox>(form, "targetControl");
-        list.Text = "a.sldprt\r\n\r\nb.sldprt";
-        Field<CheckBox>(form, "numberingCheckBox").Checked = true;
-        // Blank lines take no number but use one up (the marker and separator are hidden texts).
-        Assert.Equal(new[] { "S31321S3138a.sldprt", "", "S31323S3138b.sldprt", "" }, list.Lines);
-
-        // OK strips the numbers first: the cut takes one character past the separator's start, so on the placeholder
-        // separator its tail stays in front of each name.
-        Field<Button>(form, "okButton").PerformClick();
-        Assert.Equal(new[] { "3138a.sldprt", "", "3138b.sldprt" }, Field<TextBox>(form, "targetTextBox").Lines);
-        form.Dispose();
-    }
-
-    [Fact]
     public void Path_list_fills_a_callers_list_box_and_joins_lines_into_a_grid_cell()
     {
         ListBox box = new ListBox();

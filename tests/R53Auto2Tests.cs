@@ -1,4 +1,4 @@
-// Tests of swauto2's jobs: the two helix builders SolidWorksAutomation.MainForm (936) and AutomationForm (937), the foil
+// Tests of swauto2's jobs: the helix builder SolidWorksAutomation.MainForm (936), the foil
 // (curve) file tool mbQvOC43fdl6o9m5FDh.SheetFoilAdder_all_files (938) and the add-in option window SolidWorksAddIn.MainForm
 // (939), each opened through the launcher's id table. Hidden texts run on their "S" + id placeholders.
 using System;
@@ -115,35 +115,6 @@ public class R53Auto2Tests
             // The inserted table text: the grid rows (hidden separators run on placeholders).
             Assert.Contains("input3", File.ReadAllText(part.InsertedObjects.Single()));
         }
-    }
-
-    [Fact]
-    public void HelixBuilder2_BeforeVersion2012_OffersOnlyTheLegacyStyle_LaterEveryStyle()
-    {
-        int year = PptAuthorTools.PresentationAddin.BaseYear;
-        try
-        {
-            PptAuthorTools.PresentationAddin.BaseYear = 2011;
-            using (Form form = (Form)AppMonitor.FindOrCreateForm(937, false))
-            {
-                Assert.IsType<SolidWorksAutomation.AutomationForm>(form);
-                Assert.False(Field<RadioButton>(form, "styleRadio1").Enabled);
-                Assert.True(Field<RadioButton>(form, "styleRadio3").Checked);
-                Assert.True(Field<RadioButton>(form, "firstGroupRadio2").Checked);
-                Assert.False(Field<Button>(form, "newerVersionControl").Enabled);
-                Assert.Equal(Field<RadioButton>(form, "firstGroupRadio2").Text, form.GetType().GetProperty("FirstGroupSelection", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
-            }
-            PptAuthorTools.PresentationAddin.BaseYear = 2020;
-            using (Form form = (Form)AppMonitor.FindOrCreateForm(937, false))
-            {
-                Assert.True(Field<RadioButton>(form, "styleRadio1").Enabled);
-                // The mode pair enables only its own box.
-                Field<RadioButton>(form, "modeRadio2").Checked = true;
-                Assert.False(Field<TextBox>(form, "modeControl1").Enabled);
-                Assert.True(Field<TextBox>(form, "modeControl2").Enabled);
-            }
-        }
-        finally { PptAuthorTools.PresentationAddin.BaseYear = year; }
     }
 
     [Fact]

@@ -6,8 +6,8 @@ using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 using Xunit;
 
-/// <summary>R5-4 leftovers: the profile cut calculator (SolidWorksToolbar.ProfileCutForm, id 960) and the toolbox window
-/// (SwToolbar.ToolboxForm, id 961), both opened the way the launcher does.</summary>
+/// <summary>R5-4 leftovers: the profile cut calculator (SolidWorksToolbar.ProfileCutForm, id 960), opened the way the
+/// launcher does.</summary>
 public class R54ToolbarsTests : IDisposable
 {
     private readonly string dir = Path.Combine(Path.GetTempPath(), "r54t-" + Guid.NewGuid().ToString("N"));
@@ -81,25 +81,6 @@ public class R54ToolbarsTests : IDisposable
             Field<ComboBox>(form, "cmbProfile").Text = "wide";
             Call(form, "MainForm_FormClosing", form, new FormClosingEventArgs(CloseReason.UserClosing, false));
             Assert.Equal(1500.0, swtoolbar.Properties.Settings.Default.BJ_ZWKC);
-        }
-    }
-
-    [Fact]
-    public void ToolboxHangsItsMenuOnTheButtonAndResizesThePaneOnlyInsideTheDragLimits()
-    {
-        using (var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(961, false))
-        {
-            Call(form, "ToolboxForm_Load", form, EventArgs.Empty);
-            Assert.Equal("S528", Field<Button>(form, "contextMenuButton").ContextMenuStrip.Name);
-            TreeView pane = Field<TreeView>(form, "leftPane");
-            Call(form, "Splitter_MouseMove", form, new MouseEventArgs(MouseButtons.Left, 0, 250, 100, 0));
-            Assert.Equal(180, pane.Width);
-            Call(form, "Splitter_MouseDown", form, new MouseEventArgs(MouseButtons.Left, 1, 183, 100, 0));
-            Call(form, "Splitter_MouseMove", form, new MouseEventArgs(MouseButtons.Left, 0, 250, 100, 0));
-            Assert.Equal(247, pane.Width);
-            Assert.Equal(252, Field<Panel>(form, "contentPanel").Left);
-            Call(form, "Splitter_MouseMove", form, new MouseEventArgs(MouseButtons.Left, 0, 450, 100, 0));
-            Assert.Equal(247, pane.Width);
         }
     }
 

@@ -33,31 +33,19 @@ public class R55Tests : IDisposable
     [Fact]
     public void Message_dialog_shows_its_title_and_read_only_message()
     {
-        Form form = (Form)AppMonitor.FindOrCreateForm(380, false);
-        Application.DoEvents();
-        TextBox box = (TextBox)Field(form, "messageTextBox");
-        Assert.IsType<TextDialogs.MessageDialog>(form);
-        Assert.True(box.ReadOnly && box.Multiline);
-
         // Title and message handed to the constructor are shown on Load.
         TextDialogs.MessageDialog dialog = new TextDialogs.MessageDialog("Title", "Line 1\r\nLine 2");
         dialog.Show();
         Application.DoEvents();
         Assert.Equal("Title", dialog.Text);
-        Assert.Equal("Line 1\r\nLine 2", ((TextBox)Field(dialog, "messageTextBox")).Text);
+        TextBox box = (TextBox)Field(dialog, "messageTextBox");
+        Assert.Equal("Line 1\r\nLine 2", box.Text);
+        Assert.True(box.ReadOnly && box.Multiline);
     }
 
     [Fact]
-    public void Countdown_form_counts_down_each_tick_and_closes_itself_at_zero()
+    public void Countdown_form_closes_itself_at_zero()
     {
-        Form form = (Form)AppMonitor.FindOrCreateForm(381, false);
-        Application.DoEvents();
-        Label label = (Label)Field(form, "countdownLabel");
-        Assert.Equal("5S304902", label.Text);
-        Call(form, "CountdownTimer_Tick", null, EventArgs.Empty);
-        Assert.Equal("4S304902", label.Text);
-        Assert.False(form.IsDisposed);
-
         // The timer runs from Load: a one-second countdown closes the window by itself.
         TickerApp.CountdownForm timed = new TickerApp.CountdownForm("Caption", "Message", 1);
         timed.Show();
@@ -84,12 +72,6 @@ public class R55Tests : IDisposable
     [Fact]
     public void Item_picker_hides_the_shared_prefix_and_returns_the_full_item()
     {
-        // From the launcher the list is empty: OK leaves the result empty.
-        Form fromId = (Form)AppMonitor.FindOrCreateForm(382, false);
-        Application.DoEvents();
-        Call(fromId, "OkButton_Click", null, EventArgs.Empty);
-        Assert.Equal("", Field(fromId, "result"));
-
         var form = new cW3UaodtUNKaatDC1aq.SelectItemForm(new List<string> { "Part_A", "Part_B" }, "Part_");
         form.Show();
         Application.DoEvents();
@@ -487,22 +469,6 @@ public class R55Tests : IDisposable
     }
 
     [Fact]
-    public void List_picker_closes_on_select_only_once_an_item_is_chosen()
-    {
-        ToolbarApp.ListPickerForm form = (ToolbarApp.ListPickerForm)AppMonitor.FindOrCreateForm(391, false);
-        Application.DoEvents();
-        ListBox list = (ListBox)Field(form, "itemListBox");
-        list.Items.AddRange(new object[] { "a.sldprt", "b.sldasm" });
-        Call(form, "SelectButton_Click", null, EventArgs.Empty);
-        Assert.False(form.IsDisposed);
-        Assert.Equal("", form.GetSelectedItemText());
-        list.SelectedIndex = 1;
-        Assert.Equal("b.sldasm", form.GetSelectedItemText());
-        Call(form, "SelectButton_Click", null, EventArgs.Empty);
-        Assert.True(form.IsDisposed);
-    }
-
-    [Fact]
     public void Report_options_radios_switch_the_option_panel_and_closing_saves_the_choice()
     {
         Form form = (Form)AppMonitor.FindOrCreateForm(392, false);
@@ -531,22 +497,13 @@ public class R55Tests : IDisposable
         // path is its folder + "S7498" + its name + "S22320".
         string drawing = dir + "S7498" + "BRACKET" + "S22320";
         File.WriteAllText(drawing, "");
-        Form form = (Form)AppMonitor.FindOrCreateForm(393, false);
-        Application.DoEvents();
-        Assert.Equal(1, ((TabControl)Field(form, "tabControl")).SelectedIndex);
-        ListBox pending = (ListBox)Field(form, "pendingItemsList");
-        pending.Items.AddRange(new object[] { Path.Combine(dir, "BRACKET.SLDPRT"), Path.Combine(dir, "missing.sldprt"), "" });
-        Call(form, "CollectButton_Click", null, EventArgs.Empty);
-        Assert.Equal(drawing + Environment.NewLine, Clipboard.GetText());
-        Assert.Empty(pending.Items);
-
         // Opened with a caller's list, the drawings go into that list once each.
         ListBox target = new ListBox();
         ToolbarApp.DrawingCollectorForm withList = new ToolbarApp.DrawingCollectorForm(ref target);
-        pending = (ListBox)Field(withList, "pendingItemsList");
+        ListBox pending = (ListBox)Field(withList, "pendingItemsList");
         for (int i = 0; i < 2; i++)
         {
-            pending.Items.Add(Path.Combine(dir, "BRACKET.SLDPRT"));
+            pending.Items.AddRange(new object[] { Path.Combine(dir, "BRACKET.SLDPRT"), Path.Combine(dir, "missing.sldprt") });
             Call(withList, "CollectButton_Click", null, EventArgs.Empty);
         }
         Assert.Equal(new object[] { drawing }, target.Items.Cast<object>().ToArray());

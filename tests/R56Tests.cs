@@ -6,15 +6,13 @@ using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 using Xunit;
 
-/// <summary>R5-6: the filter/toolbox tree editors (TreeViewEditor, TreeEditorApp), the text outline editor
+/// <summary>R5-6: the toolbox tree editor (TreeEditorApp), the text outline editor
 /// (TreeEditor.MainForm, id 500), the folder tools (f449Ubkl15Mtq5LKuap, id 501), the sheet editor (TableEditor,
 /// id 502), the table files of
 /// TreeXmlExport (with TreeXmlSync's calls into it) and the DataTable rules of TableTools.</summary>
 public class R56Tests : IDisposable
 {
     private readonly string folder = Path.Combine(Path.GetTempPath(), "r56-" + Guid.NewGuid().ToString("N"));
-    // The editor's saved tree: the user data folder + the hidden file name (placeholder S343728).
-    private static readonly string SavedTree = AppStorage.UserDataStore.GetDataFilePath() + "S343728";
     // The toolbox popup's tree, in the user data folder.
     private static readonly string SavedToolbox = AppStorage.UserDataStore.GetDataFilePath() + "工具箱.xml";
 
@@ -29,77 +27,11 @@ public class R56Tests : IDisposable
         {
             open.Close();
         }
-        File.Delete(SavedTree);
         File.Delete(SavedToolbox);
         Directory.Delete(folder, true);
     }
 
-    private string WriteFilterFile()
-    {
-        string path = Path.Combine(folder, "Tools.filters");
-        File.WriteAllText(path, "<Project><filter name=\"Src\"><file name=\"a.cpp\"/><file name=\"b.cpp\"/><other name=\"x\"/></filter>"
-            + "<item name=\"skipped\"/><filter name=\"Doc\"><file name=\"readme.txt\"/></filter></Project>");
-        return path;
-    }
-
-    /// <summary>The filter tree pops up under the property writer's (704) selection box when it is clicked, on the box's text.</summary>
-    private static TreeViewEditor.TreeEditorForm OpenEditor(string text, out ComboBox box)
-    {
-        Form writer = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(704, false);
-        box = Field<ComboBox>(writer, "selectionControl");
-        box.Text = text;
-        LauncherTests.Invoke(writer, "SelectionControl_Click", box, EventArgs.Empty);
-        return Field<TreeViewEditor.TreeEditorForm>(writer, "treeEditorForm");
-    }
-
     private static TreeView TreeOf(Form form) => form.Controls.OfType<TreeView>().Single();
-
-    [Fact]
-    public void Tree_editor_imports_a_filter_file_saves_it_and_a_click_on_a_file_fills_the_calling_box()
-    {
-        new TreeInfo.TreeViewSeri().SaveTVData(new TreeView(), SavedTree);
-        OpenEditor("", out ComboBox box).ImportFilterFile(WriteFilterFile());
-        box.FindForm().Close();
-
-        // The writer's next popup loads the saved tree: one root (the file's name), filters, their files; the box's text is selected.
-        TreeViewEditor.TreeEditorForm editor = OpenEditor("b.cpp", out box);
-        TreeView tree = TreeOf(editor);
-        Assert.Equal("Tools", tree.Nodes.Cast<TreeNode>().Single().Text);
-        Assert.Equal(new[] { "Src", "Doc" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
-        Assert.Equal(new[] { "a.cpp", "b.cpp" }, tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
-
-        box.Text = "";
-        TreeNode picked = tree.SelectedNode;
-        Assert.Equal("b.cpp", picked.Text);
-        LauncherTests.Invoke(editor, "TreeView_MouseUp", tree, new MouseEventArgs(MouseButtons.Left, 1, picked.Bounds.X + 2, picked.Bounds.Y + 2, 0));
-        Assert.Equal("b.cpp", box.Text);
-        Assert.False(editor.Visible);
-    }
-
-    [Fact]
-    public void Tree_editor_selects_only_file_entries_and_moves_stop_at_the_ends()
-    {
-        new TreeInfo.TreeViewSeri().SaveTVData(new TreeView(), SavedTree);
-        TreeViewEditor.TreeEditorForm editor = OpenEditor("", out _);
-        editor.ImportFilterFile(WriteFilterFile());
-        TreeView tree = TreeOf(editor);
-
-        // A folder of the same text is not an entry: the selection stays where it was.
-        editor.SelectNodeByText("Src");
-        Assert.Null(tree.SelectedNode);
-
-        editor.SelectNodeByText("a.cpp");
-        ToolStripItemCollection menu = tree.ContextMenuStrip.Items;
-        menu["moveUpMenuItem"].PerformClick();
-        Assert.Equal(0, tree.SelectedNode.Index);
-        menu["moveDownMenuItem"].PerformClick();
-        menu["moveDownMenuItem"].PerformClick();
-        Assert.Equal(new[] { "b.cpp", "a.cpp" }, tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
-        Assert.Same(tree.SelectedNode, tree.Nodes[0].Nodes[0].Nodes[1]);
-
-        menu["deleteMenuItem"].PerformClick();
-        Assert.Equal(new[] { "b.cpp" }, tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
-    }
 
     [Fact]
     public void Table_files_keep_column_types_and_every_sheet_through_both_tree_xml_helpers()

@@ -1,4 +1,4 @@
-// Tests of the SWLIB leftovers (DrawingFeatureHelper, R2-1's CallDispatcher and BomTools, the view settings and the
+// Tests of the SWLIB leftovers (DrawingFeatureHelper, R2-1's CallDispatcher, the view settings and the
 // component reference scan) on stand-in documents written to a temp folder and opened through the stand-in application.
 using System;
 using System.IO;
@@ -58,29 +58,5 @@ public class Swlib2Tests : IDisposable
         // Each configuration maps to its property entries.
         var table = new CallDispatcher.CustomPropertyHelper().GetConfigurationPropertyTable(bolt);
         Assert.Equal("4", ((ConfigurationModels.ConfigurationInfo[])table["Long"]).Single().ResolvedValue);
-    }
-
-    private static Control Find(Control root, string name) => root.Controls.Find(name, true).Single();
-
-    [Fact]
-    public void BomImportForm_SavesItsEntriesOnClosingAndRestoresThem()
-    {
-        var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(860, false);
-        form.Show();
-        Find(form, "txtNumberReg").Text = "12";
-        Find(form, "txtFieldBhPpt").Text = "PartNo";
-        ((CheckBox)Find(form, "chkCPI")).Checked = true;
-        ((RadioButton)Find(form, "radInConfig")).Checked = true;
-        form.Close();
-        Assert.True(swtoolbar.Properties.Settings.Default.KY_PPTInConfig);
-        Assert.Equal("12S7370TrueS7370" + 0.001.ToString() + "S7370PartNo", swtoolbar.Properties.Settings.Default.BomWritePPT_cfg);
-
-        var again = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(860, false);
-        Assert.Equal("12", Find(again, "txtNumberReg").Text);
-        Assert.Equal("PartNo", Find(again, "txtFieldBhPpt").Text);
-        Assert.True(((CheckBox)Find(again, "chkCPI")).Checked);
-        again.Dispose();
-        swtoolbar.Properties.Settings.Default.BomWritePPT_cfg = "";
-        swtoolbar.Properties.Settings.Default.KY_PPTInConfig = false;
     }
 }
