@@ -87,7 +87,12 @@ public class R12BeltTests : IDisposable
         Form form = Open();
         LauncherTests.Invoke(form, "HandleExport", null, EventArgs.Empty);
         // The table file exists, so the editor opens it with the short constructor and the first title suffix.
-        Assert.EndsWith("S50390", Application.OpenForms.OfType<GridColumnEditor.MainForm>().Last().Text);
+        Form editor = Application.OpenForms.OfType<GridColumnEditor.MainForm>().Last();
+        Assert.EndsWith("S50390", editor.Text);
+        // An edit saved there is written back into the size table.
+        ((DataTable)Field<DataGridView>(editor, "grid").DataSource).Rows[0]["Pitch"] = "12.8";
+        LauncherTests.Invoke(editor, "Save_Click", null, EventArgs.Empty);
+        Assert.Equal("12.8", ((DataSet)TreeXmlExport.TreeExportHelper.LoadDataSet(TableFile)).Tables[0].Rows[0]["Pitch"]);
     }
 
     [Fact]
