@@ -158,8 +158,7 @@ public class R3FSnapshotTests
 }
 
 /// <summary>
-/// R3-F: the grid toolbar's context menu on a grid, and the dialogs it opens (report grid, column settings); the result
-/// grid that the folder grid opens. A grid: columns Part and Qty, rows (bolt, 2), (nut, x), (washer, 4).
+/// R3-F: the grid toolbar's context menu on a grid; the result grid that the folder grid opens. A grid: columns Part and Qty, rows (bolt, 2), (nut, x), (washer, 4).
 /// </summary>
 public class R3FGridToolTests : IDisposable
 {
@@ -194,11 +193,11 @@ public class R3FGridToolTests : IDisposable
         }
     }
 
-    /// <summary>Borrows the toolbar's menu from the report grid of 802 (its Load gives its grid the menu with the report and
-    /// column-settings items shown) for the grid and opens it there, as a right click does.</summary>
+    /// <summary>Borrows the toolbar's menu from the rule tables of 700 (their grids share one) for the grid and opens it
+    /// there, as a right click does.</summary>
     private static ContextMenuStrip OpenMenu(DataGridView grid)
     {
-        ContextMenuStrip menu = Field<DataGridView>(AppMonitor.FindOrCreateForm(802, false), "reportGrid").ContextMenuStrip;
+        ContextMenuStrip menu = Field<DataGridView>(AppMonitor.FindOrCreateForm(700, false), "firstGrid").ContextMenuStrip;
         grid.ContextMenuStrip = menu;
         // Mono sets the menu's source control only on a real right click; .NET also on Show(control, point).
         typeof(ContextMenuStrip).GetField("source_control", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(menu, grid);
@@ -258,55 +257,6 @@ public class R3FGridToolTests : IDisposable
             Item(menu, "searchBox").Text = "rivet";
             Item(menu, "element2").PerformClick();
             Assert.Equal(2, grid.CurrentCell.RowIndex);
-            menu.Close();
-        }
-    }
-
-    [Fact]
-    public void Report_grid_from_the_toolbar_changes_the_selected_cells_and_writes_them_back_on_refresh()
-    {
-        using (Form host = new Form())
-        {
-            DataGridView grid = Grid(host);
-            grid.Rows[2].Cells[0].ReadOnly = true;
-            Select(grid, new[] { 0, 0 }, new[] { 1, 0 }, new[] { 2, 0 });
-            ContextMenuStrip menu = OpenMenu(grid);
-            Item(menu, "hiddenItem").PerformClick();
-            GridReports2.ReportForm report = Open<GridReports2.ReportForm>();
-            DataGridView preview = Field<DataGridView>(report, "previewGrid");
-
-            // The read-only washer cell is left out; upper case works on the first texts.
-            Assert.Equal(2, preview.Rows.Count);
-            Coded(report, 44).PerformClick();
-            Assert.Equal(new object[] { "BOLT", "NUT" }, preview.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray());
-            Assert.Equal("bolt", grid.Rows[0].Cells[0].Value);
-
-            Invoke(report, "OnRefreshLinkClicked");
-            Assert.Equal(new object[] { "BOLT", "NUT", "washer" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray());
-            menu.Close();
-        }
-    }
-
-    [Fact]
-    public void Column_settings_from_the_toolbar_list_the_visible_columns_and_select_a_whole_name_only()
-    {
-        using (Form host = new Form())
-        {
-            DataGridView grid = Grid(host);
-            grid.Columns.Add("Hidden", "Hidden");
-            grid.Columns["Hidden"].Visible = false;
-            grid.CurrentCell = grid.Rows[1].Cells[0];
-            ContextMenuStrip menu = OpenMenu(grid);
-            Item(menu, "tooltipProvider").PerformClick();
-            App.ColumnSettings.ColumnSettingsForm settings = Open<App.ColumnSettings.ColumnSettingsForm>();
-            ComboBox combo = (ComboBox)settings.columnComboBox;
-
-            Assert.Equal(new object[] { "Part", "Qty" }, combo.Items.Cast<object>().ToArray());
-            combo.Text = "Q";
-            Assert.Equal(0, grid.CurrentCell.ColumnIndex);
-            combo.Text = "Qty";
-            Assert.Equal(new[] { 1, 1 }, new[] { grid.CurrentCell.RowIndex, grid.CurrentCell.ColumnIndex });
-            Assert.Equal("Qty", Field<object>(settings, "columnName"));
             menu.Close();
         }
     }
@@ -373,7 +323,7 @@ public class R3FGridToolTests : IDisposable
 }
 
 /// <summary>
-/// R3-F: the result grids (ResultsForm, GridMenuForm; 802 GridReportForm opened from the launcher) and the grid
+/// R3-F: the result grids (ResultsForm, GridMenuForm) and the grid
 /// file export/import (GridDataExporter). A table: column Part, rows bolt-m8, nut-m8, bolt-m10.
 /// </summary>
 public class R3FResultGridTests : IDisposable
@@ -430,32 +380,6 @@ public class R3FResultGridTests : IDisposable
         Assert.Equal("bolt-m10", grid.Rows[2].Cells[0].Value);
         Assert.Equal(Color.FromArgb(255, 220, 220), grid.Rows[2].Cells[0].Style.BackColor);
         Assert.Equal(Color.Empty, grid.Rows[1].Cells[0].Style.BackColor);
-    }
-
-    [Fact]
-    public void Report_grid_apply_keeps_the_values_and_affixes_and_the_next_opening_reloads_them()
-    {
-        Form form = (Form)AppMonitor.FindOrCreateForm(802, false);
-        Application.DoEvents();
-        DataGridView values = Field<DataGridView>(form, "valuesGrid");
-        values.Rows.Clear();
-        values.Rows.Add("M8", "8 mm");
-        values.Rows.Add("", "skipped");
-        DataGridView affix = Field<DataGridView>(form, "affixGrid");
-        affix.Rows[0].Cells[0].Value = "P-";
-        affix.Rows[0].Cells[1].Value = "-S";
-
-        Call(form, "ApplyButton_Click", form, EventArgs.Empty);
-        SettingsStore.KeyValueStore store = Field<SettingsStore.KeyValueStore>(form, "Configuration");
-
-        Assert.Equal("P-", store.KeyPrefix);
-        Assert.Equal("-S", store.KeySuffix);
-        Assert.Equal(new[] { "M8" }, store.Values.Keys.ToArray());
-        Assert.True(form.IsDisposed);
-        Form again = (Form)AppMonitor.FindOrCreateForm(802, false);
-        Application.DoEvents();
-        Assert.Equal("8 mm", Field<DataGridView>(again, "valuesGrid").Rows[0].Cells[1].Value);
-        Assert.Equal("-S", Field<DataGridView>(again, "affixGrid").Rows[0].Cells[1].Value);
     }
 
     [Fact]

@@ -136,7 +136,6 @@ namespace ProcessMonitor.Utilities
             { 748, () => new PptAuthorToolbar.MainForm() },
             { 760, () => new App.Automation.ConfigurationForm(0) },
             { 780, () => new DrawingLayout.DrawingLayoutForm() },
-            { 802, () => { SettingsStore.KeyValueStore store = new SettingsStore.KeyValueStore(); LinkLabel source = new LinkLabel(); return new GridReports.GridReportForm(ref store, ref source); } },
             { 840, () => new BomExport.BomExportForm() },
             { 880, () => new DesignerLayout.MainForm() },
             { 881, () => new NRwRCf7ZYeuxjMn2JZj.ValueSelectionForm() },
