@@ -314,9 +314,21 @@ public class R3BTests : IDisposable
         var panel = Field<SwToolbarForms.ToolbarForm>(form, "toolbarForm");
         Assert.Same(form, panel.PresentationHost.FindForm());
         panel.AddFiles(new[] { "/tmp/r3b-x.slddrw", "/tmp/r3b-y.slddrw" });
-        Handle(form, "OnItemsAction47Click", EventArgs.Empty);
+        Field<ToolStrip>(form, "control1").Items["action5"].PerformClick();
         Assert.Equal(new[] { "/tmp/r3b-x.slddrw", "/tmp/r3b-y.slddrw" }, SwToolbarApp.ToolbarForm.ItemNames);
+        // Id 47 is the note replacer (its help item carries 47), built on the files handed on.
+        var notes = Application.OpenForms.OfType<DrawingNoteExport.NoteExportForm>().Single();
+        Assert.Equal(SwToolbarApp.ToolbarForm.ItemNames, Field<ListBox>(notes, "fileListBox").Items.Cast<string>());
         form.Close();
+    }
+
+    [Fact]
+    public void SheetToolsForm_FileListButtonOpensTheFileListTool()
+    {
+        var form = OpenSheetTools();
+        // Id 16 is the file list (its help button carries 16).
+        Field<ToolStrip>(form, "control1").Items["action2"].PerformClick();
+        Assert.Single(Application.OpenForms.OfType<FileListing.MainForm>());
     }
 
     [Fact]
@@ -408,8 +420,8 @@ public class R3BTests : IDisposable
         Assert.Equal(StringResources.StringTable.GetString(86734), run.Invoke(form, new object[] { null, false }));
         form.Close();
     }
-    // DrawingNoteExport.NoteExportForm (id 325): find/replace in the notes of a list of drawings.
-    private static Form OpenNoteReplacer() => (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(325, false);
+    // DrawingNoteExport.NoteExportForm (id 47): find/replace in the notes of a list of drawings.
+    private static Form OpenNoteReplacer() => (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(47, false);
 
     [Fact]
     public void NoteExportForm_KeepsTheFindReplaceTableForNextTime()
@@ -440,6 +452,7 @@ public class R3BTests : IDisposable
         foreach (string file in new[] { first, second, System.IO.Path.Combine(folder, "c.sldprt") }) System.IO.File.WriteAllText(file, "");
         var form = OpenNoteReplacer();
         var list = Field<ListBox>(form, "fileListBox");
+        list.Items.Clear();
         var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { first, folder, "/tmp/r3b-none.slddrw" }), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
         Handle(form, "fileListBox_DragDrop", drop);
         Assert.Equal(new[] { first, second }, list.Items.Cast<string>());

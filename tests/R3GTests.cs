@@ -90,7 +90,7 @@ public class R3GTests : IDisposable
     [Fact]
     public void File_list_removes_selected_entries_with_delete_and_keeps_the_list_for_the_next_start()
     {
-        Form form = Open(282);
+        Form form = Open(16);
         ListBox list = Field<ListBox>(form, "fileListBox");
         list.Items.AddRange(new object[] { "C:\\a.sldprt", "C:\\b.sldprt" });
         list.SetSelected(1, true);
@@ -99,7 +99,7 @@ public class R3GTests : IDisposable
 
         form.Close();
         Assert.Equal("C:\\a.sldprt", SettingsStore.SettingsManager.ReadStringSetting("S214560"));
-        ListBox reopened = Field<ListBox>(Open(282), "fileListBox");
+        ListBox reopened = Field<ListBox>(Open(16), "fileListBox");
         Assert.Equal(new[] { "C:\\a.sldprt" }, reopened.Items.Cast<string>());
         reopened.FindForm().Close();
         SettingsStore.SettingsManager.SaveSetting("S214560", "", true);
@@ -111,7 +111,7 @@ public class R3GTests : IDisposable
         // Accepted: a path holding S71806 with the extension S214590 (a placeholder, never a real
         // lower-case ".ext"), so a dropped part file is not listed here.
         string part = Touch("sub", "a.sldprt");
-        Form form = Open(282);
+        Form form = Open(16);
         Call(form, "fileListBox_DragDrop", null, Drop(part, Path.Combine(folder, "sub")));
         Assert.Empty(Field<ListBox>(form, "fileListBox").Items);
         form.Close();

@@ -556,7 +556,7 @@ public class R55Tests : IDisposable
     [Fact]
     public void Toolbar_options_tick_names_into_the_list_and_apply_them_to_the_flags()
     {
-        Form form = (Form)AppMonitor.FindOrCreateForm(394, false);
+        Form form = (Form)AppMonitor.FindOrCreateForm(10, false);
         form.Show();
         Application.DoEvents();
         CheckBox setting = (CheckBox)Field(form, "settingCheckBox01");
@@ -582,7 +582,7 @@ public class R55Tests : IDisposable
         int saved = PptAuthorTools.PresentationAddin.BaseYear;
         try
         {
-            Form form = (Form)AppMonitor.FindOrCreateForm(394, false);
+            Form form = (Form)AppMonitor.FindOrCreateForm(10, false);
             form.Show();
             Application.DoEvents();
             ((CheckBox)Field(form, "featureCheckBox06")).Checked = true;
@@ -723,5 +723,17 @@ public class R55Tests : IDisposable
         Application.DoEvents();
         Call(again, "SetupLink_LinkClicked", null, null);
         Assert.Single(Application.OpenForms.Cast<Form>().OfType<ToolbarSetup2.ToolbarSetupForm>());
+    }
+
+    [Fact]
+    public void Renaming_page_form_button_opens_the_toolbar_options()
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(406, false);
+        form.Show();
+        ((TabControl)Field(form, "tabControl")).SelectedIndex = 1;
+        Application.DoEvents();
+        // Id 10 is the toolbar options page (its log link carries 10).
+        ((Button)form.Controls.Find("formButton", true)[0]).PerformClick();
+        Assert.Single(Application.OpenForms.OfType<ToolbarApp.MainForm>());
     }
 }
