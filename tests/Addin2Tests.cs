@@ -18,14 +18,9 @@ public class Addin2Tests : IDisposable
 
     static Addin2Tests()
     {
-        // The settings store's file (My Documents + its hidden name): a user's settings with the store's section.
-        File.WriteAllText(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "S1012", "<settings><S1186 /></settings>");
-        // The right-click items' icons beside the add-in (without them it reports the first one missing).
-        string addinDir = Path.GetDirectoryName(typeof(TaltaZo.SwAddin).Assembly.Location);
-        foreach (string icon in new[] { "Popup1.bmp", "Popup2.bmp" })
-        {
-            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(16, 16)) bitmap.Save(Path.Combine(addinDir, icon));
-        }
+        // A first start: the settings store's file (My Documents + its hidden name) is copied from the template shipped
+        // beside the add-in, as are the right-click items' icons (without them it reports the first one missing).
+        File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "S1012");
     }
 
     public Addin2Tests()
@@ -52,7 +47,12 @@ public class Addin2Tests : IDisposable
     public void ConnectRegistersTheCommandGroupAndHooksDocumentsDisconnectRemovesThem()
     {
         SwDocument part = host.Open(MakeFile("a.sldprt"));
-        Assert.True(host.Connect());
+        string message = null;
+        using (Timer watch = WatchDialogs(text => message = text, DialogResult.OK))
+        {
+            Assert.True(host.Connect());
+        }
+        Assert.Null(message);
         SwDocument assembly = host.New("assembly.asmdot");
 
         Assert.Equal(31, host.App.Commands.Groups.Single(g => g.UserID == 77).Items.Count);

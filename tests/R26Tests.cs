@@ -69,10 +69,9 @@ public class R26Tests : IDisposable
     [Fact]
     public void DirectoryBrowser_lists_the_help_folder_and_highlights_the_clicked_node()
     {
-        // The folders are named by hidden strings: they run on the placeholders.
+        // The folders, made with the data folder, are named by hidden strings: they run on the placeholders.
         string data = AppStorage.UserDataStore.GetDataFilePath();
         string help = data + "S23620";
-        Directory.CreateDirectory(help + "S437338");
         Directory.CreateDirectory(Path.Combine(help, "02_Chapter"));
         Directory.CreateDirectory(Path.Combine(help, "S95686hidden"));
         File.WriteAllText(Path.Combine(help, "03_Intro.txt"), "x");
@@ -98,7 +97,6 @@ public class R26Tests : IDisposable
         finally
         {
             Directory.Delete(help, true);
-            Directory.Delete(help + "S437338", true);
         }
     }
 

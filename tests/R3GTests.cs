@@ -63,9 +63,8 @@ public class R3GTests : IDisposable
     [Fact]
     public void Folder_browser_lists_the_files_and_folders_of_its_data_folder_and_skips_marked_folders()
     {
-        // The tree's folder is <data>S380268; its icons are read from <data>S380268S380282.
+        // The tree's folder is <data>S380268; its icons are read from <data>S380268S380282 (both made with the data folder).
         string root = AppStorage.UserDataStore.GetDataFilePath() + "S380268";
-        Directory.CreateDirectory(root + "S380282");
         Directory.CreateDirectory(Path.Combine(root, "sub"));
         Directory.CreateDirectory(Path.Combine(root, "S8506hidden"));
         File.WriteAllText(Path.Combine(root, "top.txt"), "");
@@ -83,7 +82,6 @@ public class R3GTests : IDisposable
         finally
         {
             Directory.Delete(root, true);
-            Directory.Delete(root + "S380282", true);
         }
     }
 
@@ -526,13 +524,12 @@ public class R3GTests : IDisposable
         Assert.True(File.Exists(other));
     }
 
-    // FileExport.ExportForm (id 281): the link copies the bundled file (base folder + its hidden name) to the path given
-    // in the save dialog; the dialog is answered from a timer (its name box filled, Save clicked).
+    // FileExport.ExportForm (id 281): the link copies the bundled file shipped with the program (base folder + its hidden
+    // name) to the path given in the save dialog; the dialog is answered from a timer (its name box filled, Save clicked).
     [Fact]
     public void File_export_link_copies_the_bundled_file_to_the_chosen_path()
     {
         string bundled = AppStorage.UserDataStore.GetExecutableFolder() + "S397178", target = Path.Combine(folder, "copy.bin");
-        File.WriteAllText(bundled, "bundled");
         string current = Directory.GetCurrentDirectory();
         Directory.SetCurrentDirectory(folder); // the dialog opens here: Mono's thumbnail thread for the images of the test folder deadlocks its closing
         try
@@ -555,12 +552,11 @@ public class R3GTests : IDisposable
             };
             answer.Start();
             Call(form, "DownloadLink_LinkClicked", null, null);
-            Assert.Equal("bundled", File.ReadAllText(target));
+            Assert.Equal(File.ReadAllBytes(bundled), File.ReadAllBytes(target));
         }
         finally
         {
             Directory.SetCurrentDirectory(current);
-            File.Delete(bundled);
         }
     }
 }

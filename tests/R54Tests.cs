@@ -189,17 +189,13 @@ public class R54Tests : IDisposable
         }
     }
 
-    // The hole check's cylinder model: the program folder + a hidden name (placeholder "S216296", no extension), so it
-    // is put in the session as an open part that also stands on disk.
+    // The hole check's cylinder model, shipped with the program: the program folder + a hidden name (placeholder
+    // "S216296", no extension), opened in the session as a part.
     private static readonly string CylinderPath = AddInHost.AppInstance.MZsmUINcdlB() + "S216296";
 
     private AssemblyDocument HoleAssembly()
     {
-        var cylinder = (PartDocument)SwDocument.Create(app, 1, CylinderPath);
-        cylinder.AddBody("Cylinder", new[] { -0.005, -0.005, 0, 0.005, 0.005, 0.01 });
-        cylinder.AddFeature("Boss", "Extrusion").AddDimension("S215056", 0.005);
-        cylinder.Save();
-        app.Documents.Add(cylinder);
+        SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocument(CylinderPath);
         string platePath = Path.Combine(dir, "plate.sldprt"), blockPath = Path.Combine(dir, "block.sldprt");
         var plate = (PartDocument)SwDocument.Create(app, 1, platePath);
         plate.AddBody("Plate", new[] { -0.05, -0.05, -0.02, 0.05, 0.05, 0 });
@@ -233,6 +229,7 @@ public class R54Tests : IDisposable
     [Fact]
     public void HoleCheckPutsACylinderBeyondEachEndOfAThroughHoleAndReportsTheOneThatInterferes()
     {
+        string shipped = File.ReadAllText(CylinderPath);
         AssemblyDocument assembly = HoleAssembly();
         var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(402, false);
         try
@@ -255,7 +252,7 @@ public class R54Tests : IDisposable
         finally
         {
             form.Close();
-            File.Delete(CylinderPath);
+            File.WriteAllText(CylinderPath, shipped);
         }
     }
 
@@ -279,7 +276,6 @@ public class R54Tests : IDisposable
         finally
         {
             form.Close();
-            File.Delete(CylinderPath);
         }
     }
 

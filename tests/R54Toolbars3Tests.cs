@@ -49,30 +49,23 @@ public class R54Toolbars3Tests : IDisposable
         return closed;
     }
 
-    // The cut-list button puts a weldment cut-list table (its template named by the button's tag) on the drawing's view of
-    // the weldment part and writes length x weight into the quantity column. The trial limit skips the insert when the
-    // second is a multiple of 6: the test clicks outside those seconds.
+    // The cut-list button puts a weldment cut-list table (its template, shipped beside the program, named by the button's
+    // tag) on the drawing's view of the weldment part and writes length x weight into the quantity column. The trial limit
+    // skips the insert when the second is a multiple of 6: the test clicks outside those seconds.
     [Fact]
     public void CutListButtonInsertsTheWeldmentTableAndFillsTheComputedColumn()
     {
         string part = Weldment();
-        string template = Path.Combine(AppStorage.UserDataStore.GetExecutableFolder(), "DKMHH00215", "PPKPGOHIRM", "A.html");
-        Directory.CreateDirectory(Path.GetDirectoryName(template));
-        File.WriteAllText(template, "数量,ながさ,重量\n");
-        try
+        Open("frame.slddrw", 3, "<sheet name='Sheet1'><view name='Drawing View1' model='" + part + "' configuration='Default' /></sheet>");
+        using (Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(964, false))
         {
-            Open("frame.slddrw", 3, "<sheet name='Sheet1'><view name='Drawing View1' model='" + part + "' configuration='Default' /></sheet>");
-            using (Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(964, false))
-            {
-                while (DateTime.Now.Second % 6 == 0 || DateTime.Now.Second % 6 == 5) System.Threading.Thread.Sleep(100);
-                Call(form, "CutListButton_Click", form.Controls.Find("cutListButton1", true).Single());
-            }
-            SwView view = ((DrawingDocument)app.ActiveDoc).CurrentSheet.Views[0];
-            SwWeldmentCutListAnnotation table = (SwWeldmentCutListAnnotation)view.Tables.Single();
-            Assert.Equal(new[] { "4200", "1200", "3.5" }, table.Rows[1]);
-            Assert.Equal(0.014, table.RowHeights[1]);
+            while (DateTime.Now.Second % 6 == 0 || DateTime.Now.Second % 6 == 5) System.Threading.Thread.Sleep(100);
+            Assert.Equal(0, ClosingMessages(() => Call(form, "CutListButton_Click", form.Controls.Find("cutListButton1", true).Single())));
         }
-        finally { Directory.Delete(Path.Combine(AppStorage.UserDataStore.GetExecutableFolder(), "DKMHH00215"), true); }
+        SwView view = ((DrawingDocument)app.ActiveDoc).CurrentSheet.Views[0];
+        SwWeldmentCutListAnnotation table = (SwWeldmentCutListAnnotation)view.Tables.Single();
+        Assert.Equal(new[] { "4200", "1200", "3.5" }, table.Rows[1]);
+        Assert.Equal(0.014, table.RowHeights[1]);
     }
 
     // The notes button counts the notes and tables of the drawing: none found is told in a message, notes are not.

@@ -162,7 +162,6 @@ public class R54ToolbarsTests : IDisposable
     public void ToolbarMainFormCommandLinkOpensHelpPage51()
     {
         string help = AppStorage.UserDataStore.GetExecutableFolder() + "help", mark = Path.Combine(dir, "opened");
-        Directory.CreateDirectory(help);
         File.WriteAllText(Path.Combine(help, "51.htm"), "#!/bin/sh\necho 51 > " + mark + "\n");
         System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(help, "51.htm")).WaitForExit();
         try
@@ -175,7 +174,7 @@ public class R54ToolbarsTests : IDisposable
             for (int i = 0; i < 50 && !File.Exists(mark); i++) System.Threading.Thread.Sleep(100);
             Assert.Equal("51", File.ReadAllText(mark).Trim());
         }
-        finally { Directory.Delete(help, true); }
+        finally { File.Delete(Path.Combine(help, "51.htm")); }
     }
 
     // The delay (ms) and folder boxes show the stored settings (an empty folder shows the hidden default: S111162) and are

@@ -24,6 +24,12 @@ namespace AppStorage
         {
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "swtoolbar");
             Directory.CreateDirectory(folder);
+            // The folders the help browser (182) and the library browser (280) list, with their icon folders: empty on a
+            // new install. Their names are hidden texts joined with no separator.
+            Func<int, string> name = StringResources.StringTable.GetString;
+            string help = Path.Combine(folder, name(23620)), library = Path.Combine(folder, name(380268));
+            foreach (string made in new[] { help, help + name(437338), library, library + name(380282) })
+                Directory.CreateDirectory(made);
             return folder + Path.DirectorySeparatorChar;
         }
 
