@@ -328,7 +328,6 @@ public class R54Tests : IDisposable
         finally
         {
             form.Close();
-            File.Delete(CylinderPath);
         }
     }
 
@@ -394,7 +393,6 @@ public class R54Tests : IDisposable
         finally
         {
             form.Close();
-            File.Delete(CylinderPath);
         }
     }
 
