@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 
@@ -25,10 +26,22 @@ namespace TaltaZo
             }
         }
 
-        /// <summary>The suite's form of the id (shown, or brought forward when open); null for an id with no form.</summary>
+        /// <summary>The command tags (the add-in's own numbering) whose tool the suite holds, to that tool's form id.</summary>
+        private static readonly Dictionary<int, int> ToolIds = new Dictionary<int, int>
+        {
+            { 4, 964 },     // weldment cut list
+            { 7, 946 },     // colour per part
+            { 8, 746 },     // model pictures
+            { 11, 42 },     // component numbering
+            { 15, 582 },    // batch drawings
+            { 32, 32 },     // hole features on a body
+        };
+
+        /// <summary>The suite's form of the tag's tool (shown, or brought forward when open); null for any other tag.</summary>
         internal static object GetOneMethodFormKY(int tag, bool fromMenu)
         {
-            return ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(tag, fromMenu);
+            int id;
+            return ToolIds.TryGetValue(tag, out id) ? ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(id, fromMenu) : null;
         }
     }
 
