@@ -175,9 +175,8 @@ namespace TaltaZo
                 MethodFormHelper.GetOneMethodFormKY(114, false);
                 MessageHelper.ShowError("沐风工具箱已停用");
                 // With the lock file present the add-in still reports a successful connect, but no
-                // command group, callback info or openDocs are set up. DisconnectFromSW then calls
-                // RemoveCommandMgr on a null iCmdMgr, so any change here has to keep that teardown
-                // path in mind.
+                // command group, callback info or openDocs are set up, so DisconnectFromSW has
+                // nothing to remove.
                 return true;
             }
 
@@ -257,11 +256,13 @@ namespace TaltaZo
 
         public bool DisconnectFromSW()
         {
-            RemoveCommandMgr();
+            // After a connect with the lock file there is no command manager and no openDocs.
+            if (iCmdMgr != null)
+                RemoveCommandMgr();
 
             // The two settings are checked again here. If they changed since connect, handlers may
-            // be left attached, or DetachEventHandlers may run with openDocs still null.
-            if (TaltaZo.Model.SwTools.SwEventsFrame.IsEventsEnabled() || TaltaZo.Model.SwTools.SwEventsFrame.IsDocEventsEnabled())
+            // be left attached.
+            if (openDocs != null && (TaltaZo.Model.SwTools.SwEventsFrame.IsEventsEnabled() || TaltaZo.Model.SwTools.SwEventsFrame.IsDocEventsEnabled()))
             {
                 DetachEventHandlers();
             }
