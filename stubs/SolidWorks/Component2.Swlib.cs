@@ -36,7 +36,13 @@ namespace SolidWorks.Interop.sldworks
         public string Name2 { get; set; }
         public string Path { get; set; }
         public string ReferencedConfiguration { get; set; }
-        public int Suppression { get; set; } = 2;
+        private int suppression = 2;
+        /// <summary>Its suppression state; a change raises its assembly's component events (ModelDoc.Addin3.cs).</summary>
+        public int Suppression
+        {
+            get => suppression;
+            set { int old = suppression; suppression = value; if (old != value) Assembly?.ComponentStateChanged(this, old); }
+        }
         public bool ExcludeFromBOM { get; set; }
         public bool Envelope { get; set; }
         public readonly List<SwComponent> Children = new List<SwComponent>();

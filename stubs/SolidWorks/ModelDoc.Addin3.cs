@@ -1,5 +1,6 @@
 // Stand-in for the document side of the add-ins: the extension (save-as, custom property manager), the
-// document events (save-as notifications, destroy, selection, component state) and model views (declared only).
+// document events (save-as notifications, destroy, selection; an assembly's component state, display-state and
+// visual-property events, raised when a component's suppression state changes) and model views (declared only).
 using System;
 using System.Collections.Generic;
 
@@ -10,6 +11,10 @@ namespace SolidWorks.Interop.sldworks
     public delegate int DocFileSavePostNotifyEventHandler(int saveType, string FileName);
     public delegate int DocDestroyNotifyEventHandler();
     public delegate int DocNewSelectionNotifyEventHandler();
+    public delegate int DocComponentStateChangeNotify2EventHandler(object componentModel, string CompName, short oldCompState, short newCompState);
+    public delegate int DocComponentStateChangeNotifyEventHandler(object componentModel, short oldCompState, short newCompState);
+    public delegate int DocComponentDisplayStateChangeNotifyEventHandler(object Component);
+    public delegate int DocComponentVisualPropertiesChangeNotifyEventHandler(object Component);
 
     public partial interface IModelDoc2
     {
@@ -75,6 +80,26 @@ namespace SolidWorks.Interop.sldworks
         {
             DestroyNotify?.Invoke();
             App.CloseDoc(Path.Length > 0 ? Path : Title);
+        }
+    }
+
+    public partial class AssemblyDocument
+    {
+        public event DocComponentStateChangeNotify2EventHandler ComponentStateChangeNotify2;
+        public event DocComponentStateChangeNotifyEventHandler ComponentStateChangeNotify;
+        public event DocComponentDisplayStateChangeNotifyEventHandler ComponentDisplayStateChangeNotify;
+        public event DocComponentVisualPropertiesChangeNotifyEventHandler ComponentVisualPropertiesChangeNotify;
+
+        /// <summary>
+        /// A component's state changed: the component state events with its model (loaded, as a resolved component is;
+        /// null when suppressed), then its display-state and visual-property events with the component.
+        /// </summary>
+        internal void ComponentStateChanged(SwComponent component, int oldState)
+        {
+            ComponentStateChangeNotify2?.Invoke(component.GetModelDoc2(), component.Name2, (short)oldState, (short)component.Suppression);
+            ComponentStateChangeNotify?.Invoke(component.GetModelDoc2(), (short)oldState, (short)component.Suppression);
+            ComponentDisplayStateChangeNotify?.Invoke(component);
+            ComponentVisualPropertiesChangeNotify?.Invoke(component);
         }
     }
 

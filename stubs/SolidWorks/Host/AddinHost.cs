@@ -41,14 +41,20 @@ namespace SolidWorksHost
         /// <summary>File > New from a template name; its extension gives the type (.prtdot, .asmdot, .drwdot).</summary>
         public SwDocument New(string templateName) => App.NewByUser(templateName);
 
-        public SwDocument Open(string path) => App.OpenByUser(path);
+        public SwDocument Open(string path) => App.OpenByUser(WindowsPath(path));
 
         /// <summary>File > Save As of the document under a new name.</summary>
         public bool SaveAs(SwDocument doc, string newPath)
         {
             App.Active = doc;
-            return doc.SaveAsNotified(newPath, (int)swFileSaveTypes_e.swFileSaveAs);
+            return doc.SaveAsNotified(WindowsPath(newPath), (int)swFileSaveTypes_e.swFileSaveAs);
         }
+
+        /// <summary>Set Lightweight to Resolved on an assembly: its lightweight components' state changes.</summary>
+        public void Resolve(SwDocument doc) => (doc as AssemblyDocument)?.ResolveAllLightWeightComponents(false);
+
+        /// <summary>A path as SolidWorks on Windows hands it to an add-in, with '\\' separators (MONO_IOMAP=all resolves them).</summary>
+        public static string WindowsPath(string path) => path.Replace('/', '\\');
 
         public void Close(SwDocument doc) => doc.CloseNotified();
     }

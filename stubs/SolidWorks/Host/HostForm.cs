@@ -19,13 +19,14 @@ namespace SolidWorksHost
             foreach (SwCommandItem item in host.CommandItems()) commands.Items.Add(item);
             Text = "Host: " + host.Addin.GetType().FullName;
             ClientSize = new Size(520, 360);
-            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36 };
+            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 72 };
             buttons.Controls.Add(MakeButton("New part", () => host.New("part.prtdot")));
             buttons.Controls.Add(MakeButton("New assembly", () => host.New("assembly.asmdot")));
             buttons.Controls.Add(MakeButton("New drawing", () => host.New("drawing.drwdot")));
             buttons.Controls.Add(MakeButton("Open...", OpenFile));
             buttons.Controls.Add(MakeButton("Save As...", SaveAsFile));
             buttons.Controls.Add(MakeButton("Close", () => { if (Selected != null) host.Close(Selected); }));
+            buttons.Controls.Add(MakeButton("Resolve", () => host.Resolve(Selected)));
             Controls.Add(documents);
             Controls.Add(new Label { Text = "Documents", Dock = DockStyle.Top, Height = 18 });
             Controls.Add(commands);
