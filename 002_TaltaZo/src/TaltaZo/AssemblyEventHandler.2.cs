@@ -220,7 +220,7 @@ namespace TaltaZo
 
 
 
-                if (!SolidWorksAuthorWriter.DefaultPropertyValue.ToLower().EndsWith(GetLocalizedText(1726)))
+                if (!SolidWorksAuthorWriter.DefaultPropertyValue.EndsWith(GetLocalizedText(1726), StringComparison.OrdinalIgnoreCase))
 
                 {
 
@@ -388,7 +388,7 @@ namespace TaltaZo
 
 
 
-            if (!FileName.ToLower().EndsWith(GetLocalizedText(1726)))
+            if (!FileName.EndsWith(GetLocalizedText(1726), StringComparison.OrdinalIgnoreCase))
 
             {
 

@@ -876,7 +876,7 @@ namespace WindowLayoutTools
 
 		internal static bool TextEquals(object first, object second)
 		{
-			return (string)first == (string)second;
+			return string.Equals((string)first, (string)second, StringComparison.OrdinalIgnoreCase);
 		}
 
 		internal static bool SetConfig(cfgNames name, object value, bool save)
@@ -896,7 +896,7 @@ namespace WindowLayoutTools
 
 		internal static bool TextNotEquals(object first, object second)
 		{
-			return (string)first != (string)second;
+			return !TextEquals(first, second);
 		}
 
 		internal static object SplitText(object text, object separators)

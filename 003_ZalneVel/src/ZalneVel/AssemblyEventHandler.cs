@@ -95,9 +95,9 @@ namespace ZalneVel
                 string snewFileName = AddinState.EmptyText.Remove(AddinState.EmptyText.LastIndexOf('.')) + GetMessageText(488);
                 if (File.Exists(snewFileName))
                 {
-                    // The dialog appears only when the new name ends with message 524 in lower
+                    // The dialog appears only when the new name ends with message 524, in any
                     // case; otherwise the flag keeps its earlier value.
-                    if (!AddinState.BlankValue.ToLower().EndsWith(GetMessageText(524)))
+                    if (!AddinState.BlankValue.EndsWith(GetMessageText(524), StringComparison.OrdinalIgnoreCase))
                     {
                         return 0;
                     }
@@ -145,7 +145,7 @@ namespace ZalneVel
             {
                 return 0;
             }
-            if (!FileName.ToLower().EndsWith(GetMessageText(524)))
+            if (!FileName.EndsWith(GetMessageText(524), StringComparison.OrdinalIgnoreCase))
             {
                 return 0;
             }

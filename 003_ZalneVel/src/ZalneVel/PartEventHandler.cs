@@ -103,7 +103,7 @@ namespace ZalneVel
                     TestAddinUtilities.IsWriteEnabled = false;
                     return 0;
                 }
-                if (TestAddinUtilities.BlankValue.ToLower().EndsWith(LookupString(506)) == false)
+                if (TestAddinUtilities.BlankValue.EndsWith(LookupString(506), StringComparison.OrdinalIgnoreCase) == false)
                 {
                     return 0;
                 }
@@ -138,7 +138,7 @@ namespace ZalneVel
             {
                 return 0;
             }
-            if (FileName.ToLower().EndsWith(LookupString(506)) == false)
+            if (FileName.EndsWith(LookupString(506), StringComparison.OrdinalIgnoreCase) == false)
             {
                 return 0;
             }

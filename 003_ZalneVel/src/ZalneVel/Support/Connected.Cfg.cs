@@ -201,7 +201,7 @@ internal class SettingsStore
         if (existingNode != null)
         {
             // The stored value is written through ToString, so a bool is kept as its .NET text
-            // form, and the readers below compare it lower-cased.
+            // form, and the readers below compare it ignoring case.
             existingNode.InnerText = ((Hashtable)valueCache)[key].ToString();
         }
         else
@@ -234,7 +234,7 @@ internal class SettingsStore
     {
         string settingText = (string)GetConfigText(cfgNames.Debug);
         return
-    settingText.ToLower() == (string)GetResourceString(378);
+    string.Equals(settingText, (string)GetResourceString(378), StringComparison.OrdinalIgnoreCase);
     }
     /// <summary>
     /// Debug module will be active?
@@ -255,7 +255,7 @@ internal class SettingsStore
         string settingText;
         settingText = (string)GetConfigText(cfgNames.autoSaveAsDrawing);
         return
-    settingText.ToLower() == (string)GetResourceString(378);
+    string.Equals(settingText, (string)GetResourceString(378), StringComparison.OrdinalIgnoreCase);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     [System.Runtime.CompilerServices.SpecialName]
@@ -271,7 +271,7 @@ internal class SettingsStore
         string settingText;
         settingText = (string)GetConfigText(cfgNames.autoAddAuthor);
         return
-    settingText.ToLower() == (string)GetResourceString(378);
+    string.Equals(settingText, (string)GetResourceString(378), StringComparison.OrdinalIgnoreCase);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     [System.Runtime.CompilerServices.SpecialName]
@@ -290,7 +290,7 @@ internal class SettingsStore
         string settingText;
         settingText = (string)GetConfigText(cfgNames.ReNameInAsm);
         return
-    settingText.ToLower() == (string)GetResourceString(378);
+    string.Equals(settingText, (string)GetResourceString(378), StringComparison.OrdinalIgnoreCase);
     }
     /// <summary>
     /// 自动在装配体中重命名
@@ -312,7 +312,7 @@ internal class SettingsStore
             // This switch is inverted: it is on unless the stored text matches a specific off
             // value, so a missing key means the bar is added.
             return
-            settingText.ToLower() != (string)GetResourceString(426);
+            !string.Equals(settingText, (string)GetResourceString(426), StringComparison.OrdinalIgnoreCase);
         }
     }
     internal static bool bAddZalneVelBar
@@ -325,7 +325,7 @@ internal class SettingsStore
             settingText = (string)ReadCacheText(GetResourceString(440));
             // By contrast, this switch is off unless it is set explicitly.
             return
-            settingText.ToLower() == (string)GetResourceString(378);
+            string.Equals(settingText, (string)GetResourceString(378), StringComparison.OrdinalIgnoreCase);
         }
     }
     internal static bool bOldAPI
@@ -336,7 +336,7 @@ internal class SettingsStore
             string settingText;
             settingText = (string)ReadCacheText(GetResourceString(470));
             return
-            settingText.ToLower() == (string)GetResourceString(378);
+            string.Equals(settingText, (string)GetResourceString(378), StringComparison.OrdinalIgnoreCase);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
