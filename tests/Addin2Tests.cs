@@ -1,6 +1,6 @@
 // Tests of the 002_TaltaZo add-in, driven through the host example (stubs/SolidWorks/Host) as it connects the add-in,
-// on stand-in documents made in a temp folder. The add-in's hidden texts run on their placeholders ("S" + id): its
-// settings compare lower-cased values with them, so every "on"/"off" test reads the setting as unset.
+// on stand-in documents made in a temp folder. The add-in's hidden texts run on their placeholders ("S" + id): a
+// setting is on when its value is the placeholder of the hidden "on" text, as a user writes it in the settings file.
 using System;
 using System.IO;
 using System.Linq;
@@ -12,14 +12,14 @@ using Xunit;
 
 public class Addin2Tests : IDisposable
 {
-    // The handlers take a path as local only when it holds a '\\': the files here are named "w\\<name>" in a temp folder.
     private readonly string dir = Path.Combine(Path.GetTempPath(), "addin2-" + Guid.NewGuid().ToString("N"));
     private readonly AddinHost host;
 
     static Addin2Tests()
     {
-        // The settings store's file (My Documents + its hidden name): a user's settings with the store's section.
-        File.WriteAllText(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "S1012", "<settings><S1186 /></settings>");
+        // The settings store's file (My Documents + its hidden name): a user's settings with the store's section, the
+        // author on a first save (key 1384) turned on ("on" is hidden text 1340).
+        File.WriteAllText(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "S1012", "<settings><S1186><S1384>S1340</S1384></S1186></settings>");
         // The right-click items' icons beside the add-in (without them it reports the first one missing).
         string addinDir = Path.GetDirectoryName(typeof(TaltaZo.SwAddin).Assembly.Location);
         foreach (string icon in new[] { "Popup1.bmp", "Popup2.bmp" })
@@ -30,7 +30,7 @@ public class Addin2Tests : IDisposable
 
     public Addin2Tests()
     {
-        Directory.CreateDirectory(Path.Combine(dir, "w"));
+        Directory.CreateDirectory(dir);
         File.Delete(LockFile);
         host = new AddinHost(typeof(TaltaZo.SwAddin).Assembly.Location);
         SolidWorksAuthorTagging.SolidWorksAuthorWriter.SeparatorIndex = -1;
@@ -46,7 +46,7 @@ public class Addin2Tests : IDisposable
 
     private static string LockFile => TaltaZo.Model.SwTools.SwEventsFrame.GetConfigPath() + "\\lock.dat";
     private TaltaZo.SwAddin Addin => (TaltaZo.SwAddin)host.Addin;
-    private string PathOf(string name) => Path.Combine(dir, "w\\" + name);
+    private string PathOf(string name) => Path.Combine(dir, name);
 
     [Fact]
     public void ConnectRegistersTheCommandGroupAndHooksDocumentsDisconnectRemovesThem()
@@ -78,29 +78,31 @@ public class Addin2Tests : IDisposable
         Assert.NotNull(message);
         Assert.Empty(host.CommandItems());
         Assert.Null(Addin.OpenDocs);
-        // Its disconnect then fails on the command manager it never got (as the start file's comment says).
-        Assert.Throws<NullReferenceException>(() => host.Disconnect());
+        // Its disconnect has nothing to remove.
+        Assert.True(host.Disconnect());
     }
 
     [Fact]
     public void ACommandItemAsksForTheToolOfItsTagOnlyWithAnActiveDocument()
     {
-        // Tag 1 names the configuration-rename tool, which no built form is: the suite answers no form and nothing opens.
+        // Tag 9 names the configurations-to-parts tool, which is in no file (001's form 9 is another tool): nothing opens.
         host.Connect();
-        Assert.False(host.Click("修改构型名称"));   // enabled only when a document is active
+        Assert.False(host.Click("配置转为零件"));   // enabled only when a document is active
         host.Open(MakeFile("a.sldprt"));
         int open = Application.OpenForms.Count;
-        Assert.True(host.Click("修改构型名称"));
+        Assert.True(host.Click("配置转为零件"));
         Assert.Equal(open, Application.OpenForms.Count);
     }
 
     [Fact]
-    public void TheRoundHoleCommandOpensTheAutoHoleBar()
+    public void AMappedCommandItemOpensTheSuitesToolOfItsTag()
     {
         host.Connect();
         host.Open(MakeFile("a.sldprt"));
-        Assert.True(host.Click("实体绘制圆孔特征"));
+        Assert.True(host.Click("实体绘制圆孔特征"));   // tag 32: form 32
         Assert.Single(Application.OpenForms.OfType<swtoolbar.hole1>());
+        Assert.True(host.Click("焊件切割清单"));   // tag 4: form 964, the weldment cut list
+        Assert.Single(Application.OpenForms.OfType<SolidWorksToolbar2.DrawingConversionForm>());
     }
 
     [Fact]
@@ -114,7 +116,6 @@ public class Addin2Tests : IDisposable
         DrawingDocument drawing = new DrawingDocument(host.App, oldDrawing);
         drawing.CreateDrawViewFromModelView3(oldPart, "*Front", 0.1, 0.1, 0);
         drawing.Save();
-        host.App.Documents.Add(drawing);
         SwDocument part = host.Open(oldPart);
         string prompt = null;
         using (Timer watch = WatchDialogs(text => prompt = text, DialogResult.Yes))
@@ -125,7 +126,6 @@ public class Addin2Tests : IDisposable
         Assert.NotNull(prompt);
         Assert.Equal(3, SolidWorksAuthorTagging.SolidWorksAuthorWriter.SeparatorIndex);
         Assert.True(File.Exists(PathOf("b.SLCBOX")));
-        Assert.DoesNotContain(drawing, host.App.Documents);
         Assert.True(File.Exists(oldDrawing));
         // The new drawing's view now names the new part (by its file name, as the handler passes it); the old one is kept.
         Assert.Equal(new[] { "b.sldprt" }, ViewModels(PathOf("b.SLCBOX")));
@@ -156,7 +156,23 @@ public class Addin2Tests : IDisposable
     }
 
     [Fact]
-    public void AuthorPropertyIsTheNameTypedInTheUserNameDialog()
+    public void SaveAsOfAnAssemblyAnsweredYesCopiesItsDrawingWithTheReferenceRepointed()
+    {
+        // The assembly handler's extensions are hidden: its drawing is "<name>S1690" and the new name ends with "S1726"
+        // (a user names the files by the placeholders, in any case).
+        string oldAssembly = MakeFile("c.sldasm");
+        File.WriteAllText(PathOf("cS1690"), "<document type='3'><sheet name='S'><view name='V' model='" + oldAssembly + "' /></sheet></document>");
+        host.Connect();
+        SwDocument assembly = host.Open(oldAssembly);
+        using (Timer watch = WatchDialogs(text => { }, DialogResult.Yes))
+        {
+            Assert.True(host.SaveAs(assembly, PathOf("d.s1726")));
+        }
+        Assert.Equal(new[] { "d.s1726" }, ViewModels(PathOf("dS1690")));
+    }
+
+    [Fact]
+    public void AFirstSaveWritesTheNameTypedInTheUserNameDialogAsAuthor()
     {
         using (LoginApp.LoginForm form = new LoginApp.LoginForm())
         {
@@ -166,12 +182,10 @@ public class Addin2Tests : IDisposable
         }
         host.Connect();
         SwDocument part = host.New("part.prtdot");
-        // On the first save the handler writes it when the auto-author setting is on (never on with the placeholders);
-        // the writer it calls:
-        SolidWorksAuthorTagging.SolidWorksAuthorWriter.ApplyAuthorProperty(part);
         Assert.True(host.SaveAs(part, PathOf("new.sldprt")));
 
-        Assert.Equal("Li Wei", host.Open(part.GetPathName()).PropertiesOf("Default")["Author"]);
+        XElement author = XElement.Load(PathOf("new.sldprt")).Elements("property").Single(p => (string)p.Attribute("name") == "Author");
+        Assert.Equal("Li Wei", (string)author.Attribute("value"));
     }
 
     [Fact]

@@ -1,5 +1,6 @@
 // Tests of the 003_ZalneVel add-in, driven through the host example (stubs/SolidWorks/Host) as it connects the add-in,
-// on stand-in documents made in a temp folder. The add-in's hidden texts run on their placeholders ("S" + id).
+// on stand-in documents made in a temp folder. The add-in's hidden texts run on their placeholders ("S" + id): a user
+// turns a setting on with the placeholder of the hidden "on" text and names files by the hidden extensions' ones.
 using System;
 using System.IO;
 using System.Linq;
@@ -16,8 +17,9 @@ public class Addin3Tests : IDisposable
 
     static Addin3Tests()
     {
-        // The settings store's file (My Documents + its hidden name): a user's settings with the store's section.
-        File.WriteAllText(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "S96", "<settings><S270 /></settings>");
+        // The settings store's file (My Documents + its hidden name): a user's settings with the store's section, the
+        // author on a first save turned on ("on" is hidden text 378).
+        File.WriteAllText(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "S96", "<settings><S270><autoAddAuthor>S378</autoAddAuthor></S270></settings>");
     }
 
     public Addin3Tests()
@@ -61,46 +63,59 @@ public class Addin3Tests : IDisposable
     }
 
     [Fact]
-    public void SaveAsOfAPartOrAssemblyWithADrawingSavesTheModelAndLeavesTheDrawing()
+    public void SaveAsOfAPartAnsweredYesSavesItsDrawingUnderTheNewName()
     {
-        // The drawing follows only when the new name ends with the part/assembly extension (hidden texts 506/524);
-        // on their placeholders no name matches, so no prompt is shown and the drawing stays as it is. The handlers
-        // record the new name (no '\\' in a path here, so the whole path).
-        MakeFile("a.slddrw");
-        MakeFile("c.slddrw");
+        // The drawing is "<name>S488" beside the part; it follows when the new name ends with "S506" (hidden texts).
+        MakeFile("a.sldprt");
+        File.WriteAllText(Path.Combine(dir, "aS488"), "<document type='3' />");
         host.Connect();
-        SwDocument part = host.Open(MakeFile("a.sldprt"));
-        SwDocument assembly = host.Open(MakeFile("c.sldasm"));
+        SwDocument part = host.Open(Path.Combine(dir, "a.sldprt"));
         string prompt = null;
-        using (Timer watch = WatchDialogs(text => prompt = text))
+        using (Timer watch = WatchDialogs(text => prompt = text, DialogResult.Yes))
         {
-            Assert.True(host.SaveAs(part, Path.Combine(dir, "b.sldprt")));
-            Assert.Equal(Path.Combine(dir, "b.sldprt"), GnP6vlAZvFfjSh9w5k.CustomPropertyHelper.BlankValue);
-            Assert.True(host.SaveAs(assembly, Path.Combine(dir, "d.sldasm")));
-            Assert.Equal(Path.Combine(dir, "d.sldasm"), GnP6vlAZvFfjSh9w5k.CustomPropertyHelper.BlankValue);
-            Application.DoEvents();
+            Assert.True(host.SaveAs(part, Path.Combine(dir, "b.S506")));
         }
-
-        Assert.Null(prompt);
-        Assert.Equal(Path.Combine(dir, "b.sldprt"), part.GetPathName());
-        Assert.Equal(Path.Combine(dir, "d.sldasm"), assembly.GetPathName());
-        Assert.Equal(new[] { "a.slddrw", "a.sldprt", "b.sldprt", "c.sldasm", "c.slddrw", "d.sldasm" },
-            Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
+        Assert.NotNull(prompt);
+        Assert.True(File.Exists(Path.Combine(dir, "bS488")));
     }
 
     [Fact]
-    public void AuthorPropertyIsTheUserNameAndIsSavedWithThePart()
+    public void SaveAsOfAnAssemblyAnsweredNoLeavesItsDrawing()
+    {
+        MakeFile("c.sldasm");
+        File.WriteAllText(Path.Combine(dir, "cS488"), "<document type='3' />");
+        host.Connect();
+        SwDocument assembly = host.Open(Path.Combine(dir, "c.sldasm"));
+        string prompt = null;
+        using (Timer watch = WatchDialogs(text => prompt = text, DialogResult.No))
+        {
+            Assert.True(host.SaveAs(assembly, Path.Combine(dir, "d.s524")));
+        }
+        Assert.NotNull(prompt);
+        Assert.True(File.Exists(Path.Combine(dir, "d.s524")));
+        Assert.False(File.Exists(Path.Combine(dir, "dS488")));
+    }
+
+    [Fact]
+    public void AFirstSaveWritesTheUserNameAsAuthor()
     {
         host.Connect();
         SwDocument part = host.New("part.prtdot");
         Assert.True(host.SaveAs(part, Path.Combine(dir, "new.sldprt")));
-        // On the first save the handler writes it when the auto-author setting is on (hidden "on" text 378: never
-        // on with its placeholder); the writer it calls:
-        GnP6vlAZvFfjSh9w5k.CustomPropertyHelper.ShowPropertyMessage(part);
-        Assert.True(part.Save());
 
-        SwDocument read = host.Open(part.GetPathName());
-        Assert.Equal(Environment.UserName.Trim(), read.PropertiesOf("Default")["S834"]);
+        XElement author = XElement.Load(Path.Combine(dir, "new.sldprt")).Elements("property").Single(p => (string)p.Attribute("name") == "S834");
+        Assert.Equal(Environment.UserName.Trim(), (string)author.Attribute("value"));
+    }
+
+    [Fact]
+    public void ResolvingALightweightComponentGivesItsModelAHandler()
+    {
+        string model = MakeFile("k.sldprt");
+        File.WriteAllText(Path.Combine(dir, "g.sldasm"), "<document type='2'><component name='k-1' path='" + model + "' suppression='1' /></document>");
+        host.Connect();
+        host.Resolve(host.Open(Path.Combine(dir, "g.sldasm")));
+
+        Assert.IsType<ZalneVel.PartEventHandler>(Addin.OpenDocs[host.App.GetOpenDocument(model)]);
     }
 
     [Fact]
@@ -150,8 +165,8 @@ public class Addin3Tests : IDisposable
         Assert.DoesNotContain(part, host.App.Documents);
     }
 
-    /// <summary>Reports the text of any message box that opens while it runs, and answers it No.</summary>
-    private static Timer WatchDialogs(Action<string> seen)
+    /// <summary>Reports the text of any message box that opens while it runs, and answers it.</summary>
+    private static Timer WatchDialogs(Action<string> seen, DialogResult answer)
     {
         Timer timer = new Timer { Interval = 100 };
         timer.Tick += (s, e) =>
@@ -159,7 +174,7 @@ public class Addin3Tests : IDisposable
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
             {
                 seen(f.Text);
-                f.DialogResult = DialogResult.No;
+                f.DialogResult = answer;
             }
         };
         timer.Start();
