@@ -178,7 +178,6 @@ public class R14Tests : IDisposable
     {
         DrawingDocument doc = MakeDrawing();
         App.Windows.DrawingExportForm form = (App.Windows.DrawingExportForm)AppMonitor.FindOrCreateForm(521, false);
-        QrField<ComboBox>(form, "filterTextBox").Text = "";
         // {name}: a property of the drawing; [name]: a property of the model its view shows.
         QrField<TextBox>(form, "folderInput").Text = "{Number}[Material]";
 
@@ -282,7 +281,7 @@ public class R14Tests : IDisposable
     public void Print_runs_the_listed_drawings_in_the_worker_and_lists_a_result_row_for_each()
     {
         // Only paths with a folder separator are taken; the drawing-extension check runs on its placeholder (S16724),
-        // which no lower-cased name ends with, so each drawing gets the "not a drawing" result (placeholder S71302).
+        // which none of these names ends with, so each drawing gets the "not a drawing" result (placeholder S71302).
         string[] files = { @"C:\dwg\a.slddrw", @"C:\dwg\b.slddrw", @"C:\dwg\c.slddrw" };
         App.Windows.ImportForm form = OpenPrint(files.Concat(new[] { "loose.slddrw" }).ToArray());
 
@@ -295,6 +294,19 @@ public class R14Tests : IDisposable
         Assert.All(rows, r => Assert.Equal("S71302", r[0]));
         Assert.Equal("S71146", PrintField<Button>(form, "StatusLabel").Text);
         Assert.False(PrintField<ProgressBar>(form, "DrawingProgressBar").Visible);
+    }
+
+    [Fact]
+    public void Print_takes_a_drawing_whose_lowered_name_ends_with_the_hidden_drawing_extension()
+    {
+        // A name ending with the extension's placeholder (S16724) stands for a drawing: lowered, it still matches.
+        string file = Path.Combine(folder, "d.S16724");
+        MakeDrawing().SaveAs(file);
+        App.Windows.ImportForm form = OpenPrint(file.Replace('/', '\\'));
+        Print(form, true);
+        DataTable table = (DataTable)Application.OpenForms.OfType<ImportHelper.ColumnMapper>().Single().Grid.DataSource;
+        // Opened and its sheet read: the paper-size names are hidden too, so the sheet gets the "no paper" mark.
+        Assert.Equal("S71328", table.Rows[0][0]);
     }
 
     [Fact]

@@ -141,6 +141,15 @@ public class R3FGridTests : IDisposable
     }
 
     [Fact]
+    public void Save_after_open_writes_the_file_opened()
+    {
+        var form = Open(Table("First", new[] { "Name" }, new[] { "a" }));
+        Shown(form).Rows[0][0] = "changed";
+        Click(form, "mapper");
+        Assert.Equal("changed", ((DataSet)TreeXmlExport.TreeExportHelper.LoadDataSet(file)).Tables["First"].Rows[0][0]);
+    }
+
+    [Fact]
     public void Context_menu_inserts_renames_copies_and_deletes_columns_at_the_selected_cell()
     {
         var form = Open(Table("T", new[] { "Name", "Qty" }, new[] { "bolt", "10" }));

@@ -437,9 +437,6 @@ public class R3GTests : IDisposable
         }
     }
 
-    // The common folder of dropped files is found by backslashes (MONO_IOMAP=all maps them).
-    private static string Win(string path) => path.Replace('/', '\\');
-
     [Fact]
     public void File_explorer_lists_dropped_files_and_renames_a_file_when_its_name_cell_is_edited()
     {
@@ -447,7 +444,7 @@ public class R3GTests : IDisposable
         string b = Touch("sub", "b.txt");
         Form form = Open(286);
         DataGridView grid = Field<DataGridView>(form, "fileGrid");
-        Call(form, "Control_DragDrop", form, Drop(Win(a), Win(b)));
+        Call(form, "Control_DragDrop", form, Drop(a, b));
         Assert.Equal(2, grid.Rows.Count);
 
         grid.Rows[0].Cells[1].Value = "renamed";
@@ -464,7 +461,7 @@ public class R3GTests : IDisposable
         string b = Touch("sub", "b.txt");
         Form form = Open(286);
         DataGridView grid = Field<DataGridView>(form, "fileGrid");
-        Call(form, "Control_DragDrop", form, Drop(Win(a), Win(b)));
+        Call(form, "Control_DragDrop", form, Drop(a, b));
         grid.Rows[0].Cells[1].Value = "b";
         Assert.True(File.Exists(a));
         Assert.Equal("a", grid.Rows[0].Cells[1].Value);

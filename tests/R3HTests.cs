@@ -113,6 +113,27 @@ public class R3HTests : IDisposable
     }
 
     [Fact]
+    public void Copy_mode_of_both_resizers_writes_each_picture_into_the_marked_folder_beside_its_own()
+    {
+        // The marked folder is the picture's folder with a hidden text appended (placeholders S192934 and S63262).
+        string source = Picture(Path.Combine("sub", "a.png"), 400, 200, new Rectangle(10, 10, 50, 50), ImageFormat.Png);
+        Form resizer = Open(300);
+        Field<TextBox>(resizer, "folderTextBox").Text = folder;
+        Extensions(resizer, "extensionGroupBox", ".png");
+        Field<RadioButton>(resizer, "halfSizeRadioButton").Checked = true;
+        Call(resizer, "ResizeButtonClick", resizer, EventArgs.Empty);
+        Assert.Equal(new Size(200, 100), SizeOf(Path.Combine(folder, "subS192934", "a.png")));
+
+        Form converter = Open(301);
+        Field<TextBox>(converter, "pathTextBox").Text = Path.Combine(folder, "sub");
+        Extensions(converter, "extensionGroup", ".png");
+        Field<RadioButton>(converter, "halfSizeRadio").Checked = true;
+        Call(converter, "OnResizeClick", converter, EventArgs.Empty);
+        Assert.Equal(new Size(200, 100), SizeOf(Path.Combine(folder, "subS63262", "a.png")));
+        Assert.Equal(new Size(400, 200), SizeOf(source));
+    }
+
+    [Fact]
     public void Batch_resizer_converts_the_picked_files_next_to_them_and_ends_with_a_message()
     {
         string kept = Picture("a.png", 40, 20, new Rectangle(1, 1, 5, 5), ImageFormat.Png);

@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks drawing sheets: name, paper size (metres), scale and the views on the sheet.
+// Stand-in for SolidWorks drawing sheets: name, paper size (metres), scale, the views on the sheet and its own notes.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -102,6 +102,7 @@ namespace SolidWorks.Interop.sldworks
                 new XAttribute("width", Width), new XAttribute("height", Height),
                 new XAttribute("scale", System.Xml.XmlConvert.ToString(ScaleNumerator) + ":" + System.Xml.XmlConvert.ToString(ScaleDenominator)), new XAttribute("template", TemplateName));
             foreach (SwView view in Views) e.Add(view.ToXml());
+            foreach (SwNote note in SheetView.Notes) e.Add(note.ToXml());
             return e;
         }
 
@@ -116,6 +117,7 @@ namespace SolidWorks.Interop.sldworks
             sheet.ScaleDenominator = System.Xml.XmlConvert.ToDouble(scale[1]);
             sheet.TemplateName = (string)e.Attribute("template") ?? "";
             foreach (XElement v in e.Elements("view")) sheet.Views.Add(SwView.FromXml(sheet, v));
+            foreach (XElement n in e.Elements("note")) sheet.SheetView.Notes.Add(SwNote.FromXml(sheet.SheetView, n));
             return sheet;
         }
     }

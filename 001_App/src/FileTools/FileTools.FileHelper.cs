@@ -593,7 +593,7 @@ namespace FileTools
                 return "";
             }
 
-            char[] separators = new char[1] { '\\' };
+            char[] separators = new char[1] { Path.DirectorySeparatorChar };
             string separator = StringResources.StringTable.GetString(20140);
             string common = "";
             try
@@ -613,7 +613,7 @@ namespace FileTools
                     {
                         // The first non-empty entry seeds the result with its folder, keeping the
                         // trailing separator.
-                        common = path.Remove(path.LastIndexOf('\\') + 1);
+                        common = path.Remove(path.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                         continue;
                     }
 
@@ -626,9 +626,9 @@ namespace FileTools
                     // plus a separator. Matching with the separator stops "C:\ab" from matching
                     // "C:\a".
                     common = common.TrimEnd(separators);
-                    while (common.IndexOf('\\') != -1)
+                    while (common.IndexOf(Path.DirectorySeparatorChar) != -1)
                     {
-                        common = common.Remove(common.LastIndexOf('\\'));
+                        common = common.Remove(common.LastIndexOf(Path.DirectorySeparatorChar));
                         if (path.StartsWith(common + separator))
                         {
                             common = common + separator;

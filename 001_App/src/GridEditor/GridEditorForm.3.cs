@@ -183,6 +183,8 @@ namespace GridEditor
             {
                 return;
             }
+            // The file opened is the one Save writes back.
+            filePath = path;
             DataSet dataSet = (DataSet)ReadDataSet(path);
             // The first table is shown, and the whole set replaces the list that ShowNextTable
             // cycles through.

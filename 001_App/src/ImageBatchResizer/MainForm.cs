@@ -498,10 +498,10 @@ namespace ImageBatchResizer
 			else
 			{
 				// The target is the folder path, then a fixed text inserted before the last
-				// backslash, then "\name". A path with no backslash makes Remove(-1) throw.
-				string target = (string)RemoveFrom(path, LastIndexOfChar(path, '\\'));
+				// separator, then "\name". A path with no separator makes Remove(-1) throw.
+				string target = (string)RemoveFrom(path, LastIndexOfChar(path, Path.DirectorySeparatorChar));
 				target = (string)ConcatStrings(target, GetResourceString(192934));
-				target = (string)ConcatStrings(target, SubstringFrom(path, LastIndexOfChar(path, '\\')));
+				target = (string)ConcatStrings(target, SubstringFrom(path, LastIndexOfChar(path, Path.DirectorySeparatorChar)));
 				SaveCropped(processor, path, target, width, height, quality);
 			}
 		}

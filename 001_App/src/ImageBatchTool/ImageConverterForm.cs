@@ -368,10 +368,10 @@ namespace ImageBatchTool
                 return;
             }
             // The output path is the folder, then a looked-up text, then "\name". A path with no
-            // backslash makes LastIndexOf return -1, and Remove throws.
-            string targetPath = (string)RemoveFromIndex(path, LastIndexOfChar(path, '\\'));
+            // separator makes LastIndexOf return -1, and Remove throws.
+            string targetPath = (string)RemoveFromIndex(path, LastIndexOfChar(path, Path.DirectorySeparatorChar));
             targetPath = (string)ConcatStrings(targetPath, LookupString(63262));
-            targetPath = (string)ConcatStrings(targetPath, SubstringFrom(path, LastIndexOfChar(path, '\\')));
+            targetPath = (string)ConcatStrings(targetPath, SubstringFrom(path, LastIndexOfChar(path, Path.DirectorySeparatorChar)));
             SaveScaled(imageHelper, path, targetPath, width, height, quality);
         }
 

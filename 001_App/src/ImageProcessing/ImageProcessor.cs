@@ -411,10 +411,10 @@ namespace ImageProcessing
                 
                 bitmap = new Bitmap(image, maxWidth, maxHeight);
 
-                // outputPath must contain a backslash. Without one, LastIndexOf returns -1, Remove
+                // outputPath must contain a separator. Without one, LastIndexOf returns -1, Remove
                 // throws, and the error is only logged. A missing parent folder is created.
-                if (!Directory.Exists(outputPath.Remove(outputPath.LastIndexOf('\\'))))
-                    Directory.CreateDirectory(outputPath.Remove(outputPath.LastIndexOf('\\')));
+                if (!Directory.Exists(outputPath.Remove(outputPath.LastIndexOf(Path.DirectorySeparatorChar))))
+                    Directory.CreateDirectory(outputPath.Remove(outputPath.LastIndexOf(Path.DirectorySeparatorChar)));
                 
                 if (outputPath.ToLower().EndsWith((string)GetResourceString(23570)) || outputPath.ToLower().EndsWith((string)GetResourceString(119382)))
                 {

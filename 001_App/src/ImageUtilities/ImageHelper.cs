@@ -343,9 +343,9 @@ namespace ImageUtilities
                 System.Drawing.Bitmap resized = new System.Drawing.Bitmap((System.Drawing.Image)source, width, height);
 
                 //自动创建目录
-                if (!DirectoryExists(RemoveFrom(outputPath, LastIndexOfChar(outputPath, '\\'))))
+                if (!DirectoryExists(RemoveFrom(outputPath, LastIndexOfChar(outputPath, System.IO.Path.DirectorySeparatorChar))))
                 {
-                    CreateDirectory(RemoveFrom(outputPath, LastIndexOfChar(outputPath, '\\')));
+                    CreateDirectory(RemoveFrom(outputPath, LastIndexOfChar(outputPath, System.IO.Path.DirectorySeparatorChar)));
                 }
 
                 // As in SaveImageCopy, only the endings mapped to JPEG are saved with the quality

@@ -343,15 +343,16 @@ namespace App.Windows
             this.qrOffset = Convert.ToInt32(((NumericUpDown)this.aboutMenuItem).Value);
             this.moduleSize = Convert.ToInt32(((NumericUpDown)this.countInput).Value);
             string encodingName = Strings.Trim(((Control)this.filterTextBox).Text);
-            if (encodingName == "")
+            // The compared names are empty texts in the first commit: they are the list's three items, in order.
+            if (encodingName == (string)this.filterTextBox.Items[0])
             {
                 this.logoImage2 = Encoding.UTF8;
             }
-            else if (encodingName == "")
+            else if (encodingName == (string)this.filterTextBox.Items[1])
             {
                 this.logoImage2 = Encoding.GetEncoding("");
             }
-            else if (encodingName == "")
+            else if (encodingName == (string)this.filterTextBox.Items[2])
             {
                 this.logoImage2 = Encoding.Default;
             }

@@ -285,8 +285,8 @@ internal static void SetLastSelectedPath(object path)
 { ArgumentFactory.PathProvider.KY_LastSelPath = path; }
 
 /// <summary>
-/// ToLower and EndsWith(string) both use the current culture, so a case-blind extension check needs
-/// both sides lowered. "A.DXF" becomes "a.dxf", which ends with ".dxf".
+/// ToLower and EndsWith(string) both use the current culture. The suffix is compared ignoring case, so a
+/// lowered text still matches its hidden suffix: "A.DXF" becomes "a.dxf", which ends with ".dxf".
 /// </summary>
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static object ToLowerCase(object text)
@@ -294,7 +294,7 @@ internal static object ToLowerCase(object text)
 
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static bool EndsWithText(object text, object suffix)
-{ return ((string)text).EndsWith((string)suffix); }
+{ return ((string)text).EndsWith((string)suffix, System.StringComparison.CurrentCultureIgnoreCase); }
 
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static object GetListItems(object listBox)
