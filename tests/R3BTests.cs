@@ -553,12 +553,15 @@ public class R3BTests : IDisposable
         var form = RunLayerBatch(part.GetPathName(), "/tmp/r3b-batch-none.slddrw");
         string message = StringResources.StringTable.GetString(31906);
         Assert.Equal("r3b-batch.sldprt: " + message + "\r\nr3b-batch-none.slddrw: " + message, Field<Label>(form, "control10").Text);
-        // The drop keeps files with the drawing extension (a hidden text, so on the placeholder none passes).
+        // The drop keeps files with the drawing extension, a hidden text: a name ending with its placeholder (S16488) passes.
         var list = Field<ListBox>(form, "fileListBox");
         list.Items.Clear();
-        var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { part.GetPathName() }), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+        string drawing = "/tmp/r3b-batch.S16488";
+        System.IO.File.WriteAllText(drawing, "");
+        var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { part.GetPathName(), drawing }), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
         form.GetType().GetMethod("FileListDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, drop });
-        Assert.Empty(list.Items);
+        Assert.Equal(new object[] { drawing }, list.Items.Cast<object>());
+        System.IO.File.Delete(drawing);
         form.Close();
     }
 }

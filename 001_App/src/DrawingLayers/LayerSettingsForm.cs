@@ -246,9 +246,8 @@ namespace DrawingLayers
 			{
 				return;
 			}
-			// Only the path is lower-cased, not drawingExtension. A path ending in upper-case
-			// letters still matches, but the extension resource itself must be lower-case to match
-			// anything.
+			// Only the path is lower-cased, not drawingExtension; the ending is compared ignoring
+			// case, so a path ending in upper-case letters still matches.
 			if (!EndsWithText(ToLowerText(text), this.drawingExtension))
 			{
 				return;
@@ -836,8 +835,8 @@ namespace DrawingLayers
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool EndsWithText(object obj0, object value)
 		{
-			// EndsWith(string) uses the current culture's comparison rules.
-			return ((string)obj0).EndsWith((string)value);
+			// The current culture's comparison rules, ignoring case: a lowered path still matches its hidden ending.
+			return ((string)obj0).EndsWith((string)value, StringComparison.CurrentCultureIgnoreCase);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
