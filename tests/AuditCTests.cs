@@ -53,7 +53,7 @@ public class AuditCTests : IDisposable
         Form form = (Form)AppMonitor.FindOrCreateForm(286, false);
         Application.DoEvents();
         DataGridView grid = Field<DataGridView>(form, "fileGrid");
-        DataObject data = new DataObject(DataFormats.FileDrop, new[] { a.Replace('/', '\\'), b.Replace('/', '\\') });
+        DataObject data = new DataObject(DataFormats.FileDrop, new[] { a, b });
         Call(form, "Control_DragDrop", form, new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.None));
         Assert.Equal(2, grid.Rows.Count);
         grid.ClearSelection();
