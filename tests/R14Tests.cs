@@ -282,7 +282,7 @@ public class R14Tests : IDisposable
     {
         // Only paths with a folder separator are taken; the drawing-extension check runs on its placeholder (S16724),
         // which none of these names ends with, so each drawing gets the "not a drawing" result (placeholder S71302).
-        string[] files = { @"C:\dwg\a.slddrw", @"C:\dwg\b.slddrw", @"C:\dwg\c.slddrw" };
+        string[] files = { "/dwg/a.slddrw", "/dwg/b.slddrw", "/dwg/c.slddrw" };
         App.Windows.ImportForm form = OpenPrint(files.Concat(new[] { "loose.slddrw" }).ToArray());
 
         Assert.Empty(Print(form, true));
@@ -302,7 +302,7 @@ public class R14Tests : IDisposable
         // A name ending with the extension's placeholder (S16724) stands for a drawing: lowered, it still matches.
         string file = Path.Combine(folder, "d.S16724");
         MakeDrawing().SaveAs(file);
-        App.Windows.ImportForm form = OpenPrint(file.Replace('/', '\\'));
+        App.Windows.ImportForm form = OpenPrint(file);
         Print(form, true);
         DataTable table = (DataTable)Application.OpenForms.OfType<ImportHelper.ColumnMapper>().Single().Grid.DataSource;
         // Opened and its sheet read: the paper-size names are hidden too, so the sheet gets the "no paper" mark.
@@ -316,13 +316,13 @@ public class R14Tests : IDisposable
         Assert.Equal(new[] { "Toolbar" }, Print(empty, false));
         empty.Close();
 
-        App.Windows.ImportForm noPrinter = OpenPrint(@"C:\dwg\a.slddrw");
+        App.Windows.ImportForm noPrinter = OpenPrint("/dwg/a.slddrw");
         PrintField<ComboBox>(noPrinter, "SourceQueue").Text = "";
         Assert.Equal(new[] { "Toolbar" }, Print(noPrinter, false));
         Assert.Null(PrintField<object>(noPrinter, "pendingFiles"));
         noPrinter.Close();
 
-        App.Windows.ImportForm many = OpenPrint(Enumerable.Range(0, 12).Select(i => @"C:\dwg\" + i + ".slddrw").ToArray());
+        App.Windows.ImportForm many = OpenPrint(Enumerable.Range(0, 12).Select(i => "/dwg/" + i + ".slddrw").ToArray());
         Assert.Equal(new[] { "Information" }, Print(many, true));
         Assert.Equal(10, PrintField<ListBox>(many, "Queue").Items.Count);
         Assert.Equal(10, PrintField<System.Collections.Generic.List<string>>(many, "pendingFiles").Count);

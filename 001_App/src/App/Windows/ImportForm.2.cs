@@ -205,9 +205,9 @@ namespace App.Windows
             pendingFiles = new List<string>();
             foreach (object fileFound in Queue.Items)
             {
-                // Entries without a backslash are dropped without notice, so only entries that
+                // Entries without a folder separator are dropped without notice, so only entries that
                 // look like full paths are exported.
-                if (fileFound.ToString().IndexOf('\\') == -1)
+                if (fileFound.ToString().IndexOf(System.IO.Path.DirectorySeparatorChar) == -1)
                 {
                     continue;
                 }
