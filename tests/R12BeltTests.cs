@@ -8,41 +8,35 @@ using ProcessMonitor.Utilities;
 using SolidWorks.Interop.sldworks;
 using Xunit;
 
-/// <summary>R1-2 (b): the belt/chain-drive designer (900). Its size table is the file the form names (placeholder
-/// "S0S50068" in the working folder); the table's columns are the member names of PanelSpec.Body.</summary>
+/// <summary>R1-2 (b): the belt/chain-drive designer (900). Its size table is the shipped file the form names (placeholder
+/// "S0S50068", read from the working folder: the program folder here); the table's columns are the member names of PanelSpec.Body.</summary>
 public class R12BeltTests : IDisposable
 {
-    private static readonly string TableFile = Path.GetFullPath("S0S50068");
+    private readonly string folder = Directory.GetCurrentDirectory();
 
-    public R12BeltTests()
-    {
-        DataTable table = new DataTable("Chains");
-        foreach (string c in new[] { "Code", "Pitch", "RollerDiameter", "InnerWidth", "PlateHeight", "Thickness", "TransversePitch", "Width" }) table.Columns.Add(c);
-        table.Rows.Add("40", "12.7", "7.95", "7.85", "12", "1.5", "14.4", "7.85");
-        TreeXmlExport.TreeExportHelper.SaveTable(TableFile, table, false);
-    }
+    public R12BeltTests() => Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
 
     public void Dispose()
     {
         foreach (Form open in Application.OpenForms.Cast<Form>().ToList()) open.Close();
-        File.Delete(TableFile);
+        Directory.SetCurrentDirectory(folder);
     }
 
     private static T Field<T>(Form form, string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 
-    // Opens the designer as the launcher does, on a 40 chain with 17 and 34 teeth and a 30-pitch centre distance. The
+    // Opens the designer as the launcher does, on an 08A chain with 17 and 34 teeth and a 30-pitch centre distance. The
     // default texts of the fields are hidden (placeholders, no numbers), so the drive built on opening fails to parse;
     // a drive is held while the fields are filled, then dropped so the next read builds it from them.
     private static Form Open()
     {
         Form form = (Form)AppMonitor.FindOrCreateForm(900, false);
         FieldInfo drive = form.GetType().GetField("ComponentSlot30", BindingFlags.NonPublic | BindingFlags.Instance);
-        PanelSpec.Body body = new PanelSpec.Body("40", 1, (DataTable)LauncherTests.Invoke(form, "Table"));
+        PanelSpec.Body body = new PanelSpec.Body("08A", 1, (DataTable)LauncherTests.Invoke(form, "Table"));
         drive.SetValue(form, new Orbital.Simulation.OrbitalPairModel(body, new ProfileData.BendSettings(body, 17), new ProfileData.BendSettings(body, 34), 30));
         Field<ComboBox>(form, "ComponentSlot27").Text = "30";
         Field<ComboBox>(form, "ComponentSlot06").Text = "17";
         Field<ComboBox>(form, "ComponentSlot05").Text = "34";
-        Field<ComboBox>(form, "ComponentSlot01").Text = "40";
+        Field<ComboBox>(form, "ComponentSlot01").Text = "08A";
         drive.SetValue(form, null);
         return form;
     }

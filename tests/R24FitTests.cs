@@ -12,13 +12,11 @@ public class R24FitTests : IDisposable
         {
             open.Close();
         }
-        System.IO.File.Delete(R24Tests.FitTable);
     }
 
     [Fact]
     public void Fit_panel_looks_up_the_limits_of_the_clicked_fit_and_puts_the_larger_first()
     {
-        R24Tests.WriteFitTable();
         ColorLabelDemo.MainForm form = new ColorLabelDemo.MainForm();
         form.Show();
         form.CodeText = "20";

@@ -12,69 +12,42 @@ using Xunit;
 /// </summary>
 public class R24Tests : IDisposable
 {
-    internal static readonly string FitTable = AppStorage.UserDataStore.GetExecutableFolder() + "H7S71162S19666";
-
+    // The panels read the shipped fit tables of the program folder (names are the placeholders of their hidden texts):
+    // the kind in the first column (upper deviation row, lower), the size range lower &lt; size &lt;= upper and one
+    // deviation column (µm) per fit, e.g. H7S71162S19666 (140), H7S71162S105012 (141), H7S71162S32736 (142, 143).
     public void Dispose()
     {
         foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
         {
             open.Close();
         }
-        File.Delete(FitTable);
-        File.Delete(BrowserTable);
-        File.Delete(EntryTable);
     }
-
-    // The other panels' tables (names are the placeholders of their hidden texts). ConfigBrowser's
-    // folder is the program folder without its trailing separator, as its code joins it.
-    private static readonly string BrowserTable = AddInHost.AppInstance.MZsmUINcdlB() + "H7S71162S105012";
-    private static readonly string EntryTable = AppStorage.UserDataStore.GetExecutableFolder() + "H7S71162S32736";
-
-    /// <summary>
-    /// A fit table: kind column (upper-deviation kind, lower-deviation kind), the size range
-    /// lower &lt; size &lt;= upper and one deviation column (µm) for the fit.
-    /// </summary>
-    private static void WriteTable(string path, string upperKind, string lowerKind, string lower, string upper, string column)
-    {
-        DataTable table = new DataTable("Fits");
-        table.Columns.Add("Kind");
-        table.Columns.Add(lower, typeof(double));
-        table.Columns.Add(upper, typeof(double));
-        table.Columns.Add(column, typeof(double));
-        table.Rows.Add(upperKind, 10, 18, -16);
-        table.Rows.Add(lowerKind, 10, 18, -34);
-        table.Rows.Add(upperKind, 18, 30, -20);
-        table.WriteXml(path, XmlWriteMode.WriteSchema);
-    }
-
-    private static void WriteEntryTable(string fit) => WriteTable(EntryTable, "S32760", "S32748", "S32748", "S32754", "S25918" + fit);
 
     private static void ClickLabel(Form form, string handler, string fit) => LauncherTests.Invoke(form, handler, Find(form, "fit" + fit), EventArgs.Empty);
 
     [Fact]
     public void Browser_panel_looks_up_the_limits_of_the_clicked_fit_larger_first()
     {
-        WriteTable(BrowserTable, "S106934", "S7438", "S7438", "S106928", "S106922H7");
         ConfigBrowser.MainForm form = (ConfigBrowser.MainForm)AppMonitor.FindOrCreateForm(141, false);
         form.Threshold = "12";
-        ClickLabel(form, "XMFZmfC2ER", "H7");
-        Assert.Equal("H7", form.PathText);
+        ClickLabel(form, "XMFZmfC2ER", "K7");
+        Assert.Equal("K7", form.PathText);
         // Deviations in µm become mm; the limit boxes put the prefix (S106876) before a value.
-        Assert.Equal("S106876-0.016", form.Filter.Replace(",", "."));
-        Assert.Equal("S106876-0.034", form.Output.Replace(",", "."));
+        Assert.Equal("S1068760.006", form.Filter.Replace(",", "."));
+        Assert.Equal("S106876-0.012", form.Output.Replace(",", "."));
     }
 
     [Fact]
     public void Entry_panel_looks_up_the_limits_of_the_clicked_fit_larger_first()
     {
-        WriteEntryTable("h7");
         DataEntryApp.MainForm form = (DataEntryApp.MainForm)AppMonitor.FindOrCreateForm(142, false);
         form.WriteCodeText("25");
         ClickLabel(form, "ApplyChanges", "h7");
         Assert.Equal("h7", form.ReadNameText());
-        // Only the second row's range (18, 30] holds 25: its lower kind is missing, read as 0,
-        // which is then the larger limit and is shown as the empty-limit text (S18348).
+        // h7 over 18 to 30: 0 / -21 µm; the zero limit is shown as the empty-limit text (S18348).
         Assert.Equal("S18348", form.ReadPathText());
+        Assert.Equal("S30242-0.021", form.ReadTitleText().Replace(",", "."));
+        ClickLabel(form, "ApplyChanges", "g6");
         // A missing fraction digit is padded with the pad text (S18348, a hidden "0").
         Assert.Equal("S30242-0.02S18348", form.ReadTitleText().Replace(",", "."));
     }
@@ -82,13 +55,12 @@ public class R24Tests : IDisposable
     [Fact]
     public void Lookup_panel_looks_up_the_limits_of_the_clicked_fit_larger_first()
     {
-        WriteEntryTable("H7");
         DataLookupApp.MainForm form = (DataLookupApp.MainForm)AppMonitor.FindOrCreateForm(143, false);
         form.SetNameText("12");
-        ClickLabel(form, "KiNNzGY7gJf", "H7");
-        Assert.Equal("H7", form.GetPathText());
-        Assert.Equal("S30242-0.016", form.GetValueText().Replace(",", "."));
-        Assert.Equal("S30242-0.034", form.GetCodeText().Replace(",", "."));
+        ClickLabel(form, "KiNNzGY7gJf", "N7");
+        Assert.Equal("N7", form.GetPathText());
+        Assert.Equal("S30242-0.005", form.GetValueText().Replace(",", "."));
+        Assert.Equal("S30242-0.023", form.GetCodeText().Replace(",", "."));
     }
 
     [Fact]
@@ -98,11 +70,11 @@ public class R24Tests : IDisposable
         form.SetNameText("12");
         form.SetValueText("1");
         // No table for the fit: both limits are cleared.
-        ClickLabel(form, "KiNNzGY7gJf", "H7");
+        form.SetPathText("X7");
+        LauncherTests.Invoke(form, "KiNNzGY7gJf", null, EventArgs.Empty);
         Assert.Equal("", form.GetValueText());
         Assert.Equal("", form.GetCodeText());
         // A size that is no number: the error is logged, the handler does not throw and the limits stay.
-        WriteEntryTable("H7");
         form.SetNameText("twelve");
         form.SetValueText("5");
         ClickLabel(form, "KiNNzGY7gJf", "H7");
@@ -127,24 +99,6 @@ public class R24Tests : IDisposable
         }
     }
 
-    /// <summary>
-    /// A fit table as the panel reads it (names are the placeholders of the hidden texts): the kind
-    /// in the first column (S19528 = upper deviation row, S71174 = lower), the size range
-    /// S71174 &lt; size &lt;= S71180, and one deviation column (µm) per fit.
-    /// </summary>
-    internal static void WriteFitTable()
-    {
-        DataTable table = new DataTable("Fits");
-        table.Columns.Add("Kind");
-        table.Columns.Add("S71174", typeof(double));
-        table.Columns.Add("S71180", typeof(double));
-        table.Columns.Add("S71168H7", typeof(double));
-        table.Rows.Add("S19528", 10, 18, 18);
-        table.Rows.Add("s71174 ", 10, 18, 0);
-        table.Rows.Add("S19528", 18, 30, 21);
-        table.WriteXml(FitTable, XmlWriteMode.WriteSchema);
-    }
-
     private static ConfigEditor.MainForm OpenHoleFitPanel()
     {
         return (ConfigEditor.MainForm)AppMonitor.FindOrCreateForm(140, false);
@@ -161,7 +115,6 @@ public class R24Tests : IDisposable
     [Fact]
     public void Hole_fit_panel_looks_up_the_limits_of_the_clicked_fit_for_the_size()
     {
-        WriteFitTable();
         ConfigEditor.MainForm form = OpenHoleFitPanel();
         form.TitleText = "12";
         ClickFit(form, "H7");
@@ -175,7 +128,6 @@ public class R24Tests : IDisposable
     [Fact]
     public void Hole_fit_lookup_range_is_open_below_and_closed_above()
     {
-        WriteFitTable();
         ConfigEditor.MainForm form = OpenHoleFitPanel();
         form.TitleText = "18";
         ClickFit(form, "H7");
@@ -184,7 +136,7 @@ public class R24Tests : IDisposable
         ClickFit(form, "H7");
         Assert.Equal("S711560.021", form.LabelText.Replace(",", "."));
         // No row for the size: both limits are empty.
-        form.TitleText = "50";
+        form.TitleText = "600";
         ClickFit(form, "H7");
         Assert.Equal("S8932", form.LabelText);
         Assert.Equal("S8932", form.CaptionText);
@@ -200,11 +152,11 @@ public class R24Tests : IDisposable
         // A fit with no table clears the limits.
         form.TitleText = "12";
         form.LabelText = "S71156 1";
-        ClickFit(form, "G7");
+        form.PathText = "X7";
+        LauncherTests.Invoke(form, "omS9Po4XRuZ", null, EventArgs.Empty);
         Assert.Equal("", form.LabelText);
         Assert.Equal("", form.CaptionText);
         // A size that is no number stops the lookup with an error.
-        WriteFitTable();
         form.TitleText = "twelve";
         Exception error = Record.Exception(() => ClickFit(form, "H7"));
         Assert.IsType<FormatException>(error.InnerException);

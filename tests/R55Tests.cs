@@ -200,22 +200,8 @@ public class R55Tests : IDisposable
         }
     }
 
-    // ---- lookups from table files (ToolbarHost, ToolbarReports, TextFormApp); hidden names run on their placeholders ----
-
-    /// <summary>Writes a band table as the table loaders read it (DataSet XML with schema): kind, lower, upper, value column.</summary>
-    private static void WriteBands(string path, string lower, string upper, string valueColumn, params object[][] rows)
-    {
-        DataTable table = new DataTable("T");
-        table.Columns.Add("Kind");
-        table.Columns.Add(lower, typeof(double));
-        table.Columns.Add(upper, typeof(double));
-        table.Columns.Add(valueColumn);
-        foreach (object[] row in rows)
-        {
-            table.Rows.Add(row);
-        }
-        table.WriteXml(path, XmlWriteMode.WriteSchema);
-    }
+    // ---- lookups from the shipped table files (ToolbarHost, ToolbarReports, TextFormApp); hidden names run on their
+    // placeholders: kind, lower, upper, a value column per grade ----
 
     /// <summary>Runs the action while a timer closes any message box it shows; returns the messages reported meanwhile.</summary>
     private static string WithMessagesClosed(Action action)
@@ -243,11 +229,6 @@ public class R55Tests : IDisposable
     [Fact]
     public void Parameter_lookup_reads_the_level_column_of_the_band_and_saves_the_level()
     {
-        string folder = AppStorage.UserDataStore.GetExecutableFolder().TrimEnd(Path.DirectorySeparatorChar);
-        WriteBands(folder + "S10685230.xls", "S7438", "S106928", "S1069227",
-            new object[] { "S106934", 6.0, 10.0, "2500" },
-            new object[] { "s7438 ", 6.0, 10.0, "900" },
-            new object[] { "S106934", 10.0, 18.0, "4000" });
         swtoolbar.Properties.Settings settings = swtoolbar.Properties.Settings.Default;
         int saved = settings.GC_XingWeiJiBie;
         try
@@ -257,11 +238,12 @@ public class R55Tests : IDisposable
             Box(form, "inputBox").Text = "10";
             Box(form, "levelBox").Text = "7";
             Call(form, "CalculateAndSave", null, EventArgs.Empty);
-            Assert.Equal(new ToolbarHost_Format().Of(2.5), Box(form, "outputBox").Text);
+            // IT7 over 6 to 10 mm: 15 µm (S10685230.xls).
+            Assert.Equal(new ToolbarHost_Format().Of(0.015), Box(form, "outputBox").Text);
             Assert.Equal(7, settings.GC_XingWeiJiBie);
 
-            // The band's lower bound is exclusive: 6 finds no value row, and the missing value shows as the zero text.
-            Box(form, "inputBox").Text = "6";
+            // A size in no band finds no value row, and the missing value shows as the zero text.
+            Box(form, "inputBox").Text = "600";
             Call(form, "CalculateAndSave", null, EventArgs.Empty);
             Assert.Equal("S7740", Box(form, "outputBox").Text);
 
@@ -294,10 +276,6 @@ public class R55Tests : IDisposable
     [Fact]
     public void Deviation_lookup_takes_the_grade_column_of_the_band_and_the_saved_grade_reopens()
     {
-        string folder = AppStorage.UserDataStore.GetExecutableFolder();
-        WriteBands(folder + "S32624S32648S32736", "S32748", "S32754", "S259188",
-            new object[] { "S32760", 10.0, 18.0, "27" },
-            new object[] { "S32748", 10.0, 18.0, "0" });
         swtoolbar.Properties.Settings settings = swtoolbar.Properties.Settings.Default;
         int saved = settings.GC_XingWeiJiBie;
         try
@@ -317,18 +295,17 @@ public class R55Tests : IDisposable
             Application.DoEvents();
             Assert.Equal("8", Box(again, "gradeInput").Text);
 
-            // Size 10 is the lower bound of the only band (exclusive): no row matches, and the missing value shows
-            // as the zero text.
-            Box(again, "sizeInput").Text = "10";
+            // A size in no band: no row matches, and the missing value shows as the zero text.
+            Box(again, "sizeInput").Text = "600";
             Call(again, "OnGradeChanged", null, EventArgs.Empty);
             Assert.Equal("S18348", Box(again, "resultOutput").Text);
 
             // A grade with no column in the table: nothing is found and the result is cleared.
             Box(again, "sizeInput").Text = "12";
-            Box(again, "gradeInput").Text = "9";
+            Box(again, "gradeInput").Text = "19";
             Call(again, "OnGradeChanged", null, EventArgs.Empty);
             Assert.Equal("", Box(again, "resultOutput").Text);
-            Assert.Equal(9, settings.GC_XingWeiJiBie);
+            Assert.Equal(19, settings.GC_XingWeiJiBie);
         }
         finally
         {
@@ -340,29 +317,25 @@ public class R55Tests : IDisposable
     [Fact]
     public void Limit_lookup_splits_code_and_grade_and_shows_upper_and_lower_limits()
     {
-        string folder = AppStorage.UserDataStore.GetExecutableFolder();
-        WriteBands(folder + "S32624H7S322212S32736", "S32748", "S32754", "S259187",
-            new object[] { "S32760", 6.0, 10.0, "-5" },
-            new object[] { "S32748", 6.0, 10.0, "15" });
         Form form = (Form)AppMonitor.FindOrCreateForm(388, false);
         Application.DoEvents();
         Label code = (Label)Field(form, "control1");
-        code.Text = "h7";
+        code.Text = "p6";
         Box(form, "subtitleControl").Text = "8";
         Call(form, "OnLabelClick", code, EventArgs.Empty);
-        Assert.Equal("h7", Box(form, "titleControl").Text);
-        // The larger value is the upper limit. The limit box puts the plus-sign text before a value that starts with
+        Assert.Equal("p6", Box(form, "titleControl").Text);
+        // p6 over 6 to 10 mm: +24 / +15 µm. The limit box puts the plus-sign text before a value that starts with
         // neither sign text; on the placeholders ("S30242", "S9452") that is every number.
-        Assert.Equal("S30242" + new ToolbarHost_Format().Of(0.015), ((TextBox)Field(form, "errorText2Control")).Text);
-        Assert.Equal("S30242" + new ToolbarHost_Format().Of(-0.005), ((TextBox)Field(form, "statusText2Control")).Text);
+        Assert.Equal("S30242" + new ToolbarHost_Format().Of(0.024), ((TextBox)Field(form, "errorText2Control")).Text);
+        Assert.Equal("S30242" + new ToolbarHost_Format().Of(0.015), ((TextBox)Field(form, "statusText2Control")).Text);
 
         // A blank size looks nothing up and leaves the limits as they were.
         Box(form, "subtitleControl").Text = " ";
         Call(form, "OnCalculateClick", null, EventArgs.Empty);
-        Assert.Equal("S30242" + new ToolbarHost_Format().Of(-0.005), ((TextBox)Field(form, "statusText2Control")).Text);
+        Assert.Equal("S30242" + new ToolbarHost_Format().Of(0.015), ((TextBox)Field(form, "statusText2Control")).Text);
 
         // A code whose table is missing blanks both limits.
-        Box(form, "titleControl").Text = "k6";
+        Box(form, "titleControl").Text = "X7";
         Box(form, "subtitleControl").Text = "8";
         Call(form, "OnCalculateClick", null, EventArgs.Empty);
         Assert.Equal("", ((TextBox)Field(form, "errorText2Control")).Text);

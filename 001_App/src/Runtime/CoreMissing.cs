@@ -53,8 +53,9 @@ namespace AddInHost
 {
     internal static partial class AppInstance
     {
-        /// <summary>The program folder, without a trailing separator.</summary>
-        internal static string MZsmUINcdlB() { return AppStorage.UserDataStore.GetExecutableFolder().TrimEnd(Path.DirectorySeparatorChar); }
+        /// <summary>The program folder. Its callers append a hidden name that starts with the separator; as a placeholder
+        /// that name has none, so the folder keeps its own and the file stays in the program folder.</summary>
+        internal static string MZsmUINcdlB() { return AppStorage.UserDataStore.GetExecutableFolder(); }
     }
 }
 
