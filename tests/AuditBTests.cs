@@ -24,8 +24,9 @@ public class AuditBTests
     public void TableEditor_removes_the_empty_columns_and_the_selected_one_and_saves()
     {
         // Opened as the belt designer (900) opens it: its export button edits the designer's size table file
-        // (S0S50068 in the working folder, a placeholder name), here one with an empty column.
+        // (S0S50068 in the working folder, a placeholder name), here one with an empty column; the shipped one is put back.
         string file = Path.GetFullPath("S0S50068");
+        byte[] shipped = File.ReadAllBytes(file);
         DataTable source = new DataTable("Chains");
         foreach (string name in new[] { "Code", "Pitch", "RollerDiameter", "InnerWidth", "PlateHeight", "Thickness", "TransversePitch", "Width", "Spare" })
         {
@@ -57,7 +58,7 @@ public class AuditBTests
         }
         finally
         {
-            File.Delete(file);
+            File.WriteAllBytes(file, shipped);
         }
     }
 }

@@ -9,17 +9,13 @@ using SolidWorks.Interop.sldworks;
 using Xunit;
 
 /// <summary>R1-2 (b): the belt/chain-drive designer (900). Its size table is the shipped file the form names (placeholder
-/// "S0S50068", read from the working folder: the program folder here); the table's columns are the member names of PanelSpec.Body.</summary>
+/// "S0S50068", read from the working folder: the test runner's is the program folder); the table's columns are the member
+/// names of PanelSpec.Body.</summary>
 public class R12BeltTests : IDisposable
 {
-    private readonly string folder = Directory.GetCurrentDirectory();
-
-    public R12BeltTests() => Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
-
     public void Dispose()
     {
         foreach (Form open in Application.OpenForms.Cast<Form>().ToList()) open.Close();
-        Directory.SetCurrentDirectory(folder);
     }
 
     private static T Field<T>(Form form, string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
