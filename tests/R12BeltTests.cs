@@ -79,10 +79,19 @@ public class R12BeltTests : IDisposable
         // The table file exists, so the editor opens it with the short constructor and the first title suffix.
         Form editor = Application.OpenForms.OfType<GridColumnEditor.MainForm>().Last();
         Assert.EndsWith("S50390", editor.Text);
-        // An edit saved there is written back into the size table.
+        // An edit saved there is written back into the size table (the shipped one is put back).
+        string file = Path.GetFullPath("S0S50068");
+        byte[] shipped = File.ReadAllBytes(file);
         ((DataTable)Field<DataGridView>(editor, "grid").DataSource).Rows[0]["Pitch"] = "12.8";
         LauncherTests.Invoke(editor, "Save_Click", null, EventArgs.Empty);
-        Assert.Equal("12.8", ((DataSet)TreeXmlExport.TreeExportHelper.LoadDataSet(TableFile)).Tables[0].Rows[0]["Pitch"]);
+        try
+        {
+            Assert.Equal("12.8", ((DataSet)TreeXmlExport.TreeExportHelper.LoadDataSet(file)).Tables[0].Rows[0]["Pitch"]);
+        }
+        finally
+        {
+            File.WriteAllBytes(file, shipped);
+        }
     }
 
     [Fact]
