@@ -260,7 +260,7 @@ namespace OptionsDialog
         private static object GetFileName(object dialog) { return GetDialogFileName(dialog); }
         private static void CopyFile(object source, object target) { File.Copy((string)source, (string)target); }
 
-        // The licence: the 240/120 limits apply unless the product is activated; a run needs a licence or trial time.
+        // The licence: the 240/120 limits apply unless the product is activated; a run needs a licence.
         private static bool IsRegistered() { return LicenseServices.LicenseChecker.UKnPmaf3ps(); }
         private static bool SkipLimitCheck() { return IsRegistered(); }
         private static bool CanProceed() { return HostStatus.CheckProvider.IsFlagSet(); }

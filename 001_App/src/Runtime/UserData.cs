@@ -114,7 +114,7 @@ namespace Factories
 {
     internal static partial class SettingsStore2
     {
-        /// <summary>No trial period is recorded anywhere in the code, so the trial never runs out here.</summary>
-        internal static bool IsTrialExpired() { return false; }
+        /// <summary>The stored trial-expired flag (the first commit's own rendering, DrawingLayoutForm.9.cs, reads Flag0).</summary>
+        internal static bool IsTrialExpired() { return AppStorage.UserDataStore.GetFlag0(); }
     }
 }

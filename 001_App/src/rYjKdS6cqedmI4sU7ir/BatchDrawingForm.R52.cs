@@ -236,8 +236,8 @@ namespace rYjKdS6cqedmI4sU7ir
         private static void SetToggle(object model, int preference, bool value) { SetUserToggle(model, preference, value); }
         private bool IsLicensed() { return IsFeatureAvailable(); }
         private bool IsFullVersion() { return IsFeatureAvailable(); }
-        /// <summary>A run is allowed while the trial is not over (the licence check answers unlicensed).</summary>
-        private bool CanRunCommand() { return IsFeatureAvailable() || !Factories.SettingsStore2.IsTrialExpired(); }
+        /// <summary>A run is allowed with a licence (the licence check answers unlicensed).</summary>
+        private bool CanRunCommand() { return IsFeatureAvailable(); }
         private bool CanRun() { return CanRunCommand(); }
         private string GetMessageCaption() { return Text; }
 

@@ -12,7 +12,7 @@ namespace App.Windows
 
         private object GetSldWorks() { return SwApp; }
 
-        /// <summary>True while the tool may run: a licence is held or the trial has not expired.</summary>
+        /// <summary>True while the tool may run: a licence is held (none is stored, so false).</summary>
         private static bool CheckPrerequisites() { return HostStatus.CheckProvider.IsFlagSet(); }
 
         /// <summary>Connects to SolidWorks; with showMessage a failure is told to the user.</summary>

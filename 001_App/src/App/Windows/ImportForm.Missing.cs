@@ -180,7 +180,7 @@ namespace App.Windows
         private static object GetApplication() { return GetHelperValue(); }
         /// <summary>True when the product is activated; unlicensed, the batch is limited (10 files, no page setup).</summary>
         private static bool CheckLicense() { return IsStatusReady(); }
-        /// <summary>True while the tool may run: activated, or the trial has not expired.</summary>
+        /// <summary>True while the tool may run: activated (no licence is stored, so false).</summary>
         private static bool CheckEnvironment() { return HostStatus.CheckProvider.IsFlagSet(); }
         /// <summary>Connects to SolidWorks; with showMessage a failure is told to the user.</summary>
         private static bool CheckDocuments(bool showMessage) { return DebugChecker.AppHolder.ConvertFlag(showMessage); }

@@ -22,8 +22,8 @@ namespace HostStatus
 {
     internal static partial class CheckProvider
     {
-        /// <summary>True while the tool may run: a licence is held or the trial has not expired.</summary>
-        internal static bool IsFlagSet() { return IsReady() || !Factories.SettingsStore2.IsTrialExpired(); }
+        /// <summary>True while the tool may run: a licence is held (none is stored, so false).</summary>
+        internal static bool IsFlagSet() { return IsReady(); }
     }
 }
 

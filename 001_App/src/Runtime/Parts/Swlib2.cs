@@ -145,7 +145,7 @@ namespace SessionStatus
     internal static partial class EnvironmentChecker
     {
         /// <summary>The environment check beside the licence check (BomImportForm, ColumnSelectionForm): the tool may run,
-        /// a licence is held or the trial has not expired (inferred).</summary>
+        /// a licence is held (inferred).</summary>
         internal static bool XD7RaeiitFE() { return HostStatus.CheckProvider.IsFlagSet(); }
     }
 }
