@@ -130,6 +130,18 @@ public class LauncherTests : IDisposable
     }
 
     [Fact]
+    public void A_click_opens_nothing_once_the_stored_trial_has_expired()
+    {
+        AppStorage.UserDataStore.SetFlag0(true);
+        try
+        {
+            Click(ButtonOf("120"));
+            Assert.Empty(Application.OpenForms.OfType<AboutDialogApp.AboutForm>());
+        }
+        finally { AppStorage.UserDataStore.SetFlag0(false); }
+    }
+
+    [Fact]
     public void Info_item_opens_the_info_form_and_clear_cache_empties_the_cache_folder()
     {
         Timer closer = new Timer { Interval = 200 };

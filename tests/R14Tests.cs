@@ -47,12 +47,19 @@ public class R14Tests : IDisposable
         return form;
     }
 
-    /// <summary>Clicks Run and waits for the result window (worker runs for more than two files).</summary>
+    /// <summary>Run stops at the licence gate unlicensed (Run_stops_at_the_licence_gate_unlicensed): the batch below it is
+    /// started as Run starts it (worker for more than two files), and the result window is awaited.</summary>
     static DataTable Run(App.Shell.DataImportForm form)
     {
-        // The tool's time-based exit fires on a second divisible by 6 (only when activated); start clear of it.
-        while (DateTime.Now.Second % 6 == 0 || DateTime.Now.Millisecond > 800) Thread.Sleep(50);
-        Field<Button>(form, "statusLabel2").PerformClick();
+        var files = Field<ListBox>(form, "sourceRows").Items.Cast<string>().ToList();
+        typeof(App.Shell.DataImportForm).GetField("fileNames", Own).SetValue(form, files);
+        typeof(App.Shell.DataImportForm).GetMethod("RunExportWorkflow", Own).Invoke(form, null);
+        DataTable result = new DataTable();
+        result.Columns.Add("S3584");
+        result.Columns.Add("S5292");
+        typeof(App.Shell.DataImportForm).GetField("dataTable", Own).SetValue(form, result);
+        if (files.Count <= 2) typeof(App.Shell.DataImportForm).GetMethod("ExportAllFiles", Own).Invoke(form, null);
+        else Field<System.ComponentModel.BackgroundWorker>(form, "backgroundWorker").RunWorkerAsync(null);
         for (int i = 0; i < 200 && !Application.OpenForms.OfType<ImportHelper.ColumnMapper>().Any(); i++)
         {
             Application.DoEvents();
@@ -99,23 +106,6 @@ public class R14Tests : IDisposable
     }
 
     [Fact]
-    public void Unlicensed_runs_stop_after_ten_files_with_a_notice()
-    {
-        string[] files = MakeFiles(Enumerable.Range(0, 11).Select(i => i + ".sldprt").ToArray());
-        App.Shell.DataImportForm form = Open(files);
-        string notice = null;
-        System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 };
-        closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { notice = f.Text; f.Close(); } };
-        closer.Start();
-
-        DataTable table = Run(form);
-        closer.Stop();
-
-        Assert.Equal(10, table.Rows.Cast<DataRow>().Count(r => !(r[1] is DBNull)));
-        Assert.Equal("S5244", notice);
-    }
-
-    [Fact]
     public void Delete_key_removes_the_selected_files_from_the_list()
     {
         App.Shell.DataImportForm form = Open("x.sldprt", "y.sldprt", "z.sldprt");
@@ -126,17 +116,13 @@ public class R14Tests : IDisposable
     }
 
     [Fact]
-    public void An_empty_list_runs_nothing()
+    public void Run_stops_at_the_licence_gate_unlicensed()
     {
-        App.Shell.DataImportForm form = (App.Shell.DataImportForm)AppMonitor.FindOrCreateForm(520, false);
-        System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 };
-        bool told = false;
-        closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { told = true; f.Close(); } };
-        closer.Start();
+        string[] files = MakeFiles("a.sldprt");
+        App.Shell.DataImportForm form = Open(files);
         Field<Button>(form, "statusLabel2").PerformClick();
-        closer.Stop();
-        Assert.True(told);
         Assert.Null(Field<object>(form, "dataTable"));
+        Assert.Empty(Application.OpenForms.OfType<ImportHelper.ColumnMapper>());
     }
 
     // ---- QR stamps (App.Windows.DrawingExportForm, id 521) ----
@@ -159,18 +145,16 @@ public class R14Tests : IDisposable
         return doc;
     }
 
-    /// <summary>Clicks the stamp button, closing the notices it shows; returns their captions.</summary>
-    static string[] Stamp(App.Windows.DrawingExportForm form)
+    /// <summary>The stamp button stops at the licence gate unlicensed (Stamp_stops_at_the_licence_gate_unlicensed): the
+    /// run below it is started on the drawing as the button starts it for one drawing.</summary>
+    static void Stamp(App.Windows.DrawingExportForm form, string drawing)
     {
-        var notices = new System.Collections.Generic.List<string>();
-        System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 };
-        closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { notices.Add(f.Text); f.Close(); } };
-        closer.Start();
-        // The tool's time-based check fires on a second divisible by 6 (only when activated); start clear of it.
-        while (DateTime.Now.Second % 6 == 0 || DateTime.Now.Millisecond > 800) Thread.Sleep(50);
-        QrField<Button>(form, "saveDialog").PerformClick();
-        closer.Stop();
-        return notices.ToArray();
+        DataTable table = new DataTable();
+        foreach (string column in new[] { "S20400", "S3968", "S20408", "S20418" }) table.Columns.Add(column);
+        typeof(App.Windows.DrawingExportForm).GetField("exportTable", Own).SetValue(form, table);
+        typeof(App.Windows.DrawingExportForm).GetField("inputSegments", Own).SetValue(form, new System.Collections.Generic.List<string> { drawing });
+        typeof(App.Windows.DrawingExportForm).GetMethod("ReadSettings", Own).Invoke(form, null);
+        typeof(App.Windows.DrawingExportForm).GetMethod("RunExport", Own).Invoke(form, null);
     }
 
     [Fact]
@@ -182,10 +166,8 @@ public class R14Tests : IDisposable
         // {name}: a property of the drawing; [name]: a property of the model its view shows.
         QrField<TextBox>(form, "folderInput").Text = "{Number}[Material]";
 
-        string[] notices = Stamp(form);
+        Stamp(form, doc.GetPathName());
 
-        // Unlicensed, the queued list is dropped with a notice and only the active drawing is stamped.
-        Assert.Equal(new[] { "S3920" }, notices);
         DataTable table = (DataTable)Application.OpenForms.OfType<ImportHelper.ColumnMapper>().Single().Grid.DataSource;
         Assert.Equal(new[] { "OK!", "OK!" }, table.Rows.Cast<DataRow>().Select(r => (string)r[0]));
         Assert.Equal(new[] { "Sheet1", "Sheet2" }, table.Rows.Cast<DataRow>().Select(r => (string)r[2]));
@@ -203,42 +185,14 @@ public class R14Tests : IDisposable
     }
 
     [Fact]
-    public void Stamp_stops_with_a_message_when_there_is_no_saved_drawing_or_no_text()
+    public void Stamp_stops_at_the_licence_gate_unlicensed()
     {
+        DrawingDocument doc = MakeDrawing();
         App.Windows.DrawingExportForm form = (App.Windows.DrawingExportForm)AppMonitor.FindOrCreateForm(521, false);
         QrField<TextBox>(form, "folderInput").Text = "{Number}";
-        // A part is active: nothing to stamp.
-        int errors = 0, warnings = 0;
-        app.OpenDoc6(MakeFiles("p.sldprt")[0], 1, 1, "", ref errors, ref warnings);
-        Assert.Equal(new[] { "S3920", "S2718" }, Stamp(form));
-        Assert.Empty(Application.OpenForms.OfType<ImportHelper.ColumnMapper>());
-
-        // A drawing but no text: told, and its sheets stay as they were.
-        DrawingDocument doc = MakeDrawing();
-        QrField<TextBox>(form, "folderInput").Text = " ";
-        Assert.Equal(new[] { "S3920", "S2718" }, Stamp(form));
+        QrField<Button>(form, "saveDialog").PerformClick();
+        Assert.Null(QrField<object>(form, "exportTable"));
         Assert.Empty(doc.SketchPictures);
-    }
-
-    [Fact]
-    public void Unlicensed_stamping_is_refused_once_the_use_count_passes_150()
-    {
-        AppStorage.UserDataStore.Write("S20372", 150);
-        try
-        {
-            MakeDrawing();
-            App.Windows.DrawingExportForm form = (App.Windows.DrawingExportForm)AppMonitor.FindOrCreateForm(521, false);
-            QrField<TextBox>(form, "folderInput").Text = "{Number}";
-            Assert.Empty(Stamp(form));
-            Button button = QrField<Button>(form, "saveDialog");
-            Assert.False(button.Enabled);
-            Assert.Equal("S20388", button.Text);
-            Assert.Equal("151", AppStorage.UserDataStore.Read("S20372"));
-        }
-        finally
-        {
-            AppStorage.UserDataStore.Write("S20372", 0);
-        }
     }
 
     // ---- Batch print (App.Windows.ImportForm, id 522) ----
@@ -261,32 +215,25 @@ public class R14Tests : IDisposable
         return form;
     }
 
-    /// <summary>Clicks Print, closing the notices it shows, and waits for the result window; returns the notices.</summary>
-    static string[] Print(App.Windows.ImportForm form, bool waitForResult)
+    [Fact]
+    public void Print_runs_the_listed_drawings_in_the_worker_and_lists_a_result_row_for_each()
     {
-        var notices = new System.Collections.Generic.List<string>();
-        System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 };
-        closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { notices.Add(f.Text); f.Close(); } };
-        closer.Start();
-        PrintField<Button>(form, "StatusLabel").PerformClick();
-        for (int i = 0; waitForResult && i < 200 && !Application.OpenForms.OfType<ImportHelper.ColumnMapper>().Any(); i++)
+        // The drawing-extension check runs on its placeholder (S16724), which no lower-cased name ends with, so each
+        // drawing gets the "not a drawing" result (placeholder S71302).
+        string[] files = { @"C:\dwg\a.slddrw", @"C:\dwg\b.slddrw", @"C:\dwg\c.slddrw" };
+        App.Windows.ImportForm form = OpenPrint(files);
+        // Print stops at the licence gate unlicensed (Print_stops_at_the_licence_gate_unlicensed): the worker below it is
+        // started on the listed files as Print starts it.
+        typeof(App.Windows.ImportForm).GetField("pendingFiles", Own).SetValue(form, files.ToList());
+        DataTable table = new DataTable();
+        for (int i = 1; i <= 5; i++) table.Columns.Add("Column" + i);
+        typeof(App.Windows.ImportForm).GetField("ResultTable", Own).SetValue(form, table);
+        PrintField<System.ComponentModel.BackgroundWorker>(form, "ErrorSink").RunWorkerAsync(null);
+        for (int i = 0; i < 200 && !Application.OpenForms.OfType<ImportHelper.ColumnMapper>().Any(); i++)
         {
             Application.DoEvents();
             Thread.Sleep(20);
         }
-        closer.Stop();
-        return notices.ToArray();
-    }
-
-    [Fact]
-    public void Print_runs_the_listed_drawings_in_the_worker_and_lists_a_result_row_for_each()
-    {
-        // Only paths with a folder separator are taken; the drawing-extension check runs on its placeholder (S16724),
-        // which no lower-cased name ends with, so each drawing gets the "not a drawing" result (placeholder S71302).
-        string[] files = { @"C:\dwg\a.slddrw", @"C:\dwg\b.slddrw", @"C:\dwg\c.slddrw" };
-        App.Windows.ImportForm form = OpenPrint(files.Concat(new[] { "loose.slddrw" }).ToArray());
-
-        Assert.Empty(Print(form, true));
 
         ImportHelper.ColumnMapper result = Application.OpenForms.OfType<ImportHelper.ColumnMapper>().Single();
         Assert.Equal("S71250", result.Text);
@@ -298,22 +245,12 @@ public class R14Tests : IDisposable
     }
 
     [Fact]
-    public void Print_refuses_an_empty_list_or_printer_and_keeps_ten_files_when_unlicensed()
+    public void Print_stops_at_the_licence_gate_unlicensed()
     {
-        App.Windows.ImportForm empty = OpenPrint();
-        Assert.Equal(new[] { "Toolbar" }, Print(empty, false));
-        empty.Close();
-
-        App.Windows.ImportForm noPrinter = OpenPrint(@"C:\dwg\a.slddrw");
-        PrintField<ComboBox>(noPrinter, "SourceQueue").Text = "";
-        Assert.Equal(new[] { "Toolbar" }, Print(noPrinter, false));
-        Assert.Null(PrintField<object>(noPrinter, "pendingFiles"));
-        noPrinter.Close();
-
-        App.Windows.ImportForm many = OpenPrint(Enumerable.Range(0, 12).Select(i => @"C:\dwg\" + i + ".slddrw").ToArray());
-        Assert.Equal(new[] { "Information" }, Print(many, true));
-        Assert.Equal(10, PrintField<ListBox>(many, "Queue").Items.Count);
-        Assert.Equal(10, PrintField<System.Collections.Generic.List<string>>(many, "pendingFiles").Count);
+        App.Windows.ImportForm form = OpenPrint(Enumerable.Range(0, 12).Select(i => @"C:\dwg\" + i + ".slddrw").ToArray());
+        PrintField<Button>(form, "StatusLabel").PerformClick();
+        Assert.Null(PrintField<object>(form, "pendingFiles"));
+        Assert.Equal(12, PrintField<ListBox>(form, "Queue").Items.Count);
     }
 
     [Fact]

@@ -335,6 +335,8 @@ public class R3CTests
             Field<Button>(form, "control08").PerformClick();
             Assert.Equal(new[] { "Form1", dwg }, Field<TextBox>(form, "control07").Lines);
         }
+        // Flag0 is also the stored trial-expired flag (SettingsStore2.IsTrialExpired): set back for the other tests.
+        AppStorage.UserDataStore.SetFlag0(false);
         // The scanned feature is suppressed; saved and read back, the document keeps it so.
         Assert.True(part.Save());
         Assert.Equal(new[] { false, true, false }, SwDocument.Load(app, path).Features.Select(f => f.Suppressed).ToArray());

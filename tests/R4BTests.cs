@@ -246,33 +246,29 @@ public class R4BTests
     }
 
     [Fact]
-    public void PropertyTool_NumbersEachComponentFileOnce_StopsPastTheUnlicensedLimit()
+    public void PropertyTool_NumbersEachComponentFileOnce_BelowItsLicenceGate()
     {
-        ActiveAssembly();
+        AssemblyDocument assembly = ActiveAssembly();
         using (Form form = OpenOptionsForm("Code", "Name"))
         {
             Field<TextBox>(form, "ResultCache").Text = "P-009";
             Field<NumericUpDown>(form, "CurrentUser").Value = 1;
             List<string> seen = new List<string>();
             Timer answer = AnswerDialogs(seen, DialogResult.OK);
+            // Apply stops at the licence gate unlicensed: no notice, nothing written.
             Call(form, "OnApplyClick", null, EventArgs.Empty);
             answer.Stop();
-            // Unlicensed: the limit notice, then the summary of 2 written (the second bolt instance is the same file).
-            Assert.Contains(seen, text => text.Contains("S2550"));
-            Assert.Contains(seen, text => text.Contains("S27262S2740"));
+            Assert.Empty(seen);
+            Assert.Equal("P-009", Field<TextBox>(form, "ResultCache").Text);
+
+            // Below the gate, as Apply runs it: each component file is numbered once (the second bolt is the same file).
+            form.GetType().GetField("ExtraData", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new ReflectionServices.DocumentHelper());
+            form.GetType().GetField("ErrorLog", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new List<string>());
+            form.GetType().GetField("SkippedLines", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new List<string>());
+            foreach (Component2 component in (object[])assembly.GetComponents(true)) Call(form, "CollectComponentProperties", component);
             Assert.Equal("P-009", ((SwDocument)app.GetOpenDocument(Path.Combine(optionsFolder, "bolt.sldprt"))).PropertiesOf("")["Code"]);
             Assert.Equal("P-010", ((SwDocument)app.GetOpenDocument(Path.Combine(optionsFolder, "nut.sldprt"))).PropertiesOf("")["Code"]);
             Assert.Equal("P-011", Field<TextBox>(form, "ResultCache").Text);
-
-            // Past 120 uses an unlicensed run stops after the notice and writes nothing.
-            ActiveAssembly();
-            Field<NumericUpDown>(form, "ShortcutMap").Value = 121;
-            seen.Clear();
-            answer = AnswerDialogs(seen, DialogResult.OK);
-            Call(form, "OnApplyClick", null, EventArgs.Empty);
-            answer.Stop();
-            Assert.Single(seen);
-            Assert.False(((SwDocument)app.GetOpenDocument(Path.Combine(optionsFolder, "bolt.sldprt")) ?? SwDocument.Load(app, Path.Combine(optionsFolder, "bolt.sldprt"))).PropertiesOf("").ContainsKey("Code"));
         }
     }
 

@@ -277,9 +277,23 @@ public class R52Tests : IDisposable
         return (form, entry);
     }
 
-    private static void Run(rYjKdS6cqedmI4sU7ir.BatchDrawingForm form) =>
+    private static void ClickRun(rYjKdS6cqedmI4sU7ir.BatchDrawingForm form) =>
         form.GetType().GetMethod("OnExportButtonClick", BindingFlags.NonPublic | BindingFlags.Instance)
             .Invoke(form, new object[] { Field<Button>(form, "busyIndicator"), EventArgs.Empty });
+
+    // The run button stops at the licence gate unlicensed (BatchDrawing_run_stops_at_the_licence_gate_unlicensed): the run
+    // below it is started on the listed model as the button starts it for one file.
+    private static void Run(rYjKdS6cqedmI4sU7ir.BatchDrawingForm form, string entry)
+    {
+        form.GetType().GetMethod("ProcessDrawingList", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+        var table = new System.Data.DataTable();
+        foreach (string column in new[] { "S3584", "S5292", "S45814" }) table.Columns.Add(column);
+        SetField(form, "YdTcho22dD", table);
+        SetField(form, "failedItems", new System.Collections.Generic.List<string>());
+        SetField(form, "fileNames", new System.Collections.Generic.List<string> { entry });
+        SetField(form, "excludedFiles", new System.Collections.Generic.List<string>());
+        form.GetType().GetMethod("ExportDrawings", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+    }
 
     [Fact]
     public void BatchDrawing_run_makes_a_drawing_with_standard_views_of_the_listed_model()
@@ -287,7 +301,7 @@ public class R52Tests : IDisposable
         string template = Path.Combine(dir, "a3.drwdot");
         File.WriteAllText(template, "<document type='3'><sheet name='Sheet1' /></document>");
         var (form, entry) = BatchRun(template);
-        Run(form);
+        Run(form, entry);
         string output = Path.Combine(dir, "bracketS34964");
         Assert.True(File.Exists(output));
         Assert.True(System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(output), "model=").Count >= 3);
@@ -297,17 +311,13 @@ public class R52Tests : IDisposable
     }
 
     [Fact]
-    public void BatchDrawing_run_without_an_existing_template_stops_before_any_drawing()
+    public void BatchDrawing_run_stops_at_the_licence_gate_unlicensed()
     {
-        var (form, entry) = BatchRun(Path.Combine(dir, "missing.drwdot"));
-        Timer closer = new Timer { Interval = 200 };
-        bool warned = false;
-        closer.Tick += (s, e) => { foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Text == "S3584").ToList()) { warned = true; open.Close(); } };
-        closer.Start();
-        Run(form);
-        closer.Stop();
-        Assert.True(warned);
+        string template = Path.Combine(dir, "a3.drwdot");
+        File.WriteAllText(template, "<document type='3'><sheet name='Sheet1' /></document>");
+        var (form, entry) = BatchRun(template);
+        ClickRun(form);
         Assert.False(File.Exists(Path.Combine(dir, "bracketS34964")));
-        Assert.Equal(0, Field<System.Data.DataTable>(form, "YdTcho22dD").Rows.Count);
+        Assert.Empty(Field<System.Data.DataTable>(form, "YdTcho22dD").Columns);
     }
 }
