@@ -84,6 +84,23 @@ public class R22ClientTests : IDisposable
     }
 
     [Fact]
+    public void BatchExport_is_refused_once_the_stored_use_count_passes_50()
+    {
+        AppStorage.UserDataStore.Write("S102994", 50);
+        try
+        {
+            var form = (ClientUi.MainForm)AppMonitor.FindOrCreateForm(925, false);
+            string flat = Part("plate.sldprt", true);
+            Assert.Null(Run(form, flat));
+            Assert.Equal("S24118", Field<Button>(form, "statusLabel").Text);
+            Assert.False(Field<Button>(form, "statusLabel").Enabled);
+            Assert.Equal("51", AppStorage.UserDataStore.Read("S102994"));
+            form.Close();
+        }
+        finally { AppStorage.UserDataStore.Write("S102994", 0); }
+    }
+
+    [Fact]
     public void ExportFolder_names_the_common_folder_of_the_listed_files_and_the_list_rules()
     {
         Assert.Equal(Path.Combine(dir, "a") + Path.DirectorySeparatorChar,

@@ -70,8 +70,15 @@ namespace ClientUi
         private static bool IsReady() { return GetHostApplication() != null; }
         private static bool EnsureDocument(bool value) { return GetHostApplication() != null; }
         private static object GetInstallFolder() { return AppStorage.UserDataStore.GetExecutableFolder(); }
-        /// <summary>The share of the machine's memory in use, in percent (the run stops above 50).</summary>
-        private static double ReadMetric(object name, int index) { return 0d; }
+        /// <summary>The stored use count under the key, raised by the step and stored again (the run stops above 50), as the
+        /// batch print and QR stamp tools count their runs.</summary>
+        private static double ReadMetric(object name, int index)
+        {
+            double.TryParse(AppStorage.UserDataStore.Read((string)name), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double count);
+            count += index;
+            AppStorage.UserDataStore.Write((string)name, count.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            return count;
+        }
         private static object OpenDocument(object path)
         {
             int errors = 0, warnings = 0;
