@@ -114,6 +114,25 @@ public class UpdateTests : IDisposable
         Assert.Equal(skipped + 1, Settings.Z_TM2);
     }
 
+    /// <summary>742/743: a PDF batch asks the check once a sheet, so several check workers store their time at once
+    /// (each as the program runs it, on its own thread): no save may fail or leave user.config unreadable.</summary>
+    [Fact]
+    public void CheckThreadsSavingAtOnceAllEndWell()
+    {
+        System.Reflection.MethodInfo check = typeof(AppUpdate.UpdateChecker).GetMethod("CheckThread", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+        Settings.Save();
+        System.Collections.Concurrent.ConcurrentBag<Exception> failed = new System.Collections.Concurrent.ConcurrentBag<Exception>();
+        Thread[] workers = Array.ConvertAll(new int[8], i => new Thread(() =>
+        {
+            try { check.Invoke(null, new object[] { null }); }
+            catch (Exception ex) { failed.Add(ex); }
+        }));
+        Array.ForEach(workers, t => t.Start());
+        Array.ForEach(workers, t => t.Join());
+        Settings.Save();
+        Assert.Empty(failed);
+    }
+
     [Fact]
     public void VersionComparisonAnswersUpdateNoneOrMinimum()
     {

@@ -189,7 +189,9 @@ namespace AppUpdate
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SaveSettings(object c)
         {
-            ((System.Configuration.SettingsBase)c).Save();
+            // The check's worker threads and the window save the one shared instance: one save at a time, as two at
+            // once fail on user.config and leave it empty.
+            lock (c) ((System.Configuration.SettingsBase)c).Save();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void StartThread(object c, object d)
