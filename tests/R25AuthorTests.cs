@@ -82,6 +82,18 @@ public class R25AuthorTests : IDisposable
         Assert.Equal("a.sldprt: done", Field<AuthorPanelTools.ProgressDialog>(form, "progressDialog").OutputTextBox.Text);
     }
 
+    /// <summary>The property name is the one kept in the settings file (settings.xml, under the member's name).</summary>
+    [Fact]
+    public void AddAuthor_names_the_property_as_the_settings_file_keeps_it()
+    {
+        SettingsStore.SettingsManager.SaveSetting("bAutoAddAuthorPPTName", "Writer", true);
+        var part = OpenPart("c.sldprt");
+        Form form = (Form)AppMonitor.FindOrCreateForm(922, false);
+        Field<TextBox>(form, "nameTextBox").Text = "Alice";
+        Field<Button>(form, "addButton").PerformClick();
+        Assert.Equal("Alice", Property(part.Extension.get_CustomPropertyManager(""), "Writer"));
+    }
+
     [Fact]
     public void AddAuthor_does_nothing_without_an_author_or_without_the_property_name()
     {

@@ -8,7 +8,7 @@ namespace AppStorage
     internal static partial class UserDataStore
     {
         internal static bool bAfterUpdate;
-        internal static string bAutoAddAuthorPPTName = "";
+        internal static string bAutoAddAuthorPPTName { get => Read("bAutoAddAuthorPPTName"); set => Write("bAutoAddAuthorPPTName", value); }
         internal static string bAutoAddAuthorPPTValue = "";
         internal static string strLibPath = "";
         internal static string EmptyValue = "";
