@@ -152,6 +152,16 @@ public class R3BTests : IDisposable
         System.IO.File.Delete(path);
     }
 
+    /// <summary>Each matching row applies in turn to the note's text as the rows before it left it.</summary>
+    [Fact]
+    public void DrawingSheetForm_AppliesEachMatchingRowInTurn()
+    {
+        DrawingDocument drawing = ActiveDrawing("/tmp/r3b-turn.slddrw");
+        drawing.Sheets[1].SheetView.Notes[0].SetText("STEEL PLATE");
+        RunSheetNotes(new[] { new[] { "STEEL", "S355" }, new[] { "PLATE", "PL" } }, false);
+        Assert.Equal(new[] { "S355 PL" }, Texts(drawing.Sheets[1].SheetView));
+    }
+
     [Fact]
     public void DrawingSheetForm_ExactMatchOptionsAndNoDrawing()
     {

@@ -140,8 +140,8 @@ namespace DrawingSheetForms
         /// The run on one drawing (as NoteExportForm.ProcessDrawing does it): on each sheet the sheet's own notes get the
         /// grid's replacements, template notes (owner type 2, reached while the template is edited) with the second
         /// option, the others with the first; a whole-text match with the radio option, else each occurrence. Each key
-        /// is tried on the text read before the key loop. A changed drawing is saved; each sheet and each changed key is
-        /// written to the exporter.
+        /// is tried on the text as the keys before it left it. A changed drawing is saved; each sheet and each changed
+        /// key is written to the exporter.
         /// </summary>
         private string CanHandleMenuItem(ModelDoc2 model, bool single)
         {
@@ -159,8 +159,6 @@ namespace DrawingSheetForms
                 View view = (View)drawing.GetFirstView();
                 for (Note note = (Note)view.GetFirstNote(); note != null; note = (Note)note.GetNext())
                 {
-                    string text = note.GetText();
-                    string linkedText = note.PropertyLinkedText;
                     bool templateNote = GetAnnotationOwnerType(note.GetAnnotation()) == 2;
                     if (templateNote ? !secondOptionChecked : !firstOptionChecked)
                     {
@@ -168,6 +166,8 @@ namespace DrawingSheetForms
                     }
                     foreach (KeyValuePair<string, string> pair in replacements)
                     {
+                        string text = note.GetText();
+                        string linkedText = note.PropertyLinkedText;
                         bool changed = false;
                         if (radioOptionChecked)
                         {
