@@ -57,6 +57,37 @@ public class R24CoilTests : IDisposable
         Assert.Equal(9.0, Convert.ToDouble(grid.Rows[1].Cells["S307168"].Value));
     }
 
+    /// <summary>391 as 146 opens it (modal): the picked table, chosen with Select, is loaded into the grid. Nothing in
+    /// any file fills the picker's list, so the test puts the table's path in it.</summary>
+    [Fact]
+    public void Import_loads_the_table_chosen_with_Select_in_the_list_picker()
+    {
+        Form form = Open();
+        DataGridView grid = Field<DataGridView>(form, "gridView");
+        System.Data.DataTable table = new System.Data.DataTable("Coil");
+        foreach (DataGridViewColumn column in grid.Columns) table.Columns.Add(column.Name);
+        table.Rows.Add("0", "5", "0", "20", "0", "");
+        table.Rows.Add("50", "5", "10", "30", "0", "");
+        string file = Path.Combine(Path.GetTempPath(), "r24-coil-" + Guid.NewGuid().ToString("N") + ".xml");
+        table.WriteXml(file, System.Data.XmlWriteMode.WriteSchema);
+        using (Timer picker = new Timer { Interval = 200 })
+        {
+            picker.Tick += (s, e) =>
+            {
+                ToolbarApp.ListPickerForm dialog = Application.OpenForms.OfType<ToolbarApp.ListPickerForm>().FirstOrDefault();
+                if (dialog == null || !dialog.Visible) return;
+                picker.Stop();
+                ListBox list = (ListBox)typeof(ToolbarApp.ListPickerForm).GetField("itemListBox", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+                list.SelectedIndex = list.Items.Add(file);
+                ((Button)dialog.AcceptButton).PerformClick();
+            };
+            picker.Start();
+            ((Button)Field<object>(form, "control1")).PerformClick();
+        }
+        File.Delete(file);
+        Assert.Equal("30", grid.Rows[1].Cells[3].Value);
+    }
+
     [Fact]
     public void Bend_mode_splits_the_bend_over_the_segments_by_length_and_locks_the_bend_column()
     {

@@ -19,6 +19,7 @@ namespace ToolbarApp
 			Button select = new Button { Text = (string)textValue3, Location = new Point(156, 248), Size = new Size(75, 25),
 				Anchor = AnchorStyles.Bottom | AnchorStyles.Right, UseVisualStyleBackColor = true };
 			select.Click += SelectButton_Click;
+			SetDialogResult(select, DialogResult.OK);
 			firstControl = select;
 			Button close = new Button { Text = (string)textValue4, Location = new Point(237, 248), Size = new Size(75, 25),
 				Anchor = AnchorStyles.Bottom | AnchorStyles.Right, UseVisualStyleBackColor = true };
