@@ -294,6 +294,20 @@ public class R22Tests : IDisposable
         }
     }
 
+    /// <summary>A value typed on the option page is stored on closing and restored by the next page.</summary>
+    [Fact]
+    public void OptionPage_keeps_a_typed_value_for_the_next_time()
+    {
+        var page = (DrawingExport.DrawingExportForm)AppMonitor.FindOrCreateForm(563, false);
+        page.Show();
+        Field<Control>(page, "control21").Text = "12.5";
+        page.Close();
+        page = (DrawingExport.DrawingExportForm)AppMonitor.FindOrCreateForm(563, false);
+        page.Show();
+        Assert.Equal("12.5", Field<Control>(page, "control21").Text);
+        page.Close();
+    }
+
     [Fact]
     public void OptionPage_places_the_second_of_two_tall_views_beside_the_first_and_aligns_it()
     {

@@ -180,6 +180,29 @@ public class R52Tests : IDisposable
         return all;
     }
 
+    /// <summary>A folder typed in the options is stored on closing and restored by the next window. The store is the
+    /// machine registry key S123584, which the program reads and writes but does not make (its installer's part).</summary>
+    [Fact]
+    public void DrawingOptions_keep_a_typed_folder_for_the_next_time()
+    {
+        Microsoft.Win32.Registry.LocalMachine.CreateSubKey("S123584").Close();
+        try
+        {
+            var form = (Form)AppMonitor.FindOrCreateForm(581, false);
+            form.Show();
+            Field<TextBox>(form, "control28").Text = "/tmp/r52-out";
+            form.Close();
+            form = (Form)AppMonitor.FindOrCreateForm(581, false);
+            form.Show();
+            Assert.Equal("/tmp/r52-out", Field<TextBox>(form, "control28").Text);
+            form.Close();
+        }
+        finally
+        {
+            Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree("S123584");
+        }
+    }
+
     [Fact]
     public void DrawingOptions_align_puts_two_upright_views_side_by_side_and_leaves_one_alone()
     {

@@ -41,7 +41,20 @@ namespace DrawingExport
 			StartPosition = FormStartPosition.CenterScreen;
 			Text = message10;
 			Load += DrawingExportForm_Load;
+			FormClosing += DrawingExportForm_FormClosing;
 			ResumeLayout(false);
+		}
+
+		// The closing handler (in no file; its twin kXhcqBGxtGRDJAf1eut.DrawingOptionsForm has its place): the controls the
+		// load handler restores are stored, under the same keys.
+		private void DrawingExportForm_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			foreach (Control control in new[] { control12, control15, control36, control13, control11, control14, control16, control10, control21,
+				control22, control24, control23, control25, control26, control18, control19, control20, control28, control29, control32, control33,
+				control35 })
+			{
+				SaveControlValue(control);
+			}
 		}
 	}
 

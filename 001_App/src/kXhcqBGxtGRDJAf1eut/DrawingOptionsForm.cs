@@ -129,6 +129,13 @@ namespace kXhcqBGxtGRDJAf1eut
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void DrawingOptionsForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
+			// The controls the load handler restores are stored, under the same keys.
+			foreach (object control in new object[] { this.control12, this.control15, this.control36, this.control13, this.control11, this.control14, this.control16,
+				this.control10, this.control21, this.control22, this.control24, this.control23, this.control25, this.control26, this.control18, this.control19,
+				this.control20, this.control28, this.control29, this.control32, this.control33, this.control35 })
+			{
+				this.SaveControlSetting((Control)control);
+			}
 		}
 
 		/// <summary>
