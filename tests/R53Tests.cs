@@ -383,6 +383,16 @@ public class R53Tests : IDisposable
         Assert.Equal(rebuilds + 1, drawing.RebuildCount);
     }
 
+    /// <summary>Before any tool has made the shared state table, the run makes it (as TrackedState does) and walks it.</summary>
+    [Fact]
+    public void Property_tool_run_makes_the_state_table_when_no_tool_has_yet()
+    {
+        StateTracking.TrackedState.StateTable = null;
+        Form form = (Form)AppMonitor.FindOrCreateForm(686, false);
+        Field<Button>(form, "control01").PerformClick();
+        Assert.IsType<System.Collections.Hashtable>(StateTracking.TrackedState.StateTable);
+    }
+
     [Fact]
     public void Property_tool_links_open_the_font_colour_and_drawing_dimension_dialogs_and_keep_their_choices()
     {

@@ -347,6 +347,12 @@ namespace SolidWorksFormTools
                 return;
             }
 
+            // The table is made on first use, as TrackedState.GetOrCreateState makes it.
+            if (TrackedState.StateTable == null)
+            {
+                TrackedState.StateTable = new Hashtable();
+            }
+
             foreach (object entry in ((Hashtable)TrackedState.StateTable).Values)
             {
                 // Null values in the table are stepped over so the cast and the check never see
