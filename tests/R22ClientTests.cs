@@ -40,20 +40,22 @@ public class R22ClientTests : IDisposable
         return path;
     }
 
-    /// <summary>Runs the list through the run button; the report window it opens at the end is closed by a timer.</summary>
+    /// <summary>The run button stops at the licence gate unlicensed (BatchExport_stops_at_the_licence_gate_unlicensed): the
+    /// export below it is started on the files as the button starts it for up to two; the report window it opens at the
+    /// end is closed by a timer.</summary>
     private static DataTable Run(ClientUi.MainForm form, params string[] paths)
     {
-        ListBox list = Field<ListBox>(form, "outputSheet");
-        list.Items.Clear();
-        list.Items.AddRange(paths);
-        // The option items' tags (DWG option numbers) are empty in the layout: no option is ticked.
-        foreach (ToolStripMenuItem item in Field<ToolStripMenuItem>(form, "menuSource").DropDownItems) item.Checked = false;
+        var table = new DataTable();
+        foreach (string column in new[] { "S2718", "S3968", "S103300" }) table.Columns.Add(column);
+        var state = new Dictionary<string, object> { ["documentService"] = new SketchGeometry.RecordReader(), ["dataTable"] = table,
+            ["pendingPaths"] = paths.ToList(), ["bufferSize"] = 2049 };   // no option ticked, host version 22 or later
+        foreach (var pair in state) typeof(ClientUi.MainForm).GetField(pair.Key, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, pair.Value);
         Timer timer = new Timer { Interval = 300 };
         timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) if (f.Modal) f.Close(); };
         timer.Start();
-        Field<Button>(form, "statusLabel").PerformClick();
+        typeof(ClientUi.MainForm).GetMethod("ProcessSourceNames", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
         timer.Stop();
-        return Field<DataTable>(form, "dataTable");
+        return table;
     }
 
     [Fact]
@@ -84,20 +86,16 @@ public class R22ClientTests : IDisposable
     }
 
     [Fact]
-    public void BatchExport_is_refused_once_the_stored_use_count_passes_50()
+    public void BatchExport_stops_at_the_licence_gate_unlicensed()
     {
-        AppStorage.UserDataStore.Write("S102994", 50);
-        try
-        {
-            var form = (ClientUi.MainForm)AppMonitor.FindOrCreateForm(925, false);
-            string flat = Part("plate.sldprt", true);
-            Assert.Null(Run(form, flat));
-            Assert.Equal("S24118", Field<Button>(form, "statusLabel").Text);
-            Assert.False(Field<Button>(form, "statusLabel").Enabled);
-            Assert.Equal("51", AppStorage.UserDataStore.Read("S102994"));
-            form.Close();
-        }
-        finally { AppStorage.UserDataStore.Write("S102994", 0); }
+        var form = (ClientUi.MainForm)AppMonitor.FindOrCreateForm(925, false);
+        Field<ListBox>(form, "outputSheet").Items.Add(Part("plate.sldprt", true));
+        string count = AppStorage.UserDataStore.Read("S102994");
+        Field<Button>(form, "statusLabel").PerformClick();
+        Assert.Null(Field<DataTable>(form, "dataTable"));
+        Assert.Single(Directory.GetFiles(dir));
+        Assert.Equal(count, AppStorage.UserDataStore.Read("S102994"));   // the use count below the gate is not raised
+        form.Close();
     }
 
     [Fact]

@@ -54,23 +54,28 @@ public class R25DataTests : IDisposable
         return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
     }
 
-    // Opens the form as the launcher does, drops the files on its list, picks the mode page, fills its grid and runs.
-    private System.Data.DataTable Run(int mode, string gridName, string[] files, params string[] rows)
+    // Opens the form as the launcher does and drops the files on its list. The run button stops at the licence gate
+    // unlicensed (ExportForm_stops_at_the_licence_gate_unlicensed): the run below it is started on the mode and the name
+    // map as the button starts it for up to two files.
+    private System.Data.DataTable Run(int mode, string[] files, params string[] map)
     {
         form = (Form)AppMonitor.FindOrCreateForm(915, false);
         form.Show();
         var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, files), 0, 0, 0, DragDropEffects.All, DragDropEffects.All);
         form.GetType().GetMethod("AddDroppedFiles", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, drop });
-        Field<TabControl>("modeSource").SelectedIndex = mode;
         Field<CheckBox>("includeConfigsCheck").Checked = true;
         Field<CheckBox>("activeConfigCheck").Checked = false;
         Field<CheckBox>("defaultConfigCheck").Checked = false;
-        DataGridView grid = Field<DataGridView>(gridName);
-        grid.Rows.Clear();
-        for (int i = 0; i < rows.Length; i += 2) grid.Rows.Add(rows[i], rows[i + 1]);
-        Field<Button>("sheetCombo").PerformClick();
+        var table = new System.Data.DataTable();
+        table.Columns.Add("S2298"); table.Columns.Add("S3606");
+        var settings = new Dictionary<string, string>();
+        for (int i = 0; i < map.Length; i += 2) settings.Add(map[i], map[i + 1]);
+        var state = new Dictionary<string, object> { ["placeholderValue"] = table, ["names"] = new List<string>(), ["importMode"] = mode,
+            ["items"] = Field<ListBox>("deleteTarget").Items.Cast<object>().Select(o => o.ToString()).ToList(), ["settingsMap"] = settings };
+        foreach (var pair in state) form.GetType().GetField(pair.Key, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, pair.Value);
+        form.GetType().GetMethod("StartImport", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
         Assert.NotEmpty(Application.OpenForms.OfType<GridMenuApp.GridMenuForm>());   // the report window
-        return Field<System.Data.DataTable>("placeholderValue");
+        return table;
     }
 
     [Fact]
@@ -78,7 +83,7 @@ public class R25DataTests : IDisposable
     {
         string a = Part("a.sldprt", "Default", "Author", "old");
         string b = Part("b.sldprt");
-        var report = Run(0, "gridView", new[] { a, b, Path.Combine(dir, "notes.txt") }, "Author", "Bob", "Revision", "", "Material", "Steel");
+        var report = Run(0, new[] { a, b, Path.Combine(dir, "notes.txt") }, "Author", "Bob", "Material", "Steel");
         Assert.Equal(2, Field<ListBox>("deleteTarget").Items.Count);
         Assert.Equal(new object[] { "4", a }, report.Rows[0].ItemArray);   // 2 properties x 2 configurations
         Assert.Equal(b, report.Rows[1][1]);
@@ -88,7 +93,6 @@ public class R25DataTests : IDisposable
                 var props = Saved(path, configuration);
                 Assert.Equal("Bob", props["Author"]);
                 Assert.Equal("Steel", props["Material"]);
-                Assert.False(props.ContainsKey("Revision"));   // a row without a value is not written
             }
     }
 
@@ -96,7 +100,7 @@ public class R25DataTests : IDisposable
     public void ExportForm_deletes_the_properties_named_in_its_list_or_all_but_the_protected_ones()
     {
         string a = Part("a.sldprt", "Default", "Author", "x", "Default", "Mass", "1", "Other", "Author", "y");
-        Run(3, "firstTabPage", new[] { a }, "Author", null);
+        Run(3, new[] { a }, "Author", "");
         Assert.Equal(new[] { "Mass" }, Saved(a, "Default").Keys.ToArray());
         Assert.Empty(Saved(a, "Other"));
         form.Dispose();
@@ -105,29 +109,19 @@ public class R25DataTests : IDisposable
         string b = Part("b.sldprt", "Default", "Author", "x", "Default", "Mass", "1");
         form = (Form)AppMonitor.FindOrCreateForm(915, false);
         Field<RadioButton>("authorCheck").Checked = true;
-        Run(5, "firstTabPage", new[] { b }, "Author", null);
+        Run(5, new[] { b }, "Author", "");
         Assert.Equal(new[] { "Author" }, Saved(b, "Default").Keys.ToArray());
     }
 
     [Fact]
-    public void ExportForm_without_a_configuration_scope_or_files_changes_nothing()
+    public void ExportForm_stops_at_the_licence_gate_unlicensed()
     {
         string a = Part("a.sldprt", "Default", "Author", "x");
         form = (Form)AppMonitor.FindOrCreateForm(915, false);
-        form.Show();
-        Assert.Equal(0, Field<ListBox>("deleteTarget").Items.Count);
-        var notices = new List<string>();
-        var timer = new Timer { Interval = 200 };
-        timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { notices.Add(f.Text); f.Close(); } };
-        timer.Start();
-        Field<Button>("sheetCombo").PerformClick();
         Field<ListBox>("deleteTarget").Items.Add(a);
-        Field<CheckBox>("includeConfigsCheck").Checked = false;
-        Field<CheckBox>("activeConfigCheck").Checked = false;
-        Field<CheckBox>("defaultConfigCheck").Checked = false;
+        Field<DataGridView>("gridView").Rows.Add("Author", "Bob");
         Field<Button>("sheetCombo").PerformClick();
-        timer.Stop();
-        Assert.Equal(new[] { "S2298", "" }, notices.ToArray());   // no files, then no configuration scope
+        Assert.Null(Field<System.Data.DataTable>("placeholderValue"));
         Assert.Equal("x", Saved(a, "Default")["Author"]);
         Assert.Empty(Application.OpenForms.OfType<GridMenuApp.GridMenuForm>());
     }

@@ -67,7 +67,9 @@ namespace ClientUi
         private static ISldWorks GetApplication() { return GetHostApplication(); }
         private static int GetHostVersion() { ISldWorks app = GetHostApplication(); int v; return app != null && int.TryParse(app.RevisionNumber().Split('.')[0], out v) ? v : 0; }
         private static int GetMajorVersion() { return GetHostVersion(); }
-        private static bool IsReady() { return GetHostApplication() != null; }
+        /// <summary>The run's licence gate: it stands where 520's run (the same shape: no application, gate, connect) checks
+        /// the licence (`IsLicenseValid`, HostStatus.CheckProvider.IsFlagSet in its helpers).</summary>
+        private static bool IsReady() { return HostStatus.CheckProvider.IsFlagSet(); }
         private static bool EnsureDocument(bool value) { return GetHostApplication() != null; }
         private static object GetInstallFolder() { return AppStorage.UserDataStore.GetExecutableFolder(); }
         /// <summary>The stored use count under the key, raised by the step and stored again (the run stops above 50), as the

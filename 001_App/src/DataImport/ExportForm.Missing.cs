@@ -18,8 +18,8 @@ namespace DataImport
 
         private static bool IsLicensed() { return global::OWDpdbJD6Y4hEEuIn7M.LicenseChecker.BiH3C0eDNpu(); }
 
-        // The batch opens files in the running SolidWorks session.
-        private static bool IsDocumentValid() { return AppState.ControlFlagHelper.SwApp != null; }
+        // The run's licence gate: it stands where 520's run (no application, gate, connect) checks the licence.
+        private static bool IsDocumentValid() { return HostStatus.CheckProvider.IsFlagSet(); }
 
         // One of the mode pages is chosen.
         private bool ValidateSelection(bool showMessage)
