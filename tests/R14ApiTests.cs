@@ -58,14 +58,24 @@ public class R14ApiTests : IDisposable
         return form;
     }
 
-    /// <summary>Clicks Export and waits for the worker (starting clear of the tool's second-divisible-by-6 exit).</summary>
+    /// <summary>Starts the export as Export does past its licence gate (Export_stops_at_the_licence_gate_unlicensed) and waits
+    /// for the worker (starting clear of the tool's second-divisible-by-6 exit).</summary>
     static DataTable Run(ApiBridge.MainForm form)
     {
         while (DateTime.Now.Second % 6 == 0 || DateTime.Now.Second % 6 == 5) Thread.Sleep(50);
-        Field<Button>(form, "Holder167").PerformClick();
+        Call(form, "StartExport");
         var worker = Field<System.ComponentModel.BackgroundWorker>(form, "Holder164");
         for (int i = 0; i < 500 && (worker.IsBusy || !Field<Button>(form, "Holder167").Enabled); i++) { Application.DoEvents(); Thread.Sleep(10); }
         return Field<DataTable>(form, "Holder084");
+    }
+
+    [Fact]
+    public void Export_stops_at_the_licence_gate_unlicensed()
+    {
+        var form = Open(Part("a.sldprt"));
+        Field<Button>(form, "Holder167").PerformClick();
+        Assert.False(Field<System.ComponentModel.BackgroundWorker>(form, "Holder164").IsBusy);
+        Assert.Empty(Directory.GetFiles(Path.Combine(folder, "out")));
     }
 
     [Fact]

@@ -99,8 +99,14 @@ namespace ApiBridge
             return ((IPartDoc)part).ExportToDWG2((string)filePath, (string)modelName, action, single, alignment, flipX, flipY, options, views);
         }
 
-        /// <summary>Start: takes the listed files into the export list and runs the batch on the worker.</summary>
+        /// <summary>Start: the run stands behind the licence check (the first commit holds this form's licence helpers, which
+        /// only the run could call; the other build of this tool, ClientUi 925, checks the licence in the same place).</summary>
         private void enXxeJ5YAN(object sender, EventArgs e)
+        {
+            if (HostStatus.CheckProvider.IsFlagSet()) StartExport();
+        }
+        /// <summary>Takes the listed files into the export list and runs the batch on the worker.</summary>
+        private void StartExport()
         {
             if (Holder164.IsBusy) return;
             uf7uEeclW6 = new List<string>();
