@@ -62,36 +62,34 @@ public class Addin3Tests : IDisposable
         Assert.Empty(Addin.OpenDocs);
     }
 
+    /// <summary>Opens the model with its drawing "<stem>S488" beside it (a hidden text) and saves it under the target name,
+    /// answering the add-in's prompt; returns the prompt's text.</summary>
+    private string SaveAsWithDrawing(string model, string target, DialogResult answer)
+    {
+        MakeFile(model);
+        File.WriteAllText(Path.Combine(dir, Path.GetFileNameWithoutExtension(model) + "S488"), "<document type='3' />");
+        host.Connect();
+        SwDocument document = host.Open(Path.Combine(dir, model));
+        string prompt = null;
+        using (Timer watch = WatchDialogs(text => prompt = text, answer))
+        {
+            Assert.True(host.SaveAs(document, Path.Combine(dir, target)));
+        }
+        return prompt;
+    }
+
     [Fact]
     public void SaveAsOfAPartAnsweredYesSavesItsDrawingUnderTheNewName()
     {
-        // The drawing is "<name>S488" beside the part; it follows when the new name ends with "S506" (hidden texts).
-        MakeFile("a.sldprt");
-        File.WriteAllText(Path.Combine(dir, "aS488"), "<document type='3' />");
-        host.Connect();
-        SwDocument part = host.Open(Path.Combine(dir, "a.sldprt"));
-        string prompt = null;
-        using (Timer watch = WatchDialogs(text => prompt = text, DialogResult.Yes))
-        {
-            Assert.True(host.SaveAs(part, Path.Combine(dir, "b.S506")));
-        }
-        Assert.NotNull(prompt);
+        // The drawing follows when the new name ends with "S506" (a hidden text).
+        Assert.NotNull(SaveAsWithDrawing("a.sldprt", "b.S506", DialogResult.Yes));
         Assert.True(File.Exists(Path.Combine(dir, "bS488")));
     }
 
     [Fact]
     public void SaveAsOfAnAssemblyAnsweredNoLeavesItsDrawing()
     {
-        MakeFile("c.sldasm");
-        File.WriteAllText(Path.Combine(dir, "cS488"), "<document type='3' />");
-        host.Connect();
-        SwDocument assembly = host.Open(Path.Combine(dir, "c.sldasm"));
-        string prompt = null;
-        using (Timer watch = WatchDialogs(text => prompt = text, DialogResult.No))
-        {
-            Assert.True(host.SaveAs(assembly, Path.Combine(dir, "d.s524")));
-        }
-        Assert.NotNull(prompt);
+        Assert.NotNull(SaveAsWithDrawing("c.sldasm", "d.s524", DialogResult.No));
         Assert.True(File.Exists(Path.Combine(dir, "d.s524")));
         Assert.False(File.Exists(Path.Combine(dir, "dS488")));
     }
