@@ -110,6 +110,20 @@ public class Addin2Tests : IDisposable
     }
 
     [Fact]
+    public void AMappedCommandItemOpensNothingOnceTheStoredTrialHasExpired()
+    {
+        host.Connect();
+        host.Open(MakeFile("a.sldprt"));
+        AppStorage.UserDataStore.SetFlag0(true);
+        try
+        {
+            Assert.True(host.Click("焊件切割清单"));   // tag 4: form 964, as the launcher's buttons refuse
+            Assert.Empty(Application.OpenForms.OfType<SolidWorksToolbar2.DrawingConversionForm>());
+        }
+        finally { AppStorage.UserDataStore.SetFlag0(false); }
+    }
+
+    [Fact]
     public void SaveAsOfAPartAnsweredYesSavesItsDrawingUnderTheNewNameWithTheReferenceRepointed()
     {
         // The part handler's drawing extension is the literal ".SLCBOX"; the stand-in types documents by extension, so

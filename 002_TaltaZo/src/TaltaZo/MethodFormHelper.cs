@@ -37,11 +37,12 @@ namespace TaltaZo
             { 32, 32 },     // hole features on a body
         };
 
-        /// <summary>The suite's form of the tag's tool (shown, or brought forward when open); null for any other tag.</summary>
+        /// <summary>The suite's form of the tag's tool (shown, or brought forward when open); null for any other tag, and
+        /// for every tag once the trial has run out (the launcher's own check).</summary>
         internal static object GetOneMethodFormKY(int tag, bool fromMenu)
         {
             int id;
-            return ToolIds.TryGetValue(tag, out id) ? ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(id, fromMenu) : null;
+            return ToolIds.TryGetValue(tag, out id) && !new MaterialModels.ElapsedTimer().IsTimeoutExpired() ? ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(id, fromMenu) : null;
         }
     }
 
