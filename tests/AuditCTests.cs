@@ -1,7 +1,7 @@
 // Audit C: jobs of issues 25, 32 and 34 that had no test: FileExplorer's report, column-settings and export buttons
 // (id 286), the reference collector behind the renamer's include-components box
 // (SolidWorksAssemblyTools.AssemblyReferenceCollector, id 41) and the OK/Cancel options dialog
-// elXKkhKBQMRf6urTLvd.OptionsDialog that ModelDocToolbar (id 601) opens from its browse link.
+// WeldmentTools.WeldmentForm(3) that ModelDocToolbar (id 601) opens from its browse link.
 using System;
 using System.IO;
 using System.Linq;
@@ -103,8 +103,9 @@ public class AuditCTests : IDisposable
         }
     }
 
-    // ModelDocToolbar.ToolbarForm (id 601): its browse link opens the OK/Cancel options dialog; Cancel keeps the path box,
-    // OK hands the dialog's result text on (empty: the first commit's dialog fills no value).
+    // ModelDocToolbar.ToolbarForm (id 601): its browse link opens the options dialog WeldmentTools.WeldmentForm(3);
+    // Cancel keeps the path box; OK after an option is ticked puts the dialog's result text (the ticked option's label,
+    // a placeholder) in the path box and hands it to the log.
     [Fact]
     public void Model_toolbar_browse_dialog_cancel_keeps_the_path_and_ok_hands_on_its_result()
     {
@@ -117,24 +118,28 @@ public class AuditCTests : IDisposable
             Application.DoEvents();
             Control pathBox = Field<Control>(form, "pathBox");
             Assert.Equal(part.GetPathName(), pathBox.Text);
-            foreach (string button in new[] { "cancelButton", "okButton" })
+            foreach (bool ok in new[] { false, true })
             {
                 bool shown = false;
                 Timer answer = new Timer { Interval = 200 };
                 answer.Tick += (s, e) =>
                 {
-                    foreach (elXKkhKBQMRf6urTLvd.OptionsDialog dialog in Application.OpenForms.OfType<elXKkhKBQMRf6urTLvd.OptionsDialog>().ToList())
+                    foreach (WeldmentTools.WeldmentForm dialog in Application.OpenForms.OfType<WeldmentTools.WeldmentForm>().Where(d => d.Visible).ToList())
                     {
                         shown = true;
-                        Field<Button>(dialog, button).PerformClick();
+                        CheckBox option = (CheckBox)Field<GroupBox>(dialog, "optionsGroupBox").Controls["option0"];
+                        option.Checked = true;
+                        typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(option, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                        ((Button)(ok ? dialog.AcceptButton : dialog.CancelButton)).PerformClick();
                     }
                 };
                 answer.Start();
                 Call(form, "BrowseLink_LinkClicked", null, null);
                 answer.Stop();
                 Assert.True(shown);
-                Assert.Equal(button == "okButton" ? "" : part.GetPathName(), pathBox.Text);
+                Assert.Equal(ok ? "S30286" : part.GetPathName(), pathBox.Text);
             }
+            Assert.Equal("S30286" + Environment.NewLine, Field<Control>(form, "LogBox").Text);
         }
     }
 }

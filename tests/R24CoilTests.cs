@@ -57,10 +57,10 @@ public class R24CoilTests : IDisposable
         Assert.Equal(9.0, Convert.ToDouble(grid.Rows[1].Cells["S307168"].Value));
     }
 
-    /// <summary>391 as 146 opens it (modal): the picked table, chosen with Select, is loaded into the grid. Nothing in
-    /// any file fills the picker's list, so the test puts the table's path in it.</summary>
+    /// <summary>391 as 146 opens it (modal): the picker lists the coil tables there are (the user's kept table, data
+    /// folder + S227372); the one chosen with Select is loaded into the grid.</summary>
     [Fact]
-    public void Import_loads_the_table_chosen_with_Select_in_the_list_picker()
+    public void Import_lists_the_kept_table_in_the_list_picker_and_loads_the_one_chosen_with_Select()
     {
         Form form = Open();
         DataGridView grid = Field<DataGridView>(form, "gridView");
@@ -68,8 +68,9 @@ public class R24CoilTests : IDisposable
         foreach (DataGridViewColumn column in grid.Columns) table.Columns.Add(column.Name);
         table.Rows.Add("0", "5", "0", "20", "0", "");
         table.Rows.Add("50", "5", "10", "30", "0", "");
-        string file = Path.Combine(Path.GetTempPath(), "r24-coil-" + Guid.NewGuid().ToString("N") + ".xml");
+        string file = AppStorage.UserDataStore.GetDataFilePath() + "S227372";
         table.WriteXml(file, System.Data.XmlWriteMode.WriteSchema);
+        object[] listed = null;
         using (Timer picker = new Timer { Interval = 200 })
         {
             picker.Tick += (s, e) =>
@@ -78,13 +79,14 @@ public class R24CoilTests : IDisposable
                 if (dialog == null || !dialog.Visible) return;
                 picker.Stop();
                 ListBox list = (ListBox)typeof(ToolbarApp.ListPickerForm).GetField("itemListBox", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
-                list.SelectedIndex = list.Items.Add(file);
-                ((Button)dialog.AcceptButton).PerformClick();
+                listed = list.Items.Cast<object>().ToArray();
+                list.SelectedIndex = Array.IndexOf(listed, file);
+                ((Button)(list.SelectedIndex < 0 ? dialog.CancelButton : dialog.AcceptButton)).PerformClick();
             };
             picker.Start();
             ((Button)Field<object>(form, "control1")).PerformClick();
         }
-        File.Delete(file);
+        Assert.Equal(new object[] { file }, listed);
         Assert.Equal("30", grid.Rows[1].Cells[3].Value);
     }
 

@@ -109,7 +109,7 @@ namespace ModelDocToolbar
 		private string lastText = "";
 		private object stateItem3;
 		private bool pressOnce = true;
-		private elXKkhKBQMRf6urTLvd.OptionsDialog lastDialog;
+		private WeldmentTools.WeldmentForm lastDialog;
 		private int pnlStartLeft;
 		private int pnlStartTop;
 
@@ -220,7 +220,7 @@ namespace ModelDocToolbar
 
 		private void BrowseLink_LinkClicked(System.Object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			elXKkhKBQMRf6urTLvd.OptionsDialog dialog = new elXKkhKBQMRf6urTLvd.OptionsDialog(3);
+			WeldmentTools.WeldmentForm dialog = new WeldmentTools.WeldmentForm(3);
 			dialog.TopMost = true;
 			// Opens the dialog at the right edge of this form.
 			dialog.Left = this.Left + this.Width;
@@ -230,7 +230,7 @@ namespace ModelDocToolbar
 				return;
 			}
 			this.pathBox.Text = (string)dialog.GetResultText();
-			this.lastDialog = new elXKkhKBQMRf6urTLvd.OptionsDialog(3);
+			this.lastDialog = new WeldmentTools.WeldmentForm(3);
 			this.RunDialog();
 		}
 

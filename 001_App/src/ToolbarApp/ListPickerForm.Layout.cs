@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -42,6 +43,16 @@ namespace ToolbarApp
 		private void MainForm_Load(object c, EventArgs d)
 		{
 			BindControlEvent(this, windowSettingsKey);
+			// The coil tables there are: the one beside the program and the one kept in the user's data folder.
+			List<string> entries = new List<string>();
+			foreach (string path in new[] { DataFolderPath(), ConfigFilePath() })
+			{
+				if (FileExists(path))
+				{
+					entries.Add(path);
+				}
+			}
+			AddItems(GetListItems(itemListBox), ToStringArray(entries));
 		}
 	}
 }

@@ -70,15 +70,3 @@ namespace AppHelpers
         internal static void SetEnabled(object form, bool value) { ProcessMonitor.Utilities.AppMonitor.SetEnabledState(form, value); }
     }
 }
-
-namespace elXKkhKBQMRf6urTLvd
-{
-    internal partial class OptionsDialog
-    {
-        /// <summary>The dialog as the model toolbar opens it (mode 3: pick a path).</summary>
-        internal OptionsDialog(int mode) : this(null, null) { }
-
-        /// <summary>The value chosen in the dialog, as text.</summary>
-        internal object GetResultText() { return System.Convert.ToString(SelectedValue); }
-    }
-}
