@@ -141,6 +141,7 @@ public class R22BatchTests : IDisposable
         ClickClosingDialogs(Field<Button>(form, "drawingButton"));
         string drawing = File.ReadAllText(Path.Combine(dir, "bracket.slddrw"));
         Assert.Contains("flatPattern", drawing);
+        Assert.Equal(new[] { "bracket.sldprt: done" }, Field<AuthorPanelTools.ProgressDialog>(form, "progressDialog").OutputTextBox.Lines);
     }
 
     [Fact]
@@ -151,6 +152,7 @@ public class R22BatchTests : IDisposable
         ClickClosingDialogs(Field<Button>(form, "dwgButton"));
         ClickClosingDialogs(Field<Button>(form, "drawingButton"));
         Assert.Single(Directory.GetFiles(dir));
+        Assert.Equal(new[] { "Plate.slddrw: S184828" }, Field<AuthorPanelTools.ProgressDialog>(form, "progressDialog").OutputTextBox.Lines);
     }
 
     [Fact]

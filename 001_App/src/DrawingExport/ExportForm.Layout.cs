@@ -1,13 +1,14 @@
 // Layout of DrawingExport.ExportForm (no file held it), written from the fields' uses and the handlers: three option
 // pages (tabs) whose controls are saved under three keys, the mode radios with their panels (feature check boxes on the
 // second), the layout / dimension / weldment text boxes with the dialogs that fill them, the links, the progress host,
-// and the two run buttons whose handler (in no file) is written here: DWG/DXF export of the active part, or a
-// flat-pattern drawing of it (inferred from the two run methods the form holds).
+// and the two run buttons whose handler (in no file) is written here: through the progress panel, DWG/DXF export of the
+// active part, or a flat-pattern drawing of it (inferred from the two run methods the form holds).
 using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using App.Layout;
+using AuthorPanelTools;
 using DrawingNotes;
 using SolidWorks.Interop.sldworks;
 
@@ -99,11 +100,11 @@ namespace DrawingExport
             dwgButton = new Button { Text = T(68942), Location = new Point(250, 336), Size = new Size(100, 26) };
             drawingButton = new Button { Text = T(184532), Location = new Point(356, 336), Size = new Size(100, 26) };
             dwgButton.Click += OnRunClicked; drawingButton.Click += OnRunClicked;
-            Panel host = new Panel { Location = new Point(4, 368), Size = new Size(452, 120) };
+            Panel host = new Panel { Location = new Point(4, 368), Size = new Size(452, 132) };
             host.Click += OnPanelClick;
             progressHost = host;
             Controls.AddRange(new Control[] { tabs, help, setup, info, dwgButton, drawingButton, host });
-            ClientSize = new Size(460, 492);
+            ClientSize = new Size(460, 504);
             Text = T(184776);
             Load += RunExport;
             FormClosing += OnFormClosing;
@@ -112,21 +113,27 @@ namespace DrawingExport
         private static string T(int id) { return (string)LookupResource(id); }
 
         /// <summary>
-        /// Runs on the active part: the DWG button exports it to DWG/DXF, the drawing button makes its flat-pattern drawing
-        /// (next to the part, with the template of page three and the options of page two). Inferred: no file held it.
+        /// A new log for each run; the progress panel runs the button's step on its document (the active one: the panel is
+        /// built with mode 1) and writes its row. The DWG button exports the part to DWG/DXF, the drawing button makes its
+        /// flat-pattern drawing (next to the part, with the template of page three and the options of page two).
+        /// Inferred: no file held it.
         /// </summary>
         private void OnRunClicked(object sender, EventArgs e)
         {
-            ModelDoc2 model = (ModelDoc2)((ISldWorks)GetSolidWorksApp()).ActiveDoc;
-            if (model == null || model.GetType() != (int)SolidWorks.Interop.swconst.swDocumentTypes_e.swDocPART)
+            slideExporter = new PptExport.SlideExporter();
+            ((ProgressDialog)progressDialog).Run(slideExporter, (Button)sender, new ProgressDialog.ActionKind((model, single) => RunOnPart(model, sender == dwgButton)), null);
+        }
+
+        private string RunOnPart(ModelDoc2 model, bool toDwg)
+        {
+            if (model.GetType() != (int)SolidWorks.Interop.swconst.swDocumentTypes_e.swDocPART)
             {
-                MessageBox.Show(T(184828));
-                return;
+                return T(184828);
             }
-            if (sender == dwgButton)
+            if (toDwg)
             {
                 ExportActivePartToDwg();
-                return;
+                return "";
             }
             NoteBendHelper helper = (NoteBendHelper)noteBendHelper;
             helper.Label = ((Control)thirdPageControl5).Text;
@@ -135,6 +142,7 @@ namespace DrawingExport
             helper.IsAlternateEnabled = ((CheckBox)customOptionControl1).Checked && !((RadioButton)defaultModeRadioButton).Checked;
             CollectSelectedFeatures();
             CreateFlatPatternDrawing(model, Path.ChangeExtension(model.GetPathName(), ".slddrw"));
+            return "";
         }
     }
 }
