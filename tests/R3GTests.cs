@@ -400,13 +400,24 @@ public class R3GTests : IDisposable
         Assert.Equal(2, grid.Rows.Count);
     }
 
+    /// <summary>A stand-in part saved in the folder, dated 2000 so that a later save shows.</summary>
+    private string Part(string name)
+    {
+        SolidWorks.Interop.sldworks.SldWorksApplication app = new SolidWorks.Interop.sldworks.SldWorksApplication();
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        string path = Path.Combine(folder, name);
+        new SolidWorks.Interop.sldworks.PartDocument(app, path).Save();
+        File.SetLastWriteTime(path, new DateTime(2000, 1, 1));
+        return path;
+    }
+
     [Fact]
     public void File_drop_tool_removes_selected_entries_with_delete_and_shows_its_run_panel_on_the_folder_button()
     {
         Form form = Open(287);
         ListBox list = Field<ListBox>(form, "listBoxFiles");
         list.Items.Clear();
-        list.Items.AddRange(new object[] { Touch("a.sldprt"), Touch("b.sldprt") });
+        list.Items.AddRange(new object[] { Part("a.sldprt"), Part("b.sldprt") });
         list.SelectedIndex = 0;
         Call(form, "OnListKeyDown", list, new KeyEventArgs(Keys.Delete));
         Assert.Equal(new object[] { Path.Combine(folder, "b.sldprt") }, list.Items.Cast<object>().ToArray());
@@ -419,6 +430,21 @@ public class R3GTests : IDisposable
         Field<Button>(form, "control1").PerformClick();
         Assert.Equal(new object[] { Path.Combine(folder, "b.sldprt") }, list.Items.Cast<object>().ToArray());
         Assert.Single(Field<Panel>(form, "progressHost").Controls.Cast<Control>());
+    }
+
+    /// <summary>The folder button hands the list (read back from its stored list: the drop filter compares with hidden
+    /// texts) to the progress panel and runs the save on each file: one panel line and one log row per document, each saved.</summary>
+    [Fact]
+    public void File_drop_tool_folder_button_saves_each_listed_document_through_its_progress_panel()
+    {
+        string[] paths = { Part("a.sldprt"), Part("b.sldprt") };
+        SettingsStore.SettingsManager.SaveSettingValue("S232480", string.Join("\u2234", paths), true);
+        Form form = Open(287);
+        Field<Button>(form, "control1").PerformClick();
+        Assert.Equal(new[] { "a.sldprt: done", "b.sldprt: done" }, Field<AuthorPanelTools.ProgressDialog>(form, "progressDialog").OutputTextBox.Lines);
+        PptExport.SlideExporter log = Field<PptExport.SlideExporter>(form, "control8");
+        Assert.Equal(paths, ((System.Data.DataTable)log.PageTable).Rows.Cast<System.Data.DataRow>().Select(row => (string)row[(string)log.CaptionText]));
+        Assert.All(paths, path => Assert.True(File.GetLastWriteTime(path).Year > 2000));
     }
 
     [Fact]

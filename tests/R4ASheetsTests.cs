@@ -137,4 +137,43 @@ public class R4ASheetsTests
             form.Close();
         }
     }
+
+    /// <summary>971's run over two listed drawings: each is activated, logged with its sheets' size names (placeholders: A4 S374910, A3 S374918), rebuilt and
+    /// saved as a PDF with its export data beside it (the stand-in writes the drawing's XML); one panel line each.</summary>
+    [Fact]
+    public void Forms3Settings_RunSavesEachListedDrawingAsAPdfBesideIt_AndLogsItsSheetSizes()
+    {
+        SldWorksApplication app = new SldWorksApplication();
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "r4as-" + Guid.NewGuid().ToString("N"))).FullName;
+        string[] paths = { Path.Combine(dir, "a.slddrw"), Path.Combine(dir, "b.slddrw") };
+        foreach (string path in paths)
+        {
+            DrawingDocument drawing = new DrawingDocument(app, path);
+            drawing.CurrentSheet.Name = "Sheet1";
+            drawing.CurrentSheet.Width = 0.297;
+            drawing.CurrentSheet.Height = 0.21;
+            drawing.AddSheet("Sheet2");
+            drawing.Save();
+        }
+        swtoolbar.Properties.Settings.Default.KY_UpdateDistance = 1;
+        swtoolbar.Properties.Settings.Default.KY_UpdateLastCheckTime = DateTime.Now;
+        using (Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(971, false))
+        {
+            form.Show();
+            Application.DoEvents();
+            AuthorPanelTools.ProgressDialog panel = (AuthorPanelTools.ProgressDialog)Field<object>(form, "progressDialog");
+            panel.AddFiles(paths);
+            form.Controls.OfType<Button>().Single(b => b.Name == "runButton").PerformClick();
+            Assert.Equal(new[] { "a.slddrw: done", "b.slddrw: done" }, panel.OutputTextBox.Lines);
+            Assert.Equal("3", System.Xml.Linq.XElement.Load(Path.Combine(dir, "b.pdf")).Attribute("type").Value);
+            PptExport.SlideExporter log = (PptExport.SlideExporter)Field<object>(form, "controlG");
+            System.Data.DataTable rows = (System.Data.DataTable)log.PageTable;
+            Assert.Equal(paths[0], rows.Rows[0][(string)log.CaptionText]);
+            Assert.Equal("S374910 S374918", rows.Rows[0][log.LayoutColumn]);
+            Assert.Equal(Path.Combine(dir, "b.pdf"), rows.Rows[1][log.BodyColumn]);
+            form.Close();
+        }
+        Directory.Delete(dir, true);
+    }
 }

@@ -46,6 +46,32 @@ namespace FileDropTool
             form.ResumeLayout(false);
         }
 
+        /// <summary>Hands the list's files to the progress panel as the files it runs on.</summary>
+        private void HandListToPanel()
+        {
+            System.Collections.Generic.List<string> files = new System.Collections.Generic.List<string>();
+            for (int i = 0; i < GetListCount(GetListItems(listBoxFiles)); i++)
+            {
+                files.Add((string)GetListItemAt(GetListItems(listBoxFiles), i));
+            }
+            ((AuthorPanelTools.ProgressDialog)progressDialog).AddFiles(files);
+        }
+
+        /// <summary>
+        /// The run on one listed file (in no file; written from the helpers beside InvokeDialogStep): behind the check
+        /// the other panel runs keep, the file starts a log row and its document, found by its path, is saved.
+        /// </summary>
+        private string SaveListedFile(SolidWorks.Interop.sldworks.ModelDoc2 model, bool single)
+        {
+            if (IsSaveSupported())
+            {
+                return "";
+            }
+            SetDialogTitle(control8, model.GetPathName());
+            SaveModelDocument(InvokeSharedCall(model.GetPathName(), ""));
+            return "";
+        }
+
         /// <summary>The list kept by the last closing (saved under listSettingsKey) comes back on opening.</summary>
         private void LoadSettings()
         {

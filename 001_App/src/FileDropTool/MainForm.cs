@@ -273,6 +273,10 @@ namespace FileDropTool
             // Setting Parent takes the dialog's content panel out of its previous container and
             // shows it inside progressHost on this form.
             SetParentControl(((AuthorPanelTools.ProgressDialog)progressDialog).ContentPanel, progressHost);
+            // The list's files go to the panel, which runs SaveListedFile on each with a new log.
+            HandListToPanel();
+            control8 = new PptExport.SlideExporter();
+            InvokeDialogStep(progressDialog, control8, sender, new AuthorPanelTools.ProgressDialog.ActionKind(SaveListedFile), null);
         }
 
         private void MainForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)

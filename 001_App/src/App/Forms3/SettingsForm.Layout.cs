@@ -3,6 +3,7 @@
 // host panel the progress panel moves into) and the stored options the constructor reads.
 using System.Drawing;
 using System.Windows.Forms;
+using SolidWorks.Interop.sldworks;
 
 namespace App.Forms3
 {
@@ -34,7 +35,10 @@ namespace App.Forms3
 			settingControl8 = new CheckBox { Name = "settingControl8", Text = (string)text9, AutoSize = true, Checked = option5 };
 			options.Controls.AddRange(new Control[] { (Control)settingControl6, combo, (Control)settingControl8 });
 			hostPanel = new Panel { Name = "hostPanel", Dock = DockStyle.Fill };
+			Button runButton = new Button { Name = "runButton", Text = (string)text10, Dock = DockStyle.Bottom };
+			runButton.Click += RunButton_Click;
 			Controls.Add((Control)hostPanel);
+			Controls.Add(runButton);
 			Controls.Add(options);
 			AutoScaleDimensions = new SizeF(6F, 13F);
 			AutoScaleMode = AutoScaleMode.Font;
@@ -46,6 +50,55 @@ namespace App.Forms3
 			Load += OnFormLoad;
 			ResumeLayout(false);
 			PerformLayout();
+		}
+
+		private void RunButton_Click(object sender, System.EventArgs e)
+		{
+			// A new log for each run; the progress panel walks its documents and runs ExportDocument on each.
+			controlG = new global::PptExport.SlideExporter();
+			RunProgressAction(progressDialog, controlG, sender, new global::AuthorPanelTools.ProgressDialog.ActionKind(ExportDocument), null);
+		}
+
+		/// <summary>
+		/// The run on one document (in no file; written from the helpers beside RunProgressAction): behind the check the
+		/// other panel runs keep, the document is activated and starts a log row with the size name of each sheet of a
+		/// drawing; it is rebuilt, zoomed to fit and saved as a PDF with SheetPdfExporter's export data beside it (a PDF
+		/// of that name deleted first), its path in the row's body. "" when done, else the PDF that was not written.
+		/// </summary>
+		private string ExportDocument(ModelDoc2 model, bool single)
+		{
+			if (CanCloseCurrentSession())
+			{
+				return "";
+			}
+			ActivateDoc(model);
+			AddSlideRow(controlG, model.GetPathName());
+			if (model.GetType() == 3)
+			{
+				DrawingDoc drawing = (DrawingDoc)model;
+				string active = ((Sheet)drawing.GetCurrentSheet()).GetName();
+				System.Collections.Generic.List<string> sizes = new System.Collections.Generic.List<string>();
+				foreach (string name in (string[])drawing.GetSheetNames())
+				{
+					drawing.ActivateSheet(name);
+					sizes.Add(GetSheetSizeName((Sheet)drawing.GetCurrentSheet()));
+				}
+				drawing.ActivateSheet(active);
+				AddSixthCell(controlG, string.Join(" ", sizes));
+			}
+			RebuildModel(model);
+			ZoomToFit(model);
+			object path = System.IO.Path.ChangeExtension(model.GetPathName(), ".pdf");
+			if (FileExists(path))
+			{
+				DeleteFile(path);
+			}
+			if (!RunDocumentAction(new global::SolidWorksDocumentTasks.SolidWorksDocumentHelper(), model, path, CreatePdfExportData(new global::SheetExport.SheetPdfExporter(), model, false, 0)))
+			{
+				return (string)path;
+			}
+			AddBodyCell(controlG, path);
+			return "";
 		}
 	}
 }

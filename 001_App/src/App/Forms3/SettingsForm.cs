@@ -437,6 +437,8 @@ namespace App.Forms3
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object SplitPath(object c) { return global::FileUtilities.FileTools.BuildPathSegments(c); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool RunDocumentAction(object c, object d, object e, object o) { return ((global::SolidWorksDocumentTasks.SolidWorksDocumentHelper)c).ApplyProperty((ModelDoc2)d, (string)e, o); }
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object FormatText(object c, object d, bool e) { return global::ValueComparison.TextFileHelper.FormatTextWithFlag(c, d, e); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void AddSixthCell(object c, object d) { ((global::PptExport.SlideExporter)c).AppendSixthColumn((string)d); }
