@@ -153,17 +153,25 @@ public class R22BatchTests : IDisposable
         Assert.Single(Directory.GetFiles(dir));
     }
 
+    // The panel runs the drawing on each document of its list; a document that is no part gets the refusal text (hidden).
     [Fact]
-    public void FlatPatternExportForm_makes_the_flat_pattern_drawing_and_its_second_format()
+    public void FlatPatternExportForm_makes_the_flat_pattern_drawing_and_its_second_format_of_each_part_in_its_panel()
     {
-        File.WriteAllText(FlatPart(), "<document type='1'><configuration name='Default' /><feature name='Flat-Pattern1' type='FlatPattern' /></document>");
-        int errors = 0, warnings = 0;
-        app.OpenDoc6(FlatPart(), 1, 0, "", ref errors, ref warnings);
+        string sheetMetal = "<document type='1'><configuration name='Default' /><feature name='Flat-Pattern1' type='FlatPattern' /></document>";
+        File.WriteAllText(FlatPart(), sheetMetal);
+        File.WriteAllText(Path.Combine(dir, "cover.sldprt"), sheetMetal);
+        File.WriteAllText(Path.Combine(dir, "frame.sldasm"), "<document type='2'><configuration name='Default' /></document>");
         Form form = (Form)AppMonitor.FindOrCreateForm(928, false);
+        form.Show();
+        var panel = Field<AuthorPanelTools.ProgressDialog>(form, "progressDialog");
+        panel.AddFiles(new[] { FlatPart(), Path.Combine(dir, "cover.sldprt"), Path.Combine(dir, "frame.sldasm") });
         Field<DrawingNotes.NoteBendHelper>(form, "bendHelper").Label = Path.Combine(dir, "a4.drwdot");
         ClickClosingDialogs(Field<Button>(form, "startOtherButton"));
+        Assert.Equal(new[] { "bracket.sldprt: done", "cover.sldprt: done", "frame.sldasm: S29998" }, panel.OutputTextBox.Lines);
         Assert.Contains("flatPattern", File.ReadAllText(Path.Combine(dir, "bracket.slddrw")));
-        Assert.True(File.Exists(Path.Combine(dir, "bracketS4136")));
+        Assert.Contains("flatPattern", File.ReadAllText(Path.Combine(dir, "cover.slddrw")));
+        Assert.True(File.Exists(Path.Combine(dir, "coverS4136")));
+        Assert.False(File.Exists(Path.Combine(dir, "frame.slddrw")));
     }
 
     [Fact]

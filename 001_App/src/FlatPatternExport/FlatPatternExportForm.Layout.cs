@@ -1,8 +1,8 @@
 // Layout of FlatPatternExport.FlatPatternExportForm (no file held it), written from its typed fields and handlers: the
 // saved option controls (SettingControls), the mode radio with its two groups, the dimension / weldment / report texts
 // with the links that fill them, the template and export links, the progress host and the two start buttons; and
-// RunExport (in no file): the flat-pattern drawing of the active part, saved beside it (inferred from
-// CreateFlatPatternDrawing and the options the helper reads).
+// RunExport (in no file): the progress panel runs the flat-pattern drawing of each of its parts, saved beside it
+// (inferred from CreateFlatPatternDrawing and the options the helper reads).
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -61,26 +61,25 @@ namespace FlatPatternExport
             startOtherButton = new Button { Text = caption16, Location = new Point(348, 450), Size = new Size(100, 26) };
             startOtherButton.Click += StartOtherButton_Click;
             layoutControl07 = startButton; layoutControl08 = startOtherButton;
-            progressHost = new Panel { Location = new Point(4, 482), Size = new Size(452, 110) };
+            progressHost = new Panel { Location = new Point(4, 482), Size = new Size(452, 150) };
             layoutControl09 = layoutControl10 = layoutControl11 = layoutControl12 = progressHost;
             Controls.AddRange(boxes);
             Controls.AddRange(new Control[] { groupLabel01, groupValue01, groupLabel03, groupLabel04, groupValue02, modeRadioButton, alternateRadio, modeControl,
                 alternateLabel, alternateControl, dimensionsCheckBox, dimensionsTextBox, reportCheckBox, reportTextBox, weldmentLabel, weldmentTextBox,
                 report, weldment, template, setup, export, startButton, startOtherButton, progressHost });
-            ClientSize = new Size(460, 596);
+            ClientSize = new Size(460, 636);
             Text = caption17;
             Load += OnFormLoad;
             FormClosing += HandleFormClosing;
         }
 
         /// <summary>
-        /// Makes the flat-pattern drawing of the active part next to it, with the form's options (inferred: no file held it).
-        /// The second start button also saves the drawing in the second format.
+        /// Hands the progress panel the flat-pattern drawing of each of its documents, made next to it with the form's
+        /// options (inferred: no file held it). The second start button also saves the drawing in the second format.
         /// </summary>
         private void RunExport()
         {
-            ModelDoc2 model = (ModelDoc2)((ISldWorks)BinderServices.SolidWorksSessionManager.SolidWorksApp).ActiveDoc;
-            if (model == null || model.GetType() != (int)SolidWorks.Interop.swconst.swDocumentTypes_e.swDocPART || ((string)bendHelper.Label ?? "").Length == 0)
+            if (((string)bendHelper.Label ?? "").Length == 0)
             {
                 MessageBox.Show(message01);
                 return;
@@ -89,7 +88,18 @@ namespace FlatPatternExport
             bendHelper.IsAlternateEnabled = !modeRadioButton.Checked;
             bendHelper.SkipValidation = reportCheckBox.Checked;
             bendHelper.IsInitialized = clickedButton == startOtherButton;
+            progressDialog.Run(null, clickedButton, new AuthorPanelTools.ProgressDialog.ActionKind(ExportFlatPattern), null);
+        }
+
+        /// <summary>The run on one document: a part gets its flat-pattern drawing; "" when done, else message01.</summary>
+        private string ExportFlatPattern(ModelDoc2 model, bool single)
+        {
+            if (model.GetType() != (int)SolidWorks.Interop.swconst.swDocumentTypes_e.swDocPART)
+            {
+                return message01;
+            }
             CreateFlatPatternDrawing(model, Path.ChangeExtension(model.GetPathName(), ".slddrw"));
+            return "";
         }
     }
 }
