@@ -201,6 +201,47 @@ public class LauncherTests : IDisposable
     }
 
     [Fact]
+    public void A_fault_in_a_tool_shows_its_message_and_the_launcher_goes_on()
+    {
+        // The program as Program.Main starts it; a click on 900 faults in its Load (it parses a placeholder text).
+        string message = null;
+        int ticks = 0;
+        Timer click = new Timer { Interval = 300 }, user = new Timer { Interval = 300 };
+        click.Tick += (s, e) =>
+        {
+            click.Stop();
+            Invoke(Application.OpenForms.OfType<SolidWorksToolbar2.ToolbarForm>().Last(), "Button_MouseClick", ButtonOf("900"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        };
+        user.Tick += (s, e) =>
+        {
+            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.GetType().Name == "MessageBoxForm");
+            if (box != null)
+            {
+                message = message ?? (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                box.Close();
+            }
+            else if (++ticks > 10)
+            {
+                user.Stop();
+                Application.OpenForms.OfType<SolidWorksToolbar2.ToolbarForm>().Last().Close();
+            }
+        };
+        click.Start();
+        user.Start();
+        try
+        {
+            typeof(swtoolbar.Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+        }
+        finally
+        {
+            Application.ThreadException -= swtoolbar.Program.ShowFault;
+        }
+        Assert.Equal("Input string was not in a correct format.", message);
+        // The launcher ran on until it was closed, and the other windows stay open.
+        Assert.True(form.Visible);
+    }
+
+    [Fact]
     public void The_id_table_opens_nothing_for_an_unknown_id()
     {
         Assert.Null(AppMonitor.FindOrCreateForm(99999, false));

@@ -44,6 +44,21 @@ public class R12Tests : IDisposable
     }
 
     [Fact]
+    public void EachOfferedFitLabelShowsItsOwnLimits()
+    {
+        App.Forms.MainForm form = Lookup("12");
+        // The lookup names its table by the upper-cased fit: a label differing from another in case alone read its table.
+        Label[] labels = ((Control)form.SharedControl).Controls.OfType<Label>().Where(label => label.Name.StartsWith("fit")).ToArray();
+        string[] limits = labels.Select(label =>
+        {
+            LauncherTests.Invoke(form, "OnOptionLabelClick", label, EventArgs.Empty);
+            return form.GetDetailText() + " / " + form.GetStatusText();
+        }).ToArray();
+        Assert.Equal(labels.Length, limits.Distinct().Count());
+        Assert.Equal("S30242" + 0.018.ToString("0.000") + " / S18348", limits[Array.FindIndex(labels, label => label.Text == "H7")]);
+    }
+
+    [Fact]
     public void SizeOnALowerBoundFallsInThePreviousRange()
     {
         App.Forms.MainForm form = Lookup("18");

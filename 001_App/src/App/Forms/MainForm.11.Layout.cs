@@ -11,8 +11,9 @@ namespace App.Forms
 	/// </summary>
 	internal partial class MainForm
 	{
-		/// <summary>The shaft and hole fits offered as labels; a click looks up that fit's limits.</summary>
-		private static readonly string[] FitNames = { "h6", "h7", "h9", "g6", "f7", "js6", "k6", "n6", "p6", "H7", "H8", "G7" };
+		/// <summary>The shaft and hole fits offered as labels; a click looks up that fit's limits. The lookup names its table by
+		/// the upper-cased fit, so no two labels differ in case alone.</summary>
+		private static readonly string[] FitNames = { "h6", "h9", "g6", "f7", "js6", "k6", "n6", "p6", "H7", "H8", "G7" };
 
 		internal MainForm()
 		{
