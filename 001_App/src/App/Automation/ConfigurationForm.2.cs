@@ -13,6 +13,10 @@ namespace App.Automation
 	{
 		private void OnGridCellClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
 		{
+			if (GetCellEventRowIndex(e) < 0)
+			{
+				return;
+			}
 			DataGridViewRow row = (DataGridViewRow)GetRowAt(GetGridRows(gridSource), GetCellEventRowIndex(e));
 			// Rows with no tag do nothing.
 			if (GetBandTag(row) != null)
