@@ -176,7 +176,7 @@ namespace App.ConfigEditor
               {
                 // Only the first free suffix is used; if all 100 are taken, the row is left
                 // unchanged.
-                if (!ContainsColumn(GetColumns(descriptionText), ConcatText(trimmed, index.ToString())))
+                if (!ContainsColumn(GetColumns(lookupContext), ConcatText(trimmed, index.ToString())))
                 {
                   SetDataColumnName(GetColumn(GetColumns(lookupContext), dimensionName), ConcatText(trimmed, index.ToString()));
                   SetRowValue(row, DecodeString(398), ConcatText(trimmed, index.ToString()));
