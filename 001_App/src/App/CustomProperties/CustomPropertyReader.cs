@@ -727,7 +727,7 @@ namespace App.CustomProperties
             List<ConfigHolder> dataLines = new List<ConfigHolder>();
             try
             {
-                int suppression = 0;
+                int suppression = -1;
                 string confName = "";
 
                 // With options given, doc is cast directly, so doc must not be null in this case.
