@@ -63,6 +63,7 @@ namespace App.Dialogs
 		private DataGridView dataGridView;
 		private string selectedColumn = "";
 		private bool optionFlag = true;
+		private bool? optionValue;
 
 		protected override void Dispose(bool disposing)
 		{
@@ -713,6 +714,7 @@ namespace App.Dialogs
 			this.selectedColumn = column;
 			this.optionFlag = flag;
 			this.checkBoxOption.Checked = option;
+			this.optionValue = option;
 		}
 
 		private void MainForm_Load(object sender, EventArgs e)
@@ -736,6 +738,10 @@ namespace App.Dialogs
 			// The target list must be filled before this call so that restored values can match
 			// its items. The same key is used by SaveControls on closing.
 			ArgumentFactory.PathProvider.LoadControls(this.SettingControls, GetResourceString(77498));
+			if (this.optionValue.HasValue)
+			{
+				this.checkBoxOption.Checked = this.optionValue.Value;
+			}
 			// This runs after LoadControls, so the column passed to the constructor wins over any
 			// restored state. Setting comboBoxTarget.Text raises TextChanged, which calls
 			// SelectColumn again with the same text. The second assignment changes nothing, so the
