@@ -299,7 +299,15 @@ namespace App.Forms
 				FocusControl(subtitleControl);
 				return;
 			}
-			ParseDouble(GetControlText(subtitleControl));
+			try
+			{
+				ParseDouble(GetControlText(subtitleControl));
+			}
+			catch (FormatException)
+			{
+				FocusControl(subtitleControl);
+				return;
+			}
 			string tableKey = (string)ConcatStrings(ResolveKey(ToUpperString(GetControlText(titleControl))), LookupString(78486));
 			string columnSuffix = (string)ResolveValue(GetControlText(titleControl));
 			string[] values = LookupRange(tableKey, columnSuffix);
