@@ -12,7 +12,7 @@ namespace App.Forms
 	/// Dialog that looks up a tolerance class's upper and lower limits for a nominal size and shows
 	/// them rounded to the configured decimal places.
 	/// </summary>
-	internal class MainForm : Form
+	internal partial class MainForm : Form
 	{
 		private object control1, control2, control3, control4, control5, control6, control7, control8, control9;
 		private IContainer components;
@@ -136,9 +136,13 @@ namespace App.Forms
 				subtitleBox.Focus();
 				return;
 			}
-			// The result is discarded; this call throws on a non-numeric size before any query
-			// runs.
-			Convert.ToDouble(subtitleBox.Text);
+			// A non-numeric size moves focus to the size box too, before any query runs.
+			double size;
+			if (!double.TryParse(subtitleBox.Text, out size))
+			{
+				subtitleBox.Focus();
+				return;
+			}
 			string tableName = (string)FileHelper.StripPattern(titleBox.Text.ToUpper()) + GetLocalizedString(109268);
 			string columnSuffix = (string)FileHelper.RemoveInvalidChars(titleBox.Text);
 			string[] limits = LookupRange(tableName, columnSuffix);
