@@ -102,6 +102,9 @@ namespace App.Forms
                 RightMargin = TopMargin + JEIwilugL0;
                 double buttonOffset = ButtonWidth * BottomMargin / factor;
                 double difference = TopMargin - JEIwilugL0;
+                ColumnSpacing = hmhEMy9Ilyop2OkGo9X(cutterBody)
+                    ? (BottomMargin + 1.5) * JEIwilugL0 + TopMargin * 2
+                    : (BottomMargin + 1) * JEIwilugL0 + TopMargin * 2;
                 double lowerShift = 0, upperShift = 0, lowerPosition = 0, upperPosition = 0;
                 // An offset of zero from the table means no shift or position values are
                 // calculated or reported.
@@ -109,8 +112,8 @@ namespace App.Forms
                 {
                     lowerShift = (lower - offset) / step;
                     upperShift = (upper - offset) / step;
-                    // ColumnSpacing here still holds the value left by the previous call, because
-                    // it is only recomputed after the report rows are written.
+                    // ColumnSpacing here holds the value computed above for this call, with the
+                    // same formula that is applied again after the report rows are written.
                     lowerPosition = ColumnSpacing + lowerShift;
                     upperPosition = ColumnSpacing + upperShift;
                 }
