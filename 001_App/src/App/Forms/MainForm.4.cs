@@ -56,7 +56,10 @@ namespace App.Forms
 				treeNode2.Expand();
 				if (!treeNode2.Nodes.ContainsKey(array[i]))
 				{
-					GetNodeName(treeNode2.Nodes[0]);
+					if (treeNode2.Nodes.Count > 0)
+					{
+						GetNodeName(treeNode2.Nodes[0]);
+					}
 					break;
 				}
 				treeNode2 = treeNode2.Nodes[array[i]];
