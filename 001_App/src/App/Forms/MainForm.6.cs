@@ -206,7 +206,7 @@ internal partial class ModelLibraryForm : Form
 				// it is.
 				for (int i = 0; i < 100; i++)
 				{
-					if (!((DataTable)configurationTable).Columns.Contains(baseName + i))
+					if (!((DataTable)displayText).Columns.Contains(baseName + i))
 					{
 						RenameColumn(((DataTable)displayText).Columns[dimName], baseName + i);
 						row[(string)DecryptString(19400)] = baseName + i;
