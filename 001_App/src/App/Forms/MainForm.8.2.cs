@@ -100,6 +100,11 @@ namespace App.Forms
             }
 
             ModelDoc2 assemblyModel = ((ISldWorks)GetSwApp()).OpenDoc6((string)ConcatStrings(targetFolder, assemblyFile), (int)swDocumentTypes_e.swDocASSEMBLY, (int)swOpenDocOptions_e.swOpenDocOptions_Silent, string.Empty, ref CounterA, ref CounterB);
+            if (assemblyModel == null)
+            {
+                ShowInfo(GetResourceString(52924));
+                return;
+            }
             RedrawDoc(assemblyModel);
             ClearSelection(assemblyModel);
             AssemblyDoc assembly = (AssemblyDoc)assemblyModel;
