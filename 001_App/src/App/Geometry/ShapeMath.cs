@@ -163,6 +163,20 @@ namespace App.Geometry {
             double intercept1 = startY1 - (endY - startY1) * startX / (endX - startX);
             double slope2 = (endY2 - startY2) / (endX2 - startX2);
             double intercept2 = startY2 - (endY2 - startY2) * startX2 / (endX2 - startX2);
+            // A vertical segment has no slope form. Two vertical segments are parallel, and one
+            // vertical segment is tested directly against the other segment's line.
+            if (endX == startX && endX2 == startX2) {
+                return false;
+            }
+
+            if (endX == startX) {
+                return VerticalCrosses(startX, startY1, endY, startX2, endX2, slope2 * startX + intercept2);
+            }
+
+            if (endX2 == startX2) {
+                return VerticalCrosses(startX2, startY2, endY2, startX, endX, slope1 * startX2 + intercept1);
+            }
+
             // Equal slopes mean the lines are parallel or identical. Both cases are reported as
             // not crossing.
             if (slope1 == slope2) {
@@ -190,6 +204,11 @@ namespace App.Geometry {
             }
 
             return true;
+        }
+
+        private static bool VerticalCrosses(double x, double y1, double y2, double otherX1, double otherX2, double crossY) {
+            return x <= MaxDouble(otherX1, otherX2) && x >= MinDouble(otherX1, otherX2)
+                && crossY <= MaxDouble(y1, y2) && crossY >= MinDouble(y1, y2);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
