@@ -108,7 +108,7 @@ namespace App.GridHelpers {
                     // Throws when the grid has no columns, because the value count is divided by
                     // the column count. With 6 values and 3 columns, rowCount is 2, so the loop
                     // below leaves the grid with 3 rows.
-                    int rowCount = ToShortFromInt(values.Length / columnCount);
+                    int rowCount = ToShortFromInt((values.Length + columnCount - 1) / columnCount);
                     while (grid.Rows.Count <= rowCount)
                     {
                         grid.Rows.Add();
@@ -120,11 +120,11 @@ namespace App.GridHelpers {
                     {
                         for (int col = 0; col < columnCount; col++)
                         {
-                            grid.Rows[rowIndex].Cells[col].Value = values[offset + col];
                             if (offset + col >= values.Length)
                             {
                                 break;
                             }
+                            grid.Rows[rowIndex].Cells[col].Value = values[offset + col];
                         }
                         offset += columnCount;
                         if (offset >= values.Length)
