@@ -33,7 +33,7 @@ namespace App.GridHelpers
             string linkedFile = "";
             if (grid.Columns.Contains(GetResourceString(4116)))
             {
-                string linkedValue = grid.Rows[rowIndex].Cells[GetResourceString(4116)].Value.ToString();
+                string linkedValue = Convert.ToString(grid.Rows[rowIndex].Cells[GetResourceString(4116)].Value);
                 // Only the text before the first '∴' is taken as the file path.
                 string[] parts = linkedValue.Split(new char[] { '∴' });
                 if (File.Exists(parts[0]))
@@ -68,7 +68,7 @@ namespace App.GridHelpers
                 }
                 if (File.Exists(cellText))
                 {
-                    filePath = cell.Value.ToString();
+                    filePath = cellText;
                     break;
                 }
                 // The sibling-file and first-row-folder lookups run only when exactly one cell is
