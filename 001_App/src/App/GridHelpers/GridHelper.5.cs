@@ -303,7 +303,8 @@ namespace App.GridHelpers
             {
                 if (dgvc.HeaderText == dgvc.Name)
                 {
-                    columnsName.Add(dgvc.Name, dgvc.Index);
+                    if (!columnsName.ContainsKey(dgvc.Name))
+                        columnsName.Add(dgvc.Name, dgvc.Index);
                 }
                 else
                 {
