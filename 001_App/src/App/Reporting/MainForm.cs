@@ -355,9 +355,9 @@ namespace App.Reporting {
             Microsoft.Office.Interop.Excel.Worksheet template = (Microsoft.Office.Interop.Excel.Worksheet)GetTemplateSheet(officeExporter, workbook);
 
             // Sheet 1 is page 1 itself, so copies are only made from page 2 on. Each copy is
-            // placed directly after the template (Before is Missing, After is the template).
+            // placed directly after the previous page's sheet (Before is Missing).
             for (int page = 2; page <= pageCount; page++) {
-                CopyWorksheet(template, System.Reflection.Missing.Value, template);
+                CopyWorksheet(template, System.Reflection.Missing.Value, GetSheetItem(GetWorksheets(workbook), (object)(page - 1)));
                 // Sheets are fetched by their 1-based position in the workbook, so page numbers
                 // only line up with sheets while the template is the first sheet.
                 Microsoft.Office.Interop.Excel.Worksheet copy = (Microsoft.Office.Interop.Excel.Worksheet)GetSheetItem(GetWorksheets(workbook), (object)page);
@@ -558,9 +558,9 @@ namespace App.Reporting {
                 return 0;
             }
 
-            // Candidates that begin with the current text are kept at 0 before the length test.
+            // Candidates that are a prefix of the current text are kept at 0 before the length test.
             // StartsWith with a string argument compares using the current culture.
-            if (StartsWithText(candidate, current)) {
+            if (StartsWithText(current, candidate)) {
                 return 0;
             }
 
