@@ -67,6 +67,7 @@ namespace App.Resources
 					Rq6C2b4wbbUwe32ZkLlF(vDlsak4wEON9kkJn3qg9(ex));
 				}
 			}
+			DrawGauges();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
