@@ -268,7 +268,7 @@ namespace App.Resources {
 			}
 			if (pattern == null) {
 				try {
-					pattern = (Feature)CircularPatternLegacy(featureManager, (int)c.Length, 6.2831853071796, false, DecodeText(116524), true);
+					pattern = (Feature)CircularPatternLegacy(featureManager, (int)c.Length, 6.2831853071796 / c.Length, false, DecodeText(116524), true);
 				} catch {
 				}
 			}
