@@ -122,6 +122,11 @@ namespace App.Shell
                 return;
             }
 
+            if (bw.IsBusy)
+            {
+                return;
+            }
+
             ListBox lb = (ListBox)this.sourceRows;
             if (lb.Items.Count == 0)
             {
