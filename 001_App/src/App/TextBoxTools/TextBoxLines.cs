@@ -287,13 +287,19 @@ namespace App.TextBoxTools
 			int firstIndex = c.GetFirstCharIndexOfCurrentLine();
 
 			// Lấy số thứ tự của dòng hiện tại
-			int currentLine = c.GetLineFromCharIndex(firstIndex);
+			int currentLine = GetLogicalLineIndex(c, firstIndex);
 
 			// Lấy giá trị của dòng hiện tại
 			s = c.Lines[currentLine];
 
 			// Trả về giá trị của dòng hiện tại sau cùng
 			return s;
+		}
+
+		// logical line (Lines index) holding the given character index, ignoring word wrap
+		private static int GetLogicalLineIndex(TextBox c, int index)
+		{
+			return c.Text.Substring(0, index).Count(ch => ch == '\n');
 		}
         
         // get list of lines selected or not select
@@ -335,11 +341,11 @@ namespace App.TextBoxTools
 				// mark position cursor 
 				int firstIndex = c.GetFirstCharIndexOfCurrentLine();
 				// get position current line 
-				int currentLine = c.GetLineFromCharIndex(firstIndex);
+				int currentLine = GetLogicalLineIndex(c, firstIndex);
 				// get string
 				String result = c.Lines[currentLine];
 				// select current line 
-				c.Select(firstIndex, result.Length);
+				c.Select(firstIndex == 0 ? 0 : c.Text.LastIndexOf('\n', firstIndex - 1) + 1, result.Length);
 			}
 			catch (Exception er)
 			{
@@ -358,7 +364,7 @@ namespace App.TextBoxTools
 			String s = "";
 
 			firstIndex = c.GetFirstCharIndexOfCurrentLine();
-			currentLine = c.GetLineFromCharIndex(firstIndex);
+			currentLine = GetLogicalLineIndex(c, firstIndex);
 
 			// The first line has nothing above it to swap with.
 			if (currentLine == 0)
@@ -371,7 +377,7 @@ namespace App.TextBoxTools
 			oldLines[currentLine - 1] = oldLines[currentLine];
 			oldLines[currentLine] = s;
 			c.Lines = oldLines;
-			c.Select(c.GetFirstCharIndexFromLine(currentLine - 1), oldLines[currentLine - 1].Length);
+			c.Select(oldLines.Take(currentLine - 1).Sum(l => l.Length + Environment.NewLine.Length), oldLines[currentLine - 1].Length);
 		}
 
 		// move down current line
@@ -385,7 +391,7 @@ namespace App.TextBoxTools
 			String s = "";
 
 			firstIndex = c.GetFirstCharIndexOfCurrentLine();
-			currentLine = c.GetLineFromCharIndex(firstIndex);
+			currentLine = GetLogicalLineIndex(c, firstIndex);
 			oldLines = c.Lines;
 			// An empty box gives an empty Lines array, so currentLine 0 is not below -1 and the
 			// method returns without indexing.
@@ -399,7 +405,7 @@ namespace App.TextBoxTools
 			oldLines[currentLine] = s;
 			c.Lines = oldLines;
 			// The moved line is selected at currentLine + 1, following it downward.
-			c.Select(c.GetFirstCharIndexFromLine(currentLine + 1), oldLines[currentLine + 1].Length);
+			c.Select(oldLines.Take(currentLine + 1).Sum(l => l.Length + Environment.NewLine.Length), oldLines[currentLine + 1].Length);
 		}
 
 		// remove line from text box
