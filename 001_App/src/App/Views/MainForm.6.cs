@@ -158,8 +158,10 @@ namespace App.Views {
             componentMap.TrackCell(cell);
             lockCheck.Checked = true;
             // Drops the first character of the label each time a cell is marked, so the label gets
-            // shorter with every click.
-            lockCheck.Text = lockCheck.Text.Substring(1);
+            // shorter with every click until it is empty.
+            if (lockCheck.Text.Length > 0) {
+                lockCheck.Text = lockCheck.Text.Substring(1);
+            }
         }
         private void OnColumnSortChanged(object sender, DataGridViewColumnEventArgs args) {
         }
