@@ -88,7 +88,7 @@ namespace App.Views
                 entry = this.FindEntryForRow(row);
                 // When called from a grid row, a MaxLength above 1 marks a nested entry. The tree
                 // node is looked up by key so the parent walk below has a starting node.
-                if (entry.MaxLength > 1)
+                if (entry != null && entry.MaxLength > 1)
                 {
                     TreeNodeHelper helper = new TreeNodeHelper();
                     System.Windows.Forms.TreeNode[] allNodes = (System.Windows.Forms.TreeNode[])GetAllNodes(helper, this.treeView);
@@ -112,7 +112,7 @@ namespace App.Views
                     ResourceDescriptor parentEntry = this.FindEntryByKey((string)GetNodeName(parent));
                     // A parent entry with MaxLength 0 ends the chain. Only the parents collected
                     // so far appear in the ID.
-                    if (parentEntry.MaxLength == 0)
+                    if (parentEntry == null || parentEntry.MaxLength == 0)
                     {
                         break;
                     }
@@ -140,7 +140,7 @@ namespace App.Views
         private void FindNodeByName(System.Windows.Forms.TreeNode parentNode, string name)
         {
             System.Windows.Forms.TreeNode treeNode;
-            System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator)GetNodeEnumerator(GetChildNodes(parentNode));
+            System.Collections.IEnumerator enumerator = new System.Collections.ArrayList((System.Collections.ICollection)GetChildNodes(parentNode)).GetEnumerator();
             try
             {
                 while (MoveToNextItem(enumerator))
