@@ -101,6 +101,11 @@ namespace App.Windows
                 return;
             }
 
+            if (((BackgroundWorker)exportWorker).IsBusy)
+            {
+                return;
+            }
+
             if (!this.hasPendingChanges)
             {
                 // When the check above reports false, a stored counter read from settings is
@@ -168,7 +173,15 @@ namespace App.Windows
             {
                 this.inputSegments.Add(item.ToString());
             }
-            ReadSettings();
+            try
+            {
+                ReadSettings();
+            }
+            catch (ArgumentException ex)
+            {
+                MessageBox.Show(ex.Message);
+                return;
+            }
 
             // Two or fewer drawings, or synchronous mode, run on the UI thread; larger batches go
             // to the worker with the progress bar sized to the item count.
