@@ -382,7 +382,15 @@ namespace App.Windows
 
         private void OnExportClick(object sender, EventArgs e)
         {
-            this.ReadSettings();
+            try
+            {
+                this.ReadSettings();
+            }
+            catch (ArgumentException ex)
+            {
+                MessageBox.Show(ex.Message);
+                return;
+            }
             string message = "";
             ((PictureBox)this.borderBox).ImageLocation = this.BuildQrImage(((Control)this.folderInput).Text, ref message);
             if (Strings.Len(message) > 0)
