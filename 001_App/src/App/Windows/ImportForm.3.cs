@@ -20,15 +20,15 @@ namespace App.Windows
             // per-file rows above it.
             yHX5bU3oUYBqaGjXy0Zf(IEKTcH3ojs512dL6Ge54(ResultTable), OEaBCK3o7hDbgweoainm(ResultTable));
 
-            // A cancelled run gets a cancel line of its own; otherwise the result is read so that
-            // a worker failure surfaces at this point.
+            // A cancelled run gets a cancel line of its own; otherwise the result is read when the
+            // worker did not fail, and a failure is reported by the error row below.
             if (bReQ0t3opEQYP3m3IUva(e))
             {
                 cancelRow = (DataRow)OEaBCK3o7hDbgweoainm(ResultTable);
                 s9uS5v3o09XyuDjTnSOo(cancelRow, 0, mfog353tjRvn6ZpSlPDj(26886));
                 yHX5bU3oUYBqaGjXy0Zf(IEKTcH3ojs512dL6Ge54(ResultTable), cancelRow);
             }
-            else
+            else if (c7qTPc3oiUmAVyVDGQE3(e) == null)
             {
                 J1Kvej3oLRfRUZ1l35ex(e);
             }
