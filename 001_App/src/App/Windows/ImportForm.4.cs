@@ -31,7 +31,7 @@ namespace App.Windows
 			}
 			// Font is applied to the header only when at least one header field is non-empty, so
 			// an unused header keeps its existing font.
-			if (TAvlLS3tgQgf9UV8GLtu(PreviousValue) > 0 || TAvlLS3tgQgf9UV8GLtu(DefaultValue) > 0 || TAvlLS3tgQgf9UV8GLtu(CurrentItem) > 0)
+			if (NextValue != null && (TAvlLS3tgQgf9UV8GLtu(PreviousValue) > 0 || TAvlLS3tgQgf9UV8GLtu(DefaultValue) > 0 || TAvlLS3tgQgf9UV8GLtu(CurrentItem) > 0))
 			{
 				ERReNb3FN8g5wflN7fx7(G0tS8r3FHUkdphxKNMdN(pageSetup), NwJNdn3FmV71fYj4N4QE(NextValue));
 				raVMwr3F4RqXKgm60lIV(G0tS8r3FHUkdphxKNMdN(pageSetup), X3UybD3FCWWQ02PcB1Vp(Xhs8V23FOqr7UufAZyi1(NextValue)));
@@ -50,7 +50,7 @@ namespace App.Windows
 				fGuF5S3Z3aJNl23FquG4(pageSetup, ExpandTokens((string)TargetValue, model));
 			}
 			// Same rule for the footer: its font changes only when some footer field has text.
-			if (TAvlLS3tgQgf9UV8GLtu(SourceValue) > 0 || TAvlLS3tgQgf9UV8GLtu(ExtraValue) > 0 || TAvlLS3tgQgf9UV8GLtu(TargetValue) > 0)
+			if (NextValue != null && (TAvlLS3tgQgf9UV8GLtu(SourceValue) > 0 || TAvlLS3tgQgf9UV8GLtu(ExtraValue) > 0 || TAvlLS3tgQgf9UV8GLtu(TargetValue) > 0))
 			{
 				ERReNb3FN8g5wflN7fx7(HoIXMg3ZJ6CtA7Ef6i7B(pageSetup), NwJNdn3FmV71fYj4N4QE(NextValue));
 				raVMwr3F4RqXKgm60lIV(HoIXMg3ZJ6CtA7Ef6i7B(pageSetup), X3UybD3FCWWQ02PcB1Vp(Xhs8V23FOqr7UufAZyi1(NextValue)));
@@ -62,13 +62,13 @@ namespace App.Windows
 		{
 			string title = (string)EpHeRC3FEhC58EorONxV(model);
 			// Splits the document title into parts; the document-name placeholder uses parts[1],
-			// so a title that yields fewer than two parts throws here.
+			// so a title that yields fewer than two parts uses the whole title instead.
 			string[] parts = (string[])u8CP553FrcvSaxwuH8XX(title);
 			// ProcessedCount counts from zero, so the page number shown is one more, e.g.
 			// ProcessedCount 0 prints as 1.
 			text = (string)w3Abiw3F7NPSHeElc1nC(text, mfog353tjRvn6ZpSlPDj(71550), (ProcessedCount + 1).ToString());
 			text = (string)w3Abiw3F7NPSHeElc1nC(text, mfog353tjRvn6ZpSlPDj(71562), TotalCount.ToString());
-			text = (string)w3Abiw3F7NPSHeElc1nC(text, mfog353tjRvn6ZpSlPDj(71574), parts[1]);
+			text = (string)w3Abiw3F7NPSHeElc1nC(text, mfog353tjRvn6ZpSlPDj(71574), parts.Length > 1 ? parts[1] : title);
 			text = (string)w3Abiw3F7NPSHeElc1nC(text, mfog353tjRvn6ZpSlPDj(71588), title);
 			// Date and time are read separately, so they can differ slightly if the clock rolls
 			// over between the two calls.
