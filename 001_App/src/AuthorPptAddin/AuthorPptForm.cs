@@ -342,13 +342,13 @@ namespace AuthorPptAddin
                 return;
             }
             string layerName = component.Name;
-            // Substring starts at the last '/', so the slash itself is kept. For example
-            // "Sub/Part1-2" becomes "/Part1-2".
+            // Substring starts after the last '/', so the slash itself is dropped. For example
+            // "Sub/Part1-2" becomes "Part1-2".
             if (layerName.IndexOf('/') != -1)
             {
-                layerName = layerName.Substring(layerName.LastIndexOf('/'));
+                layerName = layerName.Substring(layerName.LastIndexOf('/') + 1);
             }
-            // Everything from the last '-' onward is cut, e.g. "/Part1-2" becomes "/Part1". A name
+            // Everything from the last '-' onward is cut, e.g. "Part1-2" becomes "Part1". A name
             // whose only '-' is at index 0 becomes empty here and goes to the path fallback below.
             if (layerName.IndexOf('-') != -1)
             {
