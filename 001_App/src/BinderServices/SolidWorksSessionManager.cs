@@ -269,12 +269,15 @@ namespace BinderServices
             {
                 ((SolidWorks.Interop.sldworks.ISldWorks)SolidWorksApp).SetUserPreferenceIntegerValue(6, 0);
             }
-            // Unlike preference 6, these three are read again on every call. A second call before
-            // RestorePreferences therefore records the values forced just below as the ones to
-            // restore.
-            savedPreference305 = ((SolidWorks.Interop.sldworks.ISldWorks)GetApplicationObject()).GetUserPreferenceIntegerValue(305);
-            savedPreference99 = ((SolidWorks.Interop.sldworks.ISldWorks)GetApplicationObject()).GetUserPreferenceIntegerValue(99);
-            savedPreference209 = ((SolidWorks.Interop.sldworks.ISldWorks)GetApplicationObject()).GetUserPreferenceIntegerValue(209);
+            // Like preference 6, these three are read only while their saved slots are still -1.
+            // A second call before RestorePreferences therefore keeps the first values read rather
+            // than the values forced just below.
+            if (savedPreference305 == -1)
+            {
+                savedPreference305 = ((SolidWorks.Interop.sldworks.ISldWorks)GetApplicationObject()).GetUserPreferenceIntegerValue(305);
+                savedPreference99 = ((SolidWorks.Interop.sldworks.ISldWorks)GetApplicationObject()).GetUserPreferenceIntegerValue(99);
+                savedPreference209 = ((SolidWorks.Interop.sldworks.ISldWorks)GetApplicationObject()).GetUserPreferenceIntegerValue(209);
+            }
             ((SolidWorks.Interop.sldworks.ISldWorks)SolidWorksApp).SetUserPreferenceIntegerValue(305, 0);
             ((SolidWorks.Interop.sldworks.ISldWorks)SolidWorksApp).SetUserPreferenceIntegerValue(99, 16711422);
             ((SolidWorks.Interop.sldworks.ISldWorks)SolidWorksApp).SetUserPreferenceIntegerValue(209, 13813955);
