@@ -112,9 +112,8 @@ namespace BomExport
             ProcessAutomation.WindowAutomator.ResetEntries();
             SolidWorks.Interop.sldworks.Feature nextFeature = null;
             SolidWorks.Interop.sldworks.BomFeature bomFeature = null;
-            // The cast throws InvalidCastException when the active document is not a drawing,
-            // before any feature is walked.
-            SolidWorks.Interop.sldworks.DrawingDoc drawingDoc = (SolidWorks.Interop.sldworks.DrawingDoc)modelDoc;
+            // Null when the active document is not a drawing; the feature walk runs either way.
+            SolidWorks.Interop.sldworks.DrawingDoc drawingDoc = modelDoc as SolidWorks.Interop.sldworks.DrawingDoc;
             nextFeature = (SolidWorks.Interop.sldworks.Feature)modelDoc.FirstFeature();
             // Visits top-level features in tree order. Only features whose type name matches the
             // looked-up string are treated as BOM features.
