@@ -92,18 +92,18 @@ namespace BomExport
 
             parser = new ImportModels.ColumnIndexParser();
             hssw = (Excel._Workbook)GetWorkbook(parser);
-            // If no workbook is returned, the configurations switched while building the tree are
-            // not restored, because the restore below is never reached.
-            if (hssw == null)
-                return;
-
-            // Cleared for each export. It keeps one sheet per distinct node Name across the whole
-            // recursion.
-            selectedList = new List<string>();
-            // Only the first root node is exported. Its sub-assemblies are written recursively
-            // from inside.
-            WriteNodeSheet((TreeNode)GetNodeAt(GetRootNodes(treeView), 0), hssw);
-            ProcessDocument(collector, doc2BayNode, custPropMgr_Bayo, retour3);
+            // If no workbook is returned, nothing is written, but the configurations switched
+            // while building the tree are still restored below.
+            if (hssw != null)
+            {
+                // Cleared for each export. It keeps one sheet per distinct node Name across the whole
+                // recursion.
+                selectedList = new List<string>();
+                // Only the first root node is exported. Its sub-assemblies are written recursively
+                // from inside.
+                WriteNodeSheet((TreeNode)GetNodeAt(GetRootNodes(treeView), 0), hssw);
+                ProcessDocument(collector, doc2BayNode, custPropMgr_Bayo, retour3);
+            }
 
             // The restore step runs only when a configuration was switched while building the
             // tree.
@@ -398,6 +398,7 @@ namespace BomExport
             newNode = new TreeNode(nodeText);
             // Name carries the unique key. Text is only the label and may repeat.
             SetNodeName(newNode, nodeKey);
+            newNode.Tag = c;
             SetSelectedImageIndex(newNode, 1);
             SetImageIndex(newNode, 1);
             if (e != null)
