@@ -267,17 +267,16 @@ namespace BomExporter
             {
                 ExcelExporter exporter = new ExcelExporter();
                 Excel._Workbook workbook = (Excel._Workbook)GetExportResult(exporter);
-                // With no active workbook the method returns at once. The suppression and
-                // configuration-restore steps below are then skipped as well.
-                if (workbook == null)
+                // With no active workbook no sheets are written. The suppression and
+                // configuration-restore steps below still run.
+                if (workbook != null)
                 {
-                    return;
+                    this.exportedNodes = new List<string>();
+                    // Export starts from the single top node, which is the root document added by
+                    // AddComponentNode.
+                    this.ExportNode((TreeNode)GetNodeAt(GetTreeNodes(this.componentTree), 0), workbook);
+                    SetExcelVisible(GetExcelApplication(workbook), true);
                 }
-                this.exportedNodes = new List<string>();
-                // Export starts from the single top node, which is the root document added by
-                // AddComponentNode.
-                this.ExportNode((TreeNode)GetNodeAt(GetTreeNodes(this.componentTree), 0), workbook);
-                SetExcelVisible(GetExcelApplication(workbook), true);
             }
             DocumentHelper suppressor = new DocumentHelper();
             CollectSelections(suppressor, this.activeModel, this.suppressionTable, this.suppressOption);
