@@ -90,14 +90,18 @@ namespace Calculator
                 PushValue((object) stack, (object) (left / 1.0));
               break;
             case '^':
-              if (left > 0.0)
-                PushValue((object) stack, (object) Power(left, right));
+              PushValue((object) stack, (object) Power(left, right));
               break;
           }
         }
         else if (current == '!')
         {
           // The '!' token is unary negation and consumes a single value. "!(2+3)" gives -5.
+          if (GetStackCount((object) stack) <= 0)
+          {
+            PushValue((object) stack, (object) 0);
+            break;
+          }
           PushValue((object) stack, (object) -(double) PopValue((object) stack));
         }
       }
@@ -143,11 +147,12 @@ namespace Calculator
         }
       }
       source = new StringBuilder(output.ToString());
-      // A minus at the start or just after '(' becomes the unary '!' operator. The last character
-      // is not examined, so a trailing minus stays binary. "-(2)" becomes "!(2)".
+      // A minus at the start or just after '(' or another operator becomes the unary '!'
+      // operator. The last character is not examined, so a trailing minus stays binary. "-(2)"
+      // becomes "!(2)".
       for (int index = 0; index < GetBuilderLength((object) source) - 1; index++)
       {
-        if (CharAtBuilder((object) source, index) == '-' && (index == 0 || CharAtBuilder((object) source, index - 1) == '('))
+        if (CharAtBuilder((object) source, index) == '-' && (index == 0 || "(+-*/%^!".IndexOf(CharAtBuilder((object) source, index - 1)) >= 0))
           SetCharAt((object) source, index, '!');
       }
       output = new StringBuilder();
@@ -163,9 +168,10 @@ namespace Calculator
           while (GetStackCount((object) operators) > 0)
           {
             top = (char) PopValue((object) operators);
-            // Operators of equal or higher precedence are popped before pushing, which makes every
-            // operator left-associative, '^' included. "2^3^2" is (2^3)^2 = 64.
-            if (top == '(' || this.GetPrecedence(top) < this.GetPrecedence(current))
+            // Operators of equal or higher precedence are popped before pushing (a prefix '!' pops
+            // nothing), which makes every binary operator left-associative, '^' included. "2^3^2"
+            // is (2^3)^2 = 64.
+            if (top == '(' || current == '!' || this.GetPrecedence(top) < this.GetPrecedence(current))
             {
               PushValue((object) operators, (object) top);
               break;
@@ -331,7 +337,7 @@ namespace Calculator
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static double ParseNumber(object text)
     {
-      return Convert.ToDouble((string) text);
+      return Convert.ToDouble(((string) text).Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
