@@ -360,11 +360,13 @@ namespace ClientUi
             ModelDoc2 drawing = null;
             string templatePath = PromptForOutputFolder();
             // If no template is found, the user is warned and isLoaded is cleared, so later
-            // features take the direct export path. This call still goes on to create the drawing.
+            // features take the direct export path. This call then returns false without creating
+            // the drawing.
             if (!PathExists(templatePath))
             {
                 ShowMessage(LookupString(102594), LookupString(102712));
                 isLoaded = false;
+                return false;
             }
             drawing = (ModelDoc2)NewDocument(Hosting.HostExtensions.FrontPlane, templatePath, 12, 12d, 12d);
             DrawingDoc drawingDoc = (DrawingDoc)drawing;
