@@ -504,7 +504,7 @@ internal partial class MainForm : Form
 		{
 			baseline = middle;
 		}
-		Graphics graphics = (Graphics)CreateControlGraphics(canvas);
+		using Graphics graphics = (Graphics)CreateControlGraphics(canvas);
 		ClearGraphics(graphics, GetWhiteColor());
 		// The dash-dot line marks the Y = 0 axis the curve is drawn around.
 		DrawDashDotLine(graphics, (Pen)((object[])pens)[0], 0, GetControlWidth(canvas), ToInt32Value(baseline));
@@ -602,7 +602,7 @@ internal partial class MainForm : Form
 			}
 			// The pen is cloned so setting its width does not change the shared pen kept in the
 			// array.
-			Pen pen = (Pen)ClonePen(((object[])pens)[penIndex]);
+			using Pen pen = (Pen)ClonePen(((object[])pens)[penIndex]);
 			SetPenWidth(pen, lineWidth);
 			DrawPolyline(graphics, pen, polyline);
 			// Segments take pens 0, 1, 2 … 8, then cycle through 1..8. Pen 0 is used only by the
@@ -698,6 +698,7 @@ internal partial class MainForm : Form
 			ShowMessage(GetErrorMessage(ex));
 		}
 		TrackPoint.All = new List<TrackPoint>();
+		List<int> rowIndexes = new List<int>();
 		// Row 0 is always kept as the starting point. Later rows are used only when both their
 		// Speed and Cadence are non-zero.
 		for (int num = 0; num < GetGridRowCount(GetGridRows(gridView)) - 1; num++)
@@ -706,6 +707,7 @@ internal partial class MainForm : Form
 			if (num <= 0 || (row.Speed != 0.0 && row.Cadence != 0.0))
 			{
 				TrackPoint.All.Add(row);
+				rowIndexes.Add(num);
 			}
 		}
 		// The total length is the Distance of the last kept row. Each segment's bend share is
@@ -728,15 +730,15 @@ internal partial class MainForm : Form
 			// mode fills the one column left read-only by OnCurveModeChanged.
 			if (IsRadioChecked(computeDistanceRadio))
 			{
-				SetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(gridView), index)), GetResourceString(307154)), GetCumulativeDistance(point));
+				SetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(gridView), rowIndexes[index])), GetResourceString(307154)), GetCumulativeDistance(point));
 			}
 			else if (IsRadioChecked(computeSpeedRadio))
 			{
-				SetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(gridView), index)), GetResourceString(307168)), GetSmoothedSpeed(point));
+				SetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(gridView), rowIndexes[index])), GetResourceString(307168)), GetSmoothedSpeed(point));
 			}
 			else
 			{
-				SetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(gridView), index)), GetResourceString(307182)), GetCumulativeAltitude(point));
+				SetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(gridView), rowIndexes[index])), GetResourceString(307182)), GetCumulativeAltitude(point));
 			}
 			if (IsRadioChecked(bendRadio))
 			{
@@ -744,7 +746,7 @@ internal partial class MainForm : Form
 				// 25-unit segment of a 100-unit curve with a 90° bend gets 22.5°. The value is
 				// written back to the grid in degrees.
 				point.Bearing = GetDistanceDelta(point) / totalLength * TrackPoint.TotalDistance;
-				SetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(gridView), index)), GetResourceString(307218)), point.Bearing * 180.0 / Math.PI);
+				SetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(gridView), rowIndexes[index])), GetResourceString(307218)), point.Bearing * 180.0 / Math.PI);
 			}
 		}
 		// The flag is cleared only after all cell writes, so edits made during the rebuild below
