@@ -101,14 +101,9 @@ namespace ColorGridApp
                     return;
                 }
 
-                ColorDialog dlg = new ColorDialog();
-
                 // 以当前单元作为参数，
-                if (dlg.ShowDialog() == DialogResult.OK)
-                {
-                    DataGridViewCell b = this.dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex];
-                    this.PickColor(b);
-                }
+                DataGridViewCell b = this.dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                this.PickColor(b);
             }
         }
 
