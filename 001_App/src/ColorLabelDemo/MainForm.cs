@@ -133,8 +133,13 @@ namespace ColorLabelDemo
 				codeTextBox.Focus();
 				return;
 			}
-			// Non-numeric text throws a FormatException here, before any table query runs.
-			Convert.ToDouble(codeTextBox.Text);
+			// Non-numeric text is rejected here, before any table query runs.
+			double parsedCode;
+			if (!double.TryParse(codeTextBox.Text, out parsedCode))
+			{
+				codeTextBox.Focus();
+				return;
+			}
 			string tableName = (string)TextFileHelper.StripNonDigits(titleLabel.Text.ToUpper()) + GetLocalizedText(71162);
 			string columnSuffix = (string)TextFileHelper.StripTrailingMarks(titleLabel.Text);
 			string[] values = LookupValues(tableName, columnSuffix);
