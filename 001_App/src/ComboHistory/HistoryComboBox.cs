@@ -57,6 +57,8 @@ namespace ComboHistory {
         if (GetCount(history) >= 1 && StringEquals(history[0], text)) return;
         // A repeat entry is moved to the top, so each text appears in the history at most once.
         history.Remove(text);
+        // Removing the matching item clears the box's text, so the text is put back.
+        if (sender.GetType() == typeof(ComboBox)) { RemoveItem(GetItems(sender), text); ((ComboBox)sender).Text = text; }
       }
       history.Insert(0, text);
       // The exact type check means a subclass of ComboBox still updates the file but not its
