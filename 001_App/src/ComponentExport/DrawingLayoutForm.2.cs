@@ -102,6 +102,10 @@ namespace ComponentExport
 			// Each visited assembly starts with the same separator entry followed by its own path.
 			names.Add((string)xuSkD3dFcuOr0mZgVmoP(359876));
 			names.Add(text);
+			if (component == null)
+			{
+				return;
+			}
 			object[] children = (object[])component.GetChildren();
 			if (children == null || children.Length == 0)
 			{
