@@ -14,12 +14,13 @@ namespace ComponentExport
             DrawingSheetScaler scaler = new DrawingSheetScaler(null, sheet);
             double maxScale = scaler.GetMaximumScale(((DataBinder.DrawingViewProvider)modelSource).GetViews(drawing));
             // Starting scale as a ratio. When it is over maxScale, the sheet is clamped first so
-            // the area measured below reflects the clamped views, but the local scale variable
-            // itself is not lowered.
+            // the area measured below reflects the clamped views, and the local scale variable
+            // is lowered to match.
             double scale = DrawingSheetScaler.ScaleDenominator / DrawingSheetScaler.ScaleNumerator;
             if (scale > maxScale)
             {
                 DrawingSheetScaler.ApplySheetScale(sheet, maxScale, 1d, true, false, ((ExportInterop.ExportSettings)filterCriteria).ViewFilters);
+                scale = maxScale;
             }
 
             // Grow the scale until the views cover enough of the sheet.
@@ -35,10 +36,12 @@ namespace ComponentExport
                 scale += scaleStep;
                 if (scale >= maxScale)
                 {
+                    scale -= scaleStep;
                     break;
                 }
                 if (!SetSheetScale(sheet, scale, 1d, true, false))
                 {
+                    scale -= scaleStep;
                     break;
                 }
                 attempts++;
@@ -49,8 +52,8 @@ namespace ComponentExport
                 RedrawGraphics(model);
                 viewArea = DrawingSheetScaler.SumViewAreas(scaler.Views, false);
             }
-            // Applies the last scale tried. After a break on maxScale or a failed SetSheetScale,
-            // this is the step that stopped the loop, not the last one that succeeded.
+            // Applies the last scale that succeeded. After a break on maxScale or a failed
+            // SetSheetScale, the step that stopped the loop is taken back first.
             DrawingSheetScaler.ApplySheetScale(sheet, scale, 1d, true, false, ((ExportInterop.ExportSettings)filterCriteria).ViewFilters);
             RedrawGraphics(model);
 
@@ -480,9 +483,9 @@ namespace ComponentExport
                             x4 = left + horizontalGap + GetHostOffsetX(layout4);
                             y0 = y2 = top - verticalGap - GetHostOffsetY(layout0);
                             y1 = y0 - GetHostOffsetY(layout0) - verticalGap - GetHostOffsetY(layout1);
-                            // View 3 is placed from y1 using view 0's vertical offset. The same
+                            // View 3 is placed from y1 using view 1's vertical offset. The same
                             // pattern is used for y3 and y4 in case 6.
-                            y3 = y1 - GetHostOffsetY(layout0) - verticalGap - GetHostOffsetY(layout3);
+                            y3 = y1 - GetHostOffsetY(layout1) - verticalGap - GetHostOffsetY(layout3);
                             y4 = y3 - GetHostOffsetY(layout3) - verticalGap - GetHostOffsetY(layout4);
                             break;
                         }
@@ -497,16 +500,15 @@ namespace ComponentExport
                             x4 = x3 + GetHostOffsetX(layout3) + lowerGap + GetHostOffsetX(layout4);
                             y0 = y2 = top - verticalGap - GetHostOffsetY(layout0);
                             y1 = y0 - GetHostOffsetY(layout0) - verticalGap - GetHostOffsetY(layout1);
-                            y3 = y1 - GetHostOffsetY(layout0) - verticalGap - GetHostOffsetY(layout3);
-                            y4 = y1 - GetHostOffsetY(layout0) - verticalGap - GetHostOffsetY(layout4);
+                            y3 = y1 - GetHostOffsetY(layout1) - verticalGap - GetHostOffsetY(layout3);
+                            y4 = y1 - GetHostOffsetY(layout1) - verticalGap - GetHostOffsetY(layout4);
                             break;
                         }
                     case 7:
                         {
-                            // Case 7 spaces its views using widths[4] and heights[4] rather than
-                            // entry 7.
-                            double horizontalGap = widths[4] / 4d;
-                            double verticalGap = heights[4] / 4d;
+                            // Case 7 spaces its views using widths[7] and heights[7].
+                            double horizontalGap = widths[7] / 4d;
+                            double verticalGap = heights[7] / 4d;
                             x0 = x1 = left + horizontalGap + GetHostOffsetX(layout0);
                             x2 = x0 + GetHostOffsetX(layout0) + horizontalGap + GetHostOffsetX(layout2);
                             x3 = left + horizontalGap + GetHostOffsetX(layout3);
