@@ -22,6 +22,7 @@ namespace ComponentExport
 			if (scale > maxScale)
 			{
 				DrawingSheetScaler.ApplySheetScale(sheet, maxScale, 1.0, true, false, ((ExportInterop.ExportSettings)filterCriteria).ScaleOptions);
+				scale = maxScale;
 			}
 			double viewArea = DrawingSheetScaler.SumViewAreas(scaler.Views, false);
 			double scaleStep = scale / 5.0;
@@ -35,11 +36,13 @@ namespace ComponentExport
 				scale += scaleStep;
 				if (scale >= maxScale)
 				{
+					scale -= scaleStep;
 					break;
 				}
 				bool scaled = SetSheetScale(sheet, scale, 1.0, true, false);
 				if (!scaled)
 				{
+					scale -= scaleStep;
 					break;
 				}
 				attempts++;
@@ -52,8 +55,8 @@ namespace ComponentExport
 				RedrawGraphics(model);
 				viewArea = DrawingSheetScaler.SumViewAreas(scaler.Views, false);
 			}
-			// The sheet scale is applied again after the loop, because the loop can leave early
-			// before calling SetSheetScale with the last value of scale.
+			// The sheet scale is applied again after the loop with the last scale that was set; a
+			// step that reached maxScale or that SetSheetScale refused is taken back first.
 			DrawingSheetScaler.ApplySheetScale(sheet, scale, 1.0, true, false, ((ExportInterop.ExportSettings)filterCriteria).ScaleOptions);
 			RedrawGraphics(model);
 
@@ -195,7 +198,7 @@ namespace ComponentExport
 				{
 					y1 = y3 = GetUnitValueSix() + lineWidth + GetHostOffsetY(layout1);
 					y2 += GetUnitValueSix() * 0.3;
-					y3 += GetUnitValueSix() * 0.3;
+					y4 += GetUnitValueSix() * 0.3;
 				}
 				// When view 4's left edge lies left of view 3's right edge and their vertical
 				// extents also cross, the two views overlap. The fix prefers a sideways shift and
