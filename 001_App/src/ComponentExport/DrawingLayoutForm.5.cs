@@ -21,6 +21,7 @@ namespace ComponentExport
 			if (scale > targetScale)
 			{
 				DrawingSheetScaler.ApplySheetScale(sheet, targetScale, 1.0, true, false, ((ExportSettings)this.filterCriteria).JBbPvaVrQU);
+				scale = targetScale;
 			}
 			double viewArea = DrawingSheetScaler.SumViewAreas(scaler.Views, false);
 			double scaleStep = scale / 5.0;
@@ -34,11 +35,13 @@ namespace ComponentExport
 				// cannot be set, or after the sixth applied step.
 				if (scale >= targetScale)
 				{
+					scale -= scaleStep;
 					break;
 				}
 				bool applied = this.SetSheetScale(sheet, scale, 1.0, true, false);
 				if (!applied)
 				{
+					scale -= scaleStep;
 					break;
 				}
 				attempts++;
@@ -50,8 +53,8 @@ namespace ComponentExport
 				this.RedrawGraphics(model);
 				viewArea = DrawingSheetScaler.SumViewAreas(scaler.Views, false);
 			}
-			// The value in scale when the loop ends is applied here, including the step that ended
-			// it.
+			// The value in scale when the loop ends is applied here; a step that was rejected is
+			// not included.
 			DrawingSheetScaler.ApplySheetScale(sheet, scale, 1.0, true, false, ((ExportSettings)this.filterCriteria).JBbPvaVrQU);
 			this.RedrawGraphics(model);
 
@@ -171,7 +174,7 @@ namespace ComponentExport
 					}
 					else
 					{
-						y2 = y1 - gapYB - this.GetHostOffsetY(second);
+						y2 = y1 - this.GetHostOffsetY(first) - gapYB - this.GetHostOffsetY(second);
 					}
 				}
 				else
