@@ -113,6 +113,10 @@ namespace ComponentExport
 			// the layouts list.
 			foreach (View view in views)
 			{
+				if (FindSubstringIndex(GetViewOrientationName(view), GetString(109526)) != -1)
+				{
+					continue;
+				}
 				ActivateNamedView(reopenedDrawing, GetViewName(view));
 				DrawingLayout.DrawingViewLayout layout = layouts[layoutIndex++];
 			}
