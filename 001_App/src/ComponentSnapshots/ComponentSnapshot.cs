@@ -14,7 +14,7 @@ namespace ComponentSnapshots
         internal ComponentSnapshot(Component2 c)
         {
             ComponentName = (c == null) ? "" : c.Name2;
-            Transform = c.Transform2;
+            Transform = (c == null) ? null : c.Transform2;
         }
     }
 }
