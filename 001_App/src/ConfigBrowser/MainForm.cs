@@ -239,14 +239,19 @@ namespace ConfigBrowser
 		}
 
 		/// <summary>
-		/// Returns null when the table cannot be loaded, has no rows, or lacks the built column.
+		/// Returns null when the threshold is not a number, or the table cannot be loaded, has no
+		/// rows, or lacks the built column.
 		/// Otherwise it always returns a two-element array, and a slot stays null when no matching
 		/// row fills it.
 		/// </summary>
 		private string[] LookupRangeValues(string tableName, string columnSuffix)
 		{
 			DataTable dataTable = (DataTable)QueryTable(ConcatThreeStrings(this.dataPath, tableName, LookupString(105012)), false);
-			double threshold = ParseDouble(GetText(this.thresholdBox));
+			double threshold;
+			if (!double.TryParse((string)GetText(this.thresholdBox), out threshold))
+			{
+				return null;
+			}
 
 			if (dataTable == null)
 			{
