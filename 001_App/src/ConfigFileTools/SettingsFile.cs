@@ -185,7 +185,7 @@ namespace ConfigFileTools
             if (!exists)
             {
                 string directory = Path.GetDirectoryName(path);
-                if (!Directory.Exists(directory))
+                if (!string.IsNullOrEmpty(directory) && !Directory.Exists(directory))
                 {
                     // The directory is created before opening because FileMode.Create does not
                     // create missing folders.
@@ -284,7 +284,7 @@ namespace ConfigFileTools
             if (!exists)
             {
                 string directory = Path.GetDirectoryName(path);
-                if (!Directory.Exists(directory))
+                if (!string.IsNullOrEmpty(directory) && !Directory.Exists(directory))
                 {
                     Directory.CreateDirectory(directory);
                 }
@@ -363,7 +363,7 @@ namespace ConfigFileTools
         internal string MergeLists(string current, string added)
         {
             // Both the ASCII comma and the full-width comma split items, so "a，b" gives two items.
-            string[] currentItems = current.Split(new char[]
+            string[] currentItems = current.Length == 0 ? new string[0] : current.Split(new char[]
             {
                 ',',
                 '，'
