@@ -79,7 +79,7 @@ namespace ConfigFiles
             System.IO.FileStream fs = null;
             // FileShare.ReadWrite lets other readers and writers keep the file open while it is
             // read.
-            fs = System.IO.File.Open(pathNew, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite);
+            fs = System.IO.File.Open(pathNew, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
             System.IO.TextReader tr = new System.IO.StreamReader(fs, System.Text.Encoding.UTF8);
 
             string str = tr.ReadLine();
@@ -125,7 +125,7 @@ namespace ConfigFiles
             }
 
             System.IO.FileStream fs = null;
-            fs = System.IO.File.Open(pathNew, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite);
+            fs = System.IO.File.Open(pathNew, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
             System.IO.TextReader tr = new System.IO.StreamReader(fs, System.Text.Encoding.UTF8);
 
             string str = tr.ReadLine();
@@ -183,7 +183,7 @@ namespace ConfigFiles
                 string directioryPath = Path.GetDirectoryName(pathNew);
                 // The folder is created first, because File.Open cannot create missing
                 // directories.
-                if (!Directory.Exists(directioryPath))
+                if (!string.IsNullOrEmpty(directioryPath) && !Directory.Exists(directioryPath))
                 {
                     Directory.CreateDirectory(directioryPath);
                 }
