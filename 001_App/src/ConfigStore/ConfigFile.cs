@@ -126,7 +126,7 @@ namespace ConfigStore
             if (!exists)
             {
                 string directory = Path.GetDirectoryName(path);
-                if (!Directory.Exists(directory))
+                if (!string.IsNullOrEmpty(directory) && !Directory.Exists(directory))
                 {
                     Directory.CreateDirectory(directory);
                 }
@@ -256,7 +256,7 @@ namespace ConfigStore
         internal string RemoveListItem(string list, string items)
         {
             // ASCII and full-width commas both separate entries.
-            string[] listParts = list.Split(new char[] { ',', '，' });
+            string[] listParts = list.Length == 0 ? new string[0] : list.Split(new char[] { ',', '，' });
             string[] itemParts = items.Split(new char[] { ',', '，' });
             ArrayList entries = new ArrayList();
             foreach (string part in listParts)
