@@ -22,7 +22,7 @@ namespace CsvImport
             {
                 // Opened with FileShare.ReadWrite so a file another program still holds open can
                 // be read.
-                FileStream objFileStream = new FileStream(csvPath, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+                FileStream objFileStream = new FileStream(csvPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 StreamReader objReader = new StreamReader(objFileStream, enc);
                 char[] objSppArr = { '\t' };
                 string strLine = objReader.ReadLine();
