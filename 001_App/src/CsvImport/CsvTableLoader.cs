@@ -29,7 +29,7 @@ namespace CsvImport
 
             // The file is opened with shared read and write, so other open handles on it do not
             // block the load.
-            FileStream stream = (FileStream) OpenFile(path, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite);
+            FileStream stream = (FileStream) OpenFile(path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
             System.IO.TextReader reader = new StreamReader(stream, (Encoding) encoding);
             string line = ((string) ReadLineFrom(reader));
             while (line != null)
