@@ -27,11 +27,12 @@ namespace CsvTools
                 parts[6] = "♂";
                 result = string.Concat(parts);
             }
-            // Drops the trailing '♂' after the last column. With no columns, LastIndexOf returns
-            // -1 and Remove throws.
-            result = result.Remove(result.LastIndexOf('♂'));
+            // Drops the trailing '♂' after the last column. With no columns there is nothing to
+            // drop.
+            if (result.Length > 0)
+                result = result.Remove(result.LastIndexOf('♂'));
             result += LookupString(112400);
-            if (table.Rows.Count > 0)
+            if (table.Rows.Count > 0 && table.Columns.Count > 0)
             {
                 foreach (DataRow row in table.Rows)
                 {
@@ -149,7 +150,7 @@ namespace CsvTools
                 return "";
             // Opening with FileShare.ReadWrite lets the file be read while another process holds
             // it open for writing.
-            System.IO.FileStream stream = System.IO.File.Open(path, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite);
+            System.IO.FileStream stream = System.IO.File.Open(path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
             System.IO.TextReader reader = new System.IO.StreamReader(stream, encoding);
             string content = reader.ReadToEnd();
             reader.Close();
@@ -170,8 +171,8 @@ namespace CsvTools
             System.IO.FileStream stream;
             System.IO.TextWriter writer;
             // Creates any missing folders first, because FileMode.Create fails on a missing
-            // directory. A bare file name gives an empty directory, which CreateDirectory rejects.
-            if (System.IO.Directory.Exists(directory) == false)
+            // directory. A bare file name gives an empty directory, which is skipped.
+            if (string.IsNullOrEmpty(directory) == false && System.IO.Directory.Exists(directory) == false)
                 System.IO.Directory.CreateDirectory(directory);
             stream = System.IO.File.Open(path, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite);
             if (encoding == null)
