@@ -677,7 +677,7 @@ namespace DXhIV0NSktAgf2U9wnb
                 path = (string)ConcatThree(path, feature.Name, LookupString(9686));
                 // Children are added right after their parent and before the parent's next
                 // sibling.
-                if (GetChildFeatureCount(feature) > 0)
+                if ((object)feature.GetFirstSubFeature() != null)
                 {
                     path = (string)ConcatTwo(path, BuildSubFeaturePath(feature));
                 }
@@ -715,7 +715,7 @@ namespace DXhIV0NSktAgf2U9wnb
             while (feature != null)
             {
                 path = (string)ConcatThree(path, feature.Name, LookupString(9686));
-                if (GetChildFeatureCount(feature) > 0)
+                if ((object)feature.GetFirstSubFeature() != null)
                 {
                     path = (string)ConcatTwo(path, BuildSubFeaturePath(feature));
                 }
