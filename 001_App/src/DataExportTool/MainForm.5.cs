@@ -204,9 +204,8 @@ namespace DataExportTool
             Hashtable names = new Hashtable();
             foreach (DataRow dataRow in table.Rows)
             {
-                // Hashtable.Add throws on a duplicate key, so the sheet must not list the same key
-                // twice.
-                names.Add(dataRow[GetLocalizedString(87566)].ToString(), dataRow[GetLocalizedString(87548)].ToString());
+                // A key listed more than once keeps the name from its last row.
+                names[dataRow[GetLocalizedString(87566)].ToString()] = dataRow[GetLocalizedString(87548)].ToString();
             }
 
             int changed = 0;
