@@ -688,7 +688,7 @@ namespace DataGridTools
             // get the row 0 text of the same column as a prefix. This happens only when that
             // header is longer than two characters and its character at index 1 matches one of two
             // resource texts.
-            if (StartsWithText(reference, GetResourceString(87832)) && GetRowIndex(referenceCell) > 0)
+            if (StartsWithText(reference, GetResourceString(87832)) && referenceCell != null && GetRowIndex(referenceCell) > 0)
             {
                 string header = (string)ConvertCellText(GetCellAt(GetRowCells(GetRowAt(GetRows(grid), 0)), GetColumnIndex(referenceCell)));
                 if (GetStringLength(header) > 2)
