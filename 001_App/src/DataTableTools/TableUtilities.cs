@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Runtime.CompilerServices;
 
 namespace DataTableTools
@@ -161,8 +162,15 @@ namespace DataTableTools
 							text3 += text2[i].ToString();
 						}
 					}
-					double num = Convert.ToDouble(text3);
-					dataRow[item + "<orderby>"] = num;
+					double num;
+					if (double.TryParse(text3, NumberStyles.Float, CultureInfo.InvariantCulture, out num))
+					{
+						dataRow[item + "<orderby>"] = num;
+					}
+					else
+					{
+						dataRow[item + "<orderby>"] = DBNull.Value;
+					}
 				}
 			}
 			DataView defaultView = table.DefaultView;
