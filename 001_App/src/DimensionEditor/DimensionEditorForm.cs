@@ -337,16 +337,17 @@ namespace DimensionEditor
 		}
 
 		/// <summary>
-		/// The length is tested on the untrimmed text, so text made only of spaces gets past this
-		/// check and then fails to parse after Trim.
+		/// The length is tested on the trimmed text, and text that does not parse as a number
+		/// leaves the curve untouched.
 		/// </summary>
 		private void UpperScaleCombo_TextChanged(object sender, EventArgs e)
 		{
-			if (GetTextLength(GetControlText(this.upperScaleCombo)) == 0)
+			string text = (string)TrimText(GetControlText(this.upperScaleCombo));
+			double value;
+			if (GetTextLength(text) == 0 || !double.TryParse(text, out value))
 			{
 				return;
 			}
-			double value = ParseDouble(TrimText(GetControlText(this.upperScaleCombo)));
 			((Sectors.SectorCalculator)GetCurrentModel().FirstPoint).Offset = value;
 			UpdateScaleLimits();
 			// A scale change only redraws the preview. It does not recalculate the result, unlike
@@ -356,11 +357,12 @@ namespace DimensionEditor
 
 		private void LowerScaleCombo_TextChanged(object sender, EventArgs e)
 		{
-			if (GetTextLength(GetControlText(this.lowerScaleCombo)) == 0)
+			string text = (string)TrimText(GetControlText(this.lowerScaleCombo));
+			double value;
+			if (GetTextLength(text) == 0 || !double.TryParse(text, out value))
 			{
 				return;
 			}
-			double value = ParseDouble(TrimText(GetControlText(this.lowerScaleCombo)));
 			((Sectors.SectorCalculator)GetCurrentModel().SecondPoint).Offset = value;
 			UpdateScaleLimits();
 			RedrawPreview();
@@ -412,7 +414,11 @@ namespace DimensionEditor
 			Orbital.OrbitSolver model = GetCurrentModel();
 			// The text from resource 58566 is stripped from the multiplier text before parsing, so
 			// input that includes that text still parses.
-			double multiplier = ParseDouble(TrimText(ReplaceText(GetControlText(this.multiplierBox), LookupString(58566), "")));
+			double multiplier;
+			if (!double.TryParse((string)TrimText(ReplaceText(GetControlText(this.multiplierBox), LookupString(58566), "")), out multiplier))
+			{
+				return;
+			}
 			model.Distance = multiplier;
 			// This first write fires ResultBox_TextChanged with the model's own target before the
 			// formula below replaces it. The handler therefore runs twice per calculation.
@@ -630,13 +636,12 @@ namespace DimensionEditor
 			}
 			double current = dimension.GetValue2("");
 			// The stored value is divided by 1000 before it is compared with the radius. If it
-			// already matches within 1e-05, every later dimension is assumed current and left
-			// alone, which saves a second pass of writes.
-			if (AbsoluteValue(current / 1000.0 - radius) < 1e-05)
+			// already matches within 1e-05, the radius write is skipped. The later dimensions
+			// are always rewritten, because the relations were deleted above.
+			if (!(AbsoluteValue(current / 1000.0 - radius) < 1e-05))
 			{
-				return;
+				this.SetDimensionValue(model, radius, (string)LookupString(59072));
 			}
-			this.SetDimensionValue(model, radius, (string)LookupString(59072));
 			this.SetDimensionValue(model, outerOffset, (string)LookupString(59094));
 			this.SetDimensionValue(model, innerRadius, (string)LookupString(59118));
 			this.SetDimensionValue(model, rootOffset, (string)LookupString(59142));
