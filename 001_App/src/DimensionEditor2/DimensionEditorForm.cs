@@ -160,14 +160,14 @@ namespace DimensionEditor2
         internal int ReadDimensionFit()
         {
             SelectionMgr selectionManager = (SelectionMgr)model.SelectionManager;
-            // The first selected object is cast before its type is checked. If the selection is
+            // The first selected object's type is checked before it is cast. If the selection is
             // not a dimension, the method returns 0 without setting dimensionLoaded, and the
             // fields from any earlier read stay as they were.
-            displayDimension = (DisplayDimension)selectionManager.GetSelectedObject6(1, 0);
             if (selectionManager.GetSelectedObjectType3(1, -1) != (int)swSelectType_e.swSelDIMENSIONS)
             {
                 return 0;
             }
+            displayDimension = (DisplayDimension)selectionManager.GetSelectedObject6(1, 0);
 
             dimension = (Dimension)displayDimension.GetDimension();
             DimensionTolerance tolerance = dimension.Tolerance;
@@ -398,6 +398,8 @@ namespace DimensionEditor2
                     maxText = lookupForm.GetCodeText();
                     minText = lookupForm.GetValueText();
                     break;
+                default:
+                    return;
             }
 
             // An empty fit with both limits still equal to the default resource text means nothing
