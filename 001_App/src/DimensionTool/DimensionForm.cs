@@ -836,8 +836,9 @@ internal partial class DimensionForm : Form
 		ResetUsedKeys(modelName);
 		double midX = (layout.MaxX + layout.MinX) * 0.5;
 		double midY = (layout.MinY + layout.MaxY) * 0.5;
-		// Indexing [0] and [Count - 1] requires VerticesByX, VerticesByY, ArcVertices and
-		// CircleVertices to be non-empty; an empty list throws ArgumentOutOfRangeException.
+		// Indexing [0] and [Count - 1] requires VerticesByX and VerticesByY to be non-empty; an
+		// empty list throws ArgumentOutOfRangeException. With no ArcVertices or CircleVertices
+		// the vertical dimension is skipped.
 		SegmentTracker first = layout.VerticesByX[0];
 		SegmentTracker second = layout.VerticesByY[0];
 		double x = layout.CenterX;
@@ -853,21 +854,28 @@ internal partial class DimensionForm : Form
 		{
 			usedDimensionKeys.Add(key);
 			model.ClearSelection2(true);
-			((IEntity)first.Entity).Select4(false, selectData);
-			((IEntity)second.Entity).Select4(true, selectData);
-			object horizontal = model.AddHorizontalDimension2(x, y, 0.0);
-			SetAnnotationLayer(null, null, horizontal);
-			model.ClearSelection2(true);
-			DisplayDimension displayDimension = (DisplayDimension)horizontal;
-			Dimension dimension = displayDimension.GetDimension2(0);
-			// A dimension whose value times the view scale is under 10 is moved 0.005 past the
-			// view's right edge.
-			if (dimension.Value * layout.Scale < 10.0)
+			bool firstSelected = ((IEntity)first.Entity).Select4(false, selectData);
+			bool secondSelected = ((IEntity)second.Entity).Select4(true, selectData);
+			if (firstSelected && secondSelected)
 			{
-				Annotation annotation = (Annotation)displayDimension.GetAnnotation();
-				x = layout.CenterX + layout.HalfWidth() + 0.005;
-				annotation.SetPosition2(x, y, 0.0);
+				object horizontal = model.AddHorizontalDimension2(x, y, 0.0);
+				SetAnnotationLayer(null, null, horizontal);
+				model.ClearSelection2(true);
+				DisplayDimension displayDimension = (DisplayDimension)horizontal;
+				Dimension dimension = displayDimension.GetDimension2(0);
+				// A dimension whose value times the view scale is under 10 is moved 0.005 past the
+				// view's right edge.
+				if (dimension.Value * layout.Scale < 10.0)
+				{
+					Annotation annotation = (Annotation)displayDimension.GetAnnotation();
+					x = layout.CenterX + layout.HalfWidth() + 0.005;
+					annotation.SetPosition2(x, y, 0.0);
+				}
 			}
+		}
+		if (layout.ArcVertices.Count == 0 || layout.CircleVertices.Count == 0)
+		{
+			return;
 		}
 		SegmentTracker arc = layout.ArcVertices[layout.ArcVertices.Count - 1];
 		SegmentTracker circle = layout.CircleVertices[layout.CircleVertices.Count - 1];
