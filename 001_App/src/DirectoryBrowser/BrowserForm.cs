@@ -157,7 +157,7 @@ namespace DirectoryBrowser
 				{
 					var directoryNode = new TreeNode(directoryName, 0, 0);
 					directoryNode.Name = directoryName;
-					treeView.Nodes.Add(directoryNode);
+					(parent != null ? parent.Nodes : treeView.Nodes).Add(directoryNode);
 					directoryNode.ImageIndex = directoryNode.SelectedImageIndex = 0;
 					string[] directoryParts = directoryName.Split(new char[] { '_' });
 					if (directoryParts.Length > 1 && ValueComparison.TextFileHelper.IsNumericText(directoryParts[0]))
