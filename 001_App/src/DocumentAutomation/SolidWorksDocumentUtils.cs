@@ -469,6 +469,10 @@ namespace DocumentAutomation
             // GetComponents(false) lists components at all levels. The same file can appear many
             // times, which is why Contains is checked below.
             object[] compList = (object[])((AssemblyDoc)comp).GetComponents(false);
+            if (compList == null)
+            {
+                return current_array_;
+            }
             foreach (Component2 current_comp_ in compList)
             {
                 string compName = current_comp_.GetPathName();
@@ -538,6 +542,10 @@ namespace DocumentAutomation
             }
 
             object[] compList = (object[])((AssemblyDoc)comp).GetComponents(false);
+            if (compList == null)
+            {
+                return all_comps;
+            }
             foreach (object current_object_ in compList)
             {
                 Component2 current_comp_ = (Component2)current_object_;
@@ -565,6 +573,10 @@ namespace DocumentAutomation
             if (comp != null)
             {
                 object[] compList = (object[])((AssemblyDoc)comp).GetComponents(false);
+                if (compList == null)
+                {
+                    return compTable;
+                }
                 foreach (Object current_object_ in compList)
                 {
                     Component2 current_comp_ = (Component2)current_object_;
