@@ -40,8 +40,8 @@ namespace DocumentDependencies
                     return;
                 }
 
-                // This is read before any dependency call, so the kind-2 fallback only applies to
-                // a document already open at this point.
+                // This is read before any dependency call; a null query result below replaces it
+                // with the document opened there.
                 OpenedDocument = ((ISldWorks)BinderServices.SolidWorksSessionManager.SolidWorksApp).GetOpenDocument(filePath);
 
                 DependencyPaths = new List<string>();
@@ -66,13 +66,13 @@ namespace DocumentDependencies
                 }
                 else
                 {
-                    // A null result opens the file silently, but OpenedDocument keeps the value
-                    // read above.
-                    OpenDocumentFile(filePath, true);
+                    // A null result opens the file silently and OpenedDocument takes the opened
+                    // document.
+                    OpenedDocument = OpenDocumentFile(filePath, true);
                 }
 
-                // Component paths are used only when the query added nothing, the document was
-                // open and its kind is 2.
+                // Component paths are used only when the query added nothing, the document is
+                // open (before or by the fallback above) and its kind is 2.
                 if (GetListCount(DependencyPaths) == 0 && OpenedDocument != null && DocumentCount == 2)
                 {
                     DependencyPaths = SolidWorksDocumentTools2.DocumentHelpers.GetAssemblyComponentPaths(OpenedDocument);
