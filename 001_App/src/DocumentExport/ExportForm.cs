@@ -474,12 +474,12 @@ namespace DocumentExport
             // ceiling 2.25 = 3 pages. 0 rows give 0 pages, and nothing is written.
             int pageCount = RoundToInt(Math.Ceiling((double)sourceRows / rowsPerPage));
             Microsoft.Office.Interop.Excel.Worksheet firstSheet = (Microsoft.Office.Interop.Excel.Worksheet)GetWorksheetByWorkbook(excelExporter, workbook);
-            // Page 1 is the original sheet, so copying starts at 2. Each copy is placed right
-            // after firstSheet, with Missing.Value for Before. The rename here and the page loop
+            // Page 1 is the original sheet, so copying starts at 2. Each copy of firstSheet is
+            // placed right after the previous page sheet, with Missing.Value for Before. The rename here and the page loop
             // below both address sheets by their 1-based position in Worksheets.
             for (int sheetIndex = 2; sheetIndex <= pageCount; sheetIndex++)
             {
-                CopyWorksheet(firstSheet, System.Reflection.Missing.Value, firstSheet);
+                CopyWorksheet(firstSheet, System.Reflection.Missing.Value, GetSheetAt(GetWorksheets(workbook), sheetIndex - 1));
                 Microsoft.Office.Interop.Excel.Worksheet copy = (Microsoft.Office.Interop.Excel.Worksheet)GetSheetAt(GetWorksheets(workbook), sheetIndex);
                 // Excel rejects a sheet name that is already used in the workbook, or is longer
                 // than 31 characters, with a COMException.
