@@ -300,7 +300,7 @@ namespace DocumentListTools
         internal void CollectDocumentPaths(int filter, bool includeActive)
         {
             ModelDoc2 model = (ModelDoc2)GetActiveDocument(true);
-            if (model == null)
+            if (model == null || model.GetType() != (int)swDocumentTypes_e.swDocASSEMBLY)
             {
                 return;
             }
