@@ -692,7 +692,7 @@ namespace DrawingAutomation
 						drawing.ActivateView(view.Name);
 						drawingModel.Extension.SelectByID2(view.Name, (string)ResolveResource(103976), 0d, 0d, 0d, false, 0, null, 0);
 						drawing.ChangeRefConfigurationOfFlatPatternView(modelPath, configurationName);
-						view.ReferencedConfiguration = configuration;
+						view.ReferencedConfiguration = configurationName;
 						RebuildDrawing(drawing);
 						outline = new OutlineAnalyzer(view);
 					}
