@@ -808,8 +808,8 @@ namespace DrawingAutomation2
             double middleX = (outline.MaxX + outline.MinX) * 0.5;
             double middleY = (outline.MinY + outline.MaxY) * 0.5;
             // Index 0 is read from SpansSortedByY and ColumnSpans, so both lists must be
-            // non-empty. An empty list throws ArgumentOutOfRangeException. The same holds for
-            // RowSpans and HorizontalSpans below.
+            // non-empty. An empty list throws ArgumentOutOfRangeException. With no RowSpans or
+            // HorizontalSpans the vertical dimension below is skipped.
             SegmentInfo rowSpan = outline.SpansSortedByY[0];
             SegmentInfo columnSpan = outline.ColumnSpans[0];
             double x = outline.CenterX;
@@ -832,17 +832,24 @@ namespace DrawingAutomation2
                 object horizontalDimension = model.AddHorizontalDimension2(x, y, 0.0);
                 ApplyDimensionLayer(null, null, horizontalDimension);
                 model.ClearSelection2(true);
-                DisplayDimension horizontalDisplay = (DisplayDimension)horizontalDimension;
-                Dimension horizontalValue = horizontalDisplay.GetDimension2(0);
-                double horizontalSize = horizontalValue.Value;
-                // When the value times outline.Scale is under 10, the text is moved to just past
-                // the right edge of the outline so it does not sit between the extension lines.
-                if (horizontalSize * outline.Scale < 10.0)
+                if (horizontalDimension != null)
                 {
-                    Annotation horizontalAnnotation = (Annotation)horizontalDisplay.GetAnnotation();
-                    x = outline.CenterX + outline.HalfWidth() + 0.005;
-                    horizontalAnnotation.SetPosition2(x, y, 0.0);
+                    DisplayDimension horizontalDisplay = (DisplayDimension)horizontalDimension;
+                    Dimension horizontalValue = horizontalDisplay.GetDimension2(0);
+                    double horizontalSize = horizontalValue.Value;
+                    // When the value times outline.Scale is under 10, the text is moved to just past
+                    // the right edge of the outline so it does not sit between the extension lines.
+                    if (horizontalSize * outline.Scale < 10.0)
+                    {
+                        Annotation horizontalAnnotation = (Annotation)horizontalDisplay.GetAnnotation();
+                        x = outline.CenterX + outline.HalfWidth() + 0.005;
+                        horizontalAnnotation.SetPosition2(x, y, 0.0);
+                    }
                 }
+            }
+            if (outline.RowSpans.Count == 0 || outline.HorizontalSpans.Count == 0)
+            {
+                return;
             }
             SegmentInfo row = outline.RowSpans[outline.RowSpans.Count - 1];
             SegmentInfo span = outline.HorizontalSpans[outline.HorizontalSpans.Count - 1];
@@ -868,6 +875,10 @@ namespace DrawingAutomation2
             object verticalDimension = model.AddVerticalDimension2(x, y, 0.0);
             ApplyDimensionLayer(null, null, verticalDimension);
             model.ClearSelection2(true);
+            if (verticalDimension == null)
+            {
+                return;
+            }
             DisplayDimension verticalDisplay = (DisplayDimension)verticalDimension;
             Dimension verticalValue = verticalDisplay.GetDimension2(0);
             double verticalSize = verticalValue.Value;
