@@ -38,7 +38,7 @@ namespace DrawingDimensions
             selectedDocument = (ModelDoc2)SolidWorksDocumentHelper.GetActiveDocument(false);
             if (selectedDocument != null)
             {
-                drawing = (DrawingDoc)selectedDocument;
+                drawing = selectedDocument as DrawingDoc;
             }
         }
 
