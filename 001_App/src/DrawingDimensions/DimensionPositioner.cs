@@ -40,7 +40,7 @@ internal partial class DimensionPositioner
         activeDrawingObject = CreateBoxedValue(false);
         if (activeDrawingObject != null)
         {
-            currentDrawing = (SolidWorks.Interop.sldworks.DrawingDoc)activeDrawingObject;
+            currentDrawing = activeDrawingObject as SolidWorks.Interop.sldworks.DrawingDoc;
         }
     }
 
