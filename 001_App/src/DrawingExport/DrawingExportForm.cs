@@ -218,9 +218,9 @@ namespace DrawingExport
                 return;
             }
 
-            // For a TextBox this runs after the check above and assigns the stored value
-            // unconditionally.
-            if (control.GetType() == typeof(TextBox))
+            // For a TextBox this runs after the check above and assigns the stored value under
+            // the same condition.
+            if (control.GetType() == typeof(TextBox) && value.Length > 0 && value.ToLower() != ResourceLoader.GetString(284714))
             {
                 (control as TextBox).Text = value;
             }
