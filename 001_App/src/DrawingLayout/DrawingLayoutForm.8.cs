@@ -19,6 +19,7 @@ namespace DrawingLayout
             if (scale > maxScale)
             {
                 SheetScaler.ApplyBestScale(sheet, maxScale, 1.0, true, false, ((StateFlags.ConfigurationData)XpAOzBAR0d).ExcludedNames);
+                scale = maxScale;
             }
 
             double viewArea = SheetScaler.SumViewAreas(scaler.Views, false);
@@ -32,11 +33,13 @@ namespace DrawingLayout
                 scale += scaleStep;
                 if (scale >= maxScale)
                 {
+                    scale = maxScale;
                     break;
                 }
                 bool scaleApplied = sheet.SetScale(scale, 1.0, true, false);
                 if (!scaleApplied)
                 {
+                    scale -= scaleStep;
                     break;
                 }
                 attempts++;
@@ -50,8 +53,8 @@ namespace DrawingLayout
                 viewArea = SheetScaler.SumViewAreas(scaler.Views, false);
             }
 
-            // The final scale goes through ApplyBestScale, so the value left by the loop, even one
-            // that reached or passed maxScale, is applied the same way as the cap above.
+            // The final scale goes through ApplyBestScale, so the value left by the loop, held at
+            // or below maxScale, is applied the same way as the cap above.
             SheetScaler.ApplyBestScale(sheet, scale, 1.0, true, false, ((StateFlags.ConfigurationData)XpAOzBAR0d).ExcludedNames);
             RedrawModelGraphics(model);
 
