@@ -103,6 +103,7 @@ namespace DrawingLayout
 					list2.Add(new OutlineAnalyzer(view));
 				}
 			}
+			c.SaveAs(e);
 			((ISldWorks)SolidWorksLauncher.SolidWorksApp).CloseDoc(e);
 			// Garbage collection and a one second pause come between closing the document and
 			// getting it again by path.
@@ -117,6 +118,10 @@ namespace DrawingLayout
 				// Indexing list2 in step with the reopened views assumes the reopened document
 				// lists at least as many views, in the same order, as were analyzed; a shorter
 				// list2 throws ArgumentOutOfRangeException.
+				if (FindTextPosition(view2.GetOrientationName(), GetLocalizedText(103970)) != -1)
+				{
+					continue;
+				}
 				drawingDoc.ActivateView(view2.Name);
 				_ = list2[num++];
 			}
