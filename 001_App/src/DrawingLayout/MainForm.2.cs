@@ -211,7 +211,8 @@ namespace DrawingLayout
 		private void CloseModelDocument()
 		{
 			// Saving and closing run only in the locked state. Any exception from resolving,
-			// saving or closing is ignored. If one occurs, CurrentModel is left as it was.
+			// saving or closing is shown to the user and the form stays open. If one occurs,
+			// CurrentModel is left as it was.
 			if (((AppInitializer)ContextHandle).IsLocked)
 			{
 				try
@@ -229,11 +230,13 @@ namespace DrawingLayout
 					}
 					this.CurrentModel = null;
 				}
-				catch
+				catch (Exception ex)
 				{
+					MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
 				}
 			}
-			// Runs whether or not the close above succeeded.
+			// Runs when the close above succeeded or was not attempted.
 			if (ActiveStep == 1)
 			{
 				CloseForm(this);
