@@ -21,25 +21,27 @@ namespace DrawingLayout
 
             //Scale
             double scale = SheetScaler.ScaleDenominator / SheetScaler.ScaleNumerator;
-            // scale is not updated here, so the growth loop below starts from the original ratio
-            // even when fitScale has just been applied.
+            // scale is set to fitScale here, so the growth loop below starts from the fitted ratio
+            // when fitScale has just been applied.
             if (scale > fitScale)
             {
                 // The cast throws InvalidCastException unless ContextHandle is an AppInitializer.
                 // The same cast is made after the loop.
                 SheetScaler.ApplyBestScale(sheet, fitScale, 1, true, false, ((AppInitializer)ContextHandle).Tokens);
+                scale = fitScale;
             }
             double area = SheetScaler.SumViewAreas(viewSet.sheetViews, false);
             // The step is a fifth of the starting scale, so a scale of 2 grows by 0.4 per pass.
             // The loop stops once the next value reaches fitScale, when SetScale refuses a value,
-            // or after the sixth accepted change. In every case scale keeps the last value tried,
-            // and that value is the one applied after the loop.
+            // or after the sixth accepted change. When the next value reaches fitScale, scale goes
+            // back to the previous value; otherwise it keeps the last value tried. That value is
+            // the one applied after the loop.
             double step = scale / 5;
             int attempts = 0;
             while (area < GetDefaultScale() * AppInitializer.DefaultThreshold)
             {
                 scale += step;
-                if (scale >= fitScale) break;
+                if (scale >= fitScale) { scale -= step; break; }
                 if (!sheet.SetScale(scale, 1, true, false)) break;
                 attempts++;
                 if (attempts > 5) break;
@@ -490,8 +492,8 @@ namespace DrawingLayout
                         y4 = y1 - GetViewHeight(box0) - gapH - GetViewHeight(box4);
                         break;
                     case 7:
-                        gapW = widths[4] / 4;
-                        gapH = heights[4] / 4;
+                        gapW = widths[7] / 4;
+                        gapH = heights[7] / 4;
                         x0 = x1 = left + gapW + GetViewWidth(box0);
                         x2 = x0 + GetViewWidth(box0) + gapW + GetViewWidth(box2);
                         x3 = left + gapW + GetViewWidth(box3);
