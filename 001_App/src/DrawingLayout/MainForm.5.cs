@@ -13,6 +13,7 @@ internal partial class MainForm : System.Windows.Forms.Form {
         if (scale > fitScale)
         {
             DrawingScaling.SheetScaler.ApplyBestScale(sheet, fitScale, 1d, true, false, ((Bootstrap5.AppInitializer)ContextHandle).Tokens);
+            scale = fitScale;
         }
 
         bool scaled;
@@ -30,11 +31,13 @@ internal partial class MainForm : System.Windows.Forms.Form {
             scale += scaleStep;
             if (scale >= fitScale)
             {
+                scale -= scaleStep;
                 break;
             }
             scaled = sheet.SetScale(scale, 1d, true, false);
             if (!scaled)
             {
+                scale -= scaleStep;
                 break;
             }
             attempt++;
@@ -207,7 +210,7 @@ internal partial class MainForm : System.Windows.Forms.Form {
             {
                 y1 = y3 = GetSheetWidth() + tolerance + GetViewHeight(first);
                 y2 += GetSheetWidth() * 0.3;
-                y3 += GetSheetWidth() * 0.3;
+                y4 += GetSheetWidth() * 0.3;
             }
 
             // Move the fourth view away from the third one where they overlap.
