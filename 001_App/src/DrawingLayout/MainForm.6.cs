@@ -24,6 +24,7 @@ namespace DrawingLayout
             if (sheetScale > maxScale)
             {
                 SheetScaler.ApplyBestScale(s, maxScale, 1, true, false, ((AppInitializer)ContextHandle).Tokens);
+                sheetScale = maxScale;
             }
 
             double globalArea = SheetScaler.SumViewAreas(scaler.sheetViews, false);
@@ -40,10 +41,16 @@ namespace DrawingLayout
             {
                 sheetScale += step;
                 if (sheetScale >= maxScale)
+                {
+                    sheetScale -= step;
                     break;
+                }
                 bool isDone = s.SetScale(sheetScale, 1, true, false);
                 if (!isDone)
+                {
+                    sheetScale -= step;
                     break;
+                }
                 iteration++;
                 if (iteration > maxIteration)
                     break;
@@ -53,8 +60,8 @@ namespace DrawingLayout
                 globalArea = SheetScaler.SumViewAreas(scaler.sheetViews, false);
             }
 
-            // After any break, sheetScale holds the last value tried, which can be at or above
-            // maxScale or one that SetScale rejected.
+            // After any break, sheetScale holds the last value that was accepted and stayed
+            // below maxScale, or the clamped starting scale.
             SheetScaler.ApplyBestScale(s, sheetScale, 1, true, false, ((AppInitializer)ContextHandle).Tokens);
             RedrawGraphics(c);
 
