@@ -175,8 +175,8 @@ namespace DrawingLayout
 			RedrawGraphics(c);
 
 			List<BoundsModel.ViewLayoutMeasurer> layouts = new List<BoundsModel.ViewLayoutMeasurer>();
-			// Views are read again after the replacement, so only the views that were kept are
-			// measured here.
+			// Views are read again after the replacement, so only the views replaced by sketches
+			// are measured here.
 			views = DrawingExport2.DrawingSheetReader.GetAllViews(d);
 			foreach (SolidWorks.Interop.sldworks.View view2 in views)
 			{
@@ -187,6 +187,7 @@ namespace DrawingLayout
 				BoundsModel.ViewLayoutMeasurer item = new BoundsModel.ViewLayoutMeasurer(view2);
 				layouts.Add(item);
 			}
+			c.SaveAs(e);
 			((ISldWorks)global::BinderServices.SolidWorksSessionManager.SolidWorksApp).CloseDoc(e);
 			CollectGarbage();
 			// Waits one second after closing before the same file is opened again.
@@ -198,10 +199,13 @@ namespace DrawingLayout
 			drawingDoc = (SolidWorks.Interop.sldworks.DrawingDoc)(object)reopened;
 			int num = 0;
 			views = DrawingExport2.DrawingSheetReader.GetAllViews(drawingDoc);
-			// layouts is read by position. The reopened drawing must list no more views than were
-			// measured; otherwise indexing past the end of layouts throws.
+			// layouts is read by position, so the views kept as they are are skipped here too.
 			foreach (SolidWorks.Interop.sldworks.View view3 in views)
 			{
+				if (FindTextIndex(view3.GetOrientationName(), GetLocalizedText(166506)) != -1)
+				{
+					continue;
+				}
 				drawingDoc.ActivateView(view3.Name);
 				BoundsModel.ViewLayoutMeasurer layout = layouts[num++];
 			}
