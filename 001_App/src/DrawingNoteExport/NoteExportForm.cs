@@ -376,6 +376,10 @@ namespace DrawingNoteExport
                 progressBar.Visible = false;
                 return;
             }
+            if (worker.IsBusy)
+            {
+                return;
+            }
             if (fileListBox.Items.Count == 0)
             {
                 MessageBox.Show(StringTable.OsqH5FwPhAd(3824), StringTable.OsqH5FwPhAd(2718), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -384,6 +388,7 @@ namespace DrawingNoteExport
             includeTemplateNotes = includeTemplateCheckBox.Checked;
             includeSheetNotes = includeSheetCheckBox.Checked;
             matchWholeText = exactMatchRadioButton.Checked;
+            replacements.Clear();
             foreach (DataGridViewRow row in replaceGrid.Rows)
             {
                 if (row == null)
@@ -413,8 +418,8 @@ namespace DrawingNoteExport
                 }
                 // The first row for a given find text wins; later duplicates are ignored, and a
                 // pair whose replacement equals its find text is skipped since it would change
-                // nothing. The dictionary is never cleared, so pairs from an earlier run stay in
-                // effect on the next click.
+                // nothing. The dictionary is cleared before the grid is read, so only the current
+                // pairs take effect on each click.
                 if (!replacements.ContainsKey(key) && key != value)
                 {
                     replacements.Add(key, value);
@@ -630,15 +635,14 @@ namespace DrawingNoteExport
                             }
                             else
                             {
-                                // Each key is tested against the text read once before the key
-                                // loop, so after one key changes the note a later key still works
-                                // on the original text, and its SetText overwrites the earlier
-                                // result.
+                                // Each key is tested against the text as left by the earlier keys,
+                                // so replacements from several keys in one note accumulate.
                                 if (text.IndexOf(key) != -1)
                                 {
                                     string newText;
                                     newText = text.Replace(key, replacement);
                                     changed = note.SetText(newText);
+                                    text = changed ? newText : text;
                                 }
                                 if (linkedText.IndexOf(key) != -1)
                                 {
@@ -646,6 +650,7 @@ namespace DrawingNoteExport
                                     newLinkedText = linkedText.Replace(key, replacement);
                                     note.PropertyLinkedText = newLinkedText;
                                     changed = (note.PropertyLinkedText == newLinkedText);
+                                    linkedText = (string)note.PropertyLinkedText;
                                 }
                             }
                             if (!changed)
