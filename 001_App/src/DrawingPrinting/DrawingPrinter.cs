@@ -27,7 +27,7 @@ namespace DrawingPrinting {
 				if (IsEqualText(printer, GetTextConstant(460032))) {
 					lastFilePath = printer;
 				}
-				else if (IndexOfText(ToLowerText(printer), GetTextConstant(154798)) > 0) {
+				else if (IndexOfText(ToLowerText(printer), GetTextConstant(154798)) >= 0) {
 					if (GetTextLength(lastFilePath) == 0) {
 						lastFilePath = printer;
 					}
