@@ -205,6 +205,7 @@ firstOptionChecked = IsCheckBoxChecked(firstCheckBox);
 radioOptionChecked = IsRadioChecked(optionRadioButton);
 // The rows are walked by hand rather than with foreach, so the finally block below does the
 // enumerator cleanup that foreach would do.
+replacements.Clear();
 IEnumerator rows = (IEnumerator)GetEnumerator11(GetGridRows(replacementGrid));
 try
 {
@@ -229,7 +230,7 @@ string key = GetCellValue(GetCellAt(GetRowCells(row), 0)).ToString();
 string value = GetCellValue(GetCellAt(GetRowCells(row), 1)) == null ? "" : GetCellValue(GetCellAt(GetRowCells(row), 1)).ToString();
 // The first row with a given key wins, and later duplicates are ignored rather than overwriting
 // it. A pair whose key equals its value would change nothing, so it is left out. The dictionary is
-// never cleared here, so pairs from earlier clicks stay in it.
+// cleared before the walk, so only pairs from the current grid rows are in it.
 if (!replacements.ContainsKey(key) && IsDifferent(key, value))
 {
 replacements.Add(key, value);
