@@ -319,7 +319,7 @@ namespace DrawingSheetScale
   internal static double[] FindNearestScale(double ratio, int mode, List<string> presets)
   {
    //定义变量
-   double[,] scales; int index; string[] parts; int[] best=new int[2];double smallestDiff=0; int row; double candidate,diff; double[] empty;
+   double[,] scales; int index; string[] parts; double[] best=new double[2];double smallestDiff=0; int row; double candidate,diff; double[] empty;
    //创建我们需要的数组
    if (presets == null || presets.Count == 0)
    {
@@ -348,7 +348,7 @@ namespace DrawingSheetScale
     }
    }
    // If no row passes the mode filter, -1:-1 is returned.
-   int[] initial = new int[2];initial[0] = -1; initial[1] = -1; best = initial;
+   double[] initial = new double[2];initial[0] = -1; initial[1] = -1; best = initial;
    smallestDiff = 1000000;
    for (row = 0; row < scales.GetLength(0); row++)
    {
@@ -367,9 +367,9 @@ namespace DrawingSheetScale
     if (diff < smallestDiff)
     {
      smallestDiff = diff;//refresh the difference
-     // Preset terms are rounded to integers here, so fractional presets lose precision.
-     best[0] = Convert.ToInt32(scales[row, 0]);
-     best[1] = Convert.ToInt32(scales[row, 1]);
+     // Preset terms are kept as given, so fractional presets keep their precision.
+     best[0] = scales[row, 0];
+     best[1] = scales[row, 1];
     }
    }
    double [] found = new double[2];
