@@ -323,7 +323,7 @@ namespace DrawingSheetScaling
                     candidates[i, 1] = 1.0;
                 }
             }
-            int[] best = new int[2] { -1, -1 };
+            double[] best = new double[2] { -1, -1 };
             // Starts at 1e6, so any candidate closer than that can be chosen; -1:-1 survives only
             // when no entry qualifies.
             double minDifference = 1e6;
@@ -336,10 +336,10 @@ namespace DrawingSheetScaling
                     if (difference < minDifference)
                     {
                         minDifference = difference;
-                        // The chosen terms are rounded to integers, so a fractional entry such as
-                        // 1:2.5 is returned as 1:2.
-                        best[0] = Convert.ToInt32(candidates[j, 0]);
-                        best[1] = Convert.ToInt32(candidates[j, 1]);
+                        // The chosen terms are kept as given, so a fractional entry such as
+                        // 1:2.5 is returned as 1:2.5.
+                        best[0] = candidates[j, 0];
+                        best[1] = candidates[j, 1];
                     }
                 }
             }
