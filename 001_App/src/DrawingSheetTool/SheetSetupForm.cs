@@ -295,11 +295,16 @@ namespace DrawingSheetTool
 				{
 					array = (double[])CreateSizeArray(format.nw6NmWTTAuL * factor, format.qulNm1iVpmp / factor);
 					// If the size array comes back equal to the current scale, the factor is
-					// applied squared until the result differs; should it never differ, this loop
-					// does not end.
+					// applied squared until the result differs; should it never differ, the loop
+					// stops and the current scale is kept.
 					while (array[0] == format.nw6NmWTTAuL && array[1] == format.qulNm1iVpmp)
 					{
-						array = (double[])CreateSizeArray(array[0] * factor * factor, array[1] / factor / factor);
+						double[] next = (double[])CreateSizeArray(array[0] * factor * factor, array[1] / factor / factor);
+						if (next[0] == array[0] && next[1] == array[1])
+						{
+							break;
+						}
+						array = next;
 					}
 				}
 				flag = SetupSheet(this.drawingDoc, GetSheetName(sheet), format.MS5Nm6BUJXi, format.TR5NmrNYKpx, array[0], array[1], format.D2VNmQUSsXh, templateName, format.EjlNmB1Mqdv, format.KTiNmwt04rX, GetResourceString(33370), false);
