@@ -236,7 +236,17 @@ namespace ExcelExport
                 Range usedRange1 = worksheet.UsedRange;
                 // Value2 of a multi-cell range is a 1-based two-dimensional array, so the upper
                 // bounds equal the row and column counts.
-                object[,] values = (object[,]) usedRange1.Value2;
+                object[,] values = usedRange1.Value2 as object[,];
+                if (values == null && usedRange1.Value2 != null)
+                {
+                    values = (object[,]) Array.CreateInstance(typeof(object), new int[] { 1, 1 }, new int[] { 1, 1 });
+                    values[1, 1] = usedRange1.Value2;
+                }
+                if (values == null)
+                {
+                    this.KillProcessesStartedBefore(now, application);
+                    return dataTable1;
+                }
                 int num1 = values.GetUpperBound(0);
                 int num2 = values.GetUpperBound(1);
                 for (int index = 0; index < num2; ++index)
@@ -249,8 +259,8 @@ namespace ExcelExport
                     DataColumn column = new DataColumn(str, typeof(string));
                     dataTable1.Columns.Add(column);
                 }
-                // The loop starts at 1, so the header row is also added as the first data row.
-                for (int index1 = 1; index1 <= num1; ++index1)
+                // The loop starts at 2, so the header row is not added as a data row.
+                for (int index1 = 2; index1 <= num1; ++index1)
                 {
                     DataRow row = dataTable1.NewRow();
                     for (int index2 = 1; index2 <= num2; ++index2)
@@ -275,7 +285,10 @@ namespace ExcelExport
             DateTime now = DateTime.Now;
             Application application = this.CreateExcelApplication(c);
             if (application.Workbooks.Count == 0)
+            {
+                this.KillProcessesStartedBefore(now, application);
                 return (DataTable) null;
+            }
             Workbook workbook = (Workbook) application.Workbooks[1];
             // Asking for a sheet past the last one cleans up the automation and returns an empty
             // table, not null.
@@ -286,10 +299,18 @@ namespace ExcelExport
             }
             Worksheet worksheet = (Worksheet) workbook.Worksheets[d];
             Range usedRange = worksheet.UsedRange;
-            object[,] values = (object[,]) usedRange.Value2;
+            object[,] values = usedRange.Value2 as object[,];
+            if (values == null && usedRange.Value2 != null)
+            {
+                values = (object[,]) Array.CreateInstance(typeof(object), new int[] { 1, 1 }, new int[] { 1, 1 });
+                values[1, 1] = usedRange.Value2;
+            }
             // An unused sheet gives no array, and the method returns null.
             if (values == null || values.Length == 0)
+            {
+                this.KillProcessesStartedBefore(now, application);
                 return (DataTable) null;
+            }
             int upperBound1 = values.GetUpperBound(0);
             int upperBound2 = values.GetUpperBound(1);
             for (int index1 = 0; index1 < upperBound2; ++index1)
@@ -302,8 +323,8 @@ namespace ExcelExport
                 DataColumn column = new DataColumn(str, typeof(string));
                 dataTable.Columns.Add(column);
             }
-            // Row 1 is read both as the headers above and as the first data row.
-            for (int index1 = 1; index1 <= upperBound1; ++index1)
+            // Row 1 is read only as the headers above.
+            for (int index1 = 2; index1 <= upperBound1; ++index1)
             {
                 // Rows where every cell is null are skipped. In the rows that are kept, null cells
                 // are stored as empty strings, so every column is filled.
