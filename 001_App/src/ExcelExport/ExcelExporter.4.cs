@@ -43,6 +43,7 @@ namespace ExcelExport
             }
             if (aa.Workbooks.Count == 0)
             {
+                KillProcessesStartedBefore(dt, aa);
                 return null;
             }
             bk = aa.Workbooks.get_Item(1);
@@ -65,19 +66,26 @@ namespace ExcelExport
             range = (Range)wk.UsedRange;
             // Value2 of the used range is a 1-based two-dimensional array, so indexes below start
             // at 1.
-            val = (object[,])range.Value2;
+            val = range.Value2 as object[,];
+            if (val == null && range.Value2 != null)
+            {
+                val = (object[,])System.Array.CreateInstance(typeof(object), new int[] { 1, 1 }, new int[] { 1, 1 });
+                val[1, 1] = range.Value2;
+            }
             if (val == null)
             {
+                KillProcessesStartedBefore(dt, aa);
                 return null;
             }
             if (val.Length == 0)
             {
+                KillProcessesStartedBefore(dt, aa);
                 return null;
             }
             maxRow = val.GetLength(0);
             maxCol = val.GetLength(1);
-            // The first used row supplies the column names but is also added again as a data row
-            // below. A blank header cell gives an empty name.
+            // The first used row supplies the column names and is not added as a data row below.
+            // A blank header cell gives an empty name.
             for (int r = 0; r < maxCol; r++)
             {
                 column = "";
@@ -96,7 +104,7 @@ namespace ExcelExport
             }
             // A row is skipped only when every cell in it is null; otherwise null cells become
             // empty strings.
-            for (int nowRow = 1; nowRow <= maxRow; nowRow++)
+            for (int nowRow = 2; nowRow <= maxRow; nowRow++)
             {
                 bool selBoolWk = true;
                 for (int nowColumn = 1; nowColumn <= maxCol; nowColumn++)
