@@ -83,7 +83,7 @@ namespace ExcelExport
             // is left as set above.
             if (!closeWhenDone)
                 return;
-            workbook.Close();
+            workbook.Close(true);
             app.Quit();
             // Garbage is collected before the kill so released COM wrappers let Excel exit on its
             // own where it can.
@@ -103,17 +103,16 @@ namespace ExcelExport
             int row;
             int col;
             int rowLimit = 35;
-            // The page count adds 0.5 before Convert.ToInt32, which rounds halves to even. For 50
-            // rows, 50/35 + 0.5 = 1.93, giving 2 pages. For 10 rows the result is 1 page. For 0
-            // rows, 0.5 rounds to 0, so no page is written at all.
-            int Sheets = Convert.ToInt32((float)rows / (float)rowLimit + 0.5);
+            // The page count is the row count divided by 35, rounded up. For 50 rows this gives
+            // 2 pages. For 10 rows the result is 1 page. For 0 rows no page is written at all.
+            int Sheets = (rows + rowLimit - 1) / rowLimit;
             object missing = System.Reflection.Missing.Value;
             Microsoft.Office.Interop.Excel.Worksheet template = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Sheets[1];
             for (int copy = 2; copy <= Sheets; copy++)
             {
-                // Each copy is taken from sheet 1 and placed after it, so every page starts from
-                // the untouched template layout.
-                template.Copy(missing, template);
+                // Each copy is taken from sheet 1 and placed after the previous page, so every page
+                // starts from the untouched template layout and sits at its own index.
+                template.Copy(missing, workbook.Sheets[copy - 1]);
                 Microsoft.Office.Interop.Excel.Worksheet copied = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Sheets[copy];
                 copied.Name = (string)GetResourceString(9164) + copy.ToString();
             }
@@ -165,12 +164,12 @@ namespace ExcelExport
             int row;
             int col;
             int rowLimit = 35;
-            int Sheets = Convert.ToInt32((float)rows / (float)rowLimit + 0.5);
+            int Sheets = (rows + rowLimit - 1) / rowLimit;
             Microsoft.Office.Interop.Excel.Worksheet template = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Sheets[1];
             object missing = System.Reflection.Missing.Value;
             for (int copy = 2; copy <= Sheets; copy++)
             {
-                template.Copy(missing, template);
+                template.Copy(missing, workbook.Sheets[copy - 1]);
                 Microsoft.Office.Interop.Excel.Worksheet copied = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Sheets[copy];
                 copied.Name = (string)GetResourceString(9164) + copy.ToString();
             }
