@@ -136,7 +136,12 @@ namespace ExcelExport
 
             // The tag cell is split on '∴', and its first part is the title used in the
             // missing-file message.
-            tagParts = grid.Rows[cell.RowIndex].Cells[GetResourceString(9242)].Value.ToString().Split(new char[] { '∴' });
+            if (cell.Value == null)
+            {
+                return "";
+            }
+
+            tagParts = Convert.ToString(grid.Rows[cell.RowIndex].Cells[GetResourceString(9242)].Value).Split(new char[] { '∴' });
             title = tagParts[0];
             filePath = cell.Value.ToString();
 
