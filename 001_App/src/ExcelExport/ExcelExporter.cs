@@ -453,26 +453,41 @@ namespace ExcelExport
 			DataTable table = new DataTable();
 			DateTime startTime = GetNow();
 			Excel.Application application = GetExcelApplication(path);
+			if (application == null)
+			{
+				return null;
+			}
 			if (GetWorkbookCount(GetWorkbooks(application)) == 0)
 			{
+				SetApplicationDate(startTime, application);
 				return table;
 			}
 			Excel.Workbook workbook = (Excel.Workbook)GetWorkbookAt(GetWorkbooks(application), 1);
 			Excel.Worksheet sheet = (Excel.Worksheet)GetSheetItem(GetWorksheets(workbook), 1);
 			if (sheet == null)
 			{
+				SetApplicationDate(startTime, application);
 				return table;
 			}
 			Excel.Range usedRange = (Excel.Range)GetUsedRange(sheet);
-			object[,] values = (object[,])GetRangeValue2(usedRange);
+			object cellValue = GetRangeValue2(usedRange);
+			object[,] values = cellValue as object[,];
+			// A one-cell used range gives a single value, which is placed in a 1-based one-cell array.
+			if (values == null && cellValue != null)
+			{
+				values = (object[,])Array.CreateInstance(typeof(object), new int[] { 1, 1 }, new int[] { 1, 1 });
+				values[1, 1] = cellValue;
+			}
 			// A used range with no values, or with zero cells, returns null. A missing workbook or
 			// sheet returns an empty table instead.
 			if (values == null)
 			{
+				SetApplicationDate(startTime, application);
 				return null;
 			}
 			if (GetTotalLength(values) == 0)
 			{
+				SetApplicationDate(startTime, application);
 				return null;
 			}
 			int rowCount = GetArrayLength(values, 0);
@@ -493,7 +508,7 @@ namespace ExcelExport
 				DataColumn dataColumn = new DataColumn(columnName, ResolveTypeFromHandle(GetTypeHandleByToken(16777219)));
 				AddDataColumn(GetDataColumns(table), dataColumn);
 			}
-			for (int row = 1; row <= rowCount; row++)
+			for (int row = 2; row <= rowCount; row++)
 			{
 				// Rows whose cells are all null are skipped. In rows that are kept, null cells are
 				// stored as empty strings.
