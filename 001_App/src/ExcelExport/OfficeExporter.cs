@@ -447,7 +447,7 @@ namespace ExcelExport {
         }
         /// <summary>
         /// Reads the used range of the first sheet into a DataTable of string columns. The first
-        /// used row gives the column names and is also added as a data row. The method returns null
+        /// used row gives the column names and is not added as a data row. The method returns null
         /// if the file is missing or the range is empty. It returns an empty table if no workbook
         /// or sheet opens.
         /// </summary>
@@ -469,22 +469,31 @@ namespace ExcelExport {
             }
             t = GetNow();
             u = OpenExcelApplication(c);
-            if (GetWorkbookCount(GetApplicationWorkbooks(u)) == 0) {
+            if (u == null || GetWorkbookCount(GetApplicationWorkbooks(u)) == 0) {
+                LogExcelCall(t, u);
                 return r;
             }
             v = (Workbook)GetWorkbookAt(GetApplicationWorkbooks(u), 1);
             w = (Worksheet)GetSheetByIndex(GetWorkbookSheets(v), 1);
             if (w == null) {
+                LogExcelCall(t, u);
                 return r;
             }
             x = (Range)GetUsedRange(w);
-            y = (object[,])GetRangeValue2(x);
-            // Value2 is not an array when the used range is a single cell, so this cast fails for
-            // one-cell sheets instead of returning null.
+            object cellValue = GetRangeValue2(x);
+            y = cellValue as object[,];
+            // Value2 is not an array when the used range is a single cell, so that value is placed
+            // in a 1-based one-cell array.
+            if (y == null && cellValue != null) {
+                y = (object[,])Array.CreateInstance(typeof(object), new int[] { 1, 1 }, new int[] { 1, 1 });
+                y[1, 1] = cellValue;
+            }
             if (y == null) {
+                LogExcelCall(t, u);
                 return null;
             }
             if (GetArrayTotalLength(y) == 0) {
+                LogExcelCall(t, u);
                 return null;
             }
             m = GetArrayLength(y, 0);
@@ -506,7 +515,7 @@ namespace ExcelExport {
             }
             // Rows whose cells are all null are skipped. Null cells in the rows that are kept
             // become empty strings.
-            for (var ab = 1; ab <= m; ab++) {
+            for (var ab = 2; ab <= m; ab++) {
                 bool hasValue = false;
                 for (var aa = 1; aa <= o; aa++) {
                     if (GetArrayValue(y, ab, aa) != null) {
