@@ -248,6 +248,7 @@ TextFileTools.TextHelpers2.ExtractCurlyBraced(text);
                         firstRow = lastRow = row;
                     }
                 }
+                MergeRange(sheet, column, firstRow, lastRow);
             }
             // Restoring happens only on the normal path. An exception during merging leaves alerts
             // switched off.
