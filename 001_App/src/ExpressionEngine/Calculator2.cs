@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Text;
+using System.Globalization;
 using System.Runtime.CompilerServices;
 
 
@@ -48,11 +49,11 @@ namespace ExpressionEngine
             string number = token.ToString();
             if (number.StartsWith(Resources.ResourceLookup.AKyLaFQkogw(2652)))
             {
-              operands.Push(-Convert.ToDouble(number.Substring(1, number.Length - 1)));
+              operands.Push(-Convert.ToDouble(number.Substring(1, number.Length - 1).Replace(',', '.'), CultureInfo.InvariantCulture));
             }
             else
             {
-              operands.Push(Convert.ToDouble(number));
+              operands.Push(Convert.ToDouble(number.Replace(',', '.'), CultureInfo.InvariantCulture));
             }
           }
           catch
@@ -104,16 +105,18 @@ namespace ExpressionEngine
                 operands.Push(first % second);
                 break;
               case '^':
-                // For a base of zero or below, both operands are consumed and nothing is pushed.
-                if (first > 0d)
-                {
-                  operands.Push(Math.Pow(first, second));
-                }
+                // Any base is passed to Math.Pow, so 0^2 gives 0 and (-2)^2 gives 4.
+                operands.Push(Math.Pow(first, second));
                 break;
             }
             break;
 
           case '!':
+            if (operands.Count <= 0)
+            {
+              return null;
+            }
+
             operands.Push(-(double)operands.Pop());
             break;
         }
@@ -166,9 +169,9 @@ namespace ExpressionEngine
       source = new StringBuilder(output.ToString());
       for (int i = 0; i < source.Length - 1; i++)
       {
-        // A leading '-', or one right after '(', becomes the negation operator '!'. The loop stops
-        // before the last character, so a trailing '-' stays binary.
-        if (source[i] == '-' && (i == 0 || source[i - 1] == '('))
+        // A leading '-', or one right after '(' or another operator, becomes the negation operator
+        // '!'. The loop stops before the last character, so a trailing '-' stays binary.
+        if (source[i] == '-' && (i == 0 || "(+-*/%^!".IndexOf(source[i - 1]) >= 0))
         {
           source[i] = '!';
         }
@@ -188,9 +191,10 @@ namespace ExpressionEngine
           while (operators.Count > 0)
           {
             char top = (char)operators.Pop();
-            // Operators of equal or higher precedence are popped first, so all operators, '^'
-            // included, group left to right: 2^3^2 gives 64. "2+3*4" becomes "2 3 4 * + ".
-            if (top == '(' || this.GetPrecedence(top) < this.GetPrecedence(ch))
+            // Operators of equal or higher precedence are popped first (a prefix '!' pops nothing),
+            // so all binary operators, '^' included, group left to right: 2^3^2 gives 64.
+            // "2+3*4" becomes "2 3 4 * + ".
+            if (top == '(' || ch == '!' || this.GetPrecedence(top) < this.GetPrecedence(ch))
             {
               operators.Push(top);
               break;
