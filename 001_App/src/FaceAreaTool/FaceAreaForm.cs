@@ -342,12 +342,12 @@ namespace FaceAreaTool
         }
 
         /// <summary>
-        /// Parsing is culture-sensitive, so a comma-decimal culture reads "1.5" differently from an
-        /// invariant one. Null text gives 0, and malformed text throws FormatException.
+        /// Parsing uses the invariant culture, so "1.5" is read the same way on every machine.
+        /// Null text gives 0, and malformed text throws FormatException.
         /// </summary>
         internal static double ParseDouble(object text)
         {
-            double result = Convert.ToDouble((string)text);
+            double result = Convert.ToDouble((string)text, System.Globalization.CultureInfo.InvariantCulture);
             return result;
         }
 
