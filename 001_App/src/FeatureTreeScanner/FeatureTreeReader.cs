@@ -37,7 +37,7 @@ namespace FeatureTreeScanner
         {
             // The cache holds one document only. A call for a different path rescans and replaces
             // the cached list, and any caller holding the old list keeps its reference.
-            string path = model.GetPathName(); if ((string)featureTreePath == path && featureTreeNames != null) { return featureTreeNames; }
+            string path = model.GetPathName(); if (!string.IsNullOrEmpty(path) && (string)featureTreePath == path && featureTreeNames != null) { return featureTreeNames; }
             // The tree is read while this model is the active document, and the previous active
             // document is restored once the scan ends.
             SolidWorksDocumentHelper.GetActiveModel(); SolidWorksDocumentHelper.ActivateDocument(model);
@@ -70,7 +70,7 @@ namespace FeatureTreeScanner
 
         internal List<string> GetCutListFeatureNames(ModelDoc2 model)
         {
-            string path = model.GetPathName(); if ((string)cutListPath == path && cutListNames != null) { return cutListNames; }
+            string path = model.GetPathName(); if (!string.IsNullOrEmpty(path) && (string)cutListPath == path && cutListNames != null) { return cutListNames; }
             SolidWorksDocumentHelper.GetActiveModel(); SolidWorksDocumentHelper.ActivateDocument(model);
 
             List<string> names = new List<string>(); Feature feature = (Feature)model.FirstFeature();
