@@ -104,7 +104,8 @@ namespace FileBrowser
 
                 TreeNode node = new TreeNode(name, 0, 0);
                 node.Name = name;
-                treeView1.Nodes.Add(node);
+                if (parent != null) parent.Nodes.Add(node);
+                if (tree != null) tree.Nodes.Add(node);
                 node.SelectedImageIndex = 0;
                 node.ImageIndex = 0;
 
