@@ -119,7 +119,7 @@ namespace FileDownloader
             string infoPath = (string)ConcatStrings(targetPath, GetResourceString(6380));
             FileStream fileStream;
             HttpWebRequest request;
-            int downloaded;
+            long downloaded;
             long total;
             // The loop runs at most twice in practice. The first pass either resumes, starts
             // fresh, or discards a stale partial file. After a discard the files are gone, so the
@@ -145,36 +145,50 @@ namespace FileDownloader
                 {
                     fileStream = new FileStream(tempPath, FileMode.Create);
                 }
-                // The bytes already on disk become the resume offset. Convert.ToInt32 throws
-                // OverflowException once the partial file passes int.MaxValue bytes, about 2 GiB.
-                downloaded = ToInt32Length(GetStreamLength(fileStream));
-                request = (HttpWebRequest)CreateWebRequest(url);
-                // The timeout is in milliseconds, so 10000 is ten seconds for getting the
-                // response.
-                SetRequestTimeout(request, 10000);
-                // This asks the server for bytes from the resume offset onward. With an offset of
-                // 0 the range covers the whole file.
-                AddRequestRange(request, downloaded);
-                // ContentLength is the length of this response only, so the bytes already held are
-                // added back to get the full file size. For example, 300 bytes on disk plus a
-                // 700-byte response gives a total of 1000.
-                total = GetContentLength(GetResponse3(request));
-                total += downloaded;
+                try
+                {
+                    // The bytes already on disk become the resume offset.
+                    downloaded = GetStreamLength(fileStream);
+                    request = (HttpWebRequest)CreateWebRequest(url);
+                    // The timeout is in milliseconds, so 10000 is ten seconds for getting the
+                    // response.
+                    SetRequestTimeout(request, 10000);
+                    // This asks the server for bytes from the resume offset onward. With an offset of
+                    // 0 the range covers the whole file.
+                    AddRequestRange(request, downloaded);
+                    // ContentLength is the length of this response only, so the bytes already held are
+                    // added back to get the full file size. For example, 300 bytes on disk plus a
+                    // 700-byte response gives a total of 1000.
+                    total = GetContentLength(GetResponse3(request));
+                    if (total >= 0)
+                    {
+                        total += downloaded;
+                    }
+                }
+                catch
+                {
+                    CloseStream(fileStream);
+                    DisposeStream(fileStream);
+                    throw;
+                }
                 new TextHelpers2();
-                // For a fresh start, the computed total is saved as the size record and the loop
+                // For a fresh start, a known total is saved as the size record and the loop
                 // ends. The size record is only written on this path, so a later resume can check
                 // it.
                 if (!FileInfoExists(tempInfo) || !FileInfoExists(infoFile))
                 {
-                    AppendText(infoPath, total.ToString(), GetUtf8Encoding());
+                    if (total >= 0)
+                    {
+                        AppendText(infoPath, total.ToString(), GetUtf8Encoding());
+                    }
                     break;
                 }
                 // The saved size is compared with the size the server reports now. A match means
                 // the partial file belongs to the same remote file and can be continued.
                 string savedText = (string)TrimString(ParseSpec(infoPath));
-                // Convert.ToInt32 throws on text that is not a whole number, so a damaged size
+                // Convert.ToInt64 throws on text that is not a whole number, so a damaged size
                 // record ends the work method with an exception instead of restarting.
-                int savedTotal = ParseInt(savedText);
+                long savedTotal = Convert.ToInt64(savedText);
                 if (savedTotal == total)
                 {
                     break;
@@ -188,34 +202,52 @@ namespace FileDownloader
                 DeleteFileInfo(infoFile);
             }
             Stream responseStream = (Stream)GetResponseStream4(GetResponse3(request));
-            // The progress value passed here is a byte count, not a percentage. The total travels
-            // as the user state, and the progress handler uses it as the bar maximum. For example,
-            // 300 of 1000 bytes sets Maximum to 1000 and Value to 300.
-            ReportProgress2(worker, downloaded, (object)total);
-            int bufferSize = 2048;
-            byte[] buffer = new byte[bufferSize];
-            int read = ReadStream(responseStream, buffer, 0, bufferSize);
-            downloaded += read;
-            // The first read happens before the loop, so an empty response skips the loop
-            // entirely. The count already includes each read before the loop writes it. A read of
-            // 0 adds nothing and ends the loop.
-            while (read > 0)
+            // The progress value passed here is a byte count (divided down when the total passes
+            // int.MaxValue), not a percentage. The total travels as the user state, and the
+            // progress handler uses it as the bar maximum. For example, 300 of 1000 bytes sets
+            // Maximum to 1000 and Value to 300.
+            try
             {
-                WriteStream(fileStream, buffer, 0, read);
-                buffer = new byte[bufferSize];
-                read = ReadStream(responseStream, buffer, 0, bufferSize);
-                downloaded += read;
-                // Cancellation is checked after each read has been counted but before it is
-                // written. If cancelled, the last chunk read is never written, and the partial
-                // file stays on disk with its size record for a later resume.
-                if (IsCancellationPending(worker))
+                if (total >= 0)
                 {
-                    SetCancel(e, true);
-                    break;
+                    ReportProgress2(worker, ScaleToInt(downloaded, total), (object)ScaleToInt(total, total));
                 }
-                // Only the running byte count is sent here, with no user state, so the handler
-                // keeps the maximum set by the first report and only moves the bar value.
-                ReportPercent(worker, downloaded);
+                int bufferSize = 2048;
+                byte[] buffer = new byte[bufferSize];
+                int read = ReadStream(responseStream, buffer, 0, bufferSize);
+                downloaded += read;
+                // The first read happens before the loop, so an empty response skips the loop
+                // entirely. The count already includes each read before the loop writes it. A read of
+                // 0 adds nothing and ends the loop.
+                while (read > 0)
+                {
+                    WriteStream(fileStream, buffer, 0, read);
+                    buffer = new byte[bufferSize];
+                    read = ReadStream(responseStream, buffer, 0, bufferSize);
+                    downloaded += read;
+                    // Cancellation is checked after each read has been counted but before it is
+                    // written. If cancelled, the last chunk read is never written, and the partial
+                    // file stays on disk with its size record for a later resume.
+                    if (IsCancellationPending(worker))
+                    {
+                        SetCancel(e, true);
+                        break;
+                    }
+                    // Only the running byte count is sent here, with no user state, so the handler
+                    // keeps the maximum set by the first report and only moves the bar value.
+                    if (total >= 0)
+                    {
+                        ReportPercent(worker, ScaleToInt(downloaded, total));
+                    }
+                }
+            }
+            catch
+            {
+                CloseStream(responseStream);
+                DisposeStream(responseStream);
+                CloseStream(fileStream);
+                DisposeStream(fileStream);
+                throw;
             }
             // The response and file streams are closed before the move, because File.Move cannot
             // move a file that is still open here.
@@ -244,7 +276,10 @@ namespace FileDownloader
             }
             // A final report with the total resets the maximum, so the bar reflects the final byte
             // count whether the download finished or was cancelled.
-            ReportProgress2(worker, downloaded, (object)total);
+            if (total >= 0)
+            {
+                ReportProgress2(worker, ScaleToInt(downloaded, total), (object)ScaleToInt(total, total));
+            }
             SetWorkerResult(e, null);
         }
 
@@ -252,8 +287,8 @@ namespace FileDownloader
         private void BackgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             // Only reports that carry a user state set the range. The state holds the total byte
-            // count, and Convert.ToInt32 throws on a total above int.MaxValue. Reports without a
-            // state only move the value.
+            // count, scaled like the value so that it fits in an int. Reports without a state only
+            // move the value.
             if (GetUserState(e) != null)
             {
                 SetProgressMinimum(progressBar, 0);
@@ -479,13 +514,12 @@ namespace FileDownloader
         }
 
         /// <summary>
-        /// Convert.ToInt32 throws OverflowException rather than truncating when the value does not
-        /// fit in an int.
+        /// Divides a byte count by the smallest whole factor that keeps the total within int range.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int ToInt32Length(long value)
+        internal static int ScaleToInt(long value, long total)
         {
-            return Convert.ToInt32(value);
+            return (int)(value / (total / int.MaxValue + 1));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -504,7 +538,7 @@ namespace FileDownloader
         /// The single-argument AddRange asks for bytes from this offset to the end of the resource.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AddRequestRange(object request, int from)
+        internal static void AddRequestRange(object request, long from)
         {
             ((HttpWebRequest)request).AddRange(from);
         }
