@@ -61,12 +61,12 @@ namespace FileDownloader
 		}
 
 		/// <summary>
-		/// Starting the download is done by clicking the start button, so loading the window begins
+		/// Starting the download is done by clicking the start button, so showing the window begins
 		/// the transfer at once.
 		/// </summary>
 		private void OnFormLoad(object sender, EventArgs e)
 		{
-			DownloadForm.ClickButton(this.startButton);
+			this.Shown += (s, a) => DownloadForm.ClickButton(this.startButton);
 			DownloadForm.SetFormFlag(DownloadForm.GetOwningForm(this), true);
 		}
 
@@ -99,7 +99,7 @@ namespace FileDownloader
 			// runs compare against it to decide whether the bytes already on disk can be resumed.
 			string lengthPath = (string)DownloadForm.ConcatStrings((object)targetPath, DownloadForm.LookupString(19418));
 			FileStream output;
-			int downloaded;
+			long downloaded;
 			long totalLength;
 			HttpWebRequest request;
 			// This loop runs at most twice. A second pass happens only after both stale files were
@@ -126,9 +126,10 @@ namespace FileDownloader
 				{
 					output = new FileStream(partialPath, FileMode.Create);
 				}
+				try
+				{
 				// The bytes already on disk become the start of the requested range.
-				// Convert.ToInt32 throws OverflowException for a length above int.MaxValue.
-				downloaded = DownloadForm.ConvertLongToInt(DownloadForm.GetStreamLength((object)output));
+				downloaded = DownloadForm.GetStreamLength((object)output);
 				request = (HttpWebRequest)DownloadForm.CreateWebRequest((object)url);
 				// Timeout is in milliseconds; 10000 is ten seconds to get a response.
 				DownloadForm.SetRequestTimeout((object)request, 10000);
@@ -137,16 +138,29 @@ namespace FileDownloader
 				// bytes already held are added back. For example, 3000 bytes on disk and a reply
 				// of 7000 give a total of 10000.
 				totalLength = DownloadForm.GetContentLength(DownloadForm.GetWebResponse((object)request));
-				totalLength += downloaded;
+				if (totalLength >= 0)
+				{
+					totalLength += downloaded;
+				}
+				}
+				catch
+				{
+					DownloadForm.CloseStream((object)output);
+					DownloadForm.DisposeStream((object)output);
+					throw;
+				}
 				new FileTextUtilities.FileHelper();
-				// On a fresh start the total is recorded so an interrupted run can be resumed
+				// On a fresh start a known total is recorded so an interrupted run can be resumed
 				// later, and the stream opened above is used as is.
 				if (!DownloadForm.FileSystemInfoExists((object)partialInfo) || !DownloadForm.FileSystemInfoExists((object)lengthInfo))
 				{
-					DownloadForm.WriteTextToFile((object)lengthPath, totalLength.ToString(), DownloadForm.GetUtf8Encoding());
+					if (totalLength >= 0)
+					{
+						DownloadForm.WriteTextToFile((object)lengthPath, totalLength.ToString(), DownloadForm.GetUtf8Encoding());
+					}
 					break;
 				}
-				int savedLength = DownloadForm.ParseIntText(DownloadForm.TrimString(DownloadForm.ReadFileContent((object)lengthPath)));
+				long savedLength = DownloadForm.ParseIntText(DownloadForm.TrimString(DownloadForm.ReadFileContent((object)lengthPath)));
 				// A matching total means the remote file is the same size as when the download
 				// began, so appending continues it. A different total means the partial bytes
 				// belong to another version and are discarded.
@@ -163,11 +177,17 @@ namespace FileDownloader
 			}
 			// The response is fetched again from the request that won the loop; the stream is read
 			// from that response.
-			Stream input = (Stream)DownloadForm.GetResponseStream2(DownloadForm.GetWebResponse((object)request));
+			Stream input = null;
+			try
+			{
+			input = (Stream)DownloadForm.GetResponseStream2(DownloadForm.GetWebResponse((object)request));
 			// The first report passes bytes done as the progress value and the total as user
 			// state; OnProgressChanged uses that state to set the bar maximum. So progress is
 			// counted in bytes, not percent.
-			DownloadForm.ReportWorkerProgress((object)worker, downloaded, (object)totalLength);
+			if (totalLength >= 0)
+			{
+				DownloadForm.ReportWorkerProgress((object)worker, DownloadForm.ScaleToInt(downloaded, totalLength), (object)DownloadForm.ScaleToInt(totalLength, totalLength));
+			}
 			int bufferSize = 2048;
 			byte[] buffer = new byte[bufferSize];
 			// The count of the first read is added before the loop so that downloaded always
@@ -192,12 +212,22 @@ namespace FileDownloader
 				}
 				// Only the byte count is sent here; a null user state makes the handler update the
 				// value without touching the maximum.
-				DownloadForm.ReportProgressPercent((object)worker, downloaded);
+				if (totalLength >= 0)
+				{
+					DownloadForm.ReportProgressPercent((object)worker, DownloadForm.ScaleToInt(downloaded, totalLength));
+				}
 			}
-			DownloadForm.CloseStream((object)input);
-			DownloadForm.DisposeStream((object)input);
-			DownloadForm.CloseStream((object)output);
-			DownloadForm.DisposeStream((object)output);
+			}
+			finally
+			{
+				if (input != null)
+				{
+					DownloadForm.CloseStream((object)input);
+					DownloadForm.DisposeStream((object)input);
+				}
+				DownloadForm.CloseStream((object)output);
+				DownloadForm.DisposeStream((object)output);
+			}
 			DownloadForm.CollectGarbage();
 			// A cancelled run leaves the partial and length files in place so the next run can
 			// append to them.
@@ -217,7 +247,10 @@ namespace FileDownloader
 				}
 			}
 			// A final report with the total resets the maximum and shows the last byte count.
-			DownloadForm.ReportWorkerProgress((object)worker, downloaded, (object)totalLength);
+			if (totalLength >= 0)
+			{
+				DownloadForm.ReportWorkerProgress((object)worker, DownloadForm.ScaleToInt(downloaded, totalLength), (object)DownloadForm.ScaleToInt(totalLength, totalLength));
+			}
 			DownloadForm.SetWorkResult((object)e, null);
 		}
 
@@ -419,9 +452,12 @@ namespace FileDownloader
 			return ((Stream)stream).Length;
 		}
 
-		internal static int ConvertLongToInt(long value)
+		/// <summary>
+		/// Divides a byte count by the smallest whole factor that keeps the total within int range.
+		/// </summary>
+		internal static int ScaleToInt(long value, long total)
 		{
-			return Convert.ToInt32(value);
+			return (int)(value / (total / int.MaxValue + 1));
 		}
 
 		internal static object CreateWebRequest(object url)
@@ -434,7 +470,7 @@ namespace FileDownloader
 			((WebRequest)request).Timeout = timeout;
 		}
 
-		internal static void AddRequestRange(object request, int start)
+		internal static void AddRequestRange(object request, long start)
 		{
 			((HttpWebRequest)request).AddRange(start);
 		}
@@ -459,9 +495,9 @@ namespace FileDownloader
 			return ((string)text).Trim();
 		}
 
-		internal static int ParseIntText(object text)
+		internal static long ParseIntText(object text)
 		{
-			return Convert.ToInt32((string)text);
+			return Convert.ToInt64((string)text);
 		}
 
 		internal static void CloseStream(object stream)
