@@ -33,7 +33,7 @@ namespace FileDownloader {
         }
 
         private void DownloadForm_Load(object sender, EventArgs e) {
-            ClickButton(startButton);
+            Shown += delegate { ClickButton(startButton); };
             // FindForm on a form returns that form, so this acts on the dialog itself.
             SetFormActive(GetParentForm(this), true);
         }
@@ -64,7 +64,7 @@ namespace FileDownloader {
 
             FileStream outfile;
             HttpWebRequest request;
-            int downloaded;
+            long downloaded;
             long totalBytes;
 
             // When the deletes succeed there are at most two passes. A resume whose total
@@ -88,15 +88,20 @@ namespace FileDownloader {
                     outfile = new FileStream(tempFile, FileMode.Create);
                 }
 
-                // Convert.ToInt32 throws OverflowException when the partial file is longer than
-                // int.MaxValue bytes.
-                downloaded = ConvertLongToInt(GetStreamLength(outfile));
+                try {
+                // The length of the partial file is the count of bytes already saved.
+                downloaded = GetStreamLength(outfile);
                 request = (HttpWebRequest)CreateWebRequest(url);
                 SetRequestTimeout(request, 10000);
                 // AddRange with one offset asks for that byte through the end; an offset of 0 asks
                 // for the whole file.
-                AddRangeHeader(request, downloaded);
+                request.AddRange(downloaded);
                 totalBytes = GetContentLength(GetWebResponse(request));
+                } catch {
+                    CloseStream(outfile);
+                    DisposeStream(outfile);
+                    throw;
+                }
                 // With a Range header the server's length counts only the bytes still to come. For
                 // example, 4,000 bytes on disk and 6,000 announced give 10,000. If the server
                 // ignores the range and resends all 10,000, the total becomes 14,000, disagrees
@@ -112,10 +117,10 @@ namespace FileDownloader {
                     break;
                 }
 
-                // Convert.ToInt32 gives 0 for a null string and throws FormatException for
+                // Convert.ToInt64 gives 0 for a null string and throws FormatException for
                 // non-numeric text. An exception here leaves DoWork and reaches RunWorkerCompleted
                 // as its Error.
-                int savedSize = ParseInt(TrimText(ProcessText(sizeFile)));
+                long savedSize = Convert.ToInt64((string)TrimText(ProcessText(sizeFile)));
                 if (savedSize == totalBytes) {
                     break;
                 }
@@ -128,10 +133,12 @@ namespace FileDownloader {
 
             // This reads the body of the request left by the last loop pass, the one whose total
             // was accepted.
-            Stream responseStream = (Stream)GetResponseStream2(GetWebResponse(request));
-            // The byte count travels as the progress percentage and the total as user state, which
-            // the handler turns into the bar's maximum.
-            ReportProgressWithState(worker, downloaded, totalBytes);
+            Stream responseStream = null;
+            try {
+            responseStream = (Stream)GetResponseStream2(GetWebResponse(request));
+            // The byte count, scaled so the total fits in an int, travels as the progress percentage
+            // and the scaled total as user state, which the handler turns into the bar's maximum.
+            ReportProgressWithState(worker, ScaleToInt(downloaded, totalBytes), ScaleToInt(totalBytes, totalBytes));
 
             int bufsize = 2048;
             byte[] buf = new byte[bufsize];
@@ -150,15 +157,18 @@ namespace FileDownloader {
                     SetCancel(e, true);
                     break;
                 }
-                ReportProgress2(worker, downloaded);
+                ReportProgress2(worker, ScaleToInt(downloaded, totalBytes));
             }
-
+            } finally {
             // The temp file was opened without FileShare.Delete, so File.Move below would fail
             // while this stream is still open; the streams must close first.
-            CloseStream(responseStream);
-            DisposeStream(responseStream);
+            if (responseStream != null) {
+                CloseStream(responseStream);
+                DisposeStream(responseStream);
+            }
             CloseStream(outfile);
             DisposeStream(outfile);
+            }
             CollectGarbage();
 
             if (!IsCancelled(e)) {
@@ -172,7 +182,7 @@ namespace FileDownloader {
                 }
             }
 
-            ReportProgressWithState(worker, downloaded, totalBytes);
+            ReportProgressWithState(worker, ScaleToInt(downloaded, totalBytes), ScaleToInt(totalBytes, totalBytes));
             SetWorkResult(e, null);
         }
 
@@ -184,9 +194,9 @@ namespace FileDownloader {
             if (GetUserState(e) != null) {
                 SetProgressMinimum(progressBar, 0);
                 // Convert.ToInt32 throws OverflowException for a total beyond int.MaxValue.
-                SetProgressMaximum(progressBar, ToInt32(GetUserState(e)));
+                SetProgressMaximum(progressBar, Math.Max(ToInt32(GetUserState(e)), GetProgressPercentage(e)));
             }
-            SetProgressValue(progressBar, GetProgressPercentage(e));
+            SetProgressValue(progressBar, Math.Min(GetProgressPercentage(e), GetProgressMaximum(progressBar)));
         }
 
         protected override void Dispose(bool disposing) {
@@ -447,6 +457,13 @@ namespace FileDownloader {
 
         internal static int ToInt32(object value) {
             return Convert.ToInt32(value);
+        }
+
+        /// <summary>
+        /// Divides a byte count by the smallest whole factor that keeps the total within int range.
+        /// </summary>
+        private static int ScaleToInt(long value, long total) {
+            return (int)(value / (total / int.MaxValue + 1));
         }
 
         internal static int GetProgressPercentage(object args) {
