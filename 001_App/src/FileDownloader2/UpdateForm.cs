@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Runtime.CompilerServices;
@@ -458,7 +459,7 @@ namespace FileDownloader2
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static float ParseFloat(object x0)
 		{
-			return Convert.ToSingle((string)x0);
+			return Convert.ToSingle((string)x0, CultureInfo.InvariantCulture);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
