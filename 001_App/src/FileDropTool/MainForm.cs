@@ -372,7 +372,12 @@ namespace FileDropTool
             }
             // The extension runs from the last '.' to the end and keeps the dot. For example,
             // "C:\work\b.X.Doc" gives ".doc".
-            string extension = (string)ToLowerText(SubstringFrom(path, LastIndexOfChar(path, '.')));
+            int dotIndex = LastIndexOfChar(path, '.');
+            if (dotIndex == -1)
+            {
+                return;
+            }
+            string extension = (string)ToLowerText(SubstringFrom(path, dotIndex));
             // The comparison is exact and ordinal, so the resource text must be lowercase and
             // include its leading dot to match the lowered extension.
             if (IsTextEqual(extension, GetResourceString(232510)))
