@@ -141,6 +141,8 @@ namespace FileExplorer
             (fileGrid as DataGridView).Rows.Clear();
             (fileGrid as DataGridView).CellValueChanged -= new DataGridViewCellEventHandler(OnGridCellValueChanged);
             (fileGrid as DataGridView).CellValueChanged -= new DataGridViewCellEventHandler(OnGridCellValueChanged);
+            try
+            {
             // The folder and its length are stored before any rows are added, so row-building code
             // can already read them.
             currentFolder = folder;
@@ -161,8 +163,11 @@ namespace FileExplorer
             {
                 AddFolderRows(directory);
             }
-
+            }
+            finally
+            {
             (fileGrid as DataGridView).CellValueChanged += new DataGridViewCellEventHandler(OnGridCellValueChanged);
+            }
         }
         private void Control_DragEnter(object sender, DragEventArgs e)
         {
