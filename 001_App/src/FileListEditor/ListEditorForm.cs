@@ -219,8 +219,8 @@ namespace FileListEditor
                 {
                     line = (string)ConcatFour(GetResourceString(30058), number.ToString(), GetResourceString(30064), line);
                 }
-                // A newline follows every line, including the last one.
-                text = (string)ConcatThree(text, line, GetNewLine());
+                // A newline follows every line except the last one.
+                text = (string)ConcatThree(text, line, i < lines.Length - 1 ? GetNewLine() : "");
                 number++;
             }
             SetControlText(textBox, text);
