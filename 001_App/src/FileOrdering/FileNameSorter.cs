@@ -33,10 +33,16 @@ namespace FileOrdering
                     key = StringResources.StringTable.GetString(18348) + key;
                 }
 
-                keys.Add(key);
-                // Hashtable.Add throws ArgumentException when two paths yield the same key, so
-                // duplicate names abort the whole sort.
-                keyToPath.Add(key, path);
+                // Paths that yield the same key share one entry and keep their input order.
+                if (keyToPath.ContainsKey(key))
+                {
+                    ((List<string>)keyToPath[key]).Add(path);
+                }
+                else
+                {
+                    keys.Add(key);
+                    keyToPath.Add(key, new List<string> { path });
+                }
             }
 
             List<string> result = new List<string>();
@@ -45,8 +51,7 @@ namespace FileOrdering
             {
                 string sortKey = keys[i];
                 // The sorted keys map back to their original paths.
-                string sortedPath = keyToPath[sortKey].ToString();
-                result.Add(sortedPath);
+                result.AddRange((List<string>)keyToPath[sortKey]);
             }
 
             return result;
