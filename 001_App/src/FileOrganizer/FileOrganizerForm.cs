@@ -183,10 +183,13 @@ namespace FileOrganizer
 						}
 						// Each file takes the folder name minus its first four characters plus an
 						// extension, so a folder holding several files gives them all one base
-						// name; a second move to the same target name throws. A name shorter than
-						// four characters throws here.
+						// name; a file whose target name is already taken stays in the folder. A
+						// name shorter than four characters throws here.
 						string newName = directoryInfo.Name.Substring(4) + extension;
-						File.Move(fileInfo.FullName, directory.FullName + LoadResourceString(20140) + newName);
+						if (!File.Exists(directory.FullName + LoadResourceString(20140) + newName))
+						{
+							File.Move(fileInfo.FullName, directory.FullName + LoadResourceString(20140) + newName);
+						}
 					}
 					// The delete fails if any file or subfolder is left, for example one created
 					// by the recursion above; the error is swallowed so the pass goes on.
@@ -236,8 +239,11 @@ namespace FileOrganizer
 							}
 						}
 						// Runs even when no file inside matched. If the cleaned name equals the
-						// current name the move targets itself and throws.
-						Directory.Move(directoryInfo.FullName, directory.FullName + LoadResourceString(20140) + cleanName);
+						// current name the move is skipped.
+						if (cleanName != directoryInfo.Name)
+						{
+							Directory.Move(directoryInfo.FullName, directory.FullName + LoadResourceString(20140) + cleanName);
+						}
 					}
 					else
 					{
