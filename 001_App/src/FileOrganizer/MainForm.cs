@@ -214,7 +214,7 @@ namespace FileOrganizer
                 // FileInfo.MoveTo throws when the target exists, so with overwrite ticked the
                 // existing file is deleted first. When it is unticked the move below fails and the
                 // file keeps its name.
-                if (FileExists(ff) && IsCheckBoxChecked(checkBoxOverwrite))
+                if (FileExists(ff) && IsCheckBoxChecked(checkBoxOverwrite) && !string.Equals(ff, (string)GetFullName(file), StringComparison.OrdinalIgnoreCase))
                 {
                     DeleteFile(ff);
                 }
@@ -345,14 +345,16 @@ namespace FileOrganizer
                         // The new name is the folder name from its fifth character on, in its
                         // original case, plus the file's extension. A 10-character folder name
                         // keeps its last 6 characters, and "a.txt" inside it ends as those 6
-                        // characters plus ".txt".
+                        // characters plus ".txt". A file whose new name is already taken stays in
+                        // the folder.
                         pp = (string)JoinTwoStrings(SubstringFrom(GetEntryName(dir), 4), GetFileExtension(file));
+                        if (FileExists(JoinThreeStrings(GetFullName(di), GetResourceString(2712), pp))) continue;
                         MoveFile(GetFullName(file), JoinThreeStrings(GetFullName(di), GetResourceString(2712), pp));
                     }
                     // Directory.Delete without the recursive flag removes only an empty folder, so
                     // this runs after every file has been moved out; a subfolder left inside makes
-                    // it throw.
-                    DeleteFolder(GetFullName(dir));
+                    // it throw. A folder that kept a file stays.
+                    if (((FileInfo[])GetDirectoryFiles(dir)).Length == 0) DeleteFolder(GetFullName(dir));
                 }
                 else if (StringNotEquals(nn, GetEntryName(dir)))
                 {
