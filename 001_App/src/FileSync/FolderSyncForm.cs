@@ -260,7 +260,8 @@ namespace FileSync
                 string target = (string)ConcatThreeStrings(GetFullName(directory), GetResourceString(20140), newName);
                 // An existing target is removed only when overwrite is ticked; otherwise the move
                 // below fails and is swallowed, leaving the file under its old name.
-                if (FileExists(target) && IsChecked(overwriteCheckBox))
+                if (FileExists(target) && IsChecked(overwriteCheckBox)
+                    && !string.Equals((string)target, (string)GetFullName(file), StringComparison.OrdinalIgnoreCase))
                 {
                     DeleteFile(target);
                 }
@@ -371,14 +372,15 @@ namespace FileSync
                         System.IO.FileInfo file = files[j];
                         // Each moved file is named after the folder with its first four characters
                         // dropped plus the file's own extension, so two files with the same
-                        // extension in one folder map to the same target and the second move
-                        // throws.
+                        // extension in one folder map to the same target; the second stays in the
+                        // folder.
                         string fileName = (string)ConcatStrings(SkipCharacters(GetName(subdirectory), 4), GetExtension(file));
+                        if (FileExists(ConcatThreeStrings(GetFullName(directory), GetResourceString(20140), fileName))) continue;
                         RenameFile(GetFullName(file), ConcatThreeStrings(GetFullName(directory), GetResourceString(20140), fileName));
                     }
                     // Non-recursive delete; it throws if anything other than the moved files, such
-                    // as a subfolder, is still inside.
-                    DeleteDirectory(GetFullName(subdirectory));
+                    // as a subfolder, is still inside. A folder that kept a file stays.
+                    if (((System.IO.FileInfo[])GetFilesOf(subdirectory)).Length == 0) DeleteDirectory(GetFullName(subdirectory));
                 }
                 else if (AreStringsDifferent(newName, GetName(subdirectory)))
                 {
