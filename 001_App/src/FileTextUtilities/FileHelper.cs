@@ -224,11 +224,10 @@ namespace FileTextUtilities
 
 		internal static bool WriteText(object c, object d, object e)
 		{
-			// GetDirectoryPath returns null for a root path or a bare file name, and
-			// Directory.Exists(null) is false, so CreateDirectory would then be called with null
-			// and throw.
+			// GetDirectoryPath returns null for a root path or a bare file name, in which case no
+			// directory is created.
 			string text = (string)GetDirectoryPath(c);
-			if (!DirectoryExists(text))
+			if (!string.IsNullOrEmpty(text) && !DirectoryExists(text))
 			{
 				CreateDirectory(text);
 			}
@@ -638,7 +637,7 @@ namespace FileTextUtilities
 			System.Collections.Generic.List<string> list = new System.Collections.Generic.List<string>();
 			// Each path is keyed by its file name after RemoveInvalidChars and left padded with
 			// '0' to at least 10 characters, so names of different lengths sort by the numeric
-			// value of their kept digits. Two paths giving the same key make Hashtable.Add throw.
+			// value of their kept digits. Paths giving the same key stay together in input order.
 			foreach (string text in c)
 			{
 				string text2 = text;
@@ -651,16 +650,19 @@ namespace FileTextUtilities
 				{
 					text3 = "0" + text3;
 				}
-				list.Add(text3);
-				hashtable.Add(text3, text);
+				if (!hashtable.ContainsKey(text3))
+				{
+					list.Add(text3);
+					hashtable.Add(text3, new System.Collections.Generic.List<string>());
+				}
+				((System.Collections.Generic.List<string>)hashtable[text3]).Add(text);
 			}
 			System.Collections.Generic.List<string> list2 = new System.Collections.Generic.List<string>();
 			list.Sort();
 			for (int j = 0; j < list.Count; j++)
 			{
 				string text4 = list[j];
-				string text5 = hashtable[text4].ToString();
-				list2.Add(text5);
+				list2.AddRange((System.Collections.Generic.List<string>)hashtable[text4]);
 			}
 			return list2;
 		}
