@@ -47,10 +47,10 @@ namespace FileWorkflow
             else
             {
                 string folder = Path.GetDirectoryName(savePath);
-                if (!Directory.Exists(folder))
+                if (!string.IsNullOrEmpty(folder) && !Directory.Exists(folder))
                 {
-                    // GetDirectoryName gives an empty string for a bare file name, and
-                    // CreateDirectory throws on that.
+                    // GetDirectoryName gives an empty string for a bare file name; no folder is
+                    // made then.
                     Directory.CreateDirectory(folder);
                 }
                 dr = DialogResult.Yes;
