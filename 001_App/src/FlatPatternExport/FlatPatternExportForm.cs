@@ -427,7 +427,7 @@ namespace FlatPatternExport
                         // ChangeRefConfigurationOfFlatPatternView acts on the selected view, so
                         // the activate and select calls above must come first.
                         drawing.ChangeRefConfigurationOfFlatPatternView(modelPath, name);
-                        flatView.ReferencedConfiguration = configuration;
+                        flatView.ReferencedConfiguration = name;
                         drawing.EditRebuild();
                         // The view was re-referenced and rebuilt, so its bounds are measured
                         // again. Placement below relies on this measurement.
