@@ -224,10 +224,13 @@ namespace FolderSyncTool
 						}
 						// Every file in the folder gets the same base name: the folder name
 						// without its first four characters. Two files that end with the same
-						// extension collide, and File.Move throws IOException when the destination
-						// exists. Substring(4) throws if the folder name is shorter than four
-						// characters.
+						// extension collide; the second stays in the folder. Substring(4) throws if
+						// the folder name is shorter than four characters.
 						string newName = (string)ConcatStrings(SubstringFrom(GetName(subDir), 4), extension);
+						if (FileExists(ConcatThree(GetFullPath(parent), ResolveStringToken(2712), newName)))
+						{
+							continue;
+						}
 						MoveFileTo(GetFullPath(file), ConcatThree(GetFullPath(parent), ResolveStringToken(2712), newName));
 					}
 					try
@@ -278,10 +281,13 @@ namespace FolderSyncTool
 							MoveFileTo(GetFullPath(file), ConcatThree(GetFullPath(subDir), ResolveStringToken(2712), RemoveFrom(GetName(file), LastIndexOfChar(GetName(file), '.'))));
 						}
 					}
-					// The folder moves under its cleaned name even when the regex removed nothing.
+					// The folder moves under its cleaned name only when the regex changed it.
 					// Directory.Move throws IOException when source and destination are the same
 					// path.
-					MoveDirectory(GetFullPath(subDir), ConcatThree(GetFullPath(parent), ResolveStringToken(2712), cleanName));
+					if (NotEqualStrings(cleanName, GetName(subDir)))
+					{
+						MoveDirectory(GetFullPath(subDir), ConcatThree(GetFullPath(parent), ResolveStringToken(2712), cleanName));
+					}
 				}
 				else if (NotEqualStrings(cleanName, GetName(subDir)))
 				{
