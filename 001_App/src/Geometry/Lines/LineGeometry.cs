@@ -112,6 +112,21 @@ namespace Geometry.Lines
 			double firstIntercept = firstStartY - (firstEndY - firstStartY) * firstStartX / (firstEndX - firstStartX);
 			double secondSlope = (secondEndY - secondStartY) / (secondEndX - secondStartX);
 			double secondIntercept = secondStartY - (secondEndY - secondStartY) * secondStartX / (secondEndX - secondStartX);
+			if (firstEndX == firstStartX || secondEndX == secondStartX)
+			{
+				if (firstEndX == firstStartX && secondEndX == secondStartX)
+				{
+					return false;
+				}
+				bool firstVertical = firstEndX == firstStartX;
+				double crossX = firstVertical ? firstStartX : secondStartX;
+				double crossY = firstVertical ? secondSlope * crossX + secondIntercept : firstSlope * crossX + firstIntercept;
+				double otherMinX = firstVertical ? Minimum(secondStartX, secondEndX) : Minimum(firstStartX, firstEndX);
+				double otherMaxX = firstVertical ? Maximum(secondStartX, secondEndX) : Maximum(firstStartX, firstEndX);
+				double verticalMinY = firstVertical ? Minimum(firstStartY, firstEndY) : Minimum(secondStartY, secondEndY);
+				double verticalMaxY = firstVertical ? Maximum(firstStartY, firstEndY) : Maximum(secondStartY, secondEndY);
+				return crossX >= otherMinX && crossX <= otherMaxX && crossY >= verticalMinY && crossY <= verticalMaxY;
+			}
 			// Parallel and collinear lines both have equal slopes and always count as not
 			// crossing.
 			if (firstSlope == secondSlope)
