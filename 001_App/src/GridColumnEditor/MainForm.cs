@@ -171,7 +171,7 @@ namespace GridColumnEditor
     {
       DCwQooBiewt();
       this.path = path;
-      readOnlyMode = false;
+      readOnlyMode = readOnly;
       showToolBar = false;
       saveOnClose = false;
       allowSorting = false;
@@ -606,7 +606,7 @@ namespace GridColumnEditor
       // The sorted table gets the original name back so that the by-name lookups here and in
       // NextTable_Click still find it.
       sorted.TableName = tableName;
-      for (int i = 0; i < tables.Count; i++)
+      for (int i = 0; tables != null && i < tables.Count; i++)
       {
         if (tables[i].TableName == tableName)
         {
