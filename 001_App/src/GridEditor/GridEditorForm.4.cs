@@ -107,7 +107,7 @@ namespace GridEditor
 			ToolStripMenuItem menuItem = c as ToolStripMenuItem;
 			string columnName = menuItem.Text;
 			DataTable dataTable = (DataTable)dataGrid.DataSource;
-			if (!dataTable.Columns.Contains(columnName))
+			if (!dataTable.Columns.Contains(menuItem.Tag != null ? menuItem.Tag.ToString() : columnName))
 			{
 				if (columnName == GetLocalizedText(12588) || columnName == GetLocalizedText(12618))
 				{
