@@ -24,15 +24,20 @@ namespace GridEditor
       DataGridViewCell dataGridViewCell = dataGrid.SelectedCells[0];
       int target = dataGridViewCell.ColumnIndex;
       int index = dataGridViewCell.RowIndex;
+      if (target + 1 >= dataGrid.Columns.Count)
+      {
+        return;
+      }
+
       // Moves the selected column one place to the right by view position. Only the first selected
       // cell is used, even when several are selected.
       dataGrid.Columns[target].DisplayIndex = dataGrid.Columns[target].DisplayIndex + 1;
       DataTable dataTable = (DataTable)dataGrid.DataSource;
       // DisplayIndex above only reorders the grid view, so the bound table's column order is moved
-      // to match. The last column has no ordinal beyond it, so SetOrdinal throws there.
+      // to match. The last column has no ordinal beyond it, so it is left where it is.
       dataTable.Columns[target].SetOrdinal(dataTable.Columns[target].Ordinal + 1);
-      // Keeps the selection on the same row, now one column to the right. For the rightmost
-      // column, target + 1 is past the end and the indexer throws.
+      // Keeps the selection on the same row, now one column to the right. The rightmost column
+      // returned early above, so target + 1 is in range.
       dataGrid.Rows[index].Cells[target + 1].Selected = true;
     }
 
