@@ -278,10 +278,10 @@ namespace GridExport
 		internal string BuildDelimitedLine(DataGridView c, bool d)
 		{
             string o = "";
-			// Stops before the last row, which is taken to be the new-row placeholder shown when
-			// users may add rows.
-			for (int row = 0; row < c.Rows.Count - 1; row++)
+			// Skips the new-row placeholder shown when users may add rows.
+			for (int row = 0; row < c.Rows.Count; row++)
 			{
+				if (c.Rows[row].IsNewRow) continue;
 				bool hasValue = false;
 				string by = "";
 				for (int @do = 0; @do < c.Columns.Count; @do++)
@@ -311,15 +311,15 @@ namespace GridExport
 			string[] e = d.Split(',');
 			int o = c.Columns.Count;
 			if (e.Length <= 0) return true;
-			// Row count is the value count divided by the column count using integer division, so
-			// a partial last row is dropped unless the loop stops early. A grid with no columns
-			// divides by zero here. Convert.ToInt16 throws when the quotient exceeds 32767.
-			int by = Convert.ToInt16(e.Length / o);
+			// Row count is the value count divided by the column count, rounded up, so a partial
+			// last row is kept. A grid with no columns divides by zero here. Convert.ToInt16 throws
+			// when the quotient exceeds 32767.
+			int by = Convert.ToInt16((e.Length + o - 1) / o);
 			while (c.Rows.Count <= by) c.Rows.Add();
 			int @do = 0;
 			for (int image = 0; image < c.Rows.Count - 1; image++)
 			{
-				for (int @in = 0; @in < o; @in++)
+				for (int @in = 0; @in < o && @do + @in < e.Length; @in++)
 				{
 					c.Rows[image].Cells[@in].Value = e[@do + @in];
 				}
@@ -524,10 +524,9 @@ namespace GridExport
 					}
 					@do++;
 				}
-				// Counts only visible rows. With no visible rows this is 0/0, giving NaN, and
-				// Convert.ToInt32 then throws. Example: 3 blank cells out of 12 visible rows
-				// returns 25.
-				o = Convert.ToDouble(by) / Convert.ToDouble(@do);
+				// Counts only visible rows. With no visible rows the ratio is taken as 0.
+				// Example: 3 blank cells out of 12 visible rows returns 25.
+				o = @do == 0 ? 0 : Convert.ToDouble(by) / Convert.ToDouble(@do);
 			}
 			else return 0;
 			return Convert.ToInt32(o * 100);
@@ -570,13 +569,12 @@ namespace GridExport
             {
                 if (by.HeaderText == by.Name)
                 {
-                    @as.Add(by.Name, by.Index);
+                    if (!@as.ContainsKey(by.Name)) @as.Add(by.Name, by.Index);
                 }
                 else
                 {
                     // When a header text differs from the column name, the first column with that
-                    // header text wins. A header equal to a name already added makes Hashtable.Add
-                    // throw.
+                    // header text wins.
                     if (!@as.ContainsKey(by.HeaderText)) @as.Add(by.HeaderText, by.Index);
                 }
             }
