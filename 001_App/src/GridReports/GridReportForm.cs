@@ -177,6 +177,7 @@ namespace GridReports
             // prefix, cell 1 the suffix.
             Configuration.KeyPrefix = DataGridHelper.GetCellValueText(affixGrid.Rows[0].Cells[0]);
             Configuration.KeySuffix = DataGridHelper.GetCellValueText(affixGrid.Rows[0].Cells[1]);
+            Configuration.Values.Clear();
             foreach (DataGridViewRow row in valuesGrid.Rows) {
                 string[] values = DataGridHelper.GetRowValues(row, true);
                 // Rows with an empty key or an empty value are skipped, which also covers the
@@ -184,8 +185,8 @@ namespace GridReports
                 if (values == null || values[0].Length == 0 || values[1].Length == 0) {
                     continue;
                 }
-                // The first row wins for a duplicate key; keys already in the store are never
-                // overwritten.
+                // The first row wins for a duplicate key; the values are rebuilt from the grid on
+                // each apply.
                 if (!Configuration.Values.ContainsKey(values[0])) {
                     Configuration.Values.Add(values[0], values[1]);
                 }
