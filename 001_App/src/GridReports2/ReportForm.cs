@@ -18,6 +18,7 @@ namespace GridReports2
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
+    using System.Globalization;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
     using TextFileTools;
@@ -311,9 +312,9 @@ namespace GridReports2
         [MethodImpl(MethodImplOptions.NoInlining)]
         private DataGridViewCell FindCellByKey(float c)
         {
-            // The key goes through its default string form, so splitting on '.' depends on that
-            // form using a dot.
-            string str = c.ToString();
+            // The key goes through its invariant string form, so splitting on '.' matches the
+            // dot that form always uses.
+            string str = c.ToString(CultureInfo.InvariantCulture);
             int length = IndexOfChar(str, '.');
             if (length == -1)
             {
@@ -328,7 +329,7 @@ namespace GridReports2
             // parsing, and the result is then multiplied by 10000. Only four fractional digits map
             // to distinct rows.
             string s = (string) ConcatStrings(GetLocalizedText(18348), SubstringFrom(str, length));
-            float num3 = ParseFloat(s);
+            float num3 = Convert.ToSingle(s, CultureInfo.InvariantCulture);
             // Convert.ToInt16 rounds to the nearest integer, which absorbs float error such as
             // 11.9999 becoming 12.
             int num4 = RoundToShort(num3 * 10000f);
