@@ -143,7 +143,7 @@ namespace HoleWizardExport
             // adds 1 and 4 points adds 4.
             SketchGeometry.SketchPointMath.RetryCount += System.Math.Max(1, this.SketchPointCount);
 
-            if (this.SketchPointCount >= 0)
+            if (this.SketchPointCount > 0)
             {
                 sketchPoints = ((object[])(holeData.GetSketchPoints()));
                 pointIndex = 0;
