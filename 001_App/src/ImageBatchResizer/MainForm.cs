@@ -202,6 +202,7 @@ namespace ImageBatchResizer
 			textValue39 = GetResourceString(192874);
 			textValue40 = GetResourceString(97032);
 			InitializeComponent();
+			processor = new ImageProcessor();
 			DirectoryInfo directoryInfo = new DirectoryInfo(folderPath);
 			// The folder text box is filled only when the given folder exists; otherwise it keeps
 			// its designer value.
@@ -254,8 +255,7 @@ namespace ImageBatchResizer
 		[SpecialName]
 		private ImageFormat GetSelectedImageFormat()
 		{
-			// The folder-path constructor does not create the processor, so it is created here on
-			// first use.
+			// The processor is created here on first use if it does not exist yet.
 			if (processor == null)
 			{
 				processor = new ImageProcessor();
@@ -342,7 +342,7 @@ namespace ImageBatchResizer
 					// Deletion is deferred until every file is converted. An exception from any
 					// file ends the loop before the delete pass, so nothing from that run is
 					// deleted.
-					if (IsChecked(deleteOriginalCheckBox) && FileExists(target))
+					if (IsChecked(deleteOriginalCheckBox) && !IsChecked(keepSmallerCheckBox) && FileExists(target))
 					{
 						AddItem(filesToDelete, file.ToString());
 					}
@@ -351,8 +351,8 @@ namespace ImageBatchResizer
 						FileInfo original = new FileInfo(file.ToString());
 						FileInfo converted = new FileInfo(target);
 						// On equal sizes the original is kept and the converted file is deleted.
-						// With "delete original" also checked, the original is already listed, so
-						// both files can end up in the list.
+						// With "delete original" also checked, only this comparison decides which
+						// file is listed.
 						if (GetFileLength(original) <= GetFileLength(converted))
 						{
 							AddItem(filesToDelete, GetFullName(converted));
@@ -463,8 +463,9 @@ namespace ImageBatchResizer
 				}
 				else if (IsRadioChecked(customSizeRadioButton))
 				{
-					width = ParseInt(GetText(customWidthTextBox));
+					int customWidth = ParseInt(GetText(customWidthTextBox));
 					height = ParseInt(GetText(customHeightTextBox));
+					width = customWidth;
 				}
 				else
 				{
@@ -473,11 +474,11 @@ namespace ImageBatchResizer
 					// of 800, an 803-wide image is left alone.
 					if (originalWidth > maxWidth + 5)
 					{
-						width = maxWidth;
 						// The height keeps the aspect ratio, rounded down. 1000×600 with a limit
 						// of 800 gives 800×480. A result above 32767 throws; the exception is
-						// swallowed after width was already set.
+						// swallowed before width is set.
 						height = ToShort(maxWidth * originalHeight / originalWidth);
+						width = maxWidth;
 					}
 				}
 			}
@@ -526,6 +527,7 @@ namespace ImageBatchResizer
 			int right = GetWidth(source) - 1;
 			int top = 0;
 			int bottom = GetHeight(source) - 1;
+			bool topFound = false, bottomFound = false, leftFound = false, rightFound = false;
 			for (int y = 0; y < GetHeight(source); y++)
 			{
 				for (int x = 0; x < GetWidth(source); x++)
@@ -537,10 +539,11 @@ namespace ImageBatchResizer
 					if (color.R < 245 || color.G < 245 || color.B < 245)
 					{
 						top = y;
+						topFound = true;
 						break;
 					}
 				}
-				if (top > 0)
+				if (topFound)
 				{
 					break;
 				}
@@ -553,10 +556,11 @@ namespace ImageBatchResizer
 					if (color.R < 245 || color.G < 245 || color.B < 245)
 					{
 						bottom = y;
+						bottomFound = true;
 						break;
 					}
 				}
-				if (bottom < GetHeight(source) - 1)
+				if (bottomFound)
 				{
 					break;
 				}
@@ -569,10 +573,11 @@ namespace ImageBatchResizer
 					if (color.R < 245 || color.G < 245 || color.B < 245)
 					{
 						left = x;
+						leftFound = true;
 						break;
 					}
 				}
-				if (left > 0)
+				if (leftFound)
 				{
 					break;
 				}
@@ -585,10 +590,11 @@ namespace ImageBatchResizer
 					if (color.R < 245 || color.G < 245 || color.B < 245)
 					{
 						right = x;
+						rightFound = true;
 						break;
 					}
 				}
-				if (right < GetWidth(source) - 1)
+				if (rightFound)
 				{
 					break;
 				}
@@ -983,8 +989,14 @@ namespace ImageBatchResizer
 					string fileName = (string)SubstringFrom(path, LastIndexOfChar(path, '\\') + 1);
 					// The piece name is the source file name with every occurrence of one fixed
 					// text replaced by another text, then the piece index, then that same text. If
-					// the name does not contain the text, the target is the source path itself.
+					// the name does not contain the text, the target is the source path itself and
+					// the piece is skipped.
 					target = (string)ConcatStrings(target, ReplaceText(fileName, GetResourceString(31888), ConcatThree(GetResourceString(2652), index.ToString(), GetResourceString(31888))));
+					if (StringEquals(target, path))
+					{
+						DisposeImage(piece);
+						continue;
+					}
 					if (FileExists(target))
 					{
 						DeleteFile(target);
