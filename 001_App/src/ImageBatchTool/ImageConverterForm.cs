@@ -235,7 +235,7 @@ namespace ImageBatchTool
                     DisposeImage(source);
                     // The original is queued for deletion only if the converted file really
                     // exists.
-                    if (IsChecked(deleteOriginalCheckBox) && FileExists(outputPath))
+                    if (IsChecked(deleteOriginalCheckBox) && !IsChecked(keepSmallerCheckBox) && FileExists(outputPath))
                         AddToList(filesToDelete, file.ToString());
                     if (IsChecked(keepSmallerCheckBox) && FileExists(outputPath))
                     {
@@ -332,8 +332,9 @@ namespace ImageBatchTool
                     }
                     else if (IsRadioChecked(customSizeRadio))
                     {
-                        width = ParseInt32(GetControlText(customWidthTextBox));
+                        int customWidth = ParseInt32(GetControlText(customWidthTextBox));
                         height = ParseInt32(GetControlText(customHeightTextBox));
+                        width = customWidth;
                     }
                     else
                     {
@@ -343,11 +344,11 @@ namespace ImageBatchTool
                         // x 1200 image becomes 800 x 600.
                         if (sourceWidth > maxWidth + 5)
                         {
-                            width = maxWidth;
                             // The height keeps the aspect ratio using integer math, and ToInt16
                             // throws above 32767. Any exception here is swallowed by the empty
                             // catch, which keeps whatever width and height were set so far.
                             height = ToInt16(maxWidth * sourceHeight / sourceWidth);
+                            width = maxWidth;
                         }
                     }
                 }
@@ -398,6 +399,7 @@ namespace ImageBatchTool
             int right = GetImageWidth(source) - 1;
             int top = 0;
             int bottom = GetImageHeight(source) - 1;
+            bool topFound = false, bottomFound = false, leftFound = false, rightFound = false;
 
             for (int y = 0; y < GetImageHeight(source); y++)
             {
@@ -406,10 +408,11 @@ namespace ImageBatchTool
                     if (!IsWhite(GetPixel2(source, x, y)))
                     {
                         top = y;
+                        topFound = true;
                         break;
                     }
                 }
-                if (top > 0)
+                if (topFound)
                     break;
             }
 
@@ -420,10 +423,11 @@ namespace ImageBatchTool
                     if (!IsWhite(GetPixel2(source, x, y)))
                     {
                         bottom = y;
+                        bottomFound = true;
                         break;
                     }
                 }
-                if (bottom < GetImageHeight(source) - 1)
+                if (bottomFound)
                     break;
             }
 
@@ -434,10 +438,11 @@ namespace ImageBatchTool
                     if (!IsWhite(GetPixel2(source, x, y)))
                     {
                         left = x;
+                        leftFound = true;
                         break;
                     }
                 }
-                if (left > 0)
+                if (leftFound)
                     break;
             }
 
@@ -448,10 +453,11 @@ namespace ImageBatchTool
                     if (!IsWhite(GetPixel2(source, x, y)))
                     {
                         right = x;
+                        rightFound = true;
                         break;
                     }
                 }
-                if (right < GetImageWidth(source) - 1)
+                if (rightFound)
                     break;
             }
 
@@ -807,8 +813,14 @@ namespace ImageBatchTool
                     string fileName = (string)SubstringFrom(path, LastIndexOfChar(path, '\\') + 1);
                     // The slice name is the original file name with a looked-up substring replaced
                     // by a marker text, the index and the substring itself. If the file name lacks
-                    // that substring, every slice gets the same name.
+                    // that substring, the slice path is the source path itself and the slice is
+                    // skipped.
                     slicePath = (string)ConcatStrings(slicePath, ReplaceText(fileName, LookupString(25578), ConcatThree(LookupString(9452), index.ToString(), LookupString(25578))));
+                    if (TextEquals(slicePath, path))
+                    {
+                        DisposeImage(slice);
+                        continue;
+                    }
                     if (FileExists(slicePath))
                         DeleteFile(slicePath);
                     ImageFormat format = (ImageFormat)GetEncoderFormat(imageHelper, path);
