@@ -34,27 +34,31 @@ namespace ImagePreview {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal ImagePreviewForm(string c) {
             InitializeComponent();
-            // A missing file closes the window during construction, before it is shown, and skips
-            // loading and sizing.
+            // A missing file closes the window as soon as it loads, and skips loading and sizing.
             if (!FileExists(c)) {
-                CloseForm(this);
+                Load += (s, e) => CloseForm(this);
                 return;
             }
-            // ImageLocation hands the path to the PictureBox to load, so the Image read in
-            // FitToImage depends on whether that load has finished; a null Image leaves the
-            // designer size.
-            SetImageLocation(pictureBox, c);
+            // The image is loaded from the path before FitToImage reads it; if that load fails,
+            // ImageLocation hands the path to the PictureBox to load later, and a null Image
+            // leaves the designer size.
+            try {
+                ((System.Windows.Forms.PictureBox)pictureBox).Load(c);
+            }
+            catch {
+                SetImageLocation(pictureBox, c);
+            }
             FitToImage();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void FitToImage() {
             System.Drawing.Image c = (System.Drawing.Image)GetImage(pictureBox);
-            // The loop never reloads the image, so a null image stays null: it only delays by ten
-            // 100 ms sleeps, about one second on the UI thread, before the null check below
-            // returns.
+            // The loop re-reads the image after each of up to ten 100 ms sleeps, about one second
+            // on the UI thread, before the null check below returns.
             for (int d = 0; d < 10; d++) {
                 if (c == null) {
                     SleepMilliseconds(100);
+                    c = (System.Drawing.Image)GetImage(pictureBox);
                 }
             }
             if (c == null) {
