@@ -6,6 +6,7 @@ using System.Drawing;
 using System.IO;
 
 using System.Drawing.Imaging;
+using System.Runtime.InteropServices;
 
 namespace ImageProcessing
 {
@@ -171,6 +172,7 @@ namespace ImageProcessing
             Image image = Image.FromFile(imagePath);
             
             CropAndResizeToFile(image, outputPath, maxWidth, maxHeight, offsetX, offsetY);
+            image.Dispose();
         }
 
         /// <summary>
@@ -226,7 +228,9 @@ namespace ImageProcessing
             graphics.DrawImage(image, 0, 0, new Rectangle(cutX, cutY, maxWidth, maxHeight), GraphicsUnit.Pixel);
             // FromHbitmap copies the pixels into a new image, so disposing cut and graphics does
             // not affect result.
-            result = (Image)System.Drawing.Image.FromHbitmap(cut.GetHbitmap());
+            IntPtr hBitmap = cut.GetHbitmap();
+            result = (Image)System.Drawing.Image.FromHbitmap(hBitmap);
+            DeleteObject(hBitmap);
             
             result.Save(outputPath, ImageFormat.Jpeg);
                             
@@ -288,11 +292,15 @@ namespace ImageProcessing
 
             graphics.DrawImage(image, 0, 0, new Rectangle(cutX, cutY, maxWidth, maxHeight), GraphicsUnit.Pixel);
             // The returned image is a copy that does not depend on cut, and the caller owns it.
-            result = (Image)System.Drawing.Image.FromHbitmap(cut.GetHbitmap());
+            IntPtr hBitmap = cut.GetHbitmap();
+            result = (Image)System.Drawing.Image.FromHbitmap(hBitmap);
+            DeleteObject(hBitmap);
             
             cut.Dispose();
             
             graphics.Dispose();
+            
+            image.Dispose();
             
             return(result);
         }
@@ -347,7 +355,9 @@ namespace ImageProcessing
 
             graphics.DrawImage(image, 0, 0, new Rectangle(cutX, cutY, maxWidth, maxHeight), GraphicsUnit.Pixel);
             // The returned image is a copy that does not depend on cut, and the caller owns it.
-            result = (Image)System.Drawing.Image.FromHbitmap(cut.GetHbitmap());
+            IntPtr hBitmap = cut.GetHbitmap();
+            result = (Image)System.Drawing.Image.FromHbitmap(hBitmap);
+            DeleteObject(hBitmap);
             
             cut.Dispose();
             
@@ -377,9 +387,10 @@ namespace ImageProcessing
             bitmap = new Bitmap(image, maxWidth, maxHeight);
             image.Dispose();
 
-            // From this point the image exists only in memory, so if the save below fails no file
-            // remains at this path. SaveBitmapAsJpeg reports failure by returning false, not by
-            // throwing.
+            // The original bytes are kept in memory while the file is deleted, and are written back
+            // if the JPEG save below fails. SaveBitmapAsJpeg reports failure by returning false, not
+            // by throwing.
+            byte[] originalData = File.Exists(imagePath) ? File.ReadAllBytes(imagePath) : null;
             if (File.Exists(imagePath))
                 File.Delete(imagePath);
 
@@ -387,7 +398,14 @@ namespace ImageProcessing
             // through Save(string), which writes PNG data for an in-memory bitmap whatever the
             // extension.
             if (imagePath.ToLower().EndsWith((string)GetResourceString(23570)) || imagePath.ToLower().EndsWith((string)GetResourceString(119382)))
-                SaveBitmapAsJpeg(bitmap, imagePath, quality);
+            {
+                if (!SaveBitmapAsJpeg(bitmap, imagePath, quality))
+                {
+                    if (originalData != null)
+                        File.WriteAllBytes(imagePath, originalData);
+                    throw new IOException("The resized image could not be saved.");
+                }
+            }
             else
                 bitmap.Save(imagePath);
         }
@@ -434,6 +452,10 @@ namespace ImageProcessing
             }
             finally
             {
+                if (image != null)
+                    image.Dispose();
+                if (bitmap != null)
+                    bitmap.Dispose();
                 image = null;
                 bitmap = null;
             }
@@ -549,12 +571,16 @@ namespace ImageProcessing
             bmpSource = new Bitmap(imagePath);
             // The source is drawn at the top left and is not fitted to the canvas.
             graphics.DrawImage(bmpSource, 0, 0);
+            bmpSource.Dispose();
 
             Font font = new Font((string)GetResourceString(119460), 10, FontStyle.Bold);
             Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, 10, 20), Color.Red, Color.Blue, 10.0f, true);
 
             // The caption starts 20 pixels above the bottom of the canvas.
             graphics.DrawString((string)GetResourceString(119474), font, brush, 0, maxHeight - 20);
+            font.Dispose();
+            brush.Dispose();
+            graphics.Dispose();
 
             stream = new MemoryStream();
             bitmap.Save(stream, ImageFormat.Jpeg);
@@ -573,6 +599,9 @@ namespace ImageProcessing
         {
             global::Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
         }
+
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
 
         private static object GetResourceString(int id)
         {
