@@ -200,7 +200,7 @@ namespace IniFiles
             if (!exists)
             {
                 string directory = Path.GetDirectoryName(path);
-                if (!Directory.Exists(directory))
+                if (!string.IsNullOrEmpty(directory) && !Directory.Exists(directory))
                 {
                     Directory.CreateDirectory(directory);
                 }
@@ -304,7 +304,7 @@ namespace IniFiles
             if (!exists)
             {
                 string directory = Path.GetDirectoryName(path);
-                if (!Directory.Exists(directory))
+                if (!string.IsNullOrEmpty(directory) && !Directory.Exists(directory))
                 {
                     Directory.CreateDirectory(directory);
                 }
