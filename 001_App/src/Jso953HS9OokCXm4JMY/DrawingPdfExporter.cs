@@ -83,8 +83,8 @@ namespace Jso953HS9OokCXm4JMY
 				{
 					string[] sSheetNames = (string[])swDraw.GetSheetNames();
 					int nSheetCount = sSheetNames.Length;
-					object[] arrSheets = new object[nSheetCount - 1];
-					for (int i = 0; i < nSheetCount - 1; i++)
+					object[] arrSheets = new object[nSheetCount];
+					for (int i = 0; i < nSheetCount; i++)
 					{
 						// Each sheet is activated to get its Sheet object, so the active sheet
 						// changes.
