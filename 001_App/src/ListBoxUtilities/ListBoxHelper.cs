@@ -283,6 +283,7 @@ namespace ListBoxUtilities
         internal void ReorderSelectedIndices(ListBox c, bool isUp)
         {
             List<int> iindexs = new List<int>();
+            List<int> edges = new List<int>();
 
             foreach (int f in c.SelectedIndices)
             {
@@ -294,11 +295,14 @@ namespace ListBoxUtilities
 
                 if (isUp)
                 {
-                    // Entries already at the edge stay put and are left out of the reselection
-                    // below.
+                    // Entries already at the edge stay put and are reselected below.
                     if (f != 0)
                     {
                         iindexs.Add(f);
+                    }
+                    else
+                    {
+                        edges.Add(f);
                     }
                 }
                 else
@@ -307,6 +311,10 @@ namespace ListBoxUtilities
                     if (f != c.Items.Count - 1)
                     {
                         iindexs.Add(f);
+                    }
+                    else
+                    {
+                        edges.Add(f);
                     }
                 }
             }
@@ -324,13 +332,14 @@ namespace ListBoxUtilities
             }
 
             List<int> ints = new List<int>();
+            ints.AddRange(edges);
             foreach (int index in iindexs)
             {
                 int i = index;
                 string tmp = c.Items[i].ToString();
                 if (isUp)
                 {
-                    if (i != 0)
+                    if (i != 0 && !ints.Contains(i - 1))
                     {
                         c.Items.RemoveAt(i);
                         i--;
@@ -339,7 +348,7 @@ namespace ListBoxUtilities
                 }
                 else
                 {
-                    if (i != c.Items.Count - 1)
+                    if (i != c.Items.Count - 1 && !ints.Contains(i + 1))
                     {
                         c.Items.RemoveAt(i);
                         i++;
