@@ -76,11 +76,11 @@ namespace MZ815UW0gdnQ2PKx1Z
                 {
                 }
 
-                var difference = remoteVersion - ijyCSMfyNEjOBAW5y3.VersionTolerance.XoUK0uS1DQ;
+                var difference = (decimal)remoteVersion - (decimal)ijyCSMfyNEjOBAW5y3.VersionTolerance.XoUK0uS1DQ;
 
                 if (remoteVersion > ijyCSMfyNEjOBAW5y3.VersionTolerance.XoUK0uS1DQ)
                 {
-                    if (Xa7VWcy4dcE6TIE1Cg4.UpdateSettings.E9KkXR2mUm || difference >= 0.01)
+                    if (Xa7VWcy4dcE6TIE1Cg4.UpdateSettings.E9KkXR2mUm || difference >= 0.01m)
                     {
                         return (string)GetInnerXml(doc);
                     }
@@ -299,7 +299,7 @@ namespace MZ815UW0gdnQ2PKx1Z
         internal static object GetStringResource(int id) { return ResourceProvider.StringTable.nlCm8hcSTor(id); }
         internal static object GetXmlAttribute(object element, object name) { return ((System.Xml.XmlElement)element).GetAttribute((string)name); }
         internal static int GetStringLength(object text) { return ((string)text).Length; }
-        internal static float ParseVersion(object text) { return System.Convert.ToSingle((string)text); }
+        internal static float ParseVersion(object text) { return System.Convert.ToSingle((string)text, System.Globalization.CultureInfo.InvariantCulture); }
         internal static object GetInnerXml(object node) { return ((System.Xml.XmlNode)node).InnerXml; }
         internal static object GetExceptionMessage(object exception) { return ((System.Exception)exception).Message; }
         internal static object ConcatStrings(object first, object second) { return string.Concat((string)first, (string)second); }
