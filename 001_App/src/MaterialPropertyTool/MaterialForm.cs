@@ -363,6 +363,10 @@ namespace MaterialPropertyTool
 			int count = 0;
 			PartDoc part = (PartDoc)model;
 			object[] bodies = (object[])part.GetBodies2(0, true);
+			if (bodies == null)
+			{
+				return count;
+			}
 			foreach (object item in bodies)
 			{
 				Body2 body = (Body2)item;
@@ -438,6 +442,10 @@ namespace MaterialPropertyTool
 			int count = 0;
 			PartDoc part = (PartDoc)model;
 			object[] bodies = (object[])part.GetBodies2(0, true);
+			if (bodies == null)
+			{
+				return count;
+			}
 			foreach (object bodyItem in bodies)
 			{
 				Body2 body = (Body2)bodyItem;
