@@ -29,6 +29,7 @@ namespace MaterialTools
         internal Boolean showPreview;
         internal Boolean isCompleted;
         private Object colorCache;
+        private readonly Random randomSource = new Random();
 
         /// <summary>
         /// Cycles through Colors in order when a preset list is in use, otherwise builds a random
@@ -52,7 +53,7 @@ namespace MaterialTools
                 colorIndex++;
                 return color;
                 }
-            Random random = new Random();
+            Random random = randomSource;
             // Random.Next has an exclusive upper bound, so each channel ranges from 0 to 254.
             Int32 red = NextRandom(random, 0, 255);
             Pause(3);
