@@ -947,8 +947,8 @@ namespace NodeEditor
 		}
 
 		/// <summary>
-		/// The node becomes the last child of the previous visible node, or of the next visible
-		/// node if it is the first one shown. A node with neither is left in place.
+		/// The node becomes the last child of the previous visible node, or of its next sibling
+		/// if it is the first one shown. A node with neither is left in place.
 		/// </summary>
 		private void IndentNode_Click(object sender, EventArgs e)
 		{
@@ -961,6 +961,10 @@ namespace NodeEditor
 			if (treeNode == null)
 			{
 				treeNode = (TreeNode)GetNextVisibleNode(swSelectedNode);
+				if (treeNode != null && GetParentNode(treeNode) == swSelectedNode)
+				{
+					treeNode = swSelectedNode.NextNode;
+				}
 			}
 			if (treeNode == null)
 			{
