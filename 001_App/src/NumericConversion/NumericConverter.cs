@@ -44,10 +44,10 @@ namespace NumericConversion
             {
                 return result;
             }
-            // ToString uses the current culture, so where the decimal separator is a comma no '.'
-            // is found and the value is only rounded into the whole part.
+            // ToString uses the current culture, so the current culture's decimal separator is
+            // searched for and the parsing below uses the same culture.
             string text = value.ToString();
-            int num = IndexOfChar(text, '.');
+            int num = IndexOfChar(text, System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator[0]);
             if (num == -1)
             {
                 // Convert.ToInt16 rounds to nearest; values above 32767 throw OverflowException.
