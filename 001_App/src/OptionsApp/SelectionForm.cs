@@ -87,7 +87,7 @@ namespace OptionsApp
         { 
             get
             {
-                Control[] controls = new Control[9] { (Control)checked1, (Control)checked2, (Control)checked3, (Control)checked4, (Control)checked5, (Control)checked6, (Control)checked7, (Control)checked8, (Control)checked7 };
+                Control[] controls = new Control[8] { (Control)checked1, (Control)checked2, (Control)checked3, (Control)checked4, (Control)checked5, (Control)checked6, (Control)checked7, (Control)checked8 };
                 return controls;
             }
         }
