@@ -168,6 +168,10 @@ namespace OptionsDialog
                     if (SkippedLines.Contains(value))
                     {
                         MaxRetries++;
+                        if (suppressed)
+                        {
+                            SetComponentSuppression(component, suppression);
+                        }
                         return;
                     }
                 }
