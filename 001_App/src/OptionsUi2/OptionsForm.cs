@@ -104,8 +104,9 @@ namespace OptionsUi2
                     // are skipped rather than matched.
                     if (!IsSameType(control.GetType(), typeof(RadioButton)))
                         continue;
-                    // Only radio buttons that are already checked reach the name test below.
-                    if (!IsRadioChecked((object)control as RadioButton))
+                    // Radio buttons that are already checked need no change, so only unchecked
+                    // ones reach the name test below.
+                    if (IsRadioChecked((object)control as RadioButton))
                         continue;
                     name = (string)GetControlName((object)control as RadioButton);
                     // Only the last character of the name is parsed, so the option number is a
