@@ -201,9 +201,9 @@ namespace OrbitSolver
 					}
 				}
 
-				// The loop bound shrinks as heads are removed, so fewer points may be dropped than
-				// lie below GetSemiMajorAxis.
-				for (int i = 0; i < GetListCount(points); i++)
+				// The loop bound is taken once, so every leading point below GetSemiMajorAxis is
+				// dropped.
+				for (int i = 0, count = GetListCount(points); i < count; i++)
 				{
 					Vector2D head = (Vector2D)GetItemAt(points, 0);
 					if (head.Sa0N8kgWgJH < GetSemiMajorAxis(c))
