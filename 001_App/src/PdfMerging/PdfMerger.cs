@@ -89,7 +89,7 @@ Items;
         /// The page size must be set before NewPage, because the new page takes the size that is
         /// current at that moment. The rotated size is used, so a 612x792 page with /Rotate 90 gets
         /// a 792x612 output page. e.Document must already be open and paired with e.Writer. The
-        /// imported page is drawn at the origin without scaling.
+        /// imported page is drawn without scaling, turned back by a 90 or 270 degree rotation.
         /// </summary>
         internal void ImportPage(PdfReader c, int d, PageImportItem e)
         {
@@ -98,7 +98,19 @@ Items;
             ApplyPageSize(e.Document, o);
             StartNewPage(e.Document);
             PdfImportedPage @as = (PdfImportedPage)GetImportedPageFromWriter(e.Writer, c, d);
-            DrawTemplate(GetDirectContent(e.Writer), @as, 0f, 0f);
+            int rotation = c.GetPageRotation(d);
+            if (rotation == 90)
+            {
+                ((PdfContentByte)GetDirectContent(e.Writer)).AddTemplate(@as, 0f, -1f, 1f, 0f, 0f, o.Height);
+            }
+            else if (rotation == 270)
+            {
+                ((PdfContentByte)GetDirectContent(e.Writer)).AddTemplate(@as, 0f, 1f, -1f, 0f, o.Width, 0f);
+            }
+            else
+            {
+                DrawTemplate(GetDirectContent(e.Writer), @as, 0f, 0f);
+            }
         }
         static PdfMerger()
         {
