@@ -203,11 +203,11 @@ namespace PptExport
                 return;
             }
             string newName = (string)ResolveResource(243850);
-            // Adds numbered columns until the column count reaches d. Each name ends in the count
+            // Adds numbered columns until the column count exceeds d. Each name ends in the count
             // as it was just before that column was added. With the nine defined columns and d =
-            // 12, this adds the resolved name plus "9", "10" and "11". A d at or below the current
+            // 12, this adds the resolved name plus "9", "10", "11" and "12". A d below the current
             // count adds nothing.
-            while (GetCollectionCount(GetTableColumns(PageTable)) < d)
+            while (GetCollectionCount(GetTableColumns(PageTable)) <= d)
             {
                 AddDataColumn(GetTableColumns(PageTable), ConcatText(newName, GetCollectionCount(GetTableColumns(PageTable)).ToString()), typeof(string));
             }
