@@ -660,9 +660,9 @@ namespace PropertySync
 
 					// An empty key makes IndexOf return 0 and then Replace throws
 					// ArgumentException, so every key in propertyMap must be non-empty.
-					if (replaceInNames && IndexOfString(entry.Name, key) != -1)
+					if (replaceInNames && IndexOfString(entry.NewName, key) != -1)
 					{
-						entry.NewName = ReplaceString(entry.Name, key, replacement);
+						entry.NewName = ReplaceString(entry.NewName, key, replacement);
 						entry.IsChanged = true;
 					}
 
