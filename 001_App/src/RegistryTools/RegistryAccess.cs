@@ -135,20 +135,18 @@ namespace RegistryTools
             string value;
             try
             {
-                // 打开HKEY_LOCAL_MACHINE下的子项，可写
-                RegistryKey SetNewReg = (RegistryKey)OpenRegistrySubKey(Microsoft.Win32.Registry.LocalMachine, GetResourceString(123584), true);
+                // 打开HKEY_LOCAL_MACHINE下的子项，只读
+                RegistryKey SetNewReg = (RegistryKey)OpenReadOnlySubKey(Microsoft.Win32.Registry.LocalMachine, GetResourceString(123584));
                 if (SetNewReg == null)
                 {
                     value = (string)GetResourceString(12600);
                 }
                 else
                 {
-                    RegistryKey regKey = (RegistryKey)OpenRegistrySubKey(SetNewReg, path, true);
+                    RegistryKey regKey = (RegistryKey)OpenReadOnlySubKey(SetNewReg, path);
                     if (regKey == null)
                     {
-                        // Reading has the side effect of creating the missing path; the new key
-                        // has no values, so the result is empty.
-                        CreateRegistrySubKey(SetNewReg, path);
+                        // A missing path is left as it is, so the result is empty.
                         value = "";
                     }
                     else if (GetRegistryValue(regKey, name) == null)
