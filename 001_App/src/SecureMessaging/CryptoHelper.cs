@@ -68,9 +68,9 @@ RSAPKCS1SignatureFormatter formatter = new RSAPKCS1SignatureFormatter ( rsa ) ;
 // Sign and verify read the hash name from the same entry (422518), so the hash set here matches
 // the one VerifyStringSignature checks against.
 SetSignatureHash ( formatter, LookupString ( 422518 ) ) ;
-// Encoding.ASCII turns every non-ASCII character into '?', so texts that differ only in such
-// characters give the same hash. VerifyStringSignature hashes with the same encoding.
-byte[] textBytes = ( byte[] ) GetEncodedBytes ( GetAsciiEncoding(), text ) ;
+// UTF-8 keeps every character distinct in the hashed bytes, and matches ASCII for ASCII-only text.
+// VerifyStringSignature hashes with the same encoding.
+byte[] textBytes = ( byte[] ) GetEncodedBytes ( Encoding.UTF8, text ) ;
 SHA256Managed sha = new SHA256Managed(  ) ;
 byte[] hash = ( byte[] ) ComputeHashBytes ( sha, textBytes ) ;
 byte[] signature = ( byte[] ) CreateSignatureBytes ( formatter, hash ) ;
@@ -100,7 +100,7 @@ RSAPKCS1SignatureDeformatter deformatter = new RSAPKCS1SignatureDeformatter ( rs
 SetVerifyHashAlgorithm ( deformatter, LookupString ( 422518 ) ) ;
 byte[] signature = ( byte[] ) FromBase64 ( signatureText ) ;
 SHA256Managed sha = new SHA256Managed(  ) ;
-byte[] hash = ( byte[] ) ComputeHashBytes ( sha, GetEncodedBytes ( GetAsciiEncoding(), text ) ) ;
+byte[] hash = ( byte[] ) ComputeHashBytes ( sha, GetEncodedBytes ( Encoding.UTF8, text ) ) ;
 return VerifySignatureBytes ( deformatter, hash, signature ) ;
 }
 finally
