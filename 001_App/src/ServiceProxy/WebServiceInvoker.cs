@@ -147,7 +147,7 @@ namespace ServiceProxy
             object[] values = new object[args.Length];
             for (int index = 0; index < args.Length; index++)
             {
-                values[index] = InvokeMethod(method, instance, args);
+                values[index] = InvokeMethod(method, instance, new object[] { args[index] });
             }
             return values;
         }
