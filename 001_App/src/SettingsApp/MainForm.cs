@@ -98,7 +98,13 @@ namespace SettingsApp
                 swtoolbar.Properties.Settings.Default.BJ_ZWDao = this.textBox1.Text;
                 // Parsing uses the current culture, so a decimal separator that does not match the
                 // culture either fails or is read differently.
-                swtoolbar.Properties.Settings.Default.BJ_ZWKC = Convert.ToDouble(this.textBox2.Text);
+                try
+                {
+                    swtoolbar.Properties.Settings.Default.BJ_ZWKC = Convert.ToDouble(this.textBox2.Text);
+                }
+                catch
+                {
+                }
                 swtoolbar.Properties.Settings.Default.Save();
             }
             catch
