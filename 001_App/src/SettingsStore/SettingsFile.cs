@@ -134,7 +134,7 @@ namespace SettingsStore
 			if (!exists)
 			{
 				string folder = Path.GetDirectoryName(path);
-				if (!Directory.Exists(folder)) Directory.CreateDirectory(folder);
+				if (!string.IsNullOrEmpty(folder) && !Directory.Exists(folder)) Directory.CreateDirectory(folder);
 			}
 			FileMode mode = exists ? FileMode.Open : FileMode.Create;
 			FileStream stream = File.Open(path, mode, FileAccess.ReadWrite, FileShare.ReadWrite);
