@@ -331,7 +331,7 @@ namespace SettingsStore
             while (e < ((Array)c).Length)
             {
                 object o = ((object[])c)[e];
-                if (StartsWithText(ToLowerText(o.ToString()), GetStringResource(328932)))
+                if (o is ToolStripItem || StartsWithText(ToLowerText(o.ToString()), GetStringResource(328932)))
                 {
                     // Types are compared exactly, so a subclass of a listed control adds an empty
                     // entry. Its separator is still written, which keeps later positions in step
