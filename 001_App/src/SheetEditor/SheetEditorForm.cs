@@ -406,10 +406,9 @@ namespace SheetEditor
 			ToolStripMenuItem item = sender as ToolStripMenuItem;
 			string columnName = item.Text;
 			DataTable table = (DataTable)dataGridView.DataSource;
-			// The existence check uses the menu text, but the column may be created under the Tag
-			// name. Clicking again can therefore try to add a name that already exists, which
-			// DataColumnCollection.Add rejects.
-			if (!table.Columns.Contains(columnName))
+			// The existence check covers both the menu text and the Tag name, since the column may
+			// be created under either.
+			if (!table.Columns.Contains(columnName) && !(item.Tag != null && table.Columns.Contains(item.Tag.ToString())))
 			{
 				// Menu text equal to either of these two resource strings is parsed as a boolean.
 				// The column then takes its name from the item's Tag and is filled with that
@@ -606,7 +605,7 @@ namespace SheetEditor
 			// switching sheets or saving uses the reduced table.
 			DataTable result = utilities.ExtractNumericColumns(table, columnNames);
 			result.TableName = tableName;
-			for (int i = 0; i < tables.Count; i++)
+			for (int i = 0; tables != null && i < tables.Count; i++)
 			{
 				if (tables[i].TableName == tableName)
 				{
