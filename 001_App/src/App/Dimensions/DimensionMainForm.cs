@@ -223,12 +223,13 @@ namespace App.Dimensions
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnFirstOffsetChanged(object sender, EventArgs e)
         {
-            if (GetTextLength(GetText(firstOffsetComboBox)) == 0)
-                return;
+            string text = (string) TrimText(GetText(firstOffsetComboBox));
+            double offset;
             // Any number is accepted, negative included; only the 0.8 limit check flags a value.
             // Offsets change the drawing and the flags, never the center distance or the link
             // count.
-            double offset = ParseDouble(TrimText(GetText(firstOffsetComboBox)));
+            if (GetTextLength(text) == 0 || !double.TryParse(text, out offset))
+                return;
             ((SectorCalculator) GetSolver().FirstPoint).Offset = offset;
             // The offset is stored before the limit check, so the check sees the new value.
             UpdateOffsetLimits();
@@ -238,9 +239,10 @@ namespace App.Dimensions
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnSecondOffsetChanged(object sender, EventArgs e)
         {
-            if (GetTextLength(GetText(secondOffsetComboBox)) == 0)
+            string text = (string) TrimText(GetText(secondOffsetComboBox));
+            double offset;
+            if (GetTextLength(text) == 0 || !double.TryParse(text, out offset))
                 return;
-            double offset = ParseDouble(TrimText(GetText(secondOffsetComboBox)));
             ((SectorCalculator) GetSolver().SecondPoint).Offset = offset;
             UpdateOffsetLimits();
             RedrawDiagram();
@@ -294,7 +296,9 @@ namespace App.Dimensions
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void CalculateCenterDistance(object sender, EventArgs e)
         {
-            double length = ParseDouble(TrimText(ReplaceText(GetText(chainLengthTextBox), GetResourceString(180898), "")));
+            double length;
+            if (!double.TryParse((string) TrimText(ReplaceText(GetText(chainLengthTextBox), GetResourceString(180898), "")), out length))
+                return;
             GetSolver().Distance = length;
             // The solver's own distance is shown first and then replaced by the value computed
             // below.
@@ -496,8 +500,8 @@ namespace App.Dimensions
             double workingCurveX = rollerDiameter * (1.3 * Cosine(angleC) + 0.8 * Cosine(angleB) - 1.3025) - 5e-05;
             double workingCurveY = rollerDiameter * (1.3 * Sine(angleC) - 0.8 * Sine(angleB));
             double toothCount = teeth;
-            // Written right after the tooth width, so both widths land even when the checks below
-            // return early.
+            // Written right after the tooth width, so both widths land even when the check below
+            // returns early.
             double hubWidth = toothWidth + halfFlank;
             SetDimensionValue(model, hubWidth, (string) GetResourceString(181368));
 
@@ -508,12 +512,10 @@ namespace App.Dimensions
             // GetValue2 returns the value in document units. Dividing by 1000 compares it in
             // meters, which matches only when the part is dimensioned in millimeters.
             double currentValue = dimension.GetValue2("");
-            // Within 1e-5 m (0.01 mm) of the new pitch diameter, the remaining dimensions are
-            // treated as current and are not rewritten.
-            if (AbsoluteValue(currentValue / 1000d - pitchDiameter) < 1e-05)
-                return;
-
-            SetDimensionValue(model, pitchDiameter, (string) GetResourceString(181426));
+            // Within 1e-5 m (0.01 mm) of the new pitch diameter, only the pitch diameter write is
+            // skipped; the others are always rewritten, as they also follow Limit and Reference.
+            if (!(AbsoluteValue(currentValue / 1000d - pitchDiameter) < 1e-05))
+                SetDimensionValue(model, pitchDiameter, (string) GetResourceString(181426));
             SetDimensionValue(model, outsideDiameter, (string) GetResourceString(181448));
             SetDimensionValue(model, rootDiameter, (string) GetResourceString(181472));
             SetDimensionValue(model, hubDiameter, (string) GetResourceString(181496));
