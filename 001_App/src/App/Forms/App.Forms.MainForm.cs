@@ -106,13 +106,13 @@ namespace App.Forms
 		{
 			double e;
 			
-			// Empty text leaves the stored length unchanged; non-empty text is parsed without a
-			// lower bound.
-			if (TextLength(GetControlText(ComponentSlot11)) == 0)
+			// Blank or non-numeric text leaves the stored length unchanged; a number is taken
+			// without a lower bound.
+			string text = (string)TrimString(GetControlText(ComponentSlot11));
+			if (TextLength(text) == 0 || !double.TryParse(text, out e))
 			{
 				return;
 			}
-			e = ParseDouble(TrimString(GetControlText(ComponentSlot11)));
 			((ProfileData.BendSettings)CurrentPlot().StartBend).Length = e;
 			
 			UpdateLabels();
@@ -123,11 +123,11 @@ namespace App.Forms
 		{
 			double e;
 			
-			if (TextLength(GetControlText(ComponentSlot13)) == 0)
+			string text = (string)TrimString(GetControlText(ComponentSlot13));
+			if (TextLength(text) == 0 || !double.TryParse(text, out e))
 			{
 				return;
 			}
-			e = ParseDouble(TrimString(GetControlText(ComponentSlot13)));
 			((ProfileData.BendSettings)CurrentPlot().EndBend).Length = e;
 			
 			UpdateLabels();
@@ -175,7 +175,10 @@ namespace App.Forms
 
             // The text has the resource string stripped before parsing, so a value entered with
             // that text still parses.
-            e = ParseDouble(TrimString(ReplaceString(GetControlText(ComponentSlot27), GetResourceString(50108), "")));
+            if (!double.TryParse((string)TrimString(ReplaceString(GetControlText(ComponentSlot27), GetResourceString(50108), "")), out e))
+            {
+                return;
+            }
             CurrentPlot().ResultValue = e;
 
             SetText(ComponentSlot26, GetOutputValue(CurrentPlot()).ToString());
