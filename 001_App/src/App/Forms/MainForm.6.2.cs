@@ -85,14 +85,12 @@ namespace App.Forms
             }
             double currentValue = GetSystemValue(checkDimension, "");
             // The stored value is compared in millimetres against a pitch diameter in metres. A
-            // match within 1e-5 m means the tooth form is already current, so all remaining writes
-            // are skipped.
-            if (AbsoluteValue(currentValue / 1000d - pitchDiameter) < 1e-05)
+            // match within 1e-5 m skips only the pitch diameter write; the rest of the tooth form
+            // also follows the roller diameter and plate height, so it is always rewritten.
+            if (!(AbsoluteValue(currentValue / 1000d - pitchDiameter) < 1e-05))
             {
-                return;
+                SetDimensionValue(c, pitchDiameter, (string)GetResourceString(51386));
             }
-
-            SetDimensionValue(c, pitchDiameter, (string)GetResourceString(51386));
             SetDimensionValue(c, outsideDiameter, (string)GetResourceString(51408));
             SetDimensionValue(c, rootDiameter, (string)GetResourceString(51432));
             SetDimensionValue(c, maxHubDiameter, (string)GetResourceString(51456));
