@@ -423,9 +423,14 @@ namespace App.Reporting
 				this.detailBox.Focus();
 				return;
 			}
-			// This throws on a non-numeric amount before any file name is built or any table is
-			// loaded.
-			Convert.ToDouble(this.detailBox.Text);
+			// A non-numeric amount moves focus to the amount box too, before any file name is
+			// built or any table is loaded.
+			double amount;
+			if (!double.TryParse(this.detailBox.Text, out amount))
+			{
+				this.detailBox.Focus();
+				return;
+			}
 			string fileName = (string)TextFileHelper.StripNonDigits(this.statusBox.Text.ToUpper()) + ".xlsx";
 			string columnSuffix = (string)TextFileHelper.StripTrailingMarks(this.statusBox.Text);
 			string[] array = this.FindRange(fileName, columnSuffix);
