@@ -332,9 +332,13 @@ namespace ConfigEditor
 		{
 			// Table path is tablePathPrefix + c + a fixed suffix.
 			DataTable table = (DataTable)CallNativeTable(ConcatThreeStrings(tablePathPrefix, c, GetResourceString(19666)), false);
-			// Parsed before the table is checked. Empty or non-numeric text throws FormatException
-			// even when no table exists. Parsing follows the current culture's decimal separator.
-			double value = ParseDouble(GetText(titleBox));
+			// Parsed before the table is checked. Empty or non-numeric text gives null, as no table
+			// does. Parsing follows the current culture's decimal separator.
+			double value;
+			if (!double.TryParse((string)GetText(titleBox), out value))
+			{
+				return null;
+			}
 			if (table == null)
 			{
 				// Null means there is no table, no rows or no value column. The caller must tell
