@@ -199,14 +199,14 @@ namespace DocumentTools
         {
             // The first filter requires this text to appear somewhere in the path. The comparison
             // is case-sensitive, unlike the extension test below.
-            if (path.IndexOf(StringResources.StringTable.GetString(25578)) == -1)
+            if (path.IndexOf(StringResources.StringTable.GetString(25578)) == -1 || path.LastIndexOf('.') == -1)
             {
                 return;
             }
-            // If the path contains no '.', LastIndexOf returns -1 and Substring throws. A dot in a
-            // folder name with none in the file name yields the tail after that dot, which then
-            // fails the comparison. For "C:\a\part.SLDDRW", the tail is ".SLDDRW", lowercased to
-            // ".slddrw" before it is compared.
+            // A path with no '.' was dropped above. A dot in a folder name with none in the file
+            // name yields the tail after that dot, which then fails the comparison. For
+            // "C:\a\part.SLDDRW", the tail is ".SLDDRW", lowercased to ".slddrw" before it is
+            // compared.
             if (path.Substring(path.LastIndexOf('.')).ToLower() != StringResources.StringTable.GetString(129086))
             {
                 return;
