@@ -277,13 +277,13 @@ namespace DrawingDocs
       {
         this.DataTableSource.Columns.Add(columnName, typeof(string));
       }
-      // Pads with generated columns until the column count reaches columnIndex. With the nine
-      // built columns and columnIndex 12, columns named with the resource prefix plus "9", "10"
-      // and "11" are added, giving a count of 12.
+      // Pads with generated columns until the column count exceeds columnIndex. With the nine
+      // built columns and columnIndex 12, columns named with the resource prefix plus "9", "10",
+      // "11" and "12" are added, giving a count of 13.
       if (columnIndex != -1)
       {
         string text = StringResources.StringTable.GetString(345770);
-        while (this.DataTableSource.Columns.Count < columnIndex)
+        while (this.DataTableSource.Columns.Count <= columnIndex)
         {
           this.DataTableSource.Columns.Add(text + this.DataTableSource.Columns.Count.ToString(), typeof(string));
         }
