@@ -352,11 +352,11 @@ namespace DrawingLayerExport
 				return;
 			}
 			string layerName = component.Name;
-			// The name is cut from the last '/' onward, and that slash is kept. Then everything
-			// from the last '-' is removed. For example, "A/B-1" becomes "/B-1" and then "/B".
+			// The name is cut after the last '/', so that slash is dropped. Then everything
+			// from the last '-' is removed. For example, "A/B-1" becomes "B-1" and then "B".
 			if (IndexOfChar(layerName, '/') != -1)
 			{
-				layerName = (string)SubstringFrom(layerName, LastIndexOfChar(layerName, '/'));
+				layerName = (string)SubstringFrom(layerName, LastIndexOfChar(layerName, '/') + 1);
 			}
 			if (IndexOfChar(layerName, '-') != -1)
 			{
