@@ -26,6 +26,7 @@ namespace DrawingLayout
             if (scale > fitScale)
             {
                 SheetScaler.ApplyBestScale(sheet, fitScale, 1d, true, false, ((StateFlags.ConfigurationData)XpAOzBAR0d).ExcludedNames);
+                scale = fitScale;
             }
 
             // enlarge the scale step by step while the views cover too little of the sheet
@@ -41,9 +42,11 @@ namespace DrawingLayout
             {
                 scale += step;
                 // The scale is tested before SetScale, so a value at or above the fit scale is
-                // never passed to the sheet inside this loop.
+                // never passed to the sheet inside this loop; either way the scale goes back to the
+                // last one set.
                 if (scale >= fitScale || !sheet.SetScale(scale, 1d, true, false))
                 {
+                    scale -= step;
                     break;
                 }
                 attempts++;
