@@ -17,6 +17,7 @@ namespace DrawingLayout {
             // growth loop starts from a valid scale.
             if (scale > maxScale) {
                 SheetScaler.ApplyBestScale(tb, maxScale, 1.0, true, false, ((StateFlags.ConfigurationData)XpAOzBAR0d).ExcludedNames);
+                scale = maxScale;
             }
 
             double area = SheetScaler.SumViewAreas(nma.Views, false);
@@ -30,11 +31,11 @@ namespace DrawingLayout {
             while (area < ReadMeasureA() * StateFlags.ConfigurationData.Tolerance) {
                 scale += step;
 
-                // A step that would reach maxScale is never applied, though scale keeps that value
-                // for the final ApplyBestScale.
-                if (scale >= maxScale) break;
+                // A step that would reach maxScale, or that SetScale rejects, is never applied, and
+                // scale goes back to the last value set for the final ApplyBestScale.
+                if (scale >= maxScale) { scale -= step; break; }
 
-                if (!tb.SetScale(scale, 1.0, true, false)) break;
+                if (!tb.SetScale(scale, 1.0, true, false)) { scale -= step; break; }
 
                 if (++attempts > 5) break;
 
@@ -172,7 +173,7 @@ namespace DrawingLayout {
                 if (x3 + GetListValueA(outline3) > ReadMeasureE() + margin && y3 - GetListValueB(outline3) < ReadMeasureF()) {
                     y1 = y3 = ReadMeasureF() + gap + GetListValueB(outline1);
                     y2 += ReadMeasureF() * 0.3;
-                    y3 += ReadMeasureF() * 0.3;
+                    y4 += ReadMeasureF() * 0.3;
                 }
 
                 // Views 3 and 4 are tested for overlap using their half-extents. A positive
