@@ -332,7 +332,7 @@ namespace DrawingScaling
 					entries[index, 1] = 1.0;
 				}
 			}
-			int[] best = new int[2] { -1, -1 };
+			double[] best = new double[2] { -1, -1 };
 			double bestDeviation = 1000000.0;
 			for (int i = 0; i < entries.GetLength(0); i++)
 			{
@@ -349,10 +349,9 @@ namespace DrawingScaling
 				if (deviation < bestDeviation)
 				{
 					bestDeviation = deviation;
-					// Convert.ToInt32 rounds to the nearest integer, with halves going to even, so
-					// fractional list terms lose their fraction.
-					best[0] = Convert.ToInt32(entries[i, 0]);
-					best[1] = Convert.ToInt32(entries[i, 1]);
+					// The list terms are kept as given, so fractional terms keep their fraction.
+					best[0] = entries[i, 0];
+					best[1] = entries[i, 1];
 				}
 			}
 			double[] result = new double[2]
