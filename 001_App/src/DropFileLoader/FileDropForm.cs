@@ -194,9 +194,8 @@ namespace DropFileLoader
 				{
 					line = prefix + number.ToString() + separator + line;
 				}
-				// Appends a newline after every line, so the box gains a trailing empty line each
-				// time numbering is applied.
-				text = text + line + Environment.NewLine;
+				// Appends a newline after every line but the last.
+				text = text + line + (i < lines.Length - 1 ? Environment.NewLine : "");
 				// The counter advances on empty lines too, so numbers follow line positions and
 				// skip over blank lines.
 				number++;
