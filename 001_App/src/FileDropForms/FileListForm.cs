@@ -210,8 +210,8 @@ namespace FileDropForms
 				{
 					line = prefix + number.ToString() + separator + line;
 				}
-				// Each line gets a trailing newline, so the text ends with an empty line.
-				text = text + line + Environment.NewLine;
+				// Each line but the last gets a trailing newline.
+				text = text + line + (i < lines.Length - 1 ? Environment.NewLine : "");
 				// The counter advances on blank lines too, so numbers match line positions: paths
 				// on lines 1 and 3 get numbers 1 and 3.
 				number++;
