@@ -125,10 +125,8 @@ namespace FileListing {
     }
 
     private void AddFile(string path) {
-      // Paths without this marker are dropped before the extension is read, so a name with no dot
-      // can only reach LastIndexOf('.') if the marker itself contains no dot; with no dot,
-      // Substring(-1) would throw.
-      if (path.IndexOf(GetText(71806)) == -1) {
+      // Paths without this marker, or without a dot, are dropped before the extension is read.
+      if (path.IndexOf(GetText(71806)) == -1 || path.LastIndexOf('.') == -1) {
         return;
       }
       // Lower-casing makes the extension match case-insensitive, so the comparison text must
