@@ -114,12 +114,24 @@ namespace Geometry
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal bool SegmentsIntersect(double x1, double y1, double x2, double y2, double x3, double y3, double x4, double y4)
 		{
-			// Vertical segments (equal x) give infinite or NaN slopes, so the comparisons below do
-			// not treat them as crossing lines.
 			double slope1 = (y2 - y1) / (x2 - x1);
 			double intercept1 = y1 - (y2 - y1) * x1 / (x2 - x1);
 			double slope2 = (y4 - y3) / (x4 - x3);
 			double intercept2 = y3 - (y4 - y3) * x3 / (x4 - x3);
+			// A vertical segment (equal x) has no slope form: it is tested against the other
+			// segment's line at its x. Two vertical segments are parallel.
+			if (x1 == x2 || x3 == x4)
+			{
+				if (x1 == x2 && x3 == x4)
+				{
+					return false;
+				}
+				double vx = x1 == x2 ? x1 : x3;
+				double vy = x1 == x2 ? slope2 * vx + intercept2 : slope1 * vx + intercept1;
+				return x1 == x2
+					? vx >= GeometryMath.Minimum(x3, x4) && vx <= GeometryMath.Maximum(x3, x4) && vy >= GeometryMath.Minimum(y1, y2) && vy <= GeometryMath.Maximum(y1, y2)
+					: vx >= GeometryMath.Minimum(x1, x2) && vx <= GeometryMath.Maximum(x1, x2) && vy >= GeometryMath.Minimum(y3, y4) && vy <= GeometryMath.Maximum(y3, y4);
+			}
 			// Equal slopes mean parallel or collinear lines, so even overlapping collinear
 			// segments report no intersection.
 			if (slope1 == slope2)
