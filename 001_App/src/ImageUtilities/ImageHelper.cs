@@ -311,7 +311,9 @@ namespace ImageUtilities
             // rewritten.
             DisposeImage(source);
 
-            // The original is deleted before saving, so the path is overwritten in place.
+            // The original is deleted before saving, so the path is overwritten in place. Its bytes
+            // are kept in memory and written back if the quality save below fails.
+            byte[] originalData = FileExists(path) ? System.IO.File.ReadAllBytes(path) : null;
             if (FileExists(path))
             {
                 DeleteFile(path);
@@ -322,7 +324,12 @@ namespace ImageUtilities
             // default Save.
             if (EndsWithText(ToLowerText(path), LookupText(26806)) || EndsWithText(ToLowerText(path), LookupText(26818)))
             {
-                TrySaveBitmapWithQuality(resized, path, quality);
+                if (!TrySaveBitmapWithQuality(resized, path, quality))
+                {
+                    if (originalData != null)
+                        System.IO.File.WriteAllBytes(path, originalData);
+                    throw new System.IO.IOException("The resized image could not be saved.");
+                }
                 return;
             }
             // The parameterless Save picks the format from the image itself, not from the path's
