@@ -178,6 +178,7 @@ namespace ListBoxOperations {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void ShiftSelectedItems(ListBox listBox, bool moveUp) {
             List<int> indices = new List<int>();
+            List<int> edges = new List<int>();
             IEnumerator enumerator = (IEnumerator)GetSelectedIndexEnumerator(GetSelectedIndices(listBox));
             try {
                 while(MoveEnumeratorNext(enumerator)) {
@@ -188,13 +189,15 @@ namespace ListBoxOperations {
                     if(index > GetItemCount(GetItemsCollection(listBox))) {
                         continue;
                     }
-                    // Entries already at the edge they would move toward are left out, so they
-                    // neither move nor get reselected below.
+                    // Entries already at the edge they would move toward stay put and are reselected
+                    // below.
                     if(moveUp) {
                         if(index == 0) {
+                            edges.Add(index);
                             continue;
                         }
                     } else if(index == GetItemCount(GetItemsCollection(listBox)) - 1) {
+                        edges.Add(index);
                         continue;
                     }
                     indices.Add(index);
@@ -219,17 +222,17 @@ namespace ListBoxOperations {
                     ReverseIntList(indices);
                 }
             }
-            List<int> newIndices = new List<int>();
+            List<int> newIndices = new List<int>(edges);
             foreach(int selected in indices) {
                 int index = selected;
                 string text = GetItemAt(GetItemsCollection(listBox), index).ToString();
                 if(moveUp) {
-                    if(index != 0) {
+                    if(index != 0 && !newIndices.Contains(index - 1)) {
                         RemoveItemAt(GetItemsCollection(listBox), index);
                         index--;
                         InsertItem(GetItemsCollection(listBox), index, text);
                     }
-                } else if(index != GetItemCount(GetItemsCollection(listBox)) - 1) {
+                } else if(index != GetItemCount(GetItemsCollection(listBox)) - 1 && !newIndices.Contains(index + 1)) {
                     RemoveItemAt(GetItemsCollection(listBox), index);
                     index++;
                     InsertItem(GetItemsCollection(listBox), index, text);
