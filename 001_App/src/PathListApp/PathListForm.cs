@@ -214,8 +214,8 @@ namespace PathListApp
                     line = (string)ConcatFour(GetResourceString(3132), number.ToString(), GetResourceString(3138), line);
                 }
 
-                // A newline follows every line, so the rebuilt text always ends with a line break.
-                text = (string)ConcatThree(text, line, GetNewLine());
+                // A newline follows every line except the last one.
+                text = (string)ConcatThree(text, line, i < lines.Length - 1 ? GetNewLine() : "");
                 number++;
             }
 
