@@ -79,15 +79,14 @@ namespace SheetExport
                     string[] sheetNames = (string[])doc.GetSheetNames();
                     int length = sheetNames.Length;
 
-                    sheetsToExport = new object[length - 1];
+                    sheetsToExport = new object[length];
 
-                    //todas as folhas menos a última
-                    for (num5 = 0; num5 < (length - 1); num5++)
+                    for (num5 = 0; num5 < length; num5++)
                     {
                         sheet = null;
                         // Each sheet is activated to get its Sheet object, so the document is left
-                        // on the second-to-last sheet. With 4 sheets, the array holds sheets 0 to
-                        // 2 and sheet 2 stays active.
+                        // on the last sheet. With 4 sheets, the array holds sheets 0 to 3 and sheet
+                        // 3 stays active.
                         doc.ActivateSheet(sheetNames[num5]);
                         sheet = (Sheet)doc.GetCurrentSheet();
                         sheetsToExport[num5] = sheet;
