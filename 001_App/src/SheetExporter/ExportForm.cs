@@ -445,10 +445,10 @@ namespace SheetExporter
             // count of 1 or less, no sheet is copied.
             for (int sheetIndex = 2; sheetIndex <= sheetCount; sheetIndex++)
             {
-                // Passing Missing for "before" and the template for "after" places each copy
-                // directly after the first sheet. The copy is then looked up again by index to
+                // Passing Missing for "before" and the previous page's sheet for "after" places
+                // each copy at its page's index. The copy is then looked up again by index to
                 // rename it.
-                CopySheet(template, System.Reflection.Missing.Value, template);
+                CopySheet(template, System.Reflection.Missing.Value, GetSheetItem(GetWorksheets(workbook), (object)(sheetIndex - 1)));
                 Worksheet copy = (Worksheet)GetSheetItem(GetWorksheets(workbook), (object)sheetIndex);
                 // Each copy gets a name made of a fixed prefix and its page number. Two sheets in
                 // one workbook cannot share a name, so the suffix must stay unique.
