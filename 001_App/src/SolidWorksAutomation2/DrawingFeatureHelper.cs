@@ -277,12 +277,24 @@ namespace SolidWorksAutomation2
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal bool SegmentsIntersect(double x1, double y1, double x2, double y2, double x3, double y3, double x4, double y4)
         {
-            // Slopes come from dividing by dx. A vertical segment gives an infinite or NaN slope,
-            // and the later comparisons then reject it or give a meaningless answer.
+            // Slopes come from dividing by dx. A vertical segment has none: it is tested against
+            // the other segment's line at its x. Two vertical segments are parallel.
             double slope1 = (y2 - y1) / (x2 - x1);
             double intercept1 = y1 - (y2 - y1) * x1 / (x2 - x1);
             double slope2 = (y4 - y3) / (x4 - x3);
             double intercept2 = y3 - (y4 - y3) * x3 / (x4 - x3);
+            if (x1 == x2 || x3 == x4)
+            {
+                if (x1 == x2 && x3 == x4)
+                {
+                    return false;
+                }
+                double vx = x1 == x2 ? x1 : x3;
+                double vy = x1 == x2 ? slope2 * vx + intercept2 : slope1 * vx + intercept1;
+                return x1 == x2
+                    ? vx >= MinOf(x3, x4) && vx <= MaxOf(x3, x4) && vy >= MinOf(y1, y2) && vy <= MaxOf(y1, y2)
+                    : vx >= MinOf(x1, x2) && vx <= MaxOf(x1, x2) && vy >= MinOf(y3, y4) && vy <= MaxOf(y3, y4);
+            }
             // Parallel lines are treated as never meeting, and so are overlapping collinear ones.
             if (slope1 == slope2)
             {
