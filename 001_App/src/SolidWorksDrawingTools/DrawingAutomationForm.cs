@@ -252,10 +252,10 @@ namespace SolidWorksDrawingTools
             int left = 0;
             int top = 0;
             int bottom = 0;
+            bool topFound = false, leftFound = false;
 
-            // Top scan: a pixel counts as ink when any channel is below 245. If the first ink is
-            // on row 0, top stays 0, the loop keeps scanning, and a later ink row can overwrite
-            // it.
+            // Top scan: a pixel counts as ink when any channel is below 245. The first ink row,
+            // row 0 included, ends the scan.
             for (int y = 0; y < height; y++)
             {
                 for (int x = 0; x < width; x++)
@@ -264,11 +264,12 @@ namespace SolidWorksDrawingTools
                     if (pixel.R < 245 || pixel.G < 245 || pixel.B < 245)
                     {
                         top = y;
+                        topFound = true;
                         break;
                     }
                 }
 
-                if (top > 0)
+                if (topFound)
                 {
                     break;
                 }
@@ -309,11 +310,12 @@ namespace SolidWorksDrawingTools
                     if (pixel.R < 245 || pixel.G < 245 || pixel.B < 245)
                     {
                         left = x;
+                        leftFound = true;
                         break;
                     }
                 }
 
-                if (left > 0)
+                if (leftFound)
                 {
                     break;
                 }
