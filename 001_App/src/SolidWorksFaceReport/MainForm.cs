@@ -98,9 +98,9 @@ namespace SolidWorksFaceReport
                     continue;
                 }
 
-                doubleList.Add(Convert.ToDouble(strArray[0]));
-                doubleList.Add(Convert.ToDouble(strArray[1]));
-                doubleList.Add(Convert.ToDouble(strArray[2]));
+                doubleList.Add(Convert.ToDouble(strArray[0], System.Globalization.CultureInfo.InvariantCulture));
+                doubleList.Add(Convert.ToDouble(strArray[1], System.Globalization.CultureInfo.InvariantCulture));
+                doubleList.Add(Convert.ToDouble(strArray[2], System.Globalization.CultureInfo.InvariantCulture));
             }
             // Values come in groups of three, so two usable lines give six values. An empty file
             // gives an empty array.
