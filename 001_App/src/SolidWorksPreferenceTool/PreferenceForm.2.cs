@@ -204,6 +204,7 @@ namespace SolidWorksPreferenceTool
             int right = bitmap.Width - 1;
             int top = 0;
             int bottom = bitmap.Height - 1;
+            bool leftFound = false, rightFound = false, topFound = false, bottomFound = false;
             // A pixel counts as content when R+G+B is below 700 out of 765, so near-white pixels
             // are treated as background.
             int threshold = 700;
@@ -220,12 +221,13 @@ namespace SolidWorksPreferenceTool
                     if (pixel.R + pixel.G + pixel.B < threshold)
                     {
                         left = x;
+                        leftFound = true;
                         break;
                     }
                     if (y == lastRow)
                         startColumn = Math.Max(startColumn, x);
                 }
-                if (left > 0)
+                if (leftFound)
                     break;
             }
 
@@ -238,10 +240,11 @@ namespace SolidWorksPreferenceTool
                     if (pixel.R + pixel.G + pixel.B < threshold)
                     {
                         right = x;
+                        rightFound = true;
                         break;
                     }
                 }
-                if (right < bitmap.Width - 1)
+                if (rightFound)
                     break;
             }
 
@@ -254,10 +257,11 @@ namespace SolidWorksPreferenceTool
                     if (pixel.R + pixel.G + pixel.B < threshold)
                     {
                         top = y;
+                        topFound = true;
                         break;
                     }
                 }
-                if (top > 0)
+                if (topFound)
                     break;
             }
 
@@ -270,10 +274,11 @@ namespace SolidWorksPreferenceTool
                     if (pixel.R + pixel.G + pixel.B < threshold)
                     {
                         bottom = y;
+                        bottomFound = true;
                         break;
                     }
                 }
-                if (bottom < bitmap.Height - 1)
+                if (bottomFound)
                     break;
             }
 
