@@ -290,10 +290,10 @@ namespace SolidWorksToolbar2
             int left = 0;
             int top = 0;
             int bottom = 0;
+            bool topFound = false, leftFound = false;
 
             // Scans rows top-down for the first row holding a pixel with any channel below 245, so
-            // near-white pixels count as background. A hit in row 0 leaves top at 0, and the scan
-            // goes on to later rows.
+            // near-white pixels count as background.
             for (int y = 0; y < GetImageHeight(bitmap); y++)
             {
                 for (int x = 0; x < GetImageWidth(bitmap); x++)
@@ -302,12 +302,12 @@ namespace SolidWorksToolbar2
                     if (pixel.R < 245 || pixel.G < 245 || pixel.B < 245)
                     {
                         top = y;
+                        topFound = true;
                         break;
                     }
                 }
-                // Only a non-zero top stops the outer loop, because top starts at 0 and a row-0
-                // hit cannot be told apart from no hit.
-                if (top > 0)
+                // The first hit stops the outer loop, including a hit in row 0.
+                if (topFound)
                 {
                     break;
                 }
@@ -336,8 +336,7 @@ namespace SolidWorksToolbar2
                 }
             }
 
-            // Scans columns left to right with the same near-white test as the top scan. A hit in
-            // column 0 is treated like no hit.
+            // Scans columns left to right with the same near-white test as the top scan.
             for (int x = 0; x < GetImageWidth(bitmap); x++)
             {
                 for (int y = 0; y < GetImageHeight(bitmap); y++)
@@ -346,10 +345,11 @@ namespace SolidWorksToolbar2
                     if (pixel.R < 245 || pixel.G < 245 || pixel.B < 245)
                     {
                         left = x;
+                        leftFound = true;
                         break;
                     }
                 }
-                if (left > 0)
+                if (leftFound)
                 {
                     break;
                 }
