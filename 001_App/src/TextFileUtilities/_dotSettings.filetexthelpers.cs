@@ -166,7 +166,7 @@ namespace TextFileUtilities {
             string directory = Path.GetDirectoryName(path);
             // The parent folder is created first because File.Open with FileMode.Create does not
             // create missing folders.
-            if (!Directory.Exists(directory)) {
+            if (!string.IsNullOrEmpty(directory) && !Directory.Exists(directory)) {
                 Directory.CreateDirectory(directory);
             }
             FileStream stream = File.Open(path, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);
@@ -440,17 +440,19 @@ namespace TextFileUtilities {
                 while (key.Length < 10) {
                     key = ResourceAccess.ResourceStrings.pMBJH2YhqsT(1770) + key;
                 }
-                keys.Add(key);
-                // Hashtable.Add throws on a duplicate key. Two paths whose file names reduce to
-                // the same key make the whole sort throw.
-                pathsByKey.Add(key, path);
+                // Paths whose file names reduce to the same key share one entry and keep their
+                // input order.
+                if (!pathsByKey.ContainsKey(key)) {
+                    keys.Add(key);
+                    pathsByKey.Add(key, new List<string>());
+                }
+                ((List<string>)pathsByKey[key]).Add(path);
             }
             List<string> sorted = new List<string>();
             keys.Sort();
             for (int i = 0; i < keys.Count; i++) {
                 string key = keys[i];
-                string path = pathsByKey[key].ToString();
-                sorted.Add(path);
+                sorted.AddRange((List<string>)pathsByKey[key]);
             }
             return sorted;
         }
