@@ -120,9 +120,13 @@ namespace TextFormApp
                 return;
             }
 
-            // Called only for its exception: non-numeric size text throws here before any lookup
-            // runs.
-            Convert.ToDouble(Subtitle);
+            // A non-numeric size moves focus to the size box too, before any lookup runs.
+            double size;
+            if (!double.TryParse(Subtitle, out size))
+            {
+                ((Control)subtitleControl).Focus();
+                return;
+            }
 
             string code = (string)TextHelpers2.StripPattern(Title.ToUpper()) + GetResourceString(322212);
             string grade = (string)TextHelpers2.GetNumericSuffix(Title);
