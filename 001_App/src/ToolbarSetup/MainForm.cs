@@ -272,6 +272,7 @@ namespace ToolbarSetup
             int left = 0;
             int top = 0;
             int bottom = 0;
+            bool topFound = false, leftFound = false;
 
             // Top scan: walks rows from the top and stops at the first row that has a pixel below
             // 245 in any channel. If every pixel is near-white, top stays 0.
@@ -285,12 +286,13 @@ namespace ToolbarSetup
                     if (pixel.R < 245 || pixel.G < 245 || pixel.B < 245)
                     {
                         top = y;
+                        topFound = true;
                         break;
                     }
                 }
-                // The outer loop stops only once top is greater than zero. The inner break leaves
-                // just the pixel loop.
-                if (top > 0)
+                // The outer loop stops at the first row with content, row 0 included. The inner
+                // break leaves just the pixel loop.
+                if (topFound)
                 {
                     break;
                 }
@@ -332,12 +334,12 @@ namespace ToolbarSetup
                     if (pixel.R < 245 || pixel.G < 245 || pixel.B < 245)
                     {
                         left = x;
+                        leftFound = true;
                         break;
                     }
                 }
-                // Stops only once left is greater than zero, the same way the top scan stops on
-                // top.
-                if (left > 0)
+                // Stops at the first column with content, the same way the top scan stops on top.
+                if (leftFound)
                 {
                     break;
                 }
