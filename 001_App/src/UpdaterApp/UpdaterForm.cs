@@ -423,7 +423,7 @@ namespace UpdaterApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static float ParseFloat(object c)
         {
-            return System.Convert.ToSingle((string)c);
+            return System.Convert.ToSingle((string)c, System.Globalization.CultureInfo.InvariantCulture);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetInnerXml(object c)
