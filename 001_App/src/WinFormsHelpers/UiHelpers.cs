@@ -543,20 +543,21 @@ namespace WinFormsHelpers
             List<int> _SelectedIndices = new List<int>();
             string someValue;
             List<int> _tmpSelectedIndices;
+            List<int> _EdgeIndices = new List<int>();
 
             //获得可移动的选中项索引
             foreach (int i in vListBox.SelectedIndices)
             {
-                // Items already at the edge they would move toward are skipped, so they stay put
-                // while the other selected items move.
+                // Items already at the edge they would move toward stay put and are reselected
+                // below, while the other selected items move.
                 if (i < 0) { continue; }
                 if (vChk_Omni)
                 {
-                    if (i == 0) { continue; }
+                    if (i == 0) { _EdgeIndices.Add(i); continue; }
                 }
                 else
                 {
-                    if (i == vListBox.Items.Count - 1) { continue; }
+                    if (i == vListBox.Items.Count - 1) { _EdgeIndices.Add(i); continue; }
                 }
 
                 _SelectedIndices.Add(i);
@@ -575,14 +576,14 @@ namespace WinFormsHelpers
                 }
             }
 
-            _tmpSelectedIndices = new List<int>();
+            _tmpSelectedIndices = new List<int>(_EdgeIndices);
             foreach (int i in _SelectedIndices)
             {
                 _Index = i;
                 someValue = vListBox.Items[_Index].ToString();
                 if (vChk_Omni)
                 {
-                    if (_Index != 0)
+                    if (_Index != 0 && !_tmpSelectedIndices.Contains(_Index - 1))
                     {
                         vListBox.Items.RemoveAt(_Index);
                         _Index--;
@@ -591,7 +592,7 @@ namespace WinFormsHelpers
                 }
                 else
                 {
-                    if (_Index != vListBox.Items.Count - 1)
+                    if (_Index != vListBox.Items.Count - 1 && !_tmpSelectedIndices.Contains(_Index + 1))
                     {
                         vListBox.Items.RemoveAt(_Index);
                         _Index++;
