@@ -185,7 +185,7 @@ namespace kXhcqBGxtGRDJAf1eut
 				}
 				return;
 			}
-			if (control.GetType() == typeof(TextBox))
+			if (control.GetType() == typeof(TextBox) && value.Length > 0 && value.ToLower() != ResourceLookup.AKyLaFQkogw(392286))
 			{
 				(control as TextBox).Text = value;
 			}
@@ -235,6 +235,7 @@ namespace kXhcqBGxtGRDJAf1eut
 			int left = 0;
 			int top = 0;
 			int bottom = 0;
+			bool topFound = false, leftFound = false;
 			for (int y = 0; y < bitmap.Height; y++)
 			{
 				for (int x = 0; x < bitmap.Width; x++)
@@ -243,10 +244,11 @@ namespace kXhcqBGxtGRDJAf1eut
 					if (pixel.R < 245 || pixel.G < 245 || pixel.B < 245)
 					{
 						top = y;
+						topFound = true;
 						break;
 					}
 				}
-				if (top > 0)
+				if (topFound)
 				{
 					break;
 				}
@@ -281,10 +283,11 @@ namespace kXhcqBGxtGRDJAf1eut
 					if (pixel.R < 245 || pixel.G < 245 || pixel.B < 245)
 					{
 						left = x;
+						leftFound = true;
 						break;
 					}
 				}
-				if (left > 0)
+				if (leftFound)
 				{
 					break;
 				}
