@@ -287,9 +287,9 @@ namespace mbQvOC43fdl6o9m5FDh
 				{
 					continue;
 				}
-				list_points.Add(Convert.ToDouble(arrPt[0]));
-				list_points.Add(Convert.ToDouble(arrPt[1]));
-				list_points.Add(Convert.ToDouble(arrPt[2]));
+				list_points.Add(Convert.ToDouble(arrPt[0], System.Globalization.CultureInfo.InvariantCulture));
+				list_points.Add(Convert.ToDouble(arrPt[1], System.Globalization.CultureInfo.InvariantCulture));
+				list_points.Add(Convert.ToDouble(arrPt[2], System.Globalization.CultureInfo.InvariantCulture));
 			}
 			return list_points.ToArray();
 		}
