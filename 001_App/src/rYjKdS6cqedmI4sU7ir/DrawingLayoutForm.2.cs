@@ -183,7 +183,7 @@ namespace rYjKdS6cqedmI4sU7ir
                 {
                     y1 = y3 = LowerLimit() + marginY + HalfHeight(b1);
                     y2 += LowerLimit() * 0.3;
-                    y3 += LowerLimit() * 0.3;
+                    y4 += LowerLimit() * 0.3;
                 }
 
                 // This is a bounding-box test of view 4 against view 3. It moves the views apart
