@@ -539,8 +539,8 @@ namespace rYjKdS6cqedmI4sU7ir
                         }
                     case 7:
                         {
-                            double gapX = widths[4] / 4d;
-                            double gapY = heights[4] / 4d;
+                            double gapX = widths[7] / 4d;
+                            double gapY = heights[7] / 4d;
                             x0 = x1 = left + gapX + MEFh7I3b3tHVdGjtnDQC(bounds0);
                             x2 = x0 + MEFh7I3b3tHVdGjtnDQC(bounds0) + gapX + MEFh7I3b3tHVdGjtnDQC(bounds2);
                             x3 = left + gapX + MEFh7I3b3tHVdGjtnDQC(bounds3);
