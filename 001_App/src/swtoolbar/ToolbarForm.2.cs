@@ -447,17 +447,16 @@ namespace SwToolbar
             // This is the last entry of template.Columns, not the number of entries. It sets both
             // the width of each page block and how many data columns are read per row.
             int columnCount = template.Columns[template.Columns.Length - 1];
-            // Pages come from rounding the exact quotient plus one half. For 25 rows at 10 per
-            // page, 2.5 + 0.5 gives 3 pages. A rowsPerPage of zero makes the quotient infinite or
-            // NaN, and Convert.ToInt32 then throws OverflowException.
-            int pageCount = Convert.ToInt32((float)rowCount / (float)rowsPerPage + 0.5);
+            // Pages are the row count divided by rowsPerPage, rounded up. For 25 rows at 10 per
+            // page this gives 3 pages. A rowsPerPage of zero throws DivideByZeroException.
+            int pageCount = (rowCount + rowsPerPage - 1) / rowsPerPage;
             Excel.Worksheet firstSheet = (Excel.Worksheet)workbook.Worksheets[1];
 
             for (int sheetIndex = 2; sheetIndex <= pageCount; sheetIndex++)
             {
                 // Each extra page is a copy of the first sheet, so every page carries the template
                 // layout before any data is written.
-                firstSheet.Copy(Missing.Value, firstSheet);
+                firstSheet.Copy(Missing.Value, workbook.Worksheets[sheetIndex - 1]);
                 Excel.Worksheet copy = (Excel.Worksheet)workbook.Worksheets[sheetIndex];
                 copy.Name = ResourceStrings.Get(354872) + sheetIndex.ToString();
             }
