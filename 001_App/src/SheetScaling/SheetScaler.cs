@@ -324,7 +324,7 @@ namespace SheetScaling
 					values[i, 1] = 1.0;
 				}
 			}
-			int[] best = new int[2]
+			double[] best = new double[2]
 			{
 				-1,
 				-1
@@ -342,10 +342,9 @@ namespace SheetScaling
 						if (deviation < smallestDeviation)
 						{
 							smallestDeviation = deviation;
-							// The winning sides are rounded to whole numbers here, so "1.5:1"
-							// comes back as 2:1.
-							best[0] = Convert.ToInt32(values[j, 0]);
-							best[1] = Convert.ToInt32(values[j, 1]);
+							// The winning sides are kept as given, so "1.5:1" comes back as 1.5:1.
+							best[0] = values[j, 0];
+							best[1] = values[j, 1];
 						}
 					}
 				}
