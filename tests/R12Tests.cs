@@ -66,6 +66,15 @@ public class R12Tests : IDisposable
     }
 
     [Fact]
+    public void SizeThatIsNotANumberLooksNothingUp()
+    {
+        App.Forms.MainForm form = Lookup("20");
+        form.SetSubtitleText("20x");
+        ((Button)((Control)form.SharedControl).Controls["calculateButton"]).PerformClick();
+        Assert.Equal("S30242" + 0.021.ToString("0.000"), form.GetDetailText());
+    }
+
+    [Fact]
     public void MissingTableClearsStaleLimitsAndEmptySizeLooksNothingUp()
     {
         App.Forms.MainForm form = Lookup("20");

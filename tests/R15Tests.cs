@@ -105,6 +105,18 @@ public class R15Tests : IDisposable
     static int Color(System.Drawing.Color color) => color.ToArgb();
 
     [Fact]
+    public void A_click_on_a_column_header_of_the_file_list_is_ignored()
+    {
+        MakeLibrary();
+        Form form = Open();
+        Select(form, "Bolts");
+        DataGridView grid = Field<DataGridView>(form, "gridSource");
+        // A click on a header cell reaches the grid's CellClick handler with row index -1 (Mono's grid does not raise it).
+        typeof(App.Automation.ConfigurationForm).GetMethod("OnGridCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(0, -1) });
+        Assert.Equal("m6x20.sldprt", grid.Rows[0].Cells[0].Value);
+    }
+
+    [Fact]
     public void Switching_the_root_rebuilds_the_tree_from_the_other_folder()
     {
         MakeLibrary();

@@ -365,6 +365,18 @@ public class R21Tests : IDisposable
     }
 
     [Fact]
+    public void DocumentListForm_CollectsNoComponentsWhenTheActiveDocumentIsAPart()
+    {
+        Open("bolt.sldprt", "<document type='1'><configuration name='Default' /></document>");
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        var box = new System.Windows.Forms.TextBox { Multiline = true, Text = "kept" };
+        var form = new DocumentListTools.DocumentListForm(ref box, "", "3");
+
+        Click(form, "CollectLevelTwo");
+        Assert.Equal("kept", box.Text);
+    }
+
+    [Fact]
     public void BomExporter2_KeepsBackHiddenComponentsAndCountsOthersOnlyWhenItsDialogSaysSo()
     {
         SwComponent[] parts = Assembly($"<component name='bolt-1' path='{Bolt}' configuration='Default' />",

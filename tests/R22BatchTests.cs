@@ -176,6 +176,21 @@ public class R22BatchTests : IDisposable
         Assert.False(File.Exists(Path.Combine(dir, "frame.slddrw")));
     }
 
+    // The flat view takes the part's configuration named by the view's own one (in the stand-in "") and the hidden flat
+    // suffix S69252, and keeps it.
+    [Fact]
+    public void FlatPatternExportForm_keeps_the_flat_view_on_the_parts_flat_configuration()
+    {
+        File.WriteAllText(FlatPart(), "<document type='1'><configuration name='Default' /><configuration name='S69252' /><feature name='Flat-Pattern1' type='FlatPattern' /></document>");
+        Form form = (Form)AppMonitor.FindOrCreateForm(928, false);
+        form.Show();
+        Field<AuthorPanelTools.ProgressDialog>(form, "progressDialog").AddFiles(new[] { FlatPart() });
+        Field<DrawingNotes.NoteBendHelper>(form, "bendHelper").Label = Path.Combine(dir, "a4.drwdot");
+        ClickClosingDialogs(Field<Button>(form, "startOtherButton"));
+        var flatView = System.Xml.Linq.XDocument.Load(Path.Combine(dir, "bracket.slddrw")).Descendants("view").Single(v => v.Attribute("flatPattern") != null);
+        Assert.Equal("S69252", (string)flatView.Attribute("configuration"));
+    }
+
     [Fact]
     public void FlatPatternExportForm_makes_nothing_without_a_template()
     {

@@ -68,6 +68,19 @@ public class R24ChainTests : IDisposable
     }
 
     [Fact]
+    public void Sprocket_tooth_form_follows_the_chain_when_the_pitch_diameter_is_already_current()
+    {
+        // The pitch diameter of the built-in 12.7 mm chain on 20 teeth is already in the part: the root diameter still
+        // follows the roller diameter (Limit 8.51 mm).
+        double pitchDiameter = 0.0127 / Math.Sin(Math.PI / 20);
+        PartDocument part = ActivePart("r24-sprocket-current.sldprt", "S181342", "S181368", "S181404", "S181472");
+        ((IDimension)part.Parameter("S181404")).SystemValue = pitchDiameter;
+        Form form = Open();
+        LauncherTests.Invoke(form, "OnEditFirstSprocketClick", null, EventArgs.Empty);
+        Assert.Equal(pitchDiameter - 0.00851, ((IDimension)part.Parameter("S181472")).SystemValue, 9);
+    }
+
+    [Fact]
     public void Offset_above_four_fifths_of_the_sprocket_height_is_flagged_and_the_limit_offered()
     {
         Form form = Open();

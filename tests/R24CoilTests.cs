@@ -91,6 +91,19 @@ public class R24CoilTests : IDisposable
     }
 
     [Fact]
+    public void A_row_left_out_of_the_curve_keeps_its_text_and_the_next_row_gets_its_own_value()
+    {
+        Form form = Open();
+        DataGridView grid = Field<DataGridView>(form, "gridView");
+        // A middle row without a pitch is left out of the curve.
+        grid.Rows.Insert(1, "25", "0", "5", "20", "0", "");
+        grid.Rows[2].Cells["S307182"].Value = "20";
+        // Distance mode: 20 turns at pitch 5 give 100, written to the row that holds them.
+        Assert.Equal(100.0, Convert.ToDouble(grid.Rows[2].Cells["S307154"].Value));
+        Assert.Equal("25", grid.Rows[1].Cells["S307154"].Value);
+    }
+
+    [Fact]
     public void Bend_mode_splits_the_bend_over_the_segments_by_length_and_locks_the_bend_column()
     {
         Form form = Open();

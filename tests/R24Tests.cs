@@ -156,10 +156,11 @@ public class R24Tests : IDisposable
         LauncherTests.Invoke(form, "omS9Po4XRuZ", null, EventArgs.Empty);
         Assert.Equal("", form.LabelText);
         Assert.Equal("", form.CaptionText);
-        // A size that is no number stops the lookup with an error.
+        // A size that is no number finds no limits, as a fit with no table.
         form.TitleText = "twelve";
-        Exception error = Record.Exception(() => ClickFit(form, "H7"));
-        Assert.IsType<FormatException>(error.InnerException);
+        form.LabelText = "S71156 1";
+        ClickFit(form, "H7");
+        Assert.Equal("", form.LabelText);
     }
 
     [Fact]
@@ -189,6 +190,25 @@ public class R24Tests : IDisposable
         Calculator.ExpressionEvaluator evaluator = new Calculator.ExpressionEvaluator();
         Assert.Null(evaluator.Evaluate("   "));
         Assert.Null(evaluator.Evaluate("(2)(3)"));
+    }
+
+    [Fact]
+    public void Tolerance_editor_passes_over_a_selection_that_is_no_dimension()
+    {
+        SolidWorks.Interop.sldworks.SldWorksApplication app = new SolidWorks.Interop.sldworks.SldWorksApplication();
+        BinderServices.SolidWorksSessionManager.SolidWorksApp = null;
+        BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);
+        SolidWorks.Interop.sldworks.PartDocument part = new SolidWorks.Interop.sldworks.PartDocument(app, Path.Combine(Path.GetTempPath(), "r24-no-dimension.sldprt"));
+        SolidWorks.Interop.sldworks.SwFeature boss = part.AddFeature("Boss1", "Extrusion");
+        app.Documents.Add(part);
+        app.Active = part;
+        Form form = (Form)AppMonitor.FindOrCreateForm(144, false);
+        form.Show();
+        Application.DoEvents();
+
+        part.Selection.Select(boss, false, 0);
+        Assert.False((bool)form.GetType().GetField("dimensionLoaded", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form));
+        form.Close();
     }
 
     [Fact]

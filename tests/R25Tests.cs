@@ -258,4 +258,19 @@ public class R25Tests : IDisposable
         // A part is no drawing: the pass names the fault instead.
         Assert.NotEqual("", form.GetType().GetMethod("ProcessDrawing", flags).Invoke(form, new object[] { Open("x.sldprt", 1), true }));
     }
+
+    [Fact]
+    public void AuthorPpt_check_puts_a_part_inside_a_subassembly_on_the_same_layer_as_at_top_level()
+    {
+        var drawing = Drawing(out var view);
+        var frame = (SolidWorks.Interop.sldworks.AssemblyDocument)view.ReferencedDocument;
+        string bolt = frame.Components[0].Path;
+        var sub = (SolidWorks.Interop.sldworks.SwComponent)frame.AddComponent4(Path.Combine(Path.GetDirectoryName(bolt), "sub.sldasm"), "", 0, 0, 0);
+        sub.AddChild("sub-1/bolt-1", bolt, "Default");
+        frame.Save();
+        Form form = (Form)AppMonitor.FindOrCreateForm(543, false);
+        form.GetType().GetMethod("CheckButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+        Assert.Equal(new[] { "bolt", "nut" }, drawing.Layers.Select(l => l.Name));
+        Assert.Equal("bolt", view.ComponentDisplay["sub-1/bolt-1"].Layer);
+    }
 }

@@ -101,6 +101,23 @@ public class R26Tests : IDisposable
     }
 
     [Fact]
+    public void DirectoryBrowser_lists_a_nested_folder_under_its_parent()
+    {
+        string help = AppStorage.UserDataStore.GetDataFilePath() + "S23620";
+        Directory.CreateDirectory(Path.Combine(help, "Chapter", "Section"));
+        try
+        {
+            TreeView tree = Field<TreeView>(Open(182), "treeView");
+            Assert.DoesNotContain(tree.Nodes.Cast<TreeNode>(), n => n.Name == "Section");
+            Assert.Equal("Section", tree.Nodes["Chapter"].Nodes["Section"].Name);
+        }
+        finally
+        {
+            Directory.Delete(Path.Combine(help, "Chapter"), true);
+        }
+    }
+
+    [Fact]
     public void DocumentTools_restores_its_drawing_list_deletes_selected_and_saves_on_close()
     {
         // The list is kept under the hidden key S129056, items separated by '∴'.

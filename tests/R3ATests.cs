@@ -116,6 +116,37 @@ public class R3ATests : IDisposable
     }
 
     [Fact]
+    public void LayoutForm_SketchCopyFileHoldsTheViewsReplacedBySketches()
+    {
+        ActiveDrawing(1, sheet => sheet.Views[0].Model = Path.Combine(dir, "plate.sldprt"));
+
+        Assert.Equal(new[] { "layout.slddrw: done" }, RunLayoutButton("Spare251"));
+        // A view replaced by a sketch keeps no model link in the copy's file.
+        Assert.Equal("", (string)System.Xml.Linq.XDocument.Load(Path.Combine(dir, "layout_sketch.slddrw")).Descendants("view").Single().Attribute("model"));
+    }
+
+    [Fact]
+    public void LayoutForm_SketchCopyRunsWhenAViewIsKeptByItsOrientation()
+    {
+        // The orientation filter is a hidden text: its placeholder S103970 names the kept view.
+        ActiveDrawing(2, sheet => sheet.Views[0].Orientation = "S103970");
+
+        Assert.Equal(new[] { "layout.slddrw: done" }, RunLayoutButton("Spare251"));
+    }
+
+    [Fact]
+    public void LayoutForm_AutoScaleStopsBelowTheScaleAtWhichTheViewsFillTheSheet()
+    {
+        // One view this large fits the A3 sheet up to about 1.54:1; growing in steps of 0.2 from 1:1 passes it after 1.4.
+        DrawingDocument drawing = ActiveDrawing(1);
+        drawing.CurrentSheet.Views[0].HalfWidth = 0.12;
+        drawing.CurrentSheet.Views[0].HalfHeight = 0.09;
+
+        Assert.Equal(new[] { "layout.slddrw: done" }, RunLayoutButton("Spare214"));
+        Assert.InRange(drawing.CurrentSheet.ScaleNumerator / drawing.CurrentSheet.ScaleDenominator, 1, 1.5);
+    }
+
+    [Fact]
     public void PresetScale_TakesTheNearestStandardScale_OrOnlyLargerOrSmallerByMode()
     {
         Assert.Equal(new[] { 1d, 2d }, DrawingScaling.SheetScaleCalculator.FindPresetScale(0.45, 1));

@@ -100,11 +100,11 @@ public class R3ETests : IDisposable
 
         DataTable read = exporter.ReadSheetToDataTable(path);
         Assert.Equal(new[] { "Part", "Qty" }, new[] { read.Columns[0].ColumnName, read.Columns[1].ColumnName });
-        // The header row names the columns and is read as the first row too; cells come back as text.
-        Assert.Equal(3, read.Rows.Count);
-        Assert.Equal("Part", read.Rows[0][0]);
-        Assert.Equal("plate", read.Rows[2][0]);
-        Assert.Equal("5", read.Rows[2][1]);
+        // The header row names the columns and is not read as a row; cells come back as text.
+        Assert.Equal(2, read.Rows.Count);
+        Assert.Equal("bracket", read.Rows[0][0]);
+        Assert.Equal("plate", read.Rows[1][0]);
+        Assert.Equal("5", read.Rows[1][1]);
     }
 
     private static DataGridView PartsGrid(Form form)

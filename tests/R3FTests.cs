@@ -409,4 +409,35 @@ public class R3FResultGridTests : IDisposable
             File.Delete(path);
         }
     }
+
+    /// <summary>Opens the grid viewer on a workbook as GridDataExporter does; returns the loaded table.</summary>
+    private static DataTable ViewWorkbook(params string[] column)
+    {
+        string path = Path.Combine(Path.GetTempPath(), "r3f-" + Guid.NewGuid().ToString("N") + ".xlsx");
+        Excel.Workbook book = new Excel.ApplicationClass().Workbooks.Add();
+        for (int i = 0; i < column.Length; i++)
+        {
+            ((Excel.Worksheet)book.Worksheets[1]).get_Range("A" + (i + 1)).Value2 = column[i];
+        }
+        book.SaveAs(path);
+        DataGridView grid = new DataGridView();
+        grid.Columns.Add("Part", "Part");
+        App.GridViewer.GridViewerForm viewer = new App.GridViewer.GridViewerForm(ref grid, path);
+        return (DataTable)Field<DataGridView>(viewer, "dataGrid").DataSource;
+    }
+
+    [Fact]
+    public void Grid_viewer_takes_the_workbook_header_row_as_column_names_only()
+    {
+        DataTable loaded = ViewWorkbook("Part", "bolt-m8", "nut-m8");
+        Assert.Equal("Part", loaded.Columns[0].ColumnName);
+        Assert.Equal(new[] { "bolt-m8", "nut-m8" }, loaded.Rows.Cast<DataRow>().Select(r => r["Part"].ToString()).ToArray());
+    }
+
+    [Fact]
+    public void Grid_viewer_loads_a_workbook_of_one_cell()
+    {
+        DataTable loaded = ViewWorkbook("Part");
+        Assert.Equal("Part", loaded.Columns[0].ColumnName);
+    }
 }

@@ -86,6 +86,24 @@ public class R3GTests : IDisposable
     }
 
     [Fact]
+    public void Folder_browser_nests_a_folder_two_levels_deep_under_its_parent()
+    {
+        string root = AppStorage.UserDataStore.GetDataFilePath() + "S380268";
+        Directory.CreateDirectory(Path.Combine(root, "sub", "deeper"));
+        try
+        {
+            TreeView tree = Field<TreeView>(Open(280), "treeView1");
+            TreeNode sub = tree.Nodes.Cast<TreeNode>().Single(n => n.Name == "sub");
+            Assert.Equal("deeper", sub.Nodes.Cast<TreeNode>().Single().Name);
+            Assert.DoesNotContain(tree.Nodes.Cast<TreeNode>(), n => n.Name == "deeper");
+        }
+        finally
+        {
+            Directory.Delete(Path.Combine(root, "sub"), true);
+        }
+    }
+
+    [Fact]
     public void File_list_removes_selected_entries_with_delete_and_keeps_the_list_for_the_next_start()
     {
         Form form = Open(16);
@@ -454,6 +472,16 @@ public class R3GTests : IDisposable
         ListBox list = Field<ListBox>(form, "listBoxFiles");
         list.Items.Clear();
         Call(form, "OnListDragDrop", list, Drop(Touch("a.sldprt"), folder));
+        Assert.Empty(list.Items);
+    }
+
+    [Fact]
+    public void File_drop_tool_skips_a_dropped_file_without_an_extension()
+    {
+        Form form = Open(287);
+        ListBox list = Field<ListBox>(form, "listBoxFiles");
+        list.Items.Clear();
+        Call(form, "OnListDragDrop", list, Drop(Touch("S31888", "readme")));
         Assert.Empty(list.Items);
     }
 

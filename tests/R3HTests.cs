@@ -156,6 +156,39 @@ public class R3HTests : IDisposable
         Assert.False(File.Exists(Path.Combine(folder, "skip.png.bmp")));
     }
 
+    // With "delete original" and "keep smaller" both ticked only the larger of the two files goes (the original on a tie).
+    [Fact]
+    public void Batch_resizer_with_delete_original_and_keep_smaller_keeps_one_of_the_two_files()
+    {
+        string kept = Picture("a.png", 40, 20, new Rectangle(1, 1, 5, 5), ImageFormat.Png);
+        Form form = Open(300);
+        Field<TextBox>(form, "folderTextBox").Text = folder;
+        Extensions(form, "extensionGroupBox", ".png");
+        Field<ComboBox>(form, "extensionComboBox").Text = ".bmp";
+        Field<CheckBox>(form, "deleteOriginalCheckBox").Checked = true;
+        Field<CheckBox>(form, "keepSmallerCheckBox").Checked = true;
+
+        AnswerDialogs(() => Call(form, "ConvertButtonClick", form, EventArgs.Empty));
+
+        Assert.True(File.Exists(kept) != File.Exists(kept + ".bmp"));
+    }
+
+    // The resizer as the file tree's Open opens it, on a folder: resizing works without a conversion first.
+    [Fact]
+    public void Batch_resizer_opened_on_a_folder_resizes_the_pictures()
+    {
+        string top = Picture("a.png", 400, 200, new Rectangle(10, 10, 50, 50), ImageFormat.Png);
+        Form form = new ImageBatchResizer.MainForm(folder);
+        form.Show();
+        Extensions(form, "extensionGroupBox", ".png");
+        Field<RadioButton>(form, "halfSizeRadioButton").Checked = true;
+        Field<CheckBox>(form, "overwriteCheckBox").Checked = true;
+
+        Call(form, "ResizeButtonClick", form, EventArgs.Empty);
+
+        Assert.Equal(new Size(200, 100), SizeOf(top));
+    }
+
     [Fact]
     public void Batch_resizer_with_a_folder_that_is_not_there_finds_nothing_and_still_reports()
     {
@@ -215,6 +248,36 @@ public class R3HTests : IDisposable
         TargetInvocationException error = Assert.Throws<TargetInvocationException>(() => Call(form, "OnResizeClick", form, EventArgs.Empty));
         Assert.IsType<FormatException>(error.InnerException);
         Assert.Equal(new Size(1000, 600), SizeOf(wide));
+    }
+
+    // The converter with "delete original" and "keep smaller" both ticked keeps one of the two files too.
+    [Fact]
+    public void Image_converter_with_delete_original_and_keep_smaller_keeps_one_of_the_two_files()
+    {
+        string kept = Picture("a.png", 40, 20, new Rectangle(1, 1, 5, 5), ImageFormat.Png);
+        Form form = Open(301);
+        Field<TextBox>(form, "pathTextBox").Text = folder;
+        Extensions(form, "extensionGroup", ".png");
+        Field<ComboBox>(form, "targetFormatBox").Text = ".bmp";
+        Field<CheckBox>(form, "deleteOriginalCheckBox").Checked = true;
+        Field<CheckBox>(form, "keepSmallerCheckBox").Checked = true;
+
+        AnswerDialogs(() => Call(form, "OnConvertClick", form, EventArgs.Empty));
+
+        Assert.True(File.Exists(kept) != File.Exists(kept + ".bmp"));
+    }
+
+    // The converter's trim on content that starts in the top left corner keeps row 0 and column 0.
+    [Fact]
+    public void Image_converter_trim_keeps_content_that_starts_on_the_first_row_and_column()
+    {
+        string source = Picture("corner.png", 400, 300, new Rectangle(0, 0, 100, 50), ImageFormat.Png);
+        string target = Path.Combine(folder, "trimmed.png");
+        Form form = Open(301);
+        object[] args = { source, target, 90, 0, 0 };
+
+        Assert.True((bool)Call(form, "TrimBorders", args));
+        Assert.Equal(new Size(99, 49), SizeOf(target));
     }
 
     [Fact]

@@ -53,6 +53,8 @@ public class R4ATests
         Assert.Equal(2, result.NumberOfPages);
         Assert.Equal(792f, result.GetPageSizeWithRotation(1).Width);
         Assert.Equal(612f, result.GetPageSizeWithRotation(1).Height);
+        // The page's content is turned back with it, so the source page fills the output page instead of being clipped.
+        Assert.Contains("0 -1 1 0 0 612 cm /Xf1 Do", System.Text.Encoding.ASCII.GetString(result.GetPageContent(1)).Replace("\n", " "));
         Assert.Equal(PageSize.A4.Width, result.GetPageSize(2).Width);
         Assert.Equal("out.pdf", (string)item.Value);
     }

@@ -75,6 +75,14 @@ public class R4BSyncTests : IDisposable
     }
 
     [Fact]
+    public void ReplaceTextInNamesAppliesEveryKeyFoundInTheName()
+    {
+        SwDocument doc = MakePart("SteelGrade", "S235");
+        Run(0, "control03", new[] { new[] { "Steel", "Iron" }, new[] { "Grade", "Class" } }, "control15");
+        Assert.Equal("S235", doc.PropertiesOf("Default")["IronClass"]);
+    }
+
+    [Fact]
     public void AddPropertiesKeepsExistingUnlessOverwriteAndReachesDocumentLevel()
     {
         SwDocument doc = MakePart("Author", "Ann");

@@ -209,7 +209,7 @@ public class R4CTests : IDisposable
         Assert.Equal("10", combo.Text);
 
         form.SelectCheckedOption(4);
-        Assert.False(Radio((Control)form.ContainerPanel, 4).Checked);
+        Assert.True(Radio((Control)form.ContainerPanel, 4).Checked);
         Radio((Control)form.ContainerPanel, 4).Checked = true;
         form.Controls.OfType<Button>().Single(b => b.Name == "acceptButton").PerformClick();
         Assert.Equal(4, form.SelectedIndex);
@@ -386,12 +386,15 @@ public class R4CTests : IDisposable
         Field<Control>(form, "textBox5").Text = "2000";
         Assert.Equal("1000S2890", Field<Control>(form, "textBox4").Text);
 
-        // A delay that is no number saves nothing.
+        // A delay that is no number keeps the stored delay; the list is saved all the same.
         Field<Control>(form, "textBox2").Text = "soon";
         form.Close();
         Application.DoEvents();
         Assert.Equal(0.0, Stored.BJ_ZWKC);
         Stored.Reload();
+        Assert.Equal("1000", Stored.BJ_ZWDao);
+        Stored.BJ_ZWDao = "";
+        Stored.Save();
     }
 
     [Fact]

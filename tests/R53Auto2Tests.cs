@@ -161,6 +161,28 @@ public class R53Auto2Tests
     }
 
     [Fact]
+    public void FoilTool_ReadsPointDecimalsOfACurveFileUnderACommaCulture()
+    {
+        string file = Path.Combine(NewFolder(), "foil.txt");
+        File.WriteAllText(file, "0.5,1.25,10\n");
+        Timer answer = AnswerDialogs(new List<string>());
+        System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        try
+        {
+            using (Form form = (Form)AppMonitor.FindOrCreateForm(938, false))
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                Assert.Equal(new[] { 0.5, 1.25, 10 }, (double[])Call(form, "ReadData_to_array", file));
+            }
+        }
+        finally
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            answer.Stop();
+        }
+    }
+
+    [Fact]
     public void AddInOptions_OnOffButtonsStoreTheStateForTheActiveModel_WithoutOneItSays()
     {
         string folder = NewFolder();

@@ -258,6 +258,26 @@ public class R53Tests : IDisposable
         Assert.Equal(new[] { "a-1", "c-1", "b-1" }, ((object[])document.GetComponents(true)).Cast<Component2>().Select(c => c.Name2));
     }
 
+    // The first two entries moved up stay where they are, in their order, and stay selected.
+    [Fact]
+    public void Component_list_moving_up_the_top_two_entries_keeps_their_order_and_selection()
+    {
+        string assembly = Path.Combine(dir, "frame.sldasm");
+        File.WriteAllText(assembly, "<document type='2'><configuration name='Default' />" +
+            "<component name='a-1' path='a.sldprt' configuration='Default' /><component name='b-1' path='b.sldprt' configuration='Default' />" +
+            "<component name='c-1' path='c.sldprt' configuration='Default' /></document>");
+        DocumentHelper.GetDocument(assembly);
+
+        Form form = (Form)AppMonitor.FindOrCreateForm(682, false);
+        Application.DoEvents();
+        ListBox list = Field<ListBox>(form, "componentListBox");
+        list.SetSelected(0, true);
+        list.SetSelected(1, true);
+        Field<Button>(form, "control1").PerformClick();   // up
+        Assert.Equal(new[] { "a-1", "b-1", "c-1" }, list.Items.Cast<string>());
+        Assert.Equal(new[] { 0, 1 }, list.SelectedIndices.Cast<int>());
+    }
+
     [Fact]
     public void Component_list_of_a_part_is_empty_and_cannot_be_applied()
     {

@@ -33,7 +33,7 @@ public class UpdateTests : IDisposable
     private string Source(float version, float minimum, string body)
     {
         string path = Path.Combine(dir, "update.xml");
-        File.WriteAllText(path, string.Format(CultureInfo.CurrentCulture, "<update S171310=\"{0}\" S171328=\"{1}\">{2}</update>", version, minimum, body));
+        File.WriteAllText(path, string.Format(CultureInfo.InvariantCulture, "<update S171310=\"{0}\" S171328=\"{1}\">{2}</update>", version, minimum, body));
         ProcessMonitor.Utilities.AppMonitor.UpdateSource = path;
         return path;
     }
@@ -145,6 +145,20 @@ public class UpdateTests : IDisposable
         Assert.Equal("S171372", FileDownloader2.UpdateForm.CheckForUpdate());
         ProcessMonitor.Utilities.AppMonitor.UpdateSource = Path.Combine(dir, "missing.xml");
         Assert.Equal("", FileDownloader2.UpdateForm.CheckForUpdate());
+    }
+
+    /// <summary>The update file writes its version with a point; a comma-decimal user reads the same version.</summary>
+    [Fact]
+    public void VersionComparisonReadsThePointVersionUnderACommaCulture()
+    {
+        CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+        Source(SwToolbarApp.ToolbarForm.ScaleFactor + 0.001f, 0, "x");
+        try
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            Assert.Equal("S171372", FileDownloader2.UpdateForm.CheckForUpdate());
+        }
+        finally { Thread.CurrentThread.CurrentCulture = culture; }
     }
 }
 
