@@ -339,7 +339,7 @@ namespace SheetNoteTools {
             SolidWorks.Interop.sldworks.Feature feature = (SolidWorks.Interop.sldworks.Feature)model.FirstFeature();
             while (feature != null) {
                 names = names + feature.Name + Resources.ResourceLookup.AKyLaFQkogw(4176);
-                if (feature.IGetChildCount() > 0)
+                if (feature.GetFirstSubFeature() != null)
                 names = names + BuildSubFeatureNames(feature);
                 feature = (SolidWorks.Interop.sldworks.Feature)feature.GetNextFeature();
             }
@@ -353,7 +353,7 @@ namespace SheetNoteTools {
             SolidWorks.Interop.sldworks.Feature feature = (SolidWorks.Interop.sldworks.Feature)parent.GetFirstSubFeature();
             while (feature != null) {
                 names = names + feature.Name + Resources.ResourceLookup.AKyLaFQkogw(4176);
-                if (feature.IGetChildCount() > 0)
+                if (feature.GetFirstSubFeature() != null)
                 names = names + BuildSubFeatureNames(feature);
                 feature = (SolidWorks.Interop.sldworks.Feature)feature.GetNextSubFeature();
             }
