@@ -80,7 +80,7 @@ namespace TextFileUtilities {
             if (!info.Exists) {
                 return "";
             }
-            FileStream stream = File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+            FileStream stream = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             TextReader reader = new StreamReader(stream, Encoding.Default);
             string text = reader.ReadToEnd();
             reader.Close();
@@ -95,7 +95,7 @@ namespace TextFileUtilities {
             if (!info.Exists) {
                 return "";
             }
-            FileStream stream = File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+            FileStream stream = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             TextReader reader = new StreamReader(stream, encoding);
             string text = reader.ReadToEnd();
             reader.Close();
@@ -136,7 +136,7 @@ namespace TextFileUtilities {
             if (encoding == null) {
                 encoding = Encoding.GetEncoding(ResourceAccess.ResourceStrings.pMBJH2YhqsT(17716));
             }
-            FileStream stream = File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+            FileStream stream = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             TextReader reader = new StreamReader(stream, encoding);
             string line = reader.ReadLine();
             while (line != null) {
