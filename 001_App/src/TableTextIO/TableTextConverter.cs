@@ -228,7 +228,7 @@ namespace TableTextIO
             {
                 // Opens the file with shared read/write access, so it can be read while another
                 // handle has it open.
-                Opath = File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+                Opath = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 TRpath = new StreamReader(Opath, encoding);
                 text = TRpath.ReadToEnd();
                 TRpath.Close();
