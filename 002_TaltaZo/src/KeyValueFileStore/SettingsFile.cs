@@ -68,7 +68,7 @@ namespace KeyValueFileStore
                 return "";
             }
 
-            stream = (FileStream)OpenFile(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+            stream = (FileStream)OpenFile(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             reader = new StreamReader(stream, (Encoding)GetUtf8Encoding());
             line = (string)ReadLineFrom(reader);
             while (line != null)
@@ -111,7 +111,7 @@ namespace KeyValueFileStore
                 return table;
             }
 
-            stream = (FileStream)OpenFile(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+            stream = (FileStream)OpenFile(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             reader = new StreamReader(stream, (Encoding)GetUtf8Encoding());
             line = (string)ReadLineFrom(reader);
             while (line != null)
