@@ -73,7 +73,7 @@ namespace App.Configuration
                 return "";
             }
             result = "";
-            stream = (FileStream)OpenFile(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+            stream = (FileStream)OpenFile(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             reader = new StreamReader((Stream)stream, (Encoding)GetUtf8Encoding());
             line = (string)ReadNextLine(reader);
             while (line != null)
@@ -114,7 +114,7 @@ namespace App.Configuration
             {
                 return entries;
             }
-            stream = (FileStream)OpenFile(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+            stream = (FileStream)OpenFile(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             reader = new StreamReader((Stream)stream, (Encoding)GetUtf8Encoding());
             line = (string)ReadNextLine(reader);
             while (line != null)
