@@ -52,7 +52,7 @@ namespace KeyValueConfig
                 return "";
             }
             string result = "";
-            FileStream fileStream = File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+            FileStream fileStream = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             TextReader textReader = new StreamReader(fileStream, Encoding.UTF8);
             string line = textReader.ReadLine();
             while (line != null)
@@ -87,7 +87,7 @@ namespace KeyValueConfig
             {
                 return hashtable;
             }
-            FileStream fileStream = File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+            FileStream fileStream = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             TextReader textReader = new StreamReader(fileStream, Encoding.UTF8);
             string line = textReader.ReadLine();
             while (line != null)
