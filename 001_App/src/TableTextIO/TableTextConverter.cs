@@ -252,7 +252,7 @@ namespace TableTextIO
             string tmp = Path.GetDirectoryName(path);
             FileStream Opath;
             TextWriter TRpath;
-            if (!Directory.Exists(tmp))
+            if (!string.IsNullOrEmpty(tmp) && !Directory.Exists(tmp))
             {
                 Directory.CreateDirectory(tmp);
             }
