@@ -244,7 +244,7 @@ namespace TextFileUtilities
             // The missing folder is created first, because FileMode.Create does not create
             // folders.
             string directory = Path.GetDirectoryName((string)path);
-            if (!Directory.Exists(directory))
+            if (!string.IsNullOrEmpty(directory) && !Directory.Exists(directory))
             {
                 Directory.CreateDirectory(directory);
             }
