@@ -337,6 +337,28 @@ public class R26Tests : IDisposable
     }
 
     [Fact]
+    public void Tab_separated_files_load_while_another_handle_holds_them_open_for_reading_only()
+    {
+        string path = Path.Combine(root, "held.txt");
+        File.WriteAllText(path, "name\tvalue\na\t1\n");
+        using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+        {
+            Assert.Equal("1", CsvImport.CsvTableLoader.ReadDelimitedTable(path, Encoding.UTF8).Rows[0][1]);
+            Assert.Equal("1", new CsvImport.CsvImporter().LoadTable(path).Rows[0][1]);
+        }
+    }
+
+    [Fact]
+    public void CsvConverter_converts_a_table_with_no_columns()
+    {
+        DataTable table = new DataTable();
+        CsvTools.CsvConverter converter = new CsvTools.CsvConverter();
+        Assert.Equal("S112400", converter.ToCsv(table));
+        table.Rows.Add();
+        Assert.Equal("S112400", converter.ToCsv(table));
+    }
+
+    [Fact]
     public void DesignerLayout_AClickEmbedsTheTool_ADragSwapsTwoButtons_AndTheOrderIsSavedOnClosing()
     {
         string file = Path.Combine(AppStorage.UserDataStore.GetExecutableFolder(), "DesignerLayout.txt");
