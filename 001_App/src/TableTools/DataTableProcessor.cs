@@ -158,8 +158,15 @@ if (char.IsNumber(text2[i]) || text2[i] == '.' || text2[i] == '+' || text2[i] ==
 text3 += text2[i].ToString();
 }
 }
-double num = Convert.ToDouble(text3);
+double num;
+if (double.TryParse(text3, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out num))
+{
 dataRow[current + Resources.ResourceLookup.AKyLaFQkogw(189842)] = (object)num;
+}
+else
+{
+dataRow[current + Resources.ResourceLookup.AKyLaFQkogw(189842)] = DBNull.Value;
+}
 }
 }
 DataView defaultView = table.DefaultView;
