@@ -193,6 +193,17 @@ public class R3FGridTests : IDisposable
     }
 
     [Fact]
+    public void Sort_with_a_blank_cell_in_the_sort_column_replaces_the_table()
+    {
+        var form = Open(Table("T", new[] { "Name", "Qty" }, new[] { "a", "10" }, new[] { "b", "" }));
+        Select(form, 0, 1);
+        Click(form, "iconSubItem");
+        Assert.Same(Shown(form), Field<List<DataTable>>(form, "tables")[0]);
+        Assert.Equal(new[] { "Name", "Qty" }, Shown(form).Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+        Assert.Equal(2, Shown(form).Rows.Count);
+    }
+
+    [Fact]
     public void Repeated_texts_are_marked_below_their_first_and_empty_columns_are_removed()
     {
         var form = Open(Table("T", new[] { "Name", "Empty" }, new[] { "abc", "" }, new[] { "abc", "" }, new[] { "ab", "" }, new[] { "ab", "" }));
