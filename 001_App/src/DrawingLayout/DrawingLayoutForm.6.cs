@@ -487,7 +487,7 @@ namespace DrawingLayout
                     x5 = left + gapX + GetListValueA(outline5);
                     y1 = y3 = top - gapY - GetListValueB(outline1);
                     y2 = y1 - GetListValueB(outline1) - gapY - GetListValueB(outline2);
-                    y4 = y2 - GetListValueB(outline1) - gapY - GetListValueB(outline4);
+                    y4 = y2 - GetListValueB(outline2) - gapY - GetListValueB(outline4);
                     y5 = y4 - GetListValueB(outline4) - gapY - GetListValueB(outline5);
                 }
                 else if (layout == 6)
@@ -503,13 +503,13 @@ namespace DrawingLayout
                     x5 = x4 + GetListValueA(outline4) + gapBottom + GetListValueA(outline5);
                     y1 = y3 = top - gapY - GetListValueB(outline1);
                     y2 = y1 - GetListValueB(outline1) - gapY - GetListValueB(outline2);
-                    y4 = y2 - GetListValueB(outline1) - gapY - GetListValueB(outline4);
-                    y5 = y2 - GetListValueB(outline1) - gapY - GetListValueB(outline5);
+                    y4 = y2 - GetListValueB(outline2) - gapY - GetListValueB(outline4);
+                    y5 = y2 - GetListValueB(outline2) - gapY - GetListValueB(outline5);
                 }
                 else if (layout == 7)
                 {
-                    double gapX = widthSpaces[4] / 4d;
-                    double gapY = heightSpaces[4] / 4d;
+                    double gapX = widthSpaces[7] / 4d;
+                    double gapY = heightSpaces[7] / 4d;
                     x1 = x2 = left + gapX + GetListValueA(outline1);
                     x3 = x1 + GetListValueA(outline1) + gapX + GetListValueA(outline3);
                     x4 = left + gapX + GetListValueA(outline4);
