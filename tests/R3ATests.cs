@@ -146,6 +146,25 @@ public class R3ATests : IDisposable
         Assert.InRange(drawing.CurrentSheet.ScaleNumerator / drawing.CurrentSheet.ScaleDenominator, 1, 1.5);
     }
 
+    [Theory]
+    // Five views (half widths, half heights) for which the layout picks its arrangements 5, 6 and 7 of nine: the views
+    // below the second are placed from the second view's height, and arrangement 7 spaces its views by its own free space.
+    [InlineData(new[] { 0.06, 0.06, 0.06, 0.07, 0.06 }, new[] { 0.01, 0.04, 0.01, 0.01, 0.01 })]
+    [InlineData(new[] { 0.08, 0.03, 0.03, 0.08, 0.03 }, new[] { 0.01, 0.04, 0.01, 0.01, 0.02 })]
+    [InlineData(new[] { 0.01, 0.06, 0.01, 0.06, 0.06 }, new[] { 0.01, 0.01, 0.02, 0.01, 0.05 })]
+    public void LayoutForm_PlacesFiveViewsWithoutOverlap(double[] halfWidths, double[] halfHeights)
+    {
+        DrawingDocument drawing = ActiveDrawing(5);
+        List<SwView> views = drawing.CurrentSheet.Views;
+        for (int i = 0; i < 5; i++) { views[i].HalfWidth = halfWidths[i]; views[i].HalfHeight = halfHeights[i]; }
+
+        Assert.Equal(new[] { "layout.slddrw: done" }, RunLayoutButton("Spare214"));
+        for (int i = 0; i < 5; i++)
+            for (int j = i + 1; j < 5; j++)
+                Assert.False(Math.Abs(views[i].X - views[j].X) < views[i].HalfWidth + views[j].HalfWidth
+                    && Math.Abs(views[i].Y - views[j].Y) < views[i].HalfHeight + views[j].HalfHeight, $"views {i + 1} and {j + 1} overlap");
+    }
+
     [Fact]
     public void PresetScale_TakesTheNearestStandardScale_OrOnlyLargerOrSmallerByMode()
     {
