@@ -514,7 +514,7 @@ namespace rYjKdS6cqedmI4sU7ir
                             x4 = left + gapX + MEFh7I3b3tHVdGjtnDQC(bounds4);
                             y0 = y2 = top - gapY - UfNfh73bJsFEyfpZAX8e(bounds0);
                             y1 = y0 - UfNfh73bJsFEyfpZAX8e(bounds0) - gapY - UfNfh73bJsFEyfpZAX8e(bounds1);
-                            y3 = y1 - UfNfh73bJsFEyfpZAX8e(bounds0) - gapY - UfNfh73bJsFEyfpZAX8e(bounds3);
+                            y3 = y1 - UfNfh73bJsFEyfpZAX8e(bounds1) - gapY - UfNfh73bJsFEyfpZAX8e(bounds3);
                             y4 = y3 - UfNfh73bJsFEyfpZAX8e(bounds3) - gapY - UfNfh73bJsFEyfpZAX8e(bounds4);
                             break;
                         }
@@ -533,8 +533,8 @@ namespace rYjKdS6cqedmI4sU7ir
                             x4 = x3 + MEFh7I3b3tHVdGjtnDQC(bounds3) + gapBottomX + MEFh7I3b3tHVdGjtnDQC(bounds4);
                             y0 = y2 = top - gapY - UfNfh73bJsFEyfpZAX8e(bounds0);
                             y1 = y0 - UfNfh73bJsFEyfpZAX8e(bounds0) - gapY - UfNfh73bJsFEyfpZAX8e(bounds1);
-                            y3 = y1 - UfNfh73bJsFEyfpZAX8e(bounds0) - gapY - UfNfh73bJsFEyfpZAX8e(bounds3);
-                            y4 = y1 - UfNfh73bJsFEyfpZAX8e(bounds0) - gapY - UfNfh73bJsFEyfpZAX8e(bounds4);
+                            y3 = y1 - UfNfh73bJsFEyfpZAX8e(bounds1) - gapY - UfNfh73bJsFEyfpZAX8e(bounds3);
+                            y4 = y1 - UfNfh73bJsFEyfpZAX8e(bounds1) - gapY - UfNfh73bJsFEyfpZAX8e(bounds4);
                             break;
                         }
                     case 7:
