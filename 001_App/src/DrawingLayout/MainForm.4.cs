@@ -33,16 +33,16 @@ namespace DrawingLayout
             double area = SheetScaler.SumViewAreas(viewSet.sheetViews, false);
             // The step is a fifth of the starting scale, so a scale of 2 grows by 0.4 per pass.
             // The loop stops once the next value reaches fitScale, when SetScale refuses a value,
-            // or after the sixth accepted change. When the next value reaches fitScale, scale goes
-            // back to the previous value; otherwise it keeps the last value tried. That value is
-            // the one applied after the loop.
+            // or after the sixth accepted change. When the next value reaches fitScale or SetScale
+            // refuses it, scale goes back to the previous value. The value scale holds is the one
+            // applied after the loop.
             double step = scale / 5;
             int attempts = 0;
             while (area < GetDefaultScale() * AppInitializer.DefaultThreshold)
             {
                 scale += step;
                 if (scale >= fitScale) { scale -= step; break; }
-                if (!sheet.SetScale(scale, 1, true, false)) break;
+                if (!sheet.SetScale(scale, 1, true, false)) { scale -= step; break; }
                 attempts++;
                 if (attempts > 5) break;
                 // The redraw comes before re-measuring, so the next loop test uses the area at the
@@ -475,7 +475,7 @@ namespace DrawingLayout
                         x4 = left + gapW + GetViewWidth(box4);
                         y0 = y2 = top - gapH - GetViewHeight(box0);
                         y1 = y0 - GetViewHeight(box0) - gapH - GetViewHeight(box1);
-                        y3 = y1 - GetViewHeight(box0) - gapH - GetViewHeight(box3);
+                        y3 = y1 - GetViewHeight(box1) - gapH - GetViewHeight(box3);
                         y4 = y3 - GetViewHeight(box3) - gapH - GetViewHeight(box4);
                         break;
                     case 6:
@@ -488,8 +488,8 @@ namespace DrawingLayout
                         x4 = x3 + GetViewWidth(box3) + lowerGapW + GetViewWidth(box4);
                         y0 = y2 = top - gapH - GetViewHeight(box0);
                         y1 = y0 - GetViewHeight(box0) - gapH - GetViewHeight(box1);
-                        y3 = y1 - GetViewHeight(box0) - gapH - GetViewHeight(box3);
-                        y4 = y1 - GetViewHeight(box0) - gapH - GetViewHeight(box4);
+                        y3 = y1 - GetViewHeight(box1) - gapH - GetViewHeight(box3);
+                        y4 = y1 - GetViewHeight(box1) - gapH - GetViewHeight(box4);
                         break;
                     case 7:
                         gapW = widths[7] / 4;
