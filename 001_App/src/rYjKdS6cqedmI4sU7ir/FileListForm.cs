@@ -32,6 +32,10 @@ namespace rYjKdS6cqedmI4sU7ir
             // headed by their assembly.
             names.Add((string)ReadString(51884));
             names.Add(name);
+            if (component == null)
+            {
+                return;
+            }
             object[] children = (object[])GetChildren(component);
             if (children == null || children.Length == 0)
             {
