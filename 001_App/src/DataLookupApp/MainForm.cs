@@ -295,7 +295,11 @@ namespace DataLookupApp
             // The table path is the data folder, then the table name, then a fixed ending from the
             // string table. A null result from OpenTable is handled below as "no data".
             System.Data.DataTable table = (System.Data.DataTable)OpenTable(ConcatThreeStrings(dataFolder, tableName, GetResourceString(32736)), false);
-            double value = ParseDouble(GetControlText(nameTextBox));
+            double value;
+            if (!double.TryParse((string)GetControlText(nameTextBox), out value))
+            {
+                return null;
+            }
             if (table == null)
             {
                 return null;
