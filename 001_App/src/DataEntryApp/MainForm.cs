@@ -245,7 +245,11 @@ namespace DataEntryApp
             // the string table. A null table, a table with no rows or a missing value column all
             // give null rather than an empty pair.
             System.Data.DataTable table = (System.Data.DataTable)LoadTable(ConcatThreeStrings(tablePathPrefix, tableName, GetResourceString(32736)), false);
-            double code = ParseDoubleText(GetControlText(codeTextBox));
+            double code;
+            if (!double.TryParse((string)GetControlText(codeTextBox), out code))
+            {
+                return null;
+            }
             if (table == null)
             {
                 return null;
