@@ -345,9 +345,8 @@ namespace ConfigFiles
         /// <param name="items">新列表项</param>
         internal string MergeLists(string list, string items)
         {
-            // Both the ASCII comma and the full-width comma separate items. An empty string splits
-            // into one empty item, so "" merged with "x" keeps that empty entry ahead of "x".
-            string[] listItems = list.Split(new char[] { ',', '，' });
+            // Both the ASCII comma and the full-width comma separate items.
+            string[] listItems = list.Length == 0 ? new string[0] : list.Split(new char[] { ',', '，' });
             string[] newItems = items.Split(new char[] { ',', '，' });
             ArrayList merged = new ArrayList();
 
