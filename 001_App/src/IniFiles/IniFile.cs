@@ -387,10 +387,8 @@ namespace IniFiles
         {
             // Both the ASCII comma and the full-width comma split the list. Items are compared
             // exactly, so "a" and " a" are kept as two items.
-            string[] firstItems = first.Split(',', '，');
+            string[] firstItems = first.Length == 0 ? new string[0] : first.Split(',', '，');
             string[] secondItems = second.Split(',', '，');
-            // An empty input splits to one empty item, so ("", "x") keeps "" as the first item
-            // ahead of "x".
             ArrayList items = new ArrayList();
             // The order is the first list's items followed by new items from the second, so
             // ("a,b", "b,c") gives a, b, c.
