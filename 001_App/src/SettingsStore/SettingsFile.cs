@@ -269,13 +269,12 @@ namespace SettingsStore
 		{
 			// Both ASCII and full-width commas split items. Items are not trimmed, so "a" and " a"
 			// count as different items.
-			string[] firstItems = first.Split(new char[] {',', '，'});
+			string[] firstItems = first.Length == 0 ? new string[0] : first.Split(new char[] {',', '，'});
 			string[] secondItems = second.Split(new char[] {',', '，'});
 			ArrayList items = new ArrayList();
 			string result = "";
 			// The first list is added before the second, so stored items keep their position and
-			// new items go at the end. Empty pieces, such as one from an empty stored value, are
-			// kept once.
+			// new items go at the end.
 			foreach (string item in firstItems)
 			{
 				if (items.Contains(item) == false)
