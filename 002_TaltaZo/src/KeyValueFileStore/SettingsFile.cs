@@ -160,7 +160,7 @@ namespace KeyValueFileStore
             if (!exists)
             {
                 directory = (string)GetParentDirectory(path);
-                if (!DirectoryExists(directory))
+                if (!string.IsNullOrEmpty(directory) && !DirectoryExists(directory))
                 {
                     CreateDirectory(directory);
                 }
@@ -317,7 +317,7 @@ namespace KeyValueFileStore
         {
             // Both the ASCII comma and the full-width comma split items. Items are not trimmed, so
             // "a, b" keeps " b" with its leading space, distinct from "b".
-            string[] existingItems = (string[])SplitByChars(existing, new char[] { ',', '，' });
+            string[] existingItems = GetLength(existing) == 0 ? new string[0] : (string[])SplitByChars(existing, new char[] { ',', '，' });
             string[] addedItems = (string[])SplitByChars(added, new char[] { ',', '，' });
             ArrayList items = new ArrayList();
             string item, result;
@@ -328,8 +328,6 @@ namespace KeyValueFileStore
             for (int i = 0; i < existingItems.Length; i++)
             {
                 item = existingItems[i];
-                // An empty existing value splits into one empty item, so merging "" with "x"
-                // yields ",x".
                 if (!ListContains(items, item))
                 {
                     ListAdd(items, item);
