@@ -129,7 +129,7 @@ namespace KeyValueConfig
             if (!exists)
             {
                 string directory = Path.GetDirectoryName(path);
-                if (!Directory.Exists(directory))
+                if (!string.IsNullOrEmpty(directory) && !Directory.Exists(directory))
                 {
                     Directory.CreateDirectory(directory);
                 }
@@ -267,7 +267,7 @@ namespace KeyValueConfig
         {
             // Both ASCII ',' and full-width '，' count as separators. Items are not trimmed, so "a"
             // and " a" stay distinct.
-            string[] array = existing.Split(new char[]
+            string[] array = existing.Length == 0 ? new string[0] : existing.Split(new char[]
             {
                 ',',
                 '，'
