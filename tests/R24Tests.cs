@@ -38,6 +38,18 @@ public class R24Tests : IDisposable
     }
 
     [Fact]
+    public void Browser_panel_clears_the_limits_for_a_size_that_is_no_number()
+    {
+        ConfigBrowser.MainForm form = (ConfigBrowser.MainForm)AppMonitor.FindOrCreateForm(141, false);
+        form.Threshold = "12";
+        ClickLabel(form, "XMFZmfC2ER", "K7");
+        form.Threshold = "twelve";
+        ClickLabel(form, "XMFZmfC2ER", "K7");
+        Assert.Equal("", form.Filter);
+        Assert.Equal("", form.Output);
+    }
+
+    [Fact]
     public void Entry_panel_looks_up_the_limits_of_the_clicked_fit_larger_first()
     {
         DataEntryApp.MainForm form = (DataEntryApp.MainForm)AppMonitor.FindOrCreateForm(142, false);
@@ -64,7 +76,7 @@ public class R24Tests : IDisposable
     }
 
     [Fact]
-    public void Lookup_panel_logs_a_size_that_is_no_number_and_clears_limits_without_a_table()
+    public void Lookup_panel_clears_limits_for_a_size_that_is_no_number_or_without_a_table()
     {
         DataLookupApp.MainForm form = (DataLookupApp.MainForm)AppMonitor.FindOrCreateForm(143, false);
         form.SetNameText("12");
@@ -74,11 +86,11 @@ public class R24Tests : IDisposable
         LauncherTests.Invoke(form, "KiNNzGY7gJf", null, EventArgs.Empty);
         Assert.Equal("", form.GetValueText());
         Assert.Equal("", form.GetCodeText());
-        // A size that is no number: the error is logged, the handler does not throw and the limits stay.
+        // A size that is no number finds no limits, as a fit with no table.
         form.SetNameText("twelve");
         form.SetValueText("5");
         ClickLabel(form, "KiNNzGY7gJf", "H7");
-        Assert.Equal("S302425", form.GetValueText());
+        Assert.Equal("", form.GetValueText());
     }
 
     [Fact]
