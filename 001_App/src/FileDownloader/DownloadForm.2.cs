@@ -188,7 +188,7 @@ namespace FileDownloader
                 string savedText = (string)TrimString(ParseSpec(infoPath));
                 // Convert.ToInt64 throws on text that is not a whole number, so a damaged size
                 // record ends the work method with an exception instead of restarting.
-                long savedTotal = Convert.ToInt64(savedText);
+                long savedTotal = ParseInt(savedText);
                 if (savedTotal == total)
                 {
                     break;
@@ -572,13 +572,13 @@ namespace FileDownloader
         }
 
         /// <summary>
-        /// Throws FormatException on non-numeric text and OverflowException past int.MaxValue. A
+        /// Throws FormatException on non-numeric text and OverflowException past long.MaxValue. A
         /// null string gives 0.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int ParseInt(object text)
+        internal static long ParseInt(object text)
         {
-            return Convert.ToInt32((string)text);
+            return Convert.ToInt64((string)text);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -128,20 +128,20 @@ namespace FileDownloader
 				}
 				try
 				{
-				// The bytes already on disk become the start of the requested range.
-				downloaded = DownloadForm.GetStreamLength((object)output);
-				request = (HttpWebRequest)DownloadForm.CreateWebRequest((object)url);
-				// Timeout is in milliseconds; 10000 is ten seconds to get a response.
-				DownloadForm.SetRequestTimeout((object)request, 10000);
-				DownloadForm.AddRequestRange((object)request, downloaded);
-				// With a Range request the response length counts only the remaining bytes, so the
-				// bytes already held are added back. For example, 3000 bytes on disk and a reply
-				// of 7000 give a total of 10000.
-				totalLength = DownloadForm.GetContentLength(DownloadForm.GetWebResponse((object)request));
-				if (totalLength >= 0)
-				{
-					totalLength += downloaded;
-				}
+					// The bytes already on disk become the start of the requested range.
+					downloaded = DownloadForm.GetStreamLength((object)output);
+					request = (HttpWebRequest)DownloadForm.CreateWebRequest((object)url);
+					// Timeout is in milliseconds; 10000 is ten seconds to get a response.
+					DownloadForm.SetRequestTimeout((object)request, 10000);
+					DownloadForm.AddRequestRange((object)request, downloaded);
+					// With a Range request the response length counts only the remaining bytes, so the
+					// bytes already held are added back. For example, 3000 bytes on disk and a reply
+					// of 7000 give a total of 10000.
+					totalLength = DownloadForm.GetContentLength(DownloadForm.GetWebResponse((object)request));
+					if (totalLength >= 0)
+					{
+						totalLength += downloaded;
+					}
 				}
 				catch
 				{
@@ -180,43 +180,43 @@ namespace FileDownloader
 			Stream input = null;
 			try
 			{
-			input = (Stream)DownloadForm.GetResponseStream2(DownloadForm.GetWebResponse((object)request));
-			// The first report passes bytes done as the progress value and the total as user
-			// state; OnProgressChanged uses that state to set the bar maximum. So progress is
-			// counted in bytes, not percent.
-			if (totalLength >= 0)
-			{
-				DownloadForm.ReportWorkerProgress((object)worker, DownloadForm.ScaleToInt(downloaded, totalLength), (object)DownloadForm.ScaleToInt(totalLength, totalLength));
-			}
-			int bufferSize = 2048;
-			byte[] buffer = new byte[bufferSize];
-			// The count of the first read is added before the loop so that downloaded always
-			// includes every byte written or about to be written.
-			int read = DownloadForm.ReadStream((object)input, (object)buffer, 0, bufferSize);
-			downloaded += read;
-			while (read > 0)
-			{
-				DownloadForm.WriteStream((object)output, (object)buffer, 0, read);
-				// A fresh buffer each round means earlier blocks are never overwritten after they
-				// have been written.
-				buffer = new byte[bufferSize];
-				read = DownloadForm.ReadStream((object)input, (object)buffer, 0, bufferSize);
-				downloaded += read;
-				// Cancellation is checked only after a block is written, so closing the window
-				// stops the transfer within one read. The bytes already on disk and the length
-				// file stay for a later resume.
-				if (DownloadForm.IsCancellationPending((object)worker))
-				{
-					DownloadForm.SetCancelFlag((object)e, true);
-					break;
-				}
-				// Only the byte count is sent here; a null user state makes the handler update the
-				// value without touching the maximum.
+				input = (Stream)DownloadForm.GetResponseStream2(DownloadForm.GetWebResponse((object)request));
+				// The first report passes bytes done as the progress value and the total as user
+				// state; OnProgressChanged uses that state to set the bar maximum. So progress is
+				// counted in bytes, not percent.
 				if (totalLength >= 0)
 				{
-					DownloadForm.ReportProgressPercent((object)worker, DownloadForm.ScaleToInt(downloaded, totalLength));
+					DownloadForm.ReportWorkerProgress((object)worker, DownloadForm.ScaleToInt(downloaded, totalLength), (object)DownloadForm.ScaleToInt(totalLength, totalLength));
 				}
-			}
+				int bufferSize = 2048;
+				byte[] buffer = new byte[bufferSize];
+				// The count of the first read is added before the loop so that downloaded always
+				// includes every byte written or about to be written.
+				int read = DownloadForm.ReadStream((object)input, (object)buffer, 0, bufferSize);
+				downloaded += read;
+				while (read > 0)
+				{
+					DownloadForm.WriteStream((object)output, (object)buffer, 0, read);
+					// A fresh buffer each round means earlier blocks are never overwritten after they
+					// have been written.
+					buffer = new byte[bufferSize];
+					read = DownloadForm.ReadStream((object)input, (object)buffer, 0, bufferSize);
+					downloaded += read;
+					// Cancellation is checked only after a block is written, so closing the window
+					// stops the transfer within one read. The bytes already on disk and the length
+					// file stay for a later resume.
+					if (DownloadForm.IsCancellationPending((object)worker))
+					{
+						DownloadForm.SetCancelFlag((object)e, true);
+						break;
+					}
+					// Only the byte count is sent here; a null user state makes the handler update the
+					// value without touching the maximum.
+					if (totalLength >= 0)
+					{
+						DownloadForm.ReportProgressPercent((object)worker, DownloadForm.ScaleToInt(downloaded, totalLength));
+					}
+				}
 			}
 			finally
 			{

@@ -89,14 +89,14 @@ namespace FileDownloader {
                 }
 
                 try {
-                // The length of the partial file is the count of bytes already saved.
-                downloaded = GetStreamLength(outfile);
-                request = (HttpWebRequest)CreateWebRequest(url);
-                SetRequestTimeout(request, 10000);
-                // AddRange with one offset asks for that byte through the end; an offset of 0 asks
-                // for the whole file.
-                request.AddRange(downloaded);
-                totalBytes = GetContentLength(GetWebResponse(request));
+                    // The length of the partial file is the count of bytes already saved.
+                    downloaded = GetStreamLength(outfile);
+                    request = (HttpWebRequest)CreateWebRequest(url);
+                    SetRequestTimeout(request, 10000);
+                    // AddRange with one offset asks for that byte through the end; an offset of 0
+                    // asks for the whole file.
+                    AddRangeHeader(request, downloaded);
+                    totalBytes = GetContentLength(GetWebResponse(request));
                 } catch {
                     CloseStream(outfile);
                     DisposeStream(outfile);
@@ -120,7 +120,7 @@ namespace FileDownloader {
                 // Convert.ToInt64 gives 0 for a null string and throws FormatException for
                 // non-numeric text. An exception here leaves DoWork and reaches RunWorkerCompleted
                 // as its Error.
-                long savedSize = Convert.ToInt64((string)TrimText(ProcessText(sizeFile)));
+                long savedSize = ParseInt(TrimText(ProcessText(sizeFile)));
                 if (savedSize == totalBytes) {
                     break;
                 }
@@ -135,39 +135,41 @@ namespace FileDownloader {
             // was accepted.
             Stream responseStream = null;
             try {
-            responseStream = (Stream)GetResponseStream2(GetWebResponse(request));
-            // The byte count, scaled so the total fits in an int, travels as the progress percentage
-            // and the scaled total as user state, which the handler turns into the bar's maximum.
-            ReportProgressWithState(worker, ScaleToInt(downloaded, totalBytes), ScaleToInt(totalBytes, totalBytes));
+                responseStream = (Stream)GetResponseStream2(GetWebResponse(request));
+                // The byte count, scaled so the total fits in an int, travels as the progress
+                // percentage and the scaled total as user state, which the handler turns into the
+                // bar's maximum.
+                ReportProgressWithState(worker, ScaleToInt(downloaded, totalBytes), ScaleToInt(totalBytes, totalBytes));
 
-            int bufsize = 2048;
-            byte[] buf = new byte[bufsize];
-            int count = ReadBytes(responseStream, buf, 0, bufsize);
-            downloaded += count;
-            // Read returns 0 at the end of the body, which ends the copy. Cancellation is checked
-            // once per buffer, so it is not seen while the request above is still waiting.
-            while (count > 0) {
-                WriteBytes(outfile, buf, 0, count);
-                buf = new byte[bufsize];
-                count = ReadBytes(responseStream, buf, 0, bufsize);
+                int bufsize = 2048;
+                byte[] buf = new byte[bufsize];
+                int count = ReadBytes(responseStream, buf, 0, bufsize);
                 downloaded += count;
-                if (IsCancellationPending(worker)) {
-                    // A cancelled run skips the move below, leaving the partial and size files on
-                    // disk so a later run resumes from them.
-                    SetCancel(e, true);
-                    break;
+                // Read returns 0 at the end of the body, which ends the copy. Cancellation is
+                // checked once per buffer, so it is not seen while the request above is still
+                // waiting.
+                while (count > 0) {
+                    WriteBytes(outfile, buf, 0, count);
+                    buf = new byte[bufsize];
+                    count = ReadBytes(responseStream, buf, 0, bufsize);
+                    downloaded += count;
+                    if (IsCancellationPending(worker)) {
+                        // A cancelled run skips the move below, leaving the partial and size files
+                        // on disk so a later run resumes from them.
+                        SetCancel(e, true);
+                        break;
+                    }
+                    ReportProgress2(worker, ScaleToInt(downloaded, totalBytes));
                 }
-                ReportProgress2(worker, ScaleToInt(downloaded, totalBytes));
-            }
             } finally {
-            // The temp file was opened without FileShare.Delete, so File.Move below would fail
-            // while this stream is still open; the streams must close first.
-            if (responseStream != null) {
-                CloseStream(responseStream);
-                DisposeStream(responseStream);
-            }
-            CloseStream(outfile);
-            DisposeStream(outfile);
+                // The temp file was opened without FileShare.Delete, so File.Move below would fail
+                // while this stream is still open; the streams must close first.
+                if (responseStream != null) {
+                    CloseStream(responseStream);
+                    DisposeStream(responseStream);
+                }
+                CloseStream(outfile);
+                DisposeStream(outfile);
             }
             CollectGarbage();
 
@@ -332,10 +334,10 @@ namespace FileDownloader {
         }
 
         /// <summary>
-        /// Throws OverflowException for values outside the int range.
+        /// Divides a byte count by the smallest whole factor that keeps the total within int range.
         /// </summary>
-        internal static int ConvertLongToInt(long value) {
-            return Convert.ToInt32(value);
+        internal static int ScaleToInt(long value, long total) {
+            return (int)(value / (total / int.MaxValue + 1));
         }
 
         internal static object CreateWebRequest(object url) {
@@ -346,7 +348,7 @@ namespace FileDownloader {
             ((WebRequest)request).Timeout = timeout;
         }
 
-        internal static void AddRangeHeader(object request, int from) {
+        internal static void AddRangeHeader(object request, long from) {
             ((HttpWebRequest)request).AddRange(from);
         }
 
@@ -372,8 +374,8 @@ namespace FileDownloader {
         /// <summary>
         /// A null string gives 0; text that is not a whole number throws FormatException.
         /// </summary>
-        internal static int ParseInt(object text) {
-            return Convert.ToInt32((string)text);
+        internal static long ParseInt(object text) {
+            return Convert.ToInt64((string)text);
         }
 
         internal static void CloseStream(object stream) {
@@ -457,13 +459,6 @@ namespace FileDownloader {
 
         internal static int ToInt32(object value) {
             return Convert.ToInt32(value);
-        }
-
-        /// <summary>
-        /// Divides a byte count by the smallest whole factor that keeps the total within int range.
-        /// </summary>
-        private static int ScaleToInt(long value, long total) {
-            return (int)(value / (total / int.MaxValue + 1));
         }
 
         internal static int GetProgressPercentage(object args) {
