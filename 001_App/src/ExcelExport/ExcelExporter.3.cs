@@ -236,12 +236,7 @@ namespace ExcelExport
                 Range usedRange1 = worksheet.UsedRange;
                 // Value2 of a multi-cell range is a 1-based two-dimensional array, so the upper
                 // bounds equal the row and column counts.
-                object[,] values = usedRange1.Value2 as object[,];
-                if (values == null && usedRange1.Value2 != null)
-                {
-                    values = (object[,]) Array.CreateInstance(typeof(object), new int[] { 1, 1 }, new int[] { 1, 1 });
-                    values[1, 1] = usedRange1.Value2;
-                }
+                object[,] values = ToValueArray(usedRange1.Value2);
                 if (values == null)
                 {
                     this.KillProcessesStartedBefore(now, application);
@@ -299,12 +294,7 @@ namespace ExcelExport
             }
             Worksheet worksheet = (Worksheet) workbook.Worksheets[d];
             Range usedRange = worksheet.UsedRange;
-            object[,] values = usedRange.Value2 as object[,];
-            if (values == null && usedRange.Value2 != null)
-            {
-                values = (object[,]) Array.CreateInstance(typeof(object), new int[] { 1, 1 }, new int[] { 1, 1 });
-                values[1, 1] = usedRange.Value2;
-            }
+            object[,] values = ToValueArray(usedRange.Value2);
             // An unused sheet gives no array, and the method returns null.
             if (values == null || values.Length == 0)
             {

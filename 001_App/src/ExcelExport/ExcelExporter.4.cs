@@ -66,12 +66,7 @@ namespace ExcelExport
             range = (Range)wk.UsedRange;
             // Value2 of the used range is a 1-based two-dimensional array, so indexes below start
             // at 1.
-            val = range.Value2 as object[,];
-            if (val == null && range.Value2 != null)
-            {
-                val = (object[,])System.Array.CreateInstance(typeof(object), new int[] { 1, 1 }, new int[] { 1, 1 });
-                val[1, 1] = range.Value2;
-            }
+            val = ToValueArray(range.Value2);
             if (val == null)
             {
                 KillProcessesStartedBefore(dt, aa);

@@ -34,17 +34,8 @@ namespace ExcelExport
             // Value2 of a multi-cell range is a 1-based object[,], so the loops below run from 1
             // to GetUpperBound inclusive. A single-cell used range returns a scalar instead, which
             // is placed into a 1-based 1-by-1 array here; an empty sheet returns null.
-            object rawValues = usedRange.Value2;
-            if (rawValues == null) return;
-            if (rawValues is object[,])
-            {
-                values = (object[,])rawValues;
-            }
-            else
-            {
-                values = (object[,])Array.CreateInstance(typeof(object), new int[] { 1, 1 }, new int[] { 1, 1 });
-                values[1, 1] = rawValues;
-            }
+            values = ToValueArray(usedRange.Value2);
+            if (values == null) return;
             rowCount = values.GetUpperBound(0);
             columnCount = values.GetUpperBound(1);
             columns = new List<string>();

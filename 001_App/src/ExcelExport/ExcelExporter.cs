@@ -470,14 +470,8 @@ namespace ExcelExport
 				return table;
 			}
 			Excel.Range usedRange = (Excel.Range)GetUsedRange(sheet);
-			object cellValue = GetRangeValue2(usedRange);
-			object[,] values = cellValue as object[,];
 			// A one-cell used range gives a single value, which is placed in a 1-based one-cell array.
-			if (values == null && cellValue != null)
-			{
-				values = (object[,])Array.CreateInstance(typeof(object), new int[] { 1, 1 }, new int[] { 1, 1 });
-				values[1, 1] = cellValue;
-			}
+			object[,] values = ToValueArray(GetRangeValue2(usedRange));
 			// A used range with no values, or with zero cells, returns null. A missing workbook or
 			// sheet returns an empty table instead.
 			if (values == null)
@@ -1174,6 +1168,21 @@ namespace ExcelExport
 		internal static object GetRangeValue2(object range)
 		{
 			return ((Excel.Range)range).Value2;
+		}
+
+		/// <summary>
+		/// Value2 of a used range as a 1-based object[,]: a single-cell range gives a single value,
+		/// which is placed in a one-cell array; an empty range gives null.
+		/// </summary>
+		internal static object[,] ToValueArray(object value2)
+		{
+			if (value2 == null || value2 is object[,])
+			{
+				return (object[,])value2;
+			}
+			object[,] values = (object[,])Array.CreateInstance(typeof(object), new int[] { 1, 1 }, new int[] { 1, 1 });
+			values[1, 1] = value2;
+			return values;
 		}
 
 		internal static object GetGridRows(object grid)

@@ -480,14 +480,9 @@ namespace ExcelExport {
                 return r;
             }
             x = (Range)GetUsedRange(w);
-            object cellValue = GetRangeValue2(x);
-            y = cellValue as object[,];
             // Value2 is not an array when the used range is a single cell, so that value is placed
             // in a 1-based one-cell array.
-            if (y == null && cellValue != null) {
-                y = (object[,])Array.CreateInstance(typeof(object), new int[] { 1, 1 }, new int[] { 1, 1 });
-                y[1, 1] = cellValue;
-            }
+            y = ExcelExporter.ToValueArray(GetRangeValue2(x));
             if (y == null) {
                 LogExcelCall(t, u);
                 return null;
