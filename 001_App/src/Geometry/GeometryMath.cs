@@ -120,17 +120,17 @@ namespace Geometry
 			double intercept2 = y3 - (y4 - y3) * x3 / (x4 - x3);
 			// A vertical segment (equal x) has no slope form: it is tested against the other
 			// segment's line at its x. Two vertical segments are parallel.
-			if (x1 == x2 || x3 == x4)
+			if (x1 == x2 && x3 == x4)
 			{
-				if (x1 == x2 && x3 == x4)
-				{
-					return false;
-				}
-				double vx = x1 == x2 ? x1 : x3;
-				double vy = x1 == x2 ? slope2 * vx + intercept2 : slope1 * vx + intercept1;
-				return x1 == x2
-					? vx >= GeometryMath.Minimum(x3, x4) && vx <= GeometryMath.Maximum(x3, x4) && vy >= GeometryMath.Minimum(y1, y2) && vy <= GeometryMath.Maximum(y1, y2)
-					: vx >= GeometryMath.Minimum(x1, x2) && vx <= GeometryMath.Maximum(x1, x2) && vy >= GeometryMath.Minimum(y3, y4) && vy <= GeometryMath.Maximum(y3, y4);
+				return false;
+			}
+			if (x1 == x2)
+			{
+				return App.Geometry.ShapeMath.VerticalCrosses(x1, y1, y2, x3, x4, slope2 * x1 + intercept2);
+			}
+			if (x3 == x4)
+			{
+				return App.Geometry.ShapeMath.VerticalCrosses(x3, y3, y4, x1, x2, slope1 * x3 + intercept1);
 			}
 			// Equal slopes mean parallel or collinear lines, so even overlapping collinear
 			// segments report no intersection.

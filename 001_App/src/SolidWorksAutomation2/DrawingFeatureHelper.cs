@@ -283,17 +283,17 @@ namespace SolidWorksAutomation2
             double intercept1 = y1 - (y2 - y1) * x1 / (x2 - x1);
             double slope2 = (y4 - y3) / (x4 - x3);
             double intercept2 = y3 - (y4 - y3) * x3 / (x4 - x3);
-            if (x1 == x2 || x3 == x4)
+            if (x1 == x2 && x3 == x4)
             {
-                if (x1 == x2 && x3 == x4)
-                {
-                    return false;
-                }
-                double vx = x1 == x2 ? x1 : x3;
-                double vy = x1 == x2 ? slope2 * vx + intercept2 : slope1 * vx + intercept1;
-                return x1 == x2
-                    ? vx >= MinOf(x3, x4) && vx <= MaxOf(x3, x4) && vy >= MinOf(y1, y2) && vy <= MaxOf(y1, y2)
-                    : vx >= MinOf(x1, x2) && vx <= MaxOf(x1, x2) && vy >= MinOf(y3, y4) && vy <= MaxOf(y3, y4);
+                return false;
+            }
+            if (x1 == x2)
+            {
+                return App.Geometry.ShapeMath.VerticalCrosses(x1, y1, y2, x3, x4, slope2 * x1 + intercept2);
+            }
+            if (x3 == x4)
+            {
+                return App.Geometry.ShapeMath.VerticalCrosses(x3, y3, y4, x1, x2, slope1 * x3 + intercept1);
             }
             // Parallel lines are treated as never meeting, and so are overlapping collinear ones.
             if (slope1 == slope2)

@@ -206,7 +206,11 @@ namespace App.Geometry {
             return true;
         }
 
-        private static bool VerticalCrosses(double x, double y1, double y2, double otherX1, double otherX2, double crossY) {
+        /// <summary>
+        /// Whether the vertical segment at x from y1 to y2 meets another segment, given the other
+        /// segment's x-range and its line's y at x. Shared by the other copies of the crossing test.
+        /// </summary>
+        internal static bool VerticalCrosses(double x, double y1, double y2, double otherX1, double otherX2, double crossY) {
             return x <= MaxDouble(otherX1, otherX2) && x >= MinDouble(otherX1, otherX2)
                 && crossY <= MaxDouble(y1, y2) && crossY >= MinDouble(y1, y2);
         }

@@ -112,20 +112,19 @@ namespace Geometry.Lines
 			double firstIntercept = firstStartY - (firstEndY - firstStartY) * firstStartX / (firstEndX - firstStartX);
 			double secondSlope = (secondEndY - secondStartY) / (secondEndX - secondStartX);
 			double secondIntercept = secondStartY - (secondEndY - secondStartY) * secondStartX / (secondEndX - secondStartX);
-			if (firstEndX == firstStartX || secondEndX == secondStartX)
+			// A vertical segment has no slope form: it is tested against the other segment's line
+			// at its x. Two vertical segments are parallel.
+			if (firstEndX == firstStartX && secondEndX == secondStartX)
 			{
-				if (firstEndX == firstStartX && secondEndX == secondStartX)
-				{
-					return false;
-				}
-				bool firstVertical = firstEndX == firstStartX;
-				double crossX = firstVertical ? firstStartX : secondStartX;
-				double crossY = firstVertical ? secondSlope * crossX + secondIntercept : firstSlope * crossX + firstIntercept;
-				double otherMinX = firstVertical ? Minimum(secondStartX, secondEndX) : Minimum(firstStartX, firstEndX);
-				double otherMaxX = firstVertical ? Maximum(secondStartX, secondEndX) : Maximum(firstStartX, firstEndX);
-				double verticalMinY = firstVertical ? Minimum(firstStartY, firstEndY) : Minimum(secondStartY, secondEndY);
-				double verticalMaxY = firstVertical ? Maximum(firstStartY, firstEndY) : Maximum(secondStartY, secondEndY);
-				return crossX >= otherMinX && crossX <= otherMaxX && crossY >= verticalMinY && crossY <= verticalMaxY;
+				return false;
+			}
+			if (firstEndX == firstStartX)
+			{
+				return App.Geometry.ShapeMath.VerticalCrosses(firstStartX, firstStartY, firstEndY, secondStartX, secondEndX, secondSlope * firstStartX + secondIntercept);
+			}
+			if (secondEndX == secondStartX)
+			{
+				return App.Geometry.ShapeMath.VerticalCrosses(secondStartX, secondStartY, secondEndY, firstStartX, firstEndX, firstSlope * secondStartX + firstIntercept);
 			}
 			// Parallel and collinear lines both have equal slopes and always count as not
 			// crossing.
