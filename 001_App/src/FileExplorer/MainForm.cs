@@ -143,30 +143,30 @@ namespace FileExplorer
             (fileGrid as DataGridView).CellValueChanged -= new DataGridViewCellEventHandler(OnGridCellValueChanged);
             try
             {
-            // The folder and its length are stored before any rows are added, so row-building code
-            // can already read them.
-            currentFolder = folder;
-            currentFolderLength = ((string) currentFolder).Length;
-            (fileGrid as Control).Tag = folder;
-            DirectoryInfo directory = new DirectoryInfo(folder);
-            // A non-null list shows only those files, each placed relative to the folder. A null
-            // list means the whole folder is enumerated. An empty list leaves the grid empty.
-            if (files != null)
-            {
-                foreach (string file in files)
+                // The folder and its length are stored before any rows are added, so row-building code
+                // can already read them.
+                currentFolder = folder;
+                currentFolderLength = ((string) currentFolder).Length;
+                (fileGrid as Control).Tag = folder;
+                DirectoryInfo directory = new DirectoryInfo(folder);
+                // A non-null list shows only those files, each placed relative to the folder. A null
+                // list means the whole folder is enumerated. An empty list leaves the grid empty.
+                if (files != null)
                 {
-                    AddFileRow(directory, new FileInfo(file));
-                }
+                    foreach (string file in files)
+                    {
+                        AddFileRow(directory, new FileInfo(file));
+                    }
 
-            }
-            else
-            {
-                AddFolderRows(directory);
-            }
+                }
+                else
+                {
+                    AddFolderRows(directory);
+                }
             }
             finally
             {
-            (fileGrid as DataGridView).CellValueChanged += new DataGridViewCellEventHandler(OnGridCellValueChanged);
+                (fileGrid as DataGridView).CellValueChanged += new DataGridViewCellEventHandler(OnGridCellValueChanged);
             }
         }
         private void Control_DragEnter(object sender, DragEventArgs e)

@@ -363,8 +363,7 @@ namespace GaugeToolbar
 
             // The Graphics object comes from CreateGraphics, not from the PaintEventArgs. The same
             // drawing therefore also happens when it is called from a TextChanged handler.
-            using (Graphics graphics = (Graphics)CreateGraphics4(previewBox))
-            {
+            using Graphics graphics = (Graphics)CreateGraphics4(previewBox);
             ClearGraphics(graphics, WhiteColor());
             // The three angles, in radians, place the root, pitch and tip leaders at different
             // points around each circle, so the three labels do not stack. The first gear's
@@ -519,7 +518,6 @@ namespace GaugeToolbar
                 }
                 DrawLineInts(graphics, grayPen, 0, tickY, 3, tickY);
             }
-            }
         }
 
         /// <summary>
@@ -555,8 +553,7 @@ namespace GaugeToolbar
             // of its centre.
             float rackX = centerX + ToSingle(GetSettingDn(GetGearPair().FirstValue)) * 500f * scale;
 
-            using (Graphics graphics = (Graphics)CreateGraphics4(previewBox))
-            {
+            using Graphics graphics = (Graphics)CreateGraphics4(previewBox);
             ClearGraphics(graphics, WhiteColor());
             float rackWidth = ToSingle(faceWidth * 1000d * scale);
             PointF topLeft = new PointF(rackX, centerY - halfRackLength);
@@ -671,7 +668,6 @@ namespace GaugeToolbar
                     return;
                 }
                 DrawLineInts(graphics, grayPen, 0, tickY, 3, tickY);
-            }
             }
         }
 
