@@ -396,7 +396,9 @@ processor.IncludeAllSheets = IsChecked(allSheetsRadio);
 processor.EmptyLabel = GetControlText(sheetNamesTextBox);
 processor.SelectedSheetNames = TextHelpers2.ExtractSquareBracketed(GetControlText(sheetNamesTextBox));
 processor.ExtraSheetNames = TextHelpers2.ExtractCurlyBraced(GetControlText(sheetNamesTextBox));
-processor.SpacingFactor = ParseTextAsDouble(GetControlText(spacingTextBox)) * 0.001;
+double spacingValue;
+if (double.TryParse((string)GetControlText(spacingTextBox), out spacingValue))
+processor.SpacingFactor = spacingValue * 0.001;
 // Both tolerance boxes are also entered in thousandths; dividing by 1000 as a decimal before
 // converting keeps the step exact, so 5 becomes 0.005 without a binary rounding step in between.
 processor.ScaleTolerance = ConvertToDouble(DivideDecimal(GetNumericValue(scaleToleranceNumeric), new decimal(1000)));
