@@ -294,7 +294,7 @@ public SketchPointMath()
         // 36.87 degrees, offsetAngle 45 degrees, and the points (7,-1,2) and (1,7,2).
         planarLength = SquareRoot(deltaX * deltaX + deltaY * deltaY);
         radius = SquareRoot(offset * offset + planarLength * planarLength);
-        angle = 0;
+        angle = System.Math.Atan2(deltaY, deltaX);
         if (deltaX > 0)
         {
             angle = ArcTangent(deltaY / deltaX);
