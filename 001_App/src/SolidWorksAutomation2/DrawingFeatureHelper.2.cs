@@ -219,7 +219,7 @@ namespace SolidWorksAutomation2
         internal double GetVolumeRounded(ModelDoc2 model, int decimals)
         {
             MassProperty properties = (MassProperty)CreateMassProperties(GetExtension(model));
-            double value = GetMass(properties);
+            double value = properties.Volume;
             value = RoundTo(value, decimals);
             return value;
         }
@@ -383,9 +383,9 @@ namespace SolidWorksAutomation2
                     }
                     if ((exportPart == true || exportImage == true))
                     {
-                        // Export through a saved part happens only when GetPendingCount reaches
-                        // 22; below that, the image alone is taken from the open model.
-                        if ((GetPendingCount() >= 22))
+                        // Export through a saved part happens only when part export is on and
+                        // GetPendingCount reaches 22; otherwise the image alone is taken from the open model.
+                        if ((GetPendingCount() >= 22) && (exportPart == true))
                         {
                             if (DirectoryExists(partFolder) == false)
                             {
