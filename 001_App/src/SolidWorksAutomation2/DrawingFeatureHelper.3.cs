@@ -135,7 +135,7 @@ namespace SolidWorksAutomation2
             fetBase = GetFeatureByName(newDocument, fetName);
             if (fetBase != null)
             {
-                sheetMetalData = (SolidWorks.Interop.sldworks.SheetMetalFeatureData)fetBase.GetDefinition(); thick = sheetMetalData.Thickness;
+                sheetMetalData = fetBase.GetDefinition() as SolidWorks.Interop.sldworks.SheetMetalFeatureData; if (sheetMetalData != null) thick = sheetMetalData.Thickness;
             }
             // Thickness is in metres; with the flag set it is scaled to millimetres and rounded to
             // 4 places, so 0.0015 becomes 1.5.
