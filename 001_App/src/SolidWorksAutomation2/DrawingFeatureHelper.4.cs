@@ -46,7 +46,7 @@ namespace SolidWorksAutomation2
                             return result;
                         }
                     }
-                    if (drawingPath.ToLower().EndsWith("sldprt"))
+                    if (drawingPath.ToLower().EndsWith("slddrw"))
                     {
                         closeAfter = false;
                         if (model != null)
@@ -57,7 +57,7 @@ namespace SolidWorksAutomation2
                     else
                     {
                         drawingPath = drawingPath.Substring(0, drawingPath.LastIndexOf('.'));
-                        drawingPath = drawingPath + "sldprt";
+                        drawingPath = drawingPath + ".slddrw";
                         if (System.IO.File.Exists(drawingPath))
                         {
                             // An already open document is reused and left open after reading the
@@ -128,8 +128,8 @@ namespace SolidWorksAutomation2
             ErrorDetail = path;
             docType = model.GetType();
             // A type of 1 is the part document type; anything else is reported as not matching,
-            // and the cache keeps the path with the previous IsExporting value.
-            if (docType != 1) return false;
+            // and the cache keeps the path with IsExporting set to false.
+            if (docType != 1) return IsExporting = false;
             part = (PartDoc)model;
             IsExporting = IsPartWeldment(part);
 
