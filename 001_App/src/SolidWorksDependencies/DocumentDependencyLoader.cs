@@ -49,7 +49,7 @@ namespace SolidWorksDependencies
                 }
                 else
                 {
-                    OpenSolidWorksDocument(path, true);
+                    this.OpenDocument = OpenSolidWorksDocument(path, true);
                 }
                 // Fallback for an open assembly (type 2) with no listed dependencies: its paths
                 // are taken from the components instead.
