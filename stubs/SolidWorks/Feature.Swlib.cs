@@ -12,6 +12,7 @@ namespace SolidWorks.Interop.sldworks
     public partial interface Feature
     {
         bool Select(bool Append);
+        object GetNextDisplayDimension(object DispDim);
     }
 
     public partial interface IEnumDisplayDimensions
@@ -106,6 +107,7 @@ namespace SolidWorks.Interop.sldworks
         public bool IsSuppressed() => Suppressed;
         public EnumDisplayDimensions EnumDisplayDimensions() => new SwEnumDisplayDimensions(Dimensions);
         public object GetFirstDisplayDimension() => Dimensions.Count > 0 ? Dimensions[0] : null;
+        public object GetNextDisplayDimension(object DispDim) => ((SwDisplayDimension)DispDim).GetNext5();
         public int IGetChildCount() => SubFeatures.Count;
         public object GetChildren() => SubFeatures.Cast<object>().ToArray();
         public object GetFaces() => Bodies.SelectMany(b => b.Faces).Cast<object>().ToArray();

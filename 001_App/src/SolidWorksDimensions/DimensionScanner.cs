@@ -14,7 +14,7 @@ internal class DimensionScanner
         for (Feature feature = (Feature)c.FirstFeature(); feature != null; feature = (Feature)feature.GetNextFeature())
         {
             // Every display dimension of every feature is collected, in feature order.
-            for (DisplayDimension displayDimension = (DisplayDimension)feature.GetFirstDisplayDimension(); displayDimension != null; displayDimension = displayDimension.GetNext5())
+            for (DisplayDimension displayDimension = (DisplayDimension)feature.GetFirstDisplayDimension(); displayDimension != null; displayDimension = (DisplayDimension)feature.GetNextDisplayDimension(displayDimension))
             {
                 Dimension dimension = (Dimension)displayDimension.GetDimension();
                 array.Add(dimension);
