@@ -221,6 +221,11 @@ namespace SolidWorksDrawingTools
             if (sender == this.activeModelButton)
             {
                 ModelDoc2 model = (ModelDoc2) ((ISldWorks) SolidWorksLauncher.hWKgMC1VI3C()).ActiveDoc;
+                if (model == null)
+                {
+                    return;
+                }
+
                 ProcessModel(model.GetPathName());
                 return;
             }
