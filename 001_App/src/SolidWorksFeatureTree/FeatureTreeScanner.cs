@@ -33,7 +33,7 @@ namespace SolidWorksFeatureTree
             string pathName = doc.GetPathName();
             // On a hit the cached list itself is returned, so a caller's changes to it show up on
             // later hits.
-            if ((string)treeCachePath == pathName && treeCache != null)
+            if (!string.IsNullOrEmpty(pathName) && (string)treeCachePath == pathName && treeCache != null)
                 return treeCache;
 
             ActiveDocHost.SolidWorksDocumentHelper.GetOrCacheActiveDocument();
@@ -86,7 +86,7 @@ namespace SolidWorksFeatureTree
         {
 
             string pathName = doc.GetPathName();
-            if ((string)cutListCachePath == pathName && cutListCache != null)
+            if (!string.IsNullOrEmpty(pathName) && (string)cutListCachePath == pathName && cutListCache != null)
                 return cutListCache;
             ActiveDocHost.SolidWorksDocumentHelper.GetOrCacheActiveDocument();
             ActiveDocHost.SolidWorksDocumentHelper.ActivateDocument(doc);
