@@ -154,7 +154,15 @@ namespace SolidWorksFileBrowser
             DirectoryInfo subDir = new DirectoryInfo(strPath);
             TreeNode rootNode = new TreeNode((string)GetFullName(subDir), 0, 0);
             SetNodeName(rootNode, GetFileName(subDir));
-            DirectoryInfo[] subDirs = (DirectoryInfo[])GetSubDirectories(subDir);
+            DirectoryInfo[] subDirs;
+            try
+            {
+                subDirs = (DirectoryInfo[])GetSubDirectories(subDir);
+            }
+            catch (UnauthorizedAccessException)
+            {
+                return;
+            }
             for (int i = 0; i < subDirs.Length; i++)
             {
                 DirectoryInfo subd = subDirs[i];
