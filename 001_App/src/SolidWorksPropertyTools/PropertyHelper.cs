@@ -680,10 +680,10 @@ namespace SolidWorksPropertyTools
 
             try
             {
-                // refCount stays 0 unless the component branch below runs. In that branch it holds
+                // refCount stays -1 unless the component branch below runs. In that branch it holds
                 // the suppression state read from the component, so the state can be put back at
                 // the end.
-                int refCount = 0;
+                int refCount = -1;
                 string activeConfigName = "";
                 object modelConfig;
                 Configuration specificConfigurationConvert;
@@ -750,9 +750,8 @@ namespace SolidWorksPropertyTools
 
                 }
 
-                // This restores the suppression state read in the component branch. refCount is 0
-                // when that branch did not run, so a non-null callingComp then receives
-                // SetSuppression2(0).
+                // This restores the suppression state read in the component branch. refCount is -1
+                // when that branch did not run, so callingComp is then left untouched.
                 if (refCount >= 0 && callingComp != null)
                 {
                     ((IComponent2)callingComp).SetSuppression2(refCount);
