@@ -59,7 +59,7 @@ namespace SolidWorksSelection
                 ActiveDocument = x;
                 DocumentTitle = x.GetTitle();    
                 DocumentPath = x.GetPathName();
-                ConfigurationName = x.ConfigurationManager.ActiveConfiguration.Name;
+                ConfigurationName = x.ConfigurationManager.ActiveConfiguration != null ? x.ConfigurationManager.ActiveConfiguration.Name : "";
 
                 // Splits the saved path and keeps its first part; an unsaved document has an empty
                 // path, so this depends on how ParseDirectorySpec handles empty input.
