@@ -107,7 +107,8 @@ namespace SolidWorksSheetDialog
 		{
 			// The text box is reread first, so the result includes edits the user has not yet
 			// confirmed with OK.
-			LoadOptions();
+			SheetName = GetText(SheetNameBox);
+			sheetNameTokens = TextFileTools.TextHelpers2.ExtractCurlyBraced(SheetName);
 			return (string)SheetName;
 		}
 
