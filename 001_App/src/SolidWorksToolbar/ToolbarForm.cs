@@ -288,8 +288,8 @@ namespace SolidWorksToolbar
             LoadAssemblyComponents(2, true);
         }
         /// <summary>
-        /// c is passed unchanged to CollectComponentPaths as its mode. The cast to AssemblyDoc
-        /// requires the active model to be an assembly document. d puts the assembly's own path at
+        /// c is passed unchanged to CollectComponentPaths as its mode. An active model that is not
+        /// an assembly document leaves the list as it is. d puts the assembly's own path at
         /// index 0, ahead of its components.
         /// </summary>
         internal void LoadAssemblyComponents(int c, bool d)
@@ -299,7 +299,11 @@ namespace SolidWorksToolbar
             {
                 return;
             }
-            AssemblyDoc assembly = (AssemblyDoc)model;
+            AssemblyDoc assembly = model as AssemblyDoc;
+            if (assembly == null)
+            {
+                return;
+            }
             DocumentPaths = SolidWorksDocumentTools2.DocumentHelpers.CollectComponentPaths(assembly, c);
             if (d)
             {
