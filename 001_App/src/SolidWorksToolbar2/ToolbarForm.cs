@@ -285,7 +285,7 @@ namespace SolidWorksToolbar2
             // Opening a Bitmap from a path keeps the file locked until the bitmap is disposed,
             // which happens only after all three scans finish.
             Bitmap bitmap = new Bitmap(imagePath);
-            // Height is read once here and reused by the final test.
+            // Height is read once here.
             int height = GetImageHeight(bitmap);
             int left = 0;
             int top = 0;
@@ -365,7 +365,7 @@ namespace SolidWorksToolbar2
             {
                 return true;
             }
-            return bottom > height - 10;
+            return bottom > 0 && bottom < 10;
         }
 
         /// <summary>
