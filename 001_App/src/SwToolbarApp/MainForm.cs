@@ -549,13 +549,12 @@ namespace SwToolbarApp
                 string key = row.Cells[0].Value.ToString();
                 if(key.Length == 0) { continue; }
                 // The first row with a given key wins, and later duplicate rows are skipped
-                // entirely. The check runs before the key is remapped, so a row with the remapped
-                // name and a row that maps onto it can both reach Add. The second Add would then
-                // throw on a duplicate key.
-                if(this.columnOneTable.ContainsKey(key)) { continue; }
+                // entirely. The check runs after the key is remapped, so a row with the remapped
+                // name and a row that maps onto it count as duplicates.
                 if(key == StringTable.nlCm8hcSTor(384434)) {
                     key = StringTable.nlCm8hcSTor(7438);
                 }
+                if(this.columnOneTable.ContainsKey(key)) { continue; }
                 // Column one always gets a value for every accepted key, falling back to a default
                 // when the cell is null or empty.
                 string value = StringTable.nlCm8hcSTor(7388);
@@ -624,10 +623,9 @@ namespace SwToolbarApp
             if(this.centerHeaderText.Length > 0) {
                 c.CenterHeader = this.ResolveHeaderText(this.centerHeaderText, d);
             }
-            // The font is applied only when at least one header slot is set. It relies on
-            // headerFooterFont being non-null, which the font handler clears on a cancelled
-            // dialog.
-            if(this.leftHeaderText.Length > 0 || this.rightHeaderText.Length > 0 || this.centerHeaderText.Length > 0) {
+            // The font is applied only when at least one header slot is set. It is skipped when
+            // headerFooterFont is null, which the font handler sets on a cancelled dialog.
+            if(this.headerFooterFont != null && (this.leftHeaderText.Length > 0 || this.rightHeaderText.Length > 0 || this.centerHeaderText.Length > 0)) {
                 ((TextFormat)c.HeaderTextFormat).TypeFaceName = this.headerFooterFont.Name;
                 ((TextFormat)c.HeaderTextFormat).CharHeightInPts = Convert.ToInt16(this.headerFooterFont.SizeInPoints);
             }
@@ -643,7 +641,7 @@ namespace SwToolbarApp
             Factories.ObjectFactory.Y2H9wqJkYt();
             // Footers follow the same rule as headers: the format is set only if some footer slot
             // has text, using the same font.
-            if(this.leftFooterText.Length > 0 || this.rightFooterText.Length > 0 || this.centerFooterText.Length > 0) {
+            if(this.headerFooterFont != null && (this.leftFooterText.Length > 0 || this.rightFooterText.Length > 0 || this.centerFooterText.Length > 0)) {
                 ((TextFormat)c.FooterTextFormat).TypeFaceName = this.headerFooterFont.Name;
                 ((TextFormat)c.FooterTextFormat).CharHeightInPts = Convert.ToInt16(this.headerFooterFont.SizeInPoints);
             }
@@ -668,8 +666,8 @@ namespace SwToolbarApp
                 return;
             }
             // Cancelling the dialog clears both the stored font and the label text. The header and
-            // footer code dereferences headerFooterFont, so a cancel followed by a print with
-            // header or footer text would fail there.
+            // footer code skips the font when headerFooterFont is null, so a cancel followed by
+            // a print with header or footer text keeps the document's own font.
             this.headerFooterFont = null;
             this.fontLinkLabel.Text = "";
         }
