@@ -419,7 +419,7 @@ namespace TableEditor
         /// <summary>
         /// The clicked item's text names the column to add. Two special texts instead create a
         /// Boolean-style column named by the item's Tag, filled on every row with the value parsed
-        /// from the text. Nothing is added when a column with the item text already exists.
+        /// from the text. Nothing is added when a column with the resulting name already exists.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         void AddColumn_Click(object c, EventArgs d)
@@ -427,7 +427,7 @@ namespace TableEditor
             ToolStripMenuItem item = c as ToolStripMenuItem;
             string name = (string)GetItemText(item);
             DataTable table = (DataTable)GetGridDataSource(dataGridView);
-            if (!ColumnExists(GetTableColumns(table), name))
+            if (!ColumnExists(GetTableColumns(table), GetItemTag(item) != null ? GetItemTag(item).ToString() : name))
             {
                 if (IsSameText(name, LoadResource(101450)) || IsSameText(name, LoadResource(137348)))
                 {
