@@ -29,7 +29,7 @@ namespace TemplateEngine
             {
                 Parts = TextHelpers2.ExtractAngleBracketed(text);
                 // Head is everything before the first '<', so it cannot contain any argument text.
-                head = (string)RemoveFromIndex(text, IndexOfChar(text, '<'));
+                head = IndexOfChar(text, '<') < 0 ? text : (string)RemoveFromIndex(text, IndexOfChar(text, '<'));
             }
             else if (EndsWithText(text, GetLocalizedString(9668)) && !StartsWithText(text, GetLocalizedString(9662)))
             {
@@ -300,7 +300,7 @@ namespace TemplateEngine
             }
             else
             {
-                text = text.Substring(start);
+                text = text.Substring(System.Math.Min(System.Math.Max(start, 0), text.Length));
             };
             if (args.Count >= 2)
             {
@@ -326,9 +326,9 @@ namespace TemplateEngine
         private string KeepBefore(string text, System.Collections.Generic.List<string> args)
         {
             int position = FindPosition(text, args[0]);
-            if (position != -1)
+            if (position != -1 && position < text.Length)
             {
-                text = text.Remove(position);
+                text = text.Remove(System.Math.Max(position, 0));
             };
             return text;
         }
