@@ -491,6 +491,7 @@ namespace TextFileTools
 
                     try
                     {
+                        if (IndexOfChar(result, '.') >= 0)
                         result = (string)RemoveFromIndex(
                             result, IndexOfChar(result, '.') + 3);
                     }
@@ -506,6 +507,7 @@ namespace TextFileTools
 
                     try
                     {
+                        if (IndexOfChar(result, '.') >= 0)
                         result = (string)RemoveFromIndex(
                             result, IndexOfChar(result, '.') + 2);
                     }
@@ -1413,8 +1415,8 @@ namespace TextFileTools
         /// </summary>
         internal static string NextAlphaNumeric(object text)
         {
-            // The cast to byte keeps only the low 8 bits of the character. Empty text throws here.
-            byte last = (byte)GetCharAt(text, GetLength(text) - 1);
+            // Empty text throws here.
+            char last = GetCharAt(text, GetLength(text) - 1);
             string suffix = "";
             string head = (string)SubstringLength(text, 0, GetLength(text) - 1);
 
@@ -1444,7 +1446,7 @@ namespace TextFileTools
             {
                 if (last == '9')
                 {
-                    last = (byte)'A';
+                    last = 'A';
                 }
                 else
                 {
@@ -1452,7 +1454,7 @@ namespace TextFileTools
                 }
             }
 
-            char next = ToChar(last);
+            char next = last;
             return (string)ConcatThree(head, next.ToString(), suffix);
         }
 
