@@ -161,7 +161,7 @@ namespace TextFilters
 				{
 					if (category == GetCharCategory(c[i]))
 					{
-						return i + offset;
+						return Minimum(System.Math.Max(0, i + offset), c.Length - 1);
 					}
 				}
 				return -1;
@@ -173,7 +173,7 @@ namespace TextFilters
 				{
 					if (category == GetCharCategory(c[i]))
 					{
-						return i + offset;
+						return Minimum(System.Math.Max(0, i + offset), c.Length - 1);
 					}
 				}
 				return -1;
