@@ -133,10 +133,17 @@ namespace ToolbarApp
             // root-relative one. For example, root "C:\P" (length 4) and folder "C:\P\A\B" give
             // "\A\B".
             this.rootPathLength = this.rootPath.Length;
-            DirectoryInfo directoryInfo = new DirectoryInfo(this.txtDefFolderPath.Text);
-            // An empty or missing path makes GetDirectories throw here. That exception is not
-            // caught, and the handler then stays detached.
-            this.AddFolderRows(directoryInfo);
+            // An empty path makes DirectoryInfo throw here, a missing one GetDirectories. That
+            // exception is shown to the user, and the handler is still reattached below.
+            try
+            {
+                DirectoryInfo directoryInfo = new DirectoryInfo(this.txtDefFolderPath.Text);
+                this.AddFolderRows(directoryInfo);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             this.dgvFiles.CellValueChanged += new DataGridViewCellEventHandler(this.dgvFiles_CellValueChanged);
         }
 
@@ -298,6 +305,16 @@ namespace ToolbarApp
                         // Directory.Move throws if the target's parent does not exist. The catch
                         // below turns that into a status message.
                         Directory.Move(sourcePath, targetFolder);
+                        string oldPrefix = sourcePath + Path.DirectorySeparatorChar;
+                        foreach (DataGridViewRow childRow in this.dgvFiles.Rows)
+                        {
+                            object childValue = childRow.Cells["colPath"].Value;
+                            string childPath = (childValue != null) ? childValue.ToString() : "";
+                            if (childPath.StartsWith(oldPrefix, StringComparison.OrdinalIgnoreCase))
+                            {
+                                childRow.Cells["colPath"].Value = targetFolder + childPath.Substring(sourcePath.Length);
+                            }
+                        }
                         dataGridViewRow.Cells["colPath"].Value = targetFolder;
                         status = LookupText(18926);
                     }
