@@ -794,16 +794,15 @@ namespace ToolbarApp
 			FlagStore.IsSelected = false;
 			if (FlagStore.IsLocked || FlagStore.EnableSort || FlagStore.ShowPreview)
 			{
-				// ExpandOnLoad is only assigned when one of IsLocked, EnableSort or ShowPreview is
-				// set. Otherwise it keeps whatever value it had before, and bitL4MtlE01 below
-				// reads that value.
-				FlagStore.ExpandOnLoad = this.IsOptionSelected((Control)featureCheckBox17);
+				// IsSelected is set when one of IsLocked, EnableSort or ShowPreview is set.
+				FlagStore.IsSelected = true;
 			}
+			FlagStore.ExpandOnLoad = this.IsOptionSelected((Control)featureCheckBox17);
 			FlagStore.HasChanges = this.IsOptionSelected((Control)featureCheckBox18);
 			FlagStore.UseFallback = this.IsOptionSelected((Control)featureCheckBox19);
 			FlagStore.bitL4MtlE01 = false;
 			// bitL4MtlE01 is true when any of ExpandOnLoad, HasChanges or UseFallback is set, so
-			// it must come after the conditional ExpandOnLoad step.
+			// it must come after the ExpandOnLoad step.
 			if (FlagStore.ExpandOnLoad || FlagStore.HasChanges || FlagStore.UseFallback)
 			{
 				FlagStore.bitL4MtlE01 = true;
@@ -843,7 +842,7 @@ namespace ToolbarApp
 			CutListOptions.JpXLsRHbpXJ = this.IsOptionSelected((Control)featureCheckBox30);
 			CutListOptions.HRALsEebIIL = IsChecked(optionControl29);
 			// The sub-options are read only when HRALsEebIIL is ticked and the version is above
-			// 2011. In every other case the eight flags below are forced false.
+			// 2011. In every other case the nine flags below are forced false.
 			if (CutListOptions.HRALsEebIIL && PptAddinSettings.settingsVersion > 2011)
 			{
 				CutListOptions.qPALsB608Dp = this.IsOptionSelected((Control)featureCheckBox31);
@@ -857,8 +856,9 @@ namespace ToolbarApp
 				CutListOptions.A8GLscQYmjd = IsChecked(optionControl31);
 				return;
 			}
-			// A8GLscQYmjd is not reset on this path, so it keeps its previous value when
+			// A8GLscQYmjd is reset on this path too, so it does not keep its previous value when
 			// HRALsEebIIL is off or the version is 2011 or lower.
+			CutListOptions.A8GLscQYmjd = false;
 			CutListOptions.qPALsB608Dp = false;
 			CutListOptions.fabLsbKGDLH = false;
 			CutListOptions.D7ELsPpyfN4 = false;
@@ -872,7 +872,7 @@ namespace ToolbarApp
 		private void SaveExtraFeatureFlags()
 		{
 			FeatureFlags.isCancelled = this.IsOptionSelected((Control)featureCheckBox45);
-			FeatureFlags.zMINO0Q0Ac = this.IsOptionSelected((Control)featureCheckBox49);
+			FeatureFlags.zMINO0Q0Ac = this.IsOptionSelected((Control)featureCheckBox46);
 			FeatureFlags.isHighlighted = this.IsOptionSelected((Control)featureCheckBox47);
 			FeatureFlags.isFiltered = this.IsOptionSelected((Control)featureCheckBox48);
 			FeatureFlags.isPublished = this.IsOptionSelected((Control)featureCheckBox49);
