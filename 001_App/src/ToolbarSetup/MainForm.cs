@@ -348,9 +348,9 @@ namespace ToolbarSetup
             // The bitmap is disposed before the final test. Only the plain integers computed above
             // are used after this point.
             DisposeImage(bitmap);
-            // Example for a 600-pixel-high image: left 20, top 12 and bottom 20 give 20 <= 590, so
+            // Example for a 600-pixel-high image: left 20, top 12 and bottom 20 give 20 >= 10, so
             // the method returns false.
-            if (left >= 15 && top >= 10 && bottom <= height - 10)
+            if (left >= 15 && top >= 10 && bottom >= 10)
             {
                 return false;
             }
