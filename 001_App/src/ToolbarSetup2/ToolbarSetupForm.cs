@@ -193,8 +193,8 @@ namespace ToolbarSetup2
         {
             // This is set before the try block, so it is true even when the save below fails.
             SettingsPersistence.SettingsManager.hasPendingChanges = true;
-            // A failure anywhere in this block is logged and then skipped. The flags below are
-            // still written and the form still closes. Steps that ran before the failure are not
+            // A failure anywhere in this block is logged and shown, and the form stays open
+            // without writing the flags below. Steps that ran before the failure are not
             // undone: the template flag may be set in memory and the record may already be
             // written, while Save may not have run.
             try
@@ -217,6 +217,8 @@ namespace ToolbarSetup2
             catch (Exception ex)
             {
                 LogError(GetExceptionMessage(ex));
+                ShowMessageBox(GetExceptionMessage(ex));
+                return;
             }
 
             SetZeroFlag(IsCheckedBox(flagZeroCheckBox));
@@ -247,7 +249,7 @@ namespace ToolbarSetup2
             SetFirstFlag(IsCheckedBox(flagEightCheckBox));
             // The returned flag is not used.
             QueryRunFlag();
-            // Close runs after all values are written, whether or not the try block succeeded.
+            // Close runs only after the try block succeeded and all values are written.
             CloseForm(this);
         }
 
