@@ -156,6 +156,7 @@ namespace TreeViewEditor2
         private string snippet80 = StringTable.GetString(369020);
         private bool optionFlag;
         private bool togglePanelOnLoad;
+        private bool treeLoadFailed;
         private object comObject1;
         private SolidWorks.Interop.sldworks.IAnnotation annotation;
         private object comObject2;
@@ -197,8 +198,11 @@ namespace TreeViewEditor2
                     TreeInfo.TreeViewSeri serializer = new TreeInfo.TreeViewSeri();
                     serializer.LoadTVData(treeView, GetTreeDataPath());
                 }
-                catch
+                catch (Exception ex)
                 {
+                    treeLoadFailed = true;
+                    DiagnosticLogger.aXgjyfquN1(ex.Message);
+                    MessageBox.Show(ex.Message);
                 }
             }
             if (treeView.Nodes.Count == 0)
@@ -212,15 +216,17 @@ namespace TreeViewEditor2
 
         private void TreeEditorForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (treeView.Nodes.Count > 0)
+            if (treeView.Nodes.Count > 0 && !treeLoadFailed)
             {
                 try
                 {
                     TreeInfo.TreeViewSeri serializer = new TreeInfo.TreeViewSeri();
                     serializer.SaveTVData(treeView, GetTreeDataPath());
                 }
-                catch
+                catch (Exception ex)
                 {
+                    DiagnosticLogger.aXgjyfquN1(ex.Message);
+                    MessageBox.Show(ex.Message);
                 }
             }
             SettingsManager.MatchesControlText(SettingsControls, StringTable.GetString(369112));
@@ -666,6 +672,10 @@ namespace TreeViewEditor2
             if (target == null)
             {
                 target = node.NextVisibleNode;
+                if (target != null && target.Parent == node)
+                {
+                    target = node.NextNode;
+                }
             }
             if (target == null)
             {
