@@ -125,7 +125,7 @@ namespace UnitConversion
             }
             catch
             {
-                xRet = (string)pValue;
+                xRet = pValue == null ? null : pValue.ToString();
             }
             return xRet;
         }
