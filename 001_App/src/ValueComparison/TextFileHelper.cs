@@ -383,7 +383,7 @@ namespace ValueComparison
                 {
                     mode = FileMode.Create;
                 }
-                FileStream stream = (FileStream)OpenFile(path, mode, FileAccess.ReadWrite, FileShare.ReadWrite);
+                FileStream stream = (FileStream)OpenFile(path, mode, FileAccess.Write, FileShare.ReadWrite);
                 TextWriter writer = new StreamWriter((Stream)stream, encoding);
                 WriteLineText(writer, content);
                 CloseWriter(writer);
@@ -1341,7 +1341,7 @@ namespace ValueComparison
             {
                 mode = FileMode.Create;
             }
-            FileStream stream = (FileStream)OpenFile(path, mode, FileAccess.ReadWrite, FileShare.ReadWrite);
+            FileStream stream = (FileStream)OpenFile(path, mode, FileAccess.Write, FileShare.ReadWrite);
             // A StreamWriter created without an encoding writes UTF-8 without a byte-order mark.
             TextWriter writer = new StreamWriter((Stream)stream);
             // A bad cast or a write error is swallowed and true is still returned. Failures while
