@@ -201,7 +201,7 @@ namespace WebServiceInvoker
 
 				while ((index < args.Length))
 				{
-					resultValues[index] = InvokeMethod(method, instance, args);
+					resultValues[index] = InvokeMethod(method, instance, new object[] { args[index] });
 					index++;
 				}
 				return resultValues;
