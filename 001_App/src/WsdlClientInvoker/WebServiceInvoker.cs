@@ -105,7 +105,7 @@ namespace WsdlClientInvoker {
    object[] resultValues = new object[args.Length];
    for(int index = 0; index < args.Length; index++)
    {
-    resultValues[index] = InvokeMethod(method, instance, args);
+    resultValues[index] = InvokeMethod(method, instance, new object[]{ args[index] });
    }
    return resultValues;
   }
