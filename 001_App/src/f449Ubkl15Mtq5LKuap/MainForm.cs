@@ -277,10 +277,14 @@ namespace f449Ubkl15Mtq5LKuap
 
                         // Every file in the folder gets the same base name: the folder name minus
                         // its first four characters. For a folder "abcdReport", a file with
-                        // extension ".x" becomes "Report.x" in the parent. When two files end up
-                        // with the same extension, File.Move throws for the second one.
+                        // extension ".x" becomes "Report.x" in the parent. When that name is
+                        // already taken in the parent, the file stays in the subfolder.
                         string newName = (string)ConcatStrings(SubstringFrom(GetName(subFolder), 4), extension);
-                        MoveFile(GetFullName(file), ConcatThree(GetFullName(folder), GetResourceString(6630), newName));
+                        string targetPath = (string)ConcatThree(GetFullName(folder), GetResourceString(6630), newName);
+                        if (!FileExists(targetPath))
+                        {
+                            MoveFile(GetFullName(file), targetPath);
+                        }
                     }
 
                     // Directory.Delete here is not recursive, so it throws while the folder still
