@@ -84,13 +84,18 @@ namespace rYjKdS6cqedmI4sU7ir
             }
 
             // A printable run with no layout cannot set up a sheet later, so the output resolver's
-            // message is appended to the row instead.
+            // message is appended to the row instead, and a file that would add a sheet to the
+            // shared drawing stops here.
             if (IsPrintable && layout == null)
             {
                 string outputMessage = ResolveOutputPath();
                 if (TextLength(outputMessage) > 0)
                 {
                     SetRowItem(row, 0, ConcatText3(GetRowItem(row, 0).ToString(), DecodeText(53188), outputMessage));
+                }
+                if (reusedModel != null || reusedDrawing != null)
+                {
+                    return 0;
                 }
             }
 
