@@ -144,9 +144,8 @@ namespace rYjKdS6cqedmI4sU7ir
                 }
 
                 rightPoint = currentBounds.GetRightPoint(false, true, currentBounds.HorizontalMargin);
-                // This first right-edge attempt uses a fixed y and z instead of rightPoint[1], so
-                // it does not follow the view's position.
-                rightSelected = SelectById(GetExtension(copyDocument), "", GetString(40446), rightPoint[0] + 0.001, 0.210664583190402, -2000d, true, 0, null, 0);
+                // This first right-edge attempt is nudged 0.001 along x.
+                rightSelected = SelectById(GetExtension(copyDocument), "", GetString(40446), rightPoint[0] + 0.001, rightPoint[1], 0d, true, 0, null, 0);
                 if (!rightSelected)
                 {
                     rightPoint = currentBounds.GetRightPoint(false, true, currentBounds.FallbackMargin);
