@@ -176,8 +176,12 @@ namespace rYjKdS6cqedmI4sU7ir
                 return;
             }
             string path = GetItemAt(GetItems(activeListControl), GetSelectedIndex(activeListControl)).ToString();
-            // Selecting an entry opens it straight away, so a prefixed entry is passed with its
-            // prefix.
+            // Selecting an entry opens it straight away; a known four-character prefix is removed
+            // first so only the path is passed.
+            if (HasPrefix(path, ReadString(52100)) || HasPrefix(path, ReadString(16598)))
+            {
+                path = path.Substring(4);
+            }
             OpenDocument(path);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
