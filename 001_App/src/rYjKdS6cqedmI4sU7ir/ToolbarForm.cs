@@ -60,8 +60,8 @@ namespace rYjKdS6cqedmI4sU7ir
                 return;
             }
 
-            // Any tag other than the first two writes into nameBox, including the config-path tag.
-            // configPathBox is never set here.
+            // The config-path tag writes into configPathBox, and any other tag beyond the first two
+            // writes into nameBox.
             if (StringsEqual(tag, LookupString(1120)))
             {
                 SetControlText(drawingSource, selectedFile);
@@ -69,6 +69,10 @@ namespace rYjKdS6cqedmI4sU7ir
             else if (StringsEqual(tag, LookupString(10582)))
             {
                 SetControlText(nameSource, selectedFile);
+            }
+            else if (StringsEqual(tag, LookupString(9220)))
+            {
+                SetControlText(configPathBox, selectedFile);
             }
             else
             {
