@@ -328,8 +328,14 @@ namespace swtoolbar
                     MessageBox.Show(nothingSelected);
                     return;
                 }
-                // This cast assumes the active document is an assembly. Only checkButton_Click
-                // tests the document type.
+                // Only an assembly can hold cylinder components, so other document types are
+                // rejected before the cast.
+                if (swModel.GetType() != (int)swDocumentTypes_e.swDocASSEMBLY)
+                {
+                    MessageBox.Show(assmSelection);
+                    swModel = null;
+                    return;
+                }
                 swAssm = (AssemblyDoc)swModel;
             }
 
@@ -375,6 +381,8 @@ namespace swtoolbar
             if (swModel.GetType() != (int)swDocumentTypes_e.swDocASSEMBLY) // check if assembly
             {
                 MessageBox.Show(assmSelection);
+                swModel = null;
+                swAssm = null;
                 return;
             }
 
