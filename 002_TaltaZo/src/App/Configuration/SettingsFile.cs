@@ -167,7 +167,7 @@ namespace App.Configuration
                 // A new file may sit in a directory that doesn't exist yet. File.Open with
                 // FileMode.Create would fail without it.
                 directory = (string)GetDirectoryPath(path);
-                if (!DirectoryExists(directory))
+                if (!string.IsNullOrEmpty(directory) && !DirectoryExists(directory))
                 {
                     CreateDirectory(directory);
                 }
