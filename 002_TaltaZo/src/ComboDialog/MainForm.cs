@@ -101,10 +101,11 @@ namespace ComboDialog {
 			value=-2;
 			text=(String)TrimText(GetControlText(comboBox));
 			// Any text containing a digit is parsed directly as the number, so typing "150" stores
-			// 150 without looking it up. Text that mixes digits and letters makes Convert.ToInt32
-			// throw here, outside the try block.
+			// 150 without looking it up. Text that mixes digits and letters leaves the value at -2.
 			if(IsValid(text)) {
-				value=ParseInt(text);
+				try {
+					value=ParseInt(text);
+				} catch(FormatException) { }
 			} else {
 				try {
 					if(HasKey(entries, text))
