@@ -828,7 +828,7 @@ namespace FileHelpers
                 {
                     if (!fileName.StartsWith(ResourceHost.StringTable.ERdu4BqACX(7022)))
                     {
-                        string extension = fileName.Substring(fileName.LastIndexOf('.')).ToLower();
+                        string extension = (fileName.LastIndexOf('.') == -1) ? "" : fileName.Substring(fileName.LastIndexOf('.')).ToLower();
                         if (allAllowed || list.Contains(extension))
                         {
                             if (!files.Contains(fileName))
