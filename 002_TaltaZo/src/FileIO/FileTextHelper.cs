@@ -1395,7 +1395,7 @@ internal static string IncrementAlphanumeric(object source)
 			// '8' step up, and '9' becomes 'A', so "B9" gives "BA". 'Z' and 'z' stay as they are
 			// and gain the suffix text at id 5272 or 5278. Any other character is kept. Empty
 			// input throws at this line.
-			byte code = (byte)GetCharAt(source,GetLength(source)-1);
+			int code = GetCharAt(source,GetLength(source)-1);
 			string suffix = "";
 			string head = (string)SubstringRange(source,0,GetLength(source)-1);
 			if(code >= 65 && code <= 90){
@@ -1417,7 +1417,7 @@ internal static string IncrementAlphanumeric(object source)
 					code++;
 				}
 			}
-			char last = ByteToChar(code);
+			char last = (char)code;
 			return (string)ConcatThree(head,last.ToString(),suffix);
 		}
 
