@@ -412,20 +412,20 @@ namespace SolidWorksDrawingTools {
             CustomPropertyManager customPropertyManager = modelDoc2.Extension.get_CustomPropertyManager("");
             string flatPatternName;
             // An empty flat pattern name, or a name with no matching feature, falls back to the
-            // second sheet view. In that case the sheet must have at least two views or indexing
-            // throws. A name that resolves to a feature returns null.
+            // second sheet view. A sheet with fewer than two views returns null in that case. A
+            // name that resolves to a feature returns null.
             customPropertyManager.Get4("SM-FlatPattern-Name", false, out flatPatternName, out string resolvedValue);
             View result;
             if (string.IsNullOrEmpty(flatPatternName))
             {
-                result = (View)sheet.GetViews()[1];
+                result = sheet.GetViews().Length > 1 ? (View)sheet.GetViews()[1] : null;
             }
             else
             {
                 Feature feature = modelDoc2.FeatureByName(flatPatternName);
                 if (feature == null)
                 {
-                    result = (View)sheet.GetViews()[1];
+                    result = sheet.GetViews().Length > 1 ? (View)sheet.GetViews()[1] : null;
                 }
                 else
                 {
@@ -591,7 +591,9 @@ namespace SolidWorksDrawingTools {
             {
                 if (intVar.intFilePathNo == 1)
                 {
-                    if (Directory.Exists(qORHIyRTeibVLzsxenJ.czFNDgRT1iQ + "\\" + folderName))
+                    string targetFolder = Path.GetFullPath(qORHIyRTeibVLzsxenJ.czFNDgRT1iQ + "\\" + folderName).TrimEnd('\\');
+                    if (targetFolder.StartsWith(Path.GetFullPath(qORHIyRTeibVLzsxenJ.czFNDgRT1iQ).TrimEnd('\\') + "\\", StringComparison.OrdinalIgnoreCase)
+                        && Directory.Exists(qORHIyRTeibVLzsxenJ.czFNDgRT1iQ + "\\" + folderName))
                     {
                         // In batch mode the first output path (intFilePathNo 1) deletes any
                         // existing folder of this name with all its contents before recreating it.
