@@ -506,7 +506,7 @@ namespace TaltaZo
 
                     {
 
-                        iSwApp.OpenDoc6(sourceDrawing, (int)swDocumentTypes_e.swDocDRAWING, (int)swOpenDocOptions_e.swOpenDocOptions_Silent, "", ref lastErrors, ref lastWarnings);
+                        oldModel = (ModelDoc2)iSwApp.OpenDoc6(sourceDrawing, (int)swDocumentTypes_e.swDocDRAWING, (int)swOpenDocOptions_e.swOpenDocOptions_Silent, "", ref lastErrors, ref lastWarnings);
 
                     }
 
