@@ -237,7 +237,7 @@ namespace TaltaZo
                     }
                     if (drawingDoc == null)
                     {
-                        iSwApp.OpenDoc6(origFilePath, (int)swDocumentTypes_e.swDocDRAWING, (int)swOpenDocOptions_e.swOpenDocOptions_Silent, "", ref errors, ref warnings);
+                        drawingDoc = (ModelDoc2)iSwApp.OpenDoc6(origFilePath, (int)swDocumentTypes_e.swDocDRAWING, (int)swOpenDocOptions_e.swOpenDocOptions_Silent, "", ref errors, ref warnings);
                     }
                     if (drawingDoc != null)
                     {
