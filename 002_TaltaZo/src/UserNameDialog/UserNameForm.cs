@@ -97,7 +97,7 @@ namespace UserNameDialog
                 // still opens.
                 try
                 {
-                    string savedName = text.Substring(text.IndexOf('=') + 1);
+                    string savedName = text.Substring(text.IndexOf('\\') + 1);
                     this.userNameTextBox.Text = savedName;
                     if (showSavedName)
                     {
