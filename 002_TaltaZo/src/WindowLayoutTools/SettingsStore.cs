@@ -222,7 +222,11 @@ namespace WindowLayoutTools
 			if (save)
 			{
 				XmlElement xmlElement = (XmlElement)GetRootElement(SettingsStore.settingsDocument);
-				XmlNode xmlNode = (XmlNode)SelectNode(xmlElement, (string)GetLocalizedText(1186));
+				XmlNode xmlNode = xmlElement != null ? (XmlNode)SelectNode(xmlElement, (string)GetLocalizedText(1186)) : null;
+				if (xmlNode == null)
+				{
+					return false;
+				}
 				// The key is used as an XPath to a direct child element, so it must also be a
 				// valid element name.
 				XmlNode xmlNode2 = (XmlNode)SelectNode(xmlNode, key);
