@@ -229,14 +229,14 @@ namespace WindowTools
 				// Sends one block of text. The first line runs from the collection start time to
 				// now, then comes the optional header, then each collected line in the order it
 				// was added.
-				if (GetLineCount(lines) > 0)
+				if (lines == null || GetLineCount(lines) > 0)
 				{
 					string text = (string)ConcatFour(startTime, GetResourceString(6742), GetNow().ToLongTimeString(), GetNewLine());
 					if (GetTextLength(o) > 0)
 					{
 						text = (string)ConcatThree(text, o, GetNewLine());
 					}
-					for (int i = 0; i < GetLineCount(lines); i++)
+					for (int i = 0; lines != null && i < GetLineCount(lines); i++)
 					{
 						text = (string)ConcatThree(text, lines[i], GetNewLine());
 					}
