@@ -51,9 +51,15 @@ namespace ProcessMessaging {
                 return;
             }
             // MainWindowHandle is cached after the first read, so Refresh is needed each pass to
-            // see the window once it has been created.
+            // see the window once it has been created. A program that exits, or shows no window
+            // within about ten seconds, gets no message.
+            int waited = 0;
             while (t.MainWindowHandle == IntPtr.Zero)
             {
+                if (t.WaitForExit(100) || ++waited > 100)
+                {
+                    return;
+                }
                 t.Refresh();
             }
             // A null title matches any window of the class, so this takes the first such child of
