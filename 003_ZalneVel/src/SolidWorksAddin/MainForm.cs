@@ -91,11 +91,6 @@ namespace SolidWorksAddin
                 timer1.Stop();
                 this.Close();
             }
-            else
-            {
-                timer1.Stop();
-                this.Close();
-            }
 
             if (count > 20)
             {
