@@ -192,10 +192,14 @@ internal class SettingsStore
             return true;
         }
 
-        // Relies on the load having succeeded. If the file failed to parse, the document has no
-        // root and this throws.
+        // Relies on the load having succeeded. If the file failed to parse or lacks the section,
+        // only the cache is updated and false is returned.
         XmlElement root = (XmlElement)((XmlDocument)settingsDocument).DocumentElement;
-        XmlNode section = ((XmlElement)root).SelectSingleNode((string)GetResourceString(270));
+        XmlNode section = root == null ? null : ((XmlElement)root).SelectSingleNode((string)GetResourceString(270));
+        if (section == null)
+        {
+            return false;
+        }
         // The key is used as an XPath expression, so it must be a plain element name.
         XmlNode existingNode = section.SelectSingleNode((string)key);
         if (existingNode != null)
