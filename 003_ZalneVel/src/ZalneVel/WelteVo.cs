@@ -254,7 +254,7 @@ namespace ZalneVel
         {
             get
             {
-                return "0".Equals(ReadOneCfg(cfgNames.autoSaveAsDrawing).ToLower());
+                return "0".Equals(ReadOneCfg(cfgNames.autoSaveAsDrawing).ToLower()) || "true".Equals(ReadOneCfg(cfgNames.autoSaveAsDrawing).ToLower());
             }
             set
             {
