@@ -173,11 +173,19 @@ namespace UpdaterApp
                 {
                     fileStream = new System.IO.FileStream(partialPath, System.IO.FileMode.Create);
                 }
-                downloaded = ToInt32FromLong(GetStreamLength(fileStream));
-                request = (System.Net.HttpWebRequest)CreateWebRequest(url);
-                SetRequestTimeout(request, 10000);
-                AddRequestRange(request, downloaded);
-                total = GetContentLength(GetResponse2(request));
+                try
+                {
+                    downloaded = ToInt32FromLong(GetStreamLength(fileStream));
+                    request = (System.Net.HttpWebRequest)CreateWebRequest(url);
+                    SetRequestTimeout(request, 10000);
+                    AddRequestRange(request, downloaded);
+                    total = GetContentLength(GetResponse2(request));
+                }
+                catch
+                {
+                    DisposeStream(fileStream);
+                    throw;
+                }
                 total += downloaded;
                 if (!Exists(partialFile) || !Exists(sizeFile))
                 {
