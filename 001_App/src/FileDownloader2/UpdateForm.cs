@@ -163,11 +163,19 @@ namespace FileDownloader2
 				{
 					fileStream = new FileStream(text3, FileMode.Create);
 				}
-				num = UpdateForm.LongToInt(UpdateForm.GetStreamLength(fileStream));
-				httpWebRequest = (HttpWebRequest)UpdateForm.CreateWebRequest(text);
-				UpdateForm.SetRequestTimeout(httpWebRequest, 10000);
-				UpdateForm.AddRequestRange(httpWebRequest, num);
-				num4 = UpdateForm.GetContentLength(UpdateForm.GetResponse2(httpWebRequest));
+				try
+				{
+					num = UpdateForm.LongToInt(UpdateForm.GetStreamLength(fileStream));
+					httpWebRequest = (HttpWebRequest)UpdateForm.CreateWebRequest(text);
+					UpdateForm.SetRequestTimeout(httpWebRequest, 10000);
+					UpdateForm.AddRequestRange(httpWebRequest, num);
+					num4 = UpdateForm.GetContentLength(UpdateForm.GetResponse2(httpWebRequest));
+				}
+				catch
+				{
+					UpdateForm.DisposeStream(fileStream);
+					throw;
+				}
 				num4 += num;
 				if (!UpdateForm.IsExisting(fileInfo) || !UpdateForm.IsExisting(fileInfo2))
 				{
