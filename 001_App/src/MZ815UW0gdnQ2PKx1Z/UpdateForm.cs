@@ -183,13 +183,21 @@ namespace MZ815UW0gdnQ2PKx1Z
                 {
                     output = new FileStream(partPath, FileMode.Create);
                 }
-                received = ToInt32Checked(GetStreamLength(output));
+                try
+                {
+                    received = ToInt32Checked(GetStreamLength(output));
 
-                request = (HttpWebRequest)CreateWebRequest(url);
-                SetRequestTimeout(request, 10000);
-                SetRequestRange(request, received);
+                    request = (HttpWebRequest)CreateWebRequest(url);
+                    SetRequestTimeout(request, 10000);
+                    SetRequestRange(request, received);
 
-                totalLength = GetContentLength(GetWebResponse(request));
+                    totalLength = GetContentLength(GetWebResponse(request));
+                }
+                catch
+                {
+                    DisposeStream(output);
+                    throw;
+                }
                 totalLength += received;
 
                 store = new Formatting2.NumberFormatter();
