@@ -104,13 +104,12 @@ namespace Conversion
 			try
 			{
 				// Text that cannot be parsed as a number is returned unchanged, so the caller gets
-				// back what it passed in; a non-string argument would fail again in the cast
-				// below.
+				// back what it passed in; a non-string argument comes back as its text.
 				result = UnitConverter.ScaleValue(UnitConverter.ToDoubleValue(c), d, e).ToString();
 			}
 			catch
 			{
-				result = (string)c;
+				result = c == null ? null : c.ToString();
 			}
 			return result;
 		}
