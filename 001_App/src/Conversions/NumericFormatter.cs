@@ -50,7 +50,7 @@ namespace Conversions
 
          [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
          internal static string ScaleStringValue(object c, int d, double e)
-         { string f; try { f = ApplyScale(ToDouble(c), d, e).ToString(); } catch { f = (string)c; } return f; }
+         { string f; try { f = ApplyScale(ToDouble(c), d, e).ToString(); } catch { f = c == null ? null : c.ToString(); } return f; }
 
          // output with units
      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
