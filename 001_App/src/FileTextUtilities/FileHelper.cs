@@ -295,7 +295,7 @@ namespace FileTextUtilities
 			{
 				fileMode = FileMode.Create;
 			}
-			FileStream fileStream = (FileStream)File.Open(c, fileMode, FileAccess.ReadWrite, FileShare.ReadWrite);
+			FileStream fileStream = (FileStream)File.Open(c, fileMode, FileAccess.Write, FileShare.ReadWrite);
 			TextWriter textWriter = new StreamWriter(fileStream, o);
 			WriteLine2(textWriter, d);
 			CloseWriter(textWriter);
@@ -890,7 +890,7 @@ namespace FileTextUtilities
 			{
 				fileMode = FileMode.Create;
 			}
-			FileStream fileStream = (FileStream)OpenFile(c, fileMode, FileAccess.ReadWrite, FileShare.ReadWrite);
+			FileStream fileStream = (FileStream)OpenFile(c, fileMode, FileAccess.Write, FileShare.ReadWrite);
 			TextWriter textWriter = new StreamWriter(fileStream);
 			try
 			{
