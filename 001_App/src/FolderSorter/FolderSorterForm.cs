@@ -167,10 +167,11 @@ namespace FolderSorter
 
                         // Drops the first four characters of the folder name. A matching folder
                         // name shorter than four characters throws ArgumentOutOfRangeException.
-                        // Several files with the same extension map to the same target name, and
-                        // File.Move throws on the second one.
+                        // Several files with the same extension map to the same target name; a
+                        // file whose target name is already taken stays in the folder.
                         string newName = subDirectory.Name.Substring(4) + extension;
-                        File.Move(file.FullName, directory.FullName + GetResourceString(2422) + newName);
+                        if (!File.Exists(directory.FullName + GetResourceString(2422) + newName))
+                            File.Move(file.FullName, directory.FullName + GetResourceString(2422) + newName);
                     }
 
                     try
