@@ -136,6 +136,10 @@ namespace mbQvOC43fdl6o9m5FDh
 			int int_errors = 0, int_warnings = 0;
 			ModelDoc2 v_doc = Hosting.HostExtensions.GetApplication().OpenDoc6(str_active_part_path, (int)swDocumentTypes_e.swDocPART, (int)swOpenDocOptions_e.swOpenDocOptions_Silent,
 				"", ref int_errors, ref int_warnings);
+			if (v_doc == null)
+			{
+				return;
+			}
 			v_doc.ClearSelection2(true);
 			int count_files_in_the_list = 0;
 			foreach (string str_filename in arr_filenames)
