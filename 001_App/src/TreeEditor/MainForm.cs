@@ -12,6 +12,7 @@ namespace TreeEditor
 	internal partial class MainForm : System.Windows.Forms.Form
 	{
 		private bool isReadOnly;
+		private bool treeLoadFailed;
 		private object lastSavedPath;
 		private object openFilter;
 		private object exportFolder;
@@ -106,8 +107,8 @@ namespace TreeEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeTree()
 		{
-			// Restore errors are swallowed, so a corrupt saved tree leaves it empty and falls
-			// through to the text import below.
+			// A restore error is shown and falls through to the text import below; the saved
+			// tree is then not written over on close.
 			if (File.Exists(this.GetCurrentPath()))
 			{
 				try
@@ -115,8 +116,10 @@ namespace TreeEditor
 					TreeViewSeri treeViewSeri = new TreeViewSeri();
 					treeViewSeri.LoadTVData(this.treeView, this.GetCurrentPath());
 				}
-				catch
+				catch (Exception ex)
 				{
+					this.treeLoadFailed = true;
+					MessageBox.Show(ex.Message);
 				}
 			}
 			if (this.treeView.Nodes.Count == 0)
@@ -136,15 +139,16 @@ namespace TreeEditor
 		private void HandleFormClosing(object sender, FormClosingEventArgs e)
 		{
 			// An empty tree is not serialized, so closing with no nodes keeps the previous file.
-			if (this.treeView.Nodes.Count > 0)
+			if (this.treeView.Nodes.Count > 0 && !this.treeLoadFailed)
 			{
 				try
 				{
 					TreeViewSeri treeViewSeri = new TreeViewSeri();
 					treeViewSeri.SaveTVData(this.treeView, this.GetCurrentPath());
 				}
-				catch
+				catch (Exception ex)
 				{
+					MessageBox.Show(ex.Message);
 				}
 			}
 			this.StoreControlValues(this.PersistentControls, this.LookupString(115936));
