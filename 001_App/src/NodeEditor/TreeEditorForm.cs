@@ -35,6 +35,7 @@ namespace NodeEditor
 		private object resourceText23;
 		private bool initialFlag;
 		private bool update;
+		private bool treeLoadFailed;
 		private object swObject1;
 		private object annotation;
 		private object swObject2;
@@ -291,8 +292,8 @@ namespace NodeEditor
 		}
 
 		/// <summary>
-		/// A missing or unreadable data file is not an error. Load exceptions are swallowed and the
-		/// tree may stay empty.
+		/// A missing data file is not an error. A load exception is shown, the tree may stay empty,
+		/// and the data file is then not written over on close.
 		/// </summary>
 		private void LoadTreeView()
 		{
@@ -305,8 +306,10 @@ namespace NodeEditor
 					TreeInfo.TreeViewSeri treeViewSeri = new TreeInfo.TreeViewSeri();
 					LoadTreeData(treeViewSeri, treeView, GetDataFilePath());
 				}
-				catch
+				catch (Exception ex)
 				{
+					treeLoadFailed = true;
+					ShowMessageBox(ex.Message);
 				}
 			}
 			// An empty tree, whether from no file or a failed load, is seeded from a text file at
@@ -328,19 +331,20 @@ namespace NodeEditor
 
 		/// <summary>
 		/// The tree is saved only when it has nodes, so closing with an empty tree leaves any
-		/// existing data file untouched. Save errors are swallowed.
+		/// existing data file untouched. Save errors are shown.
 		/// </summary>
 		private void TreeEditorForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			if (GetNodeCount(GetTreeNodes(treeView)) > 0)
+			if (GetNodeCount(GetTreeNodes(treeView)) > 0 && !treeLoadFailed)
 			{
 				try
 				{
 					TreeInfo.TreeViewSeri treeViewSeri = new TreeInfo.TreeViewSeri();
 					SaveTreeData(treeViewSeri, treeView, GetDataFilePath());
 				}
-				catch
+				catch (Exception ex)
 				{
+					ShowMessageBox(ex.Message);
 				}
 			}
 			// This mirrors the two restore calls in LoadTreeView, using the same keys and the same
