@@ -608,12 +608,12 @@ public class R55Tests : IDisposable
         Assert.Equal("rec", ((TextBox)Field(again, "recordTextBox")).Text);
         Assert.Equal(1, ((TabControl)Field(again, "trackedControl")).SelectedIndex);
 
-        // A distance that is no number skips the settings save but still writes the flags and closes.
+        // A distance that is no number is told; the page stays open and writes none of the flags below.
         ((TextBox)Field(again, "distanceTextBox")).Text = "x";
         ((RadioButton)Field(again, "stepFiveRadioButton")).Checked = true;
-        Call(again, "saveButton_Click", null, EventArgs.Empty);
-        Assert.Equal(5, AppStorage.UserDataStore.GetErrorCode());
-        Assert.True(again.IsDisposed);
+        WithMessagesClosed(() => Call(again, "saveButton_Click", null, EventArgs.Empty));
+        Assert.Equal(4, AppStorage.UserDataStore.GetErrorCode());
+        Assert.False(again.IsDisposed);
     }
 
     [Fact]
