@@ -187,6 +187,22 @@ public class R56Tests : IDisposable
     }
 
     [Fact]
+    public void Outline_editor_tells_of_an_unreadable_saved_tree_and_does_not_write_over_it()
+    {
+        File.WriteAllText(SavedOutlineTree, "<TreeView><node text=\"Holes\"");
+        int told = 0;
+        Timer closer = new Timer { Interval = 200 };
+        closer.Tick += (s, e) => { foreach (Form shown in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { told++; shown.Close(); } };
+        closer.Start();
+        Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(500, false);
+        form.Close();
+        closer.Stop();
+        Assert.Equal(1, told);
+        Assert.Equal("<TreeView><node text=\"Holes\"", File.ReadAllText(SavedOutlineTree));
+        File.Delete(SavedOutlineTree);
+    }
+
+    [Fact]
     public void Outline_editor_text_box_lines_lose_their_numbers_and_only_top_level_deletes_ask()
     {
         TreeEditor.MainForm form = OpenOutlineEditor();
