@@ -112,7 +112,7 @@ namespace NumericFormatting
             }
             catch
             {
-                result = (string)value;
+                result = value == null ? null : value.ToString();
             }
             return result;
         }
