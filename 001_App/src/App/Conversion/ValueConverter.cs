@@ -86,9 +86,8 @@ namespace App.Conversion
             }
             catch
             {
-                // This cast throws again if the input was not a string, and that exception is not
-                // caught.
-                result = (string)value;
+                // A non-string input comes back as its text.
+                result = value == null ? null : value.ToString();
             }
             return result;
         }
