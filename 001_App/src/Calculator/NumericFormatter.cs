@@ -86,7 +86,7 @@ namespace Calculator
             }
             catch
             {
-                result = (string)text;
+                result = text == null ? null : text.ToString();
             }
             return result;
         }
