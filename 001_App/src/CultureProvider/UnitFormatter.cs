@@ -79,7 +79,7 @@ namespace CultureProvider
             }
             catch
             {
-                f = (string)c;
+                f = c == null ? null : c.ToString();
             }
             return f;
         }
