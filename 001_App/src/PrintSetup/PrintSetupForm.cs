@@ -555,15 +555,15 @@ namespace PrintSetup
                     key = GetCellValue(GetCell(cells, 0)).ToString();
                     if (GetStringLength(key) == 0)
                         continue;
-                    // For a repeated key the first row wins. Later rows with the same first-column
-                    // text are skipped whole, because Hashtable.Add would throw on a duplicate.
-                    // Keys are case-sensitive, so "A" and "a" are kept apart.
-                    if (HasTableKey(columnOneValues, key))
-                        continue;
                     // A key equal to this resource text, compared exactly and case-sensitively, is
                     // stored under a different resource text in all three tables.
                     if (IsSameString(key, LookupString(374992)))
                         key = (string)LookupString(71174);
+                    // For a repeated key the first row wins. Later rows with the same key, after
+                    // the substitution above, are skipped whole, because Hashtable.Add would throw
+                    // on a duplicate. Keys are case-sensitive, so "A" and "a" are kept apart.
+                    if (HasTableKey(columnOneValues, key))
+                        continue;
 
                     // Column 1 falls back to a resource default when null or empty, and column 2
                     // falls back to an empty string. Both tables therefore get an entry for every
