@@ -731,6 +731,26 @@ public class R4ATests
     }
 
     [Fact]
+    public void PrintSetup_PrintsWhenASheetRowKeyIsTheSubstituteOfAnother()
+    {
+        // The key S374992 is stored as S71174 (placeholders of the hidden texts); the earlier row of that key wins.
+        string path = Path.Combine(Path.GetTempPath(), "r4a-print-" + Guid.NewGuid().ToString("N") + ".slddrw");
+        ActiveDrawing(path);
+        SldWorksApplication app = (SldWorksApplication)BinderServices.SolidWorksSessionManager.GetSldWorksInstance();
+        using (Form form = PrintTool("P3"))
+        {
+            DataGridView grid = Field<DataGridView>(form, "gridSettings");
+            grid.Rows.Add("S71174", "a", "b", "c");
+            grid.Rows.Add("S374992", "x", "y", "z");
+            int jobs = app.PrintJobs.Count;
+            Field<Button>(form, "control05").PerformClick();
+            Assert.Equal(jobs + 1, app.PrintJobs.Count);
+            Assert.Equal("a", Field<System.Collections.Hashtable>(form, "columnOneValues")["S71174"]);
+            form.Close();
+        }
+    }
+
+    [Fact]
     public void PptAuthorAddin_HostsTheToolPanel_OpensItsSettings_SavesOptionsOnClose()
     {
         Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(746, false);
