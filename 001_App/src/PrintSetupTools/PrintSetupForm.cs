@@ -520,16 +520,13 @@ namespace PrintSetupTools
 					name = GetCellValue(GetCellAt(GetCells(row), 0)).ToString();
 					if (GetStringLength(name) == 0)
 						continue;
-					// A duplicate name is checked against the name as read, before the
-					// substitution below; only the first row with a given name is kept, because
-					// Hashtable.Add would throw on a repeated key.
-					if (ContainsKey4(firstColumnValues, name))
-						continue;
 					// One resource-defined name is stored under a different resource-defined key.
-					// Because the duplicate check uses the name before substitution, a row already
-					// holding the substituted name can still collide here and make Add throw.
 					if (StringEquals(name, GetResourceString(154790)))
 						name = (string)GetResourceString(32748);
+					// A duplicate name is checked after the substitution above; only the first row
+					// with a given name is kept, because Hashtable.Add would throw on a repeated key.
+					if (ContainsKey4(firstColumnValues, name))
+						continue;
 					firstValue = (string)UnwrapValue(GetCellAt(GetCells(row), 1));
 					// An empty first value is replaced by a resource default, so the first table
 					// never stores an empty string for a kept row.
@@ -580,9 +577,9 @@ namespace PrintSetupTools
 				pageSetup.RightHeader = ExpandPlaceholders((string)rightHeaderText, model);
 			if (GetStringLength(centerHeaderText) > 0)
 				pageSetup.CenterHeader = ExpandPlaceholders((string)centerHeaderText, model);
-			// The font is applied to headers only when at least one header text is non-empty. This
-			// dereferences headerFooterFont, so a null font here throws.
-			if (GetStringLength(leftHeaderText) > 0 || GetStringLength(rightHeaderText) > 0 || GetStringLength(centerHeaderText) > 0)
+			// The font is applied to headers only when at least one header text is non-empty. It
+			// is skipped when headerFooterFont is null, which a cancelled font dialog sets.
+			if (headerFooterFont != null && (GetStringLength(leftHeaderText) > 0 || GetStringLength(rightHeaderText) > 0 || GetStringLength(centerHeaderText) > 0))
 			{
 				pageSetup.HeaderTextFormat.TypeFaceName = (string)GetFontName(headerFooterFont);
 				// The point size is rounded to a short by Convert.ToInt16, for example 10.5pt
@@ -596,9 +593,9 @@ namespace PrintSetupTools
 			if (GetStringLength(centerFooterText) > 0)
 				pageSetup.CenterFooter = ExpandPlaceholders((string)centerFooterText, model);
 			GetCurrentModel();
-			// The footer font is guarded the same way as the header font and likewise requires
-			// headerFooterFont to be non-null when any footer text is set.
-			if (GetStringLength(leftFooterText) > 0 || GetStringLength(rightFooterText) > 0 || GetStringLength(centerFooterText) > 0)
+			// The footer font is guarded the same way as the header font and likewise skipped
+			// when headerFooterFont is null.
+			if (headerFooterFont != null && (GetStringLength(leftFooterText) > 0 || GetStringLength(rightFooterText) > 0 || GetStringLength(centerFooterText) > 0))
 			{
 				pageSetup.FooterTextFormat.TypeFaceName = (string)GetFontName(headerFooterFont);
 				pageSetup.FooterTextFormat.CharHeightInPts = ToInt16Size(GetFontSize(headerFooterFont));
@@ -615,7 +612,7 @@ namespace PrintSetupTools
 				return;
 			System.Windows.Forms.FontDialog dialog = new System.Windows.Forms.FontDialog();
 			// Cancelling the font dialog clears the chosen font and the label rather than keeping
-			// the previous choice; any header or footer text set afterwards would then hit a null
+			// the previous choice; header or footer text set afterwards keeps the drawing's own
 			// font.
 			if (ShowDialogResult(dialog) != System.Windows.Forms.DialogResult.OK)
 			{
