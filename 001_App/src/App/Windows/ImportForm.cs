@@ -348,6 +348,14 @@ namespace App.Windows
 
 				string @as = row.Cells[0].Value.ToString();
 
+				// A matching key is replaced by another resource string before storage. The
+				// duplicate check below runs on the replaced key, so of two rows that both map to
+				// it the earlier one is kept.
+				if (YBEauj3ge4Ys0dAp0Ojv(@as, mfog353tjRvn6ZpSlPDj(71138)))
+				{
+					@as = (string)mfog353tjRvn6ZpSlPDj(60546);
+				}
+
 				if
 				(
 					@as.Length == 0 ||
@@ -355,14 +363,6 @@ namespace App.Windows
 				)
 				{
 					continue;
-				}
-
-				// A matching key is replaced by another resource string before storage. The
-				// duplicate check above runs on the text as typed, so two different rows can both
-				// map to the replaced key and the later one overwrites the earlier.
-				if (YBEauj3ge4Ys0dAp0Ojv(@as, mfog353tjRvn6ZpSlPDj(71138)))
-				{
-					@as = (string)mfog353tjRvn6ZpSlPDj(60546);
 				}
 
 				// Starts from a resource default so every stored key always has a message, even
