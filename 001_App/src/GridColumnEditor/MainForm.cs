@@ -407,7 +407,7 @@ namespace GridColumnEditor
       ToolStripMenuItem item = sender as ToolStripMenuItem;
       string name = item.Text;
       DataTable table = (DataTable)grid.DataSource;
-      if (!table.Columns.Contains(name))
+      if (!table.Columns.Contains(item.Tag != null ? item.Tag.ToString() : name))
       {
         if (name == GetLocalizedText(121796) || name == GetLocalizedText(132002))
         {
