@@ -318,6 +318,23 @@ public class R3FGridToolTests : IDisposable
         }
     }
 
+    [Fact]
+    public void Report_fill_sequence_keeps_a_last_character_that_is_no_latin_letter_or_digit()
+    {
+        using (Form host = new Form())
+        {
+            DataGridView grid = Grid(host);
+            Select(grid, new[] { 0, 0 }, new[] { 1, 0 });
+            GridReports2.ReportForm reports = new GridReports2.ReportForm(grid);
+            reports.Show();
+            Application.DoEvents();
+            Field<ComboBox>(reports, "patternComboBox").Text = "螺栓";
+            Invoke(reports, "OnFillSequenceClick");
+            DataGridView preview = Field<DataGridView>(reports, "previewGrid");
+            Assert.Equal(new object[] { "螺栓", "螺栓" }, new[] { preview.Rows[0].Cells[0].Value, preview.Rows[1].Cells[0].Value });
+        }
+    }
+
     private static T Field<T>(object target, string name) =>
         (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(target);
 }
