@@ -260,9 +260,11 @@ namespace TextFileUtilities {
                     number += 0.00499999f;
                     string text = number.ToString();
                     try {
-                        // If ToString yields no '.', for a whole number, Remove throws and is
-                        // ignored, so the value comes back without decimals.
-                        text = text.Remove(text.IndexOf('.') + 3);
+                        // If ToString yields no '.', for a whole number, nothing is removed, so
+                        // the value comes back without decimals.
+                        if (text.IndexOf('.') >= 0) {
+                            text = text.Remove(text.IndexOf('.') + 3);
+                        }
                     } catch {
                     }
                     return text;
@@ -272,7 +274,9 @@ namespace TextFileUtilities {
                     number += 0.04999999f;
                     string text = number.ToString();
                     try {
-                        text = text.Remove(text.IndexOf('.') + 2);
+                        if (text.IndexOf('.') >= 0) {
+                            text = text.Remove(text.IndexOf('.') + 2);
+                        }
                     } catch {
                     }
                     return text;
