@@ -393,10 +393,13 @@ namespace FileTextUtilities
 					string text = num.ToString();
 					try
 					{
-						// If there is no '.', IndexOfChar gives -1 and the cut starts at index 2,
-						// so a whole number such as "125" becomes "12"; a value with fewer
-						// decimals than asked makes Remove throw and the text is kept as is.
-						text = (string)RemoveFrom(text, IndexOfChar(text, '.') + 3);
+						// If there is no '.', nothing is cut, so a whole number such as "125"
+						// stays "125"; a value with fewer decimals than asked makes Remove throw
+						// and the text is kept as is.
+						if (IndexOfChar(text, '.') >= 0)
+						{
+							text = (string)RemoveFrom(text, IndexOfChar(text, '.') + 3);
+						}
 					}
 					catch
 					{
@@ -410,7 +413,10 @@ namespace FileTextUtilities
 					string text2 = num2.ToString();
 					try
 					{
-						text2 = (string)RemoveFrom(text2, IndexOfChar(text2, '.') + 2);
+						if (IndexOfChar(text2, '.') >= 0)
+						{
+							text2 = (string)RemoveFrom(text2, IndexOfChar(text2, '.') + 2);
+						}
 					}
 					catch
 					{
