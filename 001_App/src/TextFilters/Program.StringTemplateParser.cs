@@ -26,7 +26,7 @@ namespace TextFilters
 			if (c.EndsWith((string)GetResourceString(416050)) && !c.StartsWith((string)GetResourceString(172436)))
 			{
 				parts = TextFileHelper.GetAngleBracketParts(c);
-				prefix = c.Remove(c.IndexOf('<'));
+				prefix = c.IndexOf('<') < 0 ? c : c.Remove(c.IndexOf('<'));
 			}
 			else if (c.EndsWith((string)GetResourceString(3954)) && !c.StartsWith((string)GetResourceString(3960)))
 			{
