@@ -563,6 +563,50 @@ public class R55Tests : IDisposable
     }
 
     [Fact]
+    public void File_copy_grid_keeps_its_file_rows_on_their_files_when_their_folder_is_renamed()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "r55copy" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Path.Combine(dir, "A"));
+        File.WriteAllText(Path.Combine(dir, "A", "part1.sldprt"), "1");
+        Form form = (Form)AppMonitor.FindOrCreateForm(395, false);
+        form.Show();
+        Application.DoEvents();
+        ((TextBox)Field(form, "txtDefFolderPath")).Text = dir;
+        ((CheckBox)Field(form, "chkTarget")).Checked = true;
+        ((CheckBox)Field(form, "chkCopyMidasho")).Checked = true;
+        Call(form, "ReloadGrid", null, null);
+        DataGridView grid = (DataGridView)Field(form, "dgvFiles");
+        DataGridViewRow folder = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["colChk"].Value == "S66756");
+        DataGridViewRow file = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["colRelativePath"].Value == "part1");
+        folder.Cells["colCopy2"].Value = "B";
+        Assert.True(Directory.Exists(Path.Combine(dir, "B")));
+        Assert.True(File.Exists((string)file.Cells["colPath"].Value));
+        Directory.Delete(dir, true);
+    }
+
+    [Fact]
+    public void File_copy_grid_reports_an_empty_folder_box_on_reload()
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(395, false);
+        form.Show();
+        Application.DoEvents();
+        ((TextBox)Field(form, "txtDefFolderPath")).Text = "";
+        bool shown = false;
+        Timer closer = new Timer { Interval = 200 };
+        closer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { shown = true; box.Close(); } };
+        closer.Start();
+        try
+        {
+            Call(form, "ReloadGrid", null, null);
+        }
+        finally
+        {
+            closer.Stop();
+        }
+        Assert.True(shown);
+    }
+
+    [Fact]
     public void Options_page_opens_the_toolbar_options_and_saves_its_tab_under_its_key()
     {
         Form form = (Form)AppMonitor.FindOrCreateForm(398, false);
