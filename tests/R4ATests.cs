@@ -746,6 +746,9 @@ public class R4ATests
             Field<Button>(form, "control05").PerformClick();
             Assert.Equal(jobs + 1, app.PrintJobs.Count);
             Assert.Equal("a", Field<System.Collections.Hashtable>(form, "columnOneValues")["S71174"]);
+            // The grid is stored in the settings file; it is left empty again.
+            grid.Rows.Clear();
+            Field<Button>(form, "control05").PerformClick();
             form.Close();
         }
     }
