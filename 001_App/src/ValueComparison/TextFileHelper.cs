@@ -523,6 +523,7 @@ namespace ValueComparison
                     {
                         // When ToString gives no more decimals than are kept, Remove throws and
                         // the uncut string is returned.
+                        if (IndexOfChar(result, '.') >= 0)
                         result = (string)RemoveFrom(result, IndexOfChar(result, '.') + 3);
                     }
                     catch { }
@@ -535,6 +536,7 @@ namespace ValueComparison
                     string result = value.ToString();
                     try
                     {
+                        if (IndexOfChar(result, '.') >= 0)
                         result = (string)RemoveFrom(result, IndexOfChar(result, '.') + 2);
                     }
                     catch { }
@@ -1513,9 +1515,8 @@ namespace ValueComparison
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         internal static string NextSequenceId(object text)
         {
-            // The cast keeps only the low byte of the last character, so characters above U+00FF
-            // are handled as that byte. Empty text throws because the index is -1.
-            byte last = (byte)CharAt(text, GetLength(text) - 1);
+            // Empty text throws because the index is -1.
+            char last = CharAt(text, GetLength(text) - 1);
             string suffix = "";
             string prefix = (string)SubstringLength(text, 0, GetLength(text) - 1);
             // Uppercase letters, lowercase letters and digits step within their own range. Any
@@ -1554,10 +1555,10 @@ namespace ValueComparison
                 {
                     // '9' rolls over to 'A' with no carry. Examples: "A1" gives "A2", and "A9"
                     // gives "AA".
-                    last = 65;
+                    last = (char)65;
                 }
             }
-            char next = ByteToChar(last);
+            char next = last;
             return (string)ConcatThree(prefix, next.ToString(), suffix);
         }
 
