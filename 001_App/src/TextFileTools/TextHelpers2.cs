@@ -359,7 +359,7 @@ namespace TextFileTools
                 }
 
                 stream = (FileStream)OpenFileStream(path,
-                    mode, FileAccess.ReadWrite, FileShare.ReadWrite);
+                    mode, FileAccess.Write, FileShare.ReadWrite);
 
                 writer = new StreamWriter(stream, encoding);
 
@@ -1245,7 +1245,7 @@ namespace TextFileTools
             }
 
             stream = (FileStream)OpenFileStream(path,
-                mode, FileAccess.ReadWrite, FileShare.ReadWrite);
+                mode, FileAccess.Write, FileShare.ReadWrite);
 
             writer = new StreamWriter(stream);
 
