@@ -190,7 +190,7 @@ namespace TextFileUtilities {
             if (!File.Exists(path)) {
                 mode = FileMode.Create;
             }
-            FileStream stream = File.Open(path, mode, FileAccess.ReadWrite, FileShare.ReadWrite);
+            FileStream stream = File.Open(path, mode, FileAccess.Write, FileShare.ReadWrite);
             TextWriter writer = new StreamWriter(stream);
             writer.WriteLine(text);
             writer.Close();
@@ -206,7 +206,7 @@ namespace TextFileUtilities {
             if (!append || !File.Exists(path)) {
                 mode = FileMode.Create;
             }
-            FileStream stream = File.Open(path, mode, FileAccess.ReadWrite, FileShare.ReadWrite);
+            FileStream stream = File.Open(path, mode, FileAccess.Write, FileShare.ReadWrite);
             TextWriter writer = new StreamWriter(stream, encoding);
             writer.WriteLine(text);
             writer.Close();
@@ -566,7 +566,7 @@ namespace TextFileUtilities {
             if (!File.Exists(filePath)) {
                 mode = FileMode.Create;
             }
-            FileStream stream = File.Open(filePath, mode, FileAccess.ReadWrite, FileShare.ReadWrite);
+            FileStream stream = File.Open(filePath, mode, FileAccess.Write, FileShare.ReadWrite);
             TextWriter writer = new StreamWriter(stream);
             try {
                 string[] allLines = (string[])lines;
