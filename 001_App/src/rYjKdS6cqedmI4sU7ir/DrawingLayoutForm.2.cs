@@ -192,7 +192,7 @@ namespace rYjKdS6cqedmI4sU7ir
                 if (x4 - HalfWidth(b4) < x3 + HalfWidth(b3) && y4 - HalfHeight(b4) < y3 + HalfHeight(b3))
                 {
                     double overlapX = x3 + HalfWidth(b3) - (x4 - HalfWidth(b4));
-                    double overlapY = y4 - HalfHeight(b4) - (y3 - HalfHeight(b3));
+                    double overlapY = y3 + HalfHeight(b3) - (y4 - HalfHeight(b4));
                     if (x4 + overlapX + HalfWidth(b4) < ViewBounds.SheetWidth)
                     {
                         x4 += overlapX * 0.6;
@@ -205,7 +205,7 @@ namespace rYjKdS6cqedmI4sU7ir
                     }
                 }
             }
-            else if (viewCount == 5)
+            else if (viewCount >= 5)
             {
                 double spareXPair = UsableWidth() - b1.Width - b3.Width;
                 double spareYPair = UsableHeight() - b1.Height - b2.Height;
@@ -282,7 +282,7 @@ namespace rYjKdS6cqedmI4sU7ir
                 if (x4 - HalfWidth(b4) < x3 + HalfWidth(b3) && y4 - HalfHeight(b4) < y3 + HalfHeight(b3))
                 {
                     double overlapX = x3 + HalfWidth(b3) - (x4 - HalfWidth(b4));
-                    double overlapY = y4 - HalfHeight(b4) - (y3 - HalfHeight(b3));
+                    double overlapY = y3 + HalfHeight(b3) - (y4 - HalfHeight(b4));
                     // View 4 moves right only if view 5 also still fits, because view 5 shifts by
                     // the same amount.
                     if (x4 + overlapX + HalfWidth(b4) + b5.Width < ViewBounds.SheetWidth)
