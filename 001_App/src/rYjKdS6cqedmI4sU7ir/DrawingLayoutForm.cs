@@ -335,7 +335,7 @@ namespace rYjKdS6cqedmI4sU7ir
                     }
                 }
             }
-            else if (viewCount == 5)
+            else if (viewCount >= 5)
             {
                 double right = ViewBounds.sUkmSEkQ7C - ViewBounds.Br8monennA;
                 // With five views the bottom edge always clears the title block. There is no
