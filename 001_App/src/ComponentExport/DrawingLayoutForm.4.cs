@@ -206,7 +206,7 @@ namespace ComponentExport
 				if (x4 - GetHostOffsetX(layout4) < x3 + GetHostOffsetX(layout3) && y4 - GetHostOffsetY(layout4) < y3 + GetHostOffsetY(layout3))
 				{
 					double overlapX = x3 + GetHostOffsetX(layout3) - (x4 - GetHostOffsetX(layout4));
-					double overlapY = y4 - GetHostOffsetY(layout4) - (y3 - GetHostOffsetY(layout3));
+					double overlapY = y3 + GetHostOffsetY(layout3) - (y4 - GetHostOffsetY(layout4));
 					// Views 4 and 3 are moved apart by 0.6 of the overlap each, and view 1 follows
 					// by 0.3 so the left column keeps its spacing from view 3.
 					if (x4 + overlapX + GetHostOffsetX(layout4) < DrawingSheetScaler.SheetWidth)
@@ -221,7 +221,7 @@ namespace ComponentExport
 					}
 				}
 			}
-			else if (viewCount == 5)
+			else if (viewCount >= 5)
 			{
 				double freeWidth = GetUnitValueTwo() - layout1.Width - layout3.Width;
 				double freeHeight = GetUnitValueThree() - layout1.Height - layout2.Height;
@@ -302,7 +302,7 @@ namespace ComponentExport
 				if (x4 - GetHostOffsetX(layout4) < x3 + GetHostOffsetX(layout3) && y4 - GetHostOffsetY(layout4) < y3 + GetHostOffsetY(layout3))
 				{
 					double overlapX = x3 + GetHostOffsetX(layout3) - (x4 - GetHostOffsetX(layout4));
-					double overlapY = y4 - GetHostOffsetY(layout4) - (y3 - GetHostOffsetY(layout3));
+					double overlapY = y3 + GetHostOffsetY(layout3) - (y4 - GetHostOffsetY(layout4));
 					// The sideways shift must leave room for view 5's width, because view 5 moves
 					// right together with view 4.
 					if (x4 + overlapX + GetHostOffsetX(layout4) + layout5.Width < DrawingSheetScaler.SheetWidth)
