@@ -49,8 +49,7 @@ namespace DrawingLayout {
             RedrawModelGraphics(c);
 
             double verticalGap = 0.01;
-            // Only the first five views are placed; a count outside 1–5 leaves every position at
-            // zero.
+            // Only the first five views are placed; any beyond the fifth keep their place.
             int count = GetViewCount(nma.Views);
 
             SolidWorks.Interop.sldworks.View view1 = null, view2 = null, view3 = null, view4 = null, view5 = null;
@@ -180,7 +179,7 @@ namespace DrawingLayout {
                 // overlapX or overlapY is the depth of the intrusion along that axis.
                 if (x4 - GetListValueA(outline4) < x3 + GetListValueA(outline3) && y4 - GetListValueB(outline4) < y3 + GetListValueB(outline3)) {
                     var overlapX = x3 + GetListValueA(outline3) - (x4 - GetListValueA(outline4));
-                    var overlapY = y4 - GetListValueB(outline4) - (y3 - GetListValueB(outline3));
+                    var overlapY = y3 + GetListValueB(outline3) - (y4 - GetListValueB(outline4));
 
                     // The views are spread sideways only while view 4 would still end before
                     // SheetOffsetY. Otherwise view 4 moves up by the vertical overlap.
@@ -194,7 +193,7 @@ namespace DrawingLayout {
                     }
                 }
             }
-            else if (count == 5) {
+            else if (count >= 5) {
                 var spareX = ReadMeasureB() - outline1.Width - outline3.Width;
                 var spareY = ReadMeasureC() - outline1.Height - outline2.Height;
                 var freeWidth = ReadMeasureB() - outline1.Width;
@@ -266,7 +265,7 @@ namespace DrawingLayout {
 
                 if (x4 - GetListValueA(outline4) < x3 + GetListValueA(outline3) && y4 - GetListValueB(outline4) < y3 + GetListValueB(outline3)) {
                     var overlapX = x3 + GetListValueA(outline3) - (x4 - GetListValueA(outline4));
-                    var overlapY = y4 - GetListValueB(outline4) - (y3 - GetListValueB(outline3));
+                    var overlapY = y3 + GetListValueB(outline3) - (y4 - GetListValueB(outline4));
 
                     // Shifting views 4 and 5 right must also leave room for view 5's full width
                     // before SheetOffsetY. If it does not fit, view 4 moves up instead.
