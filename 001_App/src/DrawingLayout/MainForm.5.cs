@@ -220,7 +220,7 @@ internal partial class MainForm : System.Windows.Forms.Form {
                 // For an overlap of 0.02, fourth moves 0.012 one way and third 0.012 the other, so
                 // they end 1.2 times the overlap further apart.
                 var overlapX = x3 + GetViewWidth(third) - (x4 - GetViewWidth(fourth));
-                var overlapY = y4 - GetViewHeight(fourth) - (y3 - GetViewHeight(third));
+                var overlapY = y3 + GetViewHeight(third) - (y4 - GetViewHeight(fourth));
                 if (x4 + overlapX + GetViewWidth(fourth) < DrawingScaling.SheetScaler.UpperBound)
                 {
                     x4 += overlapX * 0.6;
@@ -233,7 +233,7 @@ internal partial class MainForm : System.Windows.Forms.Form {
                 }
             }
         }
-        else if (viewCount == 5)
+        else if (viewCount >= 5)
         {
             var freeX = GetDefaultMargin() - first.Width - third.Width;
             var freeY = GetDefaultSpacing() - first.Height - second.Height;
@@ -325,7 +325,7 @@ internal partial class MainForm : System.Windows.Forms.Form {
                 && y4 - GetViewHeight(fourth) < y3 + GetViewHeight(third))
             {
                 var overlapX = x3 + GetViewWidth(third) - (x4 - GetViewWidth(fourth));
-                var overlapY = y4 - GetViewHeight(fourth) - (y3 - GetViewHeight(third));
+                var overlapY = y3 + GetViewHeight(third) - (y4 - GetViewHeight(fourth));
                 // The room check adds fifth.Width because the fifth view is shifted by the same
                 // amount as the fourth.
                 if (x4 + overlapX + GetViewWidth(fourth) + fifth.Width < DrawingScaling.SheetScaler.UpperBound)
