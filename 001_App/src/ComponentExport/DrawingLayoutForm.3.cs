@@ -310,7 +310,7 @@ namespace ComponentExport
                     }
                 }
             }
-            else if (viewCount == 5)
+            else if (viewCount >= 5)
             {
                 double left = DrawingSheetScaler.TopMargin;
                 double right = DrawingSheetScaler.SheetWidth - DrawingSheetScaler.LineWidth;
