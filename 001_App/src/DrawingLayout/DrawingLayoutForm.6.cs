@@ -315,7 +315,7 @@ namespace DrawingLayout
                     }
                 }
             }
-            else if (viewCount == 5)
+            else if (viewCount >= 5)
             {
                 double right = SheetScaler.SheetOffsetY - SheetScaler.ViewGap;
                 double bottom = ReadMeasureF();
