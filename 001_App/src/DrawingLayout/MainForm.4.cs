@@ -321,7 +321,7 @@ namespace DrawingLayout
                     }
                 }
             }
-            else if (viewCount == 5)
+            else if (viewCount >= 5)
             {
                 double left = SheetScaler.MinimumMargin;
                 double right = SheetScaler.UpperBound - SheetScaler.Tolerance;
