@@ -288,6 +288,17 @@ namespace SwToolbar
         /// </summary>
         private void LoadThumbnails()
         {
+            for (int oldIndex = thumbnailPanel.Controls.Count - 1; oldIndex >= 0; oldIndex--)
+            {
+                Control oldTile = thumbnailPanel.Controls[oldIndex];
+                Image oldImage = oldTile.BackgroundImage;
+                oldTile.BackgroundImage = null;
+                oldTile.Dispose();
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
+            }
             thumbnailPanel.Controls.Clear();
             string folder = ApplicationHelper.GetBaseFolder() + ResourceStrings.Get(354750);
             string cacheFolder = ApplicationHelper.GetCacheFolder() + ResourceStrings.Get(354780);
@@ -590,7 +601,7 @@ namespace SwToolbar
             }
 
             template.ApplyTo(sheet);
-            if (template.DeleteUnusedRows && template.LastRow > rowCount)
+            if (template.DeleteUnusedRows && template.LastRow >= nextRow)
             {
                 Excel.Range unused = sheet.get_Range(nextRow.ToString() + ResourceStrings.Get(54126) + template.LastRow.ToString(), Type.Missing);
                 // Deleting shifts the rows below upward, so content under template.LastRow moves
