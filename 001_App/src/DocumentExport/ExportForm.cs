@@ -298,6 +298,17 @@ namespace DocumentExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadTemplates()
         {
+            for (int oldIndex = templateContainer.Controls.Count - 1; oldIndex >= 0; oldIndex--)
+            {
+                Control oldTile = templateContainer.Controls[oldIndex];
+                Image oldImage = oldTile.BackgroundImage;
+                oldTile.BackgroundImage = null;
+                oldTile.Dispose();
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
+            }
             ClearChildControls(GetControls(templateContainer));
             IsFileReady(BuiltInTemplateFolder);
             List<string> templates = new List<string>();
@@ -622,9 +633,9 @@ namespace DocumentExport
                 }
             }
             ResetProcessorSheet(processor, sheet);
-            // Rows from lastRow to endIndex go to DeleteRowRange only when endIndex exceeds the
-            // number of source records.
-            if (processor.endIndex > sourceRows)
+            // Rows from lastRow to endIndex go to DeleteRowRange only when endIndex is not before
+            // lastRow, so no written block is deleted.
+            if (processor.endIndex >= lastRow)
             {
                 DeleteProcessorRows(processor, sheet, lastRow, processor.endIndex);
             }
