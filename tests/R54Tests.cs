@@ -279,6 +279,26 @@ public class R54Tests : IDisposable
         }
     }
 
+    [Fact]
+    public void HoleCheckRemoveRefusesAPartFirstAndAfterACheckOnIt()
+    {
+        AssemblyDocument assembly = HoleAssembly();
+        assembly.AddComponent4(CylinderPath, "10", 0, 0, 0);
+        app.Active = (SwDocument)app.GetOpenDocument(CylinderPath);
+        var form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(402, false);
+        try
+        {
+            Assert.Equal(new[] { "S215452" }, ClickCollecting(form, "removeButton"));
+            Assert.Equal(new[] { "S215452" }, ClickCollecting(form, "checkButton"));
+            Assert.Equal(new[] { "S215452" }, ClickCollecting(form, "removeButton"));
+            Assert.Equal(3, assembly.Components.Count);
+        }
+        finally
+        {
+            form.Close();
+        }
+    }
+
     private static T FieldOf<T>(Form form, string field)
     {
         return (T)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
