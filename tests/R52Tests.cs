@@ -285,6 +285,46 @@ public class R52Tests : IDisposable
         form.Dispose();
     }
 
+    // Both view layouts of the batch run (LayoutViews with a template, LayOutViews without) on a drawing of six views: the
+    // first five are set apart on the sheet, the sixth keeps its place.
+    [Fact]
+    public void BatchDrawing_layout_of_six_views_sets_the_first_five_apart_and_leaves_the_sixth()
+    {
+        foreach (string routine in new[] { "LayoutViews", "LayOutViews" })
+        {
+            string views = string.Concat(Enumerable.Range(1, 6).Select(i => "<view name='V" + i + "' model='a.sldprt' x='0.3' y='0.2' />"));
+            SwDocument drawing = Open(routine + ".slddrw", "<document type='3'><sheet name='Sheet1'>" + views + "</sheet></document>");
+            new SheetUtilities.ViewBounds((DrawingDoc)drawing, null, false);
+            SheetUtilities.ViewBounds.TableHeight = 0d;
+            var form = new rYjKdS6cqedmI4sU7ir.BatchDrawingForm();
+            form.GetType().GetMethod(routine, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { drawing, drawing });
+            var placed = ((DrawingDocument)drawing).Sheets[0].Views.Where(v => !v.IsSheet).Select(v => (double[])v.Position).ToList();
+            Assert.Equal(5, placed.Take(5).Select(p => p[0] + "," + p[1]).Distinct().Count());
+            Assert.DoesNotContain(placed.Take(5), p => p[0] == 0d && p[1] == 0d);
+            Assert.Equal(new[] { 0.3, 0.2 }, placed[5]);
+            form.Dispose();
+        }
+    }
+
+    // Four views whose fourth, as wide as the tall third, overlaps it and has no room to move right: it is lifted to sit
+    // on the third, still on the A3 sheet.
+    [Fact]
+    public void BatchDrawing_layout_lifts_the_fourth_view_just_clear_of_the_third()
+    {
+        string views = string.Concat(Enumerable.Range(1, 4).Select(i => "<view name='V" + i + "' model='a.sldprt' />"));
+        SwDocument drawing = Open("four.slddrw", "<document type='3'><sheet name='Sheet1'>" + views + "</sheet></document>");
+        System.Collections.Generic.List<SwView> placed = ((DrawingDocument)drawing).Sheets[0].Views.Where(v => !v.IsSheet).ToList();
+        double[][] halves = { new[] { 0.05, 0.03 }, new[] { 0.05, 0.02 }, new[] { 0.12, 0.08 }, new[] { 0.12, 0.02 } };
+        for (int i = 0; i < 4; i++) { placed[i].HalfWidth = halves[i][0]; placed[i].HalfHeight = halves[i][1]; }
+        new SheetUtilities.ViewBounds((DrawingDoc)drawing, null, false);
+        SheetUtilities.ViewBounds.TableHeight = 0d;
+        var form = new rYjKdS6cqedmI4sU7ir.BatchDrawingForm();
+        form.GetType().GetMethod("LayOutViews", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { drawing, drawing });
+        Assert.Equal(placed[2].Y + placed[2].HalfHeight, placed[3].Y - placed[3].HalfHeight, 9);
+        Assert.True(placed[3].Y + placed[3].HalfHeight < 0.297);
+        form.Dispose();
+    }
+
     // The batch drawing form (rYjKdS6cqedmI4sU7ir.BatchDrawingForm, id 582) with its layout: the run button makes a drawing
     // of each listed model from the template in the first path box. Entries are taken as files only when they hold a
     // backslash (MONO_IOMAP maps them); the output name's suffix is a hidden text (its placeholder).
