@@ -166,6 +166,17 @@ public class R3ATests : IDisposable
     }
 
     [Fact]
+    public void LayoutForm_SetsTheFirstFiveOfSixViewsApartOnTheSheet()
+    {
+        DrawingDocument drawing = ActiveDrawing(6);
+        List<SwView> views = drawing.CurrentSheet.Views;
+
+        Assert.Equal(new[] { "layout.slddrw: done" }, RunLayoutButton("Spare214"));
+        Assert.Equal(5, views.Take(5).Select(v => v.X + "," + v.Y).Distinct().Count());
+        Assert.DoesNotContain(views.Take(5), v => v.X == 0 && v.Y == 0);
+    }
+
+    [Fact]
     public void PresetScale_TakesTheNearestStandardScale_OrOnlyLargerOrSmallerByMode()
     {
         Assert.Equal(new[] { 1d, 2d }, DrawingScaling.SheetScaleCalculator.FindPresetScale(0.45, 1));
