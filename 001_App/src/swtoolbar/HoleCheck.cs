@@ -470,9 +470,8 @@ namespace swtoolbar
             // are measured from start.
             double planarLength = Math.Sqrt(num * num + num2 * num2);
             double length = Math.Sqrt(distance * distance + planarLength * planarLength);
-            double angle = 0d;
-            // The angle is only computed for a positive X delta. Any other direction leaves it at
-            // 0, so the points are placed as if the line ran along +X.
+            // The angle is the direction of the line from start to end, in any quadrant.
+            double angle = Math.Atan2(num2, num);
             if (num > 0d)
             {
                 angle = Math.Atan(num2 / num);
