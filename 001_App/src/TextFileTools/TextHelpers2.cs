@@ -486,7 +486,7 @@ namespace TextFileTools
                 if (decimals == 2)
                 {
                     f = ParseFloat(text);
-                    f += 0.00499999f;
+                    f += f < 0 ? -0.00499999f : 0.00499999f;
                     result = f.ToString();
 
                     try
