@@ -517,7 +517,7 @@ namespace ValueComparison
                     // Adding just under half a unit of the last kept digit and then cutting makes
                     // the truncation round half up. Example: "1.2" becomes 1.205, which is cut
                     // after two decimals to "1.20".
-                    value += 0.00499999f;
+                    value += value < 0 ? -0.00499999f : 0.00499999f;
                     string result = value.ToString();
                     try
                     {
