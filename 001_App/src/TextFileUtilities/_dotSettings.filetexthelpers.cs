@@ -257,7 +257,7 @@ namespace TextFileUtilities {
                     float number = Convert.ToSingle(value);
                     // Adds just under half of the last kept digit, then cuts the text. 2.996
                     // becomes 3.00099, and cutting two digits after the dot gives "3.00".
-                    number += 0.00499999f;
+                    number += number < 0 ? -0.00499999f : 0.00499999f;
                     string text = number.ToString();
                     try {
                         // If ToString yields no '.', for a whole number, nothing is removed, so
@@ -747,9 +747,8 @@ namespace TextFileUtilities {
                 decimal exact = (decimal)value;
                 string text = exact.ToString();
                 int dotIndex = text.IndexOf('.');
-                double quotient = value / divisor;
                 // Walks over ever-shorter tails of the value's decimal text and subtracts the
-                // first tail, read as a number, that is not above value / divisor. Only one
+                // first tail, read as a number, that is smaller than divisor. Only one
                 // subtraction is made.
                 for (int start = 1; start < text.Length; start++) {
                     string tail = text.Substring(start);
@@ -764,7 +763,7 @@ namespace TextFileUtilities {
                         tail = prefix + tail;
                     }
                     double part = Convert.ToDouble(tail);
-                    if (part <= quotient) {
+                    if (part < divisor) {
                         value -= part;
                         break;
                     }
