@@ -328,9 +328,9 @@ namespace App.Configuration
             string[] existingItems, newItems;
             ArrayList merged;
             string result;
-            // Both the ASCII comma and the full-width comma separate items. Split keeps empty
-            // pieces, so an empty list yields one empty item, and that item is kept once.
-            existingItems = (string[])SplitString(list, new char[] { ',', '，' });
+            // Both the ASCII comma and the full-width comma separate items. An empty list gives
+            // no items.
+            existingItems = GetLength(list) == 0 ? new string[0] : (string[])SplitString(list, new char[] { ',', '，' });
             newItems = (string[])SplitString(items, new char[] { ',', '，' });
             merged = new ArrayList();
             // Existing items go first, in order, with their own duplicates removed. New items are
