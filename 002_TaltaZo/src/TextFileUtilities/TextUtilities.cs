@@ -412,7 +412,7 @@ namespace TextFileUtilities
                     temp = Convert.ToSingle(str);
                     // The add happens in float, so inputs beyond float precision can change in
                     // their last digits.
-                    temp += 0.00499999f;
+                    temp += temp < 0 ? -0.00499999f : 0.00499999f;
                     s = temp.ToString();
                     try
                     {
@@ -698,8 +698,12 @@ namespace TextFileUtilities
                 {
                     value = ResourceLookup.px0R6JUSeF(2860) + value;
                 }
+                // A key already taken gets a space appended so each path keeps its own entry.
+                while (table.ContainsKey(value))
+                {
+                    value += " ";
+                }
                 nullist.Add(value);
-                // Two paths whose names give the same key make Hashtable.Add throw.
                 table.Add(value, txt);
 
             }
@@ -1324,11 +1328,8 @@ namespace TextFileUtilities
                 decimal decimalValue = (decimal)value;
                 string text = decimalValue.ToString();
                 int pointIndex = text.IndexOf('.');
-                // ratio is the number of steps in value. If step is 0 it becomes infinity or NaN,
-                // and no exception is thrown.
-                double ratio = value / step;
                 // Tries shorter and shorter tails of the decimal text of value. The first tail
-                // whose number is not greater than ratio is subtracted once, and the loop stops.
+                // whose number is smaller than step is subtracted once, and the loop stops.
                 for (int i = 1; i < text.Length; i++)
                 {
                     string tail = text.Substring(i);
@@ -1345,7 +1346,7 @@ namespace TextFileUtilities
                         tail = prefix + tail;
                     }
                     double tailValue = Convert.ToDouble(tail);
-                    if (tailValue <= ratio)
+                    if (tailValue < step)
                     {
                         value -= tailValue;
                         break;
