@@ -464,7 +464,7 @@ internal string RoundDecimalString(string number,int significant){
 				// unchanged.
 				if(significant == 2){
 					o=ParseFloat(number);
-					o+=0.00499999f;
+					o+=o < 0 ? -0.00499999f : 0.00499999f;
 				    string str=o.ToString();
 				    try
 				    {
@@ -848,8 +848,12 @@ internal System.Collections.Generic.List<string> SortByFileName(System.Collectio
              for (; key.Length < 10; key = ResourceHost.StringTable.ERdu4BqACX(596) + key)
              {
              }
+             // A key already taken gets a space appended so each path keeps its own entry.
+             while (hashtable.ContainsKey(key))
+             {
+                 key += " ";
+             }
              l.Add(key);
-             // Hashtable.Add throws when two paths produce the same key.
              hashtable.Add(key, filePath);
          }
          List<string> list2 = new List<string>();
@@ -1447,14 +1451,11 @@ internal static double DivideToPrecision(double value,double divisor)
 				decimal decimalValue = DoubleToDecimal(value);
 				string text = decimalValue.ToString();
 				int pointIndex = IndexOfChar(text,'.');
-				double quotient = value / divisor;
 				// Suffixes of the value's decimal text are tried from longest to shortest, and the
-				// first one not above value/divisor is subtracted. With 1234 and 10, the quotient
-				// is 123.4. "234" is too large, "34" fits, and the result is 1200. Past the
-				// decimal point, a suffix gets the text at id 5284 and zeros for the skipped
-				// digits. If nothing fits or parsing fails, the value returns unchanged. A zero
-				// divisor with a positive value makes the quotient infinite, so the longest suffix
-				// is always taken.
+				// first one smaller than the divisor is subtracted. With 1234 and 10, "234" and
+				// "34" are too large, "4" fits, and the result is 1230. Past the decimal point, a
+				// suffix gets the text at id 5284 and zeros for the skipped digits. If nothing
+				// fits or parsing fails, the value returns unchanged.
 				for(int i=1;i<GetLength(text);i++){
 					string tail = (string)SubstringFrom(text,i);
 					if(pointIndex >= 0 && i > pointIndex){
@@ -1466,7 +1467,7 @@ internal static double DivideToPrecision(double value,double divisor)
 						tail = (string)ConcatStrings(prefix,tail);
 					}
 					double part = ParseDouble(tail);
-					if(part <= quotient){
+					if(part < divisor){
 						value -= part;
 						return value;
 					}
