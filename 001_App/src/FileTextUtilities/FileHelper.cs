@@ -389,7 +389,7 @@ namespace FileTextUtilities
 					// Adding just under half a unit of the last kept place and then cutting the
 					// text rounds up. Example: "1.235" becomes 1.23999 and is cut to "1.23"; a
 					// float's limited precision can move the result by one in the last digit.
-					num += 0.00499999f;
+					num += num < 0 ? -0.00499999f : 0.00499999f;
 					string text = num.ToString();
 					try
 					{
