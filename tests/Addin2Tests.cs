@@ -309,6 +309,54 @@ public class Addin2Tests : IDisposable
         Assert.DoesNotContain(part, host.App.Documents);
     }
 
+    [Fact]
+    public void UserNameDialogShowsTheNameSavedForThisLoginAgain()
+    {
+        string kept = TaltaZo.Properties.Settings.Default.Z_UserName;
+        try
+        {
+            using (UserNameDialog.UserNameForm form = new UserNameDialog.UserNameForm())
+            {
+                form.Show();
+                form.userNameTextBox.Text = " Li Wei ";
+                form.Controls.OfType<Button>().Single().PerformClick();
+            }
+            using (UserNameDialog.UserNameForm again = new UserNameDialog.UserNameForm())
+            {
+                again.Show();
+                Assert.Equal("Li Wei", again.userNameTextBox.Text);
+            }
+        }
+        finally { TaltaZo.Properties.Settings.Default.Z_UserName = kept; }
+    }
+
+    [Fact]
+    public void ASettingIsSavedInANewFileNamedByALongBareName()
+    {
+        string cwd = Environment.CurrentDirectory;
+        Environment.CurrentDirectory = dir;
+        try
+        {
+            Assert.True(new App.Configuration.SettingsFile("twenty-character-name.txt").SetValue("k", "v"));
+        }
+        finally { Environment.CurrentDirectory = cwd; }
+        Assert.True(File.Exists(PathOf("twenty-character-name.txt")));
+    }
+
+    [Fact]
+    public void TextHelpersTruncateToTheStepRoundNegativesAwayFromZeroAndSortNamesSharingAKey()
+    {
+        // 1234 to a step of 10 is 1230; -1.006 to two places is -1.01; the same file name in two folders sorts.
+        string[] sameName = { "a\\1.txt", "b\\1.txt" };
+        Assert.Equal(1230, TextFileUtilities.TextUtilities.TruncateToStep(1234, 10));
+        Assert.Equal("-1.01", new TextFileUtilities.TextUtilities().RoundToDecimalPlaces("-1.006", 2));
+        Assert.Equal(sameName, new TextFileUtilities.TextUtilities().SortByFileName(sameName.ToList()));
+
+        Assert.Equal(1230, FileIO.FileTextHelper.DivideToPrecision(1234, 10));
+        Assert.Equal("-1.01", new FileIO.FileTextHelper().RoundDecimalString("-1.006", 2));
+        Assert.Equal(sameName, new FileIO.FileTextHelper().SortByFileName(sameName.ToList()));
+    }
+
     private static string[] ViewModels(string drawingFile) =>
         XElement.Load(drawingFile).Descendants("view").Select(v => (string)v.Attribute("model")).ToArray();
 

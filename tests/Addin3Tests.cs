@@ -163,6 +163,34 @@ public class Addin3Tests : IDisposable
         Assert.DoesNotContain(part, host.App.Documents);
     }
 
+    [Fact]
+    public void TimerFormWaitsWhileAnotherDocumentIsActiveThenSavesItsModel()
+    {
+        host.Connect();
+        SwDocument part = host.Open(MakeFile("a.sldprt"));
+        host.Open(MakeFile("b.sldprt"));   // active at the form's first check (its third tick)
+        SolidWorksAddin.MainForm form = new SolidWorksAddin.MainForm
+        {
+            ActiveModel = part,
+            ReferenceTitle = part.GetTitle(),
+            DocumentPath = Path.Combine(dir, "copy.sldasm")
+        };
+        int errors = 0;
+        Timer later = new Timer { Interval = 3500 };
+        later.Tick += (s, e) => { later.Stop(); host.App.ActivateDoc2(part.GetTitle(), true, ref errors); };
+        later.Start();
+        Application.Run(form);
+
+        Assert.True(File.Exists(Path.Combine(dir, "copy.SLDPRT")));
+    }
+
+    [Fact]
+    public void TheAutoSaveOptionTurnedOnReadsBackOn()
+    {
+        ZalneVel.WelteVo.bAutoSaveAsDrawing = true;
+        Assert.True(ZalneVel.WelteVo.bAutoSaveAsDrawing);
+    }
+
     /// <summary>Reports the text of any message box that opens while it runs, and answers it.</summary>
     private static Timer WatchDialogs(Action<string> seen, DialogResult answer)
     {
