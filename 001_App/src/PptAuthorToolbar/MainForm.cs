@@ -384,7 +384,9 @@ namespace PptAuthorToolbar
             // parts are kept apart, while accumulatedText keeps the whole text unchanged.
             d.itemNames = ValueComparison.TextFileHelper.GetSquareBracketParts(GetControlText(sheetTextBox));
             d.labelNames = ValueComparison.TextFileHelper.GetCurlyBraceParts(GetControlText(sheetTextBox));
-            d.Spacing = ParseDouble(GetControlText(spacingTextBox)) * 0.001;
+            double spacing;
+            if (double.TryParse((string)GetControlText(spacingTextBox), out spacing))
+                d.Spacing = spacing * 0.001;
             // The up-down value is divided by 1000 as a decimal and only then converted to double,
             // so 5 becomes 0.005 with binary rounding only at the last step.
             d.Tolerance = ToDoubleValue(DivideDecimal(GetNumericValue(toleranceInput), new decimal(1000)));
