@@ -171,10 +171,12 @@ namespace SheetMetalTools
 			Feature feature = r7pbUgWZyQZ(d, text);
 			if (feature != null)
 			{
-				// This cast assumes the looked-up feature's definition is sheet-metal data, so any
-				// other definition throws here.
-				SheetMetalFeatureData sheetMetalFeatureData = (SheetMetalFeatureData)feature.GetDefinition();
-				thickness = GetThickness(sheetMetalFeatureData);
+				// Any other definition than sheet-metal data leaves the thickness at 0.
+				SheetMetalFeatureData sheetMetalFeatureData = feature.GetDefinition() as SheetMetalFeatureData;
+				if (sheetMetalFeatureData != null)
+				{
+					thickness = GetThickness(sheetMetalFeatureData);
+				}
 			}
 			return ComputeSheetMetalValue(thickness, d, e, o);
 		}
