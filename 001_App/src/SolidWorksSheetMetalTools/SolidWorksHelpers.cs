@@ -136,8 +136,11 @@ namespace SolidWorksSheetMetalTools
             Feature sheetMetalFeature = nNCQsd7KCAR(model, featureName);
             if (sheetMetalFeature != null)
             {
-                SheetMetalFeatureData tc = (SheetMetalFeatureData)sheetMetalFeature.GetDefinition();
-                thickness = tc.Thickness;
+                SheetMetalFeatureData tc = sheetMetalFeature.GetDefinition() as SheetMetalFeatureData;
+                if (tc != null)
+                {
+                    thickness = tc.Thickness;
+                }
             }
             // With no sheet metal feature found, 0 is still passed through the unit conversion.
             return CultureProvider.UnitFormatter.ConvertUnits(thickness, model, unitSystem, decimals);
