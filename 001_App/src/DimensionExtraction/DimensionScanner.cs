@@ -16,14 +16,14 @@ namespace DimensionExtraction
             Feature feature = (Feature)model.FirstFeature();
             while (feature != null)
             {
-                // Display dimensions of a feature are walked as a linked list through GetNext5
-                // until it returns null.
+                // Display dimensions of a feature are walked through the feature's
+                // GetNextDisplayDimension until it returns null.
                 DisplayDimension displayDimension = (DisplayDimension)feature.GetFirstDisplayDimension();
                 while (displayDimension != null)
                 {
                     Dimension dimension = (Dimension)displayDimension.GetDimension();
                     dimensions.Add(dimension);
-                    displayDimension = displayDimension.GetNext5();
+                    displayDimension = (DisplayDimension)feature.GetNextDisplayDimension(displayDimension);
                 }
                 feature = (Feature)feature.GetNextFeature();
             }
