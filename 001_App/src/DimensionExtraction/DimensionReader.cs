@@ -20,7 +20,7 @@ namespace DimensionExtraction
                 {
                     Dimension dimension = (Dimension)displayDimension.GetDimension();
                     dimensions.Add(dimension);
-                    displayDimension = displayDimension.GetNext5();
+                    displayDimension = (DisplayDimension)feature.GetNextDisplayDimension(displayDimension);
                 }
                 feature = (Feature)feature.GetNextFeature();
             }
