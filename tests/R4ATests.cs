@@ -899,6 +899,41 @@ public class R4ATests
     }
 
     [Fact]
+    public void SheetSetupAndPptAuthorToolbar_AnEmptySpacingBoxKeepsThe25mmDefault()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "r4a-spacing-" + Guid.NewGuid().ToString("N") + ".slddrw");
+        Form form = OpenSheetSetup(path, out DrawingDocument drawing);
+        try
+        {
+            Field<TextBox>(form, "spacingTextBox").Text = "";
+            Field<Button>(form, "control02").PerformClick();
+            Assert.Equal(0.025, drawing.SketchPictures[0].Y, 6);
+        }
+        finally
+        {
+            form.Close();
+            File.Delete(path);
+        }
+        drawing = ActiveDrawing(path);
+        form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(748, false);
+        form.Show();
+        Application.DoEvents();
+        try
+        {
+            Field<AuthorPanelTools.ProgressDialog>(form, "progressDialog").AddFiles(new[] { path });
+            Field<TextBox>(form, "sheetTextBox").Text = "r4a-spacing";
+            Field<TextBox>(form, "spacingTextBox").Text = "";
+            Field<Button>(form, "formControl1").PerformClick();
+            Assert.Equal(0.025, drawing.SketchPictures[0].Y, 6);
+        }
+        finally
+        {
+            form.Close();
+            File.Delete(path);
+        }
+    }
+
+    [Fact]
     public void PptAuthorToolbar_StampsTheFilledInTextOnEverySheet_RefusesAnEmptyText()
     {
         string path = Path.Combine(Path.GetTempPath(), "r4a-ppt-" + Guid.NewGuid().ToString("N") + ".slddrw");
