@@ -166,6 +166,20 @@ public class R15ConfigTests : IDisposable
     }
 
     [Fact]
+    public void DrawingDialogsActiveModelButtonWithNoDocumentOpenDoesNothing()
+    {
+        Form dialog = new SolidWorksDrawingTools.DrawingAutomationForm("");
+        dialog.Show();
+        Timer timer = new Timer { Interval = 200 };
+        timer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) box.Close(); };
+        timer.Start();
+        Field<Button>(dialog, "activeModelButton").PerformClick();
+        timer.Stop();
+        Assert.Null(app.ActiveDoc);
+        Assert.True(dialog.Visible);
+    }
+
+    [Fact]
     public void DetailsShowTheNodesDataFile()
     {
         File.WriteAllText(root + "BoltsS20140m6.xml", "<NewDataSet><S66426><S372>D1@Sketch1</S372><S398>D1</S398></S66426></NewDataSet>");
