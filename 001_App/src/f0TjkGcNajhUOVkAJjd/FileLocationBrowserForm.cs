@@ -159,9 +159,8 @@ namespace f0TjkGcNajhUOVkAJjd
                 AddDirectoryNode(dir.FullName, null, directoyValue);
             }
 
-            // The second argument is passed as true, and each subfolder is also walked by the
-            // recursion above, so a file in a nested folder may be listed both there and in its
-            // ancestors.
+            // The second argument, topDirectoryOnly, is true: each subfolder is walked by the
+            // recursion above, so a file is listed only under its own folder.
             List<string> subdirs = FileHelper.ListFilesFiltered(path, true, "*", fileFilter);
 
             foreach (string subdir in subdirs)
