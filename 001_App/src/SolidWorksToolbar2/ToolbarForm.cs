@@ -285,8 +285,6 @@ namespace SolidWorksToolbar2
             // Opening a Bitmap from a path keeps the file locked until the bitmap is disposed,
             // which happens only after all three scans finish.
             Bitmap bitmap = new Bitmap(imagePath);
-            // Height is read once here.
-            int height = GetImageHeight(bitmap);
             int left = 0;
             int top = 0;
             int bottom = 0;

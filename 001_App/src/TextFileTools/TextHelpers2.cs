@@ -1944,10 +1944,6 @@ namespace TextFileTools
         {
             DiagnosticsLogging.DiagnosticLogger.ReportEntry(text);
         }
-        internal static char ToChar(byte value)
-        {
-            return Convert.ToChar(value);
-        }
         internal static object ResolveValue(object text)
         {
             return FileTools.FileHelper.ParseDirectorySpec(text);

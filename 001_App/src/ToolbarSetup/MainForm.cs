@@ -266,9 +266,6 @@ namespace ToolbarSetup
             // The bitmap holds the image file open until DisposeImage runs further down. Any early
             // return added before that point must dispose it too.
             System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(imagePath);
-            // The height is read once here for the final test. The loops below read it again on
-            // each pass.
-            int height = GetImageHeight(bitmap);
             int left = 0;
             int top = 0;
             int bottom = 0;

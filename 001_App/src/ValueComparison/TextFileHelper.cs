@@ -1555,7 +1555,7 @@ namespace ValueComparison
                 {
                     // '9' rolls over to 'A' with no carry. Examples: "A1" gives "A2", and "A9"
                     // gives "AA".
-                    last = (char)65;
+                    last = 'A';
                 }
             }
             char next = last;
@@ -2266,11 +2266,6 @@ namespace ValueComparison
         internal static void LogWarning(object message)
         {
             ErrorReporting.ErrorLogger.Muj9fWiKnO6(message);
-        }
-
-        internal static char ByteToChar(byte value)
-        {
-            return Convert.ToChar(value);
         }
 
         internal static object CreateEncoder(object value)

@@ -1953,10 +1953,6 @@ internal static string ReplaceTemplateTokens(object che,object fence,object logi
 			BimcDAJhs6lBlNox2C.LogWriter.LogIfEnabled(message);
 		}
 
-		internal static char ByteToChar(byte value) {
-			return Convert.ToChar(value);
-		}
-
 		internal static decimal DoubleToDecimal(double value) {
 			return (decimal)value;
 		}
