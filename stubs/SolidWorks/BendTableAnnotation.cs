@@ -1,4 +1,4 @@
-// Stand-in for a bend table on a flat-pattern view (a table with the bend columns; its titles and bend rows: BendTableAnnotation.Swlib3.cs).
+// Stand-in for a bend table on a flat-pattern view (a table with the bend columns; its titles and bend rows: BendTableAnnotation.Rows.cs).
 namespace SolidWorks.Interop.sldworks
 {
     public partial interface IBendTableAnnotation { }

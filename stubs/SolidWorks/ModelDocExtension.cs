@@ -1,5 +1,5 @@
 // Stand-in for the document extension (more of the family): selection by name, mass properties, the sheet-metal
-// template flag. Save-as and the custom property manager are in ModelDoc.Addin3.cs.
+// template flag. Save-as and the custom property manager are in ModelDoc.AddinEvents.cs.
 using System;
 using System.Linq;
 

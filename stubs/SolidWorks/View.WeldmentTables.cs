@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks drawing views: the weldment cut-list table (WeldmentCutListAnnotation.Toolbars3.cs), the view's tables.
+// Stand-in for SolidWorks drawing views: the weldment cut-list table (WeldmentCutListAnnotation.Rows.cs), the view's tables.
 namespace SolidWorks.Interop.sldworks
 {
     public partial interface IView

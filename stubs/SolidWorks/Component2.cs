@@ -37,7 +37,7 @@ namespace SolidWorks.Interop.sldworks
         public string Path { get; set; }
         public string ReferencedConfiguration { get; set; }
         private int suppression = 2;
-        /// <summary>Its suppression state; a change raises its assembly's component events (ModelDoc.Addin3.cs).</summary>
+        /// <summary>Its suppression state; a change raises its assembly's component events (ModelDoc.AddinEvents.cs).</summary>
         public int Suppression
         {
             get => suppression;

@@ -1,5 +1,5 @@
 // Stand-in for replacing a referenced document in a closed referencing file, as SolidWorks does it on disk: the
-// references are the "path"/"model" attributes of the file's components and views (see ModelDoc2.Swlib.cs).
+// references are the "path"/"model" attributes of the file's components and views (see ModelDoc2.cs).
 using System;
 using System.Linq;
 using System.Xml.Linq;
