@@ -1,4 +1,4 @@
-// Stand-in for Microsoft.Office.Interop.Excel (Excel is a host program and is not rebuilt): R2-1 members, a sheet's rows
+// Stand-in for Microsoft.Office.Interop.Excel (Excel is a host program and is not rebuilt): a sheet's rows
 // and inserting rows above a range (the rows below move down).
 using ClosedXML.Excel;
 

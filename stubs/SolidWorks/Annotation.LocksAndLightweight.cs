@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks notes, annotations, documents and assemblies (R2-1 members): a note's position lock, an
+// Stand-in for SolidWorks notes, annotations, documents and assemblies: a note's position lock, an
 // annotation's leader switch, clearing a document's selection and the lightweight check of an assembly.
 using System.Linq;
 

@@ -1,4 +1,4 @@
-// Stand-in for the SolidWorks calls of the belt-drive designer (R1-2, App.Forms.BeltDriveForm): components added with
+// Stand-in for the SolidWorks calls of the belt-drive designer (App.Forms.BeltDriveForm): components added with
 // their configuration, fixed/floated through the selection, coincident/concentric mates kept as a list, a circle by
 // radius in the open sketch, a document title set and the last sketch reopened for editing.
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks assemblies (R5-3): reordering top-level components in the assembly's tree.
+// Stand-in for SolidWorks assemblies: reordering top-level components in the assembly's tree.
 using System.Collections.Generic;
 using System.Linq;
 

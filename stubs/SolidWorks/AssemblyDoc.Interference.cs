@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks assemblies (R5-4 members): the interference check, done on the boxes of the given components'
+// Stand-in for SolidWorks assemblies: the interference check, done on the boxes of the given components'
 // part bodies, moved by each component's transform. Boxes that only touch do not interfere.
 using System.Collections.Generic;
 

@@ -1,4 +1,4 @@
-// Stand-in for a bend table's contents (SWLIB, swlibjobs): the column titles are the template file's first line
+// Stand-in for a bend table's contents: the column titles are the template file's first line
 // (tab-separated) when the template exists, and each bend of the referenced part gives a row whose first cell is the
 // bend's number (1, 2, ...). A bend is a sub-feature of type "Bend" in the stand-in's part file.
 using System.IO;

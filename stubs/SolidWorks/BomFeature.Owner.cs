@@ -1,4 +1,4 @@
-// Stand-in (R2-1): the feature a BOM table's feature object belongs to (set by whoever places it in a feature tree).
+// Stand-in: the feature a BOM table's feature object belongs to (set by whoever places it in a feature tree).
 namespace SolidWorks.Interop.sldworks
 {
     public partial interface IBomFeature

@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks assembly components (R2-1 part): the component's placement in its assembly. A component
+// Stand-in for SolidWorks assembly components: the component's placement in its assembly. A component
 // starts at the assembly origin (identity transform); a drag or a set moves it.
 namespace SolidWorks.Interop.sldworks
 {

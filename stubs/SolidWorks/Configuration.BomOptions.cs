@@ -1,4 +1,4 @@
-// Stand-in (R2-1): the BOM display options of a configuration, kept in memory.
+// Stand-in: the BOM display options of a configuration, kept in memory.
 namespace SolidWorks.Interop.sldworks
 {
     public partial interface IConfiguration

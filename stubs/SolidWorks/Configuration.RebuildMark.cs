@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks configurations (R2-5): a configuration looked up by name and its rebuild-and-save mark,
+// Stand-in for SolidWorks configurations: a configuration looked up by name and its rebuild-and-save mark,
 // kept in memory on the document.
 using System;
 using System.Collections.Generic;

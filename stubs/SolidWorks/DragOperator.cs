@@ -1,4 +1,4 @@
-// Stand-in for the SolidWorks drag operator (R2-1 part): components added to a drag are moved by the transform handed
+// Stand-in for the SolidWorks drag operator: components added to a drag are moved by the transform handed
 // to DragAsUI between BeginDrag and EndDrag; the transform is composed onto each component's placement.
 using System.Collections.Generic;
 

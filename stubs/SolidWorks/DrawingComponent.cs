@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks drawing components (R3-B): the component tree a drawing view shows. The root stands for the
+// Stand-in for SolidWorks drawing components: the component tree a drawing view shows. The root stands for the
 // view's model; an assembly's components are its children, in the assembly's order. A component is shown unless it
 // is suppressed; its layer, line style and line weight are kept by the view (by component name), as the drawing keeps
 // them, so a second walk of the same view sees what the first one set.

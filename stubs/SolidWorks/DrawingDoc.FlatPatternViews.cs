@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks drawings (R2-2 members): flat-pattern and unfolded views of a part on the current sheet.
+// Stand-in for SolidWorks drawings: flat-pattern and unfolded views of a part on the current sheet.
 using System.Linq;
 
 namespace SolidWorks.Interop.sldworks

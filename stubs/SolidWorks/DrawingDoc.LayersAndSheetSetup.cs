@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks drawings (R3-B members): the drawing's layers (name, description, colour, line style and
+// Stand-in for SolidWorks drawings: the drawing's layers (name, description, colour, line style and
 // weight, shown), kept with the drawing in memory, and a sheet's setup (paper, scale, projection, template, size).
 using System.Collections.Generic;
 

@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks entities (R2-2 member): the selection type of an edge or a face.
+// Stand-in for SolidWorks entities: the selection type of an edge or a face.
 namespace SolidWorks.Interop.sldworks
 {
     public partial interface IEntity

@@ -1,4 +1,4 @@
-// Stand-in enums of the SolidWorks constants (R2-1 part), valued as the stand-in's tree items number them.
+// Stand-in enums of the SolidWorks constants, valued as the stand-in's tree items number them.
 namespace SolidWorks.Interop.swconst
 {
     public enum swTreeControlItemType_e

@@ -1,4 +1,4 @@
-// Stand-in enums for the belt-drive designer (R1-2): mate types and alignment as its code passes them.
+// Stand-in enums for the belt-drive designer: mate types and alignment as its code passes them.
 namespace SolidWorks.Interop.swconst
 {
     public enum swMateType_e { swMateCOINCIDENT = 0, swMateCONCENTRIC = 1 }

@@ -1,4 +1,4 @@
-// Stand-in enums (R5-4): where a dimension value is set.
+// Stand-in enums: where a dimension value is set.
 namespace SolidWorks.Interop.swconst
 {
     public enum swSetValueInConfiguration_e

@@ -1,4 +1,4 @@
-// Stand-in enums (R2-2): export-data kinds and which sheets go into an export; distinct values the code only names.
+// Stand-in enums: export-data kinds and which sheets go into an export; distinct values the code only names.
 namespace SolidWorks.Interop.swconst
 {
     public enum swExportDataFileType_e { swExportPdfData = 1 }

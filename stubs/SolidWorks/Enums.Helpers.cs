@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks constants named by the SWLIB helpers (not declared elsewhere in the stand-in). The code implies
+// Stand-in for SolidWorks constants named by the helper libraries (not declared elsewhere in the stand-in). The code implies
 // no numbers for these: the paper sizes are numbered in the order the code lists them, user-defined is 12 (the paper
 // a stand-in sheet has when its file names none); the FeatureManager panes are 0 (top) and 1 (bottom).
 namespace SolidWorks.Interop.swconst

@@ -1,4 +1,4 @@
-// Stand-in enums for R2-3 (drawing views, dimensions).
+// Stand-in enums for drawing views and dimensions.
 namespace SolidWorks.Interop.swconst
 {
     public enum swViewEntityType_e { swViewEntityType_Edge = 1, swViewEntityType_Vertex = 2 }

@@ -1,4 +1,4 @@
-// Stand-in for the SolidWorks equation manager (R4-B, the model wizard and sketch generator): an equation added with
+// Stand-in for the SolidWorks equation manager (the model wizard and sketch generator): an equation added with
 // Solve set drives its dimension when it has the plain form "D1@Sketch1" = 12.5 (document units, millimetres).
 using System.Globalization;
 

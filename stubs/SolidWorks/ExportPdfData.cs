@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks' export-file data (R2-2 members): the PDF export options a save-as reads. It holds which
+// Stand-in for SolidWorks' export-file data: the PDF export options a save-as reads. It holds which
 // sheets to export, the 3D flag and whether the PDF opens after saving.
 namespace SolidWorks.Interop.sldworks
 {

@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks (calc): face ids and the removal of a face's own material values; the model-level material
+// Stand-in for SolidWorks (the material colour tool): face ids and the removal of a face's own material values; the model-level material
 // values set and removed through the document extension (removal gives the document its default values back).
 namespace SolidWorks.Interop.sldworks
 {

@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks features (R5-4): a component feature of an assembly's tree names its component in the XML
+// Stand-in for SolidWorks features: a component feature of an assembly's tree names its component in the XML
 // (<feature name='bolt-1' type='...' component='bolt-1' />); the assembly links it to that component when it is read.
 namespace SolidWorks.Interop.sldworks
 {

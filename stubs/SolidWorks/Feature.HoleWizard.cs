@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks hole-wizard feature data (R3-C, hole export): the sizes and end conditions of a hole feature
+// Stand-in for SolidWorks hole-wizard feature data (hole export): the sizes and end conditions of a hole feature
 // and its placement sketch points, as plain values the caller sets and reads back. Hand it to a feature with
 // Feature.ModifyDefinition to make it that feature's definition.
 using System.Collections.Generic;

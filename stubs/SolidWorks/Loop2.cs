@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks loops (R3-C): a box body's face is bounded by one outer loop of four straight edges; the model
+// Stand-in for SolidWorks loops: a box body's face is bounded by one outer loop of four straight edges; the model
 // measures the closest distance from a straight edge to a vertex. Plain vector arithmetic, no geometry kernel.
 using System;
 using System.Linq;

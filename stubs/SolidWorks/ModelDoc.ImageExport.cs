@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks' image export (R4-A): a Save As to an image file name writes a picture of the view, here a
+// Stand-in for SolidWorks' image export: a Save As to an image file name writes a picture of the view, here a
 // blank 400 x 300 picture (no geometry is drawn), in the format of the extension; the document keeps its path.
 namespace SolidWorks.Interop.sldworks
 {

@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks sketch and feature calls of the bend-model generator (R1-2, App.Forms.BendModelForm): lines
+// Stand-in for SolidWorks sketch and feature calls of the bend-model generator (App.Forms.BendModelForm): lines
 // and arcs drawn into the open sketch, a helix and a composite curve as plain features, hidden sketches as a flag,
 // sketch mode toggled through the sketch manager, and a file placed in the document as an inserted object (its path kept).
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// SolidWorks stand-in (not the real API): a curve through XYZ points, which R2-4's coil designer inserts point by
+// SolidWorks stand-in (not the real API): a curve through XYZ points, which the coil designer inserts point by
 // point between InsertCurveFileBegin and InsertCurveFileEnd. The curve is a feature "Curve<n>" of type "CurveInFile".
 using System.Collections.Generic;
 

@@ -1,5 +1,5 @@
 // SolidWorks stand-in (not the real API): deleting the selection including drawing display dimensions, which
-// R3-A's DrawingLayoutForm removes when a value repeats.
+// DrawingLayoutForm removes when a value repeats.
 using System.Linq;
 
 namespace SolidWorks.Interop.sldworks

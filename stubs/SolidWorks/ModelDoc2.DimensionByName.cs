@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks documents (R5-4 members): a dimension found by its full name ("D1@Sketch1"), the way
+// Stand-in for SolidWorks documents: a dimension found by its full name ("D1@Sketch1"), the way
 // ModelDoc2.Parameter names it.
 using System.Linq;
 

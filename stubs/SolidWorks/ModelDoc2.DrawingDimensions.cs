@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks documents (R2-3 members): dimensions added to a drawing's active view from the selected
+// Stand-in for SolidWorks documents: dimensions added to a drawing's active view from the selected
 // edges (horizontal/vertical span of their end points, or a circle's diameter), placed at the given text position.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks documents (R3-B members): a forced rebuild, counted like EditRebuild3.
+// Stand-in for SolidWorks documents: a forced rebuild, counted like EditRebuild3.
 namespace SolidWorks.Interop.sldworks
 {
     public partial interface IModelDoc2

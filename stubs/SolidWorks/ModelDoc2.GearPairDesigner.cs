@@ -1,4 +1,4 @@
-// Stand-in for the SolidWorks calls of the gear designer (App.Resources.CanvasForm, R1-6): a new part, a reference
+// Stand-in for the SolidWorks calls of the gear designer (App.Resources.CanvasForm): a new part, a reference
 // axis as a plain feature, circles, arcs, lines, a spline (kept as the line from its first to its last point) and a
 // fillet arc drawn into the open sketch, and a configuration's description kept on the document. No geometry kernel.
 using System.Collections.Generic;

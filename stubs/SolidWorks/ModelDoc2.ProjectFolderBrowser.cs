@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks documents (R1-5 project-folder browser members): open by type, delete a configuration, delete
+// Stand-in for SolidWorks documents (project-folder browser members): open by type, delete a configuration, delete
 // the design-table feature, and the feature-manager visibility flag of the extension.
 using System;
 

@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks documents (R1-5 members): a rebuild with options, counted like EditRebuild3, and adding a
+// Stand-in for SolidWorks documents: a rebuild with options, counted like EditRebuild3, and adding a
 // configuration to the in-memory document through its configuration manager.
 namespace SolidWorks.Interop.sldworks
 {

@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks documents (R3-C, model export): hiding all reference geometry of the model is a document flag
+// Stand-in for SolidWorks documents (model export): hiding all reference geometry of the model is a document flag
 // the caller can read back.
 namespace SolidWorks.Interop.sldworks
 {

@@ -1,4 +1,4 @@
-// SolidWorks stand-in (not the real API): deleting all sketch relations, which R2-4's chain-drive calculator does
+// SolidWorks stand-in (not the real API): deleting all sketch relations, which the chain-drive calculator does
 // before it rewrites a model's dimensions.
 namespace SolidWorks.Interop.sldworks
 {

@@ -1,6 +1,6 @@
 // Stand-in for the SolidWorks document (IModelDoc2) members the helper libraries call, on the in-memory document:
 // save flag and visibility, save variants, the feature tree, configurations, the selection, document preferences,
-// equations, and the XML of features, components, bodies and drawing sheets (see the *.Swlib.cs families).
+// equations, and the XML of features, components, bodies and drawing sheets (see each type's own file).
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,4 +1,4 @@
-// Stand-in for the document extension (R2-2 members): loading a drafting standard file into the document.
+// Stand-in for the document extension: loading a drafting standard file into the document.
 // The stand-in keeps the path of the standard last loaded; a missing file is refused as the host would.
 namespace SolidWorks.Interop.sldworks
 {

@@ -1,4 +1,4 @@
-// Stand-in (R4-B PropertySync): the indexed property Extension.CustomPropertyManager[configName] as the code writes it
+// Stand-in (PropertySync): the indexed property Extension.CustomPropertyManager[configName] as the code writes it
 // (the interop's indexed COM property); it hands on to get_CustomPropertyManager ("" = the document level).
 using System;
 

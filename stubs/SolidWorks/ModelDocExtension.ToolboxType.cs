@@ -1,4 +1,4 @@
-// Stand-in (R2-1): the toolbox type of a document (0: not a toolbox part), kept in memory.
+// Stand-in: the toolbox type of a document (0: not a toolbox part), kept in memory.
 namespace SolidWorks.Interop.sldworks
 {
     public partial interface IModelDocExtension

@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks notes (R3-B members): a note inserted into the active view of a drawing (the sheet itself when
+// Stand-in for SolidWorks notes: a note inserted into the active view of a drawing (the sheet itself when
 // no drawing view is active), its justification, balloon, leader and text format (type face, line spacing).
 using System.Linq;
 

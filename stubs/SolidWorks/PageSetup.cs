@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks page setup and printing (R1-4 batch print); a CAD system is not rebuilt.
+// Stand-in for SolidWorks page setup and printing (batch print); a CAD system is not rebuilt.
 // A document keeps its page setup in memory; a print-out is kept as a job on the application (printer, pages, copies,
 // headers) and, when printing to a file, writes that job as text to the file, so a run's result can be read back.
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in (R2-5 export): the part's material name per configuration ("" = the active one), and the application's
+// Stand-in (DataExportTool): the part's material name per configuration ("" = the active one), and the application's
 // search folders for referenced documents. Both are held in memory for the session.
 using System.Collections.Generic;
 

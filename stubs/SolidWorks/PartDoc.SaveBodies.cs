@@ -1,4 +1,4 @@
-// Stand-in (SWLIB leftovers): a part saves its selected bodies as a new part file (DrawingFeatureHelper.ExportBodiesToFiles).
+// Stand-in: a part saves its selected bodies as a new part file (DrawingFeatureHelper.ExportBodiesToFiles).
 using System.Linq;
 
 namespace SolidWorks.Interop.sldworks

@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks sketching and cuts (R5-4 members, swtoolbar.hole1): a sketch opened on the document with
+// Stand-in for SolidWorks sketching and cuts (swtoolbar.hole1): a sketch opened on the document with
 // InsertSketch, circles drawn in it (SketchArc), their relations kept as a list and their dimensions as display
 // dimensions that go onto the sketch's feature when it closes, and FeatureCut2 making a "Cut" feature of the open sketch
 // (the sketch and its circles stay on the feature, with the blind depth as D1). Sketch items, faces and components

@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks sketches (R2-3 member): the sketch's lines packed 12 doubles each (6-8 start, 9-11 end).
+// Stand-in for SolidWorks sketches: the sketch's lines packed 12 doubles each (6-8 start, 9-11 end).
 using System.Collections.Generic;
 
 namespace SolidWorks.Interop.sldworks

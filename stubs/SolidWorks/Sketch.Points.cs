@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks sketches and sketch points (R4-B members): a sketch point knows the sketch it lies in, and a
+// Stand-in for SolidWorks sketches and sketch points: a sketch point knows the sketch it lies in, and a
 // sketch carries the transform from model to sketch space (identity unless set).
 namespace SolidWorks.Interop.sldworks
 {

@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks sketch creation (R5-2 member): a corner rectangle drawn as four lines in the document's
+// Stand-in for SolidWorks sketch creation: a corner rectangle drawn as four lines in the document's
 // free sketch.
 namespace SolidWorks.Interop.sldworks
 {

@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks sketch pictures (R4-A sheet-text tools); a CAD system is not rebuilt.
+// Stand-in for SolidWorks sketch pictures (sheet-text tools); a CAD system is not rebuilt.
 // The size is the picture's placed size in metres; the pixel-map size is read from the image file's header (PNG or BMP,
 // 0 x 0 for other files) and the pixel map is handed back as the file's stored bytes, one short per byte.
 using System.IO;

@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks sketch pictures (R1-4 QR stamps); a CAD system is not rebuilt.
+// Stand-in for SolidWorks sketch pictures (QR stamps); a CAD system is not rebuilt.
 // InsertSketchPicture places an image file on the active sheet of a drawing (or the document) as a picture
 // with a size and origin in metres; the pictures are kept on the in-memory document so a run can be read back.
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks sketch lines and points (R2-2 members): a segment may be a bend line with a bend
+// Stand-in for SolidWorks sketch lines and points: a segment may be a bend line with a bend
 // direction; a sketch point is a plain point.
 namespace SolidWorks.Interop.sldworks
 {

@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks (R5-2, batch drawing members): the open documents, a message to the user (kept in a list),
+// Stand-in for SolidWorks (batch drawing members): the open documents, a message to the user (kept in a list),
 // standard three views of a model and the model annotations inserted into a drawing (the types asked for are recorded),
 // and the document rebuild/save calls the batch run makes.
 using System.Collections.Generic;

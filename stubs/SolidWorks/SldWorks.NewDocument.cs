@@ -1,4 +1,4 @@
-// Stand-in for the SolidWorks application (R2-2 member): a new document typed as a model.
+// Stand-in for the SolidWorks application: a new document typed as a model.
 namespace SolidWorks.Interop.sldworks
 {
     public partial interface ISldWorks

@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks surfaces (R3-C, hole export): a box body's faces are planes or cylinders, never revolved or
+// Stand-in for SolidWorks surfaces (hole export): a box body's faces are planes or cylinders, never revolved or
 // conical surfaces, so a revolved test is false and there are no cone values.
 namespace SolidWorks.Interop.sldworks
 {

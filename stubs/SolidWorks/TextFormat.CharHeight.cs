@@ -1,4 +1,4 @@
-// Stand-in (R4-A): text height in points of a SolidWorks text format, as the print header/footer is set; a CAD system is not rebuilt.
+// Stand-in: text height in points of a SolidWorks text format, as the print header/footer is set; a CAD system is not rebuilt.
 namespace SolidWorks.Interop.sldworks
 {
     public partial interface ITextFormat

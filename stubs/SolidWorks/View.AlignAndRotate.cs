@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks drawing views (R5-2 members): alignment of a view to another view, and turning the
+// Stand-in for SolidWorks drawing views: alignment of a view to another view, and turning the
 // selected view on the sheet (the angle is kept; a quarter turn swaps the view's width and height on the sheet).
 using System;
 using System.Linq;

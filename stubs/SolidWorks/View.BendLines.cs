@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks drawing views (R2-2 member): the bend lines shown in a flat-pattern view.
+// Stand-in for SolidWorks drawing views: the bend lines shown in a flat-pattern view.
 using System.Collections.Generic;
 
 namespace SolidWorks.Interop.sldworks

@@ -1,4 +1,4 @@
-// SolidWorks stand-in (not the real API): the drawing-view members that R3-A's DrawingLayout helpers call.
+// SolidWorks stand-in (not the real API): the drawing-view members that the DrawingLayout helpers call.
 namespace SolidWorks.Interop.sldworks
 {
     public partial interface IView

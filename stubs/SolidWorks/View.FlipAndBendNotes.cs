@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks drawing views (R1-1 members): whether the view is shown flipped and whether it shows the
+// Stand-in for SolidWorks drawing views: whether the view is shown flipped and whether it shows the
 // sheet-metal bend notes, kept as plain state on the view.
 namespace SolidWorks.Interop.sldworks
 {

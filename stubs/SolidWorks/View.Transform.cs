@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks drawing views (R2-3 members): the view's model-to-view transform (scale, then move to the
+// Stand-in for SolidWorks drawing views: the view's model-to-view transform (scale, then move to the
 // view's position), the components and edges it shows (set by whoever builds the view; a part's box outline when unset),
 // and its sketch.
 using System.Collections.Generic;

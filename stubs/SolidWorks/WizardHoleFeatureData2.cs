@@ -1,4 +1,4 @@
-// Stand-in for SolidWorks hole-wizard feature data (R5-4, hole check): the hole's depth, a plain value the caller sets.
+// Stand-in for SolidWorks hole-wizard feature data (hole check): the hole's depth, a plain value the caller sets.
 namespace SolidWorks.Interop.sldworks
 {
     public partial interface WizardHoleFeatureData2
