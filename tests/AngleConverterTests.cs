@@ -2,7 +2,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
-/// <summary>R1-6: the angle converter, opened as GaugeToolbar opens it (built with R3-D's Ephemeris solver).</summary>
+/// <summary>The angle converter, opened as GaugeToolbar opens it (built with the Ephemeris solver).</summary>
 public class AngleConverterTests
 {
     [Fact]

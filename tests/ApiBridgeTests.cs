@@ -10,7 +10,7 @@ using SolidWorks.Interop.sldworks;
 using Xunit;
 using View = SolidWorks.Interop.sldworks.View;
 
-/// <summary>R1-4: batch flat-pattern export of sheet-metal parts to DWG/DXF (ApiBridge.MainForm, id 930).</summary>
+/// <summary>Batch flat-pattern export of sheet-metal parts to DWG/DXF (ApiBridge.MainForm, id 930).</summary>
 public class ApiBridgeTests : IDisposable
 {
     readonly string folder = Path.Combine(Path.GetTempPath(), "r14api-" + Guid.NewGuid().ToString("N"));

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using ProcessMonitor.Utilities;
 using Xunit;
 
-/// <summary>R1-6: the small App dialogs, opened through the launcher's id table.</summary>
+/// <summary>The small App dialogs, opened through the launcher's id table.</summary>
 public class AppDialogsTests : IDisposable
 {
     // The key/value table file: the program folder (no trailing separator) + the hidden file name, here its placeholder.

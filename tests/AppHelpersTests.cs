@@ -9,7 +9,7 @@ using App.GridHelpers;
 using Xunit;
 
 /// <summary>
-/// R1-1 App helpers: the rules the helpers hold for their callers (units, conversions, storage, colours,
+/// App helpers: the rules the helpers hold for their callers (units, conversions, storage, colours,
 /// key/value files, angles). Hidden texts run on their placeholders ("S" + id).
 /// </summary>
 public class AppHelpersTests : IDisposable
@@ -339,7 +339,7 @@ public class AppHelpersTests : IDisposable
 }
 
 /// <summary>The note writer (AnnotationTools.DrawingNoteWriter) with its labels (App.Layout.LayoutMetrics, which is
-/// AnnotationItems.TextSegment under its callers' names). Each note it writes starts the update check (issue 7's job);
+/// AnnotationItems.TextSegment under its callers' names). Each note it writes starts the update check (tested in UpdateTests);
 /// in the "Update" collection because it shares the check's settings.</summary>
 [Collection("Update")]
 public class NoteWriterTests

@@ -9,7 +9,7 @@ using ProcessMonitor.Utilities;
 using SolidWorks.Interop.sldworks;
 using Xunit;
 
-/// <summary>R1-4: batch apply of drawing/document settings (App.Shell.DataImportForm, id 520), QR stamps on drawings
+/// <summary>Batch apply of drawing/document settings (App.Shell.DataImportForm, id 520), QR stamps on drawings
 /// (App.Windows.DrawingExportForm, id 521) and batch print of drawings (App.Windows.ImportForm, id 522).</summary>
 public class AppShellAndWindowsTests : IDisposable
 {

@@ -1,4 +1,4 @@
-// Tests of the R2-1 helper folders that the assembly/BOM jobs rest on, on stand-in assemblies and parts written to a
+// Tests of the helper folders that the assembly/BOM jobs rest on, on stand-in assemblies and parts written to a
 // temp folder as their XML files and opened through the stand-in application.
 using System;
 using System.IO;

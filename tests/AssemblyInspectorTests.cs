@@ -1,4 +1,4 @@
-// Audit A: tests of jobs that no other test ran, on stand-in documents written to a temp folder.
+// Tests of jobs that no other test ran, on stand-in documents written to a temp folder.
 using System;
 using System.IO;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Tests of the R1-3 jobs: the assembly tree + component grid App.Forms2.MainForm (id 161), on stand-in assemblies and parts written to a temp folder. The key column's name
+// Tests of the assembly tree + component grid App.Forms2.MainForm (id 161), on stand-in assemblies and parts written to a temp folder. The key column's name
 // and the node texts' brackets are hidden texts: they run on their placeholders (S4116, S3960/S3954).
 using System;
 using System.IO;

@@ -1,5 +1,5 @@
-// Tests of swauto's jobs: the author-property tool PptSolidWorksAddIn.AuthorForm (935) with its value popup, the toolbox
-// tree TreeEditorApp.TreeEditorForm (issue 35's job, opened only from that tool's value box). Hidden texts run on their
+// Tests of the author-property tool PptSolidWorksAddIn.AuthorForm (935) with its value popup, the toolbox
+// tree TreeEditorApp.TreeEditorForm (opened only from that tool's value box). Hidden texts run on their
 // "S" + id placeholders.
 using System;
 using System.Collections.Generic;

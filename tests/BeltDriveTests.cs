@@ -8,7 +8,7 @@ using ProcessMonitor.Utilities;
 using SolidWorks.Interop.sldworks;
 using Xunit;
 
-/// <summary>R1-2 (b): the belt/chain-drive designer (900). Its size table is the shipped file the form names (placeholder
+/// <summary>The belt/chain-drive designer (900). Its size table is the shipped file the form names (placeholder
 /// "S0S50068", read from the working folder: the test runner's is the program folder); the table's columns are the member
 /// names of PanelSpec.Body.</summary>
 public class BeltDriveTests : IDisposable

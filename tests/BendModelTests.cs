@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using ProcessMonitor.Utilities;
 using Xunit;
 
-/// <summary>R1-2: the bend-model (spring) calculator and generator, App.Forms.BendModelForm (id 905).</summary>
+/// <summary>The bend-model (spring) calculator and generator, App.Forms.BendModelForm (id 905).</summary>
 public class BendModelTests : IDisposable
 {
     // With no database the form's queries (constructor, table) report the failure in a modal dialog: closed here.

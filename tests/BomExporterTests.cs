@@ -1,4 +1,4 @@
-// Tests of R2-1's BOM export engine (BomExport.BomExporter) on stand-in parts and assemblies written to a temp folder and opened through the stand-in
+// Tests of the BOM export engine (BomExport.BomExporter) on stand-in parts and assemblies written to a temp folder and opened through the stand-in
 // application. Message boxes the jobs show are closed by a timer.
 using System;
 using System.Collections;

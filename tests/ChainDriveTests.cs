@@ -6,7 +6,7 @@ using ProcessMonitor.Utilities;
 using SolidWorks.Interop.sldworks;
 using Xunit;
 
-/// <summary>R2-4: the chain-drive calculator (145) and its tolerance dialog. Dimension names are the placeholders of
+/// <summary>The chain-drive calculator (145) and its tolerance dialog. Dimension names are the placeholders of
 /// their hidden texts; the chain is the built-in 12.7 mm row (no table file in the data folder).</summary>
 public class ChainDriveTests : IDisposable
 {

@@ -6,7 +6,7 @@ using ProcessMonitor.Utilities;
 using SolidWorks.Interop.sldworks;
 using Xunit;
 
-/// <summary>R2-4: the coil designer (146). Its grid columns are named by the placeholders of their hidden texts; with no
+/// <summary>The coil designer (146). Its grid columns are named by the placeholders of their hidden texts; with no
 /// saved table it starts from two rows: the start and ten turns at pitch 5 on diameter 20.</summary>
 public class CoilDesignerTests : IDisposable
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using Xunit;
 
-/// <summary>The file and text helpers of CORE: copy/move of files and the text-file writers.</summary>
+/// <summary>The core file and text helpers: copy/move of files and the text-file writers.</summary>
 public class CoreTextTests : IDisposable
 {
     private readonly string root = Path.Combine(Path.GetTempPath(), "coretext-" + Guid.NewGuid().ToString("N"));

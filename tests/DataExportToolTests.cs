@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using ProcessMonitor.Utilities;
 using Xunit;
 
-/// <summary>R2-5: DataExportTool.MainForm (916), the reference grid of a folder's models: listing, rename with the parents'
+/// <summary>DataExportTool.MainForm (916), the reference grid of a folder's models: listing, rename with the parents'
 /// references repointed, Excel export, the row tree, and the jobs that stay locked while the tool runs unlicensed.
 /// Hidden texts are placeholders ("S" + id): the folder separator, the file patterns and the row kinds run on them.</summary>
 public class DataExportToolTests : IDisposable

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using ProcessMonitor.Utilities;
 using Xunit;
 
-/// <summary>R2-5: DataImport.ExportForm (915), the batch that writes or deletes custom properties of listed files, run on
+/// <summary>DataImport.ExportForm (915), the batch that writes or deletes custom properties of listed files, run on
 /// stand-in part files through the launcher's id table.</summary>
 public class DataImportTests : IDisposable
 {

@@ -1,4 +1,4 @@
-// Tests of R2-3's dimensioning form (DimensionTool.DimensionForm) as its callers use it: built with a mode, its settings
+// Tests of the dimensioning form (DimensionTool.DimensionForm) as its callers use it: built with a mode, its settings
 // read from its controls, and the colour and placement rules its dimensioning rests on; then its helpers on stand-in
 // drawings and parts: dimension positions saved and restored (DrawingDimensions), dimension labels and equations listed
 // (DimensionExtraction), and the note rules (Drawing.Annotations).

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using ProcessMonitor.Utilities;
 using Xunit;
 
-/// <summary>R2-5 DocumentAuthorTools: the author/deck window (922) opened through the launcher's id table and run on stand-in
+/// <summary>DocumentAuthorTools: the author/deck window (922) opened through the launcher's id table and run on stand-in
 /// documents: the add-author step, the licence gate of the update/export runs, and those runs below the gate.</summary>
 public class DocumentAuthorToolsTests : IDisposable
 {

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 using Xunit;
 
-/// <summary>R5-4 toolbars3: the drawing tool SolidWorksToolbar2.DrawingConversionForm (id 964), opened as the launcher does.</summary>
+/// <summary>The drawing tool SolidWorksToolbar2.DrawingConversionForm (id 964), opened as the launcher does.</summary>
 public class DrawingConversionTests : IDisposable
 {
     private readonly string dir = Path.Combine(Path.GetTempPath(), "r54t3-" + Guid.NewGuid().ToString("N"));

@@ -1,4 +1,4 @@
-// Tests of the R5-2 jobs that are in the build: the sheet-name dialog (SolidWorksSheetDialog.SheetNameForm, opened by
+// Tests of the drawing-creation jobs: the sheet-name dialog (SolidWorksSheetDialog.SheetNameForm, opened by
 // its tools as new SheetNameForm(instance)) composing a drawing sheet's name from its token pattern, and the view-choice
 // dialog (SolidWorksDrawingAutomation.DrawingViewForm, id 580) with the routine that places a model view on the sheet.
 // The token names and the settings key are hidden texts: they run on placeholders ("S" + id). The drawing-options dialog

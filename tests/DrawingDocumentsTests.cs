@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 using Xunit;
 
-/// <summary>R3-B: drawing documents. FontColorForm (opened by other tools' forms, no id of its own) and the annotation
+/// <summary>Drawing documents. FontColorForm (opened by other tools' forms, no id of its own) and the annotation
 /// settings it builds for them; the sheet-note replacer (id 320), the drafting standard (id 321) and the sheet-scale
 /// window (id 322), opened as the
 /// launcher opens them, on stand-in documents.</summary>

@@ -1,4 +1,4 @@
-// Tests of the SWLIB leftovers (DrawingFeatureHelper, R2-1's CallDispatcher, the view settings and the
+// Tests of DrawingFeatureHelper, CallDispatcher, the view settings and the
 // component reference scan) on stand-in documents written to a temp folder and opened through the stand-in application.
 using System;
 using System.IO;

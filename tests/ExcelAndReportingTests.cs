@@ -8,7 +8,7 @@ using Xunit;
 using ClosedXML.Excel;
 using Excel = Microsoft.Office.Interop.Excel;
 
-/// <summary>R3-E: the table-to-text export (FileWorkflow) and the Excel helpers (ExcelExporter) writing and reading
+/// <summary>The table-to-text export (FileWorkflow) and the Excel helpers (ExcelExporter) writing and reading
 /// real workbooks through the Excel stand-in.</summary>
 public class ExcelAndReportingTests : IDisposable
 {

@@ -1,4 +1,4 @@
-// Audit C: jobs of issues 25, 32 and 34 that had no test: FileExplorer's report, column-settings and export buttons
+// Jobs that had no test: FileExplorer's report, column-settings and export buttons
 // (id 286), the reference collector behind the renamer's include-components box
 // (SolidWorksAssemblyTools.AssemblyReferenceCollector, id 41) and the OK/Cancel options dialog
 // WeldmentTools.WeldmentForm(3) that ModelDocToolbar (id 601) opens from its browse link.

@@ -1,4 +1,4 @@
-// R5-3: the file-location browser (680), the file browser that the options dialog (233) opens, and the document
+// The file-location browser (680), the file browser that the options dialog (233) opens, and the document
 // helper (SolidWorksDocumentTasks.SolidWorksDocumentHelper) that both open documents through, on stand-in documents written to a
 // temp folder listed as the application's search folder (preference 6). The file filters are hidden texts: on their
 // placeholders ("S103574" for 680, "S33122" for the file browser) no file extension matches and the trees stay empty,
@@ -321,7 +321,7 @@ public class FileAndDocumentBrowsersTests : IDisposable
         Assert.EndsWith("CheckState: 0", saved[0]);
     }
 
-    // R5-3 leftovers: the file-filter options (685), the property tool window (686), the weldment options (687) and the
+    // The smaller windows of these tools: the file-filter options (685), the property tool window (686), the weldment options (687) and the
     // toolbar options (271). The property tool parts the model path at '\' (the test runs under MONO_IOMAP=all).
     // The filter's rule separator is hidden: on its placeholder a property rule reads "<name>S20218<value>".
     private static object Call(object target, string name, params object[] args) =>

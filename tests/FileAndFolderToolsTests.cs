@@ -12,7 +12,7 @@ using ProcessMonitor.Utilities;
 using Xunit;
 
 /// <summary>
-/// R3-G: the file and folder tools. Hidden texts run on their placeholders ("S" + id): e.g. the
+/// The file and folder tools. Hidden texts run on their placeholders ("S" + id): e.g. the
 /// drop dialogs' "skip the filter" token is S19382, the folder browser's skipped-folder prefix S8506.
 /// </summary>
 public class FileAndFolderToolsTests : IDisposable

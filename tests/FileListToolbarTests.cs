@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 using Xunit;
 
-/// <summary>R5-4/R5-5 toolbars2: the file-list tool (ToolbarApp2.ToolbarForm, id 962) driving the file-list form
+/// <summary>The file-list tool (ToolbarApp2.ToolbarForm, id 962) driving the file-list form
 /// SolidWorksToolbar.ToolbarForm, opened the way the launcher does.</summary>
 public class FileListToolbarTests : IDisposable
 {

@@ -7,7 +7,7 @@ using ProcessMonitor.Utilities;
 using Xunit;
 
 /// <summary>
-/// R2-4: the fit lookup panels (ConfigEditor 140, ConfigBrowser 141, DataEntryApp 142, DataLookupApp 143)
+/// The fit lookup panels (ConfigEditor 140, ConfigBrowser 141, DataEntryApp 142, DataLookupApp 143)
 /// and the expression parser.
 /// </summary>
 public class FitLookupPanelsTests : IDisposable

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using ProcessMonitor.Utilities;
 using Xunit;
 
-/// <summary>R1-2: the fit/tolerance lookup (App.Forms.MainForm, tool (c) of App/Forms, id 460).</summary>
+/// <summary>The fit/tolerance lookup (App.Forms.MainForm, tool (c) of App/Forms, id 460).</summary>
 public class FitLookupTests : IDisposable
 {
     // The shipped table of fit "H7": program folder + StripPattern("H7") + S78486 + S32736 (placeholders of the hidden

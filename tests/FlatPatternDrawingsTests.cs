@@ -1,4 +1,4 @@
-// Tests of the R2-2 jobs that are in the build: the drafting-standard form (id 560), opened as the launcher opens it,
+// Tests of the flat-pattern drawing jobs: the drafting-standard form (id 560), opened as the launcher opens it,
 // applied to a stand-in part written to a temp folder; the dimensioning options form (id 561) and the sheet list, PDF
 // export data and lookup table of DrawingExport.DrawingSheetExporter; the flat-pattern drawing form (id 562) and the
 // export sequence of the form it opens (DrawingExport2: drawing + DXF of a sheet-metal part), the option page

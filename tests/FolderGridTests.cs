@@ -1,4 +1,4 @@
-// R1-6: the folder grid (703) and the grid column-operation dialog, on folders and grids made in a temp folder.
+// The folder grid (703) and the grid column-operation dialog, on folders and grids made in a temp folder.
 using System;
 using System.IO;
 using System.Linq;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using ProcessMonitor.Utilities;
 using Xunit;
 
-/// <summary>R3-I: the options dialog (FormsApp2), opened through the launcher's id table.</summary>
+/// <summary>The options dialog (FormsApp2), opened through the launcher's id table.</summary>
 public class FormsAppOptionsTests : IDisposable
 {
     public void Dispose()

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using ProcessMonitor.Utilities;
 using Xunit;
 
-/// <summary>R3-D: the helical gear pair calculator (GaugeForm, id 160) and the gear and geometry helpers under it.</summary>
+/// <summary>The helical gear pair calculator (GaugeForm, id 160) and the gear and geometry helpers under it.</summary>
 public class GeometryAndGearsTests : IDisposable
 {
     // The preview's ruler rounds its step by comparing digits with two hidden texts; on their

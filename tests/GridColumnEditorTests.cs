@@ -1,4 +1,4 @@
-// Audit B: jobs of issues 14, 17, 20, 23, 24 that had no test of their own. GridColumnEditor.MainForm (the belt designer,
+// A job that had no test of its own: GridColumnEditor.MainForm (the belt designer,
 // id 900, opens it on its size table file): two column operations of its menu on the bound table, saved back to the file.
 using System;
 using System.Data;

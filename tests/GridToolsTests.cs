@@ -10,7 +10,7 @@ using ProcessMonitor.Utilities;
 using Xunit;
 using Excel = Microsoft.Office.Interop.Excel;
 
-/// <summary>R3-F: the grid tools that build now (product grid, earlier-value comparison dialogs).</summary>
+/// <summary>The grid tools (product grid, earlier-value comparison dialogs).</summary>
 public class GridToolsTests : IDisposable
 {
     // The product grid's table file beside the program (its hidden name 176312: a placeholder).
@@ -109,7 +109,7 @@ public class GridToolsTests : IDisposable
     }
 }
 
-/// <summary>R3-F: GridRowSnapshots.DataRowSnapshot, a name/value/flag row as the grid helper hands it on.</summary>
+/// <summary>GridRowSnapshots.DataRowSnapshot, a name/value/flag row as the grid helper hands it on.</summary>
 public class GridSnapshotTests
 {
     private static DataTable Table(params string[][] rows)
@@ -158,7 +158,7 @@ public class GridSnapshotTests
 }
 
 /// <summary>
-/// R3-F: the grid toolbar's context menu on a grid; the result grid that the folder grid opens. A grid: columns Part and Qty, rows (bolt, 2), (nut, x), (washer, 4).
+/// The grid toolbar's context menu on a grid; the result grid that the folder grid opens. A grid: columns Part and Qty, rows (bolt, 2), (nut, x), (washer, 4).
 /// </summary>
 public class GridToolTests : IDisposable
 {
@@ -340,7 +340,7 @@ public class GridToolTests : IDisposable
 }
 
 /// <summary>
-/// R3-F: the result grids (ResultsForm, GridMenuForm) and the grid
+/// The result grids (ResultsForm, GridMenuForm) and the grid
 /// file export/import (GridDataExporter). A table: column Part, rows bolt-m8, nut-m8, bolt-m10.
 /// </summary>
 public class ResultGridTests : IDisposable

@@ -1,4 +1,4 @@
-// Tests of swauto2's jobs: the helix builder SolidWorksAutomation.MainForm (936), the foil
+// Tests of the helix builder SolidWorksAutomation.MainForm (936), the foil
 // (curve) file tool mbQvOC43fdl6o9m5FDh.SheetFoilAdder_all_files (938) and the add-in option window SolidWorksAddIn.MainForm
 // (939), each opened through the launcher's id table. Hidden texts run on their "S" + id placeholders.
 using System;

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using ProcessMonitor.Utilities;
 using Xunit;
 
-/// <summary>R3-H: the image batch tools, the image preview and the about box opened through the launcher's id
+/// <summary>The image batch tools, the image preview and the about box opened through the launcher's id
 /// table, and the crop, format and QR-code rules they rest on.</summary>
 public class ImagesAndQrCodesTests : IDisposable
 {

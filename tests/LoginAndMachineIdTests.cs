@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using ProcessMonitor.Utilities;
 using Xunit;
 
-/// <summary>R3-I: the small forms opened through the launcher's id table, and the cipher and machine-id helpers.</summary>
+/// <summary>The small forms opened through the launcher's id table, and the cipher and machine-id helpers.</summary>
 public class LoginAndMachineIdTests : IDisposable
 {
     // The setting the link launcher keeps its text under (the model report's saved file list, id 100042), and

@@ -7,7 +7,7 @@ using ProcessMonitor.Utilities;
 using SolidWorks.Interop.sldworks;
 using Xunit;
 
-/// <summary>calc (round 5): the material colour tool (946) run on stand-in parts through the launcher's id table.</summary>
+/// <summary>The material colour tool (946) run on stand-in parts through the launcher's id table.</summary>
 public class MaterialPropertyToolTests : IDisposable
 {
     private readonly string dir = Path.Combine(Path.GetTempPath(), "r24calc-" + Guid.NewGuid().ToString("N"));

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using ProcessMonitor.Utilities;
 using Xunit;
 
-/// <summary>R1-6: the three-grid forms (App.Options.OptionsForm and its twin App.Export.ExportForm), opened through the launcher's id table.</summary>
+/// <summary>The three-grid forms (App.Options.OptionsForm and its twin App.Export.ExportForm), opened through the launcher's id table.</summary>
 public class OptionsAndExportFormTests : IDisposable
 {
     private static readonly string TableFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "r16rules.xml");

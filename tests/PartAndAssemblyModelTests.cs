@@ -1,4 +1,4 @@
-// Tests of the R3-C jobs: FeatureCleanup.MainForm (id 600), ModelDocToolbar.ToolbarForm (id 601),
+// Tests of the part and assembly model jobs: FeatureCleanup.MainForm (id 600), ModelDocToolbar.ToolbarForm (id 601),
 // FaceAreaTool.FaceAreaForm (id 640), ModelExportApp.ModelExportForm (id 603) and FeatureSuppression2.MainForm (id 604) on stand-in
 // documents, and the rules the model-export job rests on (FeatureReport.ModelReport, HoleWizardExport). The feature types FeatureCleanup
 // deletes are hidden texts: they run on their placeholders (S80508, S80474).

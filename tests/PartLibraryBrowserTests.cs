@@ -9,7 +9,7 @@ using SolidWorks.Interop.sldworks;
 using Xunit;
 
 /// <summary>
-/// R1-5: the part-library browser (App.Automation.ConfigurationForm, id 760). Its hidden texts are placeholders, the
+/// The part-library browser (App.Automation.ConfigurationForm, id 760). Its hidden texts are placeholders, the
 /// path separator too ("S2712"), so the library root of mode 0 is the folder named base + "S27120S2712" and a node's
 /// path is that root followed directly by the node's name.
 /// </summary>

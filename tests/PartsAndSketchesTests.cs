@@ -1,4 +1,4 @@
-// Tests of the R4-B jobs: the face-area form (id 640; its largest-face job is tested in PartAndAssemblyModelTests) on export-size text files;
+// Tests of the parts and sketch jobs: the face-area form (id 640; its largest-face job is tested in PartAndAssemblyModelTests) on export-size text files;
 // PartsManagement.PartsForm (id 641), the parts-in-configurations table saved next to the program; OptionsDialog.MainForm
 // (id 642), the custom-property tool: values from the file name written as properties, the file saved under a name built
 // from a template, and the assembly's components numbered one property each (hidden texts run on their "S" + id placeholders).

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 using Xunit;
 
-/// <summary>R5-4 leftovers: the profile cut calculator (SolidWorksToolbar.ProfileCutForm, id 960), opened the way the
+/// <summary>The profile cut calculator (SolidWorksToolbar.ProfileCutForm, id 960), opened the way the
 /// launcher does.</summary>
 public class ProfileCutTests : IDisposable
 {

@@ -9,7 +9,7 @@ using SolidWorks.Interop.sldworks;
 using Xunit;
 
 /// <summary>
-/// R1-5: the project-folder browser (App.ConfigEditor.MainForm, id 910). Its hidden texts are placeholders, the path
+/// The project-folder browser (App.ConfigEditor.MainForm, id 910). Its hidden texts are placeholders, the path
 /// separator too ("S20140"), so the project root is the folder named library + "S20140S20140", a root node's folder is
 /// that root followed directly by its name, and a file node's path is its folder + "S20140" + its name. Only a folder
 /// holding the marker file ("S66014", naming the listed extension) gets file nodes (the other extension rules compare

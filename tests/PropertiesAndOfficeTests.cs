@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using ProcessMonitor.Utilities;
 using Xunit;
 
-/// <summary>R2-5: the slide/notes table that the PPT
+/// <summary>The slide/notes table that the PPT
 /// export writes its rows into (DrawingDocs.SlideExporter), and the bulk custom-property editor (542) run on stand-in documents.</summary>
 public class PropertiesAndOfficeTests : IDisposable
 {

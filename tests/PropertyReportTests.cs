@@ -7,7 +7,7 @@ using ClosedXML.Excel;
 using ProcessMonitor.Utilities;
 using Xunit;
 
-/// <summary>R25Doc: the property report to INI and Excel (921 ExcelReportTool.ReportMainForm), opened through the
+/// <summary>The property report to INI and Excel (921 ExcelReportTool.ReportMainForm), opened through the
 /// launcher's id table.</summary>
 public class PropertyReportTests : IDisposable
 {

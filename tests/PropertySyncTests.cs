@@ -8,7 +8,7 @@ using ProcessMonitor.Utilities;
 using SolidWorks.Interop.sldworks;
 using Xunit;
 
-/// <summary>R4-B: batch custom-property edit (PropertySync.PropertySyncForm, id 940) on the active stand-in part: replace
+/// <summary>Batch custom-property edit (PropertySync.PropertySyncForm, id 940) on the active stand-in part: replace
 /// values by the mapping grid, replace text in names/values, add the grid rows as properties, delete keeping listed ones.</summary>
 public class PropertySyncTests : IDisposable
 {
@@ -120,7 +120,7 @@ public class PropertySyncTests : IDisposable
     }
 }
 
-/// <summary>R4-B: the context-menu front end of the document list (SettingsDialogs.MainForm, id 941).</summary>
+/// <summary>The context-menu front end of the document list (SettingsDialogs.MainForm, id 941).</summary>
 public class DocumentListMenuTests : IDisposable
 {
     readonly string folder = Path.Combine(Path.GetTempPath(), "r4bmenu-" + Guid.NewGuid().ToString("N"));

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using ProcessMonitor.Utilities;
 using Xunit;
 
-/// <summary>R4-C: the settings and option dialogs, opened through the launcher's id table or as their callers build them.</summary>
+/// <summary>The settings and option dialogs, opened through the launcher's id table or as their callers build them.</summary>
 public class SettingsAndOptionsTests : IDisposable
 {
     // The settings key the selection dialog keeps its boxes under (hidden text 187248), and the display options' key

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
-/// <summary>R2-4: the shaft-fit lookup panel (ColorLabelDemo), the fit editor of the tolerance tool.</summary>
+/// <summary>The shaft-fit lookup panel (ColorLabelDemo), the fit editor of the tolerance tool.</summary>
 public class ShaftFitPanelTests : IDisposable
 {
     public void Dispose()

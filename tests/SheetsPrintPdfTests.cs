@@ -12,7 +12,7 @@ using PdfMerging;
 using SolidWorks.Interop.sldworks;
 using Xunit;
 
-/// <summary>R4-A: the page import that the PDF tool (PptPdfTools) runs through PdfMerger, the text-block dialog
+/// <summary>The page import that the PDF tool (PptPdfTools) runs through PdfMerger, the text-block dialog
 /// (ReportViewer, opened by its tools as new MainForm(mode)) and the slide-text table (PptExport.SlideExporter); the
 /// sheet batches (SheetConfigTools 741, PresentationAuthorTools 742, SheetExport2 743, SheetForms 973), ReportGridApp (744),
 /// the image tool (PptAuthorAddin 746).</summary>

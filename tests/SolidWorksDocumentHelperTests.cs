@@ -1,6 +1,6 @@
 // Tests of the document helper SolidWorksDocumentTasks.SolidWorksDocumentHelper (open, resolve, save, close) on
 // stand-in documents written to a temp folder, with the application held as Program.Main holds it.
-// Joins tests/parts/Swlib.props together with SolidWorksDocumentTasks (see the SWLIB report).
+// Built with the document-helper chain (tests/parts/DocumentHelperChain.props), which compiles SolidWorksDocumentTasks.
 using System;
 using System.IO;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Tests of the SWLIB jobs no other test ran: a drawing's sheets, paper, notes and dimensions (SolidWorksDrawingTools2), the
+// Tests of the SolidWorks helper jobs no other test ran: a drawing's sheets, paper, notes and dimensions (SolidWorksDrawingTools2), the
 // dependency list of an assembly (SolidWorksDependencies), the launcher's SolidWorks checks, the open-document list
 // (SolidWorksDocumentTools2), a component selection (SolidWorksSelection) and the bend/BOM tables (SolidWorksTableExport),
 // on stand-in documents written to a temp folder, with the application held as Program.Main holds it. Hidden texts are

@@ -1,4 +1,4 @@
-// Tests of the SWLIB helper libraries on stand-in documents written to a temp folder as their XML files and opened
+// Tests of the SolidWorks helper libraries on stand-in documents written to a temp folder as their XML files and opened
 // through the stand-in application, as the program gets it (CreateObject("SldWorks.Application")).
 using System;
 using System.Collections;

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 using Xunit;
 
-/// <summary>R5-4: the auto-hole pointer pop-up (swtoolbar.AutoHole) whose answers hole1 reads; the save/close
+/// <summary>The auto-hole pointer pop-up (swtoolbar.AutoHole) whose answers hole1 reads; the save/close
 /// documents dialog (SwToolbar.DocumentCloseForm, id 401) on stand-in documents in a temp folder; the hole check
 /// (swtoolbar.HoleCheck, id 402) on a stand-in assembly; the dimension-drive panel (swtoolbar.ToolbarSettingsForm, id 403); the signature options
 /// (swtoolbar.SettingsForm, id 404); the auto-hole bar (swtoolbar.hole1, id 32: the add-in's tag for it).</summary>

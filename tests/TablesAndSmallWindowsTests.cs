@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using ProcessMonitor.Utilities;
 using Xunit;
 
-/// <summary>R2-6: the small windows opened through the launcher's id table, and the table/text helpers.</summary>
+/// <summary>The small windows opened through the launcher's id table, and the table/text helpers.</summary>
 public class TablesAndSmallWindowsTests : IDisposable
 {
     private readonly string root = Path.Combine(Path.GetTempPath(), "r26-" + Guid.NewGuid().ToString("N"));
@@ -394,7 +394,7 @@ public class TablesAndSmallWindowsTests : IDisposable
     }
 }
 
-/// <summary>R2-6: DataGridTools.DataGridHelper, the grid helper the grid tools hand their grids to.</summary>
+/// <summary>DataGridTools.DataGridHelper, the grid helper the grid tools hand their grids to.</summary>
 public class GridHelperTests : IDisposable
 {
     private readonly Form host = new Form();

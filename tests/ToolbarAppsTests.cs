@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using ProcessMonitor.Utilities;
 using Xunit;
 
-/// <summary>R5-5: the small dialogs (message, countdown, item picker) and SwToolbar2's show-GCD options dialog,
+/// <summary>The small dialogs (message, countdown, item picker) and SwToolbar2's show-GCD options dialog,
 /// opened through the launcher's id table.</summary>
 public class ToolbarAppsTests : IDisposable
 {

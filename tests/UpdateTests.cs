@@ -7,7 +7,7 @@ using System.Net.Sockets;
 using System.Threading;
 using Xunit;
 
-/// <summary>The update check and the updater form (issues 3 and 7). The update source is none in the first commit:
+/// <summary>The update check and the updater form. The update source is none in the first commit:
 /// the tests point ProcessMonitor.Utilities.AppMonitor.UpdateSource at a file and serve the download from a loopback
 /// HttpListener. Hidden texts run on their placeholders ("S" + id).</summary>
 [Collection("Update")]

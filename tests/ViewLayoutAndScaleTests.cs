@@ -1,4 +1,4 @@
-// R3-A drawing sheet scale: the rules the auto-scale job rests on (the nearest standard scale to a view/sheet ratio,
+// Drawing sheet scale: the rules the auto-scale job rests on (the nearest standard scale to a view/sheet ratio,
 // restricted to larger or smaller scales by mode; an empty preset list gives -1:-1 so it is never chosen), and the sheet
 // scaler of the layout form (DrawingSheetScale.SheetScaler: best of preset, standard and rounded scales set on the sheet).
 using System;

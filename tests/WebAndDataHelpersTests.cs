@@ -8,7 +8,7 @@ using System.Text;
 using System.Threading;
 using Xunit;
 
-/// <summary>HELPERS (rest): the SOAP call of WebServiceInvoker.WebServiceProxy against a loopback server the test names,
+/// <summary>The SOAP call of WebServiceInvoker.WebServiceProxy against a loopback server the test names,
 /// and the site cache (SiteCache.PageStore) with the SQL access it hands its connection text to. Hidden texts run on
 /// their placeholders ("S" + id).</summary>
 public class WebAndDataHelpersTests
