@@ -91,7 +91,7 @@ public class DrawingConversionTests : IDisposable
             Assert.Equal(1, ClosingMessages(() => Call(form, "DrawingOptionsButton_Click", null)));
             Open("p.sldprt", 1, "");
             Call(form, "DrawingOptionsButton_Click", null);
-            Form options = Application.OpenForms.OfType<kXhcqBGxtGRDJAf1eut.DrawingOptionsForm>().Single();
+            Form options = Application.OpenForms.OfType<DrawingOptionsTool.DrawingOptionsForm>().Single();
             options.Close();
         }
     }

@@ -2,7 +2,7 @@
 // its tools as new SheetNameForm(instance)) composing a drawing sheet's name from its token pattern, and the view-choice
 // dialog (SolidWorksDrawingAutomation.DrawingViewForm, id 580) with the routine that places a model view on the sheet.
 // The token names and the settings key are hidden texts: they run on placeholders ("S" + id). The drawing-options dialog
-// (kXhcqBGxtGRDJAf1eut.DrawingOptionsForm, id 581): marking listed dimensions for drawing (the name's joiner is a hidden
+// (DrawingOptionsTool.DrawingOptionsForm, id 581): marking listed dimensions for drawing (the name's joiner is a hidden
 // text, so the listed names carry its placeholder), aligning two generated views, and the margin check on a sheet image.
 using System;
 using System.IO;
@@ -147,7 +147,7 @@ public class DrawingCreationTests : IDisposable
     [Fact]
     public void DrawingOptions_mark_exactly_the_listed_dimensions_for_drawing()
     {
-        var form = (kXhcqBGxtGRDJAf1eut.DrawingOptionsForm)AppMonitor.FindOrCreateForm(581, false);
+        var form = (DrawingOptionsTool.DrawingOptionsForm)AppMonitor.FindOrCreateForm(581, false);
         Application.DoEvents();
         SwDocument part = Open("plate.sldprt", "<document type='1'><configuration name='Default' />" +
             "<feature name='Boss-Extrude1' type='Extrusion'><dimension name='D1' value='0.01' /><dimension name='D2' value='0.02' /></feature>" +
@@ -208,7 +208,7 @@ public class DrawingCreationTests : IDisposable
     {
         SwDocument drawing = Open("plate.slddrw", "<document type='3'><sheet name='Sheet1'>" +
             "<view name='Drawing View1' x='0.1' y='0.15' /><view name='Drawing View2' x='0.3' y='0.05' /></sheet></document>");
-        var form = new kXhcqBGxtGRDJAf1eut.DrawingOptionsForm("");
+        var form = new DrawingOptionsTool.DrawingOptionsForm("");
         var views = ((DrawingDocument)drawing).Sheets[0].Views.Where(v => !v.IsSheet).Cast<SolidWorks.Interop.sldworks.View>().ToList();
 
         form.AlignDrawingViews(drawing, (DrawingDoc)drawing, views.Take(1).ToList());
@@ -224,7 +224,7 @@ public class DrawingCreationTests : IDisposable
     [Fact]
     public void DrawingOptions_margin_check_needs_wide_left_top_and_bottom_bands()
     {
-        var form = new kXhcqBGxtGRDJAf1eut.DrawingOptionsForm("");
+        var form = new DrawingOptionsTool.DrawingOptionsForm("");
         string centred = SheetImage("centred.png", 40, 30, 60, 70);
         string topHeavy = SheetImage("top.png", 40, 5, 60, 70);
         Assert.True((bool)Call(form, "HasWideMargins", centred));
@@ -245,14 +245,14 @@ public class DrawingCreationTests : IDisposable
         return path;
     }
 
-    // The batch-drawing pieces in the build (rYjKdS6cqedmI4sU7ir.BatchDrawingForm, its layout still out): the view-display
+    // The batch-drawing pieces in the build (BatchDrawingTool.BatchDrawingForm, its layout still out): the view-display
     // level applied to every model view of a drawing (the sheet's own view is skipped), and the tangent-edge stage.
-    private (rYjKdS6cqedmI4sU7ir.BatchDrawingForm form, SwDocument drawing, SwView[] views) BatchDrawing()
+    private (BatchDrawingTool.BatchDrawingForm form, SwDocument drawing, SwView[] views) BatchDrawing()
     {
         SwDocument drawing = Open("batch.slddrw", "<document type='3'><sheet name='Sheet1'><view name='V1' model='a.sldprt' />" +
             "<view name='V2' model='a.sldprt' /></sheet></document>");
         SwView first = (SwView)((SwView)((DrawingDoc)drawing).GetFirstView()).GetNextView();
-        return (new rYjKdS6cqedmI4sU7ir.BatchDrawingForm(), drawing, new[] { first, (SwView)first.GetNextView() });
+        return (new BatchDrawingTool.BatchDrawingForm(), drawing, new[] { first, (SwView)first.GetNextView() });
     }
 
     private static void SetField(object target, string name, object value) =>
@@ -296,7 +296,7 @@ public class DrawingCreationTests : IDisposable
             SwDocument drawing = Open(routine + ".slddrw", "<document type='3'><sheet name='Sheet1'>" + views + "</sheet></document>");
             new SheetUtilities.ViewBounds((DrawingDoc)drawing, null, false);
             SheetUtilities.ViewBounds.TableHeight = 0d;
-            var form = new rYjKdS6cqedmI4sU7ir.BatchDrawingForm();
+            var form = new BatchDrawingTool.BatchDrawingForm();
             form.GetType().GetMethod(routine, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { drawing, drawing });
             var placed = ((DrawingDocument)drawing).Sheets[0].Views.Where(v => !v.IsSheet).Select(v => (double[])v.Position).ToList();
             Assert.Equal(5, placed.Take(5).Select(p => p[0] + "," + p[1]).Distinct().Count());
@@ -318,20 +318,20 @@ public class DrawingCreationTests : IDisposable
         for (int i = 0; i < 4; i++) { placed[i].HalfWidth = halves[i][0]; placed[i].HalfHeight = halves[i][1]; }
         new SheetUtilities.ViewBounds((DrawingDoc)drawing, null, false);
         SheetUtilities.ViewBounds.TableHeight = 0d;
-        var form = new rYjKdS6cqedmI4sU7ir.BatchDrawingForm();
+        var form = new BatchDrawingTool.BatchDrawingForm();
         form.GetType().GetMethod("LayOutViews", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { drawing, drawing });
         Assert.Equal(placed[2].Y + placed[2].HalfHeight, placed[3].Y - placed[3].HalfHeight, 9);
         Assert.True(placed[3].Y + placed[3].HalfHeight < 0.297);
         form.Dispose();
     }
 
-    // The batch drawing form (rYjKdS6cqedmI4sU7ir.BatchDrawingForm, id 582) with its layout: the run button makes a drawing
+    // The batch drawing form (BatchDrawingTool.BatchDrawingForm, id 582) with its layout: the run button makes a drawing
     // of each listed model from the template in the first path box. Entries are taken as files only when they hold a
     // backslash (MONO_IOMAP maps them); the output name's suffix is a hidden text (its placeholder).
-    private (rYjKdS6cqedmI4sU7ir.BatchDrawingForm form, string entry) BatchRun(string template)
+    private (BatchDrawingTool.BatchDrawingForm form, string entry) BatchRun(string template)
     {
         File.WriteAllText(Path.Combine(dir, "bracket.sldprt"), "<document type='1'><body name='Block' box='0 0 0 0.1 0.05 0.02' sheetMetal='false' /></document>");
-        var form = (rYjKdS6cqedmI4sU7ir.BatchDrawingForm)AppMonitor.FindOrCreateForm(582, false);
+        var form = (BatchDrawingTool.BatchDrawingForm)AppMonitor.FindOrCreateForm(582, false);
         Field<TextBox>(form, "drawingSource").Text = template;
         Field<RadioButton>(form, "cancelSource").Checked = true;
         Field<CheckBox>(form, "backButton").Checked = true;
@@ -340,13 +340,13 @@ public class DrawingCreationTests : IDisposable
         return (form, entry);
     }
 
-    private static void ClickRun(rYjKdS6cqedmI4sU7ir.BatchDrawingForm form) =>
+    private static void ClickRun(BatchDrawingTool.BatchDrawingForm form) =>
         form.GetType().GetMethod("OnExportButtonClick", BindingFlags.NonPublic | BindingFlags.Instance)
             .Invoke(form, new object[] { Field<Button>(form, "busyIndicator"), EventArgs.Empty });
 
     // The run button stops at the licence gate unlicensed (BatchDrawing_run_stops_at_the_licence_gate_unlicensed): the run
     // below it is started on the listed model as the button starts it for one file.
-    private static void Run(rYjKdS6cqedmI4sU7ir.BatchDrawingForm form, string entry)
+    private static void Run(BatchDrawingTool.BatchDrawingForm form, string entry)
     {
         form.GetType().GetMethod("ProcessDrawingList", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
         var table = new System.Data.DataTable();

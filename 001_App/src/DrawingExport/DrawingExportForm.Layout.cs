@@ -45,7 +45,7 @@ namespace DrawingExport
 			ResumeLayout(false);
 		}
 
-		// The closing handler (in no file; its twin kXhcqBGxtGRDJAf1eut.DrawingOptionsForm has its place): the controls the
+		// The closing handler (in no file; its twin DrawingOptionsTool.DrawingOptionsForm has its place): the controls the
 		// load handler restores are stored, under the same keys.
 		private void DrawingExportForm_FormClosing(object sender, FormClosingEventArgs e)
 		{

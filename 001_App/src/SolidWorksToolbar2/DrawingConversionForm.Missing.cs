@@ -10,7 +10,7 @@ using View = SolidWorks.Interop.sldworks.View;
 namespace SolidWorksToolbar2
 {
     /// <summary>The 2D-drawing options dialog for the active part: the drawing options window (DrawingOptionsForm).</summary>
-    internal class DrawingOptions : kXhcqBGxtGRDJAf1eut.DrawingOptionsForm
+    internal class DrawingOptions : DrawingOptionsTool.DrawingOptionsForm
     {
         internal DrawingOptions(bool forActivePart) : base("") { }
     }

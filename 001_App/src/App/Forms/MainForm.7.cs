@@ -207,7 +207,7 @@ internal partial class ModelLibraryForm : Form
 
     private void OnPropertiesClicked(object c, EventArgs d)
     {
-        kXhcqBGxtGRDJAf1eut.frmPassword frmPassword = new kXhcqBGxtGRDJAf1eut.frmPassword(documentSource.Text);
+        DrawingOptionsTool.frmPassword frmPassword = new DrawingOptionsTool.frmPassword(documentSource.Text);
         if (frmPassword.ShowDialog() != DialogResult.OK)
         {
             return;

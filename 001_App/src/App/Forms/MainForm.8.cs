@@ -13,7 +13,7 @@ namespace App.Forms
 		/// Walks the subtree depth-first and handles children before their parent. Recursion depth
 		/// equals tree depth. Text from each handled node is appended to text in that order.
 		/// </summary>
-		private void ProcessTreeNode(TreeNode node, ref kXhcqBGxtGRDJAf1eut.NodeOptionsDialog dialog, ref string text)
+		private void ProcessTreeNode(TreeNode node, ref DrawingOptionsTool.NodeOptionsDialog dialog, ref string text)
 		{
 			ModelDoc2 document = null;
 			ExpandAllNodes(node);
@@ -133,7 +133,7 @@ namespace App.Forms
 		{
 			TreeNode node = GetTreeNode();
 			ExpandAllNodes(node);
-			kXhcqBGxtGRDJAf1eut.NodeOptionsDialog dialog = new kXhcqBGxtGRDJAf1eut.NodeOptionsDialog((string)GetUnderlyingSource(documentSource));
+			DrawingOptionsTool.NodeOptionsDialog dialog = new DrawingOptionsTool.NodeOptionsDialog((string)GetUnderlyingSource(documentSource));
 			// A cancelled dialog leaves the tree unpopulated.
 			if (RunDialog(dialog) != DialogResult.OK)
 			{

@@ -79,8 +79,8 @@ namespace App.Windows
                 }
             }
 
-            rYjKdS6cqedmI4sU7ir.BatchDrawingForm.AbortRequested = SizeSource.Checked;
-            rYjKdS6cqedmI4sU7ir.BatchDrawingForm.CancelPending = false;
+            BatchDrawingTool.BatchDrawingForm.AbortRequested = SizeSource.Checked;
+            BatchDrawingTool.BatchDrawingForm.CancelPending = false;
 
             // A fresh table is built on each run. The worker puts the file path in column index 1
             // and appends error text to index 0.
@@ -245,7 +245,7 @@ namespace App.Windows
                 // Two stop signals are checked: the shared CancelPending flag before each file and
                 // the worker's CancellationPending after it. In either case the file in progress
                 // is finished first.
-                if (rYjKdS6cqedmI4sU7ir.BatchDrawingForm.CancelPending)
+                if (BatchDrawingTool.BatchDrawingForm.CancelPending)
                 {
                     break;
                 }

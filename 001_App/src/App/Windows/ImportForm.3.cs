@@ -77,7 +77,7 @@ namespace App.Windows
                     // Cancel is only checked before each file starts, so the file in progress
                     // always runs to the end of its sheet loop unless its own cancel check returns
                     // early.
-                    if (rYjKdS6cqedmI4sU7ir.BatchDrawingForm.CancelPending)
+                    if (BatchDrawingTool.BatchDrawingForm.CancelPending)
                     {
                         break;
                     }
@@ -405,7 +405,7 @@ namespace App.Windows
                         // Under AbortRequested the model goes through a dialog before printing,
                         // and a cancel raised meanwhile prefixes the status, leaves this method
                         // and skips the remaining sheets of this file.
-                        if (rYjKdS6cqedmI4sU7ir.BatchDrawingForm.AbortRequested == true)
+                        if (BatchDrawingTool.BatchDrawingForm.AbortRequested == true)
                         {
                             U5ukn73F0JRtCsRCyAHq(model);
 
@@ -415,7 +415,7 @@ namespace App.Windows
 
 
                             // Check for user cancel
-                            if (rYjKdS6cqedmI4sU7ir.BatchDrawingForm.CancelPending)
+                            if (BatchDrawingTool.BatchDrawingForm.CancelPending)
                             {
                                 s9uS5v3o09XyuDjTnSOo(sheetRow, 0, CRLdGD3tiNcXfyNF2blY(mfog353tjRvn6ZpSlPDj(71472), IRAdJo3otGO3sdMRO9ie(sheetRow, 0).ToString()));
                                 return "";

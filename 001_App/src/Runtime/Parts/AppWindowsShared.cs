@@ -87,7 +87,7 @@ namespace LocationDialogApp
     /// <summary>
     /// The confirm window the batch print shows beside a drawing's print preview: a message (caption, text) with
     /// Print and Cancel; Cancel (or closing the window) sets the batch's cancel flag
-    /// (rYjKdS6cqedmI4sU7ir.BatchDrawingForm.CancelPending), Print clears it.
+    /// (BatchDrawingTool.BatchDrawingForm.CancelPending), Print clears it.
     /// </summary>
     internal class LocationDialog : Form
     {
@@ -103,7 +103,7 @@ namespace LocationDialogApp
             Controls.AddRange(new Control[] { label, print, cancel });
             AcceptButton = print;
             CancelButton = cancel;
-            FormClosed += (s, e) => rYjKdS6cqedmI4sU7ir.BatchDrawingForm.CancelPending = DialogResult != DialogResult.OK;
+            FormClosed += (s, e) => BatchDrawingTool.BatchDrawingForm.CancelPending = DialogResult != DialogResult.OK;
         }
     }
 }

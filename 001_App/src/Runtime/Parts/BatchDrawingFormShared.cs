@@ -29,7 +29,7 @@ namespace DocumentUtilities
 
         /// <summary>The sheet layout of a drawing template (scale, sheet format, size); null with the reason when the
         /// template can't be read.</summary>
-        internal rYjKdS6cqedmI4sU7ir.ViewLayoutSettings DOpJRZtLwgm(string template, object sheetName, bool firstSheet, bool printable, ref string error)
+        internal BatchDrawingTool.ViewLayoutSettings DOpJRZtLwgm(string template, object sheetName, bool firstSheet, bool printable, ref string error)
         {
             if (string.IsNullOrEmpty(template) || !System.IO.File.Exists(template)) { error = StringResources.StringTable.GetString(52918); return null; }
             int errors = 0, warnings = 0;
@@ -37,7 +37,7 @@ namespace DocumentUtilities
             Sheet sheet = drawing == null ? null : (Sheet)drawing.GetCurrentSheet();
             if (sheet == null) { error = StringResources.StringTable.GetString(52918); return null; }
             double[] p = (double[])sheet.GetProperties();
-            return new rYjKdS6cqedmI4sU7ir.ViewLayoutSettings { Scale1 = p[2], Scale2 = p[3], Width = p[5], Height = p[6], TemplateName = template };
+            return new BatchDrawingTool.ViewLayoutSettings { Scale1 = p[2], Scale2 = p[3], Width = p[5], Height = p[6], TemplateName = template };
         }
 
         internal List<View> EOcJRnmHKpK(DrawingDoc drawing) { return GetDrawingViews(drawing); }

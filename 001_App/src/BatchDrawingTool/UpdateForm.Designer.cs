@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Sw = SolidWorks.Interop.sldworks;
 
-namespace rYjKdS6cqedmI4sU7ir
+namespace BatchDrawingTool
 {
     partial class UpdateForm : Form
     {

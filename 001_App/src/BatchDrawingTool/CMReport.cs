@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace rYjKdS6cqedmI4sU7ir
+namespace BatchDrawingTool
 {
 	internal partial class CMReport : Form
 	{

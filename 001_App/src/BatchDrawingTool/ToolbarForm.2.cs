@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 using View = SolidWorks.Interop.sldworks.View;
 
-namespace rYjKdS6cqedmI4sU7ir
+namespace BatchDrawingTool
 {
     internal partial class BatchDrawingForm : Form
     {

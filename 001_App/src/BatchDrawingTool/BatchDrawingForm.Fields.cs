@@ -2,7 +2,7 @@
 // (DrawingGeneratorForm.cs) does not declare.
 using System.Windows.Forms;
 
-namespace rYjKdS6cqedmI4sU7ir
+namespace BatchDrawingTool
 {
     internal partial class BatchDrawingForm : Form
     {

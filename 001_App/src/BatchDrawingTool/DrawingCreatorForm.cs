@@ -6,7 +6,7 @@ using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.VisualBasic;
 using System.Runtime.CompilerServices;
 
-namespace rYjKdS6cqedmI4sU7ir
+namespace BatchDrawingTool
 {
 	internal partial class DrawingCreatorForm : System.Windows.Forms.Form
 	{

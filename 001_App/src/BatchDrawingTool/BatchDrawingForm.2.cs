@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
-namespace rYjKdS6cqedmI4sU7ir
+namespace BatchDrawingTool
 {
 	internal partial class BatchDrawingForm : Form
 	{

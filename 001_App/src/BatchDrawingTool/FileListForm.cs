@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 
-namespace rYjKdS6cqedmI4sU7ir
+namespace BatchDrawingTool
 {
     internal partial class BatchDrawingForm : Form
     {

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-namespace rYjKdS6cqedmI4sU7ir
+namespace BatchDrawingTool
 {
   internal partial class BatchDrawingForm : Form
   {

@@ -15,7 +15,7 @@ using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 using SwView = SolidWorks.Interop.sldworks.View;
 
-namespace rYjKdS6cqedmI4sU7ir
+namespace BatchDrawingTool
 {
     /// <summary>The string façade the flat-pattern pieces call (the placeholder façade).</summary>
     internal static class wmv39MUYRegF8boSBXGx

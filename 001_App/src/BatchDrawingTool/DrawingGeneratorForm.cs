@@ -1,4 +1,4 @@
-namespace rYjKdS6cqedmI4sU7ir {
+namespace BatchDrawingTool {
 	using System;
 	using System.Windows.Forms;
 	using global::System.Collections.Generic;

@@ -4,7 +4,7 @@ using SolidWorks.Interop.sldworks;
 using ViewBounds = SheetUtilities.ViewBounds;
 using ConfigurationPathResolver = DocumentUtilities.ConfigurationPathResolver;
 
-namespace rYjKdS6cqedmI4sU7ir
+namespace BatchDrawingTool
 {
     internal partial class BatchDrawingForm : System.Windows.Forms.Form
     {

@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Windows.Forms.Layout;
 
-namespace rYjKdS6cqedmI4sU7ir
+namespace BatchDrawingTool
 {
 	internal partial class BatchDrawingForm : Form
 	{

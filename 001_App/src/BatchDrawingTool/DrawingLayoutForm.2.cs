@@ -1,4 +1,4 @@
-namespace rYjKdS6cqedmI4sU7ir
+namespace BatchDrawingTool
 {
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;

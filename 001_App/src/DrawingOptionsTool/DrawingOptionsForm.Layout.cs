@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace kXhcqBGxtGRDJAf1eut
+namespace DrawingOptionsTool
 {
 	// Layout of the form, written from its fields and handlers (the layout method was missing): the option controls that
 	// DrawingOptionsForm_Load restores by name, grouped as view choices, margins, dimension toggles and folders.

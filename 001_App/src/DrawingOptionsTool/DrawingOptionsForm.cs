@@ -10,7 +10,7 @@ using RegistryTools;
 using Resources;
 using SolidWorksDimensions;
 #pragma warning disable
-namespace kXhcqBGxtGRDJAf1eut
+namespace DrawingOptionsTool
 {
 	internal partial class DrawingOptionsForm : System.Windows.Forms.Form
 	{

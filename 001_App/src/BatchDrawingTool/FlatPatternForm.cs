@@ -7,7 +7,7 @@ using SolidWorks.Interop.sldworks;
 using View = SolidWorks.Interop.sldworks.View;
 using SolidWorks.Interop.swconst;
 
-namespace rYjKdS6cqedmI4sU7ir
+namespace BatchDrawingTool
 {
 	internal partial class BatchDrawingForm : Form
 	{

@@ -3,10 +3,10 @@ using System.ComponentModel;
 using System.Data;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using rYjKdS6cqedmI4sU7ir;
+using BatchDrawingTool;
 using SolidWorks.Interop.sldworks;
 
-namespace rYjKdS6cqedmI4sU7ir
+namespace BatchDrawingTool
 {
     internal partial class BatchDrawingForm : Form
 	{
