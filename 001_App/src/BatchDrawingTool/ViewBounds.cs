@@ -1,68 +1,6 @@
-// R5-2: classes that BatchDrawingForm's flat-pattern and layout pieces use and no file holds (namespaces named by the calls),
-// written from their callers: the flat-pattern options dialog, the view-label writer and the sheet/view bounds.
-using System;
+// The sheet and view bounds that the batch form's layout and flat-pattern pieces use, written from their callers.
 using System.Collections.Generic;
-using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
-
-namespace JmW0HISYTZi6hDmEEK1
-{
-    /// <summary>Options of the flat-pattern drawing run (GenerateDrawings): one drawing per thickness or one for all,
-    /// grid arrangement, start offset, template, view labels and their format, annotations, display preference.</summary>
-    internal class ExportOptions : Form
-    {
-        internal bool SeparateDrawings, ArrangeInGrid = true, AddLabels, InsertAnnotations, UseDisplayPreference, ApplyViewSetting, AnnotateViews;
-        internal double StartOffset = 0.025;
-        internal object TemplatePath = "", LabelFormat = "";
-        private readonly CheckBox separateBox = new CheckBox(), gridBox = new CheckBox(), labelsBox = new CheckBox(), annotateBox = new CheckBox(), displayBox = new CheckBox();
-        private readonly TextBox templateBox = new TextBox(), formatBox = new TextBox();
-        private readonly NumericUpDown offsetBox = new NumericUpDown { DecimalPlaces = 3, Increment = 0.001m, Maximum = 1m, Value = 0.025m };
-
-        internal ExportOptions()
-        {
-            Text = StringResources.StringTable.GetString(53650);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            ClientSize = new System.Drawing.Size(360, 260);
-            int y = 10;
-            foreach (Control control in new Control[] { separateBox, gridBox, labelsBox, formatBox, annotateBox, displayBox, templateBox, offsetBox })
-            {
-                control.Location = new System.Drawing.Point(10, y); control.Width = 330; y += 26; Controls.Add(control);
-            }
-            gridBox.Checked = ArrangeInGrid;
-            Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new System.Drawing.Point(180, y + 4) };
-            Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new System.Drawing.Point(265, y + 4) };
-            ok.Click += delegate { Apply(); };
-            Controls.Add(ok); Controls.Add(cancel);
-            AcceptButton = ok; CancelButton = cancel;
-        }
-
-        /// <summary>Copies the dialog's controls into the option fields the run reads.</summary>
-        internal void Apply()
-        {
-            SeparateDrawings = separateBox.Checked; ArrangeInGrid = gridBox.Checked; AddLabels = labelsBox.Checked;
-            InsertAnnotations = AnnotateViews = annotateBox.Checked; UseDisplayPreference = ApplyViewSetting = displayBox.Checked;
-            TemplatePath = templateBox.Text; LabelFormat = formatBox.Text; StartOffset = (double)offsetBox.Value;
-        }
-    }
-}
-
-namespace Xp2CrHSbLLFof0iXug2
-{
-    /// <summary>Writes a text label (a note) onto a drawing at a sheet position.</summary>
-    internal class LabelWriter
-    {
-        private readonly bool bold;
-        internal LabelWriter(bool bold) { this.bold = bold; }
-
-        internal object Write(object drawing, string text, double x, double y)
-        {
-            ModelDoc2 model = (ModelDoc2)drawing;
-            Note note = (Note)model.InsertNote(text);
-            if (note != null) ((Annotation)note.GetAnnotation()).SetPosition(x, y, 0);
-            return note;
-        }
-    }
-}
 
 namespace SheetUtilities
 {
@@ -129,19 +67,5 @@ namespace SheetUtilities
         internal double[] GetBottomPoint(bool middleX, bool middleY, double margin) { return new[] { (Left + Right) / 2, Bottom + margin }; }
         internal double[] GetLeftPoint(bool middleX, bool middleY, double margin) { return new[] { Left + margin, (Top + Bottom) / 2 }; }
         internal double[] GetRightPoint(bool middleX, bool middleY, double margin) { return new[] { Right - margin, (Top + Bottom) / 2 }; }
-    }
-}
-
-namespace vqpkECh4b5o2d0O78a
-{
-    /// <summary>The batch form's report window (its report menu): the text it is given, read-only.</summary>
-    internal class ErrorReport : Form
-    {
-        internal ErrorReport(object text)
-        {
-            Text = StringResources.StringTable.GetString(3584);
-            ClientSize = new System.Drawing.Size(480, 320);
-            Controls.Add(new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill, Text = text == null ? "" : text.ToString() });
-        }
     }
 }

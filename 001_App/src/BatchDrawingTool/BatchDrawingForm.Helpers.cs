@@ -23,21 +23,6 @@ namespace BatchDrawingTool
         internal static object AvOwxecOXZIlQ(int id) { return StringResources.StringTable.GetString(id); }
     }
 
-    /// <summary>Sheet layout read from a drawing template: sheet scale, template (sheet format) name and sheet size.</summary>
-    internal class ViewLayoutSettings
-    {
-        internal double Scale1 = 1, Scale2 = 1, Width, Height;
-        internal string TemplateName = "";
-    }
-
-    /// <summary>A command to run after a drawing is built (a name, a caption, a target and whether it runs silently).</summary>
-    internal class ExportRequest
-    {
-        internal string Name, Caption, Target;
-        internal bool Silent;
-        internal ExportRequest(string name, string caption, string target, bool silent) { Name = name; Caption = caption; Target = target; Silent = silent; }
-    }
-
     internal partial class BatchDrawingForm : Form
     {
         private static string WM5muN3W8MLmWelRAGH4(int id) { return StringResources.StringTable.GetString(id); }
@@ -415,31 +400,6 @@ namespace BatchDrawingTool
             SaveFileDialog dialog = new SaveFileDialog { DefaultExt = "txt" };
             if (dialog.ShowDialog() != DialogResult.OK) return;
             File.WriteAllLines(dialog.FileName, activeListControl.Items.Cast<object>().Select(i => i.ToString()));
-        }
-    }
-}
-
-namespace DrawingTableExport
-{
-    /// <summary>Puts the bend table on a drawing's flat-pattern views (the stand-in's InsertBendTable).</summary>
-    internal class BendTableUpdater
-    {
-        /// <summary>Bend table on one flat-pattern view; "" when done, else the reason.</summary>
-        internal string Update(SolidWorks.Interop.sldworks.View flatView)
-        {
-            if (flatView == null || !flatView.IsFlatPatternView()) return StringResources.StringTable.GetString(54082);
-            return flatView.InsertBendTable(false, 0, 0, 1, "", "") != null ? "" : StringResources.StringTable.GetString(54082);
-        }
-
-        /// <summary>Bend tables on every flat-pattern view of the drawing's current sheet; the height taken (0 when none).</summary>
-        internal double Insert(DrawingDoc drawing)
-        {
-            double height = 0;
-            Sheet sheet = (Sheet)drawing.GetCurrentSheet();
-            if (sheet == null) return 0;
-            foreach (object view in (object[])sheet.GetViews())
-                if (Update((SolidWorks.Interop.sldworks.View)view) == "") height += 0.02;
-            return height;
         }
     }
 }
