@@ -1,6 +1,6 @@
-// R5-2: members that BatchDrawingForm's batch run (BatchDrawingForm.cs, DrawingBatchForm.cs, the sweep piece), its layout,
-// its flat-pattern pieces (FlatPatternForm.cs, FlatPatternDrawingForm.cs), its view layout (DrawingLayoutForm.cs/.2) and its
-// auto-dimension routine (DrawingGeneratorForm.2.cs) call and no file holds, written from their callers. Hidden texts go
+// Members that BatchDrawingForm's batch run (BatchDrawingForm.cs, .Progress.cs, .Run.cs), its layout, its flat-pattern
+// pieces (.FlatPatterns.cs, .FlatPatternsByThickness.cs), its view layout (.TemplateViewLayout.cs, .StandardViewLayout.cs)
+// and its auto-dimension routine (.AutoDimension.cs) call and no file holds, written from their callers. Hidden texts go
 // through the placeholder façade (StringResources.StringTable). Members marked "inferred" have bodies read from their
 // names and call sites only.
 using System;
@@ -42,7 +42,7 @@ namespace BatchDrawingTool
         private DataTable YdTcho22dD = new DataTable();
         private object defaultTemplatePath => scTcpPZ8oe;
 
-        // --- text, list and control helpers of the sweep piece and the field block ---
+        // --- text, list and control helpers of the run piece and the field block ---
         private static object AM22U33BdWt1QTXFcmMg(object list) { return ((ListBox)list).Items; }
         private static int rt5a3L3BwV6IyyR0BPnA(object items) { return ((ICollection)items).Count; }
         private static int BRMwY13BjLplRT79mP6T(object list) { return ((ICollection)list).Count; }
@@ -156,7 +156,7 @@ namespace BatchDrawingTool
         private static Color G8ucOr3aS1pFulB3rNeU() { return GetBlackColor(); }
         private static Color TihSLk3fiwwvP77gfakD() { return GetErrorColor(); }
 
-        // --- the batch run's helpers (BatchDrawingForm.cs, DrawingBatchForm.cs) ---
+        // --- the batch run's helpers (BatchDrawingForm.cs, BatchDrawingForm.Progress.cs) ---
         private static object GetFileName(object path) { return Path.GetFileName((string)path); }
         /// <summary>inferred: the file name contains the marker text (case ignored).</summary>
         private static bool MatchesText(object text, object part) { return ((string)text).ToLower().Contains(((string)part).ToLower()); }
@@ -284,7 +284,7 @@ namespace BatchDrawingTool
         private static void RunCommand(int command) { DebugChecker.AppHolder.SwApp.RunCommand(command, ""); }
         private static void SetOption(int preference, bool value) { DebugChecker.AppHolder.SwApp.SetUserPreferenceToggle(preference, value); }
 
-        // --- the view layout's helpers (DrawingLayoutForm.cs/.2) ---
+        // --- the view layout's helpers (BatchDrawingForm.TemplateViewLayout.cs, .StandardViewLayout.cs) ---
         private static double HalfWidth(SheetUtilities.ViewBounds b) { return b == null ? 0 : b.HalfWidth; }
         private static double HalfHeight(SheetUtilities.ViewBounds b) { return b == null ? 0 : b.HalfHeight; }
         private static double MEFh7I3b3tHVdGjtnDQC(SheetUtilities.ViewBounds b) { return HalfWidth(b); }
@@ -325,7 +325,7 @@ namespace BatchDrawingTool
         private static void iDUH2r3sEUxg2NkXuhAU(object view, bool value) { ((IView)view).UseSheetScale = value ? 1 : 0; }
         private static void ApplyViewSetting(object view, bool value) { iDUH2r3sEUxg2NkXuhAU(view, value); }
 
-        // --- the auto-dimension routine's helpers (DrawingGeneratorForm.2.cs) ---
+        // --- the auto-dimension routine's helpers (BatchDrawingForm.AutoDimension.cs) ---
         private static void SaveDocumentCopy(ModelDoc2 model, string path) { model.SaveAs3(path, 0, 2); }
         private static bool NamesMatch(object a, object b) { return string.Equals((string)a, (string)b, StringComparison.OrdinalIgnoreCase); }
         private static object GetExtension(ModelDoc2 model) { return model.Extension; }

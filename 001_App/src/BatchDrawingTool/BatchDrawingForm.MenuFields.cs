@@ -1,5 +1,5 @@
-// R5-2: the controls that BatchDrawingForm's layout (BatchDrawingForm.2.cs) creates and its field block
-// (DrawingGeneratorForm.cs) does not declare.
+// The controls that BatchDrawingForm's layout (BatchDrawingForm.Layout.cs) creates and its field block
+// (BatchDrawingForm.Fields.cs) does not declare.
 using System.Windows.Forms;
 
 namespace BatchDrawingTool

@@ -1,6 +1,6 @@
-// R5-2: members of BatchDrawingForm that its pieces in the build (ToolbarForm.cs/.2/.3, FileListForm.cs) call and no file
-// holds. Most are the helpers of ToolbarForm.3.cs under the names the other pieces call them by; the rest are written from
-// their callers. The form's fields are declared in its field block (DrawingGeneratorForm.cs).
+// Members of BatchDrawingForm that its pieces (ViewDisplay, DuplicateDimensions, Wrappers, FileList) call and no file
+// holds. Most are the helpers of BatchDrawingForm.Wrappers.cs under the names the other pieces call them by; the rest are
+// written from their callers. The form's fields are declared in its field block (BatchDrawingForm.Fields.cs).
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -10,7 +10,7 @@ namespace BatchDrawingTool
 	internal partial class BatchDrawingForm : Form
 	{
 		/// <summary>
-		/// Runs once per AppDomain, before the first use of any ToolbarForm member. If a call in
+		/// Runs once per AppDomain, before the first use of any BatchDrawingForm member. If a call in
 		/// here throws, every later access to the type throws TypeInitializationException.
 		/// NoInlining keeps each helper below as its own call instead of being merged into its
 		/// caller.
