@@ -351,7 +351,7 @@ public class DrawingCreationTests : IDisposable
         form.GetType().GetMethod("ProcessDrawingList", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
         var table = new System.Data.DataTable();
         foreach (string column in new[] { "S3584", "S5292", "S45814" }) table.Columns.Add(column);
-        SetField(form, "YdTcho22dD", table);
+        SetField(form, "resultTable", table);
         SetField(form, "failedItems", new System.Collections.Generic.List<string>());
         SetField(form, "fileNames", new System.Collections.Generic.List<string> { entry });
         SetField(form, "excludedFiles", new System.Collections.Generic.List<string>());
@@ -368,7 +368,7 @@ public class DrawingCreationTests : IDisposable
         string output = Path.Combine(dir, "bracketS34964");
         Assert.True(File.Exists(output));
         Assert.True(System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(output), "model=").Count >= 3);
-        System.Data.DataTable table = Field<System.Data.DataTable>(form, "YdTcho22dD");
+        System.Data.DataTable table = Field<System.Data.DataTable>(form, "resultTable");
         Assert.Equal(entry, table.Rows[0][1]);
         Assert.EndsWith("S3954", table.Rows[0][0].ToString());
     }
@@ -381,6 +381,6 @@ public class DrawingCreationTests : IDisposable
         var (form, entry) = BatchRun(template);
         ClickRun(form);
         Assert.False(File.Exists(Path.Combine(dir, "bracketS34964")));
-        Assert.Empty(Field<System.Data.DataTable>(form, "YdTcho22dD").Columns);
+        Assert.Empty(Field<System.Data.DataTable>(form, "resultTable").Columns);
     }
 }

@@ -156,81 +156,81 @@ namespace BatchDrawingTool {
 		internal void OnMenuOpened(object sender, EventArgs e) {
 			ToolStripMenuItem menuItem = null;
 			if (!tSldKh3Wm7g0Up8YK3MB())
-				LtdmNg3WNRBWbdxTJmBe(tooltipHost, false);
+				SetItemVisible(tooltipHost, false);
 			// This flag stays set from the restore until the menu items are ticked, and is cleared
 			// only after that work finishes.
 			hasPendingChanges = true;
 			// Saved settings are restored into the controls before the level and page fields are
 			// parsed below, so those fields hold the stored values rather than designer defaults.
-			EJqRNw3WOmfbwkTXJX1X(CollectControls(), WM5muN3W8MLmWelRAGH4(0xC9E2));
+			RestoreControlValues(CollectControls(), DecodeText(0xC9E2));
 			try {
 				// If either field fails to parse, the exception is reported and the remaining
 				// steps still run, with the value that failed left as it was (8 and 1 from
 				// construction, unless already changed).
-				currentLevel = oXsOtK3W4NUj62I8WnAk(yKY3PT3WCIh094kQAm54(levelBox));
-				exportStage = oXsOtK3W4NUj62I8WnAk(yKY3PT3WCIh094kQAm54(pageBox));
+				currentLevel = ParseNumber(ControlText(levelBox));
+				exportStage = ParseNumber(ControlText(pageBox));
 				// Only stages 1, 2 and 3 tick a menu entry; any other parsed stage leaves all
 				// three unticked.
 				if (exportStage == 1)
-					u4hSZv3WzEoK33MaucZ1(firstMenuItem, true);
+					SetMenuItemChecked(firstMenuItem, true);
 				else if (exportStage == 2)
-					u4hSZv3WzEoK33MaucZ1(mirrorViewItem, true);
+					SetMenuItemChecked(mirrorViewItem, true);
 				else if (exportStage == 3)
-					u4hSZv3WzEoK33MaucZ1(hideEdgesItem, true);
+					SetMenuItemChecked(hideEdgesItem, true);
 			} catch (Exception ex) {
-				dCpmxn3B3vvNbhPTnvV6(mT1yC53BY6TFUPo9k3Pk(ex));
+				TraceObject(GetExceptionMessage(ex));
 			}
 			// Empty name fields are filled with a default built from the same base value plus a
 			// fixed suffix, and nameSource and nameBox receive the same suffix.
-			if (!ki3Ggu3BJZ2Of3PdFVyp()) {
-				if (NQ9yHw3BeZu6N6UDHwfU(yKY3PT3WCIh094kQAm54(drawingSource)) == 0)
-					b4eSx23Bvo4SX58S3lDw(drawingSource, un71TO3BlEFqfZQ9Sv5P(
-						mM30It3B5yoQkUheh68H(), WM5muN3W8MLmWelRAGH4(0xC9F4)));
-				if (NQ9yHw3BeZu6N6UDHwfU(yKY3PT3WCIh094kQAm54(nameSource)) == 0)
-					b4eSx23Bvo4SX58S3lDw(nameSource, un71TO3BlEFqfZQ9Sv5P(
-						mM30It3B5yoQkUheh68H(), WM5muN3W8MLmWelRAGH4(0xCA32)));
-				if (NQ9yHw3BeZu6N6UDHwfU(yKY3PT3WCIh094kQAm54(nameBox)) == 0)
-					b4eSx23Bvo4SX58S3lDw(nameBox, un71TO3BlEFqfZQ9Sv5P(
-						mM30It3B5yoQkUheh68H(), WM5muN3W8MLmWelRAGH4(0xCA32)));
+			if (!UseRecentPaths()) {
+				if (LengthOf(ControlText(drawingSource)) == 0)
+					SetControlText(drawingSource, AppendText(
+						GetBaseFolder(), DecodeText(0xC9F4)));
+				if (LengthOf(ControlText(nameSource)) == 0)
+					SetControlText(nameSource, AppendText(
+						GetBaseFolder(), DecodeText(0xCA32)));
+				if (LengthOf(ControlText(nameBox)) == 0)
+					SetControlText(nameBox, AppendText(
+						GetBaseFolder(), DecodeText(0xCA32)));
 			}
-			foreach (ToolStripItem item in (global::System.Collections.IEnumerable)OqKN4L3BWXBOJuytcA3n(itemSource)) {
+			foreach (ToolStripItem item in (global::System.Collections.IEnumerable)GetDropDownItems(itemSource)) {
 				// Items whose tag is null or empty are skipped, so separators and untagged entries
 				// are never cast to ToolStripMenuItem. A tagged item that is not a
 				// ToolStripMenuItem would make the cast below throw.
-				if (ASrb3V3BsmfWqr4r22iI(item) == null
-					|| NQ9yHw3BeZu6N6UDHwfU(ASrb3V3BsmfWqr4r22iI(item).ToString()) == 0)
+				if (ItemTag(item) == null
+					|| LengthOf(ItemTag(item).ToString()) == 0)
 					continue;
 				menuItem = (ToolStripMenuItem) item;
 				// Only the entry whose tag text equals the current level is ticked; every other
 				// tagged entry is unticked, so at most one level shows as chosen unless tags
 				// repeat.
-				if (EahfG03BbApA9P7xVoVG(ASrb3V3BsmfWqr4r22iI(menuItem).ToString(),
+				if (AreStringsEqual(ItemTag(menuItem).ToString(),
 					currentLevel.ToString())) {
-					TYMEdZ3B2l5sdrJyn96S(menuItem, EnIYdZ3BfBOttnkCassP());
-					u4hSZv3WzEoK33MaucZ1(menuItem, true);
+					SetItemForeColor(menuItem, GetErrorColor());
+					SetMenuItemChecked(menuItem, true);
 				} else
-					u4hSZv3WzEoK33MaucZ1(menuItem, false);
+					SetMenuItemChecked(menuItem, false);
 			}
 			hasPendingChanges = false;
 			// An empty file list gets a single placeholder entry, and that entry counts toward the
 			// total checked below.
-			if (rt5a3L3BwV6IyyR0BPnA(AM22U33BdWt1QTXFcmMg(activeListControl)) == 0)
-				HPgAHs3BRtbx5QV2RCxC(AM22U33BdWt1QTXFcmMg(activeListControl),
-					WM5muN3W8MLmWelRAGH4(0xCA6A));
-			y55tdr3BDH1rfupXaM4N(rjEDfW3Bc2aXgHtJXm5q(this), true);
+			if (CountItems(ListItems(activeListControl)) == 0)
+				AddListItem(ListItems(activeListControl),
+					DecodeText(0xCA6A));
+			SetEnabled(AsControl(this), true);
 			// Generation starts by itself only when more than three entries are listed, so four
 			// files start it and three do not. It runs after the form is set visible or enabled
 			// above.
-			if (rt5a3L3BwV6IyyR0BPnA(AM22U33BdWt1QTXFcmMg(activeListControl)) > 3)
+			if (CountItems(ListItems(activeListControl)) > 3)
 				GenerateDrawings(null, null);
 		}
 		private void HandleFormClosing(object sender, FormClosingEventArgs e) {
 			// The current level and stage are written back into their fields before saving, so
 			// values changed through the menus while the dialog was open are stored, even if the
 			// fields were edited differently.
-			b4eSx23Bvo4SX58S3lDw(levelBox, currentLevel.ToString());
-			b4eSx23Bvo4SX58S3lDw(pageBox, exportStage.ToString());
-			rKJ21J3BurltS6bb2tRK(CollectControls(), WM5muN3W8MLmWelRAGH4(0xC9E2));
+			SetControlText(levelBox, currentLevel.ToString());
+			SetControlText(pageBox, exportStage.ToString());
+			SaveControlValues(CollectControls(), DecodeText(0xC9E2));
 		}
 	}
 	internal partial class BatchDrawingForm : Form {

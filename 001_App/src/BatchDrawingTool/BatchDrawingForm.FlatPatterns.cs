@@ -21,13 +21,13 @@ namespace BatchDrawingTool
 			}
 			if (!this.CanRunCommand())
 			{
-				MessageBox.Show((string)wmv39MUYRegF8boSBXGx.AvOwxecOXZIlQ(53650), this.GetMessageCaption());
+				MessageBox.Show((string)FlatPatternTexts.Get(53650), this.GetMessageCaption());
 				return;
 			}
 			this.OnExportButtonClick(null, null);
 			if (this.fileNames == null)
 			{
-				MessageBox.Show((string)wmv39MUYRegF8boSBXGx.AvOwxecOXZIlQ(53710), (string)wmv39MUYRegF8boSBXGx.AvOwxecOXZIlQ(3584));
+				MessageBox.Show((string)FlatPatternTexts.Get(53710), (string)FlatPatternTexts.Get(3584));
 				return;
 			}
 			if (options.SeparateDrawings)
@@ -57,9 +57,9 @@ namespace BatchDrawingTool
 			foreach (string text in this.fileNames)
 			{
 				string path = text;
-				if (path.ToLower().EndsWith((string)wmv39MUYRegF8boSBXGx.AvOwxecOXZIlQ(3836)))
+				if (path.ToLower().EndsWith((string)FlatPatternTexts.Get(3836)))
 				{
-					if (path.StartsWith((string)wmv39MUYRegF8boSBXGx.AvOwxecOXZIlQ(16598)))
+					if (path.StartsWith((string)FlatPatternTexts.Get(16598)))
 					{
 						path = path.Substring(4);
 					}
@@ -89,7 +89,7 @@ namespace BatchDrawingTool
 							// opens, drawingModel stays null.
 							if (drawingModel == null)
 							{
-								drawingPath = path.Substring(0, path.LastIndexOf('.')) + (string)wmv39MUYRegF8boSBXGx.AvOwxecOXZIlQ(16724);
+								drawingPath = path.Substring(0, path.LastIndexOf('.')) + (string)FlatPatternTexts.Get(16724);
 								if (((string)this.filterText).Length > 0)
 								{
 									drawingPath = (string)this.filterText + drawingPath.Substring(drawingPath.LastIndexOf('\\'));
@@ -99,7 +99,7 @@ namespace BatchDrawingTool
 								// File.Exists returns false.
 								while (File.Exists(drawingPath))
 								{
-									drawingPath = drawingPath.Substring(0, drawingPath.LastIndexOf('.')) + (string)wmv39MUYRegF8boSBXGx.AvOwxecOXZIlQ(53732);
+									drawingPath = drawingPath.Substring(0, drawingPath.LastIndexOf('.')) + (string)FlatPatternTexts.Get(53732);
 								}
 								string template = (string)options.TemplatePath;
 								// When the chosen template is empty or missing, captionText is
@@ -228,11 +228,11 @@ namespace BatchDrawingTool
 			}
 			((Control)this.busyIndicator).Enabled = true;
 			string[] array = new string[5];
-			array[0] = (string)wmv39MUYRegF8boSBXGx.AvOwxecOXZIlQ(10612);
+			array[0] = (string)FlatPatternTexts.Get(10612);
 			array[1] = opened.ToString();
-			array[2] = (string)wmv39MUYRegF8boSBXGx.AvOwxecOXZIlQ(53754);
+			array[2] = (string)FlatPatternTexts.Get(53754);
 			array[3] = created.ToString();
-			array[4] = (string)wmv39MUYRegF8boSBXGx.AvOwxecOXZIlQ(3650);
+			array[4] = (string)FlatPatternTexts.Get(3650);
 			MessageBox.Show(string.Concat(array), this.GetMessageCaption());
 		}
 

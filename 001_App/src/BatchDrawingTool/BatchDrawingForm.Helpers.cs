@@ -18,14 +18,13 @@ using SwView = SolidWorks.Interop.sldworks.View;
 namespace BatchDrawingTool
 {
     /// <summary>The string façade the flat-pattern pieces call (the placeholder façade).</summary>
-    internal static class wmv39MUYRegF8boSBXGx
+    internal static class FlatPatternTexts
     {
-        internal static object AvOwxecOXZIlQ(int id) { return StringResources.StringTable.GetString(id); }
+        internal static object Get(int id) { return StringResources.StringTable.GetString(id); }
     }
 
     internal partial class BatchDrawingForm : Form
     {
-        private static string WM5muN3W8MLmWelRAGH4(int id) { return StringResources.StringTable.GetString(id); }
         private static string DecodeText(int id) { return StringResources.StringTable.GetString(id); }
 
         /// <summary>One drawing of the flat-pattern run (one per thickness): its file, document, sheet and placement cursor.</summary>
@@ -38,71 +37,56 @@ namespace BatchDrawingTool
         }
 
         // State of the run: the template of the drawing (the first path box), the result table.
-        private string scTcpPZ8oe = "";
-        private DataTable YdTcho22dD = new DataTable();
-        private object defaultTemplatePath => scTcpPZ8oe;
+        private string defaultTemplate = "";
+        private DataTable resultTable = new DataTable();
+        private object defaultTemplatePath => defaultTemplate;
 
         // --- text, list and control helpers of the run piece and the field block ---
-        private static object AM22U33BdWt1QTXFcmMg(object list) { return ((ListBox)list).Items; }
-        private static int rt5a3L3BwV6IyyR0BPnA(object items) { return ((ICollection)items).Count; }
-        private static int BRMwY13BjLplRT79mP6T(object list) { return ((ICollection)list).Count; }
-        private static object ASrb3V3BsmfWqr4r22iI(object item) { return ((ToolStripItem)item).Tag; }
-        private static object Aqhnsm3aEBriDDZM7QEU(object table) { return ((DataTable)table).Columns; }
-        private static void JYmAFD3aKVbFklQ7QOE1(object columns, object name, Type type) { ((DataColumnCollection)columns).Add((string)name, type); }
-        private static DialogResult Ayaclj3aW9hU9qq0pNSo(object text, object caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show((string)text, (string)caption, buttons, icon); }
-        private static void hi3J4k3abrFRfjMw7THl(object text, object caption) { MessageBox.Show((string)text, (string)caption); }
-        private static int ClkxgA3aH06s1wuHvJsk(string text, char value) { return text.IndexOf(value); }
-        private static void D9MONf3aOqxy6MM6B5qR(object bar, int value) { ((ProgressBar)bar).Minimum = value; }
-        private static void lRClRk3aCkvMP8UpXVg4(object bar, int value) { ((ProgressBar)bar).Maximum = value; }
-        private static void vBuaJa3a45D6W30h5muV(object bar, int value) { ((ProgressBar)bar).Value = value; }
-        private static void JIOiyA3azDWgYN5U42qs(object bar, int value) { ((ProgressBar)bar).Step = value; }
-        private static void llvdF83aNoPMoLgvmGCf(object control) { ((Control)control).Show(); }
-        private static void aavRk33aLNshbkiJdR05(object bar) { ((ProgressBar)bar).Value = ((ProgressBar)bar).Minimum; }
-        private static void oBGsoI3ai8Sfi1ULbo2T(object control, bool visible) { ((Control)control).Visible = visible; }
-        private static void JPix413sY6gDNEDJkBkF(object worker, object argument) { ((BackgroundWorker)worker).RunWorkerAsync(argument); }
-        private static void QZGT353apTYvGJONvZDu(object worker) { ((BackgroundWorker)worker).CancelAsync(); }
-        private static void SQRxlg3sJ7xiMutuJWW5(object worker, int done, int total) { ((BackgroundWorker)worker).ReportProgress(done, total); }
-        private static object UFB9lX3seZ76VqU14bVN(object table) { return ((DataTable)table).NewRow(); }
-        private static object qw0K3E3slJ6I4Y93wQbA(object table) { return ((DataTable)table).Rows; }
-        private static void YTMsub3svd8Tjcv6ddwV(object rows, object row) { ((DataRowCollection)rows).Add((DataRow)row); }
-        private static string y8kpdd3sBljL7xykb7Jl(string[] parts) { return string.Concat(parts); }
-        private static void Y4s1PS3BIffg6aZtk3si(object disposable) { ((IDisposable)disposable).Dispose(); }
-        private static object Wp7V993a8dmPPu8YX0hw(object items) { return ((IEnumerable)items).GetEnumerator(); }
-        private static bool IiJcKK3BQXpldBVsaf45(object enumerator) { return ((IEnumerator)enumerator).MoveNext(); }
-        private static object mTnvY23BaT1DK0XaN7oW(object enumerator) { return ((IEnumerator)enumerator).Current; }
-        private static bool EahfG03BbApA9P7xVoVG(object a, object b) { return string.Equals((string)a, (string)b); }
+        private static object ListItems(object list) { return ((ListBox)list).Items; }
+        private static int CountItems(object items) { return ((ICollection)items).Count; }
+        private static int CountList(object list) { return ((ICollection)list).Count; }
+        private static object ItemTag(object item) { return ((ToolStripItem)item).Tag; }
+        private static object TableColumns(object table) { return ((DataTable)table).Columns; }
+        private static void AddColumn(object columns, object name, Type type) { ((DataColumnCollection)columns).Add((string)name, type); }
+        private static void ShowNotice(object text, object caption) { MessageBox.Show((string)text, (string)caption); }
+        private static int IndexOfChar(string text, char value) { return text.IndexOf(value); }
+        private static void SetProgressMinimum(object bar, int value) { ((ProgressBar)bar).Minimum = value; }
+        private static void SetProgressMaximum(object bar, int value) { ((ProgressBar)bar).Maximum = value; }
+        private static void SetProgressValue(object bar, int value) { ((ProgressBar)bar).Value = value; }
+        private static void SetProgressStep(object bar, int value) { ((ProgressBar)bar).Step = value; }
+        private static void ResetProgress(object bar) { ((ProgressBar)bar).Value = ((ProgressBar)bar).Minimum; }
+        private static void SetVisible(object control, bool visible) { ((Control)control).Visible = visible; }
+        private static void StartWorker(object worker, object argument) { ((BackgroundWorker)worker).RunWorkerAsync(argument); }
+        private static void CancelWorker(object worker) { ((BackgroundWorker)worker).CancelAsync(); }
+        private static void ReportWorkerProgress(object worker, int done, int total) { ((BackgroundWorker)worker).ReportProgress(done, total); }
+        private static object NewTableRow(object table) { return ((DataTable)table).NewRow(); }
+        private static object TableRows(object table) { return ((DataTable)table).Rows; }
+        private static void AddTableRow(object rows, object row) { ((DataRowCollection)rows).Add((DataRow)row); }
         /// <summary>inferred: the (lower-cased) path box text ends with the given text.</summary>
-        private static bool J70K6C3aFS0J39jGIc3c(object text, object end) { return ((string)text).EndsWith((string)end); }
-        private static string kDFjc03awebB8c3v6ord(object text) { return ((string)text).ToLower(); }
-        private static int YLsmYL3atuAvV5q65cZq(object text, object part) { return ((string)text).IndexOf((string)part, StringComparison.Ordinal); }
-        private static string yKY3PT3WCIh094kQAm54(object control) { return ((Control)control).Text; }
-        private static int NQ9yHw3BeZu6N6UDHwfU(object text) { return text == null ? 0 : ((string)text).Length; }
-        private static bool nAj8Ai3a2Cjt9AQvhHVe(object path) { return File.Exists((string)path); }
-        private static void HiMZ1T3aM6ntblCf65g4(object control) { ((Control)control).Focus(); }
-        private static string ldv3A53aZ5ZRyLS7Ssck() { return Environment.NewLine; }
-        private static object IuSjOy3ahxyYQyZnLXVu(object format, object a, object b) { return string.Format((string)format, a, b); }
-        private static string un71TO3BlEFqfZQ9Sv5P(object a, object b) { return (string)a + (string)b; }
-        private static object cLVgUq3BTv4rp0kuA1uH() { return DebugChecker.AppHolder.SwApp; }
+        private static bool EndsWithText(object text, object end) { return ((string)text).EndsWith((string)end); }
+        private static string LowerText(object text) { return ((string)text).ToLower(); }
+        private static int IndexOfText(object text, object part) { return ((string)text).IndexOf((string)part, StringComparison.Ordinal); }
+        private static string ControlText(object control) { return ((Control)control).Text; }
+        private static int LengthOf(object text) { return text == null ? 0 : ((string)text).Length; }
+        private static void FocusControl(object control) { ((Control)control).Focus(); }
+        private static string NewLineText() { return Environment.NewLine; }
+        private static object FormatText(object format, object a, object b) { return string.Format((string)format, a, b); }
+        private static string AppendText(object a, object b) { return (string)a + (string)b; }
+        private static object GetSolidWorks() { return DebugChecker.AppHolder.SwApp; }
         /// <summary>The licence check the run's options rest on (IsPrintable is kept only when it passes).</summary>
         private static bool Jyxg1v3aUyP8V1IauLYt() { return IsFeatureAvailable(); }
         private bool r4jJ9L3a1BhgZcs07ffn() { return CanRunCommand(); }
         private static bool zwZ3iU3aPveyIXc43AM1(bool showMessage) { return DebugChecker.AppHolder.ConvertFlag(showMessage); }
         /// <summary>inferred: runs the export on the calling thread when no message loop can take the worker's reports.</summary>
-        private static bool R8MbLh3akscS2mUg5dpu() { return System.Threading.SynchronizationContext.Current == null; }
-        private static void b4eSx23Bvo4SX58S3lDw(object control, object text) { SetControlText(control, text); }
-        private static void UT3Qw53s34KcBykZTy3a(object control, bool enabled) { ((Control)control).Enabled = enabled; }
-        private static void xpmO7S3a9670HVEFVKXW(object items, int index) { ((IList)items).RemoveAt(index); }
+        private static bool HasNoMessageLoop() { return System.Threading.SynchronizationContext.Current == null; }
+        private static void RemoveItemAt(object items, int index) { ((IList)items).RemoveAt(index); }
         /// <summary>The major version of the running SolidWorks (its revision number's first part).</summary>
-        private static int toUjTP3amwdilbXb7IEM() { string revision = DebugChecker.AppHolder.SwApp.RevisionNumber(); int major; return int.TryParse(revision.Split('.')[0], out major) ? major : 0; }
-        private static object mM30It3B5yoQkUheh68H() { return GetBaseFolder(); }
-        private static bool flmSEr3B6MIEkr0qkHIT(object checkBox) { return ((CheckBox)checkBox).Checked; }
-        private static bool jmj3kL3aafQb7ngnGu9g(object radioButton) { return ((RadioButton)radioButton).Checked; }
-        private static decimal yUcHFQ3agehyOTpHDHjq(object box) { return ((NumericUpDown)box).Value; }
-        private static double G4IZyB3ao3IuoseWlkAy(decimal value) { return Convert.ToDouble(value); }
+        private static int SolidWorksMajorVersion() { string revision = DebugChecker.AppHolder.SwApp.RevisionNumber(); int major; return int.TryParse(revision.Split('.')[0], out major) ? major : 0; }
+        private static decimal NumericValue(object box) { return ((NumericUpDown)box).Value; }
+        private static double ToDouble(decimal value) { return Convert.ToDouble(value); }
         private static bool tSldKh3Wm7g0Up8YK3MB() { return IsFeatureAvailable(); }
-        private static void LtdmNg3WNRBWbdxTJmBe(object item, bool visible) { SetItemVisible(item, visible); }
         /// <summary>Restores / saves the values of the listed controls under a settings key (by control name).</summary>
-        private static void EJqRNw3WOmfbwkTXJX1X(Control[] controls, object key)
+        private static void RestoreControlValues(Control[] controls, object key)
         {
             foreach (Control control in controls)
             {
@@ -115,7 +99,7 @@ namespace BatchDrawingTool
                 else control.Text = value;
             }
         }
-        private static void rKJ21J3BurltS6bb2tRK(Control[] controls, object key)
+        private static void SaveControlValues(Control[] controls, object key)
         {
             foreach (Control control in controls)
             {
@@ -125,18 +109,9 @@ namespace BatchDrawingTool
                 AppStorage.UserDataStore.Write((string)key + "." + control.Name, value);
             }
         }
-        private static int oXsOtK3W4NUj62I8WnAk(object text) { return int.Parse((string)text); }
-        private static void u4hSZv3WzEoK33MaucZ1(object item, bool value) { SetMenuItemChecked(item, value); }
-        private static void dCpmxn3B3vvNbhPTnvV6(object text) { TraceObject(text); }
-        private static object mT1yC53BY6TFUPo9k3Pk(object exception) { return GetExceptionMessage(exception); }
+        private static int ParseNumber(object text) { return int.Parse((string)text); }
         /// <summary>inferred: true when the last run's paths are kept (then the empty name boxes are not filled).</summary>
-        private static bool ki3Ggu3BJZ2Of3PdFVyp() { return UseRecentPaths(); }
-        private static object OqKN4L3BWXBOJuytcA3n(object item) { return GetDropDownItems(item); }
-        private static void TYMEdZ3B2l5sdrJyn96S(object item, Color color) { SetItemForeColor(item, color); }
-        private static Color EnIYdZ3BfBOttnkCassP() { return GetErrorColor(); }
-        private static void HPgAHs3BRtbx5QV2RCxC(object items, object text) { AddListItem(items, text); }
-        private static object rjEDfW3Bc2aXgHtJXm5q(object form) { return form; }
-        private static void y55tdr3BDH1rfupXaM4N(object control, bool enabled) { ((Control)control).Enabled = enabled; }
+        private static object AsControl(object form) { return form; }
         // The layout's images and colours (no resources: blank placeholder bitmaps).
         private static Image Blank() { return new Bitmap(16, 16); }
         private static Image UkmTx53fcyOLFkb6AFIT() { return Blank(); }
@@ -153,8 +128,6 @@ namespace BatchDrawingTool
         private static Image mh1kJ232BIKtEJ7EKDaI() { return Blank(); }
         private static Image o72gXs32vr3n7OrSFlym() { return Blank(); }
         private static Image xMj32k3fCNafap6YKXbv() { return Blank(); }
-        private static Color G8ucOr3aS1pFulB3rNeU() { return GetBlackColor(); }
-        private static Color TihSLk3fiwwvP77gfakD() { return GetErrorColor(); }
 
         // --- the batch run's helpers (BatchDrawingForm.cs, BatchDrawingForm.Progress.cs) ---
         private static object GetFileName(object path) { return Path.GetFileName((string)path); }
@@ -287,43 +260,22 @@ namespace BatchDrawingTool
         // --- the view layout's helpers (BatchDrawingForm.TemplateViewLayout.cs, .StandardViewLayout.cs) ---
         private static double HalfWidth(SheetUtilities.ViewBounds b) { return b == null ? 0 : b.HalfWidth; }
         private static double HalfHeight(SheetUtilities.ViewBounds b) { return b == null ? 0 : b.HalfHeight; }
-        private static double MEFh7I3b3tHVdGjtnDQC(SheetUtilities.ViewBounds b) { return HalfWidth(b); }
-        private static double UfNfh73bJsFEyfpZAX8e(SheetUtilities.ViewBounds b) { return HalfHeight(b); }
         /// <summary>Sheet width and height left for views (margins and the bottom reserve taken off).</summary>
-        private static double UsableWidth() { return SheetUtilities.ViewBounds.SheetWidth - SheetUtilities.ViewBounds.MAumZElDsI - SheetUtilities.ViewBounds.Br8monennA; }
-        private static double UsableHeight() { return SheetUtilities.ViewBounds.SheetHeight - BottomOffset() - SheetUtilities.ViewBounds.Br8monennA; }
-        private static double WGXHwV3s8QK4nsdZ0miS() { return UsableWidth(); }
-        private static double QXePbt3sHsRVwEL9cWDE() { return UsableHeight(); }
-        private static double jsOWHl3berrJfyLpDrxa() { return UsableWidth(); }
-        private static double aQgWhc3bl551DbXHfbwW() { return UsableHeight(); }
-        private static double BottomOffset() { return SheetUtilities.ViewBounds.EP7mLu5RYL + SheetUtilities.ViewBounds.Br8monennA; }
-        private static double SIPX0p3bYceFX1msgGeN() { return BottomOffset(); }
-        private static double RightLimit() { return SheetUtilities.ViewBounds.SheetWidth - SheetUtilities.ViewBounds.Br8monennA; }
-        private static double F29l3g3bvTUHSG3foihw() { return RightLimit(); }
+        private static double UsableWidth() { return SheetUtilities.ViewBounds.SheetWidth - SheetUtilities.ViewBounds.LeftMargin - SheetUtilities.ViewBounds.EdgeMargin; }
+        private static double UsableHeight() { return SheetUtilities.ViewBounds.SheetHeight - BottomOffset() - SheetUtilities.ViewBounds.EdgeMargin; }
+        private static double BottomOffset() { return SheetUtilities.ViewBounds.BottomReserve + SheetUtilities.ViewBounds.EdgeMargin; }
+        private static double RightLimit() { return SheetUtilities.ViewBounds.SheetWidth - SheetUtilities.ViewBounds.EdgeMargin; }
         /// <summary>Top of the bend/BOM table area in the lower right corner (the table height over the bottom reserve).</summary>
         private static double LowerLimit() { return BottomOffset() + SheetUtilities.ViewBounds.TableHeight; }
-        private static double zffHN83b5e3xRAdHqokk() { return LowerLimit(); }
         private static double SheetArea() { return SheetUtilities.ViewBounds.SheetWidth * SheetUtilities.ViewBounds.SheetHeight; }
-        private static double o1xEfg3s4YtgU4SQtK8P() { return SheetArea(); }
         private static double MaxOf(double a, double b) { return Math.Max(a, b); }
         private static double MinOf(double a, double b) { return Math.Min(a, b); }
-        private static double JeBipO3sKwftycwVIfsG(double a, double b) { return Math.Max(a, b); }
-        private static double CZU2yL3smsU9o8N2kRS0(double a, double b) { return Math.Max(a, b); }
         private static double RoundTo(double value, int digits) { return Math.Round(value, digits); }
-        private static double RSr57c3sNWmd8Ax2cKRm(double value, int digits) { return Math.Round(value, digits); }
         private static int CountViews(List<SwView> views) { return views.Count; }
-        private static int l4TCTa3szxEBtv5JdnlN(List<SwView> views) { return views.Count; }
         private static double GetViewScale(object view) { double[] ratio = (double[])((IView)view).ScaleRatio; return ratio[0] / ratio[1]; }
-        private static double Kb7EiB3sxmBCJ6skeeKI(object view) { return GetViewScale(view); }
-        private static object EmZP6P3syBcOnLSrRXlr(object drawing) { return GetCurrentSheet(drawing); }
-        private static bool nYnj0L3sCYhPivlsrZTC(object sheet, double n, double d, bool firstAngle, bool changeViews) { return SetSheetScale(sheet, n, d, firstAngle, changeViews); }
-        private static bool w9qS7b3sO7mxdyCIVeZK(object sheet, double n, double d, bool firstAngle, bool changeViews) { return SetSheetScale(sheet, n, d, firstAngle, changeViews); }
-        private static void ISrrQw3bW6D1gJ5pxHQO(object view, double[] position) { SetViewPosition(view, position); }
-        private static void CSZMr13sLlp2ovuntk9a(object model) { RebuildDocument(model); }
         private static void RebuildModel(object model) { RebuildDocument(model); }
-        private static void NeUlFx3sVyYg417OlHTg(object view, int mode) { SetViewDisplayMode(view, mode); }
-        private static void iDUH2r3sEUxg2NkXuhAU(object view, bool value) { ((IView)view).UseSheetScale = value ? 1 : 0; }
-        private static void ApplyViewSetting(object view, bool value) { iDUH2r3sEUxg2NkXuhAU(view, value); }
+        private static void SetUseSheetScale(object view, bool value) { ((IView)view).UseSheetScale = value ? 1 : 0; }
+        private static void ApplyViewSetting(object view, bool value) { SetUseSheetScale(view, value); }
 
         // --- the auto-dimension routine's helpers (BatchDrawingForm.AutoDimension.cs) ---
         private static void SaveDocumentCopy(ModelDoc2 model, string path) { model.SaveAs3(path, 0, 2); }

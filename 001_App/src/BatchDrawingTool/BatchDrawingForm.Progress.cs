@@ -32,19 +32,19 @@ namespace BatchDrawingTool
 		{
 			// Blank rows separate the per-file rows from the cancellation and error rows that
 			// follow.
-			this.YdTcho22dD.Rows.Add(this.YdTcho22dD.NewRow());
+			this.resultTable.Rows.Add(this.resultTable.NewRow());
 			if (d.Cancelled)
 			{
-				DataRow cancelRow = this.YdTcho22dD.NewRow();
+				DataRow cancelRow = this.resultTable.NewRow();
 				cancelRow[0] = "ERROR";
-				this.YdTcho22dD.Rows.Add(cancelRow);
+				this.resultTable.Rows.Add(cancelRow);
 			}
-			this.YdTcho22dD.Rows.Add(this.YdTcho22dD.NewRow());
+			this.resultTable.Rows.Add(this.resultTable.NewRow());
 			if (d.Error != null)
 			{
-				DataRow errorRow = this.YdTcho22dD.NewRow();
+				DataRow errorRow = this.resultTable.NewRow();
 				errorRow[0] = "ERROR Line:" + d.Error.Message;
-				this.YdTcho22dD.Rows.Add(errorRow);
+				this.resultTable.Rows.Add(errorRow);
 			}
 			this.busyIndicator.Text = "Finished";
 			this.checkSlotA.Update();
@@ -63,9 +63,9 @@ namespace BatchDrawingTool
 			int processed = 0;
 			foreach (string fileName in this.fileNames)
 			{
-				DataRow row = this.YdTcho22dD.NewRow();
+				DataRow row = this.resultTable.NewRow();
 				row[1] = fileName;
-				this.YdTcho22dD.Rows.Add(row);
+				this.resultTable.Rows.Add(row);
 				try
 				{
 					this.ProcessDrawingFile(fileName, ref row, ref model, ref drawing);
@@ -109,14 +109,14 @@ namespace BatchDrawingTool
 			}
 			if (!this.IsFullVersion())
 			{
-				this.YdTcho22dD.Columns.Add("");
+				this.resultTable.Columns.Add("");
 			}
-			this.YdTcho22dD.Rows.Add(this.YdTcho22dD.NewRow());
-			DataRow dataRow = this.YdTcho22dD.NewRow();
+			this.resultTable.Rows.Add(this.resultTable.NewRow());
+			DataRow dataRow = this.resultTable.NewRow();
 			dataRow[0] = "" + this.failedItems.Count.ToString() + "";
 			dataRow[1] = "";
-			this.YdTcho22dD.Rows.Add(dataRow);
-			ImportHelper.ColumnMapper mapper = new ImportHelper.ColumnMapper(this.YdTcho22dD, null);
+			this.resultTable.Rows.Add(dataRow);
+			ImportHelper.ColumnMapper mapper = new ImportHelper.ColumnMapper(this.resultTable, null);
 			mapper.Text = "";
 			mapper.Show();
         }
@@ -125,10 +125,10 @@ namespace BatchDrawingTool
 		private string ResolveOutputPath()
 		{
 			string text = "";
-			this.parsedSource = this.activeDocument.DOpJRZtLwgm(this.scTcpPZ8oe, null, true, this.IsPrintable, ref text);
+			this.parsedSource = this.activeDocument.DOpJRZtLwgm(this.defaultTemplate, null, true, this.IsPrintable, ref text);
 			// Names are compared without case, so a name equal to the previous one reuses the
 			// resolved result instead of a second call.
-			if (this.currentName.ToLower() == this.scTcpPZ8oe.ToLower())
+			if (this.currentName.ToLower() == this.defaultTemplate.ToLower())
 			{
 				this.resolvedPath = this.parsedSource;
 			}

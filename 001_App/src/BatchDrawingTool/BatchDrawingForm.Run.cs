@@ -16,43 +16,43 @@ namespace BatchDrawingTool
     private void ProcessDrawingList()
     {
       bool flag = Jyxg1v3aUyP8V1IauLYt();
-      this.scTcpPZ8oe = yKY3PT3WCIh094kQAm54(this.drawingSource);
-      this.currentName = yKY3PT3WCIh094kQAm54(this.nameSource);
-      this.captionText = yKY3PT3WCIh094kQAm54(this.nameBox);
-      this.footerText = yKY3PT3WCIh094kQAm54(this.configPathBox);
+      this.defaultTemplate = ControlText(this.drawingSource);
+      this.currentName = ControlText(this.nameSource);
+      this.captionText = ControlText(this.nameBox);
+      this.footerText = ControlText(this.configPathBox);
       // A name or caption typed in the controls overrides the recognised items; the fallback runs
       // only when all three are empty.
-      if (NQ9yHw3BeZu6N6UDHwfU(this.scTcpPZ8oe) == 0 && NQ9yHw3BeZu6N6UDHwfU(this.currentName) == 0 && NQ9yHw3BeZu6N6UDHwfU(this.captionText) == 0)
+      if (LengthOf(this.defaultTemplate) == 0 && LengthOf(this.currentName) == 0 && LengthOf(this.captionText) == 0)
       {
         List<string> list = DebugChecker.AppHolder.UDbJrh0umyJ();
         foreach (string text in list)
         {
           // When several items match, the last one wins, because each match overwrites the earlier
           // value.
-          if (YLsmYL3atuAvV5q65cZq(kDFjc03awebB8c3v6ord(text), WM5muN3W8MLmWelRAGH4(52698)) > 0)
+          if (IndexOfText(LowerText(text), DecodeText(52698)) > 0)
           {
-            this.scTcpPZ8oe = text;
+            this.defaultTemplate = text;
           }
-          else if (YLsmYL3atuAvV5q65cZq(kDFjc03awebB8c3v6ord(text), WM5muN3W8MLmWelRAGH4(52706)) > 0)
+          else if (IndexOfText(LowerText(text), DecodeText(52706)) > 0)
           {
             this.captionText = text;
             this.currentName = text;
           }
         }
       }
-      SheetUtilities.ViewBounds.MAumZElDsI = G4IZyB3ao3IuoseWlkAy(yUcHFQ3agehyOTpHDHjq(this.errorSource));
-      SheetUtilities.ViewBounds.Br8monennA = G4IZyB3ao3IuoseWlkAy(yUcHFQ3agehyOTpHDHjq(this.detailPanel));
-      SheetUtilities.ViewBounds.EP7mLu5RYL = G4IZyB3ao3IuoseWlkAy(yUcHFQ3agehyOTpHDHjq(this.listPanel));
-      this.IsDrawingOpen = flmSEr3B6MIEkr0qkHIT(this.backButton);
-      this.IsModelVisible = flmSEr3B6MIEkr0qkHIT(this.modelSource);
-      this.IsViewReady = flmSEr3B6MIEkr0qkHIT(this.leftToolbar);
-      this.IsSheetValid = flmSEr3B6MIEkr0qkHIT(this.fileMenu);
-      this.IsExportEnabled = flmSEr3B6MIEkr0qkHIT(this.exportTarget);
-      this.IsFolderLocked = flmSEr3B6MIEkr0qkHIT(this.finishSource);
-      this.IsFileMissing = flmSEr3B6MIEkr0qkHIT(this.pageSource);
-      this.IsSaveConfirmed = flmSEr3B6MIEkr0qkHIT(this.documentBox);
-      this.HasTemplate = jmj3kL3aafQb7ngnGu9g(this.saveSource);
-      this.IsPrintable = flmSEr3B6MIEkr0qkHIT(this.commentBox);
+      SheetUtilities.ViewBounds.LeftMargin = ToDouble(NumericValue(this.errorSource));
+      SheetUtilities.ViewBounds.EdgeMargin = ToDouble(NumericValue(this.detailPanel));
+      SheetUtilities.ViewBounds.BottomReserve = ToDouble(NumericValue(this.listPanel));
+      this.IsDrawingOpen = IsCheckBoxChecked(this.backButton);
+      this.IsModelVisible = IsCheckBoxChecked(this.modelSource);
+      this.IsViewReady = IsCheckBoxChecked(this.leftToolbar);
+      this.IsSheetValid = IsCheckBoxChecked(this.fileMenu);
+      this.IsExportEnabled = IsCheckBoxChecked(this.exportTarget);
+      this.IsFolderLocked = IsCheckBoxChecked(this.finishSource);
+      this.IsFileMissing = IsCheckBoxChecked(this.pageSource);
+      this.IsSaveConfirmed = IsCheckBoxChecked(this.documentBox);
+      this.HasTemplate = IsRadioButtonChecked(this.saveSource);
+      this.IsPrintable = IsCheckBoxChecked(this.commentBox);
       // IsPrintable is kept only when the same check that opens this method passes; otherwise it
       // is forced off whatever the control says.
       if (!flag)
@@ -61,19 +61,19 @@ namespace BatchDrawingTool
       }
       // The first checked option wins. If none are checked, processStep keeps the value from the
       // previous run.
-      if (jmj3kL3aafQb7ngnGu9g(this.cancelSource))
+      if (IsRadioButtonChecked(this.cancelSource))
       {
         this.processStep = 0;
       }
-      else if (jmj3kL3aafQb7ngnGu9g(this.categoryBox))
+      else if (IsRadioButtonChecked(this.categoryBox))
       {
         this.processStep = 1;
       }
-      else if (jmj3kL3aafQb7ngnGu9g(this.nameBox2))
+      else if (IsRadioButtonChecked(this.nameBox2))
       {
         this.processStep = 2;
       }
-      else if (jmj3kL3aafQb7ngnGu9g(this.pathBox))
+      else if (IsRadioButtonChecked(this.pathBox))
       {
         this.processStep = 3;
       }
@@ -81,18 +81,18 @@ namespace BatchDrawingTool
 
     private void OnExportButtonClick(object sender, EventArgs e)
     {
-      if (J70K6C3aFS0J39jGIc3c(kDFjc03awebB8c3v6ord(yKY3PT3WCIh094kQAm54(this.drawingSource)), WM5muN3W8MLmWelRAGH4(16742)) || J70K6C3aFS0J39jGIc3c(kDFjc03awebB8c3v6ord(yKY3PT3WCIh094kQAm54(this.nameSource)), WM5muN3W8MLmWelRAGH4(16742)))
+      if (EndsWithText(LowerText(ControlText(this.drawingSource)), DecodeText(16742)) || EndsWithText(LowerText(ControlText(this.nameSource)), DecodeText(16742)))
       {
-        string message = (string)WM5muN3W8MLmWelRAGH4(52714);
-        message = (string)IuSjOy3ahxyYQyZnLXVu(message, ldv3A53aZ5ZRyLS7Ssck(), ldv3A53aZ5ZRyLS7Ssck());
-        message = (string)un71TO3BlEFqfZQ9Sv5P(message, WM5muN3W8MLmWelRAGH4(52780));
-        hi3J4k3abrFRfjMw7THl(message, WM5muN3W8MLmWelRAGH4(52816));
-        HiMZ1T3aM6ntblCf65g4(this.drawingSource);
+        string message = (string)DecodeText(52714);
+        message = (string)FormatText(message, NewLineText(), NewLineText());
+        message = (string)AppendText(message, DecodeText(52780));
+        ShowNotice(message, DecodeText(52816));
+        FocusControl(this.drawingSource);
         return;
       }
-      if (cLVgUq3BTv4rp0kuA1uH() == null)
+      if (GetSolidWorks() == null)
       {
-        hi3J4k3abrFRfjMw7THl(WM5muN3W8MLmWelRAGH4(52850), WM5muN3W8MLmWelRAGH4(52906));
+        ShowNotice(DecodeText(52850), DecodeText(52906));
         return;
       }
       this.IsBatchFinished = Jyxg1v3aUyP8V1IauLYt();
@@ -107,76 +107,76 @@ namespace BatchDrawingTool
       // When the worker is already busy, this click acts as a stop request: it resets the busy
       // control, signals the worker and clears the progress control instead of starting a second
       // batch.
-      if (EahfG03BbApA9P7xVoVG(yKY3PT3WCIh094kQAm54(this.busyIndicator), WM5muN3W8MLmWelRAGH4(5132)) && !R8MbLh3akscS2mUg5dpu())
+      if (AreStringsEqual(ControlText(this.busyIndicator), DecodeText(5132)) && !HasNoMessageLoop())
       {
-        b4eSx23Bvo4SX58S3lDw(this.busyIndicator, WM5muN3W8MLmWelRAGH4(5140));
-        QZGT353apTYvGJONvZDu(this.busyIndicator2);
-        aavRk33aLNshbkiJdR05(this.checkSlotA);
-        oBGsoI3ai8Sfi1ULbo2T(this.checkSlotA, false);
+        SetControlText(this.busyIndicator, DecodeText(5140));
+        CancelWorker(this.busyIndicator2);
+        ResetProgress(this.checkSlotA);
+        SetVisible(this.checkSlotA, false);
         return;
       }
       // An empty list is stopped here, before ProcessDrawingList writes any field.
-      if (rt5a3L3BwV6IyyR0BPnA(AM22U33BdWt1QTXFcmMg(this.activeListControl)) == 0)
+      if (CountItems(ListItems(this.activeListControl)) == 0)
       {
-        Ayaclj3aW9hU9qq0pNSo(WM5muN3W8MLmWelRAGH4(5148), WM5muN3W8MLmWelRAGH4(3584), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        ShowMessageBox(DecodeText(5148), DecodeText(3584), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         return;
       }
       this.ProcessDrawingList();
-      if (NQ9yHw3BeZu6N6UDHwfU(this.scTcpPZ8oe) == 0 || !nAj8Ai3a2Cjt9AQvhHVe(this.scTcpPZ8oe))
+      if (LengthOf(this.defaultTemplate) == 0 || !FileExists(this.defaultTemplate))
       {
-        hi3J4k3abrFRfjMw7THl(WM5muN3W8MLmWelRAGH4(52918), WM5muN3W8MLmWelRAGH4(3584));
-        HiMZ1T3aM6ntblCf65g4(this.drawingSource);
+        ShowNotice(DecodeText(52918), DecodeText(3584));
+        FocusControl(this.drawingSource);
         return;
       }
       // An empty or rejected name falls back to the drawing value. The caption then falls back to
       // that name, so the order of these two blocks matters.
-      if (NQ9yHw3BeZu6N6UDHwfU(this.currentName) == 0 || !nAj8Ai3a2Cjt9AQvhHVe(this.currentName))
+      if (LengthOf(this.currentName) == 0 || !FileExists(this.currentName))
       {
-        string name = (string)this.scTcpPZ8oe;
-        b4eSx23Bvo4SX58S3lDw(this.nameSource, this.scTcpPZ8oe);
+        string name = (string)this.defaultTemplate;
+        SetControlText(this.nameSource, this.defaultTemplate);
         this.currentName = name;
       }
-      if (NQ9yHw3BeZu6N6UDHwfU(this.captionText) == 0 || !nAj8Ai3a2Cjt9AQvhHVe(this.captionText))
+      if (LengthOf(this.captionText) == 0 || !FileExists(this.captionText))
       {
         string caption = (string)this.currentName;
-        b4eSx23Bvo4SX58S3lDw(this.nameBox, this.currentName);
+        SetControlText(this.nameBox, this.currentName);
         this.captionText = caption;
       }
-      if (NQ9yHw3BeZu6N6UDHwfU(this.footerText) == 0 || !nAj8Ai3a2Cjt9AQvhHVe(this.footerText))
+      if (LengthOf(this.footerText) == 0 || !FileExists(this.footerText))
       {
-        this.footerText = un71TO3BlEFqfZQ9Sv5P(mM30It3B5yoQkUheh68H(), WM5muN3W8MLmWelRAGH4(52958));
+        this.footerText = AppendText(GetBaseFolder(), DecodeText(52958));
       }
       // Past 10 entries the list is cut down to 10 from the end. For example, 14 entries lose the
       // last 4. IsBatchFinished was set at the start of this handler and skips the cut.
-      if (rt5a3L3BwV6IyyR0BPnA(AM22U33BdWt1QTXFcmMg(this.activeListControl)) > 10 && !this.IsBatchFinished)
+      if (CountItems(ListItems(this.activeListControl)) > 10 && !this.IsBatchFinished)
       {
-        Ayaclj3aW9hU9qq0pNSo(WM5muN3W8MLmWelRAGH4(5172), WM5muN3W8MLmWelRAGH4(5244), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-        while (rt5a3L3BwV6IyyR0BPnA(AM22U33BdWt1QTXFcmMg(this.activeListControl)) > 10)
+        ShowMessageBox(DecodeText(5172), DecodeText(5244), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        while (CountItems(ListItems(this.activeListControl)) > 10)
         {
-          xpmO7S3a9670HVEFVKXW(AM22U33BdWt1QTXFcmMg(this.activeListControl), rt5a3L3BwV6IyyR0BPnA(AM22U33BdWt1QTXFcmMg(this.activeListControl)) - 1);
+          RemoveItemAt(ListItems(this.activeListControl), CountItems(ListItems(this.activeListControl)) - 1);
         }
       }
-      this.YdTcho22dD = new DataTable();
+      this.resultTable = new DataTable();
       // The result table has three columns. OnExportDoWork writes the file path into column 1 and
       // any error text into column 0.
-      JYmAFD3aKVbFklQ7QOE1(Aqhnsm3aEBriDDZM7QEU(this.YdTcho22dD), WM5muN3W8MLmWelRAGH4(3584), typeof(string));
-      JYmAFD3aKVbFklQ7QOE1(Aqhnsm3aEBriDDZM7QEU(this.YdTcho22dD), WM5muN3W8MLmWelRAGH4(5292), typeof(string));
-      JYmAFD3aKVbFklQ7QOE1(Aqhnsm3aEBriDDZM7QEU(this.YdTcho22dD), WM5muN3W8MLmWelRAGH4(45814), typeof(string));
-      if (cLVgUq3BTv4rp0kuA1uH() == null)
+      AddColumn(TableColumns(this.resultTable), DecodeText(3584), typeof(string));
+      AddColumn(TableColumns(this.resultTable), DecodeText(5292), typeof(string));
+      AddColumn(TableColumns(this.resultTable), DecodeText(45814), typeof(string));
+      if (GetSolidWorks() == null)
       {
         return;
       }
       this.failedItems = new List<string>();
       this.fileNames = new List<string>();
-      System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator)Wp7V993a8dmPPu8YX0hw(AM22U33BdWt1QTXFcmMg(this.activeListControl));
+      System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator)GetEnumeratorOf(ListItems(this.activeListControl));
       try
       {
-        while (IiJcKK3BQXpldBVsaf45(enumerator))
+        while (MoveNextItem(enumerator))
         {
-          object current = mTnvY23BaT1DK0XaN7oW(enumerator);
+          object current = GetCurrentItem(enumerator);
           // Only entries containing a backslash are taken as file paths; other entries are skipped
           // silently.
-          if (ClkxgA3aH06s1wuHvJsk(current.ToString(), '\\') != -1)
+          if (IndexOfChar(current.ToString(), '\\') != -1)
           {
             this.fileNames.Add(current.ToString());
           }
@@ -187,20 +187,20 @@ namespace BatchDrawingTool
         IDisposable disposable = enumerator as IDisposable;
         if (disposable != null)
         {
-          Y4s1PS3BIffg6aZtk3si(disposable);
+          DisposeObject(disposable);
         }
       }
       this.excludedFiles = ((DocumentUtilities.ConfigurationPathResolver)this.activeDocument).v1VJReTYnuI(true);
       // Step 1 is refused when the returned value is below 21, before any flags are reset or the
       // worker starts.
-      if (this.processStep == 1 && toUjTP3amwdilbXb7IEM() < 21)
+      if (this.processStep == 1 && SolidWorksMajorVersion() < 21)
       {
-        hi3J4k3abrFRfjMw7THl(WM5muN3W8MLmWelRAGH4(53014), WM5muN3W8MLmWelRAGH4(53080));
+        ShowNotice(DecodeText(53014), DecodeText(53080));
         return;
       }
       AbortRequested = true;
       CancelPending = false;
-      if (this.IsPrintable && rt5a3L3BwV6IyyR0BPnA(AM22U33BdWt1QTXFcmMg(this.activeListControl)) > 10 && Ayaclj3aW9hU9qq0pNSo(WM5muN3W8MLmWelRAGH4(53096), WM5muN3W8MLmWelRAGH4(3584), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+      if (this.IsPrintable && CountItems(ListItems(this.activeListControl)) > 10 && ShowMessageBox(DecodeText(53096), DecodeText(3584), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
       {
         this.HasUserCancelled = true;
       }
@@ -208,26 +208,26 @@ namespace BatchDrawingTool
       // above are in place.
       if (sender == null)
       {
-        UT3Qw53s34KcBykZTy3a(this.busyIndicator, false);
+        SetEnabled(this.busyIndicator, false);
         return;
       }
       // A single file, or the condition checked first, runs the export on the calling thread
       // instead of in the background worker.
-      if (R8MbLh3akscS2mUg5dpu() || BRMwY13BjLplRT79mP6T(this.fileNames) == 1)
+      if (HasNoMessageLoop() || CountList(this.fileNames) == 1)
       {
         ExportDrawings();
         return;
       }
-      b4eSx23Bvo4SX58S3lDw(this.busyIndicator, WM5muN3W8MLmWelRAGH4(5132));
-      oBGsoI3ai8Sfi1ULbo2T(this.checkSlotA, true);
-      llvdF83aNoPMoLgvmGCf(this.checkSlotA);
-      D9MONf3aOqxy6MM6B5qR(this.checkSlotA, 0);
+      SetControlText(this.busyIndicator, DecodeText(5132));
+      SetVisible(this.checkSlotA, true);
+      ShowControl(this.checkSlotA);
+      SetProgressMinimum(this.checkSlotA, 0);
       // The progress range is sized to fileNames, the filtered list, not to the entries in the
       // list control.
-      lRClRk3aCkvMP8UpXVg4(this.checkSlotA, BRMwY13BjLplRT79mP6T(this.fileNames));
-      vBuaJa3a45D6W30h5muV(this.checkSlotA, 0);
-      JIOiyA3azDWgYN5U42qs(this.checkSlotA, 1);
-      JPix413sY6gDNEDJkBkF(this.busyIndicator2, null);
+      SetProgressMaximum(this.checkSlotA, CountList(this.fileNames));
+      SetProgressValue(this.checkSlotA, 0);
+      SetProgressStep(this.checkSlotA, 1);
+      StartWorker(this.busyIndicator2, null);
     }
 
     /// <summary>
@@ -238,15 +238,15 @@ namespace BatchDrawingTool
     {
       var backgroundWorker = sender as BackgroundWorker;
       int num = 0;
-      int p = BRMwY13BjLplRT79mP6T(this.fileNames);
-      SQRxlg3sJ7xiMutuJWW5(backgroundWorker, num, p);
+      int p = CountList(this.fileNames);
+      ReportWorkerProgress(backgroundWorker, num, p);
       ModelDoc2 model = null;
       DrawingDoc drawing = null;
       foreach (string file in this.fileNames)
       {
-        var dataRow = (DataRow)UFB9lX3seZ76VqU14bVN(this.YdTcho22dD);
+        var dataRow = (DataRow)NewTableRow(this.resultTable);
         dataRow[1] = file;
-        YTMsub3svd8Tjcv6ddwV(qw0K3E3slJ6I4Y93wQbA(this.YdTcho22dD), dataRow);
+        AddTableRow(TableRows(this.resultTable), dataRow);
         try
         {
           // The model and drawing are passed by ref, so the same references carry over from one
@@ -261,11 +261,11 @@ namespace BatchDrawingTool
           int v = 0;
           string[] array = new string[5];
           array[0] = dataRow[0].ToString();
-          array[1] = (string)WM5muN3W8MLmWelRAGH4(53138);
+          array[1] = (string)DecodeText(53138);
           array[2] = ex.Message;
-          array[3] = (string)WM5muN3W8MLmWelRAGH4(3926);
+          array[3] = (string)DecodeText(3926);
           array[4] = (string)this.errorContext;
-          row[v] = y8kpdd3sBljL7xykb7Jl(array);
+          row[v] = ConcatParts(array);
         }
         num++;
         // On cancellation, progress is reported once more before the break, so the final count
@@ -273,10 +273,10 @@ namespace BatchDrawingTool
         if (backgroundWorker.CancellationPending)
         {
           e.Cancel = true;
-          SQRxlg3sJ7xiMutuJWW5(backgroundWorker, num, p);
+          ReportWorkerProgress(backgroundWorker, num, p);
           break;
         }
-        SQRxlg3sJ7xiMutuJWW5(backgroundWorker, num, p);
+        ReportWorkerProgress(backgroundWorker, num, p);
         // CancelPending ends the loop without setting e.Cancel, so the run counts as finished
         // rather than cancelled.
         if (CancelPending)
@@ -284,11 +284,11 @@ namespace BatchDrawingTool
           break;
         }
       }
-      if (BRMwY13BjLplRT79mP6T(this.failedItems) == 0 && cLVgUq3BTv4rp0kuA1uH() == null)
+      if (CountList(this.failedItems) == 0 && GetSolidWorks() == null)
       {
-        hi3J4k3abrFRfjMw7THl(WM5muN3W8MLmWelRAGH4(5302), WM5muN3W8MLmWelRAGH4(5390));
+        ShowNotice(DecodeText(5302), DecodeText(5390));
       }
-      SQRxlg3sJ7xiMutuJWW5(backgroundWorker, num, p);
+      ReportWorkerProgress(backgroundWorker, num, p);
     }
   }
 }

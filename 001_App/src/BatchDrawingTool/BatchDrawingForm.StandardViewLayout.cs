@@ -92,8 +92,8 @@ namespace BatchDrawingTool
             ViewBounds b5 = null;
             if (viewCount > 4) { view5 = views[4]; b5 = new ViewBounds(d, view5, false); }
 
-            double marginX = ViewBounds.MAumZElDsI;
-            double marginY = ViewBounds.Br8monennA;
+            double marginX = ViewBounds.LeftMargin;
+            double marginY = ViewBounds.EdgeMargin;
             double centerX = UsableWidth() * 0.5 + marginX;
             double centerY = UsableHeight() * 0.5 + BottomOffset();
 

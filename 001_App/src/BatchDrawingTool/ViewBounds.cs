@@ -13,18 +13,11 @@ namespace SheetUtilities
         /// <summary>Gap left between neighbouring views (inferred value).</summary>
         internal static double Spacing = 0.01;
         /// <summary>Left margin, edge margin and bottom reserve (title block) read from the batch form.</summary>
-        internal static double MAumZElDsI = 0.025, Br8monennA = 0.005, EP7mLu5RYL = 0.056;
-        internal static double sUkmSEkQ7C => SheetWidth;
-        internal static double K71mapasXJ => SheetHeight;
-        internal static double rAfmAL2Gma => TableHeight;
-        internal static double SrIm4Y1DmL => ScaleNumerator;
-        internal static double Y0kmv16crv => ScaleDenominator;
+        internal static double LeftMargin = 0.025, EdgeMargin = 0.005, BottomReserve = 0.056;
 
         internal double Left, Bottom, Right, Top;
         internal double Width => Right - Left;
         internal double Height => Top - Bottom;
-        internal double mD4m6oRS0G => Width;
-        internal double YDqm7QTkdg => Height;
         internal double HalfWidth => Width / 2;
         internal double HalfHeight => Height / 2;
         /// <summary>How far inside an edge a selection point lies, and the second try (inferred values).</summary>
@@ -59,7 +52,6 @@ namespace SheetUtilities
             foreach (SolidWorks.Interop.sldworks.View view in views) { ViewBounds b = new ViewBounds(null, view, false); area += b.Width * b.Height; }
             return area;
         }
-        internal static double llDbGQrZfk(List<SolidWorks.Interop.sldworks.View> views) { return TotalArea(views); }
 
         // A point just inside one edge of the view, at the middle of that edge (the flags say which co-ordinate is kept
         // at the middle).

@@ -8,7 +8,7 @@ namespace DrawingOptionsTool
 	// DrawingOptionsForm_Load restores by name, grouped as view choices, margins, dimension toggles and folders.
 	internal partial class DrawingOptionsForm
 	{
-		private void Y2sQmfZOIhl()
+		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
 			GroupBox viewsGroup = new GroupBox();

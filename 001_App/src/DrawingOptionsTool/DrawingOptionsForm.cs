@@ -84,7 +84,7 @@ namespace DrawingOptionsTool
 			this.text59 = ResourceLookup.AKyLaFQkogw(109336);
 			this.text60 = ResourceLookup.AKyLaFQkogw(392156);
 			this.text61 = ResourceLookup.AKyLaFQkogw(392208);
-			this.Y2sQmfZOIhl();
+			this.InitializeComponent();
 			// The path is assigned only after initialisation, so the calls above still see an
 			// empty sourcePath.
 			this.sourcePath = path;
