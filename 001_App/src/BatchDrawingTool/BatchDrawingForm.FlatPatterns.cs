@@ -14,7 +14,7 @@ namespace BatchDrawingTool
 		private void GenerateDrawings(object c, EventArgs d)
 		{
 			this.activeDocument = new DocumentUtilities.ConfigurationPathResolver();
-			JmW0HISYTZi6hDmEEK1.ExportOptions options = new JmW0HISYTZi6hDmEEK1.ExportOptions();
+			ExportOptions options = new ExportOptions();
 			if (options.ShowDialog() == DialogResult.Cancel)
 			{
 				return;
@@ -53,7 +53,7 @@ namespace BatchDrawingTool
 			DrawingDoc drawing = null;
 			Sheet sheet = null;
 			string drawingPath = "";
-			Xp2CrHSbLLFof0iXug2.LabelWriter labelWriter = new Xp2CrHSbLLFof0iXug2.LabelWriter(false);
+			LabelWriter labelWriter = new LabelWriter(false);
 			foreach (string text in this.fileNames)
 			{
 				string path = text;
@@ -241,7 +241,7 @@ namespace BatchDrawingTool
 		/// its running x position. A new slot starts at StartOffset and uses the same column rule
 		/// as the single-drawing layout.
 		/// </summary>
-		private DrawingSlot BuildSheetEntry(double c, JmW0HISYTZi6hDmEEK1.ExportOptions d, ref Hashtable e)
+		private DrawingSlot BuildSheetEntry(double c, ExportOptions d, ref Hashtable e)
 		{
 			if (e.ContainsKey(c))
 			{

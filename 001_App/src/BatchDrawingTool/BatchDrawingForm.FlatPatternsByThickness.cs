@@ -12,13 +12,13 @@ namespace BatchDrawingTool
 	internal partial class BatchDrawingForm : Form
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void GenerateDrawings(JmW0HISYTZi6hDmEEK1.ExportOptions c)
+		private void GenerateDrawings(ExportOptions c)
 		{
 			int modelCount = 0;
 			int viewCount = 0;
 			int activateErrors = 0;
 			Hashtable sheetTable = new Hashtable();
-			Xp2CrHSbLLFof0iXug2.LabelWriter labelWriter = new Xp2CrHSbLLFof0iXug2.LabelWriter(false);
+			LabelWriter labelWriter = new LabelWriter(false);
 			foreach (string fileName in fileNames)
 			{
 				string path = fileName;
@@ -230,7 +230,7 @@ namespace BatchDrawingTool
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnReportClick(object sender, EventArgs e)
 		{
-			vqpkECh4b5o2d0O78a.ErrorReport report = new vqpkECh4b5o2d0O78a.ErrorReport(null);
+			ErrorReport report = new ErrorReport(null);
 			ShowForm(report);
 		}
 

@@ -242,7 +242,7 @@ namespace BatchDrawingTool
         private static double MaxValue(double a, double b) { return Math.Max(a, b); }
         private static double ToNumber(object text) { return Convert.ToDouble(text, System.Globalization.CultureInfo.InvariantCulture); }
         private static void SetViewPosition(object view, double[] position) { ((IView)view).Position = position; }
-        private static void AddLabel(Xp2CrHSbLLFof0iXug2.LabelWriter writer, object drawing, string text, double x, double y) { writer.Write(drawing, text, x, y); }
+        private static void AddLabel(LabelWriter writer, object drawing, string text, double x, double y) { writer.Write(drawing, text, x, y); }
         private static object BuildLabelText(DocumentUtilities.ConfigurationPathResolver resolver, object format, ModelDoc2 model, object a, object b, object thickness) { return string.Concat(resolver.SaveView(format, model, a, b, ""), thickness); }
         private static void AnnotateView(DocumentUtilities.ConfigurationPathResolver resolver, object drawing, object view) { resolver.InsertAnnotations((ModelDoc2)drawing, (SwView)view); }
         private static void ClearSelection(object model, bool all) { ((ModelDoc2)model).ClearSelection2(all); }

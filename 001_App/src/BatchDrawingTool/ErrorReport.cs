@@ -1,7 +1,7 @@
 // The batch form's report window, written from its callers.
 using System.Windows.Forms;
 
-namespace vqpkECh4b5o2d0O78a
+namespace BatchDrawingTool
 {
     /// <summary>The batch form's report window (its report menu): the text it is given, read-only.</summary>
     internal class ErrorReport : Form

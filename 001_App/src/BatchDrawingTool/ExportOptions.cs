@@ -1,7 +1,7 @@
 // The options dialog of the flat-pattern drawing run, written from its callers.
 using System.Windows.Forms;
 
-namespace JmW0HISYTZi6hDmEEK1
+namespace BatchDrawingTool
 {
     /// <summary>Options of the flat-pattern drawing run (GenerateDrawings): one drawing per thickness or one for all,
     /// grid arrangement, start offset, template, view labels and their format, annotations, display preference.</summary>

@@ -1,7 +1,7 @@
 // The view-label writer of the flat-pattern drawing run, written from its callers.
 using SolidWorks.Interop.sldworks;
 
-namespace Xp2CrHSbLLFof0iXug2
+namespace BatchDrawingTool
 {
     /// <summary>Writes a text label (a note) onto a drawing at a sheet position.</summary>
     internal class LabelWriter
