@@ -262,14 +262,14 @@ public class DrawingCreationTests : IDisposable
     public void BatchDrawing_view_level_sets_each_model_views_display_mode_and_level_8_leaves_them()
     {
         var (form, drawing, views) = BatchDrawing();
-        SetField(form, "currentLevel", 7);
-        Assert.True(form.TryExportViews((ModelDoc2)(object)drawing, (DrawingDoc)drawing));
+        SetField(form, "displayLevel", 7);
+        Assert.True(form.ApplyDisplayLevel((ModelDoc2)(object)drawing, (DrawingDoc)drawing));
         Assert.All(views, v => Assert.Equal(3, v.DisplayMode));
-        SetField(form, "currentLevel", 8);
+        SetField(form, "displayLevel", 8);
         views[0].DisplayMode = 1;
-        Assert.True(form.TryExportViews((ModelDoc2)(object)drawing, (DrawingDoc)drawing));
+        Assert.True(form.ApplyDisplayLevel((ModelDoc2)(object)drawing, (DrawingDoc)drawing));
         Assert.Equal(1, views[0].DisplayMode);
-        Assert.False(form.TryExportViews((ModelDoc2)(object)drawing, null));
+        Assert.False(form.ApplyDisplayLevel((ModelDoc2)(object)drawing, null));
         form.Dispose();
     }
 
@@ -277,10 +277,10 @@ public class DrawingCreationTests : IDisposable
     public void BatchDrawing_stage_sets_tangent_edges_and_stage_1_keeps_them()
     {
         var (form, drawing, views) = BatchDrawing();
-        form.GetType().GetMethod("ProcessDrawingViews", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { drawing, drawing });
+        form.GetType().GetMethod("ApplyTangentEdgeStage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { drawing, drawing });
         Assert.All(views, v => Assert.Equal(1, v.TangentEdges));
-        SetField(form, "exportStage", 3);
-        form.GetType().GetMethod("ProcessDrawingViews", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { drawing, drawing });
+        SetField(form, "tangentEdgeStage", 3);
+        form.GetType().GetMethod("ApplyTangentEdgeStage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { drawing, drawing });
         Assert.All(views, v => Assert.Equal(0, v.TangentEdges));
         form.Dispose();
     }
@@ -332,30 +332,30 @@ public class DrawingCreationTests : IDisposable
     {
         File.WriteAllText(Path.Combine(dir, "bracket.sldprt"), "<document type='1'><body name='Block' box='0 0 0 0.1 0.05 0.02' sheetMetal='false' /></document>");
         var form = (BatchDrawingTool.BatchDrawingForm)AppMonitor.FindOrCreateForm(582, false);
-        Field<TextBox>(form, "drawingSource").Text = template;
-        Field<RadioButton>(form, "cancelSource").Checked = true;
-        Field<CheckBox>(form, "backButton").Checked = true;
+        Field<TextBox>(form, "templateBox").Text = template;
+        Field<RadioButton>(form, "noAnnotationsRadio").Checked = true;
+        Field<CheckBox>(form, "viewsCheckBox").Checked = true;
         string entry = Path.Combine(dir, "bracket.sldprt").Replace('/', '\\');
-        Field<ListBox>(form, "activeListControl").Items.Add(entry);
+        Field<ListBox>(form, "fileListBox").Items.Add(entry);
         return (form, entry);
     }
 
     private static void ClickRun(BatchDrawingTool.BatchDrawingForm form) =>
-        form.GetType().GetMethod("OnExportButtonClick", BindingFlags.NonPublic | BindingFlags.Instance)
-            .Invoke(form, new object[] { Field<Button>(form, "busyIndicator"), EventArgs.Empty });
+        form.GetType().GetMethod("OnRunButtonClick", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(form, new object[] { Field<Button>(form, "runButton"), EventArgs.Empty });
 
     // The run button stops at the licence gate unlicensed (BatchDrawing_run_stops_at_the_licence_gate_unlicensed): the run
     // below it is started on the listed model as the button starts it for one file.
     private static void Run(BatchDrawingTool.BatchDrawingForm form, string entry)
     {
-        form.GetType().GetMethod("ProcessDrawingList", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+        form.GetType().GetMethod("ReadRunOptions", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
         var table = new System.Data.DataTable();
         foreach (string column in new[] { "S3584", "S5292", "S45814" }) table.Columns.Add(column);
         SetField(form, "resultTable", table);
         SetField(form, "failedItems", new System.Collections.Generic.List<string>());
         SetField(form, "fileNames", new System.Collections.Generic.List<string> { entry });
         SetField(form, "excludedFiles", new System.Collections.Generic.List<string>());
-        form.GetType().GetMethod("ExportDrawings", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+        form.GetType().GetMethod("RunBatch", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
     }
 
     [Fact]

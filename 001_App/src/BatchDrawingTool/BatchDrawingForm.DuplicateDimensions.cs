@@ -10,7 +10,7 @@ namespace BatchDrawingTool
     internal partial class BatchDrawingForm : Form
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        string ReadViewDimensionValues(ModelDoc2 c, DrawingDoc d)
+        string DeleteDuplicateDimensions(ModelDoc2 c, DrawingDoc d)
         {
             List<View> vs = ((DocumentUtilities.ConfigurationPathResolver)activeDocument).GetDrawingViews(d);
             View v; int vc;

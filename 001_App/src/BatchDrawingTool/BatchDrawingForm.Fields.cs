@@ -6,61 +6,61 @@ namespace BatchDrawingTool {
 		private bool hasPendingChanges;
 		private object pendingToken = StringTable.ResourceStrings.gO8JqODX9Q7(0xC9C0);
 		private object searchText = "";
-		private object filterText = "";
+		private object outputFolder = "";
 		private object lastSelection;
 		private List<String> failedItems;
 		private List<String> fileNames;
 		private object subtitleText = "";
-		private string currentName = "";
-		private string captionText = "";
-		private string footerText = "";
-		private int processStep;
+		private string secondTemplate = "";
+		private string thirdTemplate = "";
+		private string tableTemplate = "";
+		private int annotationStep;
 		internal static bool AbortRequested;
 		internal static bool CancelPending;
-		private bool IsDrawingOpen = true;
-		private bool IsViewReady = true;
-		private bool IsSheetValid = true;
-		private bool IsModelVisible = true;
-		private bool IsExportEnabled = true;
+		private bool CreateViews = true;
+		private bool AddFlatPattern = true;
+		private bool FlipFlatPattern = true;
+		private bool AddModelView = true;
+		private bool InsertTable = true;
 		private bool IsFolderLocked;
 		private bool IsFileMissing = true;
 		private bool HasTemplate;
-		private bool IsSaveConfirmed;
+		private bool DeleteDuplicates;
 		private List<String> excludedFiles;
 		private bool IsPrintable = true;
 		private bool HasUserCancelled;
-		private int currentLevel = 8;
-		private int exportStage = 1;
+		private int displayLevel = 8;
+		private int tangentEdgeStage = 1;
 		private bool IsBatchFinished;
 		private static int instanceCount;
-		private object parsedSource;
-		private object resolvedPath;
-		private object panelSlotA;
+		private object defaultLayout;
+		private object secondLayout;
+		private object thirdLayout;
 		private object errorContext = "";
 		private DocumentUtilities.ConfigurationPathResolver activeDocument;
 		private System.ComponentModel.IContainer components;
-		private Button busyIndicator;
-		private ListBox activeListControl;
-		private Button dialogSlotA;
-		private Button dialogSlotB;
-		private Button buttonSlotA;
-		private System.ComponentModel.BackgroundWorker busyIndicator2;
-		private ProgressBar checkSlotA;
+		private Button runButton;
+		private ListBox fileListBox;
+		private Button templateBrowseButton;
+		private Button thirdTemplateBrowseButton;
+		private Button secondTemplateBrowseButton;
+		private System.ComponentModel.BackgroundWorker runWorker;
+		private ProgressBar runProgressBar;
 		private object checkSlotB;
 		private object labelSlotA;
 		private ToolStripMenuItem labelSlotB;
 		internal Panel mainPanel;
-		private TextBox drawingSource;
-		private TextBox nameBox;
-		private TextBox nameSource;
+		private TextBox templateBox;
+		private TextBox thirdTemplateBox;
+		private TextBox secondTemplateBox;
 		private ContextMenuStrip tagBox;
 		private ToolStripMenuItem noteBox;
-		private CheckBox documentBox;
-		private TextBox configPathBox;
-		private Button sidePanel;
-		private CheckBox exportTarget;
-		private CheckBox leftToolbar;
-		private CheckBox modelSource;
+		private CheckBox duplicatesCheckBox;
+		private TextBox tableTemplateBox;
+		private Button tableTemplateBrowseButton;
+		private CheckBox tableCheckBox;
+		private CheckBox flatPatternCheckBox;
+		private CheckBox modelViewCheckBox;
 		private CheckBox pageSource;
 		private ToolStripMenuItem progressBar;
 		private ToolStripMenuItem itemSource;
@@ -73,29 +73,29 @@ namespace BatchDrawingTool {
 		private ToolStripMenuItem deleteButton;
 		private ToolStripMenuItem addButton;
 		private ToolStripMenuItem editButton;
-		private CheckBox backButton;
+		private CheckBox viewsCheckBox;
 		private Label nextButton;
 		private Label copyButton;
 		private Label pasteButton;
 		private RadioButton cutButton;
 		private RadioButton saveSource;
-		private LinkLabel folderPathBox;
+		private LinkLabel outputFolderLink;
 		private ToolStripSeparator helpButton;
 		private ToolStripMenuItem optionsButton;
 		private ToolStripMenuItem exportMenuItem;
 		private ToolStripSeparator importMenuItem;
 		private ToolStripMenuItem printMenuItem;
 		private ToolStripMenuItem previewMenuItem;
-		private CheckBox fileMenu;
+		private CheckBox flipFlatPatternCheckBox;
 		private ToolStripSeparator editMenu;
 		private ToolStripMenuItem firstMenuItem;
 		private ToolStripMenuItem mirrorViewItem;
 		private ToolStripMenuItem hideEdgesItem;
 		private ToolStripSeparator recentMenu;
 		private Label statusLabel;
-		private NumericUpDown listPanel;
-		private NumericUpDown detailPanel;
-		private NumericUpDown errorSource;
+		private NumericUpDown bottomReserveBox;
+		private NumericUpDown edgeMarginBox;
+		private NumericUpDown leftMarginBox;
 		private CheckBox commentBox;
 		private ToolStripSeparator dateLabel;
 		private ToolStripMenuItem tooltipHost;
@@ -103,12 +103,12 @@ namespace BatchDrawingTool {
 		private object typeLabel;
 		private ToolStripMenuItem versionLabel;
 		private Panel authorLabel;
-		private RadioButton categoryBox;
-		private RadioButton nameBox2;
-		private RadioButton pathBox;
-		private RadioButton cancelSource;
-		private Label pageBox;
-		private Label levelBox = new Label();
+		private RadioButton autoDimensionRadio;
+		private RadioButton modelAnnotationsRadio;
+		private RadioButton allModelAnnotationsRadio;
+		private RadioButton noAnnotationsRadio;
+		private Label tangentEdgeStageSetting;
+		private Label displayLevelSetting = new Label();
 		private Label limitBox;
 		private ToolStripSeparator offsetBox;
 		private ToolStripMenuItem rangeBox;
@@ -134,24 +134,24 @@ namespace BatchDrawingTool {
 		internal BatchDrawingForm(List<String> fileList) {
 			pendingToken = StringTable.ResourceStrings.gO8JqODX9Q7(0xC9C0);
 			searchText = "";
-			filterText = "";
+			outputFolder = "";
 			subtitleText = "";
-			currentName = "";
-			captionText = "";
-			footerText = "";
-			IsDrawingOpen = true;
-			IsViewReady = true;
-			IsSheetValid = true;
-			IsModelVisible = true;
-			IsExportEnabled = true;
+			secondTemplate = "";
+			thirdTemplate = "";
+			tableTemplate = "";
+			CreateViews = true;
+			AddFlatPattern = true;
+			FlipFlatPattern = true;
+			AddModelView = true;
+			InsertTable = true;
 			IsFileMissing = true;
 			IsPrintable = true;
-			currentLevel = 8;
-			exportStage = 1;
+			displayLevel = 8;
+			tangentEdgeStage = 1;
 			errorContext = "";
 			activeDocument = new DocumentUtilities.ConfigurationPathResolver();
 			InitializeComponent();
-			((ListBox)activeListControl).Items.AddRange((Object[])fileList.ToArray());
+			((ListBox)fileListBox).Items.AddRange((Object[])fileList.ToArray());
 		}
 		internal void OnMenuOpened(object sender, EventArgs e) {
 			ToolStripMenuItem menuItem = null;
@@ -167,30 +167,30 @@ namespace BatchDrawingTool {
 				// If either field fails to parse, the exception is reported and the remaining
 				// steps still run, with the value that failed left as it was (8 and 1 from
 				// construction, unless already changed).
-				currentLevel = ParseNumber(ControlText(levelBox));
-				exportStage = ParseNumber(ControlText(pageBox));
+				displayLevel = ParseNumber(ControlText(displayLevelSetting));
+				tangentEdgeStage = ParseNumber(ControlText(tangentEdgeStageSetting));
 				// Only stages 1, 2 and 3 tick a menu entry; any other parsed stage leaves all
 				// three unticked.
-				if (exportStage == 1)
+				if (tangentEdgeStage == 1)
 					SetMenuItemChecked(firstMenuItem, true);
-				else if (exportStage == 2)
+				else if (tangentEdgeStage == 2)
 					SetMenuItemChecked(mirrorViewItem, true);
-				else if (exportStage == 3)
+				else if (tangentEdgeStage == 3)
 					SetMenuItemChecked(hideEdgesItem, true);
 			} catch (Exception ex) {
 				TraceObject(GetExceptionMessage(ex));
 			}
 			// Empty name fields are filled with a default built from the same base value plus a
-			// fixed suffix, and nameSource and nameBox receive the same suffix.
+			// fixed suffix, and secondTemplateBox and thirdTemplateBox receive the same suffix.
 			if (!UseRecentPaths()) {
-				if (LengthOf(ControlText(drawingSource)) == 0)
-					SetControlText(drawingSource, AppendText(
+				if (LengthOf(ControlText(templateBox)) == 0)
+					SetControlText(templateBox, AppendText(
 						GetBaseFolder(), DecodeText(0xC9F4)));
-				if (LengthOf(ControlText(nameSource)) == 0)
-					SetControlText(nameSource, AppendText(
+				if (LengthOf(ControlText(secondTemplateBox)) == 0)
+					SetControlText(secondTemplateBox, AppendText(
 						GetBaseFolder(), DecodeText(0xCA32)));
-				if (LengthOf(ControlText(nameBox)) == 0)
-					SetControlText(nameBox, AppendText(
+				if (LengthOf(ControlText(thirdTemplateBox)) == 0)
+					SetControlText(thirdTemplateBox, AppendText(
 						GetBaseFolder(), DecodeText(0xCA32)));
 			}
 			foreach (ToolStripItem item in (global::System.Collections.IEnumerable)GetDropDownItems(itemSource)) {
@@ -205,7 +205,7 @@ namespace BatchDrawingTool {
 				// tagged entry is unticked, so at most one level shows as chosen unless tags
 				// repeat.
 				if (AreStringsEqual(ItemTag(menuItem).ToString(),
-					currentLevel.ToString())) {
+					displayLevel.ToString())) {
 					SetItemForeColor(menuItem, GetErrorColor());
 					SetMenuItemChecked(menuItem, true);
 				} else
@@ -214,22 +214,22 @@ namespace BatchDrawingTool {
 			hasPendingChanges = false;
 			// An empty file list gets a single placeholder entry, and that entry counts toward the
 			// total checked below.
-			if (CountItems(ListItems(activeListControl)) == 0)
-				AddListItem(ListItems(activeListControl),
+			if (CountItems(ListItems(fileListBox)) == 0)
+				AddListItem(ListItems(fileListBox),
 					DecodeText(0xCA6A));
 			SetEnabled(AsControl(this), true);
 			// Generation starts by itself only when more than three entries are listed, so four
 			// files start it and three do not. It runs after the form is set visible or enabled
 			// above.
-			if (CountItems(ListItems(activeListControl)) > 3)
+			if (CountItems(ListItems(fileListBox)) > 3)
 				GenerateDrawings(null, null);
 		}
 		private void HandleFormClosing(object sender, FormClosingEventArgs e) {
 			// The current level and stage are written back into their fields before saving, so
 			// values changed through the menus while the dialog was open are stored, even if the
 			// fields were edited differently.
-			SetControlText(levelBox, currentLevel.ToString());
-			SetControlText(pageBox, exportStage.ToString());
+			SetControlText(displayLevelSetting, displayLevel.ToString());
+			SetControlText(tangentEdgeStageSetting, tangentEdgeStage.ToString());
 			SaveControlValues(CollectControls(), DecodeText(0xC9E2));
 		}
 	}
@@ -241,28 +241,28 @@ namespace BatchDrawingTool {
 			var controls = new Control[25];
 			controls[0] = (Control) saveSource;
 			controls[1] = (Control) cutButton;
-			controls[2] = (Control) backButton;
-			controls[3] = (Control) leftToolbar;
-			controls[4] = (Control) fileMenu;
-			controls[5] = (Control) modelSource;
-			controls[6] = (Control) exportTarget;
+			controls[2] = (Control) viewsCheckBox;
+			controls[3] = (Control) flatPatternCheckBox;
+			controls[4] = (Control) flipFlatPatternCheckBox;
+			controls[5] = (Control) modelViewCheckBox;
+			controls[6] = (Control) tableCheckBox;
 			controls[7] = (Control) pageSource;
-			controls[8] = (Control) errorSource;
-			controls[9] = (Control) detailPanel;
-			controls[10] = (Control) listPanel;
+			controls[8] = (Control) leftMarginBox;
+			controls[9] = (Control) edgeMarginBox;
+			controls[10] = (Control) bottomReserveBox;
 			controls[11] = (Control) sizeLabel;
 			controls[12] = (Control) commentBox;
-			controls[13] = (Control) cancelSource;
-			controls[14] = (Control) categoryBox;
-			controls[15] = (Control) nameBox2;
-			controls[16] = (Control) pathBox;
-			controls[17] = (Control) documentBox;
-			controls[18] = (Control) levelBox;
-			controls[19] = (Control) pageBox;
-			controls[20] = (Control) drawingSource;
-			controls[21] = (Control) nameSource;
-			controls[22] = (Control) nameBox;
-			controls[23] = (Control) configPathBox;
+			controls[13] = (Control) noAnnotationsRadio;
+			controls[14] = (Control) autoDimensionRadio;
+			controls[15] = (Control) modelAnnotationsRadio;
+			controls[16] = (Control) allModelAnnotationsRadio;
+			controls[17] = (Control) duplicatesCheckBox;
+			controls[18] = (Control) displayLevelSetting;
+			controls[19] = (Control) tangentEdgeStageSetting;
+			controls[20] = (Control) templateBox;
+			controls[21] = (Control) secondTemplateBox;
+			controls[22] = (Control) thirdTemplateBox;
+			controls[23] = (Control) tableTemplateBox;
 			controls[24] = (Control) finishSource;
 			return controls;
 		}

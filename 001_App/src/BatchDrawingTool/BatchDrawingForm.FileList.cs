@@ -147,11 +147,11 @@ namespace BatchDrawingTool
         [MethodImpl(MethodImplOptions.NoInlining)]
         void OnPathTextChanged(object sender, EventArgs e)
         {
-            if (GetSelectedIndex(activeListControl) == -1)
+            if (GetSelectedIndex(fileListBox) == -1)
             {
                 return;
             }
-            string text = GetItemAt(GetItems(activeListControl), GetSelectedIndex(activeListControl)).ToString();
+            string text = GetItemAt(GetItems(fileListBox), GetSelectedIndex(fileListBox)).ToString();
             // Toggles a four-character prefix on the selected entry: it is removed if present, the
             // other known prefix is swapped for it, and otherwise it is added.
             if (HasPrefix(text, ReadString(52100)))
@@ -166,16 +166,16 @@ namespace BatchDrawingTool
             {
                 text = string.Concat(ReadString(52100), text);
             }
-            SetItemAt(GetItems(activeListControl), GetSelectedIndex(activeListControl), text);
+            SetItemAt(GetItems(fileListBox), GetSelectedIndex(fileListBox), text);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         void OnSelectionChanged(object sender, EventArgs e)
         {
-            if (GetSelectedIndex(activeListControl) == -1)
+            if (GetSelectedIndex(fileListBox) == -1)
             {
                 return;
             }
-            string path = GetItemAt(GetItems(activeListControl), GetSelectedIndex(activeListControl)).ToString();
+            string path = GetItemAt(GetItems(fileListBox), GetSelectedIndex(fileListBox)).ToString();
             // Selecting an entry opens it straight away; a known four-character prefix is removed
             // first so only the path is passed.
             if (HasPrefix(path, ReadString(52100)) || HasPrefix(path, ReadString(16598)))
@@ -192,7 +192,7 @@ namespace BatchDrawingTool
             {
                 return;
             }
-            if (!IsEnabled(documentBox))
+            if (!IsEnabled(duplicatesCheckBox))
             {
                 return;
             }
@@ -201,7 +201,7 @@ namespace BatchDrawingTool
             {
                 return;
             }
-            SetEnabled(documentBox, false);
+            SetEnabled(duplicatesCheckBox, false);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         void OnOptionsChanged(object sender, EventArgs e)
@@ -217,13 +217,13 @@ namespace BatchDrawingTool
                 return;
             }
             string option = "";
-            if (!IsChecked(cancelSource))
+            if (!IsChecked(noAnnotationsRadio))
             {
-                if (IsChecked(categoryBox))
+                if (IsChecked(autoDimensionRadio))
                 {
                     option = (string)ReadString(52212);
                 }
-                else if (!IsChecked(nameBox2) && IsChecked(pathBox))
+                else if (!IsChecked(modelAnnotationsRadio) && IsChecked(allModelAnnotationsRadio))
                 {
                     option = (string)ReadString(52258);
                 }

@@ -24,7 +24,7 @@ namespace BatchDrawingTool
 				MessageBox.Show((string)FlatPatternTexts.Get(53650), this.GetMessageCaption());
 				return;
 			}
-			this.OnExportButtonClick(null, null);
+			this.OnRunButtonClick(null, null);
 			if (this.fileNames == null)
 			{
 				MessageBox.Show((string)FlatPatternTexts.Get(53710), (string)FlatPatternTexts.Get(3584));
@@ -90,9 +90,9 @@ namespace BatchDrawingTool
 							if (drawingModel == null)
 							{
 								drawingPath = path.Substring(0, path.LastIndexOf('.')) + (string)FlatPatternTexts.Get(16724);
-								if (((string)this.filterText).Length > 0)
+								if (((string)this.outputFolder).Length > 0)
 								{
-									drawingPath = (string)this.filterText + drawingPath.Substring(drawingPath.LastIndexOf('\\'));
+									drawingPath = (string)this.outputFolder + drawingPath.Substring(drawingPath.LastIndexOf('\\'));
 								}
 								// Appending a suffix until the name is unused means an existing
 								// drawing is never overwritten. The loop only ends once
@@ -102,11 +102,11 @@ namespace BatchDrawingTool
 									drawingPath = drawingPath.Substring(0, drawingPath.LastIndexOf('.')) + (string)FlatPatternTexts.Get(53732);
 								}
 								string template = (string)options.TemplatePath;
-								// When the chosen template is empty or missing, captionText is
+								// When the chosen template is empty or missing, thirdTemplate is
 								// used as the template instead.
 								if (template.Length == 0 || !File.Exists(template))
 								{
-									template = (string)this.captionText;
+									template = (string)this.thirdTemplate;
 								}
 								drawingModel = null;
 								drawingModel = (ModelDoc2)DebugChecker.AppHolder.SwApp.NewDocument(template, (int)swDwgPaperSizes_e.swDwgPapersUserDefined, 1.0, 1.0);
@@ -135,7 +135,7 @@ namespace BatchDrawingTool
 								modelDoc.SetUserPreferenceToggle(198, true);
 							}
 							double y = rowY;
-							View view = (View)drawing.CreateFlatPatternViewFromModelView3(modelDoc.GetPathName(), "", x, y, 0.0, false, this.IsSheetValid);
+							View view = (View)drawing.CreateFlatPatternViewFromModelView3(modelDoc.GetPathName(), "", x, y, 0.0, false, this.FlipFlatPattern);
 							// If the first attempt fails, the feature returned by Item is removed
 							// and the view is created once more. A view that still fails is
 							// skipped, and it is not counted in created.
@@ -146,7 +146,7 @@ namespace BatchDrawingTool
 								{
 									this.activeDocument.Remove(modelDoc, feature);
 								}
-								view = (View)drawing.CreateFlatPatternViewFromModelView3(modelDoc.GetPathName(), "", x, y, 0.0, false, this.IsSheetValid);
+								view = (View)drawing.CreateFlatPatternViewFromModelView3(modelDoc.GetPathName(), "", x, y, 0.0, false, this.FlipFlatPattern);
 							}
 							if (view != null)
 							{
@@ -166,7 +166,7 @@ namespace BatchDrawingTool
 									// finished, plus the fixed spacing. After that, rowHeight
 									// restarts from the first view of the new row.
 									rowY += rowHeight + SheetUtilities.ViewBounds.Spacing;
-									x = Convert.ToDouble(this.errorSource.ToString());
+									x = Convert.ToDouble(this.leftMarginBox.ToString());
 									x += bounds.HalfWidth;
 									y = rowY + bounds.HalfHeight;
 									rowHeight = bounds.Height;
@@ -220,13 +220,13 @@ namespace BatchDrawingTool
 					}
 				}
 			}
-			this.TryExportViews(drawingModel, drawing);
-			this.ProcessDrawingViews(drawingModel, drawing);
+			this.ApplyDisplayLevel(drawingModel, drawing);
+			this.ApplyTangentEdgeStage(drawingModel, drawing);
 			if (drawingModel != null)
 			{
 				((ISldWorks)DebugChecker.AppHolder.SwApp).ActivateDoc2(drawingModel.GetPathName(), true, ref errors);
 			}
-			((Control)this.busyIndicator).Enabled = true;
+			((Control)this.runButton).Enabled = true;
 			string[] array = new string[5];
 			array[0] = (string)FlatPatternTexts.Get(10612);
 			array[1] = opened.ToString();

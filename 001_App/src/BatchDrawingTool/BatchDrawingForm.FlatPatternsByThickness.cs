@@ -63,11 +63,11 @@ namespace BatchDrawingTool
 							if (entry.Document == null)
 							{
 								entry.FilePath = JoinFour(TextBefore(path, LastIndexOfChar(path, '\\')), GetString(53774), thickness.ToString(), GetString(53786));
-								if (TextLength(filterText) > 0)
+								if (TextLength(outputFolder) > 0)
 								{
 									// With a filter folder set, only the file name part of the
 									// generated path is kept and placed under that folder.
-									entry.FilePath = JoinText(filterText, TextFrom(entry.FilePath, LastIndexOfChar(entry.FilePath, '\\')));
+									entry.FilePath = JoinText(outputFolder, TextFrom(entry.FilePath, LastIndexOfChar(entry.FilePath, '\\')));
 								}
 								entry.FilePath = GetUniquePath(entry.FilePath);
 								string templatePath = (string)c.TemplatePath;
@@ -75,7 +75,7 @@ namespace BatchDrawingTool
 								// text as the template path.
 								if (TextLength(templatePath) == 0 || !FileExists(templatePath))
 								{
-									templatePath = (string)captionText;
+									templatePath = (string)thirdTemplate;
 								}
 								entry.Document = null;
 								entry.Document = CreateDocument(DebugChecker.AppHolder.SwApp, templatePath, (int)swDwgPaperSizes_e.swDwgPapersUserDefined, 1.0, 1.0);
@@ -102,7 +102,7 @@ namespace BatchDrawingTool
 								}
 							}
 							double posY = entry.RowTop;
-							View view = (View)CreateFlatPatternView(entry.Drawing, GetDocumentTitle(modelDoc), "", entry.CursorX, posY, 0.0, false, IsSheetValid);
+							View view = (View)CreateFlatPatternView(entry.Drawing, GetDocumentTitle(modelDoc), "", entry.CursorX, posY, 0.0, false, FlipFlatPattern);
 							// If the first attempt yields no view, the part's flat-pattern feature
 							// is prepared and the view is requested once more; a second failure
 							// skips placement and counting for this part.
@@ -113,7 +113,7 @@ namespace BatchDrawingTool
 								{
 									PrepareFlatPattern(activeDocument, modelDoc, feature);
 								}
-								view = (View)CreateFlatPatternView(entry.Drawing, GetDocumentTitle(modelDoc), "", entry.CursorX, posY, 0.0, false, IsSheetValid);
+								view = (View)CreateFlatPatternView(entry.Drawing, GetDocumentTitle(modelDoc), "", entry.CursorX, posY, 0.0, false, FlipFlatPattern);
 							}
 							if (view != null)
 							{
@@ -131,7 +131,7 @@ namespace BatchDrawingTool
 								{
 									entry.ViewsInRow = 0;
 									entry.RowTop += entry.RowHeight + SheetUtilities.ViewBounds.Spacing;
-									entry.CursorX = ToNumber(GetControlText(errorSource));
+									entry.CursorX = ToNumber(GetControlText(leftMarginBox));
 									// The cursor is advanced by the view width both before and
 									// after positioning, so the position set below is offset from
 									// the view's left edge by one bounds width.
@@ -200,8 +200,8 @@ namespace BatchDrawingTool
 				while (MoveNextItem(slotEnumerator))
 				{
 					DrawingSlot slot = (DrawingSlot)GetCurrentItem(slotEnumerator);
-					TryExportViews((ModelDoc2)slot.Document, (DrawingDoc)slot.Drawing);
-					ProcessDrawingViews((ModelDoc2)slot.Document, (DrawingDoc)slot.Drawing);
+					ApplyDisplayLevel((ModelDoc2)slot.Document, (DrawingDoc)slot.Drawing);
+					ApplyTangentEdgeStage((ModelDoc2)slot.Document, (DrawingDoc)slot.Drawing);
 					RedrawDocument(slot.Document);
 				}
 			}
@@ -213,7 +213,7 @@ namespace BatchDrawingTool
 					DisposeObject(disposable);
 				}
 			}
-			SetControlEnabled(busyIndicator, true);
+			SetControlEnabled(runButton, true);
 			string[] parts = new string[7];
 			parts[0] = (string)GetString(10612);
 			parts[1] = modelCount.ToString();

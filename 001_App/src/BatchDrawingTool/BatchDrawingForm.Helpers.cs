@@ -295,7 +295,7 @@ namespace BatchDrawingTool
         void OnFileDragDrop(object sender, DragEventArgs e)
         {
             if (!(e.Data.GetData(DataFormats.FileDrop) is string[] files)) return;
-            foreach (string file in files) if (!activeListControl.Items.Contains(file)) activeListControl.Items.Add(file);
+            foreach (string file in files) if (!fileListBox.Items.Contains(file)) fileListBox.Items.Add(file);
         }
         /// <summary>Delete removes the selected entry.</summary>
         void OnListKeyDown(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Delete) OnDeleteClick(sender, e); }
@@ -307,7 +307,7 @@ namespace BatchDrawingTool
         {
             OpenFileDialog dialog = new OpenFileDialog { Multiselect = true };
             if (ShowFileDialog(dialog) != DialogResult.OK) return;
-            foreach (string file in dialog.FileNames) if (!activeListControl.Items.Contains(file)) activeListControl.Items.Add(file);
+            foreach (string file in dialog.FileNames) if (!fileListBox.Items.Contains(file)) fileListBox.Items.Add(file);
         }
         /// <summary>Adds the files the active document references (its components, or the models of a drawing).</summary>
         void OnBadgeClick(object sender, EventArgs e)
@@ -316,13 +316,13 @@ namespace BatchDrawingTool
             if (document == null) return;
             List<string> names = new List<string>();
             CollectDocumentNames(document, ref names);
-            foreach (string name in names) if (!activeListControl.Items.Contains(name)) activeListControl.Items.Add(name);
+            foreach (string name in names) if (!fileListBox.Items.Contains(name)) fileListBox.Items.Add(name);
         }
         /// <summary>Adds the active document itself.</summary>
         void OnPrintClick(object sender, EventArgs e)
         {
             ModelDoc2 document = (ModelDoc2)GetActiveDocument();
-            if (document != null && document.GetPathName().Length > 0 && !activeListControl.Items.Contains(document.GetPathName())) activeListControl.Items.Add(document.GetPathName());
+            if (document != null && document.GetPathName().Length > 0 && !fileListBox.Items.Contains(document.GetPathName())) fileListBox.Items.Add(document.GetPathName());
         }
         /// <summary>Adds the part and assembly files of a chosen folder.</summary>
         void OnEditClick(object sender, EventArgs e)
@@ -332,26 +332,26 @@ namespace BatchDrawingTool
             foreach (string file in Directory.GetFiles(dialog.SelectedPath))
             {
                 string ext = Path.GetExtension(file).ToLower();
-                if ((ext == ".sldprt" || ext == ".sldasm") && !activeListControl.Items.Contains(file)) activeListControl.Items.Add(file);
+                if ((ext == ".sldprt" || ext == ".sldasm") && !fileListBox.Items.Contains(file)) fileListBox.Items.Add(file);
             }
         }
         /// <summary>Shows how many entries the list holds.</summary>
-        void OnCountClick(object sender, EventArgs e) { ShowMessageWithTitle(activeListControl.Items.Count.ToString(), Text); }
+        void OnCountClick(object sender, EventArgs e) { ShowMessageWithTitle(fileListBox.Items.Count.ToString(), Text); }
         /// <summary>Empties the list.</summary>
-        void OnRangeClick(object sender, EventArgs e) { activeListControl.Items.Clear(); }
+        void OnRangeClick(object sender, EventArgs e) { fileListBox.Items.Clear(); }
         /// <summary>Sorts the list.</summary>
         void OnOptionsClick(object sender, EventArgs e)
         {
-            object[] items = activeListControl.Items.Cast<object>().OrderBy(i => i.ToString(), StringComparer.OrdinalIgnoreCase).ToArray();
-            activeListControl.Items.Clear();
-            activeListControl.Items.AddRange(items);
+            object[] items = fileListBox.Items.Cast<object>().OrderBy(i => i.ToString(), StringComparer.OrdinalIgnoreCase).ToArray();
+            fileListBox.Items.Clear();
+            fileListBox.Items.AddRange(items);
         }
         /// <summary>Writes the list to a text file next to the first entry.</summary>
         void OnExportMenuClick(object sender, EventArgs e)
         {
             SaveFileDialog dialog = new SaveFileDialog { DefaultExt = "txt" };
             if (dialog.ShowDialog() != DialogResult.OK) return;
-            File.WriteAllLines(dialog.FileName, activeListControl.Items.Cast<object>().Select(i => i.ToString()));
+            File.WriteAllLines(dialog.FileName, fileListBox.Items.Cast<object>().Select(i => i.ToString()));
         }
     }
 }

@@ -17,14 +17,14 @@ namespace BatchDrawingTool
 			// maximum for the bar.
 			if (d.UserState == null)
 			{
-				this.checkSlotA.Value = d.ProgressPercentage;
+				this.runProgressBar.Value = d.ProgressPercentage;
 				return;
 			}
 			// Value is reset before Maximum changes so the old value cannot exceed a smaller new
 			// maximum and throw.
-			this.checkSlotA.Value = 0;
-			this.checkSlotA.Maximum = Convert.ToInt32(d.UserState);
-			this.checkSlotA.Value = d.ProgressPercentage;
+			this.runProgressBar.Value = 0;
+			this.runProgressBar.Maximum = Convert.ToInt32(d.UserState);
+			this.runProgressBar.Value = d.ProgressPercentage;
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -46,16 +46,16 @@ namespace BatchDrawingTool
 				errorRow[0] = "ERROR Line:" + d.Error.Message;
 				this.resultTable.Rows.Add(errorRow);
 			}
-			this.busyIndicator.Text = "Finished";
-			this.checkSlotA.Update();
-			this.checkSlotA.Visible = false;
+			this.runButton.Text = "Finished";
+			this.runProgressBar.Update();
+			this.runProgressBar.Visible = false;
 			this.BuildSummaryTable();
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-		private void ExportDrawings()
+		private void RunBatch()
 		{
-			string progressPrefix = "" + this.activeListControl.Items.Count.ToString() + "";
+			string progressPrefix = "" + this.fileListBox.Items.Count.ToString() + "";
 			this.statusLabel.Text = progressPrefix;
 			this.statusLabel.Visible = true;
 			ModelDoc2 model = null;
@@ -96,16 +96,16 @@ namespace BatchDrawingTool
 		{
 			foreach (string item in this.failedItems)
 			{
-				this.activeListControl.Items.Add(item);
-				this.activeListControl.Items.Add("" + item);
-				this.activeListControl.Items.Add("" + item);
+				this.fileListBox.Items.Add(item);
+				this.fileListBox.Items.Add("" + item);
+				this.fileListBox.Items.Add("" + item);
 			}
 			// The count is static, so it adds up failed items across every instance of this form
 			// in the process.
 			BatchDrawingForm.instanceCount += this.failedItems.Count;
 			if (BatchDrawingForm.instanceCount > 15 && !this.IsLicensed())
 			{
-				this.busyIndicator.Enabled = false;
+				this.runButton.Enabled = false;
 			}
 			if (!this.IsFullVersion())
 			{
@@ -125,24 +125,24 @@ namespace BatchDrawingTool
 		private string ResolveOutputPath()
 		{
 			string text = "";
-			this.parsedSource = this.activeDocument.DOpJRZtLwgm(this.defaultTemplate, null, true, this.IsPrintable, ref text);
+			this.defaultLayout = this.activeDocument.DOpJRZtLwgm(this.defaultTemplate, null, true, this.IsPrintable, ref text);
 			// Names are compared without case, so a name equal to the previous one reuses the
 			// resolved result instead of a second call.
-			if (this.currentName.ToLower() == this.defaultTemplate.ToLower())
+			if (this.secondTemplate.ToLower() == this.defaultTemplate.ToLower())
 			{
-				this.resolvedPath = this.parsedSource;
+				this.secondLayout = this.defaultLayout;
 			}
 			else
 			{
-				this.resolvedPath = this.activeDocument.DOpJRZtLwgm(this.currentName, null, true, this.IsPrintable, ref text);
+				this.secondLayout = this.activeDocument.DOpJRZtLwgm(this.secondTemplate, null, true, this.IsPrintable, ref text);
 			}
-			if (this.captionText.ToLower() == this.currentName.ToLower())
+			if (this.thirdTemplate.ToLower() == this.secondTemplate.ToLower())
 			{
-				this.panelSlotA = this.resolvedPath;
+				this.thirdLayout = this.secondLayout;
 			}
 			else
 			{
-				this.panelSlotA = this.activeDocument.DOpJRZtLwgm(this.captionText, null, true, this.IsPrintable, ref text);
+				this.thirdLayout = this.activeDocument.DOpJRZtLwgm(this.thirdTemplate, null, true, this.IsPrintable, ref text);
 			}
 			// Only the text from the last call is returned, because every call writes to the same
 			// variable.

@@ -13,16 +13,16 @@ namespace BatchDrawingTool
     /// Copies the dialog's control state into fields before the export runs; the export reads only
     /// these fields, not the controls.
     /// </summary>
-    private void ProcessDrawingList()
+    private void ReadRunOptions()
     {
       bool flag = Jyxg1v3aUyP8V1IauLYt();
-      this.defaultTemplate = ControlText(this.drawingSource);
-      this.currentName = ControlText(this.nameSource);
-      this.captionText = ControlText(this.nameBox);
-      this.footerText = ControlText(this.configPathBox);
+      this.defaultTemplate = ControlText(this.templateBox);
+      this.secondTemplate = ControlText(this.secondTemplateBox);
+      this.thirdTemplate = ControlText(this.thirdTemplateBox);
+      this.tableTemplate = ControlText(this.tableTemplateBox);
       // A name or caption typed in the controls overrides the recognised items; the fallback runs
       // only when all three are empty.
-      if (LengthOf(this.defaultTemplate) == 0 && LengthOf(this.currentName) == 0 && LengthOf(this.captionText) == 0)
+      if (LengthOf(this.defaultTemplate) == 0 && LengthOf(this.secondTemplate) == 0 && LengthOf(this.thirdTemplate) == 0)
       {
         List<string> list = DebugChecker.AppHolder.UDbJrh0umyJ();
         foreach (string text in list)
@@ -35,22 +35,22 @@ namespace BatchDrawingTool
           }
           else if (IndexOfText(LowerText(text), DecodeText(52706)) > 0)
           {
-            this.captionText = text;
-            this.currentName = text;
+            this.thirdTemplate = text;
+            this.secondTemplate = text;
           }
         }
       }
-      SheetUtilities.ViewBounds.LeftMargin = ToDouble(NumericValue(this.errorSource));
-      SheetUtilities.ViewBounds.EdgeMargin = ToDouble(NumericValue(this.detailPanel));
-      SheetUtilities.ViewBounds.BottomReserve = ToDouble(NumericValue(this.listPanel));
-      this.IsDrawingOpen = IsCheckBoxChecked(this.backButton);
-      this.IsModelVisible = IsCheckBoxChecked(this.modelSource);
-      this.IsViewReady = IsCheckBoxChecked(this.leftToolbar);
-      this.IsSheetValid = IsCheckBoxChecked(this.fileMenu);
-      this.IsExportEnabled = IsCheckBoxChecked(this.exportTarget);
+      SheetUtilities.ViewBounds.LeftMargin = ToDouble(NumericValue(this.leftMarginBox));
+      SheetUtilities.ViewBounds.EdgeMargin = ToDouble(NumericValue(this.edgeMarginBox));
+      SheetUtilities.ViewBounds.BottomReserve = ToDouble(NumericValue(this.bottomReserveBox));
+      this.CreateViews = IsCheckBoxChecked(this.viewsCheckBox);
+      this.AddModelView = IsCheckBoxChecked(this.modelViewCheckBox);
+      this.AddFlatPattern = IsCheckBoxChecked(this.flatPatternCheckBox);
+      this.FlipFlatPattern = IsCheckBoxChecked(this.flipFlatPatternCheckBox);
+      this.InsertTable = IsCheckBoxChecked(this.tableCheckBox);
       this.IsFolderLocked = IsCheckBoxChecked(this.finishSource);
       this.IsFileMissing = IsCheckBoxChecked(this.pageSource);
-      this.IsSaveConfirmed = IsCheckBoxChecked(this.documentBox);
+      this.DeleteDuplicates = IsCheckBoxChecked(this.duplicatesCheckBox);
       this.HasTemplate = IsRadioButtonChecked(this.saveSource);
       this.IsPrintable = IsCheckBoxChecked(this.commentBox);
       // IsPrintable is kept only when the same check that opens this method passes; otherwise it
@@ -59,35 +59,35 @@ namespace BatchDrawingTool
       {
         this.IsPrintable = false;
       }
-      // The first checked option wins. If none are checked, processStep keeps the value from the
+      // The first checked option wins. If none are checked, annotationStep keeps the value from the
       // previous run.
-      if (IsRadioButtonChecked(this.cancelSource))
+      if (IsRadioButtonChecked(this.noAnnotationsRadio))
       {
-        this.processStep = 0;
+        this.annotationStep = 0;
       }
-      else if (IsRadioButtonChecked(this.categoryBox))
+      else if (IsRadioButtonChecked(this.autoDimensionRadio))
       {
-        this.processStep = 1;
+        this.annotationStep = 1;
       }
-      else if (IsRadioButtonChecked(this.nameBox2))
+      else if (IsRadioButtonChecked(this.modelAnnotationsRadio))
       {
-        this.processStep = 2;
+        this.annotationStep = 2;
       }
-      else if (IsRadioButtonChecked(this.pathBox))
+      else if (IsRadioButtonChecked(this.allModelAnnotationsRadio))
       {
-        this.processStep = 3;
+        this.annotationStep = 3;
       }
     }
 
-    private void OnExportButtonClick(object sender, EventArgs e)
+    private void OnRunButtonClick(object sender, EventArgs e)
     {
-      if (EndsWithText(LowerText(ControlText(this.drawingSource)), DecodeText(16742)) || EndsWithText(LowerText(ControlText(this.nameSource)), DecodeText(16742)))
+      if (EndsWithText(LowerText(ControlText(this.templateBox)), DecodeText(16742)) || EndsWithText(LowerText(ControlText(this.secondTemplateBox)), DecodeText(16742)))
       {
         string message = (string)DecodeText(52714);
         message = (string)FormatText(message, NewLineText(), NewLineText());
         message = (string)AppendText(message, DecodeText(52780));
         ShowNotice(message, DecodeText(52816));
-        FocusControl(this.drawingSource);
+        FocusControl(this.templateBox);
         return;
       }
       if (GetSolidWorks() == null)
@@ -107,57 +107,57 @@ namespace BatchDrawingTool
       // When the worker is already busy, this click acts as a stop request: it resets the busy
       // control, signals the worker and clears the progress control instead of starting a second
       // batch.
-      if (AreStringsEqual(ControlText(this.busyIndicator), DecodeText(5132)) && !HasNoMessageLoop())
+      if (AreStringsEqual(ControlText(this.runButton), DecodeText(5132)) && !HasNoMessageLoop())
       {
-        SetControlText(this.busyIndicator, DecodeText(5140));
-        CancelWorker(this.busyIndicator2);
-        ResetProgress(this.checkSlotA);
-        SetVisible(this.checkSlotA, false);
+        SetControlText(this.runButton, DecodeText(5140));
+        CancelWorker(this.runWorker);
+        ResetProgress(this.runProgressBar);
+        SetVisible(this.runProgressBar, false);
         return;
       }
-      // An empty list is stopped here, before ProcessDrawingList writes any field.
-      if (CountItems(ListItems(this.activeListControl)) == 0)
+      // An empty list is stopped here, before ReadRunOptions writes any field.
+      if (CountItems(ListItems(this.fileListBox)) == 0)
       {
         ShowMessageBox(DecodeText(5148), DecodeText(3584), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         return;
       }
-      this.ProcessDrawingList();
+      this.ReadRunOptions();
       if (LengthOf(this.defaultTemplate) == 0 || !FileExists(this.defaultTemplate))
       {
         ShowNotice(DecodeText(52918), DecodeText(3584));
-        FocusControl(this.drawingSource);
+        FocusControl(this.templateBox);
         return;
       }
       // An empty or rejected name falls back to the drawing value. The caption then falls back to
       // that name, so the order of these two blocks matters.
-      if (LengthOf(this.currentName) == 0 || !FileExists(this.currentName))
+      if (LengthOf(this.secondTemplate) == 0 || !FileExists(this.secondTemplate))
       {
         string name = (string)this.defaultTemplate;
-        SetControlText(this.nameSource, this.defaultTemplate);
-        this.currentName = name;
+        SetControlText(this.secondTemplateBox, this.defaultTemplate);
+        this.secondTemplate = name;
       }
-      if (LengthOf(this.captionText) == 0 || !FileExists(this.captionText))
+      if (LengthOf(this.thirdTemplate) == 0 || !FileExists(this.thirdTemplate))
       {
-        string caption = (string)this.currentName;
-        SetControlText(this.nameBox, this.currentName);
-        this.captionText = caption;
+        string caption = (string)this.secondTemplate;
+        SetControlText(this.thirdTemplateBox, this.secondTemplate);
+        this.thirdTemplate = caption;
       }
-      if (LengthOf(this.footerText) == 0 || !FileExists(this.footerText))
+      if (LengthOf(this.tableTemplate) == 0 || !FileExists(this.tableTemplate))
       {
-        this.footerText = AppendText(GetBaseFolder(), DecodeText(52958));
+        this.tableTemplate = AppendText(GetBaseFolder(), DecodeText(52958));
       }
       // Past 10 entries the list is cut down to 10 from the end. For example, 14 entries lose the
       // last 4. IsBatchFinished was set at the start of this handler and skips the cut.
-      if (CountItems(ListItems(this.activeListControl)) > 10 && !this.IsBatchFinished)
+      if (CountItems(ListItems(this.fileListBox)) > 10 && !this.IsBatchFinished)
       {
         ShowMessageBox(DecodeText(5172), DecodeText(5244), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-        while (CountItems(ListItems(this.activeListControl)) > 10)
+        while (CountItems(ListItems(this.fileListBox)) > 10)
         {
-          RemoveItemAt(ListItems(this.activeListControl), CountItems(ListItems(this.activeListControl)) - 1);
+          RemoveItemAt(ListItems(this.fileListBox), CountItems(ListItems(this.fileListBox)) - 1);
         }
       }
       this.resultTable = new DataTable();
-      // The result table has three columns. OnExportDoWork writes the file path into column 1 and
+      // The result table has three columns. OnRunDoWork writes the file path into column 1 and
       // any error text into column 0.
       AddColumn(TableColumns(this.resultTable), DecodeText(3584), typeof(string));
       AddColumn(TableColumns(this.resultTable), DecodeText(5292), typeof(string));
@@ -168,7 +168,7 @@ namespace BatchDrawingTool
       }
       this.failedItems = new List<string>();
       this.fileNames = new List<string>();
-      System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator)GetEnumeratorOf(ListItems(this.activeListControl));
+      System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator)GetEnumeratorOf(ListItems(this.fileListBox));
       try
       {
         while (MoveNextItem(enumerator))
@@ -193,14 +193,14 @@ namespace BatchDrawingTool
       this.excludedFiles = ((DocumentUtilities.ConfigurationPathResolver)this.activeDocument).v1VJReTYnuI(true);
       // Step 1 is refused when the returned value is below 21, before any flags are reset or the
       // worker starts.
-      if (this.processStep == 1 && SolidWorksMajorVersion() < 21)
+      if (this.annotationStep == 1 && SolidWorksMajorVersion() < 21)
       {
         ShowNotice(DecodeText(53014), DecodeText(53080));
         return;
       }
       AbortRequested = true;
       CancelPending = false;
-      if (this.IsPrintable && CountItems(ListItems(this.activeListControl)) > 10 && ShowMessageBox(DecodeText(53096), DecodeText(3584), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+      if (this.IsPrintable && CountItems(ListItems(this.fileListBox)) > 10 && ShowMessageBox(DecodeText(53096), DecodeText(3584), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
       {
         this.HasUserCancelled = true;
       }
@@ -208,33 +208,33 @@ namespace BatchDrawingTool
       // above are in place.
       if (sender == null)
       {
-        SetEnabled(this.busyIndicator, false);
+        SetEnabled(this.runButton, false);
         return;
       }
       // A single file, or the condition checked first, runs the export on the calling thread
       // instead of in the background worker.
       if (HasNoMessageLoop() || CountList(this.fileNames) == 1)
       {
-        ExportDrawings();
+        RunBatch();
         return;
       }
-      SetControlText(this.busyIndicator, DecodeText(5132));
-      SetVisible(this.checkSlotA, true);
-      ShowControl(this.checkSlotA);
-      SetProgressMinimum(this.checkSlotA, 0);
+      SetControlText(this.runButton, DecodeText(5132));
+      SetVisible(this.runProgressBar, true);
+      ShowControl(this.runProgressBar);
+      SetProgressMinimum(this.runProgressBar, 0);
       // The progress range is sized to fileNames, the filtered list, not to the entries in the
       // list control.
-      SetProgressMaximum(this.checkSlotA, CountList(this.fileNames));
-      SetProgressValue(this.checkSlotA, 0);
-      SetProgressStep(this.checkSlotA, 1);
-      StartWorker(this.busyIndicator2, null);
+      SetProgressMaximum(this.runProgressBar, CountList(this.fileNames));
+      SetProgressValue(this.runProgressBar, 0);
+      SetProgressStep(this.runProgressBar, 1);
+      StartWorker(this.runWorker, null);
     }
 
     /// <summary>
     /// Runs on the worker thread. Each file gets a row in the result table before it is processed,
     /// so a failure can still be recorded against it.
     /// </summary>
-    private void OnExportDoWork(object sender, DoWorkEventArgs e)
+    private void OnRunDoWork(object sender, DoWorkEventArgs e)
     {
       var backgroundWorker = sender as BackgroundWorker;
       int num = 0;

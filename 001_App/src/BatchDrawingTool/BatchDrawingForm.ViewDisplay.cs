@@ -11,28 +11,28 @@ namespace BatchDrawingTool
 {
     internal partial class BatchDrawingForm : Form
     {
-        void RefreshPathFields(object c, EventArgs d)
+        void OnBrowseTemplateClick(object c, EventArgs d)
         {
             string initialFolder = "";
             string tag = GetControlTag(c as Control).ToString();
             // The starting folder comes from the field that belongs to the clicked button, and
             // only when that field already holds an existing path. Otherwise the most recent path
             // is used, if that option is on.
-            if (StringsEqual(tag, LookupString(1120)) && PathExists(GetControlText(drawingSource)))
+            if (StringsEqual(tag, LookupString(1120)) && PathExists(GetControlText(templateBox)))
             {
-                initialFolder = (string)GetDirectory(GetControlText(drawingSource));
+                initialFolder = (string)GetDirectory(GetControlText(templateBox));
             }
-            else if (StringsEqual(tag, LookupString(10582)) && PathExists(GetControlText(nameSource)))
+            else if (StringsEqual(tag, LookupString(10582)) && PathExists(GetControlText(secondTemplateBox)))
             {
-                initialFolder = (string)GetDirectory(GetControlText(nameSource));
+                initialFolder = (string)GetDirectory(GetControlText(secondTemplateBox));
             }
-            else if (StringsEqual(tag, LookupString(12098)) && PathExists(GetControlText(nameBox)))
+            else if (StringsEqual(tag, LookupString(12098)) && PathExists(GetControlText(thirdTemplateBox)))
             {
-                initialFolder = (string)GetDirectory(GetControlText(nameBox));
+                initialFolder = (string)GetDirectory(GetControlText(thirdTemplateBox));
             }
-            else if (StringsEqual(tag, LookupString(9220)) && PathExists(GetControlText(configPathBox)))
+            else if (StringsEqual(tag, LookupString(9220)) && PathExists(GetControlText(tableTemplateBox)))
             {
-                initialFolder = (string)GetDirectory(GetControlText(configPathBox));
+                initialFolder = (string)GetDirectory(GetControlText(tableTemplateBox));
             }
             else if (UseRecentPaths())
             {
@@ -60,23 +60,23 @@ namespace BatchDrawingTool
                 return;
             }
 
-            // The config-path tag writes into configPathBox, and any other tag beyond the first two
-            // writes into nameBox.
+            // The config-path tag writes into tableTemplateBox, and any other tag beyond the first two
+            // writes into thirdTemplateBox.
             if (StringsEqual(tag, LookupString(1120)))
             {
-                SetControlText(drawingSource, selectedFile);
+                SetControlText(templateBox, selectedFile);
             }
             else if (StringsEqual(tag, LookupString(10582)))
             {
-                SetControlText(nameSource, selectedFile);
+                SetControlText(secondTemplateBox, selectedFile);
             }
             else if (StringsEqual(tag, LookupString(9220)))
             {
-                SetControlText(configPathBox, selectedFile);
+                SetControlText(tableTemplateBox, selectedFile);
             }
             else
             {
-                SetControlText(nameBox, selectedFile);
+                SetControlText(thirdTemplateBox, selectedFile);
             }
         }
 
@@ -104,7 +104,7 @@ namespace BatchDrawingTool
             SetControlText(textBox, selectedFile);
         }
 
-        void LoadConfigValue(object c, EventArgs d)
+        void OnBrowseTableTemplateClick(object c, EventArgs d)
         {
             // An empty setting means nothing was chosen, so the box keeps its current text.
             string configValue = (string)ReadSetting(LookupString(52464), LookupString(52492), "");
@@ -118,7 +118,7 @@ namespace BatchDrawingTool
                 ShowMessage(LookupString(52516));
                 return;
             }
-            SetControlText(configPathBox, configValue);
+            SetControlText(tableTemplateBox, configValue);
         }
 
         void OnBrowseFolder(object c, EventArgs d)
@@ -128,16 +128,16 @@ namespace BatchDrawingTool
             SetDialogDescription(folderDialog, LookupString(52542));
             if (ShowFolderDialog(folderDialog) == DialogResult.OK)
             {
-                // filterText holds the bare path, while the box shows it with a prefix. Cancelling
-                // clears filterText, so an earlier choice is dropped.
-                filterText = GetSelectedPath(folderDialog);
-                SetControlText(folderPathBox, ConcatText(LookupString(52586), GetSelectedPath(folderDialog)));
+                // outputFolder holds the bare path, while the box shows it with a prefix. Cancelling
+                // clears outputFolder, so an earlier choice is dropped.
+                outputFolder = GetSelectedPath(folderDialog);
+                SetControlText(outputFolderLink, ConcatText(LookupString(52586), GetSelectedPath(folderDialog)));
                 StoreFolderPath(GetSelectedPath(folderDialog));
             }
             else
             {
-                filterText = "";
-                SetControlText(folderPathBox, LookupString(52600));
+                outputFolder = "";
+                SetControlText(outputFolderLink, LookupString(52600));
             }
         }
 
@@ -175,13 +175,13 @@ namespace BatchDrawingTool
             SetItemColor(clickedItem, SelectedItemColor());
             // The level is read from the clicked item's tag, so every tagged item must carry a
             // numeric tag.
-            currentLevel = ToInt(GetItemTag(clickedItem));
+            displayLevel = ToInt(GetItemTag(clickedItem));
             // Reopening the drop-down keeps the menu visible after a click, so the user can see
             // the new check mark.
             ShowItemDropDown(itemSource);
         }
 
-        internal bool TryExportViews(ModelDoc2 swModel, DrawingDoc swDraw)
+        internal bool ApplyDisplayLevel(ModelDoc2 swModel, DrawingDoc swDraw)
         {
             if (swDraw == null)
             {
@@ -189,17 +189,17 @@ namespace BatchDrawingTool
             }
             // Level 8 exports nothing but still reports success, so callers treat it the same as a
             // completed export.
-            if (currentLevel == 8)
+            if (displayLevel == 8)
             {
                 return true;
             }
 
-            bool isLevelSeven = currentLevel == 7;
-            bool useExtendedMode = currentLevel == 6 || currentLevel == 5 || currentLevel == 4;
+            bool isLevelSeven = displayLevel == 7;
+            bool useExtendedMode = displayLevel == 6 || displayLevel == 5 || displayLevel == 4;
             // Level 7 is exported with detail 3 plus the level-seven flag, so ExportView never
             // receives 7 itself. Levels 4 to 6 pass through unchanged but also turn on extended
             // mode.
-            int num = currentLevel;
+            int num = displayLevel;
             if (num == 7)
             {
                 num = 3;
@@ -242,7 +242,7 @@ namespace BatchDrawingTool
         void OnMenuItemClick2(object c, EventArgs d)
         {
             // Clearing all three and then checking the clicked item keeps the stage items mutually
-            // exclusive. A click on an item outside these three leaves exportStage unchanged.
+            // exclusive. A click on an item outside these three leaves tangentEdgeStage unchanged.
             SetChecked(firstMenuItem, false);
             SetChecked(mirrorViewItem, false);
             SetChecked(hideEdgesItem, false);
@@ -252,26 +252,26 @@ namespace BatchDrawingTool
 
             if (IsChecked(firstMenuItem))
             {
-                exportStage = 1;
+                tangentEdgeStage = 1;
             }
             else if (IsChecked(mirrorViewItem))
             {
-                exportStage = 2;
+                tangentEdgeStage = 2;
             }
             else if (IsChecked(hideEdgesItem))
             {
-                exportStage = 3;
+                tangentEdgeStage = 3;
             }
         }
 
-        void ProcessDrawingViews(ModelDoc2 swModel, DrawingDoc swDraw)
+        void ApplyTangentEdgeStage(ModelDoc2 swModel, DrawingDoc swDraw)
         {
             if (swModel == null)
             {
                 return;
             }
             // Stage 1 leaves every view as it is.
-            if (exportStage == 1)
+            if (tangentEdgeStage == 1)
             {
                 return;
             }
@@ -279,16 +279,16 @@ namespace BatchDrawingTool
             // Stage 2 maps to mode 1 and stage 3 to mode 0. Any other stage value falls through to
             // mode 2.
             int mode = 2;
-            if (exportStage == 2)
+            if (tangentEdgeStage == 2)
             {
                 mode = 1;
             }
-            else if (exportStage == 3)
+            else if (tangentEdgeStage == 3)
             {
                 mode = 0;
             }
 
-            // As in TryExportViews, the first view is the sheet and is skipped before modes are
+            // As in ApplyDisplayLevel, the first view is the sheet and is skipped before modes are
             // applied.
             View view = (View)swDraw.GetFirstView();
             view = (View)view.GetNextView();

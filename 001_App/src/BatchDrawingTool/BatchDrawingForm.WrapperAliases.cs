@@ -74,8 +74,8 @@ namespace BatchDrawingTool
         /// <summary>Removes the selected entry from the file list.</summary>
         void OnDeleteClick(object sender, EventArgs e)
         {
-            if (GetSelectedIndex(activeListControl) == -1) return;
-            activeListControl.Items.RemoveAt(GetSelectedIndex(activeListControl));
+            if (GetSelectedIndex(fileListBox) == -1) return;
+            fileListBox.Items.RemoveAt(GetSelectedIndex(fileListBox));
         }
 
         /// <summary>Checks the clicked menu item (a click on a checked one unchecks it).</summary>

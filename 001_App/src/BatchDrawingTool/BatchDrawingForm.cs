@@ -39,7 +39,7 @@ namespace BatchDrawingTool
 
             errorContext = ConcatText(errorContext, DecodeText(1120));
             string templatePath = (string)defaultTemplatePath;
-            ViewLayoutSettings layout = (ViewLayoutSettings)parsedSource;
+            ViewLayoutSettings layout = (ViewLayoutSettings)defaultLayout;
             int sourceKind = 1;
 
             // This branch switches to the alternate template and layout and sets sourceKind to 2,
@@ -58,8 +58,8 @@ namespace BatchDrawingTool
                     reusedModel = null;
                     reusedDrawing = null;
                 }
-                templatePath = (string)currentName;
-                layout = (ViewLayoutSettings)resolvedPath;
+                templatePath = (string)secondTemplate;
+                layout = (ViewLayoutSettings)secondLayout;
                 sourceKind = 2;
             }
 
@@ -68,14 +68,14 @@ namespace BatchDrawingTool
             // 4.
             if (StartsWithText(filePath, DecodeText(53164)))
             {
-                templatePath = (string)currentName;
-                layout = (ViewLayoutSettings)resolvedPath;
+                templatePath = (string)secondTemplate;
+                layout = (ViewLayoutSettings)secondLayout;
                 filePath = (string)SubstringFrom(filePath, 4);
             }
             else if (StartsWithText(filePath, DecodeText(52100)))
             {
-                templatePath = (string)captionText;
-                layout = (ViewLayoutSettings)panelSlotA;
+                templatePath = (string)thirdTemplate;
+                layout = (ViewLayoutSettings)thirdLayout;
                 filePath = (string)SubstringFrom(filePath, 4);
             }
             else if (StartsWithText(filePath, DecodeText(16598)))
@@ -104,9 +104,9 @@ namespace BatchDrawingTool
             // set, only the file name part (from the last backslash, kept) is moved into that
             // folder.
             string outputPath = (string)ConcatText(SubstringTo(filePath, LastIndexOfChar(filePath, '.')), DecodeText(34964));
-            if (TextLength(filterText) > 0)
+            if (TextLength(outputFolder) > 0)
             {
-                outputPath = (string)ConcatText(filterText, SubstringFrom(outputPath, LastIndexOfChar(outputPath, '\\')));
+                outputPath = (string)ConcatText(outputFolder, SubstringFrom(outputPath, LastIndexOfChar(outputPath, '\\')));
             }
 
             // An existing drawing is never overwritten; the file is only noted in the row and
@@ -184,7 +184,7 @@ namespace BatchDrawingTool
                     else
                     {
                         errorContext = ConcatText(errorContext, DecodeText(15730));
-                        if (IsDrawingOpen)
+                        if (CreateViews)
                         {
                             errorContext = ConcatText(errorContext, DecodeText(15774));
                             if (HasTemplate)
@@ -204,7 +204,7 @@ namespace BatchDrawingTool
 
                         errorContext = ConcatText(errorContext, DecodeText(53240));
                         string modelViewName = "";
-                        if (IsModelVisible)
+                        if (AddModelView)
                         {
                             // The model view goes at 60% of the sheet size, for example 0.252 by
                             // 0.18 on a 0.42 by 0.3 sheet.
@@ -222,7 +222,7 @@ namespace BatchDrawingTool
                         // Only files of sourceKind 1 with at least one sheet metal body get a flat
                         // pattern. When a model view exists, the flat view moves to 80% so the two
                         // do not land on the same spot.
-                        if (IsViewReady && sourceKind == 1)
+                        if (AddFlatPattern && sourceKind == 1)
                         {
                             errorContext = ConcatText(errorContext, DecodeText(15826));
                             isSheetMetal = CountSheetMetalBodies(activeDocument, model) > 0;
@@ -235,7 +235,7 @@ namespace BatchDrawingTool
                                     flatX = SheetUtilities.ViewBounds.SheetWidth * 0.8;
                                     flatY = SheetUtilities.ViewBounds.SheetHeight * 0.8;
                                 }
-                                View flatView = (View)CreateFlatPatternView(drawing, GetDocumentTitle(model), "", flatX, flatY, 0d, false, IsSheetValid);
+                                View flatView = (View)CreateFlatPatternView(drawing, GetDocumentTitle(model), "", flatX, flatY, 0d, false, FlipFlatPattern);
                                 if (flatView != null)
                                 {
                                     GetViewName(flatView);
@@ -288,10 +288,10 @@ namespace BatchDrawingTool
                         // subtracted again.
                         new SheetUtilities.ViewBounds(drawing, null, false);
                         SheetUtilities.ViewBounds.TableHeight = 0d;
-                        if (IsExportEnabled && MatchesText(GetFileName(filePath), DecodeText(3818)))
+                        if (InsertTable && MatchesText(GetFileName(filePath), DecodeText(3818)))
                         {
                             DrawingTableExport.BendTableUpdater bendTable = new DrawingTableExport.BendTableUpdater();
-                            double tableHeight = InsertBendTable(bendTable, footerText, drawingModel, drawing);
+                            double tableHeight = InsertBendTable(bendTable, tableTemplate, drawingModel, drawing);
                             SheetUtilities.ViewBounds.TableHeight = tableHeight;
                         }
 
@@ -316,27 +316,27 @@ namespace BatchDrawingTool
 
                         try
                         {
-                            if (processStep == 1)
+                            if (annotationStep == 1)
                             {
                                 // Step 1 may return a different model, so the drawing is re-cast
                                 // from it before later calls use it.
                                 drawingModel = BuildViewDimensions(drawingModel, drawing, modelViewName, outputPath);
                                 drawing = (DrawingDoc)drawingModel;
                             }
-                            else if (processStep == 2 || processStep == 3)
+                            else if (annotationStep == 2 || annotationStep == 3)
                             {
                                 // Step 3 inserts everything step 2 does plus a second annotation
                                 // type.
                                 InsertModelAnnotations(drawing, 0, 32768, true, true, true, true);
-                                if (processStep == 3)
+                                if (annotationStep == 3)
                                 {
                                     InsertModelAnnotations(drawing, 0, 524288, true, true, true, true);
                                 }
                             }
 
-                            if (IsSaveConfirmed && (processStep == 2 || processStep == 3))
+                            if (DeleteDuplicates && (annotationStep == 2 || annotationStep == 3))
                             {
-                                ReadViewDimensionValues(drawingModel, drawing);
+                                DeleteDuplicateDimensions(drawingModel, drawing);
                             }
 
                             if (AbortRequested)
@@ -353,8 +353,8 @@ namespace BatchDrawingTool
                         }
 
                         errorContext = ConcatText(errorContext, DecodeText(11378));
-                        TryExportViews(drawingModel, drawing);
-                        ProcessDrawingViews(drawingModel, drawing);
+                        ApplyDisplayLevel(drawingModel, drawing);
+                        ApplyTangentEdgeStage(drawingModel, drawing);
                         if (isSheetMetal)
                         {
                             // Toggle 198 is turned off only for drawings with a flat pattern,
