@@ -1,5 +1,5 @@
 // Tests of the helix builder SolidWorksAutomation.MainForm (936), the foil
-// (curve) file tool mbQvOC43fdl6o9m5FDh.SheetFoilAdder_all_files (938) and the add-in option window SolidWorksAddIn.MainForm
+// (curve) file tool SheetFoil.SheetFoilAdder_all_files (938) and the add-in option window SolidWorksAddIn.MainForm
 // (939), each opened through the launcher's id table. Hidden texts run on their "S" + id placeholders.
 using System;
 using System.Collections.Generic;
@@ -130,7 +130,7 @@ public class HelixBuildersTests
         {
             using (Form form = (Form)AppMonitor.FindOrCreateForm(938, false))
             {
-                Assert.IsType<mbQvOC43fdl6o9m5FDh.SheetFoilAdder_all_files>(form);
+                Assert.IsType<SheetFoil.SheetFoilAdder_all_files>(form);
                 // No stored licence: the message is shown and the only action stays disabled.
                 Assert.Contains(seen, s => s.EndsWith("S2550"));
                 Assert.False(Field<Button>(form, "btn_select_all_foil_files").Enabled);

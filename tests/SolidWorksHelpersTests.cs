@@ -60,7 +60,7 @@ public class SolidWorksHelpersTests : IDisposable
         string xml = "<document type='1'><feature name='A' type='MainFeatureType' /><feature name='B' type='SubFeatureType' />" +
             "<feature name='C' type='MainFeatureType' /><feature name='D' type='FallbackFeatureType' /></document>";
         ModelDoc2 part = Open("suppress.sldprt", xml);
-        var suppressor = new XNkQh83o6D48YrXcY2h.FeatureSuppressor(part);
+        var suppressor = new FeatureTypeSuppression.FeatureSuppressor(part);
 
         // Fallback features are not taken while main-kind features exist.
         Assert.Equal(new[] { "A", "C" }, suppressor.features.Select(f => f.Name));
@@ -79,7 +79,7 @@ public class SolidWorksHelpersTests : IDisposable
     public void FeatureSuppressor_TakesFallbackFeaturesWhenNoMainKindExists()
     {
         ModelDoc2 part = Open("fallback.sldprt", "<document type='1'><feature name='D' type='FallbackFeatureType' /><feature name='E' type='Other' /></document>");
-        var suppressor = new XNkQh83o6D48YrXcY2h.FeatureSuppressor(part);
+        var suppressor = new FeatureTypeSuppression.FeatureSuppressor(part);
         Assert.Equal(new[] { "D" }, suppressor.features.Select(f => f.Name));
         Assert.True(suppressor.isDirty);
     }

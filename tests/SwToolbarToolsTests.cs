@@ -138,14 +138,14 @@ public class SwToolbarToolsTests : IDisposable
             SolidWorksToolbar2.ToolbarForm.SavedTop = 20;
             SolidWorksToolbar2.ToolbarForm.SavedWidth = 100;
             SolidWorksToolbar2.ToolbarForm.SavedLeft = 10;
-            rqDcXqY9HMRIHYpxqhN.ControlPlacement.PositionControlOnScreen(control);
+            WindowPlacement.ControlPlacement.PositionControlOnScreen(control);
             Assert.Equal(new System.Drawing.Point(113, 20), control.Location);
             SolidWorksToolbar2.ToolbarForm.SavedLeft = area.Width - 110;
-            rqDcXqY9HMRIHYpxqhN.ControlPlacement.PositionControlOnScreen(control);
+            WindowPlacement.ControlPlacement.PositionControlOnScreen(control);
             Assert.Equal(area.Width - 310, control.Left);
             SolidWorksToolbar2.ToolbarForm.SavedLeft = -1;
             control.Location = new System.Drawing.Point(-50, 100000);
-            rqDcXqY9HMRIHYpxqhN.ControlPlacement.PositionControlOnScreen(control);
+            WindowPlacement.ControlPlacement.PositionControlOnScreen(control);
             Assert.Equal(new System.Drawing.Point(0, area.Height - 200), control.Location);
         }
         finally
@@ -161,7 +161,7 @@ public class SwToolbarToolsTests : IDisposable
     {
         var combo = new ComboBox();
         combo.Items.AddRange(new object[] { "", "abc", "4", "6", "10" });
-        var placement = new rqDcXqY9HMRIHYpxqhN.ControlPlacement();
+        var placement = new WindowPlacement.ControlPlacement();
         Assert.Equal(2, placement.FindClosestItemIndex(combo, "5"));
         Assert.Equal(4, placement.FindClosestItemIndex(combo, "9"));
         Assert.Equal(-1, placement.FindClosestItemIndex(combo, "1010"));

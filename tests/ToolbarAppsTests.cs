@@ -72,7 +72,7 @@ public class ToolbarAppsTests : IDisposable
     [Fact]
     public void Item_picker_hides_the_shared_prefix_and_returns_the_full_item()
     {
-        var form = new cW3UaodtUNKaatDC1aq.SelectItemForm(new List<string> { "Part_A", "Part_B" }, "Part_");
+        var form = new ItemSelection.SelectItemForm(new List<string> { "Part_A", "Part_B" }, "Part_");
         form.Show();
         Application.DoEvents();
         Panel panel = (Panel)Field(form, "optionsPanel");
@@ -87,21 +87,21 @@ public class ToolbarAppsTests : IDisposable
     [Fact]
     public void Item_picker_keeps_the_dont_ask_again_choice_for_the_next_opening()
     {
-        bool saved = cW3UaodtUNKaatDC1aq.SelectItemForm.NoAsk;
+        bool saved = ItemSelection.SelectItemForm.NoAsk;
         try
         {
-            var form = new cW3UaodtUNKaatDC1aq.SelectItemForm(new List<string> { "x1" }, "x");
+            var form = new ItemSelection.SelectItemForm(new List<string> { "x1" }, "x");
             form.Show();
             ((CheckBox)Field(form, "noAskCheckBox")).Checked = !saved;
             form.Close();
-            Assert.Equal(!saved, cW3UaodtUNKaatDC1aq.SelectItemForm.NoAsk);
-            var next = new cW3UaodtUNKaatDC1aq.SelectItemForm(new List<string> { "x1" }, "x");
+            Assert.Equal(!saved, ItemSelection.SelectItemForm.NoAsk);
+            var next = new ItemSelection.SelectItemForm(new List<string> { "x1" }, "x");
             Assert.Equal(!saved, ((CheckBox)Field(next, "noAskCheckBox")).Checked);
             next.Dispose();
         }
         finally
         {
-            cW3UaodtUNKaatDC1aq.SelectItemForm.NoAsk = saved;
+            ItemSelection.SelectItemForm.NoAsk = saved;
         }
     }
 
@@ -620,7 +620,7 @@ public class ToolbarAppsTests : IDisposable
         Assert.Equal(tabs.ToString(), SettingsStore.SettingsManager.ReadStringSetting("S440170"));
 
         // The int constructor picks the start page.
-        var second = new WT3DlkSK36OEmfGNw7Q.OptionsForm(1);
+        var second = new ProgramOptions.OptionsForm(1);
         second.Show();
         Application.DoEvents();
         Assert.Equal(1, ((TabControl)Field(second, "persistedControl")).SelectedIndex);

@@ -7,7 +7,7 @@ using SolidWorks.Interop.sldworks;
 using Xunit;
 
 /// <summary>The toolbox tree editor (TreeEditorApp), the text outline editor
-/// (TreeEditor.MainForm, id 500), the folder tools (f449Ubkl15Mtq5LKuap, id 501), the sheet editor (TableEditor,
+/// (TreeEditor.MainForm, id 500), the folder tools (FolderCleanup, id 501), the sheet editor (TableEditor,
 /// id 502), the table files of
 /// TreeXmlExport (with TreeXmlSync's calls into it) and the DataTable rules of TableTools.</summary>
 public class TreesAndTablesTests : IDisposable

@@ -1,4 +1,4 @@
-// Stand-in: a component's external (in-context) references, as U2eejjXFpiqWMvUJJ89's scanner lists them.
+// Stand-in: a component's external (in-context) references, as ComponentReferenceScan's scanner lists them.
 // A component holds none until a test or tool adds them to ExternalReferences.
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,6 @@
 // Stand-in for the SolidWorks sketch and reference-plane calls of the helix builder (SolidWorksAutomation.MainForm):
 // circles, centre lines and arcs drawn into the open sketch, projected curves and offset/parallel planes as plain
-// features, a file placed in the document (as the extension's InsertObjectFromFile); the foil tool's (mbQvOC43fdl6o9m5FDh)
+// features, a file placed in the document (as the extension's InsertObjectFromFile); the foil tool's (SheetFoil)
 // surface cut as a plain feature. No geometry kernel.
 using System.Linq;
 

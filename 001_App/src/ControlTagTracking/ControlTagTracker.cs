@@ -116,7 +116,7 @@ namespace ControlTagTracking
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int NextIndex()
         {
-            return WUF6doapD8pUwvWJJqj.TimeKeeper.SecondsOfDay();
+            return TimeKeeping.TimeKeeper.SecondsOfDay();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1888,7 +1888,7 @@ namespace DocumentExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetNowText()
         {
-            return WUF6doapD8pUwvWJJqj.TimeKeeper.NowTimeText();
+            return TimeKeeping.TimeKeeper.NowTimeText();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -833,7 +833,7 @@ namespace DrawingAutomation
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OpenFolderLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm pathPicker = new f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm();
+			FileLocationBrowser.FileLocationBrowserForm pathPicker = new FileLocationBrowser.FileLocationBrowserForm();
 			((ViewNoteExporter)viewNoteExporter).buffer = GetSelectedPath(pathPicker);
 			if (GetTextLength(((ViewNoteExporter)viewNoteExporter).buffer) == 0)
 			{
@@ -1098,7 +1098,7 @@ namespace DrawingAutomation
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetSelectedPath(object picker)
 		{
-			f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm browser = (f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm)picker;
+			FileLocationBrowser.FileLocationBrowserForm browser = (FileLocationBrowser.FileLocationBrowserForm)picker;
 			return browser.ShowDialog() == DialogResult.OK ? browser.SelectedPath : "";
 		}
 

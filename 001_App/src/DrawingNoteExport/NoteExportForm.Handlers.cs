@@ -31,7 +31,7 @@ namespace DrawingNoteExport
 
         private void selectFolderMenuItem_Click(object sender, EventArgs e)
         {
-            f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm dialog = new f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm(true);
+            FileLocationBrowser.FileLocationBrowserForm dialog = new FileLocationBrowser.FileLocationBrowserForm(true);
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 AddDrawings(new[] { (string)dialog.SelectedPath });

@@ -689,7 +689,7 @@ namespace DrawingSheetTools
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnAddFolderLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm dialog = new f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm(true);
+            FileLocationBrowser.FileLocationBrowserForm dialog = new FileLocationBrowser.FileLocationBrowserForm(true);
             // Only OK adds the path. Cancel or close leaves the list unchanged.
             if (ShowFormDialog(dialog) == DialogResult.OK)
             {

@@ -20,7 +20,7 @@ using FileUtilities;
 using GridColumnTools;
 using GridStyles;
 using ReportForm = App.ColumnSettings.ColumnSettingsForm;
-using rqDcXqY9HMRIHYpxqhN;
+using WindowPlacement;
 using SettingsApp;
 using SettingsStore;
 using SiteCache;

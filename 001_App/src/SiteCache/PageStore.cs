@@ -439,7 +439,7 @@ namespace SiteCache
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetCurrentUser()
         {
-            return WUF6doapD8pUwvWJJqj.TimeKeeper.NowLongTimeText();
+            return TimeKeeping.TimeKeeper.NowLongTimeText();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

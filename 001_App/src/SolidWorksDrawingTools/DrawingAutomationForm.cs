@@ -393,7 +393,7 @@ namespace SolidWorksDrawingTools
 
         private void FolderBrowseButton_Click(object sender, EventArgs e)
         {
-            f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm dialog = new f0TjkGcNajhUOVkAJjd.FileLocationBrowserForm();
+            FileLocationBrowser.FileLocationBrowserForm dialog = new FileLocationBrowser.FileLocationBrowserForm();
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 ((Control) this.folderPathBox).Text = (string) dialog.SelectedPath;

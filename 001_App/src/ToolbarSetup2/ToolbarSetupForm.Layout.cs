@@ -6,7 +6,7 @@ namespace ToolbarSetup2
 {
 	// The setup page's layout (its InitializeLayout), LoadSettings and Load, written from the fields, handlers and the
 	// read/write pairs of its save handler (each box is loaded from the entry its save writes), and from the thinner copy
-	// WT3DlkSK36OEmfGNw7Q.OptionsForm: a tab control (the tracked control, whose page the int constructor picks) with an
+	// ProgramOptions.OptionsForm: a tab control (the tracked control, whose page the int constructor picks) with an
 	// options page (option boxes, step radios, distance and record boxes, save/open/lookup buttons) and a links page.
 	// The texts are its looked-up texts in order (placeholders). HandleOpenRequest is inferred.
 	internal partial class ToolbarSetupForm

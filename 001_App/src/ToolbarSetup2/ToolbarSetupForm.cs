@@ -174,7 +174,7 @@ namespace ToolbarSetup2
             // The dialog opens only when the box becomes checked; unchecking opens nothing.
             if (IsCheckedBox(optionsCheckBox))
             {
-                WT3DlkSK36OEmfGNw7Q.OptionDetailsForm form = new WT3DlkSK36OEmfGNw7Q.OptionDetailsForm();
+                ProgramOptions.OptionDetailsForm form = new ProgramOptions.OptionDetailsForm();
                 ShowDialogForm(form);
             }
         }
@@ -278,14 +278,14 @@ namespace ToolbarSetup2
             // The dialog opens only when the box becomes checked.
             if (IsCheckedBox(settingsCheckBox))
             {
-                WT3DlkSK36OEmfGNw7Q.ExtraOptionsForm form = new WT3DlkSK36OEmfGNw7Q.ExtraOptionsForm();
+                ProgramOptions.ExtraOptionsForm form = new ProgramOptions.ExtraOptionsForm();
                 ShowDialogForm(form);
             }
         }
 
         private void itemLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            WT3DlkSK36OEmfGNw7Q.IRowFilterState form = new WT3DlkSK36OEmfGNw7Q.IRowFilterState();
+            ProgramOptions.IRowFilterState form = new ProgramOptions.IRowFilterState();
 
             ShowDialogForm(form);
         }
@@ -298,7 +298,7 @@ namespace ToolbarSetup2
 
         private void dataSourceLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            WT3DlkSK36OEmfGNw7Q.ToolOptionsForm form = new WT3DlkSK36OEmfGNw7Q.ToolOptionsForm();
+            ProgramOptions.ToolOptionsForm form = new ProgramOptions.ToolOptionsForm();
 
             ShowDialogForm(form);
         }

@@ -6,9 +6,9 @@ using System.Windows.Forms;
 using System.IO;
 using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
-using GnP6vlAZvFfjSh9w5k;
+using PropertyHelpers;
 using ZalneVel.Support;
-using AddinState = GnP6vlAZvFfjSh9w5k.CustomPropertyHelper;
+using AddinState = PropertyHelpers.CustomPropertyHelper;
 
 namespace ZalneVel
 {

@@ -1,6 +1,6 @@
-using GnP6vlAZvFfjSh9w5k;
+using PropertyHelpers;
 using ZalneVel.Support;
-using TestAddinUtilities = GnP6vlAZvFfjSh9w5k.CustomPropertyHelper;
+using TestAddinUtilities = PropertyHelpers.CustomPropertyHelper;
 using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
 using System;

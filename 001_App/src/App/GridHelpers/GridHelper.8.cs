@@ -425,7 +425,7 @@ namespace App.GridHelpers {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object CreateContext() {
-            return WUF6doapD8pUwvWJJqj.TimeKeeper.NowTimeText();
+            return TimeKeeping.TimeKeeper.NowTimeText();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -165,7 +165,7 @@ internal partial class MainForm : Form
     /// This list starts as null, so callers must check for null before reading a count or adding to
     /// it.
     /// </summary>
-    private List<U2eejjXFpiqWMvUJJ89.d5C5v9Xdr6RqyCQupgI>? SelectedEntries;
+    private List<ComponentReferenceScan.d5C5v9Xdr6RqyCQupgI>? SelectedEntries;
     private int counter4;
     private object? state7;
     private object? pendingSelection;

@@ -1,4 +1,4 @@
-// SettingsPersistence.SettingsManager members the file-filter options form (XSdJJPeJdWEXanY27cJ.OptionsForm) calls, forwarded
+// SettingsPersistence.SettingsManager members the file-filter options form (FileFilterOptions.OptionsForm) calls, forwarded
 // to the fullest settings store (SettingsStore.SettingsManager) whose members do what the callers' comments describe.
 namespace SettingsPersistence
 {

@@ -1,4 +1,4 @@
-// The three document views the v6UVSHdRN2pBESst20j navigation window (ToolbarForm) shows in its content panel and no
+// The three document views the DocumentNavigator navigation window (ToolbarForm) shows in its content panel and no
 // file holds. Read from the window's tree nodes and its Open/Close menu: each view holds one SolidWorks document of its
 // kind (the one handed in, else the active document when it is of that kind), lists its path, and closes it again.
 // Inferred: nothing else of their content is in any file.

@@ -32,7 +32,7 @@ namespace swtoolbar.Properties
         internal static Bitmap JH4bp186QSx() { return Placeholder(); }
         internal static Bitmap dy4bpZkTVdn() { return Placeholder(); }
 
-        // v6UVSHdRN2pBESst20j.ToolbarForm: its window and node images.
+        // DocumentNavigator.ToolbarForm: its window and node images.
         internal static Bitmap YQwJmf3QJvl() { return Placeholder(); }
         internal static Bitmap KshJmn4HvBn() { return Placeholder(); }
         internal static Bitmap L8VJshjeLR5() { return Placeholder(); }

@@ -1,0 +1,54 @@
+using RuntimeHooks;
+
+namespace RuntimeHooks {
+    /// <summary>
+    /// TssojKIdIxyxLjWeZks
+    /// </summary>
+    internal partial class TssojKIdIxyxLjWeZks {
+        /// <summary>
+        /// TssojKIdIxyxLjWeZks
+        /// </summary>
+        public TssojKIdIxyxLjWeZks() {
+            // Instance setup runs the shared environment preparation before the generated
+            // initializer is applied to this instance.
+            PrepareEnvironment();
+        }
+
+        /// <summary>
+        /// The static constructor runs once per application domain, before the first instance is
+        /// built or any static member is used.
+        /// </summary>
+        static TssojKIdIxyxLjWeZks() {
+            RunStartup();
+        }
+
+        /// <summary>
+        /// PrepareEnvironment
+        /// </summary>
+        internal static void PrepareEnvironment() {
+            Startup3.StartupHelper.wyRleUtzVsyjD();
+        }
+
+        /// <summary>
+        /// IsEnabled
+        /// </summary>
+        /// <returns>System.Boolean</returns>
+        internal static System.Boolean IsEnabled() { return true; 
+        }
+
+        /// <summary>
+        /// IsDisabled
+        /// </summary>
+        /// <returns>System.Boolean</returns>
+        internal static System.Boolean IsDisabled() { return false; 
+        }
+
+        /// <summary>
+        /// RunStartup
+        /// </summary>
+        internal static void RunStartup() {
+            // RunStartup is called only from the static constructor shown here.
+            Bootstrap2.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j(); 
+        }
+    }
+}
