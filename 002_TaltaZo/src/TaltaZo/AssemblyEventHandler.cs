@@ -1,368 +1,726 @@
 using System;
-using System.IO;
+
+
+using System.Text;
+
+
 using System.Windows.Forms;
+
+
+
 using SolidWorks.Interop.sldworks;
+
 using SolidWorks.Interop.swconst;
 
+using SolidWorks.Interop.swpublished;
+
+using SolidWorksTools;
+
+using SolidWorksTools.File;
+
+using System.IO;
+
+
+
+
+using ChoiceDialogs;
+
+using SolidWorksAuthorTagging;
+
+using WindowLayoutTools;
+
+using WindowTools;
+
+
+
+
+
 namespace TaltaZo
+
 {
     /// <summary>
-    /// Handles save-as and component events for one assembly document. State is passed between the
-    /// pre- and post-save notifications through AddinState.CustomPropertyHelper.
+    /// Handles save and component events for one open assembly. The save path runs in three calls
+    /// that share state through SolidWorksAuthorWriter's static fields, so the order
+    /// FileSaveAsNotify2, FileSaveAsNotify, FileSavePostNotify matters.
     /// </summary>
     public class AssemblyEventHandler : DocumentEventHandler
+
     {
-        public AssemblyDoc doc = default(AssemblyDoc);
-        public SwAddin swAddin = default(SwAddin);
-        private ModelDoc2 drawingDoc = default(ModelDoc2);
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public AssemblyDoc doc;
+
+        public SwAddin swAddin;
+
+
+
+        ModelDoc2 oldModel = null;
+
+        public AssemblyEventHandler(ModelDoc2 modDoc, SwAddin addin) : base(modDoc, addin)
+        {
+            doc = (AssemblyDoc)modDoc;
+            swAddin = addin;
+        }
+
+
+
+        /// <summary>
+        /// Runs first in a save-as. It records the current file in TitlePropertyName (full path)
+        /// and AuthorPropertyName (name only), or blanks both when the current file is not yet on
+        /// disk. Any exception is swallowed and 0 is always returned.
+        /// </summary>
         public int doc_FileSaveAsNotify2(string FileName)
+
         {
+
             try
+
             {
-                // A document counts as already saved only if FileName contains a directory
-                // separator and that file exists. Otherwise CachedStringA and CachedStringB are
-                // cleared so later steps treat it as new.
-                bool isNewDoc = true;
+
+                bool isNewFile = true;
+
+
+
+                // a file name with a path that already exists on disk is an existing file
+
                 if (FileName.IndexOf('\\') != -1 && File.Exists(FileName))
+
                 {
-                    isNewDoc = false;
+
+                    isNewFile = false;
+
                 }
-                // CachedStringC is reset here and filled with the target name in
-                // doc_FileSaveAsNotify.
-                AddinState.CustomPropertyHelper.CachedStringC = "";
-                if (isNewDoc)
+
+
+
+                // Cleared here so a value from an earlier save cannot survive into this one before
+                // FileSaveAsNotify sets it.
+                SolidWorksAuthorWriter.DefaultPropertyValue = "";
+
+
+
+                if (isNewFile)
+
                 {
-                    AddinState.CustomPropertyHelper.CachedStringB = "";
-                    AddinState.CustomPropertyHelper.CachedStringA = "";
+
+                    SolidWorksAuthorWriter.TitlePropertyName = "";
+
+                    SolidWorksAuthorWriter.AuthorPropertyName = "";
+
                 }
+
                 else
+
                 {
-                    AddinState.CustomPropertyHelper.CachedStringB = FileName;
-                    AddinState.CustomPropertyHelper.CachedStringA = FileName;
-                    if (AddinState.CustomPropertyHelper.CachedStringA.IndexOf('\\') != -1)
+
+                    SolidWorksAuthorWriter.TitlePropertyName = FileName;
+
+                    SolidWorksAuthorWriter.AuthorPropertyName = FileName;
+
+
+
+                    if (SolidWorksAuthorWriter.AuthorPropertyName.IndexOf('\\') != -1)
+
                     {
-                        AddinState.CustomPropertyHelper.CachedStringA = AddinState.CustomPropertyHelper.CachedStringA.Substring(AddinState.CustomPropertyHelper.CachedStringA.LastIndexOf('\\') + 1);
+
+                        // Keeps only the text after the last backslash, e.g. C:\a\b.sldasm gives
+                        // b.sldasm.
+                        SolidWorksAuthorWriter.AuthorPropertyName = SolidWorksAuthorWriter.AuthorPropertyName.Substring(SolidWorksAuthorWriter.AuthorPropertyName.LastIndexOf('\\') + 1);
+
                     }
+
                 }
+
             }
+
             catch
+
             {
+
+                
+
             }
+
+
+
             return 0;
+
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+
+
+        /// <summary>
+        /// Runs second. DefaultPropertyValue becomes the new name without its path. An empty
+        /// AuthorPropertyName marks a first save, so the drawing step is skipped.
+        /// </summary>
         public int doc_FileSaveAsNotify(string FileName)
-        {
-            ModelDoc2 newDoc = default(ModelDoc2);
-            string name = default(string);
-            ModelDoc2 curActiveDoc = default(ModelDoc2);
-            Dialogs.OptionsForm f = default(Dialogs.OptionsForm);
-            System.Windows.Forms.DialogResult res = default(System.Windows.Forms.DialogResult);
-            bool flgPostDone = default(bool);
-            int errors = default(int);
-            int warnings = default(int);
 
-            AddinState.CustomPropertyHelper.CachedStringC = FileName;
-            if (AddinState.CustomPropertyHelper.CachedStringC.IndexOf('\\') != -1)
+        {
+
+            SolidWorksAuthorWriter.DefaultPropertyValue = FileName;
+
+
+
+            // keep only the file name without path details
+
+            if (SolidWorksAuthorWriter.DefaultPropertyValue.IndexOf('\\') != -1)
+
             {
-                AddinState.CustomPropertyHelper.CachedStringC = AddinState.CustomPropertyHelper.CachedStringC.Substring(AddinState.CustomPropertyHelper.CachedStringC.LastIndexOf('\\') + 1);
+
+                SolidWorksAuthorWriter.DefaultPropertyValue = SolidWorksAuthorWriter.DefaultPropertyValue.Substring(SolidWorksAuthorWriter.DefaultPropertyValue.LastIndexOf('\\') + 1);
+
             }
+
+
 
             try
+
             {
-                // An empty CachedStringA means doc_FileSaveAsNotify2 found no existing file, so
-                // there is no old companion file to carry over.
-                if (AddinState.CustomPropertyHelper.CachedStringA.Length == 0)
+
+                if (SolidWorksAuthorWriter.AuthorPropertyName.Length == 0)
+
                 {
-                    if (PathSettings.SettingsStore.IsCompactModeEnabled())
+
+                    // new file
+
+                    if (WindowLayoutTools.SettingsStore.GetToolTipsEnabled())
+
                     {
-                        newDoc = (ModelDoc2)iSwApp.ActiveDoc;
-                        AddinState.CustomPropertyHelper.WriteAuthorProperty(newDoc);
+
+                        ModelDoc2 activeModel = (ModelDoc2)iSwApp.ActiveDoc;
+
+                        SolidWorksAuthorWriter.ApplyAuthorProperty(activeModel);
+
                     }
+
+
+
                     return 0;
+
                 }
 
-                // The file with the same base name and the resource 52 extension is checked. A
-                // path without a '.' makes Remove throw, and the empty catch then turns that into
-                // a silent return of 0.
-                name = AddinState.CustomPropertyHelper.CachedStringB.Remove(AddinState.CustomPropertyHelper.CachedStringB.LastIndexOf('.')) + GetResourceString(52);
-                if (!File.Exists(name))
+
+
+                // The drawing is expected next to the current file with the same base name. This
+                // throws if TitlePropertyName has no dot, and the catch then ends the call.
+                string drawingPath = SolidWorksAuthorWriter.TitlePropertyName.Remove(SolidWorksAuthorWriter.TitlePropertyName.LastIndexOf('.')) + GetLocalizedText(1690);
+
+
+
+                if (!File.Exists(drawingPath))
+
                 {
-                    // A false CachedFlag makes doc_FileSavePostNotify return at once.
-                    AddinState.CustomPropertyHelper.CachedFlag = false;
+
+                    // IsInitialized is the flag FileSavePostNotify reads. It is cleared on every
+                    // path that should not copy the drawing.
+                    SolidWorksAuthorWriter.IsInitialized = false;
+
                     return 0;
-                }
-                if (!AddinState.CustomPropertyHelper.CachedStringC.ToLower().EndsWith(GetResourceString(88)))
-                {
-                    return 0;
+
                 }
 
-                curActiveDoc = (ModelDoc2)iSwApp.ActiveDoc;
-                // CachedIndex values 1 and 2 record a one-time answer, so the dialog is shown
-                // again on the next save-as. Values 3 and 4 record a remembered answer and skip
-                // the dialog. A dialog result other than the four handled here leaves both the
-                // index and CachedFlag unchanged.
-                if (AddinState.CustomPropertyHelper.CachedIndex <= 2)
+
+
+                if (!SolidWorksAuthorWriter.DefaultPropertyValue.EndsWith(GetLocalizedText(1726), StringComparison.OrdinalIgnoreCase))
+
                 {
-                    f = new Dialogs.OptionsForm();
-                    res = f.ShowDialog();
-                    if (res == System.Windows.Forms.DialogResult.OK)
+
+                    return 0;
+
+                }
+
+
+
+                ModelDoc2 activeDoc = (ModelDoc2)iSwApp.ActiveDoc;
+
+
+
+                // Values 3 and 4 come from an "all files" answer in the dialog and skip the
+                // prompt. Values 1 and 2 apply to one file, so the dialog is shown again next
+                // time.
+                if (SolidWorksAuthorWriter.SeparatorIndex > 2)
+
+                {
+
+                    // an earlier answer applies to all files
+
+                    if (SolidWorksAuthorWriter.SeparatorIndex == 3)
+
                     {
-                        AddinState.CustomPropertyHelper.CachedIndex = 1;
-                        AddinState.CustomPropertyHelper.CachedFlag = true;
+
+                        SolidWorksAuthorWriter.IsInitialized = true;
+
                     }
-                    else if (res == System.Windows.Forms.DialogResult.Cancel)
+
+                    else if (SolidWorksAuthorWriter.SeparatorIndex == 4)
+
                     {
-                        AddinState.CustomPropertyHelper.CachedIndex = 2;
-                        AddinState.CustomPropertyHelper.CachedFlag = false;
+
+                        SolidWorksAuthorWriter.IsInitialized = false;
+
                         return 0;
+
                     }
-                    else if (res == System.Windows.Forms.DialogResult.Yes)
-                    {
-                        AddinState.CustomPropertyHelper.CachedIndex = 3;
-                        AddinState.CustomPropertyHelper.CachedFlag = true;
-                    }
-                    else if (res == System.Windows.Forms.DialogResult.No)
-                    {
-                        AddinState.CustomPropertyHelper.CachedIndex = 4;
-                        AddinState.CustomPropertyHelper.CachedFlag = false;
-                        return 0;
-                    }
-                }
-                else if (AddinState.CustomPropertyHelper.CachedIndex == 3)
-                {
-                    AddinState.CustomPropertyHelper.CachedFlag = true;
-                }
-                else if (AddinState.CustomPropertyHelper.CachedIndex == 4)
-                {
-                    AddinState.CustomPropertyHelper.CachedFlag = false;
-                    return 0;
+
                 }
 
-                // Clear the field so a document from an earlier save is not reused here.
-                drawingDoc = null;
-                flgPostDone = Dialogs.OptionsForm.OptionEnabled;
-                // When OptionEnabled is set, the post-save step copies the file directly, so it
-                // does not need to be opened here.
-                if (flgPostDone)
+                else
+
                 {
-                    return 0;
+
+                    // OK and Yes mean follow, Cancel and No mean skip. Yes and No are remembered
+                    // for later saves. Any other result leaves IsInitialized unchanged.
+                    ChoiceDialog dialog = new ChoiceDialog();
+
+                    DialogResult result = dialog.ShowDialog();
+
+
+
+                    if (result == DialogResult.OK)
+
+                    {
+
+                        SolidWorksAuthorWriter.SeparatorIndex = 1;
+
+                        SolidWorksAuthorWriter.IsInitialized = true;
+
+                    }
+
+                    else if (result == DialogResult.Cancel)
+
+                    {
+
+                        SolidWorksAuthorWriter.SeparatorIndex = 2;
+
+                        SolidWorksAuthorWriter.IsInitialized = false;
+
+                        return 0;
+
+                    }
+
+                    else if (result == DialogResult.Yes)
+
+                    {
+
+                        SolidWorksAuthorWriter.SeparatorIndex = 3;
+
+                        SolidWorksAuthorWriter.IsInitialized = true;
+
+                    }
+
+                    else if (result == DialogResult.No)
+
+                    {
+
+                        SolidWorksAuthorWriter.SeparatorIndex = 4;
+
+                        SolidWorksAuthorWriter.IsInitialized = false;
+
+                        return 0;
+
+                    }
+
                 }
-                errors = 0;
-                warnings = 0;
-                iSwApp.OpenDoc6(name, (int)swDocumentTypes_e.swDocDRAWING, (int)swOpenDocOptions_e.swOpenDocOptions_Silent, "", ref errors, ref warnings);
-                // OpenDoc6 can change the active document, so the document that was active before
-                // is activated again.
-                iSwApp.ActivateDoc2(curActiveDoc.GetTitle(), false, ref errors);
+
+
+
+                // Reset so FileSavePostNotify does not reuse a model left from an earlier save.
+                oldModel = null;
+
+
+
+                if (WindowLayoutTools.SettingsStore.GetCopyFileOnly())
+
+                {
+
+                    return 0;
+
+                }
+
+
+
+                int lastErrors = 0;
+
+                int lastWarnings = 0;
+
+
+
+                // Opens the source drawing silently before the save finishes. Errors and warnings
+                // are ignored.
+                iSwApp.OpenDoc6(drawingPath, (int)swDocumentTypes_e.swDocDRAWING, (int)swOpenDocOptions_e.swOpenDocOptions_Silent, "", ref lastErrors, ref lastWarnings);
+
+
+
+                // activate the document that was active before the drawing was opened
+
+                iSwApp.ActivateDoc2(activeDoc.GetTitle(), false, ref lastErrors);
+
             }
+
             catch
+
             {
+
             }
+
+
+
             return 0;
+
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public int doc_FileSavePostNotify(int saveType, string FileName)
-        {
-            bool isSaveCopy = default(bool);
-            string extension = default(string);
-            string origFilePath = default(string);
-            string newFilePath = default(string);
-            bool copyFlg = default(bool);
-            int errors = default(int);
-            int warnings = default(int);
-            ModelDocExtension docExt = default(ModelDocExtension);
 
-            if (!AddinState.CustomPropertyHelper.CachedFlag)
+
+        /// <summary>
+        /// Runs last. It copies the drawing only for save-as types and only when FileName matches
+        /// the name stored by FileSaveAsNotify.
+        /// </summary>
+        public int doc_FileSavePostNotify(int saveType, string FileName)
+
+        {
+
+            if (!SolidWorksAuthorWriter.IsInitialized)
+
             {
+
                 return 0;
+
             }
-            if (!FileName.ToLower().EndsWith(GetResourceString(88)))
+
+
+
+            if (!FileName.EndsWith(GetLocalizedText(1726), StringComparison.OrdinalIgnoreCase))
+
             {
+
                 return 0;
+
             }
+
+
 
             try
+
             {
-                // Only the three save-as variants are handled. A plain save needs no copy.
-                if (saveType != (int)swFileSaveTypes_e.swFileSaveAs && saveType != (int)swFileSaveTypes_e.swFileSaveAsCopy && saveType != (int)swFileSaveTypes_e.swFileSaveAsCopyAndOpen)
+
+                if (saveType != (int)swFileSaveTypes_e.swFileSaveAs
+
+                  && saveType != (int)swFileSaveTypes_e.swFileSaveAsCopy
+
+                  && saveType != (int)swFileSaveTypes_e.swFileSaveAsCopyAndOpen)
+
                 {
+
                     return 0;
-                }
-                // Only act on the save whose target name was captured in doc_FileSaveAsNotify.
-                // Other notifications that end in the same extension are ignored.
-                if (!AddinState.CustomPropertyHelper.ArePathsEquivalent(FileName, AddinState.CustomPropertyHelper.CachedStringC))
-                {
-                    return 0;
+
                 }
 
-                // A CachedStringB ending in resource 6718 selects the alternate extension from
-                // resource 6608.
-                isSaveCopy = AddinState.CustomPropertyHelper.CachedStringB.EndsWith(GetResourceString(6718));
-                extension = GetResourceString(52);
-                if (isSaveCopy)
-                {
-                    extension = GetResourceString(6608);
-                }
-                // Both paths keep their base names and only swap in the extension, so the old and
-                // new companion files share a directory and name with their assemblies.
-                origFilePath = AddinState.CustomPropertyHelper.CachedStringB.Remove(AddinState.CustomPropertyHelper.CachedStringB.LastIndexOf('.')) + extension;
-                newFilePath = FileName.Remove(FileName.LastIndexOf('.')) + extension;
 
-                if (!File.Exists(origFilePath))
+
+                if (!SolidWorksAuthorWriter.ComparePathNames(FileName, SolidWorksAuthorWriter.DefaultPropertyValue))
+
                 {
+
                     return 0;
-                }
-                // An existing target file is never overwritten. The user is told and nothing is
-                // copied.
-                if (File.Exists(newFilePath))
-                {
-                    MessageBox.Show(GetResourceString(6626) + Environment.NewLine + newFilePath, GetResourceString(6660));
-                    return 0;
+
                 }
 
-                copyFlg = Dialogs.OptionsForm.OptionEnabled;
-                if (!copyFlg)
+
+
+                // Chooses between two drawing extensions by the ending of the old file name. The
+                // same extension is used for both source and target.
+                bool useOtherExtension = SolidWorksAuthorWriter.TitlePropertyName.EndsWith(GetLocalizedText(6914));
+
+
+
+                string drawingExtension = GetLocalizedText(1690);
+
+
+
+                if (useOtherExtension)
+
                 {
-                    errors = 0;
-                    warnings = 0;
-                    // A held drawing that belongs to another path is dropped so it is not saved
-                    // under the new name.
-                    if (drawingDoc != null && drawingDoc.GetPathName().ToLower() != origFilePath.ToLower())
+
+                    drawingExtension = GetLocalizedText(6804);
+
+                }
+
+
+
+                string sourceDrawing = SolidWorksAuthorWriter.TitlePropertyName.Remove(SolidWorksAuthorWriter.TitlePropertyName.LastIndexOf('.')) + drawingExtension;
+
+                string targetDrawing = FileName.Remove(FileName.LastIndexOf('.')) + drawingExtension;
+
+
+
+                if (!File.Exists(sourceDrawing))
+
+                {
+
+                    return 0;
+
+                }
+
+
+
+                // Never overwrites an existing drawing at the new name. The user is told and
+                // nothing is changed.
+                if (File.Exists(targetDrawing))
+
+                {
+
+                    MessageBox.Show(GetLocalizedText(6822) + Environment.NewLine + targetDrawing, GetLocalizedText(6856));
+
+                    return 0;
+
+                }
+
+
+
+                bool copyFile = WindowLayoutTools.SettingsStore.GetCopyFileOnly();
+
+
+
+                if (!copyFile)
+
+                {
+
+                    int lastErrors = 0;
+
+                    int lastWarnings = 0;
+
+
+
+                    // oldModel is kept only if it is the source drawing, compared without regard
+                    // to case.
+                    if (oldModel != null && oldModel.GetPathName().ToLower() != sourceDrawing.ToLower())
+
                     {
-                        drawingDoc = null;
+
+                        oldModel = null;
+
                     }
-                    if (drawingDoc == null)
+
+
+
+                    if (oldModel == null)
+
                     {
-                        drawingDoc = (ModelDoc2)iSwApp.OpenDoc6(origFilePath, (int)swDocumentTypes_e.swDocDRAWING, (int)swOpenDocOptions_e.swOpenDocOptions_Silent, "", ref errors, ref warnings);
+
+                        oldModel = (ModelDoc2)iSwApp.OpenDoc6(sourceDrawing, (int)swDocumentTypes_e.swDocDRAWING, (int)swOpenDocOptions_e.swOpenDocOptions_Silent, "", ref lastErrors, ref lastWarnings);
+
                     }
-                    if (drawingDoc != null)
+
+
+
+                    // Falls back to a plain file copy whenever no open drawing model is at hand.
+                    if (oldModel == null)
+
                     {
-                        docExt = null;
-                        docExt = drawingDoc.Extension;
-                        docExt.SaveAs(newFilePath, (int)swSaveAsVersion_e.swSaveAsCurrentVersion, (int)swSaveAsOptions_e.swSaveAsOptions_Silent, null, ref errors, ref warnings);
-                        SwAddin.iswapp2.CloseDoc(drawingDoc.GetPathName());
-                        // Repoint the new file's reference from the old assembly path in
-                        // CachedStringB to the new file name in CachedStringC.
-                        iSwApp.ReplaceReferencedDocument(newFilePath, AddinState.CustomPropertyHelper.CachedStringB, AddinState.CustomPropertyHelper.CachedStringC);
+
+                        copyFile = true;
+
                     }
+
                     else
+
                     {
-                        copyFlg = true;
+
+                        ModelDocExtension modelExtension = oldModel.Extension;
+
+
+
+                        // Saving the open drawing under the target name, closing it, and then
+                        // repointing its reference moves the drawing to the new assembly name.
+                        modelExtension.SaveAs(targetDrawing, (int)swSaveAsVersion_e.swSaveAsCurrentVersion, (int)swSaveAsOptions_e.swSaveAsOptions_Silent, null, ref lastErrors, ref lastWarnings);
+
+
+
+                        SwAddin.iswapp2.CloseDoc(oldModel.GetPathName());
+
+
+
+                        iSwApp.ReplaceReferencedDocument(targetDrawing, SolidWorksAuthorWriter.TitlePropertyName, SolidWorksAuthorWriter.DefaultPropertyValue);
+
                     }
+
                 }
 
-                if (copyFlg)
+
+
+                if (copyFile)
+
                 {
-                    File.Copy(origFilePath, newFilePath, true);
-                    // A missing file after the copy is logged instead of repointed.
-                    if (File.Exists(newFilePath))
+
+                    // Overwrite is true, but the earlier existence check already returns before
+                    // this call when the target exists.
+                    File.Copy(sourceDrawing, targetDrawing, true);
+
+
+
+                    // References are repointed only after the copy is confirmed on disk. Otherwise
+                    // a line is written to the output window.
+                    if (File.Exists(targetDrawing))
+
                     {
-                        iSwApp.ReplaceReferencedDocument(newFilePath, AddinState.CustomPropertyHelper.CachedStringB, AddinState.CustomPropertyHelper.CachedStringC);
+
+                        iSwApp.ReplaceReferencedDocument(targetDrawing, SolidWorksAuthorWriter.TitlePropertyName, SolidWorksAuthorWriter.DefaultPropertyValue);
+
                     }
+
                     else
+
                     {
-                        WindowLogger.RecordEntry(GetResourceString(6672));
+
+                        WindowHelper.AddLine(GetLocalizedText(6868));
+
                     }
+
                 }
+
             }
-            catch (Exception ex)
+
+            catch (System.Exception ex)
+
             {
-                // Failures are logged only when this log channel is on. Otherwise they are dropped
-                // and the save goes on.
-                if (PathSettings.SettingsStore.IsLogChannelEightEnabled())
-                {
-                    LogWriter.LogIfEnabled(GetResourceString(6690) + ex.Message);
-                }
+
+                // Errors are reported only when debug output is on. Otherwise they are dropped and
+                // 0 is returned.
+                if (WindowLayoutTools.SettingsStore.GetDebugEnabled())
+
+                    WindowHelper.ShowMessage(GetLocalizedText(6886) + ex.Message);
+
             }
+
+
+
             return 0;
+
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+
+
         public int OnDestroy()
         {
-            // Unhook this handler's events when the assembly closes so no handler stays attached
-            // to a closed document.
             DetachEventHandlers();
             return 0;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+
+
         public int OnNewSelection()
         {
             return 0;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+
+
+
+        /// <summary>
+        /// Attaches model events once a component is resolved. OpenDocs prevents attaching twice to
+        /// the same model. A null model is ignored, so a component with no loaded model does no
+        /// harm.
+        /// </summary>
         public int ComponentStateChange(object componentModel, short newCompState)
+
         {
-            ModelDoc2 swModel = default(ModelDoc2);
-            swComponentSuppressionState_e compState = default(swComponentSuppressionState_e);
-            swModel = (ModelDoc2)componentModel;
-            compState = (swComponentSuppressionState_e)newCompState;
+            ModelDoc2 model = (ModelDoc2)componentModel;
+
+            swComponentSuppressionState_e compState = (swComponentSuppressionState_e)newCompState;
+
+
+
             switch (compState)
+
             {
+
                 case swComponentSuppressionState_e.swComponentFullyResolved:
+
                 case swComponentSuppressionState_e.swComponentResolved:
-                    // Only resolved components have a loaded model to hook. The OpenDocs check
-                    // keeps a document from being hooked twice.
-                    if (swModel != null && !swAddin.OpenDocs.Contains(swModel))
+
+                    if ((model != null) && (swAddin.OpenDocs.Contains(model) == false))
+
                     {
-                        swAddin.AttachModelDocEventHandler(swModel);
+
+                        swAddin.AttachModelDocEventHandler(model);
+
                     }
+
                     break;
+
             }
+
+
+
             return 0;
+
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+
+
+        /// <summary>
+        /// Treats a bare change as a resolve, so display and visual changes can also attach
+        /// handlers.
+        /// </summary>
         public int ComponentStateChange(object componentModel)
         {
-            // Display and visual changes carry no state, so a fixed state code is forwarded.
-            ComponentStateChange(componentModel, (short)3);
+            this.ComponentStateChange(componentModel, (short)swComponentSuppressionState_e.swComponentResolved);
+
             return 0;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+
+
+
         public int ComponentStateChangeNotify2(object componentModel, string CompName, short oldCompState, short newCompState)
         {
-            return ComponentStateChange(componentModel, newCompState);
+            return this.ComponentStateChange(componentModel, newCompState);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+
+
+
+
         public int ComponentStateChangeNotify(object componentModel, short oldCompState, short newCompState)
+
         {
-            return ComponentStateChange(componentModel, newCompState);
+            
+
+            return this.ComponentStateChange(componentModel, newCompState);
+
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+
         public int ComponentDisplayStateChangeNotify(object swObject)
         {
-            Component2 swComponent = default(Component2);
-            ModelDoc2 swModel = default(ModelDoc2);
-            swComponent = (Component2)swObject;
-            // A null model is passed through and then ignored by the null check in
-            // ComponentStateChange.
-            swModel = (ModelDoc2)swComponent.GetModelDoc();
-            return ComponentStateChange((object)swModel);
+            Component2 swcomponent = (Component2)swObject;
+
+            ModelDoc2 model = (ModelDoc2)swcomponent.GetModelDoc();
+
+
+            return this.ComponentStateChange((object)model);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+
         public int ComponentVisualPropertiesChangeNotify(object swObject)
         {
-            Component2 swComponent = default(Component2);
-            ModelDoc2 swModel = default(ModelDoc2);
-            swComponent = (Component2)swObject;
-            swModel = (ModelDoc2)swComponent.GetModelDoc();
-            return ComponentStateChange((object)swModel);
+            Component2 swcomponent = (Component2)swObject;
+
+            ModelDoc2 model = (ModelDoc2)swcomponent.GetModelDoc();
+
+
+            return ComponentStateChange((object)model);
         }
 
-        private static string GetResourceString(int id)
+
+
+        internal static string GetLocalizedText(int id)
+
         {
-            return (string)ResourceHost.StringTable.ERdu4BqACX(id);
+
+            return Localization.ResourceLookup.GetString(id);
+
         }
+
     }
+
 }

@@ -1,22 +1,20 @@
 using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
-
 namespace TaltaZo
 {
     public class DocView
-    {        
-        public ISldWorks iSwApp = null;
-        public SwAddin userAddin = null;
-        public ModelView mView = null;
-        public DocumentEventHandler parent = null;
 
+    {
+        public ISldWorks iSwApp;
+        public SwAddin userAddin;
+        public ModelView mView = default;
+        public DocumentEventHandler parent = default;
         public DocView(SwAddin addin, IModelView mv, DocumentEventHandler doc)
         {
-            this.userAddin = addin;
-            this.mView = (ModelView)mv;
-            // SwApp is read from the add-in, so addin must not be null.
-            this.iSwApp = (ISldWorks)userAddin.SwApp;
-            this.parent = doc;
+            userAddin = addin;
+            iSwApp = (ISldWorks)userAddin.SwApp;
+            mView = (ModelView)mv;
+            parent = doc;
         }
 
         public bool AttachEventHandlers()
@@ -26,30 +24,25 @@ namespace TaltaZo
 
         public bool DetachEventHandlers()
         {
-            // The parent document handler removes this view's handlers, so parent must be set
-            // through the constructor.
+            // Removal goes through the parent handler, so the parent passed to the constructor
+            // must not be null.
             parent.DetachModelViewEventHandler(mView);
             return true;
         }
 
-        /// <summary>
-        /// Returns 0 for every destroy type, abandon and destroy alike.
-        /// </summary>
         public int OnDestroy(int destroyType)
         {
-            int ans = destroyType;
-            switch (ans)
+            // Destroy, hidden and any other type are all answered with 0, and nothing is detached
+            // here.
+            switch (destroyType)
             {
-                case (int)swDestroyNotifyType_e.swDestroyNotifyAbandon:
-                    {
-                        break;
-                    }
                 case (int)swDestroyNotifyType_e.swDestroyNotifyDestroy:
-                    {
-                        break;
-                    }
+                    return 0;
+                case (int)swDestroyNotifyType_e.swDestroyNotifyHidden:
+                    return 0;
+                default:
+                    return 0;
             }
-            return 0;
         }
 
         public int OnRepaint(int repaintType)

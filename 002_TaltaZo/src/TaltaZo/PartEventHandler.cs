@@ -1,278 +1,289 @@
-using Dialogs;
-using PathSettings;
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.IO;
 using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
-using System;
-using System.IO;
-using System.Windows.Forms;
+using SolidWorksTools;
+using SolidWorksTools.File;
+using TaltaZo;
+using SolidWorksAuthorTagging;
+using ChoiceDialogs;
+using WindowLayoutTools;
+using WindowTools;
 
 namespace TaltaZo
 {
-	public class PartEventHandler : DocumentEventHandler
-	{
-		private PartDoc partDoc;
+    public class PartEventHandler
+    : DocumentEventHandler
+    {
 
-		private ModelDoc2 drawingDoc;
+        PartDoc myModel;
+        ModelDoc2 swModel;
 
-		public int doc_ChangeCustomPropertyNotify(string propName, string Configuration, string oldValue, string NewValue, int valueType)
-		{
-			return 0;
-		}
+        public PartEventHandler(ModelDoc2 modDoc, SwAddin addin) : base(modDoc, addin)
+        {
+            myModel = (PartDoc)modDoc;
+        }
 
-		/// <summary>
-		/// Runs before the Save As; a backslash path that already exists on disk marks an existing
-		/// part whose drawing may need to follow it.
-		/// </summary>
-		public int doc_FileSaveAsNotify2(string FileName)
-		{
-			try
-			{
-				bool isNewFile = true;
-				if (FileName.IndexOf('\\') != -1 && File.Exists(FileName))
-				{
-					isNewFile = false;
-				}
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public int doc_ChangeCustomPropertyNotify(string propName, string Configuration, string oldValue, string NewValue, int valueType)
+        {
+            return 0;
+        }
 
-				// The new name is always cleared here and filled in by doc_FileSaveAsNotify, so a
-				// stale name from an earlier save is never reused.
-				AddinState.CustomPropertyHelper.CachedStringC = "";
-				if (isNewFile)
-				{
-					AddinState.CustomPropertyHelper.CachedStringB = "";
-					AddinState.CustomPropertyHelper.CachedStringA = "";
-				}
-				else
-				{
-					AddinState.CustomPropertyHelper.CachedStringB = FileName;
-					string oldFileName = FileName;
-					if (oldFileName.IndexOf('\\') != -1)
-					{
-						// Keeps only the file name: "C:\Parts\a1.ext" becomes "a1.ext".
-						oldFileName = oldFileName.Substring(oldFileName.LastIndexOf('\\') + 1);
-					}
-					AddinState.CustomPropertyHelper.CachedStringA = oldFileName;
-				}
-			}
-			catch
-			{
-			}
-			return 0;
-		}
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public int doc_FileSaveAsNotify2(string FileName)
+        {
+            try
+            {
+                bool noLocalFile = true;
 
-		public int doc_FileSaveAsNotify(string FileName)
-		{
-			string newFileName = FileName;
-			if (newFileName.IndexOf('\\') != -1)
-			{
-				newFileName = newFileName.Substring(newFileName.LastIndexOf('\\') + 1);
-			}
-			AddinState.CustomPropertyHelper.CachedStringC = newFileName;
+                // Only a full path to an existing file counts as a local file; a bare title with
+                // no backslash, as for an unsaved document, clears the recorded names.
+                if (FileName.IndexOf('\\') != -1 && File.Exists(FileName))
+                    noLocalFile = false;
 
-			try
-			{
-				// An empty CachedStringA means doc_FileSaveAsNotify2 saw a new file, so only the
-				// author property is written, and only in compact mode.
-				if (((string)AddinState.CustomPropertyHelper.CachedStringA).Length == 0)
-				{
-					if (SettingsStore.IsCompactModeEnabled())
-					{
-						ModelDoc2 newDoc = (ModelDoc2)iSwApp.ActiveDoc;
-						AddinState.CustomPropertyHelper.WriteAuthorProperty(newDoc);
-					}
-					return 0;
-				}
+                // Cleared here and refilled by doc_FileSaveAsNotify with the new file name, so a
+                // stale name from an earlier save is never compared.
+                SolidWorksAuthorWriter.DefaultPropertyValue = "";
 
-				string oldPath = (string)AddinState.CustomPropertyHelper.CachedStringB;
-				// Swaps the part's extension for the drawing's, e.g. "C:\Parts\a1.ext" gives
-				// "C:\Parts\a1" plus that extension; a path with no dot makes Remove throw and the
-				// catch returns 0.
-				string drawingPath = oldPath.Remove(oldPath.LastIndexOf('.')) + (string)BoxValue(52);
-				if (!File.Exists(drawingPath))
-				{
-					AddinState.CustomPropertyHelper.CachedFlag = false;
-					return 0;
-				}
+                if (noLocalFile)
+                {
+                    SolidWorksAuthorWriter.TitlePropertyName = "";
+                    SolidWorksAuthorWriter.AuthorPropertyName = "";
+                }
+                else
+                {
+                    // TitlePropertyName keeps the old full path; AuthorPropertyName is cut to the
+                    // file name, e.g. C:\a\b.sldprt becomes b.sldprt.
+                    SolidWorksAuthorWriter.TitlePropertyName = FileName;
+                    SolidWorksAuthorWriter.AuthorPropertyName = FileName;
 
-				if (!((string)AddinState.CustomPropertyHelper.CachedStringC).ToLower().EndsWith((string)BoxValue(70)))
-				{
-					return 0;
-				}
+                    if (SolidWorksAuthorWriter.AuthorPropertyName.IndexOf('\\') != -1)
+                        SolidWorksAuthorWriter.AuthorPropertyName = SolidWorksAuthorWriter.AuthorPropertyName.Substring(SolidWorksAuthorWriter.AuthorPropertyName.LastIndexOf('\\') + 1);
+                }
+            }
+            catch { }
+            return 0;
+        }
 
-				ModelDoc2 modelDoc2 = (ModelDoc2)iSwApp.ActiveDoc;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public int doc_FileSaveAsNotify(string FileName)
+        {
+            SolidWorksAuthorWriter.DefaultPropertyValue = FileName;
 
-				// Values 1 and 2 show the dialog again on the next save; 3 and 4 keep the last
-				// choice without asking.
-				if (AddinState.CustomPropertyHelper.CachedIndex <= 2)
-				{
-					OptionsForm optionsForm = new OptionsForm();
-					DialogResult result = optionsForm.ShowDialog();
-					if (result == DialogResult.OK)
-					{
-						AddinState.CustomPropertyHelper.CachedIndex = 1;
-						AddinState.CustomPropertyHelper.CachedFlag = true;
-					}
-					else if (result == DialogResult.Cancel)
-					{
-						AddinState.CustomPropertyHelper.CachedIndex = 2;
-						AddinState.CustomPropertyHelper.CachedFlag = false;
-						return 0;
-					}
-					else if (result == DialogResult.Yes)
-					{
-						AddinState.CustomPropertyHelper.CachedIndex = 3;
-						AddinState.CustomPropertyHelper.CachedFlag = true;
-					}
-					else if (result == DialogResult.No)
-					{
-						AddinState.CustomPropertyHelper.CachedIndex = 4;
-						AddinState.CustomPropertyHelper.CachedFlag = false;
-						return 0;
-					}
-				}
-				else if (AddinState.CustomPropertyHelper.CachedIndex == 3)
-				{
-					AddinState.CustomPropertyHelper.CachedFlag = true;
-				}
-				else if (AddinState.CustomPropertyHelper.CachedIndex == 4)
-				{
-					AddinState.CustomPropertyHelper.CachedFlag = false;
-					return 0;
-				}
+            if (SolidWorksAuthorWriter.DefaultPropertyValue.IndexOf('\\') != -1)
+                SolidWorksAuthorWriter.DefaultPropertyValue = SolidWorksAuthorWriter.DefaultPropertyValue.Substring(SolidWorksAuthorWriter.DefaultPropertyValue.LastIndexOf('\\') + 1);
 
-				drawingDoc = null;
-				if (OptionsForm.OptionEnabled)
-				{
-					return 0;
-				}
+            try
+            {
+                // An empty AuthorPropertyName means the old part had no local file, so there is no
+                // companion to offer; only the author property may be applied.
+                if (SolidWorksAuthorWriter.AuthorPropertyName.Length == 0)
+                {
+                    if (WindowLayoutTools.SettingsStore.GetToolTipsEnabled())
+                    {
+                        ModelDoc2 currentModel = (ModelDoc2)iSwApp.ActiveDoc;
+                        SolidWorksAuthorWriter.ApplyAuthorProperty(currentModel);
+                    }
+                    return 0;
+                }
 
-				int errors = 0;
-				int warnings = 0;
-				drawingDoc = iSwApp.OpenDoc6(drawingPath, (int)swDocumentTypes_e.swDocDRAWING, (int)swOpenDocOptions_e.swOpenDocOptions_Silent, "", ref errors, ref warnings);
-				// Activates the part again after the silent open, so the part is the active
-				// document when its save continues.
-				iSwApp.ActivateDoc2(modelDoc2.GetTitle(), false, ref errors);
-			}
-			catch
-			{
-			}
-			return 0;
-		}
+                // The companion path is the recorded old full path with its extension swapped;
+                // LastIndexOf('.') must find a dot, and a name without one throws into the catch
+                // below, ending the handler with no prompt.
+                string sMsgText = SolidWorksAuthorWriter.TitlePropertyName.Remove(SolidWorksAuthorWriter.TitlePropertyName.LastIndexOf('.')) + ".SLCBOX";
 
-		public int doc_FileSavePostNotify(int saveType, string FileName)
-		{
-			if (!AddinState.CustomPropertyHelper.CachedFlag)
-			{
-				return 0;
-			}
+                if (!File.Exists(sMsgText))
+                {
+                    // IsInitialized gates doc_FileSavePostNotify; clearing it makes the post-save
+                    // step do nothing for this save.
+                    SolidWorksAuthorWriter.IsInitialized = false;
+                    return 0;
+                }
 
-			if (!FileName.ToLower().EndsWith((string)BoxValue(70)))
-			{
-				return 0;
-			}
+                if (!SolidWorksAuthorWriter.DefaultPropertyValue.ToLower().EndsWith(".sldprt"))
+                    return 0;
 
-			try
-			{
-				if (saveType == (int)swFileSaveTypes_e.swFileSaveAs || saveType == (int)swFileSaveTypes_e.swFileSaveAsCopy || saveType == (int)swFileSaveTypes_e.swFileSaveAsCopyAndOpen)
-				{
-					if (AddinState.CustomPropertyHelper.ArePathsEquivalent(FileName, AddinState.CustomPropertyHelper.CachedStringC))
-					{
-						string oldPath = (string)AddinState.CustomPropertyHelper.CachedStringB;
-						bool useAlternateExtension = oldPath.EndsWith((string)BoxValue(6590));
-						string drawingExtension = (string)BoxValue(52);
-						if (useAlternateExtension)
-						{
-							drawingExtension = (string)BoxValue(6608);
-						}
+                ModelDoc2 activeModel = (ModelDoc2)iSwApp.ActiveDoc;
 
-						string oldDrawingPath = oldPath.Remove(oldPath.LastIndexOf('.')) + drawingExtension;
-						string newDrawingPath = FileName.Remove(FileName.LastIndexOf('.')) + drawingExtension;
+                // SeparatorIndex carries the last dialog answer: 3 and 4 are remembered Yes/No
+                // choices that skip the dialog, while 1, 2 or an unset value show it again next
+                // time.
+                if (SolidWorksAuthorWriter.SeparatorIndex > 2)
+                {
+                    if (SolidWorksAuthorWriter.SeparatorIndex == 3)
+                    {
+                        SolidWorksAuthorWriter.IsInitialized = true;
+                    }
+                    else if (SolidWorksAuthorWriter.SeparatorIndex == 4)
+                    {
+                        SolidWorksAuthorWriter.IsInitialized = false;
+                        return 0;
+                    }
+                }
+                else
+                {
+                    ChoiceDialog frm = new ChoiceDialog();
+                    DialogResult result = frm.ShowDialog();
 
-						if (!File.Exists(oldDrawingPath))
-						{
-							return 0;
-						}
+                    if (result == DialogResult.OK)
+                    {
+                        SolidWorksAuthorWriter.SeparatorIndex = 1;
+                        SolidWorksAuthorWriter.IsInitialized = true;
+                    }
+                    else if (result == DialogResult.Cancel)
+                    {
+                        SolidWorksAuthorWriter.SeparatorIndex = 2;
+                        SolidWorksAuthorWriter.IsInitialized = false;
+                        return 0;
+                    }
+                    else if (result == DialogResult.Yes)
+                    {
+                        SolidWorksAuthorWriter.SeparatorIndex = 3;
+                        SolidWorksAuthorWriter.IsInitialized = true;
+                    }
+                    else if (result == DialogResult.No)
+                    {
+                        SolidWorksAuthorWriter.SeparatorIndex = 4;
+                        SolidWorksAuthorWriter.IsInitialized = false;
+                        return 0;
+                    }
+                }
 
-						// An existing drawing at the new name is never overwritten; the user is
-						// told and nothing is changed.
-						if (File.Exists(newDrawingPath))
-						{
-							MessageBox.Show((string)BoxValue(6626) + Environment.NewLine + newDrawingPath, (string)BoxValue(6660));
-							return 0;
-						}
+                swModel = null;
 
-						bool copyFile = OptionsForm.OptionEnabled;
-						if (!copyFile)
-						{
-							int errors = 0;
-							int warnings = 0;
-							// The drawing kept from doc_FileSaveAsNotify is reused only if it is
-							// the old part's drawing; otherwise it is reopened.
-							if (drawingDoc != null && drawingDoc.GetPathName().ToLower() != oldDrawingPath.ToLower())
-							{
-								drawingDoc = null;
-							}
-							if (drawingDoc == null)
-							{
-								drawingDoc = iSwApp.OpenDoc6(oldDrawingPath, (int)swDocumentTypes_e.swDocDRAWING, (int)swOpenDocOptions_e.swOpenDocOptions_Silent, "", ref errors, ref warnings);
-							}
+                // When file copying is chosen the companion need not be opened now;
+                // doc_FileSavePostNotify copies it directly.
+                if (WindowLayoutTools.SettingsStore.GetSavePromptEnabled())
+                    return 0;
 
-							if (drawingDoc != null)
-							{
-								ModelDocExtension extension = drawingDoc.Extension;
-								extension.SaveAs(newDrawingPath, (int)swSaveAsVersion_e.swSaveAsCurrentVersion, (int)swSaveAsOptions_e.swSaveAsOptions_Silent, null, ref errors, ref warnings);
-								// The drawing is closed before its references are rewritten from
-								// the old part path to the new name.
-								SwAddin.iswapp2.CloseDoc(drawingDoc.GetPathName());
-								iSwApp.ReplaceReferencedDocument(newDrawingPath, (string)AddinState.CustomPropertyHelper.CachedStringB, (string)AddinState.CustomPropertyHelper.CachedStringC);
-								drawingDoc = null;
-							}
-							else
-							{
-								// If the drawing cannot be opened, the file is copied as it stands
-								// instead.
-								copyFile = true;
-							}
-						}
+                int longstatus = 0;
+                int longwarnings = 0;
+                swModel = (ModelDoc2)iSwApp.OpenDoc6(sMsgText, (int)swDocumentTypes_e.swDocDRAWING, (int)swOpenDocOptions_e.swOpenDocOptions_Silent, "", ref longstatus, ref longwarnings);
+                // Opening the companion can make it active, so the part is reactivated before the
+                // save continues.
+                iSwApp.ActivateDoc2(activeModel.GetTitle(), false, ref longstatus);
+            }
+            catch { }
+            return 0;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public int doc_FileSavePostNotify(int saveType, string FileName)
+        {
+            if (SolidWorksAuthorWriter.IsInitialized == false)
+                return 0;
 
-						if (copyFile)
-						{
-							File.Copy(oldDrawingPath, newDrawingPath, true);
-							if (File.Exists(newDrawingPath))
-							{
-								iSwApp.ReplaceReferencedDocument(newDrawingPath, (string)AddinState.CustomPropertyHelper.CachedStringB, (string)AddinState.CustomPropertyHelper.CachedStringC);
-							}
-							else
-							{
-								WindowLogger.RecordEntry(BoxValue(6672));
-							}
-						}
-					}
-				}
-			}
-			catch (Exception ex)
-			{
-				if (SettingsStore.IsLogChannelEightEnabled())
-				{
-					LogWriter.LogIfEnabled((string)BoxValue(6690) + ex.Message);
-				}
-			}
-			return 0;
-		}
+            // Only part files are handled; the case-folded check also accepts .SLDPRT.
+            if (FileName.ToLower().EndsWith(".sldprt") == false)
+                return 0;
 
-		public int OnDestroy()
-		{
-			DetachEventHandlers();
-			return 0;
-		}
+            try
+            {
+                if (saveType == (int)swFileSaveTypes_e.swFileSaveAs
+                    || saveType == (int)swFileSaveTypes_e.swFileSaveAsCopy
+                    || saveType == (int)swFileSaveTypes_e.swFileSaveAsCopyAndOpen)
+                {
+                    // Only acts when the saved file matches the new name captured in
+                    // doc_FileSaveAsNotify, so saves of other files in the same session are
+                    // ignored.
+                    if (SolidWorksAuthorWriter.ComparePathNames(FileName, SolidWorksAuthorWriter.DefaultPropertyValue))
+                    {
+                        bool otherExtension = SolidWorksAuthorWriter.TitlePropertyName.EndsWith(LookupString(6786));
 
-		public int OnNewSelection()
-		{
-			return 0;
-		}
+                        string extension = ".SLCBOX";
+                        if (otherExtension)
+                            extension = LookupString(6804);
 
-		internal static object BoxValue(int id)
-		{
-			return ResourceHost.StringTable.ERdu4BqACX(id);
-		}
-	}
+                        string sourceFile = SolidWorksAuthorWriter.TitlePropertyName.Remove(SolidWorksAuthorWriter.TitlePropertyName.LastIndexOf('.')) + extension;
+                        string targetFile = FileName.Remove(FileName.LastIndexOf('.')) + extension;
+
+                        if (!File.Exists(sourceFile))
+                            return 0;
+
+                        // An existing companion at the target is never replaced; the user is told
+                        // and nothing is copied.
+                        if (File.Exists(targetFile))
+                        {
+                            MessageBox.Show(LookupString(6822) + Environment.NewLine + targetFile, LookupString(6856));
+                            return 0;
+                        }
+
+                        bool copyFile = WindowLayoutTools.SettingsStore.GetSavePromptEnabled();
+
+                        if (!copyFile)
+                        {
+                            int status = 0;
+                            int warnings = 0;
+
+                            // A companion opened earlier in doc_FileSaveAsNotify is reused only if
+                            // it is the same file as sourceFile; otherwise it is dropped and
+                            // reopened here.
+                            if (swModel != null && swModel.GetPathName().ToLower() != sourceFile.ToLower())
+                                swModel = null;
+
+                            if (swModel == null)
+                                swModel = (ModelDoc2)iSwApp.OpenDoc6(sourceFile, (int)swDocumentTypes_e.swDocDRAWING, (int)swOpenDocOptions_e.swOpenDocOptions_Silent, "", ref status, ref warnings);
+
+                            if (swModel != null)
+                            {
+                                ModelDocExtension swModelExt = swModel.Extension;
+
+                                // Re-saving writes the companion to targetFile, then the open copy
+                                // is closed by its path so the new file can have its references
+                                // replaced while not loaded.
+                                swModelExt.SaveAs(targetFile, (int)swSaveAsVersion_e.swSaveAsCurrentVersion, (int)swSaveAsOptions_e.swSaveAsOptions_Silent, null, ref status, ref warnings);
+                                SwAddin.iswapp2.CloseDoc(swModel.GetPathName());
+                                // Points the new companion's reference from the old part file name
+                                // to the new one, so the copy follows the renamed part instead of
+                                // the original.
+                                iSwApp.ReplaceReferencedDocument(targetFile, SolidWorksAuthorWriter.TitlePropertyName, SolidWorksAuthorWriter.DefaultPropertyValue);
+                                swModel = null;
+                            }
+                            else
+                                copyFile = true;
+                        }
+
+                        if (copyFile)
+                        {
+                            // Overwrite is allowed here, but an existing targetFile has already
+                            // returned early above, so this only writes a new file.
+                            File.Copy(sourceFile, targetFile, true);
+
+                            if (File.Exists(targetFile))
+                                iSwApp.ReplaceReferencedDocument(targetFile, SolidWorksAuthorWriter.TitlePropertyName, SolidWorksAuthorWriter.DefaultPropertyValue);
+                            else
+                                WindowHelper.AddLine(LookupString(6868));
+                        }
+                    }
+                }
+            }
+            catch (System.Exception ex)
+            {
+                if (WindowLayoutTools.SettingsStore.GetDebugEnabled())
+                    WindowHelper.ShowMessage("File Save Post Notify :" + Environment.NewLine + ex.Message);
+            }
+
+            return 0;
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public int OnDestroy()
+        {
+            this.DetachEventHandlers();
+            return 0;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public int OnNewSelection()
+        {
+            return 0;
+        }
+
+        private static string LookupString(int id)
+        {
+            return (string)Localization.ResourceLookup.GetString(id);
+        }
+
+    }
 }
