@@ -1,4 +1,4 @@
-// R5-3: the form's layout code was missing; written from the fields and handlers the form's own code uses.
+// The form's layout code, written from the fields and handlers the form's own code uses.
 using System.Drawing;
 using System.Windows.Forms;
 
