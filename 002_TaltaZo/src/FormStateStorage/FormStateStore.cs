@@ -352,7 +352,7 @@ namespace FormStateStorage
 			}
 			else
 			{
-				List<string> list = TextHost.TextSplitter.Jcqu6GbB4D(oldValue, FormStateStore.LookupString(5250), false);
+				List<string> list = TextHost.TextSplitter.Split(oldValue, FormStateStore.LookupString(5250), false);
 				if (mode == 1)
 				{
 					if (!list.Contains((string)item))
@@ -411,7 +411,7 @@ namespace FormStateStorage
 			// per-item key is kept.
 			if (FormStateStore.IndexOfChar(listValue, ',') != -1)
 			{
-				List<string> list = TextHost.TextSplitter.Jcqu6GbB4D(listValue, FormStateStore.LookupString(5250), false);
+				List<string> list = TextHost.TextSplitter.Split(listValue, FormStateStore.LookupString(5250), false);
 				if (list.Contains((string)item))
 				{
 					result = (string)prefix;

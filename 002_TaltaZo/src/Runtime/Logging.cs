@@ -9,7 +9,7 @@ namespace BimcDAJhs6lBlNox2C
     internal static class LogWriter
     {
         internal static void LogPlain(object message) { Trace.WriteLine(message); }
-        internal static void LogIfEnabled(object message) { if (FeatureFlags.UVGwrjIhdj()) Trace.WriteLine(message); }
+        internal static void LogIfEnabled(object message) { if (FeatureFlags.IsDebugEnabled()) Trace.WriteLine(message); }
         internal static void LogWarning(object message) { Trace.TraceWarning("{0}", message); }
         internal static void LogAfterReset(object message) { Trace.Flush(); Trace.WriteLine(message); }
     }
@@ -36,7 +36,7 @@ namespace TextHost
     internal static class TextSplitter
     {
         /// <summary>Splits the text at any of the separator's characters; empty parts are kept only when asked.</summary>
-        internal static List<string> Jcqu6GbB4D(object text, object separators, bool keepEmpty)
+        internal static List<string> Split(object text, object separators, bool keepEmpty)
         {
             return new List<string>(((string)text).Split(((string)separators).ToCharArray(), keepEmpty ? StringSplitOptions.None : StringSplitOptions.RemoveEmptyEntries));
         }
@@ -73,11 +73,11 @@ namespace PathDefaults
 /// <summary>The debug flag the third set reads: off.</summary>
 internal static class FeatureFlags
 {
-    internal static bool UVGwrjIhdj() { return false; }
+    internal static bool IsDebugEnabled() { return false; }
 }
 
 /// <summary>The author value of the third set's property writer: the trimmed login name, as UserNameCache gives it.</summary>
 internal static class ValueSource
 {
-    internal static string h0WwVVQggB() { return UserIdentity.UserNameCache.UserName(); }
+    internal static string GetAuthorName() { return UserIdentity.UserNameCache.UserName(); }
 }

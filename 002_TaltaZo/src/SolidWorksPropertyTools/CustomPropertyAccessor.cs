@@ -198,7 +198,7 @@ namespace SolidWorksPropertyTools
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetDefaultValue()
 		{
-			return ValueSource.h0WwVVQggB();
+			return ValueSource.GetAuthorName();
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetConfigurationManager(object o)
@@ -238,7 +238,7 @@ namespace SolidWorksPropertyTools
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool IsFeatureEnabled()
 		{
-			return FeatureFlags.UVGwrjIhdj();
+			return FeatureFlags.IsDebugEnabled();
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetModelPathName(object o)
@@ -330,7 +330,7 @@ namespace SolidWorksPropertyTools
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeLibrary()
 		{
-			LibraryInitializer.mJVmfvgzBILYI();
+			LibraryInitializer.Initialize();
 		}
 	}
 }

@@ -87,7 +87,7 @@ namespace UserNameDialog
 
         private void UserNameForm_Load(object sender, EventArgs e)
         {
-            bool showSavedName = FeatureFlags.UVGwrjIhdj();
+            bool showSavedName = FeatureFlags.IsDebugEnabled();
             string text = TaltaZo.Properties.Settings.Default.Z_UserName;
             // The saved value only applies when it was stored under the current Windows user, as
             // "user\name"; a name saved by another Windows user is ignored.
@@ -121,7 +121,7 @@ namespace UserNameDialog
 
         internal UserNameForm()
         {
-            LibraryInitializer.mJVmfvgzBILYI();
+            LibraryInitializer.Initialize();
             this.InitializeComponent();
         }
     }

@@ -6,7 +6,6 @@ namespace ResourceHost
     {
         internal static string GetString(int id) { return "S" + id; }
         internal static string GetText(int id) { return GetString(id); }
-        internal static string Ud9LW2ioyN(int id) { return GetString(id); }
     }
 }
 

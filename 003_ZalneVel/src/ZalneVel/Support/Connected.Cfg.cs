@@ -353,7 +353,7 @@ internal class SettingsStore
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object GetResourceString(int index)
     {
-        return ResourceHost.ResourceLookup.Ud9LW2ioyN(index);
+        return ResourceHost.ResourceLookup.GetString(index);
     }
 
     }
