@@ -249,7 +249,7 @@ public class TreesAndTablesTests : IDisposable
         TreeEditor.MainForm form = OpenOutlineEditor();
         // The entry dialog offers the title (hidden text + document title) and the note's lines; OK takes them.
         Timer ok = new Timer { Interval = 200 };
-        ok.Tick += (s, e) => { foreach (Form shown in Application.OpenForms.OfType<nv0pDQtWThZJu76X70n.FileSaveDialog>().ToList()) { shown.DialogResult = DialogResult.OK; } };
+        ok.Tick += (s, e) => { foreach (Form shown in Application.OpenForms.OfType<TreeViewEditor2.FileSaveDialog>().ToList()) { shown.DialogResult = DialogResult.OK; } };
         ok.Start();
         Field<Button>(form, "scrollOffset").PerformClick();
         ok.Stop();

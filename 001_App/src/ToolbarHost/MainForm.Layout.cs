@@ -9,7 +9,7 @@ namespace ToolbarHost
 	// the input, level and output boxes, the calculate-and-save button and the level read on load.
 	internal partial class MainForm
 	{
-		private void eudEEOlrZH9()
+		private void InitializeComponent()
 		{
 			components = new Container();
 			control02 = new Label { Text = textResource01, Location = new Point(12, 15), AutoSize = true };

@@ -84,7 +84,7 @@ namespace ToolbarHost
 		[DebuggerStepThrough()]
 		internal MainForm()
 		{
-			eudEEOlrZH9();
+			InitializeComponent();
 			// The data folder is set only after the form has been built.
 			dataFolder = AppInstance.MZsmUINcdlB() + LookupString(106852);
 		}

@@ -248,7 +248,7 @@ namespace TreeEditor
 
         private void ExportTree(string title, string text)
         {
-            nv0pDQtWThZJu76X70n.FileSaveDialog dialog = null;
+            TreeViewEditor2.FileSaveDialog dialog = null;
             string[] lines = null;
             System.Windows.Forms.TreeNode rootNode = null;
             System.DateTime now = System.DateTime.MinValue;
@@ -268,28 +268,28 @@ namespace TreeEditor
                 title = now.ToString((string)LookupString(117438));
             }
 
-            dialog = new nv0pDQtWThZJu76X70n.FileSaveDialog();
+            dialog = new TreeViewEditor2.FileSaveDialog();
 
             // Header text
-            dialog.N5ZNa4dGyER.Text = title;
+            dialog.titleComboBox.Text = title;
 
             foreach (System.Windows.Forms.TreeNode node in treeView.Nodes)
             {
                 // The existing top-level titles are offered as choices, so the user can append
                 // lines under an entry that already exists.
-                dialog.N5ZNa4dGyER.Items.Add(node.Text);
+                dialog.titleComboBox.Items.Add(node.Text);
             }
 
-            dialog.YLXNaZcRKqQ.Text = text;
+            dialog.linesTextBox.Text = text;
 
             if ((dialog.ShowDialog() != System.Windows.Forms.DialogResult.OK))
             {
                 return;
             }
 
-            lines = dialog.YLXNaZcRKqQ.Lines;
+            lines = dialog.linesTextBox.Lines;
 
-            if ((dialog.N5ZNa4dGyER.Text.Length == 0))
+            if ((dialog.titleComboBox.Text.Length == 0))
             {
                 System.Windows.Forms.MessageBox.Show((string)LookupString(117462));
                 return;
@@ -302,11 +302,11 @@ namespace TreeEditor
             }
 
             // Title
-            rootNode = treeView.Nodes[dialog.N5ZNa4dGyER.Text];
+            rootNode = treeView.Nodes[dialog.titleComboBox.Text];
 
             if ((rootNode == null))
             {
-                rootNode = treeView.Nodes.Add(dialog.N5ZNa4dGyER.Text, dialog.N5ZNa4dGyER.Text, 0, 0);
+                rootNode = treeView.Nodes.Add(dialog.titleComboBox.Text, dialog.titleComboBox.Text, 0, 0);
             }
 
             foreach (string line in lines)

@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace nv0pDQtWThZJu76X70n
+namespace TreeViewEditor2
 {
     /// <summary>
     /// The entry dialog the outline editors open to add text to the tree, written from its callers
@@ -10,24 +10,24 @@ namespace nv0pDQtWThZJu76X70n
     /// </summary>
     internal class FileSaveDialog : Form
     {
-        internal ComboBox N5ZNa4dGyER;
-        internal TextBox YLXNaZcRKqQ;
+        internal ComboBox titleComboBox;
+        internal TextBox linesTextBox;
 
         internal FileSaveDialog()
         {
-            N5ZNa4dGyER = new ComboBox();
-            YLXNaZcRKqQ = new TextBox();
+            titleComboBox = new ComboBox();
+            linesTextBox = new TextBox();
             Button okButton = new Button();
             Button cancelButton = new Button();
             SuspendLayout();
-            N5ZNa4dGyER.Name = "titleComboBox";
-            N5ZNa4dGyER.Location = new Point(8, 8);
-            N5ZNa4dGyER.Size = new Size(360, 21);
-            YLXNaZcRKqQ.Name = "linesTextBox";
-            YLXNaZcRKqQ.Multiline = true;
-            YLXNaZcRKqQ.ScrollBars = ScrollBars.Vertical;
-            YLXNaZcRKqQ.Location = new Point(8, 36);
-            YLXNaZcRKqQ.Size = new Size(360, 200);
+            titleComboBox.Name = "titleComboBox";
+            titleComboBox.Location = new Point(8, 8);
+            titleComboBox.Size = new Size(360, 21);
+            linesTextBox.Name = "linesTextBox";
+            linesTextBox.Multiline = true;
+            linesTextBox.ScrollBars = ScrollBars.Vertical;
+            linesTextBox.Location = new Point(8, 36);
+            linesTextBox.Size = new Size(360, 200);
             okButton.Name = "okButton";
             okButton.Text = "OK";
             okButton.DialogResult = DialogResult.OK;
@@ -39,7 +39,7 @@ namespace nv0pDQtWThZJu76X70n
             AcceptButton = okButton;
             CancelButton = cancelButton;
             ClientSize = new Size(376, 276);
-            Controls.AddRange(new Control[] { N5ZNa4dGyER, YLXNaZcRKqQ, okButton, cancelButton });
+            Controls.AddRange(new Control[] { titleComboBox, linesTextBox, okButton, cancelButton });
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
             MinimizeBox = false;

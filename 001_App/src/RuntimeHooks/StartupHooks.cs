@@ -2,13 +2,13 @@ using RuntimeHooks;
 
 namespace RuntimeHooks {
     /// <summary>
-    /// TssojKIdIxyxLjWeZks
+    /// StartupHooks
     /// </summary>
-    internal partial class TssojKIdIxyxLjWeZks {
+    internal partial class StartupHooks {
         /// <summary>
-        /// TssojKIdIxyxLjWeZks
+        /// StartupHooks
         /// </summary>
-        public TssojKIdIxyxLjWeZks() {
+        public StartupHooks() {
             // Instance setup runs the shared environment preparation before the generated
             // initializer is applied to this instance.
             PrepareEnvironment();
@@ -18,7 +18,7 @@ namespace RuntimeHooks {
         /// The static constructor runs once per application domain, before the first instance is
         /// built or any static member is used.
         /// </summary>
-        static TssojKIdIxyxLjWeZks() {
+        static StartupHooks() {
             RunStartup();
         }
 
