@@ -31,39 +31,39 @@ namespace FolderCleanup
 
         private object components;
 
-        private object control01;
+        private object folderLabel;
 
-        private object control02;
+        private object browseButton;
 
-        private object control03;
+        private object renameGroup;
 
-        private object control04;
+        private object sourceExtensionLabel;
 
         private object folderPathTextBox;
 
-        private object control05;
+        private object targetExtensionLabel;
 
         private object sourceExtensionTextBox;
 
         private object targetExtensionTextBox;
 
-        private object control06;
+        private object renameButton;
 
-        private object control07;
+        private object treeGroup;
 
-        private object control08;
+        private object cleanupButton;
 
-        private object control09;
+        private object flattenButton;
 
-        private object control10;
+        private object tableGroup;
 
-        private object control11;
+        private object tableButton;
 
-        private object control12;
+        private object folderBrowserDialog;
 
-        private object control13;
+        private object renameHintLabel;
 
-        private object control14;
+        private object tableHintLabel;
 
         private object resourceText14;
 
