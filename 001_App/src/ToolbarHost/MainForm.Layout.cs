@@ -12,15 +12,15 @@ namespace ToolbarHost
 		private void InitializeComponent()
 		{
 			components = new Container();
-			control02 = new Label { Text = textResource01, Location = new Point(12, 15), AutoSize = true };
+			inputLabel = new Label { Text = textResource01, Location = new Point(12, 15), AutoSize = true };
 			inputBox = new TextBox { Location = new Point(120, 12), Size = new Size(120, 21) };
-			control03 = new Label { Text = textResource02, Location = new Point(12, 42), AutoSize = true };
+			levelLabel = new Label { Text = textResource02, Location = new Point(12, 42), AutoSize = true };
 			levelBox = new TextBox { Location = new Point(120, 39), Size = new Size(120, 21) };
-			control04 = new Label { Text = textResource03, Location = new Point(12, 69), AutoSize = true };
+			outputLabel = new Label { Text = textResource03, Location = new Point(12, 69), AutoSize = true };
 			outputBox = new TextBox { Location = new Point(120, 66), Size = new Size(120, 21), ReadOnly = true };
-			control01 = new Button { Text = textResource04, Location = new Point(120, 96), Size = new Size(120, 25) };
-			control01.Click += CalculateAndSave;
-			Controls.AddRange(new Control[] { control02, inputBox, control03, levelBox, control04, outputBox, control01 });
+			calculateButton = new Button { Text = textResource04, Location = new Point(120, 96), Size = new Size(120, 25) };
+			calculateButton.Click += CalculateAndSave;
+			Controls.AddRange(new Control[] { inputLabel, inputBox, levelLabel, levelBox, outputLabel, outputBox, calculateButton });
 			ClientSize = new Size(260, 135);
 			Load += RefreshCountLabel;
 		}

@@ -34,12 +34,12 @@ namespace ToolbarHost
 		private string textResource15 = LookupString(140806);
 		private string textResource16 = LookupString(140874);
 		private IContainer components;
-		private Control control01;
+		private Control calculateButton;
 		private Control inputBox;
 		internal object sharedState;
-		private Control control02;
-		private Control control03;
-		private Control control04;
+		private Control inputLabel;
+		private Control levelLabel;
+		private Control outputLabel;
 		private Control control05;
 		private Control control06;
 		private Control control07;

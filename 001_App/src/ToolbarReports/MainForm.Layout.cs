@@ -13,18 +13,18 @@ namespace ToolbarReports
 		private void InitializeComponent()
 		{
 			components = new Container();
-			control2 = new Label { Text = (string)resourceText1, Location = new Point(12, 15), AutoSize = true };
+			sizeLabel = new Label { Text = (string)resourceText1, Location = new Point(12, 15), AutoSize = true };
 			sizeInput = new TextBox { Location = new Point(120, 12), Size = new Size(120, 21) };
-			control3 = new Label { Text = (string)resourceText2, Location = new Point(12, 42), AutoSize = true };
+			gradeLabel = new Label { Text = (string)resourceText2, Location = new Point(12, 42), AutoSize = true };
 			gradeInput = new TextBox { Location = new Point(120, 39), Size = new Size(120, 21) };
-			control4 = new Label { Text = (string)resourceText3, Location = new Point(12, 69), AutoSize = true };
+			resultLabel = new Label { Text = (string)resourceText3, Location = new Point(12, 69), AutoSize = true };
 			resultOutput = new TextBox { Location = new Point(120, 66), Size = new Size(120, 21), ReadOnly = true };
 			Button button = new Button { Text = (string)resourceText4, Location = new Point(120, 96), Size = new Size(120, 25) };
-			control1 = button;
+			calculateButton = button;
 			button.Click += OnGradeChanged;
 			Panel host = new Panel { Location = new Point(0, 0), Size = new Size(260, 135) };
 			sharedState = host;
-			host.Controls.AddRange(new Control[] { (Control)control2, (Control)sizeInput, (Control)control3, (Control)gradeInput, (Control)control4, (Control)resultOutput, button });
+			host.Controls.AddRange(new Control[] { (Control)sizeLabel, (Control)sizeInput, (Control)gradeLabel, (Control)gradeInput, (Control)resultLabel, (Control)resultOutput, button });
 			Controls.Add(host);
 			ClientSize = new Size(260, 135);
 			Load += ShowSavedValue;

@@ -67,17 +67,17 @@ namespace ToolbarReports
 
 		private object components;
 
-		private object control1;
+		private object calculateButton;
 
 		private object sizeInput;
 
 		internal object sharedState;
 
-		private object control2;
+		private object sizeLabel;
 
-		private object control3;
+		private object gradeLabel;
 
-		private object control4;
+		private object resultLabel;
 
 		private object control5;
 

@@ -28,19 +28,19 @@ namespace ToolbarSetup2
 			templateCheckBox = Box(options, "templateCheckBox", text09, 12, 154, null);
 			GroupBox convert = new GroupBox { Name = "convertGroup", Text = (string)text10, Location = new Point(230, 10), Size = new Size(200, 70) };
 			convertRadioButton = new RadioButton { Name = "convertRadioButton", Text = (string)text11, Location = new Point(8, 18), AutoSize = true };
-			control01 = new RadioButton { Name = "keepRadioButton", Text = (string)text12, Location = new Point(8, 42), AutoSize = true, Checked = true };
-			convert.Controls.AddRange(new[] { (Control)convertRadioButton, (Control)control01 });
+			keepRadioButton = new RadioButton { Name = "keepRadioButton", Text = (string)text12, Location = new Point(8, 42), AutoSize = true, Checked = true };
+			convert.Controls.AddRange(new[] { (Control)convertRadioButton, (Control)keepRadioButton });
 			GroupBox steps = new GroupBox { Name = "stepGroup", Text = (string)text13, Location = new Point(230, 86), Size = new Size(200, 118) };
-			control02 = new RadioButton { Name = "stepTwoRadioButton", Text = (string)text14, Location = new Point(8, 18), AutoSize = true, Checked = true };
+			stepTwoRadioButton = new RadioButton { Name = "stepTwoRadioButton", Text = (string)text14, Location = new Point(8, 18), AutoSize = true, Checked = true };
 			stepThreeRadioButton = new RadioButton { Name = "stepThreeRadioButton", Text = (string)text15, Location = new Point(8, 42), AutoSize = true };
 			stepFourRadioButton = new RadioButton { Name = "stepFourRadioButton", Text = (string)text16, Location = new Point(8, 66), AutoSize = true };
 			stepFiveRadioButton = new RadioButton { Name = "stepFiveRadioButton", Text = (string)text17, Location = new Point(8, 90), AutoSize = true };
-			steps.Controls.AddRange(new[] { (Control)control02, (Control)stepThreeRadioButton, (Control)stepFourRadioButton, (Control)stepFiveRadioButton });
-			control03 = new Label { Text = (string)text18, Location = new Point(12, 184), AutoSize = true };
+			steps.Controls.AddRange(new[] { (Control)stepTwoRadioButton, (Control)stepThreeRadioButton, (Control)stepFourRadioButton, (Control)stepFiveRadioButton });
+			distanceLabel = new Label { Text = (string)text18, Location = new Point(12, 184), AutoSize = true };
 			distanceTextBox = new TextBox { Name = "distanceTextBox", Location = new Point(120, 180), Size = new Size(80, 21) };
-			control04 = new Label { Text = (string)text19, Location = new Point(12, 212), AutoSize = true };
+			recordLabel = new Label { Text = (string)text19, Location = new Point(12, 212), AutoSize = true };
 			recordTextBox = new TextBox { Name = "recordTextBox", Location = new Point(120, 208), Size = new Size(310, 21) };
-			options.Controls.AddRange(new[] { (Control)convert, steps, (Control)control03, (Control)distanceTextBox, (Control)control04, (Control)recordTextBox,
+			options.Controls.AddRange(new[] { (Control)convert, steps, (Control)distanceLabel, (Control)distanceTextBox, (Control)recordLabel, (Control)recordTextBox,
 				NewButton("saveButton", text20, 12, saveButton_Click), NewButton("openFolderButton", text21, 112, openFolderButton_Click),
 				NewButton("formLookupButton", text22, 212, formLookupButton_Click), NewButton("openButton", text23, 312, openButton_Click) });
 			LinkLabelLinkClickedEventHandler[] handlers = { settingsLink_LinkClicked, itemLink_LinkClicked, dataFileLink_LinkClicked, dataSourceLink_LinkClicked,

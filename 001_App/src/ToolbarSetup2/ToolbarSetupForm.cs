@@ -67,11 +67,11 @@ namespace ToolbarSetup2
         private System.ComponentModel.IContainer components;
         private object optionsCheckBox;
         internal object sharedControl1;
-        private object control01;
+        private object keepRadioButton;
         private object distanceTextBox;
-        private object control02;
-        private object control03;
-        private object control04;
+        private object stepTwoRadioButton;
+        private object distanceLabel;
+        private object recordLabel;
         private object flagZeroCheckBox;
         private object settingsCheckBox;
         private object control05;
