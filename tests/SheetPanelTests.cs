@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 using Xunit;
 
-/// <summary>The drawing-sheet panel Se4J1wF8Zp697fGdWbW.PanelLayoutForm (id 970).</summary>
+/// <summary>The drawing-sheet panel SheetRenaming.PanelLayoutForm (id 970).</summary>
 public class SheetPanelTests
 {
     private static T Field<T>(object form, string name)

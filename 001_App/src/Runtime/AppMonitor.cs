@@ -163,7 +163,7 @@ namespace ProcessMonitor.Utilities
             { 962, () => new ToolbarApp2.ToolbarForm() },
             { 963, () => new SolidWorksToolbar3.ToolbarForm(ActiveDocHost.SolidWorksDocumentHelper.GetActiveDocument(false)) },
             { 964, () => new SolidWorksToolbar2.DrawingConversionForm() },
-            { 970, () => new Se4J1wF8Zp697fGdWbW.PanelLayoutForm(null) },
+            { 970, () => new SheetRenaming.PanelLayoutForm(null) },
             { 971, () => new App.Forms3.SettingsForm() },
             { 973, () => new SheetForms.MainForm() },
             { 975, () => new App.Resources.CanvasForm() },

@@ -7,7 +7,7 @@ using System.Threading;
 using System.Drawing;
 using SolidWorks.Interop.sldworks;
 
-namespace Se4J1wF8Zp697fGdWbW
+namespace SheetRenaming
 {
     internal partial class PanelLayoutForm : System.Windows.Forms.Form
     {

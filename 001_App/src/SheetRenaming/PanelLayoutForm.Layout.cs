@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 
-namespace Se4J1wF8Zp697fGdWbW
+namespace SheetRenaming
 {
     internal partial class PanelLayoutForm
     {
