@@ -1,4 +1,4 @@
-// Classes DrawingConversionForm (ToolbarForm.3.cs) calls that no file holds, written from its calls.
+// Classes DrawingConversionForm (DrawingConversionForm.cs) calls that no file holds, written from its calls.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,4 +1,4 @@
-// Members that SolidWorksToolbar2.DrawingConversionForm (ToolbarForm.3.cs) calls on shared classes and no file holds,
+// Members that SolidWorksToolbar2.DrawingConversionForm (DrawingConversionForm.cs) calls on shared classes and no file holds,
 // written from its calls.
 using System.IO;
 
