@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace SettingsDialogs
 {
 	/// <summary>
-	/// Round 5 (R4-B): the layout of the context-menu front end, written from its fields and handlers: a tab control whose
+	/// The layout of the context-menu front end, written from its fields and handlers: a tab control whose
 	/// first page holds the DocumentListTools.DocumentListForm panel (documentList) and whose second page holds the text box
 	/// SelectedValue; two check boxes whose state is saved under settingsKey (trackedControl1/2); the action button and
 	/// the context menu whose items call the handlers.

@@ -1,4 +1,4 @@
-// R5-3: the layout of ComponentSelectionForm, its component list, and the step that writes the list's order back to
+// The layout of ComponentSelectionForm, its component list, and the step that writes the list's order back to
 // the assembly tree (ReorderAssemblyComponents, which nothing called), written from the form's fields, handlers and helpers.
 using System;
 using System.Windows.Forms;

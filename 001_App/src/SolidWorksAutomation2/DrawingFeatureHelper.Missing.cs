@@ -1,4 +1,4 @@
-// SWLIB: the own members of DrawingFeatureHelper that its pieces use and no file holds, each written from its callers.
+// The own members of DrawingFeatureHelper that its pieces use and no file holds, each written from its callers.
 using System;
 using System.Collections;
 using System.Collections.Generic;

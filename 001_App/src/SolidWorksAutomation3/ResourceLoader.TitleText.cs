@@ -1,4 +1,4 @@
-// R5-3: the member of ResourceLoader that SolidWorksDocumentTools.MainForm calls (its template buttons), written from
+// The member of ResourceLoader that SolidWorksDocumentTools.MainForm calls (its template buttons), written from
 // that caller: the path of the template file picked by the button's tag.
 namespace SolidWorksAutomation3
 {

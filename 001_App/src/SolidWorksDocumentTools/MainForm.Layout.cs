@@ -1,4 +1,4 @@
-// R5-3: the layout of SolidWorksDocumentTools.MainForm and the members its own code calls that no file holds, written
+// The layout of SolidWorksDocumentTools.MainForm and the members its own code calls that no file holds, written
 // from the form's fields, handlers and callers (plainest working form).
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Written for R1-5 (App/ConfigEditor opens this dialog): DrawingAutomationForm's layout, from its fields and handlers
+// DrawingAutomationForm's layout (App/ConfigEditor opens this dialog), from its fields and handlers
 // (no designer file held it), and its ProcessModel step (inferred: its only caller says nothing of its body).
 namespace SolidWorksDrawingTools
 {

@@ -1,4 +1,4 @@
-// R5-3: the form's layout code (Vu3Iaqd6Ar, its renamed InitializeComponent) was missing; written from the fields,
+// The form's layout code (Vu3Iaqd6Ar, its renamed InitializeComponent) was missing; written from the fields,
 // handlers and layout helpers the form's own code holds.
 using System.Drawing;
 using System.Windows.Forms;

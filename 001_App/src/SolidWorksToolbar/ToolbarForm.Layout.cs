@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace SolidWorksToolbar
 {
-    // R5-4: the file-list form's layout and list members, in no file of the first commit. Written from its fields and
+    // The file-list form's layout and list members, in no file of the first commit. Written from its fields and
     // tool-strip helpers, as its twin DocumentListTools.DocumentListForm (same handlers, same menu of five groups):
     // control01 is the menu strip, control02..06 the groups, control07..35 the items; captions are text04..text37.
     // ToolbarApp2.ToolbarForm drives it as ownerForm (E24WkfR27N, iktWJYnZcw, sDAWFyEQEL are the names it calls).

@@ -1,4 +1,4 @@
-// R5-2: the sheet-renaming panel's layout and own working members (InitializeLayout, RefreshView, LoadView, UpdateList,
+// The sheet-renaming panel's layout and own working members (InitializeLayout, RefreshView, LoadView, UpdateList,
 // ApplySheetSelection, RunProcess), in no file of the first commit: written from the form's fields, the wrappers its
 // code calls, its handlers and its twin SheetRenaming.PanelLayoutForm (same sheet-name chooser and moving link).
 using System;

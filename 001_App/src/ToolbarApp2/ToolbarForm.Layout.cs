@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace ToolbarApp2
 {
-    // R5-5: the file-list tool's layout and its list-action step, in no file of the first commit. Written from the form's
+    // The file-list tool's layout and its list-action step, in no file of the first commit. Written from the form's
     // fields and handlers: a title, two tabs (the command buttons, the output box ToolbarTargetValue), one context menu
     // on each button (buttonMenu: the run / list-action / copy items act on the button it opened from). The commands run
     // on ownerForm, the file-list form SolidWorksToolbar.ToolbarForm, made here with this form's box as its output.
