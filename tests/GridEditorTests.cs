@@ -93,9 +93,9 @@ public class GridEditorTests : IDisposable
         return shown;
     }
 
-    private static void Answer(dxJmFkv7vsfbr3kR3x.hEhgGWaCUvcixPBiTM dialog, string text)
+    private static void Answer(TableEditor.InputDialog dialog, string text)
     {
-        dialog.AHrOLx9Js9.Text = text;
+        dialog.ValueTextBox.Text = text;
         dialog.DialogResult = DialogResult.OK;
     }
 
@@ -154,11 +154,11 @@ public class GridEditorTests : IDisposable
     {
         var form = Open(Table("T", new[] { "Name", "Qty" }, new[] { "bolt", "10" }));
         Select(form, 0, 1);
-        Assert.True(WithModal<dxJmFkv7vsfbr3kR3x.hEhgGWaCUvcixPBiTM>(() => Click(form, "offset"), d => Answer(d, "Mass")));
+        Assert.True(WithModal<TableEditor.InputDialog>(() => Click(form, "offset"), d => Answer(d, "Mass")));
         Assert.Equal(new[] { "Name", "Mass", "Qty" }, Shown(form).Columns.Cast<DataColumn>().Select(c => c.ColumnName));
         Select(form, 0, 1);
         bool listHidden = false;
-        WithModal<dxJmFkv7vsfbr3kR3x.hEhgGWaCUvcixPBiTM>(() => Click(form, "weight"), d => { listHidden = !d.uu4ORu4TiK.Visible; Answer(d, "Weight"); });
+        WithModal<TableEditor.InputDialog>(() => Click(form, "weight"), d => { listHidden = !d.ValueComboBox.Visible; Answer(d, "Weight"); });
         Assert.True(listHidden);
         Assert.Equal("Weight", Shown(form).Columns[1].ColumnName);
         Select(form, 0, 2);

@@ -442,9 +442,9 @@ public class TreesAndTablesTests : IDisposable
         Timer answer = new Timer { Interval = 200 };
         answer.Tick += (s, e) =>
         {
-            foreach (dxJmFkv7vsfbr3kR3x.hEhgGWaCUvcixPBiTM dialog in Application.OpenForms.OfType<dxJmFkv7vsfbr3kR3x.hEhgGWaCUvcixPBiTM>().ToList())
+            foreach (TableEditor.InputDialog dialog in Application.OpenForms.OfType<TableEditor.InputDialog>().ToList())
             {
-                dialog.AHrOLx9Js9.Text = name;
+                dialog.ValueTextBox.Text = name;
                 dialog.DialogResult = name == null ? DialogResult.Cancel : DialogResult.OK;
             }
         };

@@ -127,7 +127,7 @@ namespace BomExport
             // The grid is read into a DataTable, then converted. The converted table replaces the
             // first one, and only the converted table is written.
             DataTable dataTable = (DataTable)ReadGridTable(gridReader, this.bomGrid);
-            global::xoPE2FBNIQIPQHltob.HwfyqTG76iOUEwSmZO tableConverter = new global::xoPE2FBNIQIPQHltob.HwfyqTG76iOUEwSmZO();
+            global::TableEditor.RowMerger tableConverter = new global::TableEditor.RowMerger();
             dataTable = (DataTable)ConvertTable(tableConverter, dataTable);
             SaveTableFile(text, dataTable, false);
         }
@@ -1001,7 +1001,7 @@ namespace BomExport
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ConvertTable(object converter, object table)
         {
-            return ((global::xoPE2FBNIQIPQHltob.HwfyqTG76iOUEwSmZO)converter).xbYrEk1MG2((global::System.Data.DataTable)table);
+            return ((global::TableEditor.RowMerger)converter).xbYrEk1MG2((global::System.Data.DataTable)table);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

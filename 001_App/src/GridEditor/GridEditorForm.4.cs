@@ -64,12 +64,12 @@ namespace GridEditor
 			int columnIndex = selectedCell.ColumnIndex;
 			string[] values = new string[1];
 			values[0] = "";
-			dxJmFkv7vsfbr3kR3x.hEhgGWaCUvcixPBiTM dialog = new dxJmFkv7vsfbr3kR3x.hEhgGWaCUvcixPBiTM(values);
+			TableEditor.InputDialog dialog = new TableEditor.InputDialog(values);
 			if (dialog.ShowDialog() != DialogResult.OK)
 			{
 				return;
 			}
-			string columnName = dialog.AHrOLx9Js9.Text;
+			string columnName = dialog.ValueTextBox.Text;
 			DataTable dataTable = (DataTable)dataGrid.DataSource;
 			dataTable.Columns.Add(columnName, typeof(string));
 			// Columns.Add always appends, so the new column is the last one; SetOrdinal then moves
@@ -205,13 +205,13 @@ namespace GridEditor
 			int columnIndex = selectedCell.ColumnIndex;
 			string[] values = new string[1];
 			values[0] = dataGrid.Columns[columnIndex].HeaderText;
-			dxJmFkv7vsfbr3kR3x.hEhgGWaCUvcixPBiTM dialog = new dxJmFkv7vsfbr3kR3x.hEhgGWaCUvcixPBiTM(values);
-			dialog.uu4ORu4TiK.Visible = false;
+			TableEditor.InputDialog dialog = new TableEditor.InputDialog(values);
+			dialog.ValueComboBox.Visible = false;
 			if (dialog.ShowDialog() != DialogResult.OK)
 			{
 				return;
 			}
-			string columnName = dialog.AHrOLx9Js9.Text;
+			string columnName = dialog.ValueTextBox.Text;
 			DataTable dataTable = (DataTable)dataGrid.DataSource;
 			DataColumn dataColumn = dataTable.Columns[columnIndex];
 			dataColumn.Caption = dataColumn.ColumnName = columnName;

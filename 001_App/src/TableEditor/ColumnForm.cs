@@ -1,9 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using TableEditor;
 
-namespace PgYrjD6QK7maIOtH034
+namespace TableEditor
 {
     /// <summary>
     /// The column form of the table editor, written from its caller (TableEditorForm's
@@ -11,14 +10,14 @@ namespace PgYrjD6QK7maIOtH034
     /// the cell helpers TableEditorForm keeps for it: every cell of the column that holds the
     /// "find" text gets the "replace" text. Only text columns are changed.
     /// </summary>
-    internal class R07RXs6kmhNn7fsoyb1 : Form
+    internal class ColumnForm : Form
     {
         private readonly DataGridView grid;
         private readonly string columnName;
         internal TextBox FindTextBox;
         internal TextBox ReplaceTextBox;
 
-        internal R07RXs6kmhNn7fsoyb1(DataGridView grid, string columnName)
+        internal ColumnForm(DataGridView grid, string columnName)
         {
             this.grid = grid;
             this.columnName = columnName;

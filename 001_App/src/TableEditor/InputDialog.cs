@@ -1,35 +1,35 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace dxJmFkv7vsfbr3kR3x
+namespace TableEditor
 {
     /// <summary>
     /// The name dialog of the table editor, written from its callers (TableEditorForm's
     /// InsertColumn_Click and RenameColumn_Click): a text box holding the given value (read back
     /// after OK) and a list of the given values to pick from, which the rename switches off.
     /// </summary>
-    internal class hEhgGWaCUvcixPBiTM : Form
+    internal class InputDialog : Form
     {
-        internal TextBox AHrOLx9Js9;
-        internal ComboBox uu4ORu4TiK;
+        internal TextBox ValueTextBox;
+        internal ComboBox ValueComboBox;
 
-        internal hEhgGWaCUvcixPBiTM(string[] values)
+        internal InputDialog(string[] values)
         {
-            AHrOLx9Js9 = new TextBox();
-            uu4ORu4TiK = new ComboBox();
+            ValueTextBox = new TextBox();
+            ValueComboBox = new ComboBox();
             Button okButton = new Button();
             Button cancelButton = new Button();
             SuspendLayout();
-            AHrOLx9Js9.Name = "valueTextBox";
-            AHrOLx9Js9.Location = new Point(8, 8);
-            AHrOLx9Js9.Size = new Size(260, 21);
-            AHrOLx9Js9.Text = values.Length > 0 ? values[0] : "";
-            uu4ORu4TiK.Name = "valueComboBox";
-            uu4ORu4TiK.DropDownStyle = ComboBoxStyle.DropDownList;
-            uu4ORu4TiK.Location = new Point(8, 36);
-            uu4ORu4TiK.Size = new Size(260, 21);
-            uu4ORu4TiK.Items.AddRange(values);
-            uu4ORu4TiK.SelectedIndexChanged += (sender, e) => AHrOLx9Js9.Text = (string)uu4ORu4TiK.SelectedItem;
+            ValueTextBox.Name = "valueTextBox";
+            ValueTextBox.Location = new Point(8, 8);
+            ValueTextBox.Size = new Size(260, 21);
+            ValueTextBox.Text = values.Length > 0 ? values[0] : "";
+            ValueComboBox.Name = "valueComboBox";
+            ValueComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+            ValueComboBox.Location = new Point(8, 36);
+            ValueComboBox.Size = new Size(260, 21);
+            ValueComboBox.Items.AddRange(values);
+            ValueComboBox.SelectedIndexChanged += (sender, e) => ValueTextBox.Text = (string)ValueComboBox.SelectedItem;
             okButton.Name = "okButton";
             okButton.Text = "OK";
             okButton.DialogResult = DialogResult.OK;
@@ -41,7 +41,7 @@ namespace dxJmFkv7vsfbr3kR3x
             AcceptButton = okButton;
             CancelButton = cancelButton;
             ClientSize = new Size(276, 98);
-            Controls.AddRange(new Control[] { AHrOLx9Js9, uu4ORu4TiK, okButton, cancelButton });
+            Controls.AddRange(new Control[] { ValueTextBox, ValueComboBox, okButton, cancelButton });
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
             MinimizeBox = false;

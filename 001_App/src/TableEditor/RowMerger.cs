@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 
-namespace xoPE2FBNIQIPQHltob
+namespace TableEditor
 {
     /// <summary>
     /// Merges the rows of a table that agree in the key columns, written from its callers
@@ -9,9 +9,9 @@ namespace xoPE2FBNIQIPQHltob
     /// values becomes its first row, whose empty cells take the first non-empty value of the later
     /// rows. Key names that are no column of the table are passed over.
     /// </summary>
-    internal class HwfyqTG76iOUEwSmZO
+    internal class RowMerger
     {
-        internal DataTable AqBrVZYwUN(DataTable table, List<string> keys)
+        internal DataTable MergeRows(DataTable table, List<string> keys)
         {
             DataTable merged = table.Clone();
             Dictionary<string, DataRow> firstRows = new Dictionary<string, DataRow>();
@@ -42,9 +42,9 @@ namespace xoPE2FBNIQIPQHltob
             return merged;
         }
 
-        internal DataTable vnQrPn6CkG(DataTable table, string column)
+        internal DataTable MergeRowsByColumn(DataTable table, string column)
         {
-            return AqBrVZYwUN(table, new List<string> { column });
+            return MergeRows(table, new List<string> { column });
         }
     }
 }

@@ -6,7 +6,6 @@ using System.Data;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using dxJmFkv7vsfbr3kR3x;
 
 namespace TableEditor
 {
@@ -377,9 +376,9 @@ namespace TableEditor
             int columnIndex = GetCellColumnIndex(cell);
             string name;
             {
-                dxJmFkv7vsfbr3kR3x.hEhgGWaCUvcixPBiTM dialog = new dxJmFkv7vsfbr3kR3x.hEhgGWaCUvcixPBiTM(new[] { "" });
+                TableEditor.InputDialog dialog = new TableEditor.InputDialog(new[] { "" });
                 if (ShowFormDialog(dialog) != DialogResult.OK) { return; }
-                name = (string)GetControlText(dialog.AHrOLx9Js9);
+                name = (string)GetControlText(dialog.ValueTextBox);
             }
 
             DataTable table = (DataTable)GetGridDataSource(dataGridView);
@@ -533,10 +532,10 @@ namespace TableEditor
             int columnIndex = GetCellColumnIndex(cell);
             string name;
             {
-                dxJmFkv7vsfbr3kR3x.hEhgGWaCUvcixPBiTM dialog = new dxJmFkv7vsfbr3kR3x.hEhgGWaCUvcixPBiTM(new[] { (string)GetColumnName(GetGridColumnAt(GetGridColumns(dataGridView), columnIndex)) });
-                SetControlEnabled(dialog.uu4ORu4TiK, false);
+                TableEditor.InputDialog dialog = new TableEditor.InputDialog(new[] { (string)GetColumnName(GetGridColumnAt(GetGridColumns(dataGridView), columnIndex)) });
+                SetControlEnabled(dialog.ValueComboBox, false);
                 if (ShowFormDialog(dialog) != DialogResult.OK) { return; }
-                name = (string)GetControlText(dialog.AHrOLx9Js9);
+                name = (string)GetControlText(dialog.ValueTextBox);
             }
 
             DataTable table = (DataTable)GetGridDataSource(dataGridView);
@@ -606,13 +605,13 @@ namespace TableEditor
             DataGridViewCell cell;
             DataGridViewColumn column;
             string name;
-            PgYrjD6QK7maIOtH034.R07RXs6kmhNn7fsoyb1 form;
+            TableEditor.ColumnForm form;
             if (GetCollectionCount(GetSelectedCells(dataGridView)) <= 0) { return; }
 
             cell = (DataGridViewCell)GetSelectedCellAt(GetSelectedCells(dataGridView), 0);
             column = (DataGridViewColumn)GetGridColumnAt(GetGridColumns(dataGridView), GetCellColumnIndex(cell));
             name = (string)GetColumnName(column);
-            form = new PgYrjD6QK7maIOtH034.R07RXs6kmhNn7fsoyb1((DataGridView)dataGridView, name);
+            form = new TableEditor.ColumnForm((DataGridView)dataGridView, name);
             ShowControl(form);
         }
 
@@ -628,7 +627,7 @@ namespace TableEditor
             string columnName;
             DataTable table;
             string tableName;
-            xoPE2FBNIQIPQHltob.HwfyqTG76iOUEwSmZO merger;
+            TableEditor.RowMerger merger;
             DataTable mergedTable;
             string[] parts;
             List<string> keys;
@@ -667,8 +666,8 @@ namespace TableEditor
 
             table = (DataTable)GetGridDataSource(dataGridView);
             tableName = (string)GetTableName(table);
-            merger = new xoPE2FBNIQIPQHltob.HwfyqTG76iOUEwSmZO();
-            mergedTable = merger.AqBrVZYwUN(table, keys);
+            merger = new TableEditor.RowMerger();
+            mergedTable = merger.MergeRows(table, keys);
             // The merged table takes the old name so the list lookup below and the sheet label
             // still match it.
             SetTableName(mergedTable, tableName);
@@ -1463,7 +1462,7 @@ namespace TableEditor
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ProcessTableByColumn(object c, object d, object e)
         {
-            return ((xoPE2FBNIQIPQHltob.HwfyqTG76iOUEwSmZO)c).vnQrPn6CkG((DataTable)d, (string)e);
+            return ((TableEditor.RowMerger)c).MergeRowsByColumn((DataTable)d, (string)e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
