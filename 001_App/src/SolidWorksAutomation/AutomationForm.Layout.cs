@@ -4,15 +4,15 @@ using System.Windows.Forms;
 
 namespace SolidWorksAutomation
 {
-	// Layout (bwMExtfICl) and the preview refresh of the second helix builder, written from the form's fields and handlers:
+	// Layout (InitializeComponent) and the preview refresh of the second helix builder, written from the form's fields and handlers:
 	// style radios with their preview picture, two radio pairs, the mode pair with its dependent boxes, the read-only
 	// pair, the input boxes, the values grid and the notice shown before SolidWorks 2012. Its build handler is in no file.
 	partial class AutomationForm
 	{
 		/// <summary>Inferred: redraws the preview picture.</summary>
-		void LJbE1dlIoK(bool force) => previewPicture.Invalidate();
+		void UpdatePreview(bool force) => previewPicture.Invalidate();
 
-		void bwMExtfICl()
+		void InitializeComponent()
 		{
 			SuspendLayout();
 			int y = 12;

@@ -333,7 +333,7 @@ namespace SolidWorksAutomation
 			textResource87 = GetResourceValue(93500);
 			textResource88 = GetResourceValue(93592);
 			textResource89 = GetResourceValue(93660);
-			bwMExtfICl();
+			InitializeComponent();
 			// This has to run after the two calls above, because nothing earlier in this
 			// constructor assigns the controls it casts. It uses the same image as the styleRadio3
 			// branch of OnStyleRadioCheckedChanged, so the preview starts out matching that
@@ -480,7 +480,7 @@ namespace SolidWorksAutomation
 		/// </summary>
 		void OnPanelMouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			LJbE1dlIoK(false);
+			UpdatePreview(false);
 		}
 
 		/// <summary>

@@ -1,4 +1,4 @@
-// The form's layout code (Vu3Iaqd6Ar, its renamed InitializeComponent) was missing; written from the fields,
+// The form's layout code (InitializeComponent) was missing; written from the fields,
 // handlers and layout helpers the form's own code holds.
 using System.Drawing;
 using System.Windows.Forms;
@@ -7,7 +7,7 @@ namespace SolidWorksFileBrowser
 {
     partial class FileBrowserForm
     {
-        private void Vu3Iaqd6Ar()
+        private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
             folderTree = new TreeView();

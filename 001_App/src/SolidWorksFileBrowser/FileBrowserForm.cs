@@ -55,7 +55,7 @@ namespace SolidWorksFileBrowser
             // Stays empty until a file node is selected or Accept is clicked, so a caller reading
             // it before either gets an empty string.
             selectedPath = "";
-            Vu3Iaqd6Ar();
+            InitializeComponent();
         }
 
         internal FileBrowserForm(bool browseDrawings)
@@ -71,7 +71,7 @@ namespace SolidWorksFileBrowser
             filePattern = LoadResource(33122);
             settingsKey = LoadResource(33140);
             selectedPath = "";
-            Vu3Iaqd6Ar();
+            InitializeComponent();
             if (browseDrawings)
             {
                 // The pattern is replaced after the shared setup has run. OnFormLoad compares

@@ -7,7 +7,7 @@ namespace SolidWorksNotes
         /// <summary>The linked texts already registered; a note whose linked text is listed is not eligible.</summary>
         internal static readonly ArrayList RegisteredItems = new ArrayList();
 
-        internal static object XVagAXpsa4G()
+        internal static object GetRegisteredItems()
         {
             return RegisteredItems;
         }

@@ -136,7 +136,7 @@ namespace SolidWorksNotes
 
     internal static object GetItems()
     {
-      return XVagAXpsa4G();
+      return GetRegisteredItems();
     }
 
     internal static bool ListContains(object list, object item)

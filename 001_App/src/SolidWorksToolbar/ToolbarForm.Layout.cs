@@ -8,7 +8,7 @@ namespace SolidWorksToolbar
     // The file-list form's layout and list members, in no file of the first commit. Written from its fields and
     // tool-strip helpers, as its twin DocumentListTools.DocumentListForm (same handlers, same menu of five groups):
     // control01 is the menu strip, control02..06 the groups, control07..35 the items; captions are text04..text37.
-    // ToolbarApp2.ToolbarForm drives it as ownerForm (E24WkfR27N, iktWJYnZcw, sDAWFyEQEL are the names it calls).
+    // ToolbarApp2.ToolbarForm drives it as ownerForm (ClickSettingsButton, ProcessDocuments, ProcessSelection are the names it calls).
     partial class ToolbarForm
     {
         private void InitializeComponent()
@@ -169,10 +169,8 @@ namespace SolidWorksToolbar
             RefreshGrid();
         }
 
-        // The names ToolbarApp2.ToolbarForm calls: its run-command button (the settings handler, the one handler it
-        // can reach by (sender, e)), its activate/deactivate buttons and its run-source step (inferred joins).
-        internal void E24WkfR27N(object c, EventArgs d) { SettingsButton_Click(c, d); }
-        internal void iktWJYnZcw(bool c) { ProcessDocuments(c); }
-        internal void sDAWFyEQEL(bool c, bool d) { ProcessSelection(c, d); }
+        // The name ToolbarApp2.ToolbarForm calls for its run-command button (the settings handler, the one handler it
+        // can reach by (sender, e); inferred join); its activate/deactivate buttons and run-source step call ProcessDocuments and ProcessSelection.
+        internal void ClickSettingsButton(object c, EventArgs d) { SettingsButton_Click(c, d); }
     }
 }

@@ -48,7 +48,7 @@ namespace TextBoxUtilities
                     Content = c.Text;
                 }
             }
-            return StringListUtilities.StringListHelper.s7rYpNH9A2e(Content, Environment.NewLine, false);
+            return StringListUtilities.StringListHelper.SplitToListByText(Content, Environment.NewLine, false);
 
         }
 

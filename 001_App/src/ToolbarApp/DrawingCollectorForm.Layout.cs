@@ -5,12 +5,12 @@ using System.Windows.Forms;
 
 namespace ToolbarApp
 {
-	// The drawing collector's layout (its renamed InitializeComponent), written from the fields and handlers its code uses:
+	// The drawing collector's layout (InitializeComponent), written from the fields and handlers its code uses:
 	// the list of pending model paths, and a two-page tab control holding the two saved option boxes and the Collect and
 	// Open buttons.
 	internal partial class DrawingCollectorForm
 	{
-		private void AhLmYFN4CCR()
+		private void InitializeComponent()
 		{
 			components = new Container();
 			pendingItemsList = new ListBox { Dock = DockStyle.Fill, IntegralHeight = false, HorizontalScrollbar = true };

@@ -130,7 +130,7 @@ namespace ToolbarApp
 
 		internal DrawingCollectorForm()
 		{
-			AhLmYFN4CCR();
+			InitializeComponent();
 			// Only the parameterless form opens on the second tab; the list form keeps the
 			// designer default.
 			tabControl.SelectedIndex = 1;
@@ -138,7 +138,7 @@ namespace ToolbarApp
 
 		internal DrawingCollectorForm(ref ListBox list)
 		{
-			AhLmYFN4CCR();
+			InitializeComponent();
 			targetList = list;
 		}
 

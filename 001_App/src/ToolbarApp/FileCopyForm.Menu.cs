@@ -7,12 +7,12 @@ namespace ToolbarApp
 	// "delete the selected files" and "clear the transfer warnings".
 	internal partial class FileCopyForm
 	{
-		private void BJognhDaGV(object sender, EventArgs e)
+		private void DeleteSelectedFiles(object sender, EventArgs e)
 		{
 			this.DeleteSelected(sender, e);
 		}
 
-		private void UQ8g09uy0u(object sender, EventArgs e)
+		private void ClearStatusColumn(object sender, EventArgs e)
 		{
 			foreach (DataGridViewRow row in this.dgvFiles.Rows)
 			{

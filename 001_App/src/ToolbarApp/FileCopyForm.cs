@@ -758,11 +758,11 @@ namespace ToolbarApp
             this.menuFileDelete.Name = "col_FileDelete";
             this.menuFileDelete.Size = new Size(160, 22);
             this.menuFileDelete.Text = "選択したファイルを削除";
-            this.menuFileDelete.Click += this.BJognhDaGV;
+            this.menuFileDelete.Click += this.DeleteSelectedFiles;
             this.menuCopyAlertClear.Name = "col_CopyAlertClear";
             this.menuCopyAlertClear.Size = new Size(160, 22);
             this.menuCopyAlertClear.Text = "転送警告クリア";
-            this.menuCopyAlertClear.Click += this.UQ8g09uy0u;
+            this.menuCopyAlertClear.Click += this.ClearStatusColumn;
             this.toolStripSeparator2.Name = "toolStripSeparator2";
             this.toolStripSeparator2.Size = new Size(157, 6);
             this.menuPeek1.Name = "peek1";

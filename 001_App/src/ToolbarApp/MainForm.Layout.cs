@@ -78,7 +78,7 @@ namespace ToolbarApp
 		}
 
 		/// <summary>The name-list helper's apply callback: every save step reads the boxes and the name list into the flags.</summary>
-		private void ndg9WrCR5Zw()
+		private void ApplyOptions()
 		{
 			SaveOptions();
 			SaveFeatureFlags();

@@ -577,7 +577,7 @@ namespace ToolbarApp
 			SetBackColor(optionControl09, pinkColor);
 			// optionsHelper must hold a cqTFSMG8pHySkTndbdx.aNnPL5GZcsbjXsstJ7I, or the cast
 			// inside AddGroupItem throws InvalidCastException.
-			AddGroupItem(optionsHelper, optionsGroupBox, new cqTFSMG8pHySkTndbdx.aNnPL5GZcsbjXsstJ7I.LavpGXGh4Diynlh9wpK(ndg9WrCR5Zw));
+			AddGroupItem(optionsHelper, optionsGroupBox, new cqTFSMG8pHySkTndbdx.aNnPL5GZcsbjXsstJ7I.LavpGXGh4Diynlh9wpK(ApplyOptions));
 			// FindForm on a Form returns the form itself, so this enables this dialog. It runs
 			// last, after every box is coloured and wired.
 			SetFormEnabled(GetParentForm(this), true);

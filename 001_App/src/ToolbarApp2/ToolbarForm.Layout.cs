@@ -97,13 +97,13 @@ namespace ToolbarApp2
             {
                 this.ownerForm.PathLabel = this.ToolbarTargetValue;
                 this.sourceButton.PerformClick();
-                this.ownerForm.iktWJYnZcw(includeAll);
+                this.ownerForm.ProcessDocuments(includeAll);
                 this.ownerForm.PathLabel = this.sourceBox;
             }
             else
             {
                 this.sourceButton.PerformClick();
-                this.ownerForm.iktWJYnZcw(includeAll);
+                this.ownerForm.ProcessDocuments(includeAll);
             }
         }
     }

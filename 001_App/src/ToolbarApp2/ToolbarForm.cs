@@ -303,17 +303,17 @@ namespace ToolbarApp2
 
 		private void RunToolbarCommandButton_Click(object sender, EventArgs e)
 		{
-			this.ownerForm.E24WkfR27N(null, null);
+			this.ownerForm.ClickSettingsButton(null, null);
 		}
 
 		private void ActivateButton_Click(object sender, EventArgs e)
 		{
-			this.ownerForm.iktWJYnZcw(true);
+			this.ownerForm.ProcessDocuments(true);
 		}
 
 		private void DeactivateButton_Click(object sender, EventArgs e)
 		{
-			this.ownerForm.iktWJYnZcw(false);
+			this.ownerForm.ProcessDocuments(false);
 		}
 
 		private void ButtonMenu_Opened(object sender, EventArgs e)
@@ -359,7 +359,7 @@ namespace ToolbarApp2
 				// must stay between these two assignments.
 				this.ownerForm.PathLabel = this.ToolbarTargetValue;
 				this.sourceButton.PerformClick();
-				this.ownerForm.sDAWFyEQEL(false, includeAll);
+				this.ownerForm.ProcessSelection(false, includeAll);
 				this.ownerForm.PathLabel = this.sourceBox;
 			}
 			else

@@ -39,7 +39,7 @@ namespace swtoolbar
 			SuspendControlLayout(this);
 			SetAutoScaleDimensions(this, new System.Drawing.SizeF(6f, 12f));
 			SetAutoScaleMode(this, System.Windows.Forms.AutoScaleMode.Font);
-			SetBackColor(this, ColorValues.Sxc1l5EHqOT);
+			SetBackColor(this, ColorValues.DialogBackColor);
 			SetClientSize(this, new System.Drawing.Size(625, 357));
 			SetFormBorderStyle(this, System.Windows.Forms.FormBorderStyle.FixedSingle);
 			SetMaximizeBox(this, false);

@@ -5,6 +5,6 @@ namespace swtoolbar
     /// <summary>The colour AddPPT_Cfg paints its back with: the plain dialog colour.</summary>
     internal static class ColorValues
     {
-        internal static Color Sxc1l5EHqOT => SystemColors.Control;
+        internal static Color DialogBackColor => SystemColors.Control;
     }
 }

@@ -4,11 +4,11 @@ using System.Windows.Forms;
 
 namespace SwToolbar
 {
-    // The form's layout (its renamed InitializeComponent), written from the fields and handlers of
+    // The form's layout (InitializeComponent), written from the fields and handlers of
     // DocumentCloseForm.cs: four close buttons, a cancel button, a prompt and the button panel.
     internal partial class DocumentCloseForm
     {
-        private void dPgmiIh5pN()
+        private void InitializeComponent()
         {
             components = new Container();
             Button saveCloseActive = NewButton((string)localizedText1, DialogResult.OK, SaveCloseActiveButton_Click);

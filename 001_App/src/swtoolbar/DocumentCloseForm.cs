@@ -62,7 +62,7 @@ namespace SwToolbar
             // The settings key comes from the string table and must match between Load and
             // FormClosing.
             windowSettingsKey = StringResources.StringTable.GetString(36202);
-            dPgmiIh5pN();
+            InitializeComponent();
         }
 
         private void DocumentCloseForm_Load(object sender, EventArgs e)
