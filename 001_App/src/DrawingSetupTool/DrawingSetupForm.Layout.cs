@@ -167,7 +167,7 @@ namespace DrawingSetupTool
 				// The base folder is read at the run, under the load's rule (a folder that does not exist is none).
 				object basePath = GetControlText(this.basePathTextBox);
 				((PathUtilities.OutputPathOptions)this.pathOptions).basePath = DirectoryExists(basePath) ? (string)basePath : "";
-				object data = GetViewModel(new Jso953HS9OokCXm4JMY.DrawingPdfExporter(), model, true, 0);
+				object data = GetViewModel(new DrawingPdfExport.DrawingPdfExporter(), model, true, 0);
 				int errors = 0, warnings = 0;
 				string path = (string)GetSheetOption(this.pathOptions, model.GetPathName(), ".pdf");
 				if (!model.Extension.SaveAs(path, 0, 0, data, ref errors, ref warnings))

@@ -1180,7 +1180,7 @@ namespace DrawingSetupTool
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetViewModel(object c, object d, bool e, int o)
         {
-            return ((Jso953HS9OokCXm4JMY.DrawingPdfExporter)c).BuildPdfExportData((SolidWorks.Interop.sldworks.ModelDoc2)d, e, o);
+            return ((DrawingPdfExport.DrawingPdfExporter)c).BuildPdfExportData((SolidWorks.Interop.sldworks.ModelDoc2)d, e, o);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -21,7 +21,7 @@ using EmbeddedResources;
 using FeatureSuppression;
 using FeatureTreeScanner;
 using FileTools;
-using Jso953HS9OokCXm4JMY;
+using DrawingPdfExport;
 using SettingsApp;
 using SettingsPersistence;
 using SheetMetalTools;

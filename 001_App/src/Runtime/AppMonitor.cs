@@ -138,7 +138,7 @@ namespace ProcessMonitor.Utilities
             { 780, () => new DrawingLayout.DrawingLayoutForm() },
             { 840, () => new BomExport.BomExportForm() },
             { 880, () => new DesignerLayout.MainForm() },
-            { 881, () => new NRwRCf7ZYeuxjMn2JZj.ValueSelectionForm() },
+            { 881, () => new ValueSelection.ValueSelectionForm() },
             { 900, () => new App.Forms.BeltDriveForm() },
             { 905, () => new App.Forms.BendModelForm() },
             { 910, () => new App.ConfigEditor.MainForm() },

@@ -169,7 +169,7 @@ namespace SheetConfigTools
                 }
                 object name = GetStringLength(pattern) > 0 ? GetSheetByName(names, model, sheet, "") : System.IO.Path.GetFileNameWithoutExtension(model.GetPathName());
                 object path = ReadSheetProperty(outputPath, System.IO.Path.Combine(folder, (string)ConcatTwo(name, ".pdf")), ".pdf");
-                object data = GetCustomValue(new Jso953HS9OokCXm4JMY.DrawingPdfExporter(), model, false, 0);
+                object data = GetCustomValue(new DrawingPdfExport.DrawingPdfExporter(), model, false, 0);
                 if (!TryApplyProperty(new SolidWorksDocumentTasks.SolidWorksDocumentHelper(), model, path, data))
                 {
                     return (string)GetSheetProperty(caption20, path, false);

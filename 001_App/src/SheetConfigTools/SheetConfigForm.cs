@@ -847,7 +847,7 @@ namespace SheetConfigTools
 
         internal static object GetCustomValue(object builder, object document, bool flag, int index)
         {
-            return ((Jso953HS9OokCXm4JMY.DrawingPdfExporter)builder).BuildPdfExportData((SolidWorks.Interop.sldworks.ModelDoc2)document, flag, index);
+            return ((DrawingPdfExport.DrawingPdfExporter)builder).BuildPdfExportData((SolidWorks.Interop.sldworks.ModelDoc2)document, flag, index);
         }
 
         internal static bool IsSheetModeEnabled()

@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace NRwRCf7ZYeuxjMn2JZj
+namespace ValueSelection
 {
     // Layout written from the form's fields and handlers: two tab pages, the first with the two option buttons whose states
     // are restored on Load and kept on closing under settingsKey. The list fill, folder browse and file copy handlers are in

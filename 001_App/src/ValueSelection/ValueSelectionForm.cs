@@ -6,7 +6,7 @@ using System.Resources;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
-namespace NRwRCf7ZYeuxjMn2JZj
+namespace ValueSelection
 {
     internal partial class ValueSelectionForm : Form
     {

@@ -6,7 +6,7 @@ using DiagnosticsLogging;
 using SolidWorksAutomation2;
 using VersionUpdate;
 
-namespace Jso953HS9OokCXm4JMY
+namespace DrawingPdfExport
 {
 	internal class DrawingPdfExporter
 	{

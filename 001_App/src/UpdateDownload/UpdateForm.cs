@@ -10,7 +10,7 @@ using System.Text;
 using System.Xml;
 
 
-namespace MZ815UW0gdnQ2PKx1Z
+namespace UpdateDownload
 {
     partial class UpdateForm : Form
     {
