@@ -8,7 +8,8 @@ namespace OptionsDialog
 {
     /// <summary>
     /// The piece of MainForm that no file held: the layout (BuildLayout) and the helpers the other pieces call under
-    /// these names, written from their callers; most hand on to the wrappers of the pieces .4-.6.
+    /// these names, written from their callers; most hand on to the wrappers in MainForm.ComponentWalk.cs,
+    /// MainForm.DesignerHelpers.cs and MainForm.SolidWorksHelpers.cs.
     /// </summary>
     internal partial class MainForm
     {
