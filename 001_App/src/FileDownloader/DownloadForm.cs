@@ -3,606 +3,929 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Net;
-using System.Text;
 using System.Windows.Forms;
+using System.Text;
+using TextFileTools;
+using DiagnosticsLogging;
+using ProcessMonitor.Utilities;
+using StringResources;
+using Bootstrap2;
+using ZipTasks;
+using EmbeddedResources;
+using System.Runtime.CompilerServices;
 
-namespace FileDownloader {
-    internal partial class DownloadForm : Form {
-        private string resourceText1 = (string)GetResourceString(122228);
-        private string resourceText2 = (string)GetResourceString(121128);
-        private string resourceText3 = (string)GetResourceString(121180);
-        private string resourceText4 = (string)GetResourceString(120388);
-        private string resourceText5 = (string)GetResourceString(122424);
-        private string resourceText6 = (string)GetResourceString(122452);
-        internal bool isLoaded = true;
-        private string displayName = "";
-        private string filePath = "";
-        private string downloadUrl = "";
-        private string resourceText7 = (string)GetResourceString(122504);
-        private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.Button startButton;
-        internal object owner;
-        private System.Windows.Forms.ProgressBar progressBar;
-        private System.ComponentModel.BackgroundWorker backgroundWorker;
+namespace FileDownloader
+{
+    internal partial class DownloadForm : Form
+    {
+        private object resourceText1;
 
-        internal DownloadForm(string name, string path, string url) {
-            InitializeComponent();
-            displayName = name;
-            filePath = path;
-            downloadUrl = url;
-        }
+        private object resourceText2;
 
-        private void DownloadForm_Load(object sender, EventArgs e) {
-            Shown += delegate { ClickButton(startButton); };
-            // FindForm on a form returns that form, so this acts on the dialog itself.
-            SetFormActive(GetParentForm(this), true);
-        }
+        private object resourceText3;
+
+        private object resourceText4;
+
+        private object resourceText5;
+
+        private object resourceText6;
+
+        internal bool AutoStart;
+
+        private object firstArgument;
+
+        private object secondArgument;
+
+        private object thirdArgument;
+
+        private object zipUtility;
+
+        private object resourceText7;
+
+        private object components;
+
+        private object actionButton;
+
+        internal object Owner;
+
+        private object progressBar;
+
+        private object backgroundWorker;
 
         /// <summary>
-        /// CancelAsync only sets CancellationPending. The worker stops at its next check in the
-        /// copy loop, and closing does not wait for it.
+        /// Stores the three arguments only after InitializeComponent, replacing the empty-string
+        /// defaults set earlier.
         /// </summary>
-        private void DownloadForm_FormClosing(object sender, FormClosingEventArgs e) {
-            if (IsWorkerBusy(backgroundWorker)) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal DownloadForm(string first, string second, string third)
+        {
+            // This runs before any field initialisation, so later resource lookups happen after
+            // this setup.
+            PrepareRuntime();
+            resourceText1 = GetResourceString(5784);
+            resourceText2 = GetResourceString(5980);
+            resourceText3 = GetResourceString(6032);
+            resourceText4 = GetResourceString(6084);
+            resourceText5 = GetResourceString(6136);
+            resourceText6 = GetResourceString(6164);
+            AutoStart = true;
+            firstArgument = "";
+            secondArgument = "";
+            thirdArgument = "";
+            zipUtility = new ZipUtility();
+            resourceText7 = GetResourceString(6216);
+            InitializeComponent();
+            firstArgument = first;
+            secondArgument = second;
+            thirdArgument = third;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void DownloadForm_Load(object sender, EventArgs e)
+        {
+            // Clicking the action button on load starts the work as soon as the form shows, with
+            // no user action needed.
+            ClickControl(actionButton);
+            SetControlEnabled(GetParentForm(this), true);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void DownloadForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Closing only asks the worker to stop. The work method notices the request at its
+            // next read and then stops writing.
+            if (IsWorkerBusy(backgroundWorker))
+            {
                 CancelWorker(backgroundWorker);
             }
         }
 
         /// <summary>
-        /// Runs on the worker thread. The argument is a string array holding the URL and then the
-        /// target path. The body is written to the target path plus one suffix, the expected total
-        /// to the target path plus another. Only a finished, uncancelled download is moved onto the
-        /// target path.
+        /// Runs on the worker thread. The argument must be a string array holding the URL at index
+        /// 0 and the target path at index 1.
         /// </summary>
-        private void BackgroundWorker_DoWork(object sender, DoWorkEventArgs e) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void BackgroundWorker_DoWork(object sender, DoWorkEventArgs e)
+        {
             BackgroundWorker worker = sender as BackgroundWorker;
-            string[] args = (string[])GetWorkArgument(e);
-            string url = args[0];
-            string targetPath = args[1];
-            string tempFile = (string)ConcatStrings(targetPath, GetResourceString(9108));
-            string sizeFile = (string)ConcatStrings(targetPath, GetResourceString(9260));
-
-            FileStream outfile;
+            // Any other argument type fails this cast, and an array with fewer than two items
+            // fails at the index reads below.
+            string[] arguments = (string[])GetWorkerArgument(e);
+            string url = arguments[0];
+            string targetPath = arguments[1];
+            // The temp file and the size record are named by appending fixed suffixes to the
+            // target path, so each target has its own pair of sidecar files.
+            string tempPath = (string)ConcatStrings(targetPath, GetResourceString(6366));
+            string infoPath = (string)ConcatStrings(targetPath, GetResourceString(6380));
+            FileStream fileStream;
             HttpWebRequest request;
             long downloaded;
-            long totalBytes;
-
-            // When the deletes succeed there are at most two passes. A resume whose total
-            // disagrees with the recorded size deletes both files, and the next pass finds
-            // neither, starts from byte 0 and records a new size.
-            while (true) {
-                FileInfo tempInfo = new FileInfo(tempFile);
-                FileInfo sizeInfo = new FileInfo(sizeFile);
-                // FileStream does not create missing folders, so the temp file's folder is made
-                // first.
-                string directory = (string)GetDirectoryPath(tempFile);
-                if (!DirectoryExists(directory)) {
+            long total;
+            // The loop runs at most twice in practice. The first pass either resumes, starts
+            // fresh, or discards a stale partial file. After a discard the files are gone, so the
+            // next pass always starts fresh and exits.
+            while (true)
+            {
+                FileInfo tempInfo = new FileInfo(tempPath);
+                FileInfo infoFile = new FileInfo(infoPath);
+                // The parent folder is created on every pass, so a first download into a new
+                // folder can open its temp file.
+                string directory = (string)GetDirectoryName(tempPath);
+                if (!DirectoryExists(directory))
+                {
                     CreateDirectory(directory);
                 }
-
-                if (FileInfoExists(tempInfo) && FileInfoExists(sizeInfo)) {
-                    // Append puts the position at the end, so Length below is the count of bytes
-                    // already saved and the range request resumes there.
-                    outfile = new FileStream(tempFile, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
-                } else {
-                    outfile = new FileStream(tempFile, FileMode.Create);
+                // Resuming needs both the partial file and the size record. If either is missing,
+                // the partial file is truncated and the download starts from byte zero.
+                if (FileInfoExists(tempInfo) && FileInfoExists(infoFile))
+                {
+                    fileStream = new FileStream(tempPath, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
                 }
-
-                try {
-                    // The length of the partial file is the count of bytes already saved.
-                    downloaded = GetStreamLength(outfile);
+                else
+                {
+                    fileStream = new FileStream(tempPath, FileMode.Create);
+                }
+                try
+                {
+                    // The bytes already on disk become the resume offset.
+                    downloaded = GetStreamLength(fileStream);
                     request = (HttpWebRequest)CreateWebRequest(url);
+                    // The timeout is in milliseconds, so 10000 is ten seconds for getting the
+                    // response.
                     SetRequestTimeout(request, 10000);
-                    // AddRange with one offset asks for that byte through the end; an offset of 0
-                    // asks for the whole file.
-                    AddRangeHeader(request, downloaded);
-                    totalBytes = GetContentLength(GetWebResponse(request));
-                } catch {
-                    CloseStream(outfile);
-                    DisposeStream(outfile);
+                    // This asks the server for bytes from the resume offset onward. With an offset of
+                    // 0 the range covers the whole file.
+                    AddRequestRange(request, downloaded);
+                    // ContentLength is the length of this response only, so the bytes already held are
+                    // added back to get the full file size. For example, 300 bytes on disk plus a
+                    // 700-byte response gives a total of 1000.
+                    total = GetContentLength(GetResponse3(request));
+                    if (total >= 0)
+                    {
+                        total += downloaded;
+                    }
+                }
+                catch
+                {
+                    CloseStream(fileStream);
+                    DisposeStream(fileStream);
                     throw;
                 }
-                // With a Range header the server's length counts only the bytes still to come. For
-                // example, 4,000 bytes on disk and 6,000 announced give 10,000. If the server
-                // ignores the range and resends all 10,000, the total becomes 14,000, disagrees
-                // with the recorded size and forces a fresh start.
-                totalBytes += downloaded;
-
-                // tempInfo and sizeInfo read the disk on their first Exists check above and keep
-                // that answer. So this still sees the temp file as missing after FileMode.Create
-                // made it, and the branch is taken exactly on a fresh start, where the new total
-                // is recorded and no comparison is needed.
-                if (!FileInfoExists(tempInfo) || !FileInfoExists(sizeInfo)) {
-                    AppendText(sizeFile, totalBytes.ToString(), GetUtf8Encoding());
+                new TextHelpers2();
+                // For a fresh start, a known total is saved as the size record and the loop
+                // ends. The size record is only written on this path, so a later resume can check
+                // it.
+                if (!FileInfoExists(tempInfo) || !FileInfoExists(infoFile))
+                {
+                    if (total >= 0)
+                    {
+                        AppendText(infoPath, total.ToString(), GetUtf8Encoding());
+                    }
                     break;
                 }
-
-                // Convert.ToInt64 gives 0 for a null string and throws FormatException for
-                // non-numeric text. An exception here leaves DoWork and reaches RunWorkerCompleted
-                // as its Error.
-                long savedSize = ParseInt(TrimText(ProcessText(sizeFile)));
-                if (savedSize == totalBytes) {
+                // The saved size is compared with the size the server reports now. A match means
+                // the partial file belongs to the same remote file and can be continued.
+                string savedText = (string)TrimString(ParseSpec(infoPath));
+                // Convert.ToInt64 throws on text that is not a whole number, so a damaged size
+                // record ends the work method with an exception instead of restarting.
+                long savedTotal = ParseInt(savedText);
+                if (savedTotal == total)
+                {
                     break;
                 }
-
-                CloseStream(outfile);
-                DisposeStream(outfile);
-                DeleteFile(tempFile);
-                DeleteFileInfo(sizeInfo);
+                // The sizes differ, so the partial file is treated as stale. It is closed before
+                // deleting because the append stream still holds it open. Both files are removed
+                // so the next pass takes the fresh-start branch.
+                CloseStream(fileStream);
+                DisposeStream(fileStream);
+                DeleteFile(tempPath);
+                DeleteFileInfo(infoFile);
             }
-
-            // This reads the body of the request left by the last loop pass, the one whose total
-            // was accepted.
-            Stream responseStream = null;
-            try {
-                responseStream = (Stream)GetResponseStream2(GetWebResponse(request));
-                // The byte count, scaled so the total fits in an int, travels as the progress
-                // percentage and the scaled total as user state, which the handler turns into the
-                // bar's maximum.
-                ReportProgressWithState(worker, ScaleToInt(downloaded, totalBytes), ScaleToInt(totalBytes, totalBytes));
-
-                int bufsize = 2048;
-                byte[] buf = new byte[bufsize];
-                int count = ReadBytes(responseStream, buf, 0, bufsize);
-                downloaded += count;
-                // Read returns 0 at the end of the body, which ends the copy. Cancellation is
-                // checked once per buffer, so it is not seen while the request above is still
-                // waiting.
-                while (count > 0) {
-                    WriteBytes(outfile, buf, 0, count);
-                    buf = new byte[bufsize];
-                    count = ReadBytes(responseStream, buf, 0, bufsize);
-                    downloaded += count;
-                    if (IsCancellationPending(worker)) {
-                        // A cancelled run skips the move below, leaving the partial and size files
-                        // on disk so a later run resumes from them.
+            Stream responseStream = (Stream)GetResponseStream4(GetResponse3(request));
+            // The progress value passed here is a byte count (divided down when the total passes
+            // int.MaxValue), not a percentage. The total travels as the user state, and the
+            // progress handler uses it as the bar maximum. For example, 300 of 1000 bytes sets
+            // Maximum to 1000 and Value to 300.
+            try
+            {
+                if (total >= 0)
+                {
+                    ReportProgress2(worker, ScaleToInt(downloaded, total), (object)ScaleToInt(total, total));
+                }
+                int bufferSize = 2048;
+                byte[] buffer = new byte[bufferSize];
+                int read = ReadStream(responseStream, buffer, 0, bufferSize);
+                downloaded += read;
+                // The first read happens before the loop, so an empty response skips the loop
+                // entirely. The count already includes each read before the loop writes it. A read of
+                // 0 adds nothing and ends the loop.
+                while (read > 0)
+                {
+                    WriteStream(fileStream, buffer, 0, read);
+                    buffer = new byte[bufferSize];
+                    read = ReadStream(responseStream, buffer, 0, bufferSize);
+                    downloaded += read;
+                    // Cancellation is checked after each read has been counted but before it is
+                    // written. If cancelled, the last chunk read is never written, and the partial
+                    // file stays on disk with its size record for a later resume.
+                    if (IsCancellationPending(worker))
+                    {
                         SetCancel(e, true);
                         break;
                     }
-                    ReportProgress2(worker, ScaleToInt(downloaded, totalBytes));
+                    // Only the running byte count is sent here, with no user state, so the handler
+                    // keeps the maximum set by the first report and only moves the bar value.
+                    if (total >= 0)
+                    {
+                        ReportPercent(worker, ScaleToInt(downloaded, total));
+                    }
                 }
-            } finally {
-                // The temp file was opened without FileShare.Delete, so File.Move below would fail
-                // while this stream is still open; the streams must close first.
-                if (responseStream != null) {
-                    CloseStream(responseStream);
-                    DisposeStream(responseStream);
-                }
-                CloseStream(outfile);
-                DisposeStream(outfile);
             }
+            catch
+            {
+                CloseStream(responseStream);
+                DisposeStream(responseStream);
+                CloseStream(fileStream);
+                DisposeStream(fileStream);
+                throw;
+            }
+            // The response and file streams are closed before the move, because File.Move cannot
+            // move a file that is still open here.
+            CloseStream(responseStream);
+            DisposeStream(responseStream);
+            CloseStream(fileStream);
+            DisposeStream(fileStream);
             CollectGarbage();
-
-            if (!IsCancelled(e)) {
-                try {
-                    // The size file goes only after the move succeeds, so a failed move leaves
-                    // both files in place for the next run.
-                    MoveFile(tempFile, targetPath);
-                    DeleteFile(sizeFile);
-                } catch (Exception ex) {
+            // The temp file is only moved into place when the download was not cancelled. A
+            // cancelled download keeps its temp file and size record.
+            if (!IsCancelRequested(e))
+            {
+                try
+                {
+                    // File.Move throws if the target already exists. The error is shown to the
+                    // user and both the temp file and the size record are left in place.
+                    MoveFile(tempPath, targetPath);
+                    // The size record is deleted only after the move succeeds, so a failed move
+                    // leaves the record next to the temp file.
+                    DeleteFile(infoPath);
+                }
+                catch (Exception ex)
+                {
                     ShowMessage(GetExceptionMessage(ex));
                 }
             }
-
-            ReportProgressWithState(worker, ScaleToInt(downloaded, totalBytes), ScaleToInt(totalBytes, totalBytes));
-            SetWorkResult(e, null);
-        }
-
-        /// <summary>
-        /// Runs on the UI thread. Only reports that carry a state reset the range to 0 through the
-        /// total. Setting Value outside Minimum to Maximum throws ArgumentOutOfRangeException.
-        /// </summary>
-        private void BackgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e) {
-            if (GetUserState(e) != null) {
-                SetProgressMinimum(progressBar, 0);
-                // Convert.ToInt32 throws OverflowException for a total beyond int.MaxValue.
-                SetProgressMaximum(progressBar, Math.Max(ToInt32(GetUserState(e)), GetProgressPercentage(e)));
+            // A final report with the total resets the maximum, so the bar reflects the final byte
+            // count whether the download finished or was cancelled.
+            if (total >= 0)
+            {
+                ReportProgress2(worker, ScaleToInt(downloaded, total), (object)ScaleToInt(total, total));
             }
-            SetProgressValue(progressBar, Math.Min(GetProgressPercentage(e), GetProgressMaximum(progressBar)));
+            SetWorkerResult(e, null);
         }
 
-        protected override void Dispose(bool disposing) {
-            if (disposing) {
-                if (components != null) {
-                    DisposeObject(components);
-                }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void BackgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+            // Only reports that carry a user state set the range. The state holds the total byte
+            // count, scaled like the value so that it fits in an int. Reports without a state only
+            // move the value.
+            if (GetUserState(e) != null)
+            {
+                SetProgressMinimum(progressBar, 0);
+                SetProgressMaximum(progressBar, ToInt(GetUserState(e)));
+                // ProgressBar.Value throws ArgumentOutOfRangeException when the value falls
+                // outside Minimum to Maximum, so the maximum must be set before the value.
+                SetProgressValue(progressBar, GetProgressPercentage(e));
+            }
+            else
+            {
+                SetProgressValue(progressBar, GetProgressPercentage(e));
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void Dispose(bool disposing)
+        {
+            // Only disposes the designer container when disposing is true. On the finalizer path,
+            // managed objects are left alone.
+            if (disposing && components != null)
+            {
+                DisposeObject(components);
             }
             base.Dispose(disposing);
         }
 
-        internal static object GetResourceString(int id) {
-            return Resources.ResourceLookup.AKyLaFQkogw(id);
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static DownloadForm()
+        {
+            InitializeLibrary();
         }
 
-        internal static void ClickButton(object button) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void PrepareRuntime()
+        {
+            Loader2.DoNothing();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetResourceString(int id)
+        {
+            return StringResources.StringTable.GetString(id);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool AlwaysTrue()
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool AlwaysFalse()
+        {
+            return false;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ClickControl(object button)
+        {
             ((Button)button).PerformClick();
         }
 
-        internal static object GetParentForm(object control) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetParentForm(object control)
+        {
             return ((Control)control).FindForm();
         }
 
-        internal static void SetFormActive(object form, bool active) {
-            AppHelpers.ShellHelper.P43tJKOGHI(form, active);
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetControlEnabled(object control, bool enabled)
+        {
+            AppMonitor.SetFormEnabled(control, enabled);
         }
 
-        internal static bool IsWorkerBusy(object worker) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool IsWorkerBusy(object worker)
+        {
             return ((BackgroundWorker)worker).IsBusy;
         }
 
-        internal static void CancelWorker(object worker) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void CancelWorker(object worker)
+        {
             ((BackgroundWorker)worker).CancelAsync();
         }
 
-        internal static object GetTag(object control) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetControlTag(object control)
+        {
             return ((Control)control).Tag;
         }
 
-        /// <summary>
-        /// Compares by string value. Two nulls are equal, and an argument that is not a string
-        /// throws InvalidCastException.
-        /// </summary>
-        internal static bool AreEqual(object left, object right) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool AreStringsEqual(object left, object right)
+        {
             return (string)left == (string)right;
         }
 
-        internal static void SetTag(object control, object tag) {
-            ((Control)control).Tag = tag;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetControlTag(object control, object value)
+        {
+            ((Control)control).Tag = value;
         }
 
-        internal static void SetText(object control, object text) {
-            ((Control)control).Text = (string)text;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetControlText(object control, object value)
+        {
+            ((Control)control).Text = (string)value;
         }
 
-        internal static bool FileExists(object path) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool FileExists(object path)
+        {
             return File.Exists((string)path);
         }
 
-        internal static void RunExternalOperation(object source, object target, object option, bool flag1, bool flag2) {
-            ZipArchiving.ZipArchiveHelper.ExtractZipArchive(source, target, option, flag1, flag2);
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void StartDownload(object utility, object first, object second, object third, bool firstFlag, bool secondFlag)
+        {
+            ((ZipUtility)utility).ExtractArchive((string)first, (string)second, (string)third, firstFlag, secondFlag);
         }
 
-        internal static void SetProgressMinimum(object progress, int value) {
-            ((ProgressBar)progress).Minimum = value;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetProgressMinimum(object bar, int value)
+        {
+            ((ProgressBar)bar).Minimum = value;
         }
 
-        internal static void SetProgressMaximum(object progress, int value) {
-            ((ProgressBar)progress).Maximum = value;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetProgressMaximum(object bar, int value)
+        {
+            ((ProgressBar)bar).Maximum = value;
         }
 
-        internal static void SetProgressValue(object progress, int value) {
-            ((ProgressBar)progress).Value = value;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetProgressValue(object bar, int value)
+        {
+            ((ProgressBar)bar).Value = value;
         }
 
-        internal static void SetProgressStep(object progress, int value) {
-            ((ProgressBar)progress).Step = value;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetProgressStep(object bar, int value)
+        {
+            ((ProgressBar)bar).Step = value;
         }
 
-        internal static void StartWorker(object worker, object argument) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void RunWorkerAsync3(object worker, object argument)
+        {
             ((BackgroundWorker)worker).RunWorkerAsync(argument);
         }
 
-        internal static object GetExceptionMessage(object exception) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetExceptionMessage(object exception)
+        {
             return ((Exception)exception).Message;
         }
 
-        internal static int IndexOfText(object text, object value) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int IndexOfText(object text, object value)
+        {
             return ((string)text).IndexOf((string)value);
         }
 
-        internal static DialogResult ShowAsDialog(object form) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static DialogResult ShowDialogForm(object form)
+        {
             return ((Form)form).ShowDialog();
         }
 
-        internal static object ConcatStrings(object first, object second) {
-            return string.Concat((string)first, (string)second);
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object ConcatStrings(object left, object right)
+        {
+            return (string)left + (string)right;
         }
 
-        internal static DialogResult ShowMessage(object text) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static DialogResult ShowMessage(object text)
+        {
             return MessageBox.Show((string)text);
         }
 
-        internal static void CloseForm(object form) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void CloseForm(object form)
+        {
             ((Form)form).Close();
         }
 
-        internal static object GetWorkArgument(object args) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetWorkerArgument(object args)
+        {
             return ((DoWorkEventArgs)args).Argument;
         }
 
-        internal static object GetDirectoryPath(object path) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetDirectoryName(object path)
+        {
             return Path.GetDirectoryName((string)path);
         }
 
-        internal static bool DirectoryExists(object path) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool DirectoryExists(object path)
+        {
             return Directory.Exists((string)path);
         }
 
-        internal static object CreateDirectory(object path) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object CreateDirectory(object path)
+        {
             return Directory.CreateDirectory((string)path);
         }
 
-        /// <summary>
-        /// Exists is read from disk on first access and then cached until Refresh is called.
-        /// </summary>
-        internal static bool FileInfoExists(object info) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool FileInfoExists(object info)
+        {
             return ((FileSystemInfo)info).Exists;
         }
 
-        internal static long GetStreamLength(object stream) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static long GetStreamLength(object stream)
+        {
             return ((Stream)stream).Length;
         }
 
         /// <summary>
         /// Divides a byte count by the smallest whole factor that keeps the total within int range.
         /// </summary>
-        internal static int ScaleToInt(long value, long total) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int ScaleToInt(long value, long total)
+        {
             return (int)(value / (total / int.MaxValue + 1));
         }
 
-        internal static object CreateWebRequest(object url) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object CreateWebRequest(object url)
+        {
             return WebRequest.Create((string)url);
         }
 
-        internal static void SetRequestTimeout(object request, int timeout) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetRequestTimeout(object request, int timeout)
+        {
             ((WebRequest)request).Timeout = timeout;
         }
 
-        internal static void AddRangeHeader(object request, long from) {
+        /// <summary>
+        /// The single-argument AddRange asks for bytes from this offset to the end of the resource.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AddRequestRange(object request, long from)
+        {
             ((HttpWebRequest)request).AddRange(from);
         }
 
-        internal static object GetWebResponse(object request) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetResponse3(object request)
+        {
             return ((WebRequest)request).GetResponse();
         }
 
         /// <summary>
-        /// ContentLength is -1 when the response carries no length.
+        /// ContentLength is -1 when the server sends no length, so a total built from it would be
+        /// one less than the bytes already held.
         /// </summary>
-        internal static long GetContentLength(object response) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static long GetContentLength(object response)
+        {
             return ((WebResponse)response).ContentLength;
         }
 
-        internal static object ProcessText(object path) {
-            return ValueComparison.TextFileHelper.ReadTextFile(path);
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object ParseSpec(object path)
+        {
+            return TextHelpers2.ReadTextFile(path);
         }
 
-        internal static object TrimText(object text) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object TrimString(object text)
+        {
             return ((string)text).Trim();
         }
 
         /// <summary>
-        /// A null string gives 0; text that is not a whole number throws FormatException.
+        /// Throws FormatException on non-numeric text and OverflowException past long.MaxValue. A
+        /// null string gives 0.
         /// </summary>
-        internal static long ParseInt(object text) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static long ParseInt(object text)
+        {
             return Convert.ToInt64((string)text);
         }
 
-        internal static void CloseStream(object stream) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void CloseStream(object stream)
+        {
             ((Stream)stream).Close();
         }
 
-        internal static void DisposeStream(object stream) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void DisposeStream(object stream)
+        {
             ((Stream)stream).Dispose();
         }
 
-        internal static void DeleteFile(object path) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void DeleteFile(object path)
+        {
             File.Delete((string)path);
         }
 
-        internal static void DeleteFileInfo(object info) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void DeleteFileInfo(object info)
+        {
             ((FileSystemInfo)info).Delete();
         }
 
-        internal static object GetUtf8Encoding() {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetUtf8Encoding()
+        {
             return Encoding.UTF8;
         }
 
-        internal static bool AppendText(object path, object text, object encoding) {
-            return ValueComparison.TextFileHelper.WriteTextWithEncoding(path, text, encoding);
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool AppendText(object path, object text, object encoding)
+        {
+            return TextHelpers2.WriteTextWithEncoding(path, text, encoding);
         }
 
-        internal static object GetResponseStream2(object response) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetResponseStream4(object response)
+        {
             return ((WebResponse)response).GetResponseStream();
         }
 
         /// <summary>
-        /// BackgroundWorker does not range-check the percentage, so a byte count can pass through.
-        /// It throws InvalidOperationException if WorkerReportsProgress is false.
+        /// ReportProgress throws InvalidOperationException unless WorkerReportsProgress is true on
+        /// the worker.
         /// </summary>
-        internal static void ReportProgressWithState(object worker, int progress, object state) {
-            ((BackgroundWorker)worker).ReportProgress(progress, state);
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ReportProgress2(object worker, int percent, object state)
+        {
+            ((BackgroundWorker)worker).ReportProgress(percent, state);
         }
 
-        internal static int ReadBytes(object stream, object buffer, int offset, int count) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int ReadStream(object stream, object buffer, int offset, int count)
+        {
             return ((Stream)stream).Read((byte[])buffer, offset, count);
         }
 
-        internal static void WriteBytes(object stream, object buffer, int offset, int count) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void WriteStream(object stream, object buffer, int offset, int count)
+        {
             ((Stream)stream).Write((byte[])buffer, offset, count);
         }
 
-        internal static bool IsCancellationPending(object worker) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool IsCancellationPending(object worker)
+        {
             return ((BackgroundWorker)worker).CancellationPending;
         }
 
-        internal static void SetCancel(object args, bool cancel) {
+        /// <summary>
+        /// Setting Cancel on DoWork's args marks the run as cancelled for the completed handler,
+        /// which then sees Cancelled as true.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetCancel(object args, bool cancel)
+        {
             ((CancelEventArgs)args).Cancel = cancel;
         }
 
-        internal static void ReportProgress2(object worker, int progress) {
-            ((BackgroundWorker)worker).ReportProgress(progress);
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ReportPercent(object worker, int percent)
+        {
+            ((BackgroundWorker)worker).ReportProgress(percent);
         }
 
-        internal static void CollectGarbage() {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void CollectGarbage()
+        {
             GC.Collect();
         }
 
-        internal static bool IsCancelled(object args) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool IsCancelRequested(object args)
+        {
             return ((CancelEventArgs)args).Cancel;
         }
 
         /// <summary>
-        /// File.Move throws IOException when the target file already exists.
+        /// File.Move throws if the destination already exists, and it will not overwrite.
         /// </summary>
-        internal static void MoveFile(object source, object target) {
-            File.Move((string)source, (string)target);
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void MoveFile(object source, object destination)
+        {
+            File.Move((string)source, (string)destination);
         }
 
-        internal static void SetWorkResult(object args, object result) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetWorkerResult(object args, object result)
+        {
             ((DoWorkEventArgs)args).Result = result;
         }
 
-        internal static object GetUserState(object args) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetUserState(object args)
+        {
             return ((ProgressChangedEventArgs)args).UserState;
         }
 
-        internal static int ToInt32(object value) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int ToInt(object value)
+        {
             return Convert.ToInt32(value);
         }
 
-        internal static int GetProgressPercentage(object args) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int GetProgressPercentage(object args)
+        {
             return ((ProgressChangedEventArgs)args).ProgressPercentage;
         }
 
-        internal static int GetProgressMaximum(object progress) {
-            return ((ProgressBar)progress).Maximum;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int GetProgressMaximum(object bar)
+        {
+            return ((ProgressBar)bar).Maximum;
         }
 
-        internal static int GetProgressValue(object progress) {
-            return ((ProgressBar)progress).Value;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int GetProgressValue(object bar)
+        {
+            return ((ProgressBar)bar).Value;
         }
 
-        internal static object GetCompletionError(object args) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetAsyncError(object args)
+        {
             return ((AsyncCompletedEventArgs)args).Error;
         }
 
-        internal static void ShowControl(object control) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ShowControl(object control)
+        {
             ((Control)control).Show();
         }
 
-        internal static bool IsCompletionCancelled(object args) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool IsAsyncCancelled(object args)
+        {
             return ((AsyncCompletedEventArgs)args).Cancelled;
         }
 
-        internal static void ReleaseResource(object value) {
-            ErrorReporting.ErrorLogger.Pkn9fAHDf7k(value);
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ReleaseResource(object value)
+        {
+            DiagnosticLogger.ReportNoStack(value);
         }
 
-        internal static void DisposeObject(object value) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void DisposeObject(object value)
+        {
             ((IDisposable)value).Dispose();
         }
 
-        internal static void SuspendControlLayout(object control) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SuspendControlLayout(object control)
+        {
             ((Control)control).SuspendLayout();
         }
 
-        internal static void SetAnchor(object control, AnchorStyles anchor) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetAnchor(object control, AnchorStyles anchor)
+        {
             ((Control)control).Anchor = anchor;
         }
 
-        internal static void SetBackColor(object control, Color color) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetBackColor(object control, Color color)
+        {
             ((Control)control).BackColor = color;
         }
 
-        internal static void SetFlatStyle(object button, FlatStyle style) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetFlatStyle(object button, FlatStyle style)
+        {
             ((ButtonBase)button).FlatStyle = style;
         }
 
-        internal static void SetLocation(object control, Point location) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetLocation(object control, Point location)
+        {
             ((Control)control).Location = location;
         }
 
-        internal static void SetControlName(object control, object name) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetControlName(object control, object name)
+        {
             ((Control)control).Name = (string)name;
         }
 
-        internal static void SetSize(object control, Size size) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetSize(object control, Size size)
+        {
             ((Control)control).Size = size;
         }
 
-        internal static void SetTabIndex(object control, int index) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetTabIndex(object control, int index)
+        {
             ((Control)control).TabIndex = index;
         }
 
-        internal static void SetUseVisualStyleBackColor(object button, bool value) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetUseVisualStyleBackColor(object button, bool value)
+        {
             ((ButtonBase)button).UseVisualStyleBackColor = value;
         }
 
-        internal static void AddClickHandler(object control, object handler) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AddClickHandler(object control, object handler)
+        {
             ((Control)control).Click += (EventHandler)handler;
         }
 
-        internal static void SetMultiline(object textBox, bool value) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetMultiline(object textBox, bool value)
+        {
             ((TextBoxBase)textBox).Multiline = value;
         }
 
-        internal static void SetScrollBars(object textBox, ScrollBars scrollBars) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetScrollBars(object textBox, ScrollBars scrollBars)
+        {
             ((TextBox)textBox).ScrollBars = scrollBars;
         }
 
-        internal static void SetWorkerReportsProgress(object worker, bool value) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetWorkerReportsProgress(object worker, bool value)
+        {
             ((BackgroundWorker)worker).WorkerReportsProgress = value;
         }
 
-        internal static void SetWorkerSupportsCancellation(object worker, bool value) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetWorkerSupportsCancellation(object worker, bool value)
+        {
             ((BackgroundWorker)worker).WorkerSupportsCancellation = value;
         }
 
-        internal static void AddDoWorkHandler(object worker, object handler) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AddDoWorkHandler(object worker, object handler)
+        {
             ((BackgroundWorker)worker).DoWork += (DoWorkEventHandler)handler;
         }
 
-        internal static void AddProgressChangedHandler(object worker, object handler) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AddProgressChangedHandler(object worker, object handler)
+        {
             ((BackgroundWorker)worker).ProgressChanged += (ProgressChangedEventHandler)handler;
         }
 
-        internal static void AddRunWorkerCompletedHandler(object worker, object handler) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AddRunWorkerCompletedHandler(object worker, object handler)
+        {
             ((BackgroundWorker)worker).RunWorkerCompleted += (RunWorkerCompletedEventHandler)handler;
         }
 
-        internal static void SetAutoScaleDimensions(object container, SizeF dimensions) {
-            ((ContainerControl)container).AutoScaleDimensions = dimensions;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetAutoScaleDimensions(object control, SizeF dimensions)
+        {
+            ((ContainerControl)control).AutoScaleDimensions = dimensions;
         }
 
-        internal static void SetAutoScaleMode(object container, AutoScaleMode mode) {
-            ((ContainerControl)container).AutoScaleMode = mode;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetAutoScaleMode(object control, AutoScaleMode mode)
+        {
+            ((ContainerControl)control).AutoScaleMode = mode;
         }
 
-        internal static void SetClientSize(object form, Size size) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetClientSize(object form, Size size)
+        {
             ((Form)form).ClientSize = size;
         }
 
-        internal static object GetControls(object control) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetControls(object control)
+        {
             return ((Control)control).Controls;
         }
 
-        internal static void AddControl(object controls, object control) {
-            ((Control.ControlCollection)controls).Add((Control)control);
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AddControl(object collection, object control)
+        {
+            ((Control.ControlCollection)collection).Add((Control)control);
         }
 
-        internal static void SetName(object control, object name) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetControlCaption(object control, object name)
+        {
             ((Control)control).Name = (string)name;
         }
 
-        internal static void SetShowIcon(object form, bool value) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetShowIcon(object form, bool value)
+        {
             ((Form)form).ShowIcon = value;
         }
 
-        internal static void AddFormClosingHandler(object form, object handler) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AddFormClosingHandler(object form, object handler)
+        {
             ((Form)form).FormClosing += (FormClosingEventHandler)handler;
         }
 
-        internal static void AddLoadHandler(object form, object handler) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AddLoadHandler(object form, object handler)
+        {
             ((Form)form).Load += (EventHandler)handler;
         }
 
-        internal static void ResumeControlLayout(object control, bool performLayout) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ResumeControlLayout(object control, bool performLayout)
+        {
             ((Control)control).ResumeLayout(performLayout);
         }
 
-        internal static void PerformControlLayout(object control) {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void PerformControlLayout(object control)
+        {
             ((Control)control).PerformLayout();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void InitializeLibrary()
+        {
+            EmbeddedResourceLoader.EnsureInitialized();
         }
     }
 }

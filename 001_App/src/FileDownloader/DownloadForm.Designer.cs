@@ -1,4 +1,4 @@
-// The layout of DownloadForm (DownloadForm.2.cs, the copy that is built) and the two handlers its
+// The layout of DownloadForm (DownloadForm.cs, the copy that is built) and the two handlers its
 // layout wires that the first commit lacks: the action button that starts or cancels the download,
 // and the worker's completion, which unpacks the downloaded archive when a folder is given.
 using System;
