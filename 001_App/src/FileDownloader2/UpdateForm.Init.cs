@@ -1,4 +1,4 @@
-// R3-G: the parts of the update form the first commit lacks (constructor, InitializeComponent, the end of the
+// The parts of the update form the first commit lacks (constructor, InitializeComponent, the end of the
 // download), written from its fields, handlers and callers in the plainest form.
 using System;
 using System.ComponentModel;

@@ -1,4 +1,4 @@
-// calc (round 5): the model sample that Geometry.MainForm (the fuel-block length calculator) is built with, its shape and its
+// The model sample that Geometry.MainForm (the fuel-block length calculator) is built with, its shape and its
 // two dimensions. No file holds these classes or their namespaces; they are written from the form's reads, with only the
 // members it reads (inferred: names and values come from nothing but those reads and the form's worked example).
 namespace PS8kZt6Fbw2BAOr6PJO
