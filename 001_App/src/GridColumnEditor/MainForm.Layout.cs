@@ -7,12 +7,12 @@ using System.Windows.Forms;
 
 namespace GridColumnEditor
 {
-  // The editor's layout and file load (DCwQooBiewt and nacQod9Tx9r are in no file; written from the fields and handlers of
+  // The editor's layout and file load (InitializeComponent and LoadTables are in no file; written from the fields and handlers of
   // MainForm.cs): a grid with a row/column menu, a tool strip with the table name, the sort-column list and the file
   // actions. The file is the DataSet TreeXmlBridge reads and Save_Click writes.
   internal partial class MainForm
   {
-    private void DCwQooBiewt()
+    private void InitializeComponent()
     {
       components = new System.ComponentModel.Container();
       grid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false };
@@ -71,7 +71,7 @@ namespace GridColumnEditor
     /// <summary>
     /// Reads the file's tables; the first is shown and all are kept for NextTable_Click and Save_Click.
     /// </summary>
-    private void nacQod9Tx9r(string file)
+    private void LoadTables(string file)
     {
       DataSet dataSet = File.Exists(file) ? TreeXmlSync.TreeXmlBridge.bAOQWNy45rZ(file) as DataSet : null;
       if (dataSet == null || dataSet.Tables.Count == 0)
@@ -94,16 +94,16 @@ namespace GridColumnEditor
   /// </summary>
   internal class ColumnNameDialog : Form
   {
-    internal TextBox AIVkdekIxh1 = new TextBox { Dock = DockStyle.Top };
+    internal TextBox nameTextBox = new TextBox { Dock = DockStyle.Top };
     internal TextBox V6jkdnqpxw6 = new TextBox { Dock = DockStyle.Top };
 
     internal ColumnNameDialog(string[] values)
     {
-      AIVkdekIxh1.Text = values.Length > 0 ? values[0] : "";
+      nameTextBox.Text = values.Length > 0 ? values[0] : "";
       V6jkdnqpxw6.Text = values.Length > 1 ? values[1] : "";
       Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
       Controls.Add(V6jkdnqpxw6);
-      Controls.Add(AIVkdekIxh1);
+      Controls.Add(nameTextBox);
       Controls.Add(ok);
       AcceptButton = ok;
       ClientSize = new Size(300, 90);

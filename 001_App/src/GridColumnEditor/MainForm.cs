@@ -159,7 +159,7 @@ namespace GridColumnEditor
 
     internal MainForm(string path, bool readOnly, bool showToolBar, bool saveOnClose, bool allowSorting)
     {
-      DCwQooBiewt();
+      InitializeComponent();
       this.path = path;
       readOnlyMode = readOnly;
       this.showToolBar = showToolBar;
@@ -169,7 +169,7 @@ namespace GridColumnEditor
 
     internal MainForm(string path, bool readOnly)
     {
-      DCwQooBiewt();
+      InitializeComponent();
       this.path = path;
       readOnlyMode = readOnly;
       showToolBar = false;
@@ -180,7 +180,7 @@ namespace GridColumnEditor
 
     internal MainForm(DataTable table, bool readOnly, bool showToolBar, bool saveOnClose, bool allowSorting)
     {
-      DCwQooBiewt();
+      InitializeComponent();
       path = "";
       readOnlyMode = readOnly;
       this.showToolBar = showToolBar;
@@ -204,7 +204,7 @@ namespace GridColumnEditor
       // so the DataTable constructor skips loading.
       if (path.Length > 0 && grid.DataSource == null)
       {
-        nacQod9Tx9r(path);
+        LoadTables(path);
       }
       grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
       grid.ReadOnly = readOnlyMode;
@@ -372,7 +372,7 @@ namespace GridColumnEditor
       {
         return;
       }
-      string name = dialog.AIVkdekIxh1.Text;
+      string name = dialog.nameTextBox.Text;
       DataTable table = (DataTable)grid.DataSource;
       table.Columns.Add(name, typeof(string));
       // Columns.Add always appends, so the new column is moved to the selected position and pushes
@@ -507,7 +507,7 @@ namespace GridColumnEditor
       {
         return;
       }
-      string name = dialog.AIVkdekIxh1.Text;
+      string name = dialog.nameTextBox.Text;
       DataTable table = (DataTable)grid.DataSource;
       DataColumn column = table.Columns[columnIndex];
       column.ColumnName = name;
