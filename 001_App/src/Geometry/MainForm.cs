@@ -1,9 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using PS8kZt6Fbw2BAOr6PJO;
-using Ff1s3v6Wj9s6Wj50XhU;
-using XaswET6b9wmCyu67VtY;
+using ModelSamples;
+using SampleShapes;
+using SampleDimensions;
 namespace Geometry
 {
     internal partial class MainForm : Form
@@ -39,7 +39,7 @@ namespace Geometry
             sample = c;
             // This must follow InitializeComponent, which sets the text to "Z"; assigning earlier
             // would be overwritten.
-            UnitComboBox.Text = sample.GwbuwpoPd9.ToString();
+            UnitComboBox.Text = sample.ReductionRate.ToString();
         }
         #endregion
 
@@ -53,25 +53,25 @@ namespace Geometry
         private void MainForm_Load(object c, EventArgs d)
         {
             //加载参数
-            labelVolume.Text = string.Concat(new object[] { sample.QdIuHTvbu2, LookupText(50744), ((Shape)sample.Bi1uLgZJXN()).bCGGqcONY3, LookupText(50762), sample.pw7uo4eH4R().ToString() });
-            labelModelName.Text = "模型名称：" + sample.hOTuBC1OHS().ToString()
-                              + "_" + sample.VeauKncPd8.ToString();
+            labelVolume.Text = string.Concat(new object[] { sample.SampleName, LookupText(50744), ((Shape)sample.GetShape()).Factor, LookupText(50762), sample.GetCount().ToString() });
+            labelModelName.Text = "模型名称：" + sample.GetLength().ToString()
+                              + "_" + sample.ModelSuffix.ToString();
 
             //计算燃料核块长度
             double lenk;
             double b;
             double c1;
 
-            c1 = sample.hOTuBC1OHS() - (((Dimension2)sample.N7Nu95PA6Y).kEguaKNlO8 + ((Dimension2)sample.voQuepIDDU).kEguaKNlO8) * 0.5;
+            c1 = sample.GetLength() - (((Dimension2)sample.FirstDimension).Value + ((Dimension2)sample.SecondDimension).Value) * 0.5;
             // The divisor is 2π. The squared difference feeds the discriminant.
-            b = (((Dimension2)sample.N7Nu95PA6Y).kEguaKNlO8 - ((Dimension2)sample.voQuepIDDU).kEguaKNlO8) / 6.283185307179586;
+            b = (((Dimension2)sample.FirstDimension).Value - ((Dimension2)sample.SecondDimension).Value) / 6.283185307179586;
             b *= b;
 
             // This is the larger root of a quadratic, scaled by the shape value. If c1*c1 < 8*b,
-            // Math.Sqrt returns NaN and the box shows "NaN". For example, with hOTuBC1OHS() = 10
+            // Math.Sqrt returns NaN and the box shows "NaN". For example, with GetLength() = 10
             // and dimensions 4 and 2: c1 = 7, b ≈ 0.1013, and the result is 0.25*(7+6.942) ≈ 3.486
-            // times bCGGqcONY3.
-            lenk = ((Shape)sample.Bi1uLgZJXN()).bCGGqcONY3 * 0.25 * (c1 + Math.Sqrt(c1 * c1 - 8 * b));
+            // times Factor.
+            lenk = ((Shape)sample.GetShape()).Factor * 0.25 * (c1 + Math.Sqrt(c1 * c1 - 8 * b));
             lenk = Math.Round(lenk, 3);
             textBoxLength.Text = lenk.ToString();
 
@@ -82,7 +82,7 @@ namespace Geometry
             vol = Math.Round(lenk - rate * lenk, 2);
             AmountBox.Text = vol.ToString();
             AmountBox.Focus();
-            DebugChecker.AppHolder.n82JrtyaAxs(FindForm(), true);
+            DebugChecker.AppHolder.SetEnabledState(FindForm(), true);
 
         }
         #endregion
