@@ -6,9 +6,9 @@ namespace GridMenuApp
     {
         // The grid's two context items (handlers in no file): the same two actions as the menu bar, export to Office and
         // send the rows to the other window (inferred).
-        private void HmUbdKR1Up(object sender, EventArgs e) { ProcessMenuItem_Click(sender, e); }
+        private void ExportContextItem_Click(object sender, EventArgs e) { ProcessMenuItem_Click(sender, e); }
 
-        private void XwobooOAte(object sender, EventArgs e) { LabelMenuItem_Click(sender, e); }
+        private void SendRowsContextItem_Click(object sender, EventArgs e) { LabelMenuItem_Click(sender, e); }
     }
 }
 
@@ -17,7 +17,7 @@ namespace ImportModels
     // GridMenuApp's export of the table with its flagged cells: OfficeExporter.WriteTableWithHighlights under this name.
     internal partial class ColumnIndexParser
     {
-        internal void MwFw7n6agM(System.Data.DataTable table, System.Collections.Generic.List<int> cells)
+        internal void WriteTableWithHighlights(System.Data.DataTable table, System.Collections.Generic.List<int> cells)
         {
             new ExcelExport.OfficeExporter().WriteTableWithHighlights(table, cells);
         }
@@ -29,7 +29,7 @@ namespace iqleqK5CEn3UaO82lJ0
     internal partial class GridRowReader
     {
         /// <summary>The grid's shown rows as text (GridDataExporter.BuildCsvText, as GridReporting reads them).</summary>
-        internal object DtdJH0wVJMl(object grid)
+        internal object ReadShownRowsText(object grid)
         {
             return new GridExport.GridDataExporter().BuildCsvText((System.Windows.Forms.DataGridView)grid);
         }
@@ -41,7 +41,7 @@ namespace P5Nm2PZ86pCCGFIY37f
     // Sends the rows' text to the other window (ProcessAutomation.WindowAutomator.SendTextToWindow, as GridReporting does).
     internal partial class MenuItemLabelWriter
     {
-        internal void kxdJSSRoaIk(string text)
+        internal void SendTextToWindow(string text)
         {
             ProcessAutomation.WindowAutomator.SendTextToWindow(text);
         }

@@ -93,11 +93,11 @@ namespace GridMenuApp
             firstContextMenuItem.Name = (string)GetResourceString(61882);
             firstContextMenuItem.Size = new Size(124, 22);
             firstContextMenuItem.Text = (string)GetResourceString(45746);
-            firstContextMenuItem.Click += HmUbdKR1Up;
+            firstContextMenuItem.Click += ExportContextItem_Click;
             secondContextMenuItem.Name = (string)GetResourceString(32304);
             secondContextMenuItem.Size = new Size(124, 22);
             secondContextMenuItem.Text = (string)GetResourceString(32350);
-            secondContextMenuItem.Click += XwobooOAte;
+            secondContextMenuItem.Click += SendRowsContextItem_Click;
             AutoScaleDimensions = new SizeF(6f, 12f);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(554, 360);
@@ -157,7 +157,7 @@ namespace GridMenuApp
         private void ProcessMenuItem_Click(object sender, EventArgs e)
         {
             ImportModels.ColumnIndexParser parser = new ImportModels.ColumnIndexParser();
-            parser.MwFw7n6agM(dataTable, highlightCells);
+            parser.WriteTableWithHighlights(dataTable, highlightCells);
         }
 
         private void LabelMenuItem_Click(object sender, EventArgs e)
@@ -165,9 +165,9 @@ namespace GridMenuApp
             string rows = null;
             iqleqK5CEn3UaO82lJ0.GridRowReader reader = new iqleqK5CEn3UaO82lJ0.GridRowReader();
             // The rows are read from the grid as displayed, not from dataTable.
-            rows = (string)reader.DtdJH0wVJMl(dataGridView);
+            rows = (string)reader.ReadShownRowsText(dataGridView);
             P5Nm2PZ86pCCGFIY37f.MenuItemLabelWriter writer = new P5Nm2PZ86pCCGFIY37f.MenuItemLabelWriter();
-            writer.kxdJSSRoaIk(rows);
+            writer.SendTextToWindow(rows);
         }
     }
 }
