@@ -256,7 +256,7 @@ public class ExcelAndReportingTests : IDisposable
         Excel.Workbook book = Template();
         ExcelReportTools.WorksheetProcessor processor = new ExcelReportTools.WorksheetProcessor();
 
-        Excel.Worksheet sheet = (Excel.Worksheet)processor.IPoLgqihbHY(book);
+        Excel.Worksheet sheet = (Excel.Worksheet)processor.ReadTemplateSettings(book);
         processor.StoreValue("name", "Bolt M8");
         processor.ResetSheet(sheet);
         processor.FormatSheet(sheet);
@@ -274,7 +274,7 @@ public class ExcelAndReportingTests : IDisposable
     {
         Excel.Workbook book = Template();
         ExcelReportTools.WorksheetProcessor processor = new ExcelReportTools.WorksheetProcessor();
-        Excel.Worksheet sheet = (Excel.Worksheet)processor.IPoLgqihbHY(book);
+        Excel.Worksheet sheet = (Excel.Worksheet)processor.ReadTemplateSettings(book);
 
         processor.ResetSheet(sheet);
         processor.DeleteRowRange(sheet, 2, 3);

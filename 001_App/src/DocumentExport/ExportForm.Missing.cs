@@ -44,7 +44,7 @@ namespace DocumentExport
             }
         }
 
-        /// <summary>Excel template: a copy of it is opened, its settings sheet read (IPoLgqihbHY) and the grid rows written,
+        /// <summary>Excel template: a copy of it is opened, its settings sheet read (ReadTemplateSettings) and the grid rows written,
         /// across columns in bands (FillMergedSheet) when the template sets rowOffset, else in pages of endIndex - startIndex + 1
         /// rows (FillPagedSheets); the copy is saved and its path kept in exportContext.</summary>
         private void ExportWorkbookTemplate(string template)

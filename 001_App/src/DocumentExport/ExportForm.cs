@@ -1193,7 +1193,7 @@ namespace DocumentExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void FillProcessorTable(object processor, object sheet, object table)
         {
-            ((ExcelReportTools.WorksheetProcessor)processor).JcQLgG17bUL((Microsoft.Office.Interop.Excel.Worksheet)sheet, (Xceed.Document.NET.Table)table);
+            ((ExcelReportTools.WorksheetProcessor)processor).FillPlaceholders((Microsoft.Office.Interop.Excel.Worksheet)sheet, (Xceed.Document.NET.Table)table);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1602,7 +1602,7 @@ namespace DocumentExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object PrepareProcessorSheet(object processor, object workbook)
         {
-            return ((ExcelReportTools.WorksheetProcessor)processor).IPoLgqihbHY((Microsoft.Office.Interop.Excel.Workbook)workbook);
+            return ((ExcelReportTools.WorksheetProcessor)processor).ReadTemplateSettings((Microsoft.Office.Interop.Excel.Workbook)workbook);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1876,7 +1876,7 @@ namespace DocumentExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void AddProcessorRow(object processor, object row)
         {
-            ((ExcelReportTools.WorksheetProcessor)processor).hBoLgjdRGQx((DataGridViewRow)row);
+            ((ExcelReportTools.WorksheetProcessor)processor).StoreRowValues((DataGridViewRow)row);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

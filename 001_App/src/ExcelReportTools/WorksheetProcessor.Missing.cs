@@ -27,7 +27,7 @@ namespace ExcelReportTools
 
         /// <summary>Replaces the {key} placeholders of every text cell of the sheet's used range (or of every paragraph of the
         /// Word table's cells) by the stored values.</summary>
-        internal void JcQLgG17bUL(Excel.Worksheet sheet, Xceed.Document.NET.Table table)
+        internal void FillPlaceholders(Excel.Worksheet sheet, Xceed.Document.NET.Table table)
         {
             if (sheet == null)
             {
@@ -58,7 +58,7 @@ namespace ExcelReportTools
 
         /// <summary>Reads the template's settings (the last sheet, key in column A and value in column B, when the workbook has
         /// more than one sheet) into records, sets the fields from them, deletes that sheet and returns the first sheet.</summary>
-        internal object IPoLgqihbHY(Excel.Workbook workbook)
+        internal object ReadTemplateSettings(Excel.Workbook workbook)
         {
             Excel.Sheets sheets = workbook.Worksheets;
             if (sheets.Count > 1)
@@ -93,7 +93,7 @@ namespace ExcelReportTools
         }
 
         /// <summary>Stores the row's cell values under their column names, for the placeholders.</summary>
-        internal void hBoLgjdRGQx(DataGridViewRow row)
+        internal void StoreRowValues(DataGridViewRow row)
         {
             foreach (DataGridViewCell cell in row.Cells)
             {
@@ -111,7 +111,7 @@ namespace ExcelReportTools
         }
 
         /// <summary>The cell of the (1-based) value array, null outside it.</summary>
-        internal object aITA2ydjrEtskpgCbu6D(object[,] values, int row, int column)
+        internal object GetArrayCell(object[,] values, int row, int column)
         {
             if (values == null || row < values.GetLowerBound(0) || row > values.GetUpperBound(0)
                 || column < values.GetLowerBound(1) || column > values.GetUpperBound(1))

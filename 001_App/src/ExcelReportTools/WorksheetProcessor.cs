@@ -92,7 +92,7 @@ namespace ExcelReportTools
 
         internal void ResetSheet(Excel.Worksheet sheet)
         {
-            JcQLgG17bUL(sheet, null);
+            FillPlaceholders(sheet, null);
         }
 
         internal string ApplyReplacements(string text)
@@ -140,7 +140,7 @@ namespace ExcelReportTools
                 // rows 3 to 5, "B" in row 6 and a blank in row 7 merge rows 3 to 5 only.
                 for (int row = startIndex; row <= rowCount; row++)
                 {
-                    object cell = aITA2ydjrEtskpgCbu6D(values, row, columnIndex);
+                    object cell = GetArrayCell(values, row, columnIndex);
                     // A blank cell always closes the current group, so equal values on either side
                     // of a blank are never merged together.
                     if (cell == null || cell.ToString().Length == 0)
