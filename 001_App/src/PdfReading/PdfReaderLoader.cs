@@ -2,7 +2,7 @@ using iTextSharp.text.pdf;
 using System;
 using System.Threading;
 
-namespace D2LEfjNllZgf99U7Qbu
+namespace PdfReading
 {
     internal class PdfReaderLoader
     {
