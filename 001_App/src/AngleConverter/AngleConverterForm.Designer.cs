@@ -1,5 +1,5 @@
 // The form's layout (missing from the decompiled pieces), written from the fields and handlers
-// of AngleConverterForm.2.cs and AngleConverterForm.Handlers.cs with the form's own helpers.
+// of AngleConverterForm.Wrappers.cs and AngleConverterForm.Handlers.cs with the form's own helpers.
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,5 +1,5 @@
 // The list and menu handlers that ClientUi.MainForm's layout wires and no piece holds, written from the layout, the
-// helpers left for them in MainForm.6.cs (file dialog, drop data, active document) and the job (a list of part files).
+// helpers left for them in MainForm.ControlWrappers.cs (file dialog, drop data, active document) and the job (a list of part files).
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -7,8 +7,8 @@ using SolidWorks.Interop.sldworks;
 
 namespace DataExportTool
 {
-    // Members of MainForm that its pieces call and no piece holds: the layout's plain control setters (MainForm.2.cs), the
-    // fields it creates, and the helpers of the handlers, written from their callers and the wrappers of MainForm.7/.8.
+    // Members of MainForm that its pieces call and no piece holds: the layout's plain control setters (MainForm.Layout.cs), the
+    // fields it creates, and the helpers of the handlers, written from their callers and the wrappers of MainForm.Export.cs/.Wrappers.cs.
     internal partial class MainForm
     {
         private Button iconButton;
@@ -142,7 +142,7 @@ namespace DataExportTool
         private static void SetOptionChecked(object option, bool value) { ((RadioButton)option).Checked = value; }
         private static void SetChecked(object option, bool value) { ((RadioButton)option).Checked = value; }
 
-        // Layout setters (MainForm.2.cs).
+        // Layout setters (MainForm.Layout.cs).
         private static void SetEnabled(object control, bool value) { ((Control)control).Enabled = value; }
         private static void SetComboEnabled(object control, bool value) { ((Control)control).Enabled = value; }
         private static void SetVisible(object target, bool value) { if (target is DataGridViewBand band) band.Visible = value; else ((Control)target).Visible = value; }

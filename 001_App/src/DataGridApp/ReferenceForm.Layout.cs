@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace DataGridApp
 {
-    // The layout of MainForm.2.cs's reference-table window (renamed ReferenceForm: DataGridApp.MainForm is the other
+    // The layout of ReferenceForm.cs's reference-table window (ReferenceForm: DataGridApp.MainForm is the other
     // table window of MainForm.cs), written from its fields and handlers: the grid over a bottom panel with the refresh
     // button (actionButton) and the close button (layoutState). ApplyFormSettings, in no file, restores the window
     // position under the key its close button saves it with (inferred).

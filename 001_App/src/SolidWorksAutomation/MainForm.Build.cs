@@ -4,8 +4,8 @@ using SolidWorks.Interop.sldworks;
 
 namespace SolidWorksAutomation
 {
-    // The build of the helix builder. TryBuildModel and the first mode's steps (ApplyFeatureSteps) are Calculator/BracketForm.cs,
-    // a piece of this form under another name (BracketForm.2.cs/.3.cs are copies of App.Forms.BendModelForm's MainForm.4.2.cs/
+    // The build of the helix builder. TryBuildModel and the first mode's steps (ApplyFeatureSteps) are MainForm.TryBuild.cs,
+    // a piece of this form once under another name (Calculator/BracketForm.Handlers.cs/.Wrappers.cs are copies of App.Forms.BendModelForm's MainForm.4.2.cs/
     // .5.2.cs). Here the names that piece calls, pointed at this form's fields and wrappers, and what no copy holds: the click
     // handler, the two other modes' profiles (inferred: round and square wire on the same helix) and the table insert.
     partial class MainForm

@@ -49,7 +49,7 @@ namespace Factories
     }
 }
 
-// Members the helix builder's build (SolidWorksAutomation.MainForm with its piece Calculator/BracketForm.cs) calls and no file
+// Members the helix builder's build (SolidWorksAutomation.MainForm with its piece MainForm.TryBuild.cs) calls and no file
 // holds, written from their callers: a new document from a template ("" = a new part), a plane selected by name, the values
 // grid as text, a text file (over)written.
 namespace ApplicationLocator

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 
-// A piece of the helix builder SolidWorksAutomation.MainForm (its build) under another name; joined to it.
+// A piece of the helix builder SolidWorksAutomation.MainForm: its build.
 namespace SolidWorksAutomation
 {
     internal partial class MainForm : Form
