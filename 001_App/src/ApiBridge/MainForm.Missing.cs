@@ -1,4 +1,4 @@
-// Members of ApiBridge.MainForm that no file holds, written from their callers (see the R1-4 report: the export loop's
+// Members of ApiBridge.MainForm that no file holds, written from their callers (the export loop's
 // ExportFile/ConvertFile/WriteReport, the start/delete handlers and the classes it names are inferred from their uses).
 using System;
 using System.Collections.Generic;

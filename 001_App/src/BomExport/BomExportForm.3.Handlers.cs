@@ -2,7 +2,7 @@ namespace BomExport
 {
     using System.Windows.Forms;
 
-    // R2-1: the load and closing handlers of the BOM-table export form (BomExportForm.3.cs), in no file of the first
+    // The load and closing handlers of the BOM-table export form (BomExportForm.3.cs), in no file of the first
     // commit; written from the fields they serve (inferred).
     internal partial class BomExportForm
     {

@@ -1,6 +1,6 @@
-// SWLIB (R2-1's BomTools): the layout of BomImportForm and its start step, written from the fields its code uses (the
+// The layout of BomImportForm and its start step, written from the fields its code uses (the
 // number and field boxes, the check box, the in-configuration option, the help link) and from its closing handler,
-// whose saved settings InitializeData reads back; the write button (R2-1) runs btnWritePPT_Click in BomImportForm.Write.cs.
+// whose saved settings InitializeData reads back; the write button runs btnWritePPT_Click in BomImportForm.Write.cs.
 namespace BomTools
 {
     using System;

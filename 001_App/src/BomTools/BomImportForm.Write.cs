@@ -1,4 +1,4 @@
-// R2-1 (BomTools): the form's write job, written from its fields, its host grid, its helpers and its saved settings
+// The form's write job, written from its fields, its host grid, its helpers and its saved settings
 // (inferred where noted): each grid row's model gets the field value (a host grid column given as prefix + name + suffix,
 // "[start,length]" taking part of it; other text as it is) in the custom property named in the number box, numbers
 // rounded to the precision, in the active configuration or the file's custom properties.

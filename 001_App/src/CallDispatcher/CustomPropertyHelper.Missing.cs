@@ -1,4 +1,4 @@
-// SWLIB (R2-1's CallDispatcher): the two property readers CustomPropertyHelper calls and no file holds, written from
+// The two property readers CustomPropertyHelper calls and no file holds, written from
 // their callers (ResolveBracketedValue, GetPropertyInfos, GetConfigurationPropertyTable).
 using System.Collections.Generic;
 using ConfigurationModels;

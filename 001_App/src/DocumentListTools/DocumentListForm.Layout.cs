@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace DocumentListTools
 {
-    // R2-1: the form's layout and its list members, in no file of the first commit. The layout is written from the fields
+    // The form's layout and its list members, in no file of the first commit. The layout is written from the fields
     // and the tool-strip helpers of DocumentListForm.cs: one drop-down menu (ExtraText, shown by ComponentRenamer under its
     // documents button) with five groups whose items run the handlers; captions are the form's own text fields.
     internal partial class DocumentListForm
