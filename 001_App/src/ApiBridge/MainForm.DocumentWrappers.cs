@@ -308,7 +308,7 @@ namespace ApiBridge
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ProcessModelDocument(object provider, object document)
 		{
-			((DrawingViewProvider)provider).hyXwHqhpEK((ModelDoc2)document);
+			((DrawingViewProvider)provider).ReadPropertyLabels((ModelDoc2)document);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -552,13 +552,13 @@ namespace ApiBridge
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void AttachDrawingView(object provider, object document, object view)
 		{
-			((DrawingViewProvider)provider).h6RwPCdMSc((ModelDoc2)document, (View)view);
+			((DrawingViewProvider)provider).AddLabelNotes((ModelDoc2)document, (View)view);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void BuildDrawingViews(object layoutForm, object document, object drawing)
 		{
-			((DimensionLayoutForm)layoutForm).OeMbqUP9XBU((ModelDoc2)document, (DrawingDoc)drawing);
+			((DimensionLayoutForm)layoutForm).ProcessDrawingDimensions((ModelDoc2)document, (DrawingDoc)drawing);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -688,7 +688,7 @@ namespace ApiBridge
 		internal static void MoveItemBy(object item, double deltaX, double deltaY)
 		{
 			((ModelItem)item)
-				.bAgQXGg2rW(deltaX, deltaY);
+				.ScaleOffsets(deltaX, deltaY);
 		}
 	}
 }

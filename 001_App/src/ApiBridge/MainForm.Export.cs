@@ -42,7 +42,7 @@ namespace ApiBridge
             SetControlText(Holder198, status);
             SetControlVisible(Holder198, true);
             int done = 0;
-            foreach (string file in uf7uEeclW6)
+            foreach (string file in exportFiles)
             {
                 // The row is added before the export runs, so a file that throws still leaves a
                 // row with its name in column 1.
@@ -103,7 +103,7 @@ namespace ApiBridge
             string path = sourcePath;
             if (GetLength(Holder086) > 0)
             {
-                if (fAFuak86kP)
+                if (flatOutput)
                 {
                     // Flat output: keeps only the file name (from the last backslash, backslash
                     // included) and puts it under the output folder, dropping any source
@@ -186,7 +186,7 @@ namespace ApiBridge
             {
                 try
                 {
-                    exported = ExportPartWithOptions(part, outputPath, GetModelPath(model), Counter001, Flag002, transformData, Flag003, Flag004, ConfigIndex, xQTude0qEa);
+                    exported = ExportPartWithOptions(part, outputPath, GetModelPath(model), Counter001, Flag002, transformData, Flag003, Flag004, ConfigIndex, checkedItemNames);
                 }
                 catch (Exception ex)
                 {
@@ -201,7 +201,7 @@ namespace ApiBridge
             }
             try
             {
-                exported = ExportPartToDwg(part, outputPath, GetModelPath(model), Counter001, Flag002, transformData, Flag003, Flag004, ConfigIndex, xQTude0qEa);
+                exported = ExportPartToDwg(part, outputPath, GetModelPath(model), Counter001, Flag002, transformData, Flag003, Flag004, ConfigIndex, checkedItemNames);
             }
             catch (Exception ex)
             {
@@ -213,7 +213,7 @@ namespace ApiBridge
             }
             // Final attempt without a catch, so an exception here propagates to the caller, unlike
             // the two attempts above.
-            exported = ExportPartToDwg(part, outputPath, GetModelPath(model), Counter001, Flag002, transformData, Flag003, Flag004, ConfigIndex, xQTude0qEa);
+            exported = ExportPartToDwg(part, outputPath, GetModelPath(model), Counter001, Flag002, transformData, Flag003, Flag004, ConfigIndex, checkedItemNames);
             return exported;
         }
 

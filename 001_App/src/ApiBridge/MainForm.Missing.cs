@@ -19,7 +19,7 @@ namespace DrawingDimensionTools
         internal DimensionLayoutForm(int mode) { Controls.Add(overall); Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom }; Controls.Add(ok); AcceptButton = ok; }
         private static string GetString(int id) { return StringResources.StringTable.GetString(id); }
         internal string GetLayoutSummary() { return overall.Checked ? GetString(16600) : ""; }
-        internal void OeMbqUP9XBU(ModelDoc2 model, DrawingDoc drawing) { }
+        internal void ProcessDrawingDimensions(ModelDoc2 model, DrawingDoc drawing) { }
         internal void ProcessViewDimensions(ModelDoc2 model, DrawingDoc drawing, SolidWorks.Interop.sldworks.View view) { if (overall.Checked) model.InsertNote(GetString(16600)); }
     }
 }
@@ -33,7 +33,7 @@ namespace ModelItems
     {
         internal string FileName = ""; internal string Caption = ""; internal double OffsetX; internal double OffsetY;
         /// <summary>Scales the offsets, given as fractions of the view, to the view's width and height.</summary>
-        internal void bAgQXGg2rW(double width, double height) { OffsetX *= width; OffsetY *= height; }
+        internal void ScaleOffsets(double width, double height) { OffsetX *= width; OffsetY *= height; }
     }
 }
 namespace ApiBridge
@@ -64,15 +64,15 @@ namespace ApiBridge
     internal class DrawingViewProvider
     {
         internal readonly List<string> Labels = new List<string>();
-        internal void hyXwHqhpEK(ModelDoc2 model) { Labels.Clear(); CustomPropertyManager props = model.Extension.get_CustomPropertyManager(""); foreach (string name in (string[])props.GetNames() ?? new string[0]) Labels.Add(name + ": " + props.Get(name)); }
-        internal void h6RwPCdMSc(ModelDoc2 drawing, View view) { double y = 0.01; foreach (string label in Labels) { drawing.InsertNote(label); y += 0.005; } }
+        internal void ReadPropertyLabels(ModelDoc2 model) { Labels.Clear(); CustomPropertyManager props = model.Extension.get_CustomPropertyManager(""); foreach (string name in (string[])props.GetNames() ?? new string[0]) Labels.Add(name + ": " + props.Get(name)); }
+        internal void AddLabelNotes(ModelDoc2 drawing, View view) { double y = 0.01; foreach (string label in Labels) { drawing.InsertNote(label); y += 0.005; } }
     }
     internal partial class MainForm
     {
         private DateTime Ga0usbJato;
-        private string[] xQTude0qEa = new string[0];
-        private List<string> uf7uEeclW6 = new List<string>();
-        private bool fAFuak86kP = true;
+        private string[] checkedItemNames = new string[0];
+        private List<string> exportFiles = new List<string>();
+        private bool flatOutput = true;
         private static class SwSession { internal static SldWorks Application => (SldWorks)AppHost.DocumentService.SwApp; }
 
         public MainForm() { InitializeFormComponents(); }
@@ -101,7 +101,7 @@ namespace ApiBridge
 
         /// <summary>Start: the run stands behind the licence check (the first commit holds this form's licence helpers, which
         /// only the run could call; the other build of this tool, ClientUi 925, checks the licence in the same place).</summary>
-        private void enXxeJ5YAN(object sender, EventArgs e)
+        private void HandleStartExport(object sender, EventArgs e)
         {
             if (HostStatus.CheckProvider.IsFlagSet()) StartExport();
         }
@@ -109,9 +109,9 @@ namespace ApiBridge
         private void StartExport()
         {
             if (Holder164.IsBusy) return;
-            uf7uEeclW6 = new List<string>();
-            foreach (object item in Holder163.Items) uf7uEeclW6.Add((string)item);
-            if (uf7uEeclW6.Count == 0) { SetControlText(Holder198, GetString(40200)); SetControlVisible(Holder198, true); return; }
+            exportFiles = new List<string>();
+            foreach (object item in Holder163.Items) exportFiles.Add((string)item);
+            if (exportFiles.Count == 0) { SetControlText(Holder198, GetString(40200)); SetControlVisible(Holder198, true); return; }
             Holder086 = Holder250.Text; Holder087 = Counter001 == 3 ? ".DXF" : ".DWG";
             ExportDrawings = Holder170.Checked; AddSectionLabels = Holder171.Checked; AutoScaleViews = Holder172.Checked;
             CreateReport = Flag012 = Holder173.Checked; Flag005 = Holder200.Checked; Flag016 = Holder201.Checked;
@@ -121,7 +121,7 @@ namespace ApiBridge
             Holder164.RunWorkerAsync();
         }
         /// <summary>Delete: removes the selected files from the list.</summary>
-        private void dIOxAHF1m3(object sender, EventArgs e)
+        private void RemoveSelectedFiles(object sender, EventArgs e)
         {
             for (int i = Holder163.SelectedIndices.Count - 1; i >= 0; i--) Holder163.Items.RemoveAt(Holder163.SelectedIndices[i]);
         }

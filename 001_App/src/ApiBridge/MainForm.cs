@@ -80,14 +80,14 @@ namespace ApiBridge {
         }
 
         private void HandleExportClick(object sender, EventArgs e) {
-            this.enXxeJ5YAN((this.Holder167), null);
+            this.HandleStartExport((this.Holder167), null);
         }
 
         private void HandleDeleteKeyDown(object sender, KeyEventArgs e) {
             // Only the Delete key triggers the handler, which is called with null sender and
             // arguments.
             if ((((e).KeyCode)) == Keys.Delete) {
-                this.dIOxAHF1m3(null, null);
+                this.RemoveSelectedFiles(null, null);
             }
         }
 
@@ -153,7 +153,7 @@ namespace ApiBridge {
             }
             // The array is rebuilt from scratch on each toggle, so it always matches the current
             // check marks.
-            this.xQTude0qEa = names.ToArray();
+            this.checkedItemNames = names.ToArray();
         }
 
         /// <summary>
