@@ -14,7 +14,7 @@ namespace AssemblyDependencies
         /// The component of the assembly (or under root, when given) whose name, after its last '/', is name. The
         /// components are mapped by that name once per assembly/root into componentsByName; refresh maps them again.
         /// </summary>
-        internal Component2 XbRLtiG5Eof(AssemblyDoc assembly, Component2 root, string name, bool refresh)
+        internal Component2 FindComponentByName(AssemblyDoc assembly, Component2 root, string name, bool refresh)
         {
             if (refresh || componentsByName == null || (root == null ? cachedAssembly != (object)assembly : cachedRootComponent != (object)root))
             {
@@ -50,7 +50,7 @@ namespace AssemblyDependencies
         }
 
         /// <summary>Whether a tree item of this text is walked: not empty and none of the folder texts the scanner skips.</summary>
-        private bool QIuLtEKCd4n(string text)
+        private bool IsWalkedNodeText(string text)
         {
             if (string.IsNullOrEmpty(text))
             {
@@ -70,7 +70,7 @@ namespace AssemblyDependencies
         /// Adds 1 to total for each component instance whose name holds filter (all when filter is empty), each instance
         /// once (seen); sub-assembly children are walked when recursive.
         /// </summary>
-        private void TV7LtyLun40(object[] components, bool recursive, string filter, ref double total, ref Hashtable seen)
+        private void CountComponentInstances(object[] components, bool recursive, string filter, ref double total, ref Hashtable seen)
         {
             if (components == null)
             {
@@ -89,7 +89,7 @@ namespace AssemblyDependencies
                 }
                 if (recursive)
                 {
-                    TV7LtyLun40((object[])component.GetChildren(), true, filter, ref total, ref seen);
+                    CountComponentInstances((object[])component.GetChildren(), true, filter, ref total, ref seen);
                 }
             }
         }

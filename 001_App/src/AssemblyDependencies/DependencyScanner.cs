@@ -325,7 +325,7 @@ namespace AssemblyDependencies
             Component2 component;
             foreach (string name in names)
             {
-                component = XbRLtiG5Eof(assembly, root, name, false);
+                component = FindComponentByName(assembly, root, name, false);
                 if (component != null)
                 {
                     components.Add(component);
@@ -415,7 +415,7 @@ namespace AssemblyDependencies
             }
             else
             {
-                expand = QIuLtEKCd4n(node.Text);
+                expand = IsWalkedNodeText(node.Text);
             }
 
             if (!expand)
@@ -430,7 +430,7 @@ namespace AssemblyDependencies
                 {
                     return;
                 }
-                if (QIuLtEKCd4n(child.Text))
+                if (IsWalkedNodeText(child.Text))
                 {
                     TraverseComponentTree(child, depth + 1, ref visited, withConfiguration, ref stop);
                 }
@@ -485,7 +485,7 @@ namespace AssemblyDependencies
             object[] children = (object[])root.GetChildren();
             double total = 0;
             Hashtable seen = new Hashtable();
-            TV7LtyLun40(children, recursive, filter, ref total, ref seen);
+            CountComponentInstances(children, recursive, filter, ref total, ref seen);
             return total;
         }
     }

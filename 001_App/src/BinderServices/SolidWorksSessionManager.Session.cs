@@ -59,13 +59,13 @@ namespace BinderServices
         /// <summary>The active document of the held application, or null.</summary>
         internal static ModelDoc2 GetActiveDocument()
         {
-            return (ModelDoc2)DBuk0qka04c(GetSldWorksInstance());
+            return (ModelDoc2)GetActiveDocumentOf(GetSldWorksInstance());
         }
 
         internal static ModelDoc2 GetCurrentDocument() { return GetActiveDocument(); }
 
         /// <summary>The active document of the given application; null when there is none.</summary>
-        internal static object DBuk0qka04c(object app)
+        internal static object GetActiveDocumentOf(object app)
         {
             return app == null ? null : ((ISldWorks)app).ActiveDoc;
         }

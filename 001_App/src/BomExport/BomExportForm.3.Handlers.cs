@@ -7,7 +7,7 @@ namespace BomExport
     internal partial class BomExportForm
     {
         /// <summary>Takes the active document, its selection manager and the math utility the form's members use.</summary>
-        private void gVGggXAgTWx()
+        private void LoadActiveDocument()
         {
             this.model = (SolidWorks.Interop.sldworks.ModelDoc2)ActiveDocumentAccess.SolidWorksDocumentHelper.GetActiveDocument(false);
             this.selectionManager = this.model == null ? null : (SolidWorks.Interop.sldworks.SelectionMgr)this.model.SelectionManager;
@@ -17,7 +17,7 @@ namespace BomExport
         }
 
         /// <summary>The form is no longer active once it closes.</summary>
-        private void B6vgg84575k(object sender, FormClosingEventArgs e)
+        private void HandleFormClosing(object sender, FormClosingEventArgs e)
         {
             this.isActive = false;
         }

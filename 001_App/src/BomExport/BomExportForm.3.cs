@@ -34,7 +34,7 @@ namespace BomExport
 
         private void FormLoad(object sender, EventArgs e)
         {
-            this.gVGggXAgTWx();
+            this.LoadActiveDocument();
         }
 
         internal int ValidateSelection()
@@ -230,7 +230,7 @@ namespace BomExport
             this.Name = "frmExportDXFDWG";
             this.Text = "Toolbox 3D CAD出力ツール";
             base.Load += new EventHandler(this.FormLoad);
-            base.FormClosing += new FormClosingEventHandler(this.B6vgg84575k);
+            base.FormClosing += new FormClosingEventHandler(this.HandleFormClosing);
             this.gb_save.ResumeLayout(false);
             this.gb_save.PerformLayout();
             this.ResumeLayout(false);

@@ -10,7 +10,7 @@ namespace BomExport2
     {
         /// <summary>Closing step of the constructor: the options saved for the mode by its option dialog
         /// (ConfigurationDialogs.SettingsForm) are taken, and the name lists start empty.</summary>
-        private void OHmbrkAgIai()
+        private void LoadModeOptions()
         {
             bool[] options = ConfigurationDialogs.SettingsForm.ReadOptions(exportMode);
             IsHeaderWritten = options[0];
@@ -26,7 +26,7 @@ namespace BomExport2
 
         /// <summary>First path: a component that does not show in the BOM (suppressed, excluded or an envelope) is kept
         /// back from its callers (true; they skip it), output getting its model path and referenced configuration.</summary>
-        private bool BbHbr8Ty3Ag(Component2 component, ref string output)
+        private bool TryKeepBackHiddenComponent(Component2 component, ref string output)
         {
             if (component == null || !(GetSuppressionState(component) == 0 || IsExcludedFromBom(component) || IsEnvelopeComponent(component)))
             {
@@ -37,7 +37,7 @@ namespace BomExport2
         }
 
         /// <summary>Counting path: the component's path is counted in ValueTable; output is the path and its count.</summary>
-        private bool VkebrrJRkFk(Component2 component, object parent, ref string output)
+        private bool TryCountComponent(Component2 component, object parent, ref string output)
         {
             if (component == null)
             {

@@ -153,7 +153,7 @@ namespace BomExport2
             // value.
             // The caller's mode takes effect only after the call above has run.
             exportMode = mode;
-            OHmbrkAgIai();
+            LoadModeOptions();
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal bool TryExportComponent(SolidWorks.Interop.sldworks.Component2 component, ref string output)
@@ -162,7 +162,7 @@ namespace BomExport2
             // from it still falls through to the counting path below.
             if (IsHeaderWritten)
                 {
-                bool exported = BbHbr8Ty3Ag(component, ref output);
+                bool exported = TryKeepBackHiddenComponent(component, ref output);
                 if (exported)
                     {
                     return true;
@@ -177,7 +177,7 @@ namespace BomExport2
                 }
 
             // The counting path is called with null as its second argument.
-            bool counted = VkebrrJRkFk(component, null, ref output);
+            bool counted = TryCountComponent(component, null, ref output);
             return counted;
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -12,7 +12,7 @@ internal partial class CustomPropertyHelper
     /// The value of a property: through the given manager, or else the one of the configuration of the model (of the
     /// component's document when no model is given); resolved or as written.
     /// </summary>
-    internal static string dJbLoR5LvM(object manager, object propertyName, object component, object model, object configurationName, bool resolve)
+    internal static string LookupPropertyValue(object manager, object propertyName, object component, object model, object configurationName, bool resolve)
     {
         if (manager == null)
         {
@@ -27,7 +27,7 @@ internal partial class CustomPropertyHelper
     }
 
     /// <summary>The property entries of one configuration of the model ("" = the file level); none without a model.</summary>
-    internal static ConfigurationInfo[] u68L7eRAxX(object model, object configurationName, object component, object options)
+    internal static ConfigurationInfo[] GetConfigurationProperties(object model, object configurationName, object component, object options)
     {
         if (model == null && component != null) model = GetComponentModelDoc2(component);
         if (model == null) return new ConfigurationInfo[0];

@@ -659,7 +659,7 @@ internal partial class CustomPropertyHelper
             }
             if (includeActiveConfiguration && configurationName.Length > 0)
             {
-                ConfigurationInfo[] configurationInfos = u68L7eRAxX(model, configurationName, null, options);
+                ConfigurationInfo[] configurationInfos = GetConfigurationProperties(model, configurationName, null, options);
                 if (configurationInfos != null && configurationInfos.Length > 0)
                 {
                     result.AddRange(configurationInfos);
@@ -667,7 +667,7 @@ internal partial class CustomPropertyHelper
             }
             if (includeFileProperties)
             {
-                ConfigurationInfo[] fileInfos = u68L7eRAxX(model, "", null, options);
+                ConfigurationInfo[] fileInfos = GetConfigurationProperties(model, "", null, options);
                 if (fileInfos != null && fileInfos.Length > 0)
                 {
                     result.AddRange(fileInfos);
@@ -995,7 +995,7 @@ internal partial class CustomPropertyHelper
 
     internal static object InvokeGetConfigurations(object manager, object propertyName, object component, object model, object configurationName, bool resolve)
     {
-        return dJbLoR5LvM(manager, propertyName, component, model, configurationName, resolve);
+        return LookupPropertyValue(manager, propertyName, component, model, configurationName, resolve);
     }
 
     internal static object LookupByKey(object value, object first, object second)
@@ -1125,7 +1125,7 @@ internal partial class CustomPropertyHelper
 
     internal static object GetComponentConfigurations(object model, object configurationName, object component, object options)
     {
-        return u68L7eRAxX(model, configurationName, component, options);
+        return GetConfigurationProperties(model, configurationName, component, options);
     }
 
     /// <summary>

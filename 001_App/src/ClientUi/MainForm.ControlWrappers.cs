@@ -235,7 +235,7 @@ namespace ClientUi
 
         internal static bool UnsuppressModel(object c) { return ((IModelDoc2)c).EditUnsuppress2(); }
 
-        internal static double MeasureFeature(object c, object d, object e, bool o) { return ((SketchGeometry.RecordReader)c).Tp5HFvsvVh0((Feature)d, (ModelDoc2)e, o); }
+        internal static double MeasureFeature(object c, object d, object e, bool o) { return ((SketchGeometry.RecordReader)c).MeasureFeature((Feature)d, (ModelDoc2)e, o); }
 
         /// <summary>
         /// Returns null for a root or null path. Directory.Exists(null) is false, but creating a

@@ -62,7 +62,7 @@ namespace ClientUi
         /// <summary>Adds every document open in the host.</summary>
         private void OnDropCountClick(object sender, EventArgs e)
         {
-            foreach (string path in new SketchGeometry.RecordReader().UW8HF9MiiF4(false, false)) AddPartFile(path);
+            foreach (string path in new SketchGeometry.RecordReader().GetOpenDocumentPaths(false, false)) AddPartFile(path);
         }
 
         /// <summary>Reads a list of paths from a text file (one a line).</summary>

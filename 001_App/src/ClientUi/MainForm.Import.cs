@@ -63,7 +63,7 @@ namespace ClientUi
                     items.RemoveAt(items.Count - 1);
             }
 
-            List<string> openDocuments = ((SketchGeometry.RecordReader) documentService).UW8HF9MiiF4(
+            List<string> openDocuments = ((SketchGeometry.RecordReader) documentService).GetOpenDocumentPaths(
                     true,
                     false);
             if (openDocuments.Count > 0)

@@ -24,7 +24,7 @@ namespace ClientUi
         private Control changesSource { get { return optionCheckBox; } }
         private ISldWorks swApp { get { return GetHostApplication(); } }
         /// <summary>Whether the form is still filling its controls (set while the saved states are read back).</summary>
-        private bool G8bHROF7KBA { get { return isRefreshing; } }
+        private bool IsRefreshing { get { return isRefreshing; } }
 
         internal static object LookupString(int id) { return Localization.StringTable.OsqH5FwPhAd(id); }
         internal static string GetString(int id) { return Localization.StringTable.GetString(id); }

@@ -126,7 +126,7 @@ namespace ClientUi
 
 		private void OnLoadClicked(object sender, EventArgs e)
 		{
-			if (G8bHROF7KBA)
+			if (IsRefreshing)
 			{
 				return;
 			}

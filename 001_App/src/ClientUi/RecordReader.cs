@@ -33,7 +33,7 @@ namespace SketchGeometry
         }
 
         /// <summary>The paths of the documents open in the host (unsaved ones only when asked).</summary>
-        internal List<string> UW8HF9MiiF4(bool unsavedOnly, bool drawingsOnly)
+        internal List<string> GetOpenDocumentPaths(bool unsavedOnly, bool drawingsOnly)
         {
             List<string> list = new List<string>();
             ISldWorks app = SolidWorksAutomation2.SolidWorksLauncher.GetApplication();
@@ -50,7 +50,7 @@ namespace SketchGeometry
 
         /// <summary>The feature's measure written into the file name: the part's sheet thickness (inferred: the thickness
         /// custom property of the configuration, 0 when not set).</summary>
-        internal double Tp5HFvsvVh0(Feature feature, ModelDoc2 model, bool inMillimetres)
+        internal double MeasureFeature(Feature feature, ModelDoc2 model, bool inMillimetres)
         {
             string value, resolved; bool wasResolved;
             model.Extension.get_CustomPropertyManager("").Get5("Thickness", false, out value, out resolved, out wasResolved);

@@ -3,6 +3,6 @@ namespace DrawingDimensionTools
 {
     internal partial class DimensionLayoutForm
     {
-        internal object YAvbqh8LG82() { return GetLayoutSummary(); }
+        internal object GetLayoutText() { return GetLayoutSummary(); }
     }
 }

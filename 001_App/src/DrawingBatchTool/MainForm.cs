@@ -503,7 +503,7 @@ namespace DrawingBatchTool
             {
                 // The dialog's separator string is replaced by line breaks, so the text box shows
                 // one entry per line. Cancelling leaves the text unchanged.
-                _layoutTextBox.Text = ((string)layoutForm.YAvbqh8LG82()).Replace((string)LookupString(16614), Environment.NewLine);
+                _layoutTextBox.Text = ((string)layoutForm.GetLayoutText()).Replace((string)LookupString(16614), Environment.NewLine);
             }
         }
 

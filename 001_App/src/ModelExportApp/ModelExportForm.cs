@@ -1051,7 +1051,7 @@ namespace ModelExportApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetObjectMarshalValue(object value)
         {
-            return (object) SolidWorksSessionManager.DBuk0qka04c(value);
+            return (object) SolidWorksSessionManager.GetActiveDocumentOf(value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

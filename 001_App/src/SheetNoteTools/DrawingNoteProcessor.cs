@@ -302,7 +302,7 @@ namespace SheetNoteTools {
                     assembly.LightweightAllResolved();
                 } else {
                     foreach (object name in states.Keys) {
-                        component = (SolidWorks.Interop.sldworks.Component2)scanner.XbRLtiG5Eof(assembly, null, name.ToString(), false);
+                        component = (SolidWorks.Interop.sldworks.Component2)scanner.FindComponentByName(assembly, null, name.ToString(), false);
                         // A recorded component that can no longer be found is skipped, and the
                         // rest are still restored.
                         if (component == null)

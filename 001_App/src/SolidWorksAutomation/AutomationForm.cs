@@ -745,7 +745,7 @@ namespace SolidWorksAutomation
 
 		internal static object GetObjectHandle(object value)
 		{
-			return (BinderServices.SolidWorksSessionManager.DBuk0qka04c(value));
+			return (BinderServices.SolidWorksSessionManager.GetActiveDocumentOf(value));
 		}
 
 		internal static void ZoomToFit(object model)

@@ -32,7 +32,7 @@ namespace SolidWorksAutomation2
         /// <summary>The active document of the given application; null when there is none.</summary>
         internal static object IVhgMj330Hy(object app)
         {
-            return BinderServices.SolidWorksSessionManager.DBuk0qka04c(app);
+            return BinderServices.SolidWorksSessionManager.GetActiveDocumentOf(app);
         }
 
         /// <summary>

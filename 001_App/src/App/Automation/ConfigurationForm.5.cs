@@ -645,7 +645,7 @@ namespace App.Automation
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetSessionObject(object c)
         {
-            return SolidWorksSessionManager.DBuk0qka04c(c);
+            return SolidWorksSessionManager.GetActiveDocumentOf(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
