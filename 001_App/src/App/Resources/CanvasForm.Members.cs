@@ -1,5 +1,5 @@
 // The canvas form's own members that its handlers call under these names and no file holds, written from those calls:
-// most forward to the form's helper wrappers (CanvasForm.8.cs / .9.cs) under the name the callers use.
+// most forward to the form's helper wrappers (CanvasForm.ControlWrappers.cs / .ModelWrappers.cs) under the name the callers use.
 using System;
 using System.Data;
 using System.Drawing;

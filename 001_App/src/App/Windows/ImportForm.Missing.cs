@@ -1,6 +1,6 @@
 // ImportForm (batch print of drawings): the members its pieces call and no file holds, written from their callers.
 // The short obfuscated names are the form's own helpers under the names its handlers call; each hands on to the named
-// helper of ImportForm.6-.9 that does the same (their order there follows the order of the calls).
+// helper of ImportForm.TextWrappers, .DocumentWrappers, .FooterWrappers and .GridWrappers that does the same (their order there follows the order of the calls).
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -19,7 +19,7 @@ namespace App.Windows
 
         private static object mfog353tjRvn6ZpSlPDj(int id) { return StringTable.ResourceStrings.gO8JqODX9Q7(id); }
 
-        // Print dialog, tags, texts (ImportForm.6.cs)
+        // Print dialog, tags, texts (ImportForm.TextWrappers.cs)
         private static void EexkGq3glNeda58kMOg2(object c, object d) { SetPrintDocument(c, d); }
         private static void ngVChA3gvA1xOU7PXRFt(object c, bool d) { SetAllowCurrentPage(c, d); }
         private static void N5ZiJ83gWQlOyQicxaZ9(object c, bool d) { SetAllowPrintToFile(c, d); }
@@ -67,7 +67,7 @@ namespace App.Windows
         private static bool gk61TH3ofreIZSckieU9(object c) { return IsChecked(c); }
         private static bool YBEauj3ge4Ys0dAp0Ojv(object c, object d) { return StringsEqual(c, d); }
 
-        // Rows, worker, documents, sheets, page setup and printing (ImportForm.7.cs)
+        // Rows, worker, documents, sheets, page setup and printing (ImportForm.DocumentWrappers.cs)
         private static object MwpK8i3oRqCPPCOjMibT(object c, object d, object e) { return ConcatThreeStrings(c, d, e); }
         private static object OEaBCK3o7hDbgweoainm(object c) { return CreateDataRow(c); }
         private static void s9uS5v3o09XyuDjTnSOo(object c, int d, object e) { SetRowValue(c, d, e); }
@@ -160,7 +160,7 @@ namespace App.Windows
         private static short X3UybD3FCWWQ02PcB1Vp(float c) { return FloatToShort(c); }
         private static void raVMwr3F4RqXKgm60lIV(object c, int d) { SetCharHeightInPoints(c, d); }
 
-        // Footers, font and folder dialogs, combo items (ImportForm.8.cs)
+        // Footers, font and folder dialogs, combo items (ImportForm.FooterWrappers.cs)
         private static void kYiwQJ3FzxGqQiTtbWj8(object c, object d) { SetLeftFooter(c, d); }
         private static void qdwUSo3ZYI1pkOLHg7rw(object c, object d) { SetRightFooter(c, d); }
         private static void fGuF5S3Z3aJNl23FquG4(object c, object d) { SetCenterFooter(c, d); }
@@ -176,7 +176,7 @@ namespace App.Windows
         private static int GqFSau3Zbpj8ZdXimEcF(object c, object d) { return AddComboItem(c, d); }
         private static void f5VQ3n3gUaOwV0cIogxg(object c) { ShowControl(c); }
 
-        // The checks ImportFiles runs before a batch (ImportForm.2.cs).
+        // The checks ImportFiles runs before a batch (ImportForm.Import.cs).
         private static object GetApplication() { return GetHelperValue(); }
         /// <summary>True when the product is activated; unlicensed, the batch is limited (10 files, no page setup).</summary>
         private static bool CheckLicense() { return IsStatusReady(); }

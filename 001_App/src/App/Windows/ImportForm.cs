@@ -32,7 +32,7 @@ namespace App.Windows
 		private object ExtraValue = "";
 		private object customPrefix = "";
 
-		// ResultTable and pendingFiles are declared typed in ImportForm.2.cs.
+		// ResultTable and pendingFiles are declared typed in ImportForm.Import.cs.
 		private List<string> SelectedItems;
 		private List<string> Messages;
 

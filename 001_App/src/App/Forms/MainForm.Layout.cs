@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace App.Forms
 {
 	/// <summary>
-	/// Layout of the fit/tolerance lookup (MainForm.11.cs), written from the fields and handlers that file uses: the
+	/// Layout of the fit/tolerance lookup (MainForm.cs), written from the fields and handlers that file uses: the
 	/// fit label (titleControl), the size box (subtitleControl), the two limit boxes (detailControl, statusControl),
 	/// the fit labels that pick a fit, and the panel (SharedControl) that DimensionEditor2 hosts on its own form.
 	/// </summary>

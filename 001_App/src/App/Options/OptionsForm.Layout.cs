@@ -8,7 +8,7 @@ namespace App.Options
     using System.Windows.Forms;
 
     /// <summary>
-    /// The pieces of OptionsForm.2.cs that the first commit lacks, written from the form's own fields,
+    /// The pieces of OptionsForm.Grids.cs that the first commit lacks, written from the form's own fields,
     /// handlers and helpers: the layout (a toolbar host above three tabs, one grid with its filter combo
     /// on each, hide boxes for the second and third grid, about and help links), the settings load that
     /// lists the table files the combos choose from, and the grid fill from the chosen table file.

@@ -1,0 +1,271 @@
+namespace App.Forms {
+	using System;
+	using System.Collections.Generic;
+	using System.Windows.Forms;
+
+	internal partial class ModelLibraryForm : Form {
+		private object slot001;
+		private object slot002;
+		private object slot003;
+		private object slot004;
+		private object slot005;
+		private object slot006;
+		private object slot007;
+		private object slot008;
+		private object slot009;
+		private object slot010;
+		private object slot011;
+		private object slot012;
+		private object slot013;
+		private object slot014;
+		private object slot015;
+		private object slot016;
+		private object slot017;
+		private object slot018;
+		private object slot019;
+		private object slot020;
+		private object slot021;
+		private object slot022;
+		private object slot023;
+		private object slot024;
+		private object slot025;
+		private object slot026;
+		private object slot027;
+		private object slot028;
+		private object slot029;
+		private object slot030;
+		private object slot031;
+		private object slot032;
+		private object slot033;
+		private object slot034;
+		private object slot035;
+		private object slot036;
+		private object slot037;
+		private object slot038;
+		/// <summary>
+		/// Dispose releases this field through IDisposable, so when it is not null it must hold an
+		/// object that implements IDisposable. It is the only field that Dispose releases directly.
+		/// </summary>
+		private object components;
+		private object pendingRefresh;
+		private object slot041;
+		private object slot042;
+		private object slot043;
+		private object slot044;
+		private object pageSource;
+		private object dataGrid;
+		private object captionLabel;
+		private object fileTreeView;
+		private object slot049;
+		private object slot050;
+		private object slot051;
+		private object mainPicture;
+		private object selectionSource;
+		private object slot054;
+		private object slot055;
+		private object slot056;
+		private object navigationTree;
+		private object slot058;
+		private object slot059;
+		private object slot060;
+		private object slot061;
+		private object slot062;
+		private object slot063;
+		private object slot064;
+		private object slot065;
+		private object slot066;
+		private object slot067;
+		private object loadIndicator;
+		private object slot069;
+		private object slot070;
+		private object slot071;
+		private object slot072;
+		private object slot073;
+		private object slot074;
+		private object slot075;
+		private object slot076;
+		private object slot077;
+		private object slot078;
+		private object slot079;
+		private object slot080;
+		private object slot081;
+		private object slot082;
+		private object slot083;
+		private object slot084;
+		private object slot085;
+		private object slot086;
+		private object slot087;
+		private object slot088;
+		private object slot089;
+		private object slot090;
+		private object slot091;
+		private object slot092;
+		private object slot093;
+		private object slot094;
+		private object slot095;
+		private object slot096;
+		private object slot097;
+		private object slot098;
+		private object slot099;
+		private object contextMenu;
+		private object slot101;
+		private object pairedFlagA;
+		private object pairedFlagB;
+		private object slot104;
+		private object slot105;
+		private object slot106;
+		private object slot107;
+		private object slot108;
+		private object slot109;
+		private object slot110;
+		private object slot111;
+		private object slot112;
+		private object slot113;
+		private object slot114;
+		private object slot115;
+		private object slot116;
+		private object slot117;
+		private object slot118;
+		private object slot119;
+		private object slot120;
+		private object slot121;
+		private object slot122;
+		private object slot123;
+		private object slot124;
+		private object slot125;
+		private object slot126;
+		private object slot127;
+		private object slot128;
+		private object slot129;
+		private object slot130;
+		private object slot131;
+		private object slot132;
+		private object slot133;
+		private object slot134;
+		private object slot135;
+		private object slot136;
+		private object slot137;
+		private object slot138;
+		private object slot139;
+		private object slot140;
+		private object slot141;
+		private object slot142;
+		private object slot143;
+		private object slot144;
+		private object slot145;
+		private object slot146;
+		private object slot147;
+		private object slot148;
+		private object slot149;
+		private object slot150;
+		private object slot151;
+		private object slot152;
+		private object slot153;
+		private object slot154;
+		private object slot155;
+		private object slot156;
+		private object slot157;
+		private object slot158;
+		private object slot159;
+		private object slot160;
+		private object slot161;
+		private object slot162;
+		private object slot163;
+		private object slot164;
+		private object slot165;
+		private object slot166;
+		private object slot167;
+		private object slot168;
+		private object slot169;
+		private object slot170;
+		private object slot171;
+		private object slot172;
+		private object slot173;
+		private object slot174;
+		private object slot175;
+		private object slot176;
+		private object slot177;
+		private object slot178;
+		private object slot179;
+		private object slot180;
+		private object slot181;
+		private object slot182;
+		private object slot183;
+		private object slot184;
+		private object slot185;
+		private object slot186;
+		private object slot187;
+		private object slot188;
+		private object slot189;
+		private object slot190;
+		private object slot191;
+		private object slot192;
+		private object slot193;
+		private object slot194;
+		private object slot195;
+		private object slot196;
+		private object slot197;
+		private object slot198;
+		private object slot199;
+		private object slot200;
+		private object slot201;
+		private object slot202;
+		private object slot203;
+		private object slot204;
+		private object slot205;
+		private object slot206;
+		private object slot207;
+		private object slot208;
+		private object documentSource;
+		private object currentEntry;
+		private object lastNode;
+
+		private bool isLoading;
+		private int columnCount;
+		private int pageIndex;
+		private int columnCount2;
+		private int gapSize;
+		private int labelPadding;
+		private List<PictureBox> thumbnails;
+		private List<Label> captions;
+		private System.Drawing.Color highlightColor;
+		private System.Drawing.Color accentColor;
+		private bool isDirty;
+
+		private object dataSet;
+		private object displayText;
+		private object configurationTable;
+		private object slot213;
+		private bool hasSelection;
+		private int scrollOffset;
+		private object slot216;
+		private object appInstance;
+		private object slot218;
+		private object slot219;
+		private object slot220;
+		private object pendingValue;
+		private object slot222;
+		private object settingsTable;
+		private int lastRow;
+		private List<string> entryNames;
+		private object slot224;
+		private int maxItems;
+		/// <summary>
+		/// This attribute stops the JIT from inlining the override into its callers, so the method
+		/// always keeps its own stack frame.
+		/// </summary>
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		protected override void Dispose(bool disposing) {
+			// disposing is true only on an explicit Dispose or close. On the finalizer path it is
+			// false, and other managed objects may already have been finalized, so components is
+			// left alone there. A null components means the form has nothing extra to release.
+			if (disposing && components != null) {
+				((IDisposable)components).Dispose();
+			}
+			// This runs on both paths, after components has been released and whether or not
+			// components is null. The base Form then frees its window handle and, when disposing
+			// is true, disposes its child controls. Skipping this call would leak the handle.
+			base.Dispose(disposing);
+		}
+	}
+}

@@ -1,8 +1,0 @@
-using System.Windows.Forms;
-
-namespace App.Windows
-{
-	internal partial class ImportForm : Form
-	{
-	}
-}
