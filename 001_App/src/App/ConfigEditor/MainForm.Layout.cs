@@ -1,4 +1,4 @@
-// Written for R1-5: App.ConfigEditor.MainForm's constructor and layout (no designer file held them), from its fields,
+// App.ConfigEditor.MainForm's constructor and layout (no designer file held them), written from its fields,
 // their uses and its handlers: tool strip with the path box, folder tree with its node menu, thumbnail gallery, and the
 // detail panels (name box, caption, preview, dimension grid).
 using System;

@@ -1,4 +1,4 @@
-// Written for R1-5: App.ConfigEditor.MainForm's own helpers that no file held, each from its callers (plainest reading).
+// App.ConfigEditor.MainForm's own helpers that no file held, each written from its callers (plainest reading).
 using System;
 using System.Collections;
 using System.Data;

@@ -1,4 +1,4 @@
-// Written for R1-5 from App.ConfigEditor.MainForm's uses (no file held these): the per-node paths of the project-folder
+// Written from App.ConfigEditor.MainForm's uses (no file held these): the per-node paths of the project-folder
 // browser, and the item-state window the form keeps.
 using System.IO;
 using System.Windows.Forms;
