@@ -33,7 +33,7 @@ namespace BatchDrawingTool
             // drawing as it was on entry.
             SaveDocumentCopy(model, copyPath);
 
-            views = ((DocumentUtilities.ConfigurationPathResolver)activeDocument).GetDrawingViews(drawing);
+            views = activeDocument.GetDrawingViews(drawing);
             foreach (View view in views)
             {
                 if (!NamesMatch(GetViewName(view), skippedViewName))
@@ -55,7 +55,7 @@ namespace BatchDrawingTool
             RebuildDocument(model);
 
             boundsList = new List<SheetUtilities.ViewBounds>();
-            views = ((DocumentUtilities.ConfigurationPathResolver)activeDocument).GetDrawingViews(drawing);
+            views = activeDocument.GetDrawingViews(drawing);
             foreach (View view in views)
             {
                 if (NamesMatch(GetViewName(view), skippedViewName))
@@ -79,7 +79,7 @@ namespace BatchDrawingTool
             // boundsIndex pairs each view with its bounds by position, so both loops must skip the
             // same views and the copy must list views in the same order as the original, or the
             // wrong bounds are used.
-            views = ((DocumentUtilities.ConfigurationPathResolver)activeDocument).GetDrawingViews(copyDrawing);
+            views = activeDocument.GetDrawingViews(copyDrawing);
             foreach (View view in views)
             {
                 if (NamesMatch(GetViewName(view), skippedViewName))

@@ -12,7 +12,7 @@ namespace BatchDrawingTool
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         string DeleteDuplicateDimensions(ModelDoc2 c, DrawingDoc d)
         {
-            List<View> vs = ((DocumentUtilities.ConfigurationPathResolver)activeDocument).GetDrawingViews(d);
+            List<View> vs = activeDocument.GetDrawingViews(d);
             View v; int vc;
             List<string> dn = new List<string>();
 

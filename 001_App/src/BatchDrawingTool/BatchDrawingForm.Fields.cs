@@ -151,7 +151,7 @@ namespace BatchDrawingTool {
 			errorContext = "";
 			activeDocument = new DocumentUtilities.ConfigurationPathResolver();
 			InitializeComponent();
-			((ListBox)fileListBox).Items.AddRange((Object[])fileList.ToArray());
+			fileListBox.Items.AddRange(fileList.ToArray());
 		}
 		internal void OnMenuOpened(object sender, EventArgs e) {
 			ToolStripMenuItem menuItem = null;
@@ -239,31 +239,31 @@ namespace BatchDrawingTool {
 			// on opening and when they are saved on closing, so adding, removing or reordering an
 			// entry changes which stored value lands in which control.
 			var controls = new Control[25];
-			controls[0] = (Control) saveSource;
-			controls[1] = (Control) cutButton;
-			controls[2] = (Control) viewsCheckBox;
-			controls[3] = (Control) flatPatternCheckBox;
-			controls[4] = (Control) flipFlatPatternCheckBox;
-			controls[5] = (Control) modelViewCheckBox;
-			controls[6] = (Control) tableCheckBox;
-			controls[7] = (Control) pageSource;
-			controls[8] = (Control) leftMarginBox;
-			controls[9] = (Control) edgeMarginBox;
-			controls[10] = (Control) bottomReserveBox;
-			controls[11] = (Control) sizeLabel;
-			controls[12] = (Control) commentBox;
-			controls[13] = (Control) noAnnotationsRadio;
-			controls[14] = (Control) autoDimensionRadio;
-			controls[15] = (Control) modelAnnotationsRadio;
-			controls[16] = (Control) allModelAnnotationsRadio;
-			controls[17] = (Control) duplicatesCheckBox;
-			controls[18] = (Control) displayLevelSetting;
-			controls[19] = (Control) tangentEdgeStageSetting;
-			controls[20] = (Control) templateBox;
-			controls[21] = (Control) secondTemplateBox;
-			controls[22] = (Control) thirdTemplateBox;
-			controls[23] = (Control) tableTemplateBox;
-			controls[24] = (Control) finishSource;
+			controls[0] = saveSource;
+			controls[1] = cutButton;
+			controls[2] = viewsCheckBox;
+			controls[3] = flatPatternCheckBox;
+			controls[4] = flipFlatPatternCheckBox;
+			controls[5] = modelViewCheckBox;
+			controls[6] = tableCheckBox;
+			controls[7] = pageSource;
+			controls[8] = leftMarginBox;
+			controls[9] = edgeMarginBox;
+			controls[10] = bottomReserveBox;
+			controls[11] = sizeLabel;
+			controls[12] = commentBox;
+			controls[13] = noAnnotationsRadio;
+			controls[14] = autoDimensionRadio;
+			controls[15] = modelAnnotationsRadio;
+			controls[16] = allModelAnnotationsRadio;
+			controls[17] = duplicatesCheckBox;
+			controls[18] = displayLevelSetting;
+			controls[19] = tangentEdgeStageSetting;
+			controls[20] = templateBox;
+			controls[21] = secondTemplateBox;
+			controls[22] = thirdTemplateBox;
+			controls[23] = tableTemplateBox;
+			controls[24] = finishSource;
 			return controls;
 		}
 	}

@@ -21,13 +21,13 @@ namespace BatchDrawingTool
 			}
 			if (!this.CanRunCommand())
 			{
-				MessageBox.Show((string)FlatPatternTexts.Get(53650), this.GetMessageCaption());
+				MessageBox.Show(FlatPatternTexts.Get(53650), this.GetMessageCaption());
 				return;
 			}
 			this.OnRunButtonClick(null, null);
 			if (this.fileNames == null)
 			{
-				MessageBox.Show((string)FlatPatternTexts.Get(53710), (string)FlatPatternTexts.Get(3584));
+				MessageBox.Show(FlatPatternTexts.Get(53710), FlatPatternTexts.Get(3584));
 				return;
 			}
 			if (options.SeparateDrawings)
@@ -57,9 +57,9 @@ namespace BatchDrawingTool
 			foreach (string text in this.fileNames)
 			{
 				string path = text;
-				if (path.ToLower().EndsWith((string)FlatPatternTexts.Get(3836)))
+				if (path.ToLower().EndsWith(FlatPatternTexts.Get(3836)))
 				{
-					if (path.StartsWith((string)FlatPatternTexts.Get(16598)))
+					if (path.StartsWith(FlatPatternTexts.Get(16598)))
 					{
 						path = path.Substring(4);
 					}
@@ -89,7 +89,7 @@ namespace BatchDrawingTool
 							// opens, drawingModel stays null.
 							if (drawingModel == null)
 							{
-								drawingPath = path.Substring(0, path.LastIndexOf('.')) + (string)FlatPatternTexts.Get(16724);
+								drawingPath = path.Substring(0, path.LastIndexOf('.')) + FlatPatternTexts.Get(16724);
 								if (((string)this.outputFolder).Length > 0)
 								{
 									drawingPath = (string)this.outputFolder + drawingPath.Substring(drawingPath.LastIndexOf('\\'));
@@ -99,14 +99,14 @@ namespace BatchDrawingTool
 								// File.Exists returns false.
 								while (File.Exists(drawingPath))
 								{
-									drawingPath = drawingPath.Substring(0, drawingPath.LastIndexOf('.')) + (string)FlatPatternTexts.Get(53732);
+									drawingPath = drawingPath.Substring(0, drawingPath.LastIndexOf('.')) + FlatPatternTexts.Get(53732);
 								}
 								string template = (string)options.TemplatePath;
 								// When the chosen template is empty or missing, thirdTemplate is
 								// used as the template instead.
 								if (template.Length == 0 || !File.Exists(template))
 								{
-									template = (string)this.thirdTemplate;
+									template = this.thirdTemplate;
 								}
 								drawingModel = null;
 								drawingModel = (ModelDoc2)DebugChecker.AppHolder.SwApp.NewDocument(template, (int)swDwgPaperSizes_e.swDwgPapersUserDefined, 1.0, 1.0);
@@ -226,13 +226,13 @@ namespace BatchDrawingTool
 			{
 				((ISldWorks)DebugChecker.AppHolder.SwApp).ActivateDoc2(drawingModel.GetPathName(), true, ref errors);
 			}
-			((Control)this.runButton).Enabled = true;
+			this.runButton.Enabled = true;
 			string[] array = new string[5];
-			array[0] = (string)FlatPatternTexts.Get(10612);
+			array[0] = FlatPatternTexts.Get(10612);
 			array[1] = opened.ToString();
-			array[2] = (string)FlatPatternTexts.Get(53754);
+			array[2] = FlatPatternTexts.Get(53754);
 			array[3] = created.ToString();
-			array[4] = (string)FlatPatternTexts.Get(3650);
+			array[4] = FlatPatternTexts.Get(3650);
 			MessageBox.Show(string.Concat(array), this.GetMessageCaption());
 		}
 

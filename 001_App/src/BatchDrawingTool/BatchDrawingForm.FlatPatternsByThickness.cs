@@ -75,7 +75,7 @@ namespace BatchDrawingTool
 								// text as the template path.
 								if (TextLength(templatePath) == 0 || !FileExists(templatePath))
 								{
-									templatePath = (string)thirdTemplate;
+									templatePath = thirdTemplate;
 								}
 								entry.Document = null;
 								entry.Document = CreateDocument(DebugChecker.AppHolder.SwApp, templatePath, (int)swDwgPaperSizes_e.swDwgPapersUserDefined, 1.0, 1.0);
@@ -215,15 +215,15 @@ namespace BatchDrawingTool
 			}
 			SetControlEnabled(runButton, true);
 			string[] parts = new string[7];
-			parts[0] = (string)GetString(10612);
+			parts[0] = GetString(10612);
 			parts[1] = modelCount.ToString();
-			parts[2] = (string)GetString(53806);
+			parts[2] = GetString(53806);
 			// The drawing count is the number of distinct thicknesses found, not the number of
 			// files.
 			parts[3] = GetItemCount(sheetTable).ToString();
-			parts[4] = (string)GetString(53820);
+			parts[4] = GetString(53820);
 			parts[5] = viewCount.ToString();
-			parts[6] = (string)GetString(3650);
+			parts[6] = GetString(3650);
 			ShowMessage(ConcatParts(parts), GetMessageCaption());
 		}
 
@@ -246,13 +246,13 @@ namespace BatchDrawingTool
 			{
 				return;
 			}
-			string text = (string)GetString(53842);
+			string text = GetString(53842);
 			text = (string)JoinText3(text, GetNewLine(), GetNewLine());
-			text = (string)JoinText(text, GetString(53888));
+			text = JoinText(text, GetString(53888));
 			text = (string)JoinText3(text, GetNewLine(), GetNewLine());
-			text = (string)JoinText(text, GetString(53978));
+			text = JoinText(text, GetString(53978));
 			text = (string)JoinText3(text, GetNewLine(), GetNewLine());
-			text = (string)JoinText(text, GetString(54034));
+			text = JoinText(text, GetString(54034));
 			ShowMessage(text, GetString(3584));
 		}
 

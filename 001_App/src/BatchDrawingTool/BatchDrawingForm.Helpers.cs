@@ -20,7 +20,7 @@ namespace BatchDrawingTool
     /// <summary>The string façade the flat-pattern pieces call (the placeholder façade).</summary>
     internal static class FlatPatternTexts
     {
-        internal static object Get(int id) { return StringResources.StringTable.GetString(id); }
+        internal static string Get(int id) { return StringResources.StringTable.GetString(id); }
     }
 
     internal partial class BatchDrawingForm : Form

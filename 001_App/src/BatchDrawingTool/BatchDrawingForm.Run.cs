@@ -83,9 +83,9 @@ namespace BatchDrawingTool
     {
       if (EndsWithText(LowerText(ControlText(this.templateBox)), DecodeText(16742)) || EndsWithText(LowerText(ControlText(this.secondTemplateBox)), DecodeText(16742)))
       {
-        string message = (string)DecodeText(52714);
+        string message = DecodeText(52714);
         message = (string)FormatText(message, NewLineText(), NewLineText());
-        message = (string)AppendText(message, DecodeText(52780));
+        message = AppendText(message, DecodeText(52780));
         ShowNotice(message, DecodeText(52816));
         FocusControl(this.templateBox);
         return;
@@ -132,13 +132,13 @@ namespace BatchDrawingTool
       // that name, so the order of these two blocks matters.
       if (LengthOf(this.secondTemplate) == 0 || !FileExists(this.secondTemplate))
       {
-        string name = (string)this.defaultTemplate;
+        string name = this.defaultTemplate;
         SetControlText(this.secondTemplateBox, this.defaultTemplate);
         this.secondTemplate = name;
       }
       if (LengthOf(this.thirdTemplate) == 0 || !FileExists(this.thirdTemplate))
       {
-        string caption = (string)this.secondTemplate;
+        string caption = this.secondTemplate;
         SetControlText(this.thirdTemplateBox, this.secondTemplate);
         this.thirdTemplate = caption;
       }
@@ -190,7 +190,7 @@ namespace BatchDrawingTool
           DisposeObject(disposable);
         }
       }
-      this.excludedFiles = ((DocumentUtilities.ConfigurationPathResolver)this.activeDocument).v1VJReTYnuI(true);
+      this.excludedFiles = this.activeDocument.v1VJReTYnuI(true);
       // Step 1 is refused when the returned value is below 21, before any flags are reset or the
       // worker starts.
       if (this.annotationStep == 1 && SolidWorksMajorVersion() < 21)
@@ -257,15 +257,13 @@ namespace BatchDrawingTool
         {
           // The exception is caught per file: its message goes into column 0 of that row and the
           // loop goes on with the next file.
-          var row = dataRow;
-          int v = 0;
           string[] array = new string[5];
           array[0] = dataRow[0].ToString();
-          array[1] = (string)DecodeText(53138);
+          array[1] = DecodeText(53138);
           array[2] = ex.Message;
-          array[3] = (string)DecodeText(3926);
+          array[3] = DecodeText(3926);
           array[4] = (string)this.errorContext;
-          row[v] = ConcatParts(array);
+          dataRow[0] = ConcatParts(array);
         }
         num++;
         // On cancellation, progress is reported once more before the break, so the final count

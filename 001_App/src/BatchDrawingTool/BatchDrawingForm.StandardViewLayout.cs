@@ -13,7 +13,7 @@ namespace BatchDrawingTool
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LayOutViews(ModelDoc2 c, DrawingDoc d)
         {
-            List<View> views = ((DocumentUtilities.ConfigurationPathResolver)activeDocument).GetDrawingViews(d);
+            List<View> views = activeDocument.GetDrawingViews(d);
             double maxWidth = 0.0;
             double maxHeight = 0.0;
             double totalArea = 0.0;

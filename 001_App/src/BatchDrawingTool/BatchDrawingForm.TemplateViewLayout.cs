@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using SolidWorks.Interop.sldworks;
 using ViewBounds = SheetUtilities.ViewBounds;
-using ConfigurationPathResolver = DocumentUtilities.ConfigurationPathResolver;
 
 namespace BatchDrawingTool
 {
@@ -15,7 +14,7 @@ namespace BatchDrawingTool
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LayoutViews(ModelDoc2 model, DrawingDoc drawing)
         {
-            List<View> views = ((ConfigurationPathResolver)activeDocument).EOcJRnmHKpK(drawing);
+            List<View> views = activeDocument.EOcJRnmHKpK(drawing);
             double maxWidthRatio = 0d;
             double maxHeightRatio = 0d;
             double occupiedArea = 0d;

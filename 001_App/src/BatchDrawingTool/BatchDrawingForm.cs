@@ -58,7 +58,7 @@ namespace BatchDrawingTool
                     reusedModel = null;
                     reusedDrawing = null;
                 }
-                templatePath = (string)secondTemplate;
+                templatePath = secondTemplate;
                 layout = (ViewLayoutSettings)secondLayout;
                 sourceKind = 2;
             }
@@ -68,13 +68,13 @@ namespace BatchDrawingTool
             // 4.
             if (StartsWithText(filePath, DecodeText(53164)))
             {
-                templatePath = (string)secondTemplate;
+                templatePath = secondTemplate;
                 layout = (ViewLayoutSettings)secondLayout;
                 filePath = (string)SubstringFrom(filePath, 4);
             }
             else if (StartsWithText(filePath, DecodeText(52100)))
             {
-                templatePath = (string)thirdTemplate;
+                templatePath = thirdTemplate;
                 layout = (ViewLayoutSettings)thirdLayout;
                 filePath = (string)SubstringFrom(filePath, 4);
             }
@@ -342,7 +342,7 @@ namespace BatchDrawingTool
                             if (AbortRequested)
                             {
                                 RebuildDocument(drawingModel);
-                                ExportRequest exportRequest = new ExportRequest((string)DecodeText(53416), (string)DecodeText(53436), (string)DecodeText(53456), true);
+                                ExportRequest exportRequest = new ExportRequest(DecodeText(53416), DecodeText(53436), DecodeText(53456), true);
                                 RunExport(exportRequest);
                             }
                         }
