@@ -3,6 +3,7 @@ using System.Data;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
+using SolidWorks.Interop.swconst;
 using View = SolidWorks.Interop.sldworks.View;
 
 namespace BatchDrawingTool
@@ -158,7 +159,7 @@ namespace BatchDrawingTool
                     {
                         // A failed document creation is recorded in the row, but processing still
                         // continues with a null drawing.
-                        drawingModel = (ModelDoc2)CreateNewDocument(DebugChecker.AppHolder.SwApp, templatePath, 12, 0d, 0d);
+                        drawingModel = (ModelDoc2)CreateNewDocument(DebugChecker.AppHolder.SwApp, templatePath, (int)swDwgPaperSizes_e.swDwgPapersUserDefined, 0d, 0d);
                         if (drawingModel == null)
                         {
                             SetRowItem(row, 0, ConcatText4(GetRowItem(row, 0).ToString(), DecodeText(53286), SubstringFrom(templatePath, LastIndexOfChar(templatePath, '\\')), DecodeText(53300)));
