@@ -10,9 +10,9 @@ namespace BatchDrawingTool
     internal partial class BatchDrawingForm : Form
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        string DeleteDuplicateDimensions(ModelDoc2 c, DrawingDoc d)
+        string DeleteDuplicateDimensions(ModelDoc2 model, DrawingDoc drawing)
         {
-            List<View> vs = activeDocument.GetDrawingViews(d);
+            List<View> vs = activeDocument.GetDrawingViews(drawing);
             View v; int vc;
             List<string> dn = new List<string>();
 
@@ -29,7 +29,7 @@ namespace BatchDrawingTool
                     if (dimsObj != null)
                     {
                         // The view is activated before any of its dimensions is selected by name.
-                        d.ActivateView(v.GetName2());
+                        drawing.ActivateView(v.GetName2());
                         object[] dims; dims = (object[])dimsObj;
 
                         foreach (DisplayDimension dd in dims)
@@ -55,10 +55,10 @@ namespace BatchDrawingTool
 
                                 // If the name does not resolve, nothing is selected and nothing is
                                 // deleted.
-                                bool selected = c.Extension.SelectByID2(selName, GetString(53514), 0.0, 0.0, 0.0, false, 0, null, 0);
+                                bool selected = model.Extension.SelectByID2(selName, GetString(53514), 0.0, 0.0, 0.0, false, 0, null, 0);
                                 if (selected)
                                 {
-                                    c.EditDelete();
+                                    model.EditDelete();
                                 }
                             }
                         }
@@ -72,13 +72,13 @@ namespace BatchDrawingTool
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        string CollectAnnotationLabels(ModelDoc2 c, DrawingDoc d)
+        string CollectAnnotationLabels(ModelDoc2 model, DrawingDoc drawing)
         {
             try
             {
                 Hashtable hash_dvoji_podvoji = new Hashtable();
                 ArrayList key_hash_dvo_pod = new ArrayList();
-                View v = (View)d.GetFirstView();
+                View v = (View)drawing.GetFirstView();
                 // The first view returned is the sheet itself, so it is skipped and only real
                 // drawing views are scanned.
                 v = (View)v.GetNextView();
@@ -153,10 +153,10 @@ namespace BatchDrawingTool
                         A = anotacije[i];
                         // The selection is cleared each time, so EditDelete removes only this
                         // annotation and nothing left over from an earlier select.
-                        c.ClearSelection2(true);
+                        model.ClearSelection2(true);
                         if (A.Select2(false, 0))
                         {
-                            c.EditDelete();
+                            model.EditDelete();
                         }
                         i--;
                     }
@@ -170,13 +170,13 @@ namespace BatchDrawingTool
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        string CollectDimensionLabels(ModelDoc2 c, DrawingDoc d)
+        string CollectDimensionLabels(ModelDoc2 model, DrawingDoc drawing)
         {
             try
             {
                 Hashtable viewTable = new Hashtable();
                 ArrayList viewKeyList = new ArrayList();
-                View v = (View)d.GetFirstView();
+                View v = (View)drawing.GetFirstView();
                 // The sheet is skipped here too, as in the method above.
                 v = (View)v.GetNextView();
                 int j = 0, dimCount;
@@ -228,10 +228,10 @@ namespace BatchDrawingTool
                         if (viewKeys.Contains(s))
                         {
                             // Clearing first means the delete acts only on this annotation.
-                            c.ClearSelection2(true);
+                            model.ClearSelection2(true);
                             if (a.Select2(false, 0))
                             {
-                                c.EditDelete();
+                                model.EditDelete();
                             }
                             continue;
                         }
@@ -240,10 +240,10 @@ namespace BatchDrawingTool
                         s = dim.Name + "_" + s;
                         if (drawingKeys.Contains(s))
                         {
-                            c.ClearSelection2(true);
+                            model.ClearSelection2(true);
                             if (a.Select2(false, 0))
                             {
-                                c.EditDelete();
+                                model.EditDelete();
                             }
                         }
                         else

@@ -11,7 +11,7 @@ namespace BatchDrawingTool
 {
 	internal partial class BatchDrawingForm : Form
 	{
-		private void GenerateDrawings(object c, EventArgs d)
+		private void GenerateDrawings(object sender, EventArgs e)
 		{
 			this.activeDocument = new DocumentUtilities.ConfigurationPathResolver();
 			ExportOptions options = new ExportOptions();
@@ -241,15 +241,15 @@ namespace BatchDrawingTool
 		/// its running x position. A new slot starts at StartOffset and uses the same column rule
 		/// as the single-drawing layout.
 		/// </summary>
-		private DrawingSlot BuildSheetEntry(double c, ExportOptions d, ref Hashtable e)
+		private DrawingSlot BuildSheetEntry(double thickness, ExportOptions options, ref Hashtable slots)
 		{
-			if (e.ContainsKey(c))
+			if (slots.ContainsKey(thickness))
 			{
-				return (DrawingSlot)e[c];
+				return (DrawingSlot)slots[thickness];
 			}
 			DrawingSlot slot = new DrawingSlot();
-			slot.StartX = slot.CurrentX = d.StartOffset;
-			if (!d.ArrangeInGrid)
+			slot.StartX = slot.CurrentX = options.StartOffset;
+			if (!options.ArrangeInGrid)
 			{
 				slot.Columns = this.fileNames.Count;
 			}
@@ -257,7 +257,7 @@ namespace BatchDrawingTool
 			{
 				slot.Columns = Convert.ToInt32(Math.Sqrt(this.fileNames.Count));
 			}
-			e.Add(c, slot);
+			slots.Add(thickness, slot);
 			return slot;
 		}
 	}

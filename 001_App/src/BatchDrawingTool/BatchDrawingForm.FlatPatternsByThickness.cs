@@ -12,7 +12,7 @@ namespace BatchDrawingTool
 	internal partial class BatchDrawingForm : Form
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void GenerateDrawings(ExportOptions c)
+		private void GenerateDrawings(ExportOptions options)
 		{
 			int modelCount = 0;
 			int viewCount = 0;
@@ -57,7 +57,7 @@ namespace BatchDrawingTool
 							thickness = (double)RoundValue(thickness, 5);
 							// One drawing is kept per distinct thickness; the table is passed by
 							// ref and holds every slot created during the run.
-							DrawingSlot entry = BuildSheetEntry(thickness, c, ref sheetTable);
+							DrawingSlot entry = BuildSheetEntry(thickness, options, ref sheetTable);
 							// A slot without a document is new, so its drawing file is created,
 							// scaled 1:1 and saved before any view is added.
 							if (entry.Document == null)
@@ -70,7 +70,7 @@ namespace BatchDrawingTool
 									entry.FilePath = JoinText(outputFolder, TextFrom(entry.FilePath, LastIndexOfChar(entry.FilePath, '\\')));
 								}
 								entry.FilePath = GetUniquePath(entry.FilePath);
-								string templatePath = (string)c.TemplatePath;
+								string templatePath = (string)options.TemplatePath;
 								// An empty or missing template falls back to the form's caption
 								// text as the template path.
 								if (TextLength(templatePath) == 0 || !FileExists(templatePath))
@@ -149,19 +149,19 @@ namespace BatchDrawingTool
 								position[0] = entry.CursorX;
 								position[1] = posY;
 								SetViewPosition(view, position);
-								if (c.AddLabels)
+								if (options.AddLabels)
 								{
-									string labelText = (string)BuildLabelText(activeDocument, c.LabelFormat, modelDoc, "", "", thickness.ToString());
+									string labelText = (string)BuildLabelText(activeDocument, options.LabelFormat, modelDoc, "", "", thickness.ToString());
 									AddLabel(labelWriter, entry.Document, labelText, entry.CursorX, entry.RowTop);
 								}
 								// After placement the cursor moves past the view and adds the
 								// fixed spacing, so the next view starts clear of this one.
 								entry.CursorX += GetBoundsWidth(bounds) + SheetUtilities.ViewBounds.Spacing;
-								if (c.ApplyViewSetting)
+								if (options.ApplyViewSetting)
 								{
 									SetToggle(entry.Document, 198, true);
 								}
-								if (c.AnnotateViews)
+								if (options.AnnotateViews)
 								{
 									AnnotateView(activeDocument, entry.Document, view);
 								}

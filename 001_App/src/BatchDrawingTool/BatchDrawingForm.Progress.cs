@@ -11,39 +11,39 @@ namespace BatchDrawingTool
     internal partial class BatchDrawingForm : Form
 	{
         [MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnProgressChanged(object c, ProgressChangedEventArgs d)
+		private void OnProgressChanged(object sender, ProgressChangedEventArgs e)
 		{
 			// A null UserState means only the percentage moved; a non-null one carries a new
 			// maximum for the bar.
-			if (d.UserState == null)
+			if (e.UserState == null)
 			{
-				this.runProgressBar.Value = d.ProgressPercentage;
+				this.runProgressBar.Value = e.ProgressPercentage;
 				return;
 			}
 			// Value is reset before Maximum changes so the old value cannot exceed a smaller new
 			// maximum and throw.
 			this.runProgressBar.Value = 0;
-			this.runProgressBar.Maximum = Convert.ToInt32(d.UserState);
-			this.runProgressBar.Value = d.ProgressPercentage;
+			this.runProgressBar.Maximum = Convert.ToInt32(e.UserState);
+			this.runProgressBar.Value = e.ProgressPercentage;
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnWorkerCompleted(object c, RunWorkerCompletedEventArgs d)
+		private void OnWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
 			// Blank rows separate the per-file rows from the cancellation and error rows that
 			// follow.
 			this.resultTable.Rows.Add(this.resultTable.NewRow());
-			if (d.Cancelled)
+			if (e.Cancelled)
 			{
 				DataRow cancelRow = this.resultTable.NewRow();
 				cancelRow[0] = "ERROR";
 				this.resultTable.Rows.Add(cancelRow);
 			}
 			this.resultTable.Rows.Add(this.resultTable.NewRow());
-			if (d.Error != null)
+			if (e.Error != null)
 			{
 				DataRow errorRow = this.resultTable.NewRow();
-				errorRow[0] = "ERROR Line:" + d.Error.Message;
+				errorRow[0] = "ERROR Line:" + e.Error.Message;
 				this.resultTable.Rows.Add(errorRow);
 			}
 			this.runButton.Text = "Finished";

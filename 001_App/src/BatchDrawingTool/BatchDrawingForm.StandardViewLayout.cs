@@ -11,9 +11,9 @@ namespace BatchDrawingTool
     {
         // Methods
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void LayOutViews(ModelDoc2 c, DrawingDoc d)
+        private void LayOutViews(ModelDoc2 model, DrawingDoc drawing)
         {
-            List<View> views = activeDocument.GetDrawingViews(d);
+            List<View> views = activeDocument.GetDrawingViews(drawing);
             double maxWidth = 0.0;
             double maxHeight = 0.0;
             double totalArea = 0.0;
@@ -22,7 +22,7 @@ namespace BatchDrawingTool
             {
                 ApplyViewSetting(view, true);
                 ApplyViewMode(view, 1);
-                ViewBounds bounds = new ViewBounds(d, view, false);
+                ViewBounds bounds = new ViewBounds(drawing, view, false);
                 // Widths and heights are divided by the view's own scale, giving sizes at scale 1,
                 // so the sheet scale can be derived from them. The area is summed at the current
                 // scale.
@@ -41,7 +41,7 @@ namespace BatchDrawingTool
             targetScale *= 0.8;
             targetScale = RoundTo(targetScale, 4);
 
-            Sheet sheet = (Sheet)GetCurrentSheet(d);
+            Sheet sheet = (Sheet)GetCurrentSheet(drawing);
             double currentScale = ViewBounds.ScaleNumerator / ViewBounds.ScaleDenominator;
             if (currentScale > targetScale)
             {
@@ -67,7 +67,7 @@ namespace BatchDrawingTool
                 if (attempts > 5) break;
                 // The model is rebuilt before the views are measured again, since TotalArea reads
                 // the view bounds.
-                RebuildModel(c);
+                RebuildModel(model);
                 totalArea = ViewBounds.TotalArea(views);
             }
 
@@ -78,19 +78,19 @@ namespace BatchDrawingTool
             ViewBounds b1 = null;
             // Only the first five views get a position; any beyond the fifth keep their current
             // place.
-            if (viewCount > 0) { view1 = views[0]; b1 = new ViewBounds(d, view1, false); }
+            if (viewCount > 0) { view1 = views[0]; b1 = new ViewBounds(drawing, view1, false); }
             View view2 = null;
             ViewBounds b2 = null;
-            if (viewCount > 1) { view2 = views[1]; b2 = new ViewBounds(d, view2, false); }
+            if (viewCount > 1) { view2 = views[1]; b2 = new ViewBounds(drawing, view2, false); }
             View view3 = null;
             ViewBounds b3 = null;
-            if (viewCount > 2) { view3 = views[2]; b3 = new ViewBounds(d, view3, false); }
+            if (viewCount > 2) { view3 = views[2]; b3 = new ViewBounds(drawing, view3, false); }
             View view4 = null;
             ViewBounds b4 = null;
-            if (viewCount > 3) { view4 = views[3]; b4 = new ViewBounds(d, view4, false); }
+            if (viewCount > 3) { view4 = views[3]; b4 = new ViewBounds(drawing, view4, false); }
             View view5 = null;
             ViewBounds b5 = null;
-            if (viewCount > 4) { view5 = views[4]; b5 = new ViewBounds(d, view5, false); }
+            if (viewCount > 4) { view5 = views[4]; b5 = new ViewBounds(drawing, view5, false); }
 
             double marginX = ViewBounds.LeftMargin;
             double marginY = ViewBounds.EdgeMargin;
@@ -305,7 +305,7 @@ namespace BatchDrawingTool
             if (view4 != null) SetViewPosition(view4, new double[] { x4, y4 });
             if (view5 != null) SetViewPosition(view5, new double[] { x5, y5 });
 
-            RebuildModel(c);
+            RebuildModel(model);
         }
     }
 }
