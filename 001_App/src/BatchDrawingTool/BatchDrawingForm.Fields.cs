@@ -53,8 +53,8 @@ namespace BatchDrawingTool {
 		private TextBox templateBox;
 		private TextBox thirdTemplateBox;
 		private TextBox secondTemplateBox;
-		private ContextMenuStrip tagBox;
-		private ToolStripMenuItem noteBox;
+		private ContextMenuStrip fileListMenu;
+		private ToolStripMenuItem togglePrefixMenuItem;
 		private CheckBox duplicatesCheckBox;
 		private TextBox tableTemplateBox;
 		private Button tableTemplateBrowseButton;
@@ -63,7 +63,7 @@ namespace BatchDrawingTool {
 		private CheckBox modelViewCheckBox;
 		private CheckBox pageSource;
 		private ToolStripMenuItem progressBar;
-		private ToolStripMenuItem itemSource;
+		private ToolStripMenuItem displayMenu;
 		private ToolStripMenuItem sortButton;
 		private ToolStripMenuItem filterButton;
 		private ToolStripMenuItem refreshButton;
@@ -88,9 +88,9 @@ namespace BatchDrawingTool {
 		private ToolStripMenuItem previewMenuItem;
 		private CheckBox flipFlatPatternCheckBox;
 		private ToolStripSeparator editMenu;
-		private ToolStripMenuItem firstMenuItem;
-		private ToolStripMenuItem mirrorViewItem;
-		private ToolStripMenuItem hideEdgesItem;
+		private ToolStripMenuItem tangentEdgeStage1Item;
+		private ToolStripMenuItem tangentEdgeStage2Item;
+		private ToolStripMenuItem tangentEdgeStage3Item;
 		private ToolStripSeparator recentMenu;
 		private Label statusLabel;
 		private NumericUpDown bottomReserveBox;
@@ -172,11 +172,11 @@ namespace BatchDrawingTool {
 				// Only stages 1, 2 and 3 tick a menu entry; any other parsed stage leaves all
 				// three unticked.
 				if (tangentEdgeStage == 1)
-					SetMenuItemChecked(firstMenuItem, true);
+					SetMenuItemChecked(tangentEdgeStage1Item, true);
 				else if (tangentEdgeStage == 2)
-					SetMenuItemChecked(mirrorViewItem, true);
+					SetMenuItemChecked(tangentEdgeStage2Item, true);
 				else if (tangentEdgeStage == 3)
-					SetMenuItemChecked(hideEdgesItem, true);
+					SetMenuItemChecked(tangentEdgeStage3Item, true);
 			} catch (Exception ex) {
 				TraceObject(GetExceptionMessage(ex));
 			}
@@ -193,7 +193,7 @@ namespace BatchDrawingTool {
 					SetControlText(thirdTemplateBox, AppendText(
 						GetBaseFolder(), DecodeText(0xCA32)));
 			}
-			foreach (ToolStripItem item in (global::System.Collections.IEnumerable)GetDropDownItems(itemSource)) {
+			foreach (ToolStripItem item in (global::System.Collections.IEnumerable)GetDropDownItems(displayMenu)) {
 				// Items whose tag is null or empty are skipped, so separators and untagged entries
 				// are never cast to ToolStripMenuItem. A tagged item that is not a
 				// ToolStripMenuItem would make the cast below throw.

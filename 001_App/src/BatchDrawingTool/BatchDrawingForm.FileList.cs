@@ -145,7 +145,7 @@ namespace BatchDrawingTool
             UpdateDropTarget(this, GetDropTargetState());
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnPathTextChanged(object sender, EventArgs e)
+        void OnTogglePrefixClick(object sender, EventArgs e)
         {
             if (GetSelectedIndex(fileListBox) == -1)
             {
@@ -169,7 +169,7 @@ namespace BatchDrawingTool
             SetItemAt(GetItems(fileListBox), GetSelectedIndex(fileListBox), text);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnSelectionChanged(object sender, EventArgs e)
+        void OnOpenSelectedClick(object sender, EventArgs e)
         {
             if (GetSelectedIndex(fileListBox) == -1)
             {
@@ -185,7 +185,7 @@ namespace BatchDrawingTool
             OpenDocument(path);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnConfirmReset(object sender, EventArgs e)
+        void OnDuplicatesCheckedChanged(object sender, EventArgs e)
         {
             // Option handlers do nothing while changes are pending.
             if (hasPendingChanges)
@@ -204,7 +204,7 @@ namespace BatchDrawingTool
             SetEnabled(duplicatesCheckBox, false);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnOptionsChanged(object sender, EventArgs e)
+        void OnAnnotationOptionChanged(object sender, EventArgs e)
         {
             if (hasPendingChanges)
             {

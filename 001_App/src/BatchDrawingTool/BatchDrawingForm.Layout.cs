@@ -17,8 +17,8 @@ namespace BatchDrawingTool
 			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(BatchDrawingForm));
 			this.runButton = new Button();
 			this.fileListBox = new ListBox();
-			this.tagBox = new ContextMenuStrip(this.components);
-			this.noteBox = new ToolStripMenuItem();
+			this.fileListMenu = new ContextMenuStrip(this.components);
+			this.togglePrefixMenuItem = new ToolStripMenuItem();
 			this.dateLabel = new ToolStripSeparator();
 			this.tooltipHost = new ToolStripMenuItem();
 			this.templateBrowseButton = new Button();
@@ -70,7 +70,7 @@ namespace BatchDrawingTool
 			this.toolMenu = new ToolStripMenuItem();
 			this.labelSlotB = new ToolStripMenuItem();
 			this.progressBar = new ToolStripMenuItem();
-			this.itemSource = new ToolStripMenuItem();
+			this.displayMenu = new ToolStripMenuItem();
 			this.saveButton = new ToolStripMenuItem();
 			this.sortButton = new ToolStripMenuItem();
 			this.filterButton = new ToolStripMenuItem();
@@ -78,9 +78,9 @@ namespace BatchDrawingTool
 			this.closeButton = new ToolStripMenuItem();
 			this.openButton = new ToolStripMenuItem();
 			this.editMenu = new ToolStripSeparator();
-			this.firstMenuItem = new ToolStripMenuItem();
-			this.mirrorViewItem = new ToolStripMenuItem();
-			this.hideEdgesItem = new ToolStripMenuItem();
+			this.tangentEdgeStage1Item = new ToolStripMenuItem();
+			this.tangentEdgeStage2Item = new ToolStripMenuItem();
+			this.tangentEdgeStage3Item = new ToolStripMenuItem();
 			this.recentMenu = new ToolStripSeparator();
 			this.previewMenuItem = new ToolStripMenuItem();
 			this.generateMenuItem = new ToolStripMenuItem();
@@ -99,7 +99,7 @@ namespace BatchDrawingTool
 			this.flatPatternCheckBox = new CheckBox();
 			this.selectionLabel = new ToolTip(this.components);
 			this.countLabel = new ToolStripMenuItem();
-			this.tagBox.SuspendLayout();
+			this.fileListMenu.SuspendLayout();
 			this.mainPanel.SuspendLayout();
 			this.authorLabel.SuspendLayout();
 			((ISupportInitialize)this.edgeMarginBox).BeginInit();
@@ -121,7 +121,7 @@ namespace BatchDrawingTool
 			this.runButton.Click += this.OnRunButtonClick;
 			this.fileListBox.AllowDrop = true;
 			this.fileListBox.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
-			this.fileListBox.ContextMenuStrip = this.tagBox;
+			this.fileListBox.ContextMenuStrip = this.fileListMenu;
 			this.fileListBox.FormattingEnabled = true;
 			this.fileListBox.ItemHeight = 12;
 			this.fileListBox.Location = new Point(4, 34);
@@ -132,26 +132,26 @@ namespace BatchDrawingTool
 			this.fileListBox.DragDrop += this.OnFileDragDrop;
 			this.fileListBox.DragEnter += this.OnFileDragEnter;
 			this.fileListBox.KeyDown += this.OnListKeyDown;
-			this.tagBox.Items.AddRange(new ToolStripItem[]
+			this.fileListMenu.Items.AddRange(new ToolStripItem[]
 			{
-				this.noteBox,
+				this.togglePrefixMenuItem,
 				this.dateLabel,
 				this.tooltipHost
 			});
-			this.tagBox.Name = DecodeText(13306);
-			this.tagBox.Size = new Size(137, 54);
-			this.noteBox.Image = UkmTx53fcyOLFkb6AFIT();
-			this.noteBox.Name = DecodeText(54210);
-			this.noteBox.Size = new Size(136, 22);
-			this.noteBox.Text = DecodeText(54256);
-			this.noteBox.Click += this.OnPathTextChanged;
+			this.fileListMenu.Name = DecodeText(13306);
+			this.fileListMenu.Size = new Size(137, 54);
+			this.togglePrefixMenuItem.Image = UkmTx53fcyOLFkb6AFIT();
+			this.togglePrefixMenuItem.Name = DecodeText(54210);
+			this.togglePrefixMenuItem.Size = new Size(136, 22);
+			this.togglePrefixMenuItem.Text = DecodeText(54256);
+			this.togglePrefixMenuItem.Click += this.OnTogglePrefixClick;
 			this.dateLabel.Name = DecodeText(14206);
 			this.dateLabel.Size = new Size(133, 6);
 			this.tooltipHost.Image = DAkle83fnGND9gbsnCYi();
 			this.tooltipHost.Name = DecodeText(54270);
 			this.tooltipHost.Size = new Size(136, 22);
 			this.tooltipHost.Text = DecodeText(54298);
-			this.tooltipHost.Click += this.OnSelectionChanged;
+			this.tooltipHost.Click += this.OnOpenSelectedClick;
 			this.templateBrowseButton.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
 			this.templateBrowseButton.BackColor = Color.FromArgb(180, 240, 90);
 			this.templateBrowseButton.FlatStyle = FlatStyle.Flat;
@@ -289,7 +289,7 @@ namespace BatchDrawingTool
 			this.duplicatesCheckBox.TabIndex = 32;
 			this.duplicatesCheckBox.Text = DecodeText(54594);
 			this.duplicatesCheckBox.UseVisualStyleBackColor = true;
-			this.duplicatesCheckBox.CheckedChanged += this.OnConfirmReset;
+			this.duplicatesCheckBox.CheckedChanged += this.OnDuplicatesCheckedChanged;
 			this.autoDimensionRadio.AutoSize = true;
 			this.autoDimensionRadio.Location = new Point(278, 7);
 			this.autoDimensionRadio.Name = DecodeText(54606);
@@ -297,7 +297,7 @@ namespace BatchDrawingTool
 			this.autoDimensionRadio.TabIndex = 59;
 			this.autoDimensionRadio.Text = DecodeText(54626);
 			this.autoDimensionRadio.UseVisualStyleBackColor = true;
-			this.autoDimensionRadio.CheckedChanged += this.OnOptionsChanged;
+			this.autoDimensionRadio.CheckedChanged += this.OnAnnotationOptionChanged;
 			this.allModelAnnotationsRadio.AutoSize = true;
 			this.allModelAnnotationsRadio.Location = new Point(210, 7);
 			this.allModelAnnotationsRadio.Name = DecodeText(54634);
@@ -305,7 +305,7 @@ namespace BatchDrawingTool
 			this.allModelAnnotationsRadio.TabIndex = 57;
 			this.allModelAnnotationsRadio.Text = DecodeText(54654);
 			this.allModelAnnotationsRadio.UseVisualStyleBackColor = true;
-			this.allModelAnnotationsRadio.CheckedChanged += this.OnOptionsChanged;
+			this.allModelAnnotationsRadio.CheckedChanged += this.OnAnnotationOptionChanged;
 			this.modelAnnotationsRadio.AutoSize = true;
 			this.modelAnnotationsRadio.Location = new Point(109, 7);
 			this.modelAnnotationsRadio.Name = DecodeText(54662);
@@ -313,7 +313,7 @@ namespace BatchDrawingTool
 			this.modelAnnotationsRadio.TabIndex = 58;
 			this.modelAnnotationsRadio.Text = DecodeText(54682);
 			this.modelAnnotationsRadio.UseVisualStyleBackColor = true;
-			this.modelAnnotationsRadio.CheckedChanged += this.OnOptionsChanged;
+			this.modelAnnotationsRadio.CheckedChanged += this.OnAnnotationOptionChanged;
 			this.noAnnotationsRadio.AutoSize = true;
 			this.noAnnotationsRadio.Checked = true;
 			this.noAnnotationsRadio.Location = new Point(15, 7);
@@ -323,7 +323,7 @@ namespace BatchDrawingTool
 			this.noAnnotationsRadio.TabStop = true;
 			this.noAnnotationsRadio.Text = DecodeText(54716);
 			this.noAnnotationsRadio.UseVisualStyleBackColor = true;
-			this.noAnnotationsRadio.CheckedChanged += this.OnOptionsChanged;
+			this.noAnnotationsRadio.CheckedChanged += this.OnAnnotationOptionChanged;
 			this.sizeLabel.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
 			this.sizeLabel.AutoSize = true;
 			this.sizeLabel.Location = new Point(492, 241);
@@ -484,7 +484,7 @@ namespace BatchDrawingTool
 				this.toolMenu,
 				this.labelSlotB,
 				this.progressBar,
-				this.itemSource,
+				this.displayMenu,
 				this.previewMenuItem,
 				this.hintLabel
 			});
@@ -581,7 +581,7 @@ namespace BatchDrawingTool
 			this.progressBar.Name = DecodeText(6566);
 			this.progressBar.Size = new Size(23, 21);
 			this.progressBar.Text = DecodeText(6606);
-			this.itemSource.DropDownItems.AddRange(new ToolStripItem[]
+			this.displayMenu.DropDownItems.AddRange(new ToolStripItem[]
 			{
 				this.saveButton,
 				this.sortButton,
@@ -590,16 +590,16 @@ namespace BatchDrawingTool
 				this.closeButton,
 				this.openButton,
 				this.editMenu,
-				this.firstMenuItem,
-				this.mirrorViewItem,
-				this.hideEdgesItem,
+				this.tangentEdgeStage1Item,
+				this.tangentEdgeStage2Item,
+				this.tangentEdgeStage3Item,
 				this.recentMenu
 			});
-			this.itemSource.Image = o72gXs32vr3n7OrSFlym();
-			this.itemSource.Name = DecodeText(55420);
-			this.itemSource.Size = new Size(84, 21);
-			this.itemSource.Text = DecodeText(55450);
-			this.itemSource.DropDownOpening += this.OnMenuItemClick3;
+			this.displayMenu.Image = o72gXs32vr3n7OrSFlym();
+			this.displayMenu.Name = DecodeText(55420);
+			this.displayMenu.Size = new Size(84, 21);
+			this.displayMenu.Text = DecodeText(55450);
+			this.displayMenu.DropDownOpening += this.OnMenuItemClick3;
 			this.saveButton.Checked = true;
 			this.saveButton.CheckState = CheckState.Checked;
 			this.saveButton.Image = mh1kJ232BIKtEJ7EKDaI();
@@ -607,51 +607,51 @@ namespace BatchDrawingTool
 			this.saveButton.Size = new Size(172, 22);
 			this.saveButton.Tag = DecodeText(15774);
 			this.saveButton.Text = DecodeText(55508);
-			this.saveButton.Click += this.UpdateMenuCheckStates;
+			this.saveButton.Click += this.OnDisplayLevelClick;
 			this.sortButton.Image = (Image)componentResourceManager.GetObject(DecodeText(55520));
 			this.sortButton.Name = DecodeText(55580);
 			this.sortButton.Size = new Size(172, 22);
 			this.sortButton.Tag = DecodeText(15730);
 			this.sortButton.Text = DecodeText(55628);
-			this.sortButton.Click += this.UpdateMenuCheckStates;
+			this.sortButton.Click += this.OnDisplayLevelClick;
 			this.filterButton.Image = (Image)componentResourceManager.GetObject(DecodeText(55642));
 			this.filterButton.Name = DecodeText(55696);
 			this.filterButton.Size = new Size(172, 22);
 			this.filterButton.Tag = DecodeText(12098);
 			this.filterButton.Text = DecodeText(55738);
-			this.filterButton.Click += this.UpdateMenuCheckStates;
+			this.filterButton.Click += this.OnDisplayLevelClick;
 			this.refreshButton.Image = (Image)componentResourceManager.GetObject(DecodeText(55746));
 			this.refreshButton.Name = DecodeText(55806);
 			this.refreshButton.Size = new Size(172, 22);
 			this.refreshButton.Tag = DecodeText(10582);
 			this.refreshButton.Text = DecodeText(55854);
-			this.refreshButton.Click += this.UpdateMenuCheckStates;
+			this.refreshButton.Click += this.OnDisplayLevelClick;
 			this.closeButton.Image = (Image)componentResourceManager.GetObject(DecodeText(55868));
 			this.closeButton.Name = DecodeText(55928);
 			this.closeButton.Size = new Size(172, 22);
 			this.closeButton.Tag = DecodeText(1120);
 			this.closeButton.Text = DecodeText(55976);
-			this.closeButton.Click += this.UpdateMenuCheckStates;
+			this.closeButton.Click += this.OnDisplayLevelClick;
 			this.openButton.Image = (Image)componentResourceManager.GetObject(DecodeText(55990));
 			this.openButton.Name = DecodeText(56046);
 			this.openButton.Size = new Size(172, 22);
 			this.openButton.Tag = DecodeText(16580);
 			this.openButton.Text = DecodeText(56090);
-			this.openButton.Click += this.UpdateMenuCheckStates;
+			this.openButton.Click += this.OnDisplayLevelClick;
 			this.editMenu.Name = DecodeText(5864);
 			this.editMenu.Size = new Size(169, 6);
-			this.firstMenuItem.Name = DecodeText(56100);
-			this.firstMenuItem.Size = new Size(172, 22);
-			this.firstMenuItem.Text = DecodeText(56150);
-			this.firstMenuItem.Click += this.OnMenuItemClick2;
-			this.mirrorViewItem.Name = DecodeText(56170);
-			this.mirrorViewItem.Size = new Size(172, 22);
-			this.mirrorViewItem.Text = DecodeText(56224);
-			this.mirrorViewItem.Click += this.OnMenuItemClick2;
-			this.hideEdgesItem.Name = DecodeText(56242);
-			this.hideEdgesItem.Size = new Size(172, 22);
-			this.hideEdgesItem.Text = DecodeText(56290);
-			this.hideEdgesItem.Click += this.OnMenuItemClick2;
+			this.tangentEdgeStage1Item.Name = DecodeText(56100);
+			this.tangentEdgeStage1Item.Size = new Size(172, 22);
+			this.tangentEdgeStage1Item.Text = DecodeText(56150);
+			this.tangentEdgeStage1Item.Click += this.OnTangentEdgeStageClick;
+			this.tangentEdgeStage2Item.Name = DecodeText(56170);
+			this.tangentEdgeStage2Item.Size = new Size(172, 22);
+			this.tangentEdgeStage2Item.Text = DecodeText(56224);
+			this.tangentEdgeStage2Item.Click += this.OnTangentEdgeStageClick;
+			this.tangentEdgeStage3Item.Name = DecodeText(56242);
+			this.tangentEdgeStage3Item.Size = new Size(172, 22);
+			this.tangentEdgeStage3Item.Text = DecodeText(56290);
+			this.tangentEdgeStage3Item.Click += this.OnTangentEdgeStageClick;
 			this.recentMenu.Name = DecodeText(13510);
 			this.recentMenu.Size = new Size(169, 6);
 			this.previewMenuItem.DropDownItems.AddRange(new ToolStripItem[]
@@ -777,7 +777,7 @@ namespace BatchDrawingTool
 			this.Text = DecodeText(56964);
 			this.Load += this.OnMenuOpened;
 			this.FormClosing += this.HandleFormClosing;
-			this.tagBox.ResumeLayout(false);
+			this.fileListMenu.ResumeLayout(false);
 			this.mainPanel.ResumeLayout(false);
 			this.mainPanel.PerformLayout();
 			this.authorLabel.ResumeLayout(false);

@@ -11,10 +11,10 @@ namespace BatchDrawingTool
 {
     internal partial class BatchDrawingForm : Form
     {
-        void OnBrowseTemplateClick(object c, EventArgs d)
+        void OnBrowseTemplateClick(object sender, EventArgs e)
         {
             string initialFolder = "";
-            string tag = GetControlTag(c as Control).ToString();
+            string tag = GetControlTag(sender as Control).ToString();
             // The starting folder comes from the field that belongs to the clicked button, and
             // only when that field already holds an existing path. Otherwise the most recent path
             // is used, if that option is on.
@@ -80,9 +80,9 @@ namespace BatchDrawingTool
             }
         }
 
-        void OnPathMouseDown(object c, MouseEventArgs d)
+        void OnPathMouseDown(object sender, MouseEventArgs e)
         {
-            TextBox textBox = (TextBox)c;
+            TextBox textBox = (TextBox)sender;
             // The dialog opens only when this fixed subfolder of the base folder is available.
             // Otherwise the click does nothing, with no message.
             string startFolder = (string)ConcatText(GetBaseFolder(), LookupString(52434));
@@ -104,7 +104,7 @@ namespace BatchDrawingTool
             SetControlText(textBox, selectedFile);
         }
 
-        void OnBrowseTableTemplateClick(object c, EventArgs d)
+        void OnBrowseTableTemplateClick(object sender, EventArgs e)
         {
             // An empty setting means nothing was chosen, so the box keeps its current text.
             string configValue = (string)ReadSetting(LookupString(52464), LookupString(52492), "");
@@ -121,7 +121,7 @@ namespace BatchDrawingTool
             SetControlText(tableTemplateBox, configValue);
         }
 
-        void OnBrowseFolder(object c, EventArgs d)
+        void OnBrowseFolder(object sender, EventArgs e)
         {
             FolderBrowserDialog folderDialog = new FolderBrowserDialog();
             SetDialogRoot(folderDialog, GetDefaultRoot());
@@ -141,10 +141,10 @@ namespace BatchDrawingTool
             }
         }
 
-        void UpdateMenuCheckStates(object c, EventArgs d)
+        void OnDisplayLevelClick(object sender, EventArgs e)
         {
             ToolStripMenuItem toolStripMenuItem = null;
-            IEnumerator enumerator = (IEnumerator)GetItemEnumerator(GetDropDownItems(itemSource));
+            IEnumerator enumerator = (IEnumerator)GetItemEnumerator(GetDropDownItems(displayMenu));
             try
             {
                 while (MoveNextItem(enumerator))
@@ -170,7 +170,7 @@ namespace BatchDrawingTool
                 }
             }
 
-            ToolStripMenuItem clickedItem = c as ToolStripMenuItem;
+            ToolStripMenuItem clickedItem = sender as ToolStripMenuItem;
             SetChecked(clickedItem, true);
             SetItemColor(clickedItem, SelectedItemColor());
             // The level is read from the clicked item's tag, so every tagged item must carry a
@@ -178,7 +178,7 @@ namespace BatchDrawingTool
             displayLevel = ToInt(GetItemTag(clickedItem));
             // Reopening the drop-down keeps the menu visible after a click, so the user can see
             // the new check mark.
-            ShowItemDropDown(itemSource);
+            ShowItemDropDown(displayMenu);
         }
 
         internal bool ApplyDisplayLevel(ModelDoc2 swModel, DrawingDoc swDraw)
@@ -239,26 +239,26 @@ namespace BatchDrawingTool
             return true;
         }
 
-        void OnMenuItemClick2(object c, EventArgs d)
+        void OnTangentEdgeStageClick(object sender, EventArgs e)
         {
             // Clearing all three and then checking the clicked item keeps the stage items mutually
             // exclusive. A click on an item outside these three leaves tangentEdgeStage unchanged.
-            SetChecked(firstMenuItem, false);
-            SetChecked(mirrorViewItem, false);
-            SetChecked(hideEdgesItem, false);
+            SetChecked(tangentEdgeStage1Item, false);
+            SetChecked(tangentEdgeStage2Item, false);
+            SetChecked(tangentEdgeStage3Item, false);
 
-            ToolStripMenuItem toolStripMenuItem = c as ToolStripMenuItem;
+            ToolStripMenuItem toolStripMenuItem = sender as ToolStripMenuItem;
             SetChecked(toolStripMenuItem, true);
 
-            if (IsChecked(firstMenuItem))
+            if (IsChecked(tangentEdgeStage1Item))
             {
                 tangentEdgeStage = 1;
             }
-            else if (IsChecked(mirrorViewItem))
+            else if (IsChecked(tangentEdgeStage2Item))
             {
                 tangentEdgeStage = 2;
             }
-            else if (IsChecked(hideEdgesItem))
+            else if (IsChecked(tangentEdgeStage3Item))
             {
                 tangentEdgeStage = 3;
             }
