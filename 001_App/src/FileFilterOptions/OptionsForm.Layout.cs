@@ -13,35 +13,35 @@ namespace FileFilterOptions
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.formControl5 = new GroupBox { Location = new Point(8, 4), Size = new Size(420, 44), Text = (string)caption01 };
+            this.groupBoxScope = new GroupBox { Location = new Point(8, 4), Size = new Size(420, 44), Text = (string)caption01 };
             this.radioButtonMode0 = new RadioButton { Location = new Point(8, 18), AutoSize = true, Text = (string)caption02 };
             this.radioButtonMode1 = new RadioButton { Location = new Point(140, 18), AutoSize = true, Text = (string)caption03 };
             this.radioButtonMode2 = new RadioButton { Location = new Point(280, 18), AutoSize = true, Text = (string)caption04 };
-            this.formControl5.Controls.AddRange(new Control[] { radioButtonMode0, radioButtonMode1, radioButtonMode2 });
+            this.groupBoxScope.Controls.AddRange(new Control[] { radioButtonMode0, radioButtonMode1, radioButtonMode2 });
             this.radioButtonNoFilter = new RadioButton { Location = new Point(12, 54), AutoSize = true, Checked = true, Text = (string)caption05 };
             this.radioButtonFirstFilter = new RadioButton { Location = new Point(140, 54), AutoSize = true, Text = (string)caption06 };
             this.radioButtonSecondFilter = new RadioButton { Location = new Point(280, 54), AutoSize = true, Text = (string)caption07 };
             this.tabControlFilters = new TabControl { Location = new Point(8, 80), Size = new Size(420, 220) };
-            this.formControl2 = new TabPage { Text = (string)caption08, UseVisualStyleBackColor = true };
-            this.formControl3 = new TabPage { Text = (string)caption09, UseVisualStyleBackColor = true };
+            this.tabPageFirstFilter = new TabPage { Text = (string)caption08, UseVisualStyleBackColor = true };
+            this.tabPageSecondFilter = new TabPage { Text = (string)caption09, UseVisualStyleBackColor = true };
             this.checkBoxOption1 = new CheckBox { Location = new Point(6, 6), AutoSize = true, Text = (string)caption10 };
             this.optionInput1 = new TextBox { Location = new Point(6, 28), Size = new Size(196, 160), Multiline = true, ScrollBars = ScrollBars.Vertical };
             this.checkBoxOption2 = new CheckBox { Location = new Point(208, 6), AutoSize = true, Text = (string)caption11 };
             this.optionInput2 = new TextBox { Location = new Point(208, 28), Size = new Size(196, 160), Multiline = true, ScrollBars = ScrollBars.Vertical };
-            this.formControl2.Controls.AddRange(new Control[] { checkBoxOption1, optionInput1, checkBoxOption2, optionInput2 });
+            this.tabPageFirstFilter.Controls.AddRange(new Control[] { checkBoxOption1, optionInput1, checkBoxOption2, optionInput2 });
             this.checkBoxOption3 = new CheckBox { Location = new Point(6, 6), AutoSize = true, Text = (string)caption12 };
             this.optionInput3 = new TextBox { Location = new Point(6, 28), Size = new Size(196, 160), Multiline = true, ScrollBars = ScrollBars.Vertical };
             this.checkBoxOption4 = new CheckBox { Location = new Point(208, 6), AutoSize = true, Text = (string)caption13 };
             this.optionInput4 = new TextBox { Location = new Point(208, 28), Size = new Size(196, 160), Multiline = true, ScrollBars = ScrollBars.Vertical };
-            this.formControl3.Controls.AddRange(new Control[] { checkBoxOption3, optionInput3, checkBoxOption4, optionInput4 });
-            this.tabControlFilters.TabPages.AddRange(new TabPage[] { formControl2, formControl3 });
-            this.optionControl1 = new CheckBox { Location = new Point(12, 306), AutoSize = true, Checked = true, Text = (string)caption14 };
-            this.optionControl2 = new CheckBox { Location = new Point(220, 306), AutoSize = true, Text = (string)caption15 };
-            this.optionControl3 = new CheckBox { Location = new Point(12, 330), AutoSize = true, Text = (string)caption16 };
-            this.optionControl4 = new CheckBox { Location = new Point(150, 330), AutoSize = true, Text = (string)caption17 };
-            this.optionControl5 = new CheckBox { Location = new Point(290, 330), AutoSize = true, Text = (string)caption18 };
-            this.formControl4 = new LinkLabel { Location = new Point(12, 366), AutoSize = true, Text = (string)caption19 };
-            this.formControl1 = new Button { Location = new Point(340, 360), Size = new Size(88, 26), Text = (string)caption20 };
+            this.tabPageSecondFilter.Controls.AddRange(new Control[] { checkBoxOption3, optionInput3, checkBoxOption4, optionInput4 });
+            this.tabControlFilters.TabPages.AddRange(new TabPage[] { tabPageFirstFilter, tabPageSecondFilter });
+            this.checkBoxConfigurationProperties = new CheckBox { Location = new Point(12, 306), AutoSize = true, Checked = true, Text = (string)caption14 };
+            this.checkBoxFileProperties = new CheckBox { Location = new Point(220, 306), AutoSize = true, Text = (string)caption15 };
+            this.checkBoxFlag1 = new CheckBox { Location = new Point(12, 330), AutoSize = true, Text = (string)caption16 };
+            this.checkBoxFlag2 = new CheckBox { Location = new Point(150, 330), AutoSize = true, Text = (string)caption17 };
+            this.checkBoxFlag3 = new CheckBox { Location = new Point(290, 330), AutoSize = true, Text = (string)caption18 };
+            this.linkLabelHelp = new LinkLabel { Location = new Point(12, 366), AutoSize = true, Text = (string)caption19 };
+            this.buttonSave = new Button { Location = new Point(340, 360), Size = new Size(88, 26), Text = (string)caption20 };
             foreach (RadioButton radio in new[] { radioButtonNoFilter, radioButtonFirstFilter, radioButtonSecondFilter })
             {
                 radio.CheckedChanged += this.UpdateControlStates;
@@ -50,10 +50,10 @@ namespace FileFilterOptions
             {
                 box.CheckedChanged += this.UpdateControlStates;
             }
-            this.formControl1.Click += this.buttonSave_Click;
-            this.formControl4.LinkClicked += this.linkLabelHelp_LinkClicked;
-            this.Controls.AddRange(new Control[] { formControl5, radioButtonNoFilter, radioButtonFirstFilter, radioButtonSecondFilter,
-                tabControlFilters, optionControl1, optionControl2, optionControl3, optionControl4, optionControl5, formControl4, formControl1 });
+            this.buttonSave.Click += this.buttonSave_Click;
+            this.linkLabelHelp.LinkClicked += this.linkLabelHelp_LinkClicked;
+            this.Controls.AddRange(new Control[] { groupBoxScope, radioButtonNoFilter, radioButtonFirstFilter, radioButtonSecondFilter,
+                tabControlFilters, checkBoxConfigurationProperties, checkBoxFileProperties, checkBoxFlag1, checkBoxFlag2, checkBoxFlag3, linkLabelHelp, buttonSave });
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(436, 394);
             this.MaximizeBox = false;
@@ -76,11 +76,11 @@ namespace FileFilterOptions
             {
                 ComputeDifference(this.GetOptionControls(), this.settingsKey, this.settingsFile);
                 this.ExportMode = IsRadioChecked(this.radioButtonFirstFilter) ? 1 : IsRadioChecked(this.radioButtonSecondFilter) ? 2 : 0;
-                this.checkConfigurationProperties = IsCheckBoxChecked(this.optionControl1);
-                this.checkFileProperties = IsCheckBoxChecked(this.optionControl2);
-                this.optionFlag1 = IsCheckBoxChecked(this.optionControl3);
-                this.optionFlag2 = IsCheckBoxChecked(this.optionControl4);
-                this.optionFlag3 = IsCheckBoxChecked(this.optionControl5);
+                this.checkConfigurationProperties = IsCheckBoxChecked(this.checkBoxConfigurationProperties);
+                this.checkFileProperties = IsCheckBoxChecked(this.checkBoxFileProperties);
+                this.optionFlag1 = IsCheckBoxChecked(this.checkBoxFlag1);
+                this.optionFlag2 = IsCheckBoxChecked(this.checkBoxFlag2);
+                this.optionFlag3 = IsCheckBoxChecked(this.checkBoxFlag3);
                 this.firstFilterByProperties = IsCheckBoxChecked(this.checkBoxOption1);
                 this.firstFilterByPath = IsCheckBoxChecked(this.checkBoxOption2);
                 this.secondFilterByProperties = IsCheckBoxChecked(this.checkBoxOption3);

@@ -146,15 +146,15 @@ namespace FileFilterOptions
                 (Control)radioButtonNoFilter,
                 (Control)radioButtonFirstFilter,
                 (Control)radioButtonSecondFilter,
-                (Control)optionControl1,
-                (Control)optionControl2,
+                (Control)checkBoxConfigurationProperties,
+                (Control)checkBoxFileProperties,
                 (Control)checkBoxOption1,
                 (Control)checkBoxOption2,
                 (Control)checkBoxOption4,
                 (Control)checkBoxOption3,
-                (Control)optionControl3,
-                (Control)optionControl4,
-                (Control)optionControl5,
+                (Control)checkBoxFlag1,
+                (Control)checkBoxFlag2,
+                (Control)checkBoxFlag3,
                 (Control)optionInput1,
                 (Control)optionInput4,
                 (Control)optionInput2,
@@ -541,15 +541,15 @@ namespace FileFilterOptions
         private object caption37;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.TextBox optionInput1;
-        private System.Windows.Forms.Button formControl1;
+        private System.Windows.Forms.Button buttonSave;
         private System.Windows.Forms.CheckBox checkBoxOption1;
         private System.Windows.Forms.TabControl tabControlFilters;
-        private System.Windows.Forms.TabPage formControl2;
-        private System.Windows.Forms.TabPage formControl3;
+        private System.Windows.Forms.TabPage tabPageFirstFilter;
+        private System.Windows.Forms.TabPage tabPageSecondFilter;
         private System.Windows.Forms.TextBox optionInput4;
-        private System.Windows.Forms.CheckBox optionControl1;
-        private System.Windows.Forms.CheckBox optionControl2;
-        private System.Windows.Forms.LinkLabel formControl4;
+        private System.Windows.Forms.CheckBox checkBoxConfigurationProperties;
+        private System.Windows.Forms.CheckBox checkBoxFileProperties;
+        private System.Windows.Forms.LinkLabel linkLabelHelp;
         private System.Windows.Forms.TextBox optionInput2;
         private System.Windows.Forms.TextBox optionInput3;
         private System.Windows.Forms.CheckBox checkBoxOption2;
@@ -557,12 +557,12 @@ namespace FileFilterOptions
         private System.Windows.Forms.RadioButton radioButtonSecondFilter;
         private System.Windows.Forms.CheckBox checkBoxOption3;
         private System.Windows.Forms.CheckBox checkBoxOption4;
-        private System.Windows.Forms.CheckBox optionControl4;
-        private System.Windows.Forms.CheckBox optionControl3;
-        private System.Windows.Forms.CheckBox optionControl5;
+        private System.Windows.Forms.CheckBox checkBoxFlag2;
+        private System.Windows.Forms.CheckBox checkBoxFlag1;
+        private System.Windows.Forms.CheckBox checkBoxFlag3;
         private System.Windows.Forms.RadioButton radioButtonNoFilter;
         private System.Windows.Forms.RadioButton radioButtonMode0;
-        private System.Windows.Forms.GroupBox formControl5;
+        private System.Windows.Forms.GroupBox groupBoxScope;
         private System.Windows.Forms.RadioButton radioButtonMode2;
         private System.Windows.Forms.RadioButton radioButtonMode1;
         #endregion
