@@ -16,13 +16,13 @@ namespace ToolbarDialogs
         private object text7;
         private object text8;
         private object components;
-        private object control1;
+        private object titleLabel;
         private object control2;
         private object control3;
         private object control4;
         private object control5;
-        private object control6;
-        private object control7;
+        private object lnkWebsite;
+        private object btnOk;
         private object text9;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
