@@ -146,7 +146,7 @@ namespace DocumentNavigator
                 {
                     this.documentHandler = new DocumentManager.DocumentHandler();
                 }
-                this.ShowContent((string)GetNodeText(node), (Control)((DocumentManager.DocumentHandler)this.documentHandler).zj1BhS3YdB);
+                this.ShowContent((string)GetNodeText(node), ((DocumentManager.DocumentHandler)this.documentHandler).zj1BhS3YdB);
                 return;
             }
             if (IsStringEqual(GetNodeText(node), LookupString(60264)))
@@ -155,7 +155,7 @@ namespace DocumentNavigator
                 {
                     this.drawingHandler = new DrawingManager.DrawingHandler();
                 }
-                this.ShowContent((string)GetNodeText(node), (Control)((DrawingManager.DrawingHandler)this.drawingHandler).PxtIkx0cSb);
+                this.ShowContent((string)GetNodeText(node), ((DrawingManager.DrawingHandler)this.drawingHandler).PxtIkx0cSb);
                 return;
             }
             if (IsStringEqual(GetNodeText(node), LookupString(60276)))
@@ -164,7 +164,7 @@ namespace DocumentNavigator
                 {
                     this.assemblyHandler = new AssemblyManager.AssemblyHandler();
                 }
-                this.ShowContent((string)GetNodeText(node), (Control)((AssemblyManager.AssemblyHandler)this.assemblyHandler).PrAiNoacNs);
+                this.ShowContent((string)GetNodeText(node), ((AssemblyManager.AssemblyHandler)this.assemblyHandler).PrAiNoacNs);
             }
         }
 

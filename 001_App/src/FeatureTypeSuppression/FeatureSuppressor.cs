@@ -52,7 +52,7 @@ namespace FeatureTypeSuppression
                         subFeatures.Add(feat);
                         // featureNames stays index-aligned with subFeatures, one stripped name per
                         // entry.
-                        featureNames.Add((string)TextFileHelper.StripTrailingMarks(feat.Name));
+                        featureNames.Add(TextFileHelper.StripTrailingMarks(feat.Name));
                         break;
                     case FallbackFeatureType:
                         if (fallback == null)

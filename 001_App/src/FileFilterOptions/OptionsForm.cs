@@ -142,23 +142,23 @@ namespace FileFilterOptions
         {
             return new System.Windows.Forms.Control[]
             {
-                (Control)tabControlFilters,
-                (Control)radioButtonNoFilter,
-                (Control)radioButtonFirstFilter,
-                (Control)radioButtonSecondFilter,
-                (Control)checkBoxConfigurationProperties,
-                (Control)checkBoxFileProperties,
-                (Control)checkBoxOption1,
-                (Control)checkBoxOption2,
-                (Control)checkBoxOption4,
-                (Control)checkBoxOption3,
-                (Control)checkBoxFlag1,
-                (Control)checkBoxFlag2,
-                (Control)checkBoxFlag3,
-                (Control)optionInput1,
-                (Control)optionInput4,
-                (Control)optionInput2,
-                (Control)optionInput3
+                tabControlFilters,
+                radioButtonNoFilter,
+                radioButtonFirstFilter,
+                radioButtonSecondFilter,
+                checkBoxConfigurationProperties,
+                checkBoxFileProperties,
+                checkBoxOption1,
+                checkBoxOption2,
+                checkBoxOption4,
+                checkBoxOption3,
+                checkBoxFlag1,
+                checkBoxFlag2,
+                checkBoxFlag3,
+                optionInput1,
+                optionInput4,
+                optionInput2,
+                optionInput3
             };
         }
         #endregion

@@ -82,11 +82,11 @@ namespace FileLocationBrowser
         {
             SettingsManager.RestoreWindowPosition(this.FindForm(), this.settingsKey);
 
-            this.treeImageList.Images.Add((Image)swtoolbar.Properties.Resources.GftbpayMe5s());
+            this.treeImageList.Images.Add(swtoolbar.Properties.Resources.GftbpayMe5s());
             this.treeImageList.Images.Add(swtoolbar.Properties.Resources.slddrw);
 
             List<string> cmb = new List<string>();
-            cmb.Add((string)AppMonitor.BuildTitle());
+            cmb.Add(AppMonitor.BuildTitle());
 
             // Without a running application only the first entry is listed, and it is shown only
             // if it names an existing directory.
@@ -108,7 +108,7 @@ namespace FileLocationBrowser
                 // Only when the alternate filter was chosen in the constructor do the extra
                 // folders from preference 7 join the list, so this comparison must read the same
                 // string table entry as that constructor.
-                if ((string)this.fileFilter == (string)StringResources.StringTable.GetString(167482))
+                if ((string)this.fileFilter == StringResources.StringTable.GetString(167482))
                 {
                     string[] proeje = ((ISldWorks)SolidWorksLauncher.hWKgMC1VI3C()).GetUserPreferenceStringValue(7).Split(char.Parse(";"));
 
@@ -169,7 +169,7 @@ namespace FileLocationBrowser
                 string dirName = "";
 
                 fil = subdir;
-                dirName = (string)FileHelper.JoinLastTwoParts(subdir);
+                dirName = FileHelper.JoinLastTwoParts(subdir);
 
 
                 // Image 1 marks a file and image 0 a folder, matching the order in which images
@@ -215,14 +215,14 @@ namespace FileLocationBrowser
         private void DirectoryTree_MouseDown(object sender, MouseEventArgs e)
         {
 
-            TreeNode tln = (TreeNode)this.directoryTree.GetNodeAt(e.X, e.Y);
+            TreeNode tln = this.directoryTree.GetNodeAt(e.X, e.Y);
             this.directoryTree.SelectedNode = tln;
         }
 
         private void DirectoryTree_AfterSelect(object sender, TreeViewEventArgs e)
         {
             TreeNode tln;
-            tln = (TreeNode)e.Node;
+            tln = e.Node;
             // Folder nodes have no tooltip, so picking one leaves the current path unchanged.
             if (tln.ToolTipText.Length != 0)
             {

@@ -125,7 +125,7 @@ namespace ItemSelection
 
         private static string GetLocalizedString(int id)
         {
-            return (string)ResourceAccess.ResourceStrings.pMBJH2YhqsT(id);
+            return ResourceAccess.ResourceStrings.pMBJH2YhqsT(id);
         }
 
         private void InitializeComponent()

@@ -37,21 +37,21 @@ namespace OptionSelection
 
 	    groupBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 	    groupBox.Location = new Point(13, 25);
-	    groupBox.Name = (string)StringResources.StringTable.GetString(14326);
+	    groupBox.Name = StringResources.StringTable.GetString(14326);
 	    groupBox.Size = new Size(477, 214);
 	    groupBox.TabIndex = 0;
 	    groupBox.TabStop = false;
-	    groupBox.Text = (string)StringResources.StringTable.GetString(323194);
+	    groupBox.Text = StringResources.StringTable.GetString(323194);
 
 	    okButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 	    okButton.BackColor = Color.FromArgb(180, 250, 180);
 	    okButton.DialogResult = DialogResult.OK;
 	    okButton.FlatStyle = FlatStyle.Flat;
 	    okButton.Location = new Point(155, 266);
-	    okButton.Name = (string)StringResources.StringTable.GetString(14180);
+	    okButton.Name = StringResources.StringTable.GetString(14180);
 	    okButton.Size = new Size(71, 23);
 	    okButton.TabIndex = 53;
-	    okButton.Text = (string)StringResources.StringTable.GetString(323228);
+	    okButton.Text = StringResources.StringTable.GetString(323228);
 	    okButton.UseVisualStyleBackColor = false;
 	    okButton.Click += new EventHandler(this.OkButtonClick);
 
@@ -60,10 +60,10 @@ namespace OptionSelection
 	    cancelButton.DialogResult = DialogResult.Cancel;
 	    cancelButton.FlatStyle = FlatStyle.Flat;
 	    cancelButton.Location = new Point(251, 266);
-	    cancelButton.Name = (string)StringResources.StringTable.GetString(5276);
+	    cancelButton.Name = StringResources.StringTable.GetString(5276);
 	    cancelButton.Size = new Size(71, 23);
 	    cancelButton.TabIndex = 54;
-	    cancelButton.Text = (string)StringResources.StringTable.GetString(323236);
+	    cancelButton.Text = StringResources.StringTable.GetString(323236);
 	    cancelButton.UseVisualStyleBackColor = false;
 
 	    this.AutoScaleDimensions = new SizeF(6f, 12f);
@@ -76,11 +76,11 @@ namespace OptionSelection
 	    this.FormBorderStyle = FormBorderStyle.FixedSingle;
 	    this.MaximizeBox = false;
 	    this.MinimizeBox = false;
-	    this.Name = (string)StringResources.StringTable.GetString(323244);
+	    this.Name = StringResources.StringTable.GetString(323244);
 	    this.ShowIcon = false;
 	    this.ShowInTaskbar = false;
 	    this.StartPosition = FormStartPosition.CenterParent;
-	    this.Text = (string)StringResources.StringTable.GetString(323262);
+	    this.Text = StringResources.StringTable.GetString(323262);
 	    this.Load += new EventHandler(this.FormLoad);
 	    this.ResumeLayout(false);
 	}

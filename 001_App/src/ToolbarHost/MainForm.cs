@@ -91,7 +91,7 @@ namespace ToolbarHost
 
 		internal static string LookupString(int id)
 		{
-			return (string)ResourceProvider.StringTable.nlCm8hcSTor(id);
+			return ResourceProvider.StringTable.nlCm8hcSTor(id);
 		}
 
 		internal void RefreshCountLabel(object sender, EventArgs e)

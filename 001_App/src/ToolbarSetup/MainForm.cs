@@ -664,7 +664,7 @@ namespace ToolbarSetup
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object GetExceptionMessage(object exception)
 		{
-			return (object)((System.Exception)exception).Message;
+			return ((System.Exception)exception).Message;
 		}
 
 
@@ -687,7 +687,7 @@ namespace ToolbarSetup
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object GetDataRows(object table)
 		{
-			return (object)((System.Data.DataTable)table).Rows;
+			return ((System.Data.DataTable)table).Rows;
 		}
 
 
@@ -695,14 +695,14 @@ namespace ToolbarSetup
 		internal static object GetDataRow(object rows, int index)
 		{
 			// Index runs from 0 to Rows.Count - 1. Any other index throws.
-			return (object)((System.Data.DataRowCollection)rows)[index];
+			return ((System.Data.DataRowCollection)rows)[index];
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object GetRowValue(object row, int index)
 		{
 			// A DBNull cell comes back as DBNull, not null.
-			return (object)((System.Data.DataRow)row)[index];
+			return ((System.Data.DataRow)row)[index];
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static double ToDouble(object value)
@@ -748,13 +748,13 @@ namespace ToolbarSetup
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object GetGraphicsFromImage(object image)
 		{
-			return (object)System.Drawing.Graphics.FromImage((System.Drawing.Image)image);
+			return System.Drawing.Graphics.FromImage((System.Drawing.Image)image);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static System.Drawing.Color GetWhiteColor()
 		{
-			return (System.Drawing.Color)System.Drawing.Color.White;
+			return System.Drawing.Color.White;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -776,7 +776,7 @@ namespace ToolbarSetup
 		{
 			// Image.FromFile keeps the file locked until the image is disposed, so moving or
 			// deleting that file first needs DisposeImage.
-			return (object)System.Drawing.Image.FromFile((string)path);
+			return System.Drawing.Image.FromFile((string)path);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -906,7 +906,7 @@ namespace ToolbarSetup
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object GetControlCollection(object control)
 		{
-			return (object)((System.Windows.Forms.Control) control).Controls;
+			return ((System.Windows.Forms.Control) control).Controls;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static void AddControlToCollection(object collection, object control)
@@ -964,7 +964,7 @@ namespace ToolbarSetup
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object GetComboItems(object comboBox)
 		{
-			return (object) ((System.Windows.Forms.ComboBox) comboBox).Items;
+			return ((System.Windows.Forms.ComboBox) comboBox).Items;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static void AddComboItems(object items, object values)
@@ -995,7 +995,7 @@ namespace ToolbarSetup
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object GetChildControls(object control) {
 			// Returns the same collection as GetControlCollection.
-			return (object)((System.Windows.Forms.Control) control).Controls;
+			return ((System.Windows.Forms.Control) control).Controls;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -40,7 +40,7 @@ namespace ToolbarSetup2
 			distanceTextBox = new TextBox { Name = "distanceTextBox", Location = new Point(120, 180), Size = new Size(80, 21) };
 			recordLabel = new Label { Text = (string)text19, Location = new Point(12, 212), AutoSize = true };
 			recordTextBox = new TextBox { Name = "recordTextBox", Location = new Point(120, 208), Size = new Size(310, 21) };
-			options.Controls.AddRange(new[] { (Control)convert, steps, (Control)distanceLabel, (Control)distanceTextBox, (Control)recordLabel, (Control)recordTextBox,
+			options.Controls.AddRange(new[] { convert, steps, (Control)distanceLabel, (Control)distanceTextBox, (Control)recordLabel, (Control)recordTextBox,
 				NewButton("saveButton", text20, 12, saveButton_Click), NewButton("openFolderButton", text21, 112, openFolderButton_Click),
 				NewButton("formLookupButton", text22, 212, formLookupButton_Click), NewButton("openButton", text23, 312, openButton_Click) });
 			LinkLabelLinkClickedEventHandler[] handlers = { settingsLink_LinkClicked, itemLink_LinkClicked, dataFileLink_LinkClicked, dataSourceLink_LinkClicked,

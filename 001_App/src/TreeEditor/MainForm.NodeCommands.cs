@@ -228,7 +228,7 @@ namespace TreeEditor
 
                         if ((note != null))
                         {
-                            title = (string)LookupString(117274) + model.GetTitle();
+                            title = LookupString(117274) + model.GetTitle();
                             noteText = note.GetText();
                             ExportTree(title, noteText);
                             // The return skips the message, which is reached only when no note
@@ -239,11 +239,11 @@ namespace TreeEditor
                 }
             }
 
-            message = (string)LookupString(117282);
+            message = LookupString(117282);
             message = message + System.Environment.NewLine;
             message = message + System.Environment.NewLine;
             message = message + LookupString(117344);
-            System.Windows.Forms.MessageBox.Show(message, (string)LookupString(117426));
+            System.Windows.Forms.MessageBox.Show(message, LookupString(117426));
         }
 
         private void ExportTree(string title, string text)
@@ -265,7 +265,7 @@ namespace TreeEditor
                 now = System.DateTime.Now;
                 // A missing title is replaced by the current date and time, so the root entry
                 // always has a name.
-                title = now.ToString((string)LookupString(117438));
+                title = now.ToString(LookupString(117438));
             }
 
             dialog = new TreeViewEditor2.FileSaveDialog();
@@ -291,13 +291,13 @@ namespace TreeEditor
 
             if ((dialog.titleComboBox.Text.Length == 0))
             {
-                System.Windows.Forms.MessageBox.Show((string)LookupString(117462));
+                System.Windows.Forms.MessageBox.Show(LookupString(117462));
                 return;
             }
 
             if ((lines == null) || (lines.Length == 0))
             {
-                System.Windows.Forms.MessageBox.Show((string)LookupString(117484));
+                System.Windows.Forms.MessageBox.Show(LookupString(117484));
                 return;
             }
 
@@ -348,7 +348,7 @@ namespace TreeEditor
                 text = (string)RemoveCharsFrom(text, FindLastCharIndex(text, '.'));
             }
 
-            noteText = (string)LookupString(117618) + headerLabel.Text + LookupString(117644) + text;
+            noteText = LookupString(117618) + headerLabel.Text + LookupString(117644) + text;
 
             note = (SolidWorks.Interop.sldworks.Note)model.InsertNote(noteText);
 
@@ -363,7 +363,7 @@ namespace TreeEditor
             // For example, an entry of 5 becomes 0.005.
             textFormat.CharHeight = (ConvertToDouble(sidebarWidth.Text) / 1000);
 
-            if ((currentText.Text.IndexOf((string)LookupString(33370)) == -1))
+            if ((currentText.Text.IndexOf(LookupString(33370)) == -1))
             {
                 textFormat.TypeFaceName = currentText.Text;
             }

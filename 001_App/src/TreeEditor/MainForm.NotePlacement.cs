@@ -48,7 +48,7 @@ namespace TreeEditor
 			// Components are released only on explicit disposal, not from the finalizer.
 			if (c && this.components != null)
 			{
-				((IDisposable)this.components).Dispose();
+				(this.components).Dispose();
 			}
 			base.Dispose(c);
 		}

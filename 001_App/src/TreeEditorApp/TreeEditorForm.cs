@@ -16,7 +16,7 @@ namespace TreeEditorApp
 	        this.resourceText4 = GetResourceById(428526);
 	        // The file name is appended without a separator, so the root folder string must
 	        // already end with one.
-	        this.toolboxFilePath = (string)Factories.SettingsStore2.GetRootFolder() + "工具箱.xml";
+	        this.toolboxFilePath = Factories.SettingsStore2.GetRootFolder() + "工具箱.xml";
 	        this.resourceText5 = GetResourceById(99580);
 	        this.resourceText6 = GetResourceById(58690);
 	        this.resourceText7 = GetResourceById(325162);
@@ -249,7 +249,7 @@ namespace TreeEditorApp
 
         private static string GetResourceById (int id)
         {
-	        return (string)Resources.ResourceLookup.GetString(id);
+	        return Resources.ResourceLookup.GetString(id);
         }
 
         private string resourceText1;

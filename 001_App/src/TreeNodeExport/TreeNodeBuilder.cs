@@ -46,7 +46,7 @@ namespace TreeNodeExport {
 			}
 			else if (file != null)
 			{
-				string[] parts = (string[])FileTools.FileHelper.ParseDirectorySpec(file.FullName);
+				string[] parts = FileTools.FileHelper.ParseDirectorySpec(file.FullName);
 				name = parts[1] + parts[2];
 				text = parts[1];
 				string extension = parts[2].ToLower();

@@ -23,7 +23,7 @@ namespace TreeNodePaths
         {
             get
             {
-                return (String)UserDataStore.strLibPath + (String)StringResources.StringTable.GetString(20140) + (String)FolderName + (String)StringResources.StringTable.GetString(20140);
+                return UserDataStore.strLibPath + StringResources.StringTable.GetString(20140) + (String)FolderName + StringResources.StringTable.GetString(20140);
             }
         }
 
@@ -43,7 +43,7 @@ namespace TreeNodePaths
             while (current.Parent != null)
             {
                 current = current.Parent;
-                path = current.Name + (String)StringResources.StringTable.GetString(20140) + path;
+                path = current.Name + StringResources.StringTable.GetString(20140) + path;
             }
             return RootPath + path;
         }
@@ -66,7 +66,7 @@ namespace TreeNodePaths
             while (current.Parent != null)
             {
                 current = current.Parent;
-                path = current.Name + (String)StringResources.StringTable.GetString(20140) + path;
+                path = current.Name + StringResources.StringTable.GetString(20140) + path;
             }
             return RootPath + path;
         }

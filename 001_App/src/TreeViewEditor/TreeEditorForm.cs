@@ -7,14 +7,14 @@ namespace TreeViewEditor
 {
     internal partial class TreeEditorForm : Form
     {
-        private string uiText1 = (string)StringResources.StringTable.GetString(4018);
-        private string uiText2 = (string)StringResources.StringTable.GetString(226280);
-        private string uiText3 = (string)StringResources.StringTable.GetString(2578);
-        private string uiText4 = (string)StringResources.StringTable.GetString(2682);
-        private string uiText5 = (string)StringResources.StringTable.GetString(343072);
-        private string uiText6 = (string)StringResources.StringTable.GetString(343100);
-        private string uiText7 = (string)StringResources.StringTable.GetString(343128);
-        private string uiText8 = (string)StringResources.StringTable.GetString(343180);
+        private string uiText1 = StringResources.StringTable.GetString(4018);
+        private string uiText2 = StringResources.StringTable.GetString(226280);
+        private string uiText3 = StringResources.StringTable.GetString(2578);
+        private string uiText4 = StringResources.StringTable.GetString(2682);
+        private string uiText5 = StringResources.StringTable.GetString(343072);
+        private string uiText6 = StringResources.StringTable.GetString(343100);
+        private string uiText7 = StringResources.StringTable.GetString(343128);
+        private string uiText8 = StringResources.StringTable.GetString(343180);
         private System.ComponentModel.IContainer components;
         private TreeView treeView;
         private ImageList imageList;
@@ -30,17 +30,17 @@ namespace TreeViewEditor
         private ToolStripSeparator separator2;
         private ToolStripSeparator separator3;
         private OpenFileDialog openFileDialog;
-        private string uiText9 = (string)StringResources.StringTable.GetString(343232);
-        private string uiText10 = (string)StringResources.StringTable.GetString(343412);
-        private string uiText11 = (string)StringResources.StringTable.GetString(343504);
-        private string uiText12 = (string)StringResources.StringTable.GetString(343660);
+        private string uiText9 = StringResources.StringTable.GetString(343232);
+        private string uiText10 = StringResources.StringTable.GetString(343412);
+        private string uiText11 = StringResources.StringTable.GetString(343504);
+        private string uiText12 = StringResources.StringTable.GetString(343660);
         private Control targetControl;
         private bool suppressHide;
         /// <summary>
         /// The saved tree lives in a file under the user data path, and SaveTree writes back to the
         /// same path.
         /// </summary>
-        private string dataFilePath = string.Concat((string)AppStorage.UserDataStore.GetDataFilePath(), (string)StringResources.StringTable.GetString(343728));
+        private string dataFilePath = string.Concat(AppStorage.UserDataStore.GetDataFilePath(), StringResources.StringTable.GetString(343728));
 
         protected override void Dispose(bool disposing)
         {
@@ -148,7 +148,7 @@ namespace TreeViewEditor
                 // file without a name attribute throws here.
                 if (!(xmlNode.Name != "filter"))
                 {
-                    var value = (String)xmlNode.Attributes["name"].Value;
+                    var value = xmlNode.Attributes["name"].Value;
                     var folderNode = parentNode.Nodes.Add(value, value, 1, 1);
                     foreach (XmlNode childNode in xmlNode.ChildNodes)
                     {
@@ -156,7 +156,7 @@ namespace TreeViewEditor
                         {
                             continue;
                         }
-                        fileName = (String)childNode.Attributes["name"].Value;
+                        fileName = childNode.Attributes["name"].Value;
                         folderNode.Nodes.Add(fileName, fileName, 2, 2);
                     }
                 }

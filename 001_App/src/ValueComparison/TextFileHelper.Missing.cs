@@ -31,7 +31,7 @@ namespace ValueComparison
                     encoding = DefaultEncoding;
                 }
                 FileStream stream = (FileStream)OpenFile(path, mode, FileAccess.Write, FileShare.ReadWrite);
-                TextWriter writer = new StreamWriter((Stream)stream, (Encoding)encoding);
+                TextWriter writer = new StreamWriter(stream, (Encoding)encoding);
                 WriteLineText(writer, content);
                 CloseWriter(writer);
                 DisposeWriter(writer);

@@ -143,7 +143,7 @@ namespace ValueComparison
                 {
                     FileStream stream = (FileStream)OpenFile(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     // StreamReader uses a detected byte-order mark instead of DefaultEncoding.
-                    TextReader reader = new StreamReader((Stream)stream, (Encoding)DefaultEncoding);
+                    TextReader reader = new StreamReader(stream, (Encoding)DefaultEncoding);
                     string content = (string)ReadToEnd2(reader);
                     CloseReader(reader);
                     DisposeReader(reader);
@@ -184,7 +184,7 @@ namespace ValueComparison
                     {
                         encoding = DefaultEncoding;
                     }
-                    TextReader reader = new StreamReader((Stream)stream, (Encoding)encoding);
+                    TextReader reader = new StreamReader(stream, (Encoding)encoding);
                     string content = (string)ReadToEnd2(reader);
                     CloseReader(reader);
                     DisposeReader(reader);
@@ -230,7 +230,7 @@ namespace ValueComparison
             FileStream stream = File.Open((string)path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             // StreamReader detects a byte-order mark, and a detected mark overrides the given
             // encoding.
-            TextReader reader = new StreamReader((Stream)stream, (Encoding)encoding);
+            TextReader reader = new StreamReader(stream, (Encoding)encoding);
             string line = reader.ReadLine();
             while (line != null)
             {
@@ -355,7 +355,7 @@ namespace ValueComparison
                 {
                     encoding = DefaultEncoding;
                 }
-                TextWriter writer = new StreamWriter((Stream)stream, (Encoding)encoding);
+                TextWriter writer = new StreamWriter(stream, (Encoding)encoding);
                 WriteLineText(writer, content);
                 CloseWriter(writer);
                 DisposeWriter(writer);
@@ -384,7 +384,7 @@ namespace ValueComparison
                     mode = FileMode.Create;
                 }
                 FileStream stream = (FileStream)OpenFile(path, mode, FileAccess.Write, FileShare.ReadWrite);
-                TextWriter writer = new StreamWriter((Stream)stream, encoding);
+                TextWriter writer = new StreamWriter(stream, encoding);
                 WriteLineText(writer, content);
                 CloseWriter(writer);
                 DisposeWriter(writer);
@@ -1253,7 +1253,7 @@ namespace ValueComparison
                         List<string> more = GetQuotedStrings(rest);
                         if (more != null && more.Count > 0)
                         {
-                            parts.AddRange((IEnumerable<string>)more.ToArray());
+                            parts.AddRange(more.ToArray());
                         }
                     }
                 }
@@ -1345,7 +1345,7 @@ namespace ValueComparison
             }
             FileStream stream = (FileStream)OpenFile(path, mode, FileAccess.Write, FileShare.ReadWrite);
             // A StreamWriter created without an encoding writes UTF-8 without a byte-order mark.
-            TextWriter writer = new StreamWriter((Stream)stream);
+            TextWriter writer = new StreamWriter(stream);
             // A bad cast or a write error is swallowed and true is still returned. Failures while
             // opening the file propagate.
             try
@@ -1433,7 +1433,7 @@ namespace ValueComparison
                         values[i] = pieces[0] + values[i] + pieces[2];
                     }
                     inner.Clear();
-                    inner.AddRange((IEnumerable<string>)values);
+                    inner.AddRange(values);
                     return inner;
                 }
             }
@@ -1504,7 +1504,7 @@ namespace ValueComparison
                     }
                 }
             }
-            result.AddRange((IEnumerable<string>)generated);
+            result.AddRange(generated);
             return result;
         }
 

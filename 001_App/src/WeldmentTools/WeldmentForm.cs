@@ -159,12 +159,12 @@ namespace WeldmentTools
 		private Control[] GetSettingControls()
 		{
 			Control[] controls = new Control[6];
-			controls[0] = (Control)settingControl1;
-			controls[1] = (Control)settingControl2;
-			controls[2] = (Control)selectionTextBox;
-			controls[3] = (Control)settingControl3;
-			controls[4] = (Control)settingControl4;
-			controls[5] = (Control)settingControl5;
+			controls[0] = settingControl1;
+			controls[1] = settingControl2;
+			controls[2] = selectionTextBox;
+			controls[3] = settingControl3;
+			controls[4] = settingControl4;
+			controls[5] = settingControl5;
 			return controls;
 		}
 

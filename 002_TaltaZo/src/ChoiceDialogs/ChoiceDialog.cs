@@ -243,7 +243,7 @@ namespace ChoiceDialogs
 
 	    private static string LookupText(int id)
 	    {
-	        return (string)Localization.ResourceLookup.px0R6JUSeF(id);
+	        return Localization.ResourceLookup.px0R6JUSeF(id);
 	    }
 	}
 }

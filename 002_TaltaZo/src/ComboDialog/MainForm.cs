@@ -213,13 +213,13 @@ namespace ComboDialog {
 		}
 
 		internal static Object GetSourceText() {
-			return (String)WindowLayoutTools
+			return WindowLayoutTools
 			.SettingsStore
 			.GetExecutableDirectory();
 		}
 
 		internal static Object GetUtf8Encoding() {
-			return (System.Text.Encoding)System.Text.Encoding.UTF8;
+			return System.Text.Encoding.UTF8;
 		}
 
 		internal static Int32 IndexOfChar(Object text, char value) {
@@ -227,15 +227,15 @@ namespace ComboDialog {
 		}
 
 		internal static bool StartsWithText(Object text, Object prefix) {
-			return ((Boolean)(((String)(text)).StartsWith((String)prefix)));
+			return ((((String)(text)).StartsWith((String)prefix)));
 		}
 
 		internal static Object SplitByChars(Object text, Object separators) {
-			return (String[])((String)(text)).Split((Char[])separators);
+			return ((String)(text)).Split((Char[])separators);
 		}
 
 		internal static Object TrimText(Object text) {
-			return (String)((String)(text)).Trim();
+			return ((String)(text)).Trim();
 		}
 
 		internal static Int32 ParseInt(Object text) {
@@ -243,23 +243,23 @@ namespace ComboDialog {
 		}
 
 		internal static bool HasKey(Object table, Object key) {
-			return ((Boolean)(((Hashtable)(table)).ContainsKey(key)));
+			return ((((Hashtable)(table)).ContainsKey(key)));
 		}
 
 		internal static Object GetItems(Object comboBox) {
-			return (ComboBox.ObjectCollection)((ComboBox)(comboBox)).Items;
+			return ((ComboBox)(comboBox)).Items;
 		}
 
 		internal static Object FindParentForm(Object control) {
-			return (Form)((Control)(control)).FindForm();
+			return ((Control)(control)).FindForm();
 		}
 
 		internal static Object GetControlText(Object control) {
-			return (String)((Control)(control)).Text;
+			return ((Control)(control)).Text;
 		}
 
 		internal static bool IsValid(Object text) {
-			return ((Boolean)(TextFileUtilities
+			return ((TextFileUtilities
 			.TextUtilities
 			.ContainsDigit(text)));
 		}
@@ -273,13 +273,13 @@ namespace ComboDialog {
 		}
 
 		internal static Object GetSelectedValue() {
-			return (String)WindowLayoutTools
+			return WindowLayoutTools
 			.SettingsStore
 			.GetPersonalSettingsPath();
 		}
 
 		internal static bool TryAddRecord(Object file, Object key, Object value) {
-			return ((Boolean)(((KeyValueFileStore.SettingsFile)(file))
+			return ((((KeyValueFileStore.SettingsFile)(file))
 			.SetSetting((String)key, (String)value)));
 		}
 
@@ -362,7 +362,7 @@ namespace ComboDialog {
 		}
 
 		internal static object GetControls(Object control) {
-			return (Control.ControlCollection)((Control)(control)).Controls;
+			return ((Control)(control)).Controls;
 		}
 
 		internal static void AddControl(Object controls, Object control) {

@@ -1120,7 +1120,7 @@ namespace FileHelpers
                 // Write errors are ignored here. Success is judged by the file existing afterwards
                 // and by deleting it.
                 FileStream stream = (FileStream) OpenFileStream(folder, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
-                TextWriter writer = new StreamWriter((Stream) stream);
+                TextWriter writer = new StreamWriter(stream);
                 WriteLine3(writer, GetNow().ToShortDateString());
                 // Closing the writer also closes the stream, so the later Close and Dispose calls
                 // have no further effect.

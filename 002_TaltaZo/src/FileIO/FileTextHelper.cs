@@ -281,7 +281,7 @@ internal static bool WriteTextFile(object path,object data,object encoding)
 		{
 			try
 			{
-		        string directoryPath = (string)Path.GetDirectoryName((string)path);
+		        string directoryPath = Path.GetDirectoryName((string)path);
                 if(!string.IsNullOrEmpty(directoryPath) && Directory.Exists(directoryPath)==false){
 		            Directory.CreateDirectory(directoryPath);
                 }
@@ -1016,7 +1016,7 @@ internal static System.Collections.Generic.List<string> SplitEnclosedItems(objec
 		/// <returns></returns>
 internal static System.Collections.Generic.List<string> GetSquareBracketItems(object dwSource)
 		{
-			return (List<string>)SplitEnclosedItems(dwSource,'[',']');
+			return SplitEnclosedItems(dwSource,'[',']');
 		}
 
 		/// <summary>
@@ -1026,7 +1026,7 @@ internal static System.Collections.Generic.List<string> GetSquareBracketItems(ob
 		/// <returns></returns>
 internal static System.Collections.Generic.List<string> GetFullWidthBracketItems(object dwSource)
 		{
-			return (List<string>)SplitEnclosedItems(dwSource,'【','】');
+			return SplitEnclosedItems(dwSource,'【','】');
 		}
 
 		/// <summary>
@@ -1036,7 +1036,7 @@ internal static System.Collections.Generic.List<string> GetFullWidthBracketItems
 		/// <returns></returns>
 internal static System.Collections.Generic.List<string> GetBraceItems(object dwSource)
 		{
-			return (List<string>)SplitEnclosedItems(dwSource,'{','}');
+			return SplitEnclosedItems(dwSource,'{','}');
 		}
 
 		/// <summary>
@@ -1046,7 +1046,7 @@ internal static System.Collections.Generic.List<string> GetBraceItems(object dwS
 		/// <returns></returns>
 internal static System.Collections.Generic.List<string> GetAngleBracketItems(object dwSource)
 		{
-			return (List<string>)SplitEnclosedItems(dwSource,'<','>');
+			return SplitEnclosedItems(dwSource,'<','>');
 		}
 
 		/// <summary>

@@ -697,7 +697,7 @@ namespace TaltaZo
             ModelDoc2 model = (ModelDoc2)swcomponent.GetModelDoc();
 
 
-            return this.ComponentStateChange((object)model);
+            return this.ComponentStateChange(model);
         }
 
 
@@ -708,7 +708,7 @@ namespace TaltaZo
             ModelDoc2 model = (ModelDoc2)swcomponent.GetModelDoc();
 
 
-            return ComponentStateChange((object)model);
+            return ComponentStateChange(model);
         }
 
 

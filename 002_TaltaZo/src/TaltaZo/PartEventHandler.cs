@@ -282,7 +282,7 @@ namespace TaltaZo
 
         private static string LookupString(int id)
         {
-            return (string)Localization.ResourceLookup.GetString(id);
+            return Localization.ResourceLookup.GetString(id);
         }
 
     }

@@ -132,7 +132,7 @@ namespace TextFileUtilities
             }
             FileStream fs = File.Open((string)path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             // Encoding.Default is the system ANSI code page.
-            TextReader reader = new StreamReader((Stream)fs, Encoding.Default);
+            TextReader reader = new StreamReader(fs, Encoding.Default);
             string str = reader.ReadToEnd();
             reader.Close();
             reader.Dispose();
@@ -150,7 +150,7 @@ namespace TextFileUtilities
                 return "";
             }
             FileStream fs = File.Open((string)path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-            TextReader reader = new StreamReader((Stream)fs, (Encoding)enc);
+            TextReader reader = new StreamReader(fs, (Encoding)enc);
             string text = reader.ReadToEnd();
             reader.Close();
             reader.Dispose();
@@ -182,7 +182,7 @@ namespace TextFileUtilities
             //打开文件
             FileStream fs = System.IO.File.Open((string)path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             //获取reader对象
-            TextReader reader = new StreamReader((Stream)fs, (Encoding)enc);
+            TextReader reader = new StreamReader(fs, (Encoding)enc);
             //读取文件
             string str = reader.ReadLine();
             while (str != null)
@@ -253,11 +253,11 @@ namespace TextFileUtilities
             if (enc == null)
             {
                 // Without enc, StreamWriter writes UTF-8 with no byte order mark.
-                writer = new StreamWriter((Stream)fs);
+                writer = new StreamWriter(fs);
             }
             else
             {
-                writer = new StreamWriter((Stream)fs, (Encoding)enc);
+                writer = new StreamWriter(fs, (Encoding)enc);
             }
             // WriteLine adds a line break after the text, so the file always ends with one.
             writer.WriteLine((string)lines);
@@ -288,7 +288,7 @@ namespace TextFileUtilities
                 }
                 // FileShare.Write lets other writers keep the file open while this appends.
                 FileStream fs = File.Open((string)path, fileMode, FileAccess.Write, FileShare.Write);
-                TextWriter writer = new StreamWriter((Stream)fs);
+                TextWriter writer = new StreamWriter(fs);
                 writer.WriteLine((string)lines);
                 writer.Close();
                 writer.Dispose();
@@ -312,7 +312,7 @@ namespace TextFileUtilities
                 fileMode = FileMode.Create;
             }
             FileStream fs = File.Open(path, fileMode, FileAccess.ReadWrite, FileShare.ReadWrite);
-            TextWriter writer = new StreamWriter((Stream)fs, Mycen);
+            TextWriter writer = new StreamWriter(fs, Mycen);
             writer.WriteLine(lines);
             writer.Close();
             writer.Dispose();
@@ -934,7 +934,7 @@ namespace TextFileUtilities
             // lookup.
             if (((string)path).Length == 0)
             {
-                path = (string)WindowLayoutTools.SettingsStore.GetExecutableDirectory() + ResourceLookup.px0R6JUSeF(3180);
+                path = WindowLayoutTools.SettingsStore.GetExecutableDirectory() + ResourceLookup.px0R6JUSeF(3180);
             }
             FileMode fileMode = FileMode.Append;
             if (!File.Exists((string)path))
@@ -942,7 +942,7 @@ namespace TextFileUtilities
                 fileMode = FileMode.Create;
             }
             FileStream fs = File.Open((string)path, fileMode, FileAccess.ReadWrite, FileShare.ReadWrite);
-            TextWriter writer = new StreamWriter((Stream)fs);
+            TextWriter writer = new StreamWriter(fs);
             // If lines is not a string array, the cast fails inside the try. The file is still
             // created or opened, and true is returned.
             try

@@ -23,7 +23,7 @@ namespace UserSettingsApp
             // components stays null here because InitializeComponent never creates it.
             if (disposing && this.components != null)
             {
-                ((IDisposable)this.components).Dispose();
+                (this.components).Dispose();
             }
             base.Dispose(disposing);
         }
@@ -134,7 +134,7 @@ namespace UserSettingsApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string GetResourceText(int id)
         {
-            return (string)ResourceHost.StringTable.GetString(id);
+            return ResourceHost.StringTable.GetString(id);
         }
     }
 }

@@ -33,7 +33,7 @@ namespace KeyValueConfig
             }
             if (path.IndexOf('\\') == -1 && path.Length < 20)
             {
-                path = (string)SettingsStore.ExecutableDirectory() + GetResourceString(912) + path;
+                path = SettingsStore.ExecutableDirectory() + GetResourceString(912) + path;
             }
             return path;
         }
@@ -310,7 +310,7 @@ namespace KeyValueConfig
 
         internal static string GetResourceString(int id)
         {
-            return (string)ResourceHost.ResourceLookup.GetString(id);
+            return ResourceHost.ResourceLookup.GetString(id);
         }
     }
 }

@@ -24,7 +24,7 @@ namespace ProcessMessaging {
             var t = new ConsoleLogWriter();
             var z = DateTime.Now;
             // The result is the time, two line breaks, then the message.
-            o = (string.Concat((string)(z.ToLongTimeString()), (string)(Environment.NewLine), (string)(Environment.NewLine), (string)(o)));
+            o = (string.Concat((z.ToLongTimeString()), (Environment.NewLine), (Environment.NewLine), (string)(o)));
             t.WriteToConsole((string)(o));
         }
 
@@ -34,7 +34,7 @@ namespace ProcessMessaging {
             try
             {
                 t = new Process();
-                t.StartInfo.FileName = (string)(ResourceHost.ResourceLookup.GetString(856));
+                t.StartInfo.FileName = (ResourceHost.ResourceLookup.GetString(856));
                 // Redirecting input and output requires shell execution to be off.
                 t.StartInfo.UseShellExecute = false;
                 t.StartInfo.RedirectStandardInput = true;
@@ -64,7 +64,7 @@ namespace ProcessMessaging {
             }
             // A null title matches any window of the class, so this takes the first such child of
             // the main window.
-            var z = FindWindowEx(t.MainWindowHandle, IntPtr.Zero, (string)(ResourceHost.ResourceLookup.GetString(882)), null);
+            var z = FindWindowEx(t.MainWindowHandle, IntPtr.Zero, (ResourceHost.ResourceLookup.GetString(882)), null);
             // 0x000C is WM_SETTEXT, so the child window's whole text is replaced by the message
             // rather than appended to.
             SendMessage(z, 0x000C, 0, o);

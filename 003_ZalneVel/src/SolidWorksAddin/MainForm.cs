@@ -66,7 +66,7 @@ namespace SolidWorksAddin
             // check below.
             if (ManaDOC == null) return;
 
-            if (IsCorrectModel((string)ManaDOC.GetTitle(), (string)ReferenceTitle))
+            if (IsCorrectModel(ManaDOC.GetTitle(), (string)ReferenceTitle))
             {
                 if (ActiveModel != null)
                 {
@@ -80,13 +80,13 @@ namespace SolidWorksAddin
                     // The silent option suppresses dialogs; any error or warning codes are written
                     // into errors and warnings.
                     ModDocExt.SaveAs(NewPathName, (int)swSaveAsVersion_e.swSaveAsCurrentVersion, (int)swSaveAsOptions_e.swSaveAsOptions_Silent, null, ref errors, ref warnings);
-                    ((ISldWorks)ZalneVel.SwAddin.iswapp2).CloseDoc((string)((ModelDoc2)ActiveModel).GetPathName());
+                    ((ISldWorks)ZalneVel.SwAddin.iswapp2).CloseDoc(((ModelDoc2)ActiveModel).GetPathName());
                 }
                 // The form closes once the title matches, whether or not ActiveModel was set.
                 timer1.Stop();
                 this.Close();
             }
-            else if (IsCorrectModel((string)ManaDOC.GetTitle(), (string)FallbackTitle))
+            else if (IsCorrectModel(ManaDOC.GetTitle(), (string)FallbackTitle))
             {
                 timer1.Stop();
                 this.Close();
@@ -106,8 +106,8 @@ namespace SolidWorksAddin
         /// </summary>
         private bool IsCorrectModel(string ObjSeriesTitle, string ObjSWTitle)
         {
-            string FilenameSeries = (string)ObjSeriesTitle;
-            string FilenameSW = (string)ObjSWTitle;
+            string FilenameSeries = ObjSeriesTitle;
+            string FilenameSW = ObjSWTitle;
             FilenameSeries = FilenameSeries.ToLower();
             FilenameSW = FilenameSW.ToLower();
 

@@ -307,7 +307,7 @@ namespace ZalneVel
         /// </summary>
         internal static string GetMessageText(int id)
         {
-            return (string)ResourceHost.ResourceLookup.GetString(id);
+            return ResourceHost.ResourceLookup.GetString(id);
         }
     }
 }

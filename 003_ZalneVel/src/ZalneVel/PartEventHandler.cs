@@ -122,7 +122,7 @@ namespace ZalneVel
                     drawingPath, (int)swDocumentTypes_e.swDocDRAWING,
                     (int)swOpenDocOptions_e.swOpenDocOptions_Silent, "",
                     ref errors, ref warnings);
-                iSwApp.ActivateDoc2((string)part.GetTitle(), false, ref errors);
+                iSwApp.ActivateDoc2(part.GetTitle(), false, ref errors);
             }
             catch
             {
@@ -219,7 +219,7 @@ namespace ZalneVel
 
         private static string LookupString(int id)
         {
-            return (string)ResourceHost.ResourceLookup.GetString(id);
+            return ResourceHost.ResourceLookup.GetString(id);
         }
     }
 }

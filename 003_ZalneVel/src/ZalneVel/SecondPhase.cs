@@ -31,7 +31,7 @@ namespace ZalneVel
                     // document-level custom properties instead of a configuration's.
                     if (swCof != null)
                     {
-                        path = (string)swCof.Name;
+                        path = swCof.Name;
                     }
                     CustomPropertyManager cpmgr = swModel.Extension.get_CustomPropertyManager(path);
                     setOrAddAttribute(cpmgr, "cqb_huizhizhe", usename);
@@ -65,7 +65,7 @@ namespace ZalneVel
 
                     if (swCof != null)
                     {
-                        path = (string)swCof.Name;
+                        path = swCof.Name;
                     }
                     CustomPropertyManager cpmgr = swModel.Extension.get_CustomPropertyManager(path);
 

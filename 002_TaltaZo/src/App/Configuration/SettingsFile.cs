@@ -74,7 +74,7 @@ namespace App.Configuration
             }
             result = "";
             stream = (FileStream)OpenFile(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-            reader = new StreamReader((Stream)stream, (Encoding)GetUtf8Encoding());
+            reader = new StreamReader(stream, (Encoding)GetUtf8Encoding());
             line = (string)ReadNextLine(reader);
             while (line != null)
             {
@@ -115,7 +115,7 @@ namespace App.Configuration
                 return entries;
             }
             stream = (FileStream)OpenFile(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-            reader = new StreamReader((Stream)stream, (Encoding)GetUtf8Encoding());
+            reader = new StreamReader(stream, (Encoding)GetUtf8Encoding());
             line = (string)ReadNextLine(reader);
             while (line != null)
             {
@@ -176,7 +176,7 @@ namespace App.Configuration
             // one is simply empty.
             FileMode mode = exists ? FileMode.Open : FileMode.Create;
             stream = (FileStream)OpenFile(path, mode, FileAccess.ReadWrite, FileShare.ReadWrite);
-            reader = new StreamReader((Stream)stream, (Encoding)GetUtf8Encoding());
+            reader = new StreamReader(stream, (Encoding)GetUtf8Encoding());
             content = "";
             found = false;
             line = (string)ReadNextLine(reader);
@@ -217,7 +217,7 @@ namespace App.Configuration
             stream = (FileStream)OpenFile(path, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);
             // StreamWriter with Encoding.UTF8 writes a byte-order mark. StreamReader detects it on
             // the next read, so the first key is not affected.
-            writer = new StreamWriter((Stream)stream, (Encoding)GetUtf8Encoding());
+            writer = new StreamWriter(stream, (Encoding)GetUtf8Encoding());
             WriteText(writer, content);
             CloseWriter(writer);
             DisposeWriter(writer);
@@ -240,7 +240,7 @@ namespace App.Configuration
                 return false;
             }
             stream = (FileStream)OpenFile(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
-            reader = new StreamReader((Stream)stream, (Encoding)GetUtf8Encoding());
+            reader = new StreamReader(stream, (Encoding)GetUtf8Encoding());
             content = "";
             line = (string)ReadNextLine(reader);
             while (line != null)
@@ -262,7 +262,7 @@ namespace App.Configuration
             // The file is truncated only after the read stream is closed. A missing file returns
             // false without creating anything.
             stream = (FileStream)OpenFile(path, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);
-            writer = new StreamWriter((Stream)stream, (Encoding)GetUtf8Encoding());
+            writer = new StreamWriter(stream, (Encoding)GetUtf8Encoding());
             WriteText(writer, content);
             CloseWriter(writer);
             DisposeWriter(writer);

@@ -28,7 +28,7 @@ internal class SettingsStore
     internal static string ExecutableDirectory()
     {
         return
-    (string)System.IO
+    System.IO
     .Path.GetDirectoryName
     (
     System.Reflection.Assembly.GetExecutingAssembly()
@@ -82,7 +82,7 @@ internal class SettingsStore
             content = content + GetResourceString(210);
             string directory = Path.GetDirectoryName((string)filePath);
             if (!(Directory.Exists(directory))) { Directory.CreateDirectory(directory); }
-            FileStream stream = (FileStream)File.Open((string)filePath, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);
+            FileStream stream = File.Open((string)filePath, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);
             TextWriter writer = new StreamWriter(stream, Encoding.UTF8);
             writer.WriteLine(content);
             writer.Close();
@@ -111,15 +111,15 @@ internal class SettingsStore
             {
                 ((XmlDocument)settingsDocument).Load(GetSettingsPath());
                 System.Xml.XmlElement root = ((XmlDocument)settingsDocument).DocumentElement;
-                System.Xml.XmlNode section = ((XmlElement)root).SelectSingleNode((string)GetResourceString(270));
-                foreach (System.Xml.XmlNode node in ((XmlNode)section).ChildNodes)
+                System.Xml.XmlNode section = (root).SelectSingleNode((string)GetResourceString(270));
+                foreach (System.Xml.XmlNode node in (section).ChildNodes)
                 {
                     nodeName = node.Name;
                     // When a node name appears twice, only the first value is kept; in debug mode
                     // each later duplicate shows a message.
                     if (!(((Hashtable)valueCache).ContainsKey(nodeName)))
                     {
-                        ((Hashtable)valueCache).Add(nodeName, (string)node.InnerText);
+                        ((Hashtable)valueCache).Add(nodeName, node.InnerText);
                         continue;
                     }
                     if (IsDebugMode())
@@ -142,8 +142,8 @@ internal class SettingsStore
     {
         // Requires LoadValueCache to have run first; before that the document field is null and
         // this throws.
-        System.Xml.XmlElement root = (System.Xml.XmlElement)((XmlDocument)settingsDocument).DocumentElement;
-        System.Xml.XmlNode section = ((XmlElement)root).SelectSingleNode((string)GetResourceString(270));
+        System.Xml.XmlElement root = ((XmlDocument)settingsDocument).DocumentElement;
+        System.Xml.XmlNode section = (root).SelectSingleNode((string)GetResourceString(270));
         string nodeName;
         System.Xml.XmlNode existingNode;
         System.Xml.XmlElement newElement;
@@ -152,16 +152,16 @@ internal class SettingsStore
             nodeName = key.ToString();
             // This element is built for every key but appended only when no matching node already
             // exists.
-            newElement = ((XmlDocument)settingsDocument).CreateElement((string)nodeName);
+            newElement = ((XmlDocument)settingsDocument).CreateElement(nodeName);
             newElement.InnerText = ((Hashtable)valueCache)[key].ToString();
 
-            existingNode = ((XmlNode)section).SelectSingleNode(nodeName);
+            existingNode = (section).SelectSingleNode(nodeName);
             if (existingNode != null)
             {
                 existingNode.InnerText = ((Hashtable)valueCache)[key].ToString();
                 continue;
             }
-            ((XmlNode)section).AppendChild(newElement);
+            (section).AppendChild(newElement);
         }
         ((XmlDocument)settingsDocument).Save(GetSettingsPath());
         return true;
@@ -194,8 +194,8 @@ internal class SettingsStore
 
         // Relies on the load having succeeded. If the file failed to parse or lacks the section,
         // only the cache is updated and false is returned.
-        XmlElement root = (XmlElement)((XmlDocument)settingsDocument).DocumentElement;
-        XmlNode section = root == null ? null : ((XmlElement)root).SelectSingleNode((string)GetResourceString(270));
+        XmlElement root = ((XmlDocument)settingsDocument).DocumentElement;
+        XmlNode section = root == null ? null : (root).SelectSingleNode((string)GetResourceString(270));
         if (section == null)
         {
             return false;
@@ -236,7 +236,7 @@ internal class SettingsStore
     [System.Runtime.CompilerServices.SpecialName]
     internal static bool IsDebugMode()
     {
-        string settingText = (string)GetConfigText(cfgNames.Debug);
+        string settingText = GetConfigText(cfgNames.Debug);
         return
     string.Equals(settingText, (string)GetResourceString(378), StringComparison.OrdinalIgnoreCase);
     }
@@ -257,7 +257,7 @@ internal class SettingsStore
     internal static bool IsAutoSaveAsDrawing()
     {
         string settingText;
-        settingText = (string)GetConfigText(cfgNames.autoSaveAsDrawing);
+        settingText = GetConfigText(cfgNames.autoSaveAsDrawing);
         return
     string.Equals(settingText, (string)GetResourceString(378), StringComparison.OrdinalIgnoreCase);
     }
@@ -273,7 +273,7 @@ internal class SettingsStore
     internal static bool IsAutoAddAuthor()
     {
         string settingText;
-        settingText = (string)GetConfigText(cfgNames.autoAddAuthor);
+        settingText = GetConfigText(cfgNames.autoAddAuthor);
         return
     string.Equals(settingText, (string)GetResourceString(378), StringComparison.OrdinalIgnoreCase);
     }
@@ -292,7 +292,7 @@ internal class SettingsStore
     internal static bool IsRenameInAssembly()
     {
         string settingText;
-        settingText = (string)GetConfigText(cfgNames.ReNameInAsm);
+        settingText = GetConfigText(cfgNames.ReNameInAsm);
         return
     string.Equals(settingText, (string)GetResourceString(378), StringComparison.OrdinalIgnoreCase);
     }
@@ -312,7 +312,7 @@ internal class SettingsStore
         get
         {
             string settingText;
-            settingText = (string)ReadCacheText(GetResourceString(390));
+            settingText = ReadCacheText(GetResourceString(390));
             // This switch is inverted: it is on unless the stored text matches a specific off
             // value, so a missing key means the bar is added.
             return
@@ -326,7 +326,7 @@ internal class SettingsStore
         get
         {
             string settingText;
-            settingText = (string)ReadCacheText(GetResourceString(440));
+            settingText = ReadCacheText(GetResourceString(440));
             // By contrast, this switch is off unless it is set explicitly.
             return
             string.Equals(settingText, (string)GetResourceString(378), StringComparison.OrdinalIgnoreCase);
@@ -338,7 +338,7 @@ internal class SettingsStore
         get
         {
             string settingText;
-            settingText = (string)ReadCacheText(GetResourceString(470));
+            settingText = ReadCacheText(GetResourceString(470));
             return
             string.Equals(settingText, (string)GetResourceString(378), StringComparison.OrdinalIgnoreCase);
         }
