@@ -10,7 +10,7 @@ namespace ScaleProfiles
         internal double DepthRatio;
 
         /// <summary>
-        /// Category and WidthRatio defaults are set before BskwGL7Bmu4rHaBUgCV runs, and the prefix
+        /// Category and WidthRatio defaults are set before the prefix checks run, and the prefix
         /// branches then override them.
         /// </summary>
         internal ScaleProfile(string name)

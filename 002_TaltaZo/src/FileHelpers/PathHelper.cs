@@ -721,8 +721,7 @@ namespace FileHelpers
         internal static string ComposeMappedName(object key, object name)
         {
             string[] parts = (string[]) GetSplitParts(key);
-            string str = (string) Concat4(parts[0], GetText(106), EscapeFileName(name), parts[2]);
-            return str;
+            return (string) Concat4(parts[0], GetText(106), EscapeFileName(name), parts[2]);
         }
 
         /// <summary>

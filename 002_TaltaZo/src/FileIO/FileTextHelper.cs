@@ -237,8 +237,7 @@ internal static string ReadFileDecoded(object path)
 			// Unlike the StreamReader-based readers, a UTF-8 byte order mark stays in the result
 			// as U+FEFF. Here the length conversion is outside the try, so an oversized file
 			// throws.
-			string content = Encoding.UTF8.GetString(bytes);
-			return content;
+			return Encoding.UTF8.GetString(bytes);
 		}
 		
 		/// <summary>

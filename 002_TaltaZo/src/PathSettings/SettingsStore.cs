@@ -100,8 +100,7 @@ namespace PathSettings
 
 		internal static string ReadPrimarySetting()
 		{
-			string value = (string)ReadSetting(GetResourceString(286));
-			return value;
+			return (string)ReadSetting(GetResourceString(286));
 		}
 
 		internal static void WritePrimarySetting(object value)
@@ -111,8 +110,7 @@ namespace PathSettings
 
 		internal static string ReadSecondarySetting()
 		{
-			string value = (string)ReadSetting(GetResourceString(310));
-			return value;
+			return (string)ReadSetting(GetResourceString(310));
 		}
 
 		internal static void WriteSecondarySetting(object value)

@@ -31,9 +31,7 @@ namespace UserIdentity
         {
             // An empty trim array makes TrimStart and TrimEnd strip white space, so a name padded
             // with spaces is stored without them.
-            string userName = (string)TrimEndChars(TrimStartChars(GetEnvironmentUserName(), new char[0]), new char[0]);
-
-            return userName;
+            return (string)TrimEndChars(TrimStartChars(GetEnvironmentUserName(), new char[0]), new char[0]);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -267,8 +267,7 @@ namespace WindowLayoutTools
 
 		internal static string GetLastOpenedFolder()
 		{
-			string result = (string)ReadSetting(GetLocalizedText(1294));
-			return result;
+			return (string)ReadSetting(GetLocalizedText(1294));
 		}
 
 		internal static void SetLastOpenedFolder(object folder)
@@ -278,8 +277,7 @@ namespace WindowLayoutTools
 
 		internal static string GetLastSavedFolder()
 		{
-			string result = (string)ReadSetting(GetLocalizedText(1318));
-			return result;
+			return (string)ReadSetting(GetLocalizedText(1318));
 		}
 
 		internal static void SetLastSavedFolder(object folder)

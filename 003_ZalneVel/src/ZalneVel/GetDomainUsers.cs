@@ -29,8 +29,7 @@ namespace ZalneVel
         private static string getUserNameByUserID()
         {
                 // Leading and trailing whitespace is stripped so the stored name has none.
-                string sUserName = System.Environment.UserName.TrimStart().TrimEnd();
-                return sUserName;
+                return System.Environment.UserName.TrimStart().TrimEnd();
         }
 
     }
