@@ -43,17 +43,17 @@ public class TreesAndTablesTests : IDisposable
         string path = Path.Combine(folder, "sub", "parts.xml");
 
         // The folder is made on the way; the caller's table stays out of the written DataSet.
-        Assert.True(TreeXmlSync.TreeXmlBridge.D3TQW6eDKoF(path, parts, false));
+        Assert.True(TreeXmlSync.TreeXmlBridge.SaveTable(path, parts, false));
         Assert.Null(parts.DataSet);
-        DataTable read = (DataTable)TreeXmlExport.TreeExportHelper.WJ5bcZlZ9dS(path, false);
+        DataTable read = (DataTable)TreeXmlExport.TreeExportHelper.LoadTable(path, false);
         Assert.Equal(typeof(int), read.Columns["Count"].DataType);
         Assert.Equal(4, read.Rows[0]["Count"]);
 
         DataSet sheets = new DataSet();
         sheets.Tables.Add(parts.Copy());
         sheets.Tables.Add(new DataTable("Empty"));
-        Assert.True(TreeXmlExport.TreeExportHelper.DflbcQA00Zy(path, sheets, false));
-        DataSet back = (DataSet)TreeXmlSync.TreeXmlBridge.bAOQWNy45rZ(path);
+        Assert.True(TreeXmlExport.TreeExportHelper.SaveDataSet(path, sheets, false));
+        DataSet back = (DataSet)TreeXmlSync.TreeXmlBridge.LoadDataSet(path);
         Assert.Equal(new[] { "Parts", "Empty" }, back.Tables.Cast<DataTable>().Select(t => t.TableName));
     }
 

@@ -261,7 +261,7 @@ namespace DataGridViewer
 
         internal static bool EqualsWithOptions(object c, object d, bool e)
         {
-            return TreeXmlExport.TreeExportHelper.UdtbcJ2DhVC(c, d, e);
+            return TreeXmlExport.TreeExportHelper.SaveTable(c, d, e);
         }
 
         internal static DialogResult ShowMessage(object c)

@@ -804,7 +804,7 @@ namespace DataLookupApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object OpenTable(object c, bool d)
         {
-            return TreeXmlExport.TreeExportHelper.WJ5bcZlZ9dS(c, d);
+            return TreeXmlExport.TreeExportHelper.LoadTable(c, d);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetRows(object c)

@@ -812,7 +812,7 @@ namespace DimensionEditor
 
 		internal static object WrapWithFlag(object value, bool flag)
 		{
-			return TreeXmlExport.TreeExportHelper.WJ5bcZlZ9dS(value, flag);
+			return TreeXmlExport.TreeExportHelper.LoadTable(value, flag);
 		}
 
 		internal static object GetBasePath()

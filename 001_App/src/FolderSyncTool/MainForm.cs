@@ -1046,7 +1046,7 @@ namespace FolderSyncTool
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool TryParseFlag(object first, object second, bool flag)
 		{
-			return TreeXmlBridge.ktpQWzYKTKg(first, second, flag);
+			return TreeXmlBridge.SaveDataSet(first, second, flag);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1125,7 +1125,7 @@ namespace FolderSyncTool
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ToDataTableSource(object value)
 		{
-			return TreeXmlBridge.bAOQWNy45rZ(value);
+			return TreeXmlBridge.LoadDataSet(value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

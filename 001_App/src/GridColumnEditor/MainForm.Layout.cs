@@ -73,7 +73,7 @@ namespace GridColumnEditor
     /// </summary>
     private void LoadTables(string file)
     {
-      DataSet dataSet = File.Exists(file) ? TreeXmlSync.TreeXmlBridge.bAOQWNy45rZ(file) as DataSet : null;
+      DataSet dataSet = File.Exists(file) ? TreeXmlSync.TreeXmlBridge.LoadDataSet(file) as DataSet : null;
       if (dataSet == null || dataSet.Tables.Count == 0)
       {
         return;

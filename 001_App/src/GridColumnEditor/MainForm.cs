@@ -233,7 +233,7 @@ namespace GridColumnEditor
         return;
       }
       DataTable table = (DataTable)grid.DataSource;
-      TreeXmlBridge.D3TQW6eDKoF(path, table, false);
+      TreeXmlBridge.SaveTable(path, table, false);
     }
 
     private void NextTable_Click(object sender, EventArgs e)
@@ -296,18 +296,18 @@ namespace GridColumnEditor
           // Copies are added because a DataTable can belong to only one DataSet at a time.
           dataSet.Tables.Add(table.Copy());
         }
-        TreeXmlBridge.ktpQWzYKTKg(path, dataSet, false);
+        TreeXmlBridge.SaveDataSet(path, dataSet, false);
         return;
       }
 
       DataTable current = (DataTable)grid.DataSource;
       if (path.Length > 0)
       {
-        TreeXmlBridge.D3TQW6eDKoF(path, current, true);
+        TreeXmlBridge.SaveTable(path, current, true);
       }
       else
       {
-        TreeXmlBridge.D3TQW6eDKoF("", current, true);
+        TreeXmlBridge.SaveTable("", current, true);
       }
     }
 

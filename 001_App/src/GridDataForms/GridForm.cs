@@ -29,7 +29,7 @@ namespace GridDataForms
             DataRow dtrRow;
             {
                 strTDXCommand = (string)UserDataStore.GetExecutableFolder() + (string)StringResources.StringTable.GetString(176312);
-                dtbData = (DataTable)TreeExportHelper.WJ5bcZlZ9dS(strTDXCommand, false);
+                dtbData = (DataTable)TreeExportHelper.LoadTable(strTDXCommand, false);
                 if (dtbData == null || dtbData.Rows.Count == 0)
                 {
                     dtbData = new DataTable();

@@ -9,11 +9,11 @@ namespace GridEditor
     // click handlers of the table-name button and the grid's context menu, each running the editor action its place shows.
     internal partial class GridEditorForm
     {
-        private static bool SaveTable(object path, DataTable table, bool interactive) { return TreeXmlSync.TreeXmlBridge.D3TQW6eDKoF(path, table, interactive); }
+        private static bool SaveTable(object path, DataTable table, bool interactive) { return TreeXmlSync.TreeXmlBridge.SaveTable(path, table, interactive); }
 
-        private static bool SaveDataSet(object path, DataSet dataSet, bool interactive) { return TreeXmlSync.TreeXmlBridge.ktpQWzYKTKg(path, dataSet, interactive); }
+        private static bool SaveDataSet(object path, DataSet dataSet, bool interactive) { return TreeXmlSync.TreeXmlBridge.SaveDataSet(path, dataSet, interactive); }
 
-        private static object ReadDataSet(string path) { return TreeXmlSync.TreeXmlBridge.bAOQWNy45rZ(path); }
+        private static object ReadDataSet(string path) { return TreeXmlSync.TreeXmlBridge.LoadDataSet(path); }
 
         private static void AttachToGrid(DataGridView grid, ContextMenuStrip menu) { grid.ContextMenuStrip = menu; }
 

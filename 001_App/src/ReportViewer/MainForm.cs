@@ -567,7 +567,7 @@ namespace ReportViewer
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetFlaggedValue(object value, bool flag)
 		{
-			return TreeXmlExport.TreeExportHelper.WJ5bcZlZ9dS(value, flag);
+			return TreeXmlExport.TreeExportHelper.LoadTable(value, flag);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -705,7 +705,7 @@ namespace ReportViewer
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool TryParseValue(object first, object second, bool flag)
 		{
-			return TreeXmlExport.TreeExportHelper.UdtbcJ2DhVC(first, second, flag);
+			return TreeXmlExport.TreeExportHelper.SaveTable(first, second, flag);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

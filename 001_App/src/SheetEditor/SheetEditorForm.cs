@@ -222,7 +222,7 @@ namespace SheetEditor
 			if (saveOnClosing && !isReadOnly)
 			{
 				DataTable table = (DataTable)dataGridView.DataSource;
-				TreeExportHelper.UdtbcJ2DhVC(filePath, table, false);
+				TreeExportHelper.SaveTable(filePath, table, false);
 			}
 		}
 
@@ -294,7 +294,7 @@ namespace SheetEditor
 				{
 					dataSet.Tables.Add(table.Copy());
 				}
-				TreeExportHelper.DflbcQA00Zy(filePath, dataSet, false);
+				TreeExportHelper.SaveDataSet(filePath, dataSet, false);
 				return;
 			}
 			// Without a sheet list, only the bound table is saved; an empty filePath is passed
@@ -302,11 +302,11 @@ namespace SheetEditor
 			DataTable current = (DataTable)dataGridView.DataSource;
 			if (filePath.Length > 0)
 			{
-				TreeExportHelper.UdtbcJ2DhVC(filePath, current, true);
+				TreeExportHelper.SaveTable(filePath, current, true);
 			}
 			else
 			{
-				TreeExportHelper.UdtbcJ2DhVC("", current, true);
+				TreeExportHelper.SaveTable("", current, true);
 			}
 		}
 

@@ -839,7 +839,7 @@ namespace SketchAutomation
 
       internal static object LoadDataTable(object path, bool flag)
       {
-         return TreeXmlExport.TreeExportHelper.WJ5bcZlZ9dS(path, flag);
+         return TreeXmlExport.TreeExportHelper.LoadTable(path, flag);
       }
 
 

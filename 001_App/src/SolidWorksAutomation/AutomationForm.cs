@@ -576,7 +576,7 @@ namespace SolidWorksAutomation
 
 		internal static object LoadDataTable(object path, bool flag)
 		{
-			return (TreeXmlSync.TreeXmlBridge.wf7Qs7JiZgr(path, flag));
+			return (TreeXmlSync.TreeXmlBridge.LoadTable(path, flag));
 		}
 
 		internal static object WrapObject(object value)

@@ -88,21 +88,6 @@ namespace TreeXmlExport
             }
         }
 
-        internal static object WJ5bcZlZ9dS(object path, bool interactive)
-        {
-            return LoadTable(path, interactive);
-        }
-
-        internal static bool UdtbcJ2DhVC(object path, object table, bool interactive)
-        {
-            return SaveTable(path, table, interactive);
-        }
-
-        internal static bool DflbcQA00Zy(object path, object dataSet, bool interactive)
-        {
-            return SaveDataSet(path, dataSet, interactive);
-        }
-
         private static object ReadDataSet(object path, bool interactive)
         {
             if (path == null || !FileExists(path))

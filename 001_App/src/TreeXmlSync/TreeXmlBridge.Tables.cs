@@ -5,22 +5,22 @@ namespace TreeXmlSync
     /// </summary>
     internal partial class TreeXmlBridge
     {
-        internal static object wf7Qs7JiZgr(object path, bool interactive)
+        internal static object LoadTable(object path, bool interactive)
         {
             return TreeXmlExport.TreeExportHelper.LoadTable(path, interactive);
         }
 
-        internal static bool D3TQW6eDKoF(object path, object table, bool interactive)
+        internal static bool SaveTable(object path, object table, bool interactive)
         {
             return TreeXmlExport.TreeExportHelper.SaveTable(path, table, interactive);
         }
 
-        internal static bool ktpQWzYKTKg(object path, object dataSet, bool interactive)
+        internal static bool SaveDataSet(object path, object dataSet, bool interactive)
         {
             return TreeXmlExport.TreeExportHelper.SaveDataSet(path, dataSet, interactive);
         }
 
-        internal static object bAOQWNy45rZ(object path)
+        internal static object LoadDataSet(object path)
         {
             return TreeXmlExport.TreeExportHelper.LoadDataSet(path);
         }

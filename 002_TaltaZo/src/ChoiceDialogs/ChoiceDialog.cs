@@ -28,7 +28,7 @@ namespace ChoiceDialogs
 			InitializeComponent();
 			// Exactly one radio button is checked from the stored setting, overriding the designer
 			// default that checks the first one.
-			bool setting = WindowLayoutTools.SettingsStore.OBiffCQKs();
+			bool setting = WindowLayoutTools.SettingsStore.GetOpenAndSaveChoice();
 			firstOptionRadioButton.Checked = setting;
 			secondOptionRadioButton.Checked = !setting;
 		}

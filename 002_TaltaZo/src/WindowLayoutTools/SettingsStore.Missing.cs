@@ -4,7 +4,7 @@ namespace WindowLayoutTools
     internal partial class SettingsStore
     {
         /// <summary>The prompt's first radio button ("open the drawing and save it under the new name"): the stored choice.</summary>
-        internal static bool OBiffCQKs()
+        internal static bool GetOpenAndSaveChoice()
         {
             return GetStatusBarVisible();
         }
@@ -12,7 +12,7 @@ namespace WindowLayoutTools
         /// <summary>The prompt's second radio button: the drawing file is only copied, not opened and saved.</summary>
         internal static bool GetCopyFileOnly()
         {
-            return !OBiffCQKs();
+            return !GetOpenAndSaveChoice();
         }
 
         /// <summary>The part handler's name for the same choice.</summary>

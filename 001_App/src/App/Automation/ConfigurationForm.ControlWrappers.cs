@@ -206,7 +206,7 @@ namespace App.Automation
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object BindDynamicOperation(object c, bool d)
         {
-            return TreeXmlBridge.wf7Qs7JiZgr(c, d);
+            return TreeXmlBridge.LoadTable(c, d);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

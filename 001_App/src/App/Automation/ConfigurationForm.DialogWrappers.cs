@@ -119,7 +119,7 @@ namespace App.Automation
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool AreEquivalent(object c, object d, bool e) => 
-            TreeXmlSync.TreeXmlBridge.D3TQW6eDKoF(c, d, e);
+            TreeXmlSync.TreeXmlBridge.SaveTable(c, d, e);
 
         /// <summary>
         /// SelectedNode is null when no node is selected.

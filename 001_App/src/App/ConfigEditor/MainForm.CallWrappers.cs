@@ -466,7 +466,7 @@ namespace App.ConfigEditor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool ApplyOption(object first, object second, bool flag)
         {
-            return TreeXmlExport.TreeExportHelper.DflbcQA00Zy(first, second, flag);
+            return TreeXmlExport.TreeExportHelper.SaveDataSet(first, second, flag);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetStoredValue(object text)

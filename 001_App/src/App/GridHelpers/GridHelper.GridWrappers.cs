@@ -314,7 +314,7 @@ namespace App.GridHelpers
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool InvokeWithFlag(object first, object second, bool flag)
         {
-            return TreeXmlSync.TreeXmlBridge.ktpQWzYKTKg(first, second, flag);
+            return TreeXmlSync.TreeXmlBridge.SaveDataSet(first, second, flag);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -338,7 +338,7 @@ namespace App.GridHelpers
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ResolveSingle(object value)
         {
-            return TreeXmlSync.TreeXmlBridge.bAOQWNy45rZ(value);
+            return TreeXmlSync.TreeXmlBridge.LoadDataSet(value);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
