@@ -268,7 +268,7 @@ namespace TreeEditor
       // The stream restores every image in the list. SetKeyName only names images that already
       // exist, and an index past the image count throws.
       this.backupPath.ImageStream = (ImageListStreamer) res.GetObject(LookupString(26252));
-      // The stream's two images are not in the first commit: blank placeholders take their slots.
+      // The stream's two images are not shipped: blank placeholders take their slots.
       if (this.backupPath.Images.Count == 0)
         this.backupPath.Images.AddRange(new Image[] { swtoolbar.Properties.Resources.Placeholder(), swtoolbar.Properties.Resources.Placeholder() });
       this.backupPath.TransparentColor = Color.Transparent;
