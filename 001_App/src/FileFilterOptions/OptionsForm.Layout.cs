@@ -36,12 +36,12 @@ namespace FileFilterOptions
             this.tabPageSecondFilter.Controls.AddRange(new Control[] { checkBoxOption3, optionInput3, checkBoxOption4, optionInput4 });
             this.tabControlFilters.TabPages.AddRange(new TabPage[] { tabPageFirstFilter, tabPageSecondFilter });
             this.checkBoxConfigurationProperties = new CheckBox { Location = new Point(12, 306), AutoSize = true, Checked = true, Text = (string)caption14 };
-            this.checkBoxFileProperties = new CheckBox { Location = new Point(220, 306), AutoSize = true, Text = (string)caption15 };
+            this.optionControl2 = new CheckBox { Location = new Point(220, 306), AutoSize = true, Text = (string)caption15 };
             this.checkBoxFlag1 = new CheckBox { Location = new Point(12, 330), AutoSize = true, Text = (string)caption16 };
             this.checkBoxFlag2 = new CheckBox { Location = new Point(150, 330), AutoSize = true, Text = (string)caption17 };
             this.checkBoxFlag3 = new CheckBox { Location = new Point(290, 330), AutoSize = true, Text = (string)caption18 };
             this.linkLabelHelp = new LinkLabel { Location = new Point(12, 366), AutoSize = true, Text = (string)caption19 };
-            this.buttonSave = new Button { Location = new Point(340, 360), Size = new Size(88, 26), Text = (string)caption20 };
+            this.formControl1 = new Button { Location = new Point(340, 360), Size = new Size(88, 26), Text = (string)caption20 };
             foreach (RadioButton radio in new[] { radioButtonNoFilter, radioButtonFirstFilter, radioButtonSecondFilter })
             {
                 radio.CheckedChanged += this.UpdateControlStates;
@@ -50,10 +50,10 @@ namespace FileFilterOptions
             {
                 box.CheckedChanged += this.UpdateControlStates;
             }
-            this.buttonSave.Click += this.buttonSave_Click;
+            this.formControl1.Click += this.buttonSave_Click;
             this.linkLabelHelp.LinkClicked += this.linkLabelHelp_LinkClicked;
             this.Controls.AddRange(new Control[] { groupBoxScope, radioButtonNoFilter, radioButtonFirstFilter, radioButtonSecondFilter,
-                tabControlFilters, checkBoxConfigurationProperties, checkBoxFileProperties, checkBoxFlag1, checkBoxFlag2, checkBoxFlag3, linkLabelHelp, buttonSave });
+                tabControlFilters, checkBoxConfigurationProperties, optionControl2, checkBoxFlag1, checkBoxFlag2, checkBoxFlag3, linkLabelHelp, formControl1 });
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(436, 394);
             this.MaximizeBox = false;
@@ -77,7 +77,7 @@ namespace FileFilterOptions
                 ComputeDifference(this.GetOptionControls(), this.settingsKey, this.settingsFile);
                 this.ExportMode = IsRadioChecked(this.radioButtonFirstFilter) ? 1 : IsRadioChecked(this.radioButtonSecondFilter) ? 2 : 0;
                 this.checkConfigurationProperties = IsCheckBoxChecked(this.checkBoxConfigurationProperties);
-                this.checkFileProperties = IsCheckBoxChecked(this.checkBoxFileProperties);
+                this.checkFileProperties = IsCheckBoxChecked(this.optionControl2);
                 this.optionFlag1 = IsCheckBoxChecked(this.checkBoxFlag1);
                 this.optionFlag2 = IsCheckBoxChecked(this.checkBoxFlag2);
                 this.optionFlag3 = IsCheckBoxChecked(this.checkBoxFlag3);

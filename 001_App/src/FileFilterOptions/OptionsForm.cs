@@ -147,7 +147,7 @@ namespace FileFilterOptions
                 radioButtonFirstFilter,
                 radioButtonSecondFilter,
                 checkBoxConfigurationProperties,
-                checkBoxFileProperties,
+                optionControl2,
                 checkBoxOption1,
                 checkBoxOption2,
                 checkBoxOption4,
@@ -541,14 +541,14 @@ namespace FileFilterOptions
         private object caption37;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.TextBox optionInput1;
-        private System.Windows.Forms.Button buttonSave;
+        private System.Windows.Forms.Button formControl1;
         private System.Windows.Forms.CheckBox checkBoxOption1;
         private System.Windows.Forms.TabControl tabControlFilters;
         private System.Windows.Forms.TabPage tabPageFirstFilter;
         private System.Windows.Forms.TabPage tabPageSecondFilter;
         private System.Windows.Forms.TextBox optionInput4;
         private System.Windows.Forms.CheckBox checkBoxConfigurationProperties;
-        private System.Windows.Forms.CheckBox checkBoxFileProperties;
+        private System.Windows.Forms.CheckBox optionControl2;
         private System.Windows.Forms.LinkLabel linkLabelHelp;
         private System.Windows.Forms.TextBox optionInput2;
         private System.Windows.Forms.TextBox optionInput3;

@@ -15,8 +15,8 @@ namespace ToolbarDialogs
             control3 = new Label();
             control4 = new Label();
             control5 = new Label();
-            lnkWebsite = new LinkLabel();
-            btnOk = new Button();
+            control6 = new LinkLabel();
+            control7 = new Button();
             SuspendControlLayout(this);
             object[] labels = { titleLabel, control2, control3, control4, control5 };
             object[] texts = { text1, text2, text3, text4, text5 };
@@ -29,26 +29,26 @@ namespace ToolbarDialogs
             }
             SetFont(titleLabel, new Font(SystemFonts.DefaultFont, FontStyle.Bold));
             SetForeColor(titleLabel, GetHighlightColor());
-            SetControlName(lnkWebsite, "lnkWebsite");
-            SetAutoSize(lnkWebsite, true);
-            SetLocation(lnkWebsite, new Point(20, 150));
-            SetText(lnkWebsite, text6);
-            SetTabStop(lnkWebsite, true);
-            SetTabIndex(lnkWebsite, 5);
-            AddLinkClickedHandler(lnkWebsite, new LinkLabelLinkClickedEventHandler(lnkWebsite_LinkClicked));
-            SetControlName(btnOk, "btnOk");
-            SetText(btnOk, text7);
-            SetLocation(btnOk, new Point(237, 180));
-            SetSize(btnOk, new Size(75, 23));
-            SetAnchor(btnOk, AnchorStyles.Bottom | AnchorStyles.Right);
-            SetDialogResult(btnOk, DialogResult.OK);
-            SetUseVisualStyleBackColor(btnOk, true);
-            SetTabIndex(btnOk, 6);
-            AddClickHandler(btnOk, new EventHandler(btnOk_Click));
+            SetControlName(control6, "lnkWebsite");
+            SetAutoSize(control6, true);
+            SetLocation(control6, new Point(20, 150));
+            SetText(control6, text6);
+            SetTabStop(control6, true);
+            SetTabIndex(control6, 5);
+            AddLinkClickedHandler(control6, new LinkLabelLinkClickedEventHandler(lnkWebsite_LinkClicked));
+            SetControlName(control7, "btnOk");
+            SetText(control7, text7);
+            SetLocation(control7, new Point(237, 180));
+            SetSize(control7, new Size(75, 23));
+            SetAnchor(control7, AnchorStyles.Bottom | AnchorStyles.Right);
+            SetDialogResult(control7, DialogResult.OK);
+            SetUseVisualStyleBackColor(control7, true);
+            SetTabIndex(control7, 6);
+            AddClickHandler(control7, new EventHandler(btnOk_Click));
             SetAutoScaleDimensions(this, new SizeF(6f, 12f));
             SetAutoScaleMode(this, AutoScaleMode.Font);
             SetClientSize(this, new Size(324, 215));
-            foreach (object control in new[] { btnOk, lnkWebsite, control5, control4, control3, control2, titleLabel })
+            foreach (object control in new[] { control7, control6, control5, control4, control3, control2, titleLabel })
             {
                 AddControl(GetControls(this), control);
             }

@@ -21,8 +21,8 @@ namespace ToolbarDialogs
         private object control3;
         private object control4;
         private object control5;
-        private object lnkWebsite;
-        private object btnOk;
+        private object control6;
+        private object control7;
         private object text9;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
