@@ -93,7 +93,7 @@ public class SolidWorksDrawingAndSelectionTests : IDisposable
         {
             Assert.True(SolidWorksToolbar2.ToolbarForm.IsSolidWorksInstalled());   // the launcher's start check
             Assert.True(SwLauncher.HasActiveApp());
-            Assert.True(SwLauncher.ambgMhDq6bb(false));
+            Assert.True(SwLauncher.IsApplicationReady(false));
             Assert.Equal(30, SwLauncher.GetMajorVersion());   // revision "30.0.0"
             Assert.Equal(30, BinderServices.SolidWorksSessionManager.GetMajorVersion());
             Assert.True(SwLauncher.IsVersionAtLeast(2022));

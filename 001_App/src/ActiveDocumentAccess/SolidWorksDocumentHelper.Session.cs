@@ -22,7 +22,7 @@ namespace ActiveDocumentAccess
 		/// </summary>
 		internal static ModelDoc2 GetActiveDocument(bool showMessage)
 		{
-			if (!SolidWorksAutomation2.SolidWorksLauncher.ambgMhDq6bb(showMessage))
+			if (!SolidWorksAutomation2.SolidWorksLauncher.IsApplicationReady(showMessage))
 				return null;
 
 			return (ModelDoc2)GetActiveDocumentObject();

@@ -275,7 +275,7 @@ namespace ActiveDocumentAccess
 
 		internal static object GetSldWorksApp()
 		{
-			return SolidWorksAutomation2.SolidWorksLauncher.hWKgMC1VI3C();
+			return SolidWorksAutomation2.SolidWorksLauncher.GetApplication();
 		}
 
 		internal static object ConvertBinder(Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags flags, System.Type targetType, System.Type context)

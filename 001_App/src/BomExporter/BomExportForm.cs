@@ -911,7 +911,7 @@ namespace BomExporter
 
         internal static bool ResolveBool(bool value)
         {
-            return SolidWorksLauncher.ambgMhDq6bb(value);
+            return SolidWorksLauncher.IsApplicationReady(value);
         }
 
         internal static void ShutdownHost()

@@ -249,7 +249,7 @@ namespace BomTableExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetActiveDoc()
         {
-            return SolidWorksAutomation2.SolidWorksLauncher.hWKgMC1VI3C();
+            return SolidWorksAutomation2.SolidWorksLauncher.GetApplication();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1115,12 +1115,12 @@ namespace DimensionEditor
 
 		internal static bool CheckLauncherState(int value)
 		{
-			return SolidWorksAutomation2.SolidWorksLauncher.nbrgMWicF6Y(value);
+			return SolidWorksAutomation2.SolidWorksLauncher.IsVersionAtLeast(value);
 		}
 
 		internal static object GetLauncherApp()
 		{
-			return SolidWorksAutomation2.SolidWorksLauncher.hWKgMC1VI3C();
+			return SolidWorksAutomation2.SolidWorksLauncher.GetApplication();
 		}
 
 		internal static bool IsToolbarReady()
@@ -1130,7 +1130,7 @@ namespace DimensionEditor
 
 		internal static bool SetLauncherFlag(bool flag)
 		{
-			return SolidWorksAutomation2.SolidWorksLauncher.ambgMhDq6bb(flag);
+			return SolidWorksAutomation2.SolidWorksLauncher.IsApplicationReady(flag);
 		}
 
 		internal static int GetCollectionCount(object collection)
@@ -1145,7 +1145,7 @@ namespace DimensionEditor
 
 		internal static object OpenWithLauncher(object value)
 		{
-			return SolidWorksAutomation2.SolidWorksLauncher.IVhgMj330Hy(value);
+			return SolidWorksAutomation2.SolidWorksLauncher.GetActiveDocumentOf(value);
 		}
 
 		internal static object ConcatStrings(object parts)

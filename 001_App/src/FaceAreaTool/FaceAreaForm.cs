@@ -278,7 +278,7 @@ namespace FaceAreaTool
 
         internal static bool ConvertBoolean(bool value)
         {
-            var result = SolidWorksAutomation2.SolidWorksLauncher.ambgMhDq6bb(
+            var result = SolidWorksAutomation2.SolidWorksLauncher.IsApplicationReady(
                                           value);
             return result;
         }

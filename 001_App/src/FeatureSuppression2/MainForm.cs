@@ -913,7 +913,7 @@ namespace FeatureSuppression2
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetDefaultSetting()
         {
-            return SolidWorksLauncher.hWKgMC1VI3C();
+            return SolidWorksLauncher.GetApplication();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetStringValue(object value)

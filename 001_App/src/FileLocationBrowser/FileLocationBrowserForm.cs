@@ -90,9 +90,9 @@ namespace FileLocationBrowser
 
             // Without a running application only the first entry is listed, and it is shown only
             // if it names an existing directory.
-            if (SolidWorksLauncher.hWKgMC1VI3C() != null && SolidWorksLauncher.SolidWorksApp != null)
+            if (SolidWorksLauncher.GetApplication() != null && SolidWorksLauncher.SolidWorksApp != null)
             {
-                string proconc = ((ISldWorks)SolidWorksLauncher.hWKgMC1VI3C()).GetUserPreferenceStringValue(6);
+                string proconc = ((ISldWorks)SolidWorksLauncher.GetApplication()).GetUserPreferenceStringValue(6);
                 // The preference holds folders separated by semicolons; duplicates are skipped so
                 // each folder appears once in the tree.
                 string[] procon = proconc.Split(char.Parse(";"));
@@ -110,7 +110,7 @@ namespace FileLocationBrowser
                 // string table entry as that constructor.
                 if ((string)this.fileFilter == StringResources.StringTable.GetString(167482))
                 {
-                    string[] proeje = ((ISldWorks)SolidWorksLauncher.hWKgMC1VI3C()).GetUserPreferenceStringValue(7).Split(char.Parse(";"));
+                    string[] proeje = ((ISldWorks)SolidWorksLauncher.GetApplication()).GetUserPreferenceStringValue(7).Split(char.Parse(";"));
 
                     foreach (string en in proeje)
                     {

@@ -998,12 +998,12 @@ namespace SketchAutomation
 
       internal static object GetActiveDocument()
       {
-         return SolidWorksAutomation2.SolidWorksLauncher.hWKgMC1VI3C();
+         return SolidWorksAutomation2.SolidWorksLauncher.GetApplication();
       }
 
       internal static object GetActiveModel(object application)
       {
-         return SolidWorksAutomation2.SolidWorksLauncher.IVhgMj330Hy(application);
+         return SolidWorksAutomation2.SolidWorksLauncher.GetActiveDocumentOf(application);
       }
 
       internal static void ZoomToFitModel(object model)

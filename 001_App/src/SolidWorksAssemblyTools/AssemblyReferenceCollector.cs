@@ -313,7 +313,7 @@ namespace SolidWorksAssemblyTools
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetSolidWorksApp()
 		{
-			return SolidWorksAutomation2.SolidWorksLauncher.hWKgMC1VI3C();
+			return SolidWorksAutomation2.SolidWorksLauncher.GetApplication();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -16,7 +16,6 @@ namespace SolidWorksAutomation2
             return SolidWorksApp;
         }
 
-        internal static ISldWorks hWKgMC1VI3C() { return GetMetroFrameSWApplication(); }
         internal static ISldWorks GetApplication() { return GetMetroFrameSWApplication(); }
         internal static ISldWorks GetSharedInstance() { return GetMetroFrameSWApplication(); }
         internal static ISldWorks GetSession() { return GetMetroFrameSWApplication(); }
@@ -26,11 +25,11 @@ namespace SolidWorksAutomation2
         /// <summary>The active document of the application, or null.</summary>
         internal static ModelDoc2 GetActiveDocument()
         {
-            return (ModelDoc2)IVhgMj330Hy(GetMetroFrameSWApplication());
+            return (ModelDoc2)GetActiveDocumentOf(GetMetroFrameSWApplication());
         }
 
         /// <summary>The active document of the given application; null when there is none.</summary>
-        internal static object IVhgMj330Hy(object app)
+        internal static object GetActiveDocumentOf(object app)
         {
             return BinderServices.SolidWorksSessionManager.GetActiveDocumentOf(app);
         }
@@ -39,7 +38,7 @@ namespace SolidWorksAutomation2
         /// The "SolidWorks ready?" guard: true when the application can be had; otherwise the message
         /// of EnsureAppConnected is shown when showMessage is set, and false comes back.
         /// </summary>
-        internal static bool ambgMhDq6bb(bool showMessage)
+        internal static bool IsApplicationReady(bool showMessage)
         {
             if (showMessage)
             {
@@ -48,23 +47,22 @@ namespace SolidWorksAutomation2
             return GetMetroFrameSWApplication() != null;
         }
 
-        internal static bool Connect(bool showMessage) { return ambgMhDq6bb(showMessage); }
-        internal static bool ProbeFlag(bool showMessage) { return ambgMhDq6bb(showMessage); }
-        internal static bool ConvertFlag(bool showMessage) { return ambgMhDq6bb(showMessage); }
+        internal static bool Connect(bool showMessage) { return IsApplicationReady(showMessage); }
+        internal static bool ProbeFlag(bool showMessage) { return IsApplicationReady(showMessage); }
+        internal static bool ConvertFlag(bool showMessage) { return IsApplicationReady(showMessage); }
 
         /// <summary>True when the running SolidWorks is the release of that year or later.</summary>
         internal static bool IsVersionAtLeast(int year) { return BinderServices.SolidWorksSessionManager.IsFeatureEnabled(year); }
         internal static bool IsYearSupported(int year) { return IsVersionAtLeast(year); }
-        internal static bool nbrgMWicF6Y(int year) { return IsVersionAtLeast(year); }
 
         /// <summary>Opens the document at path in the application; null when it can't be opened.</summary>
-        internal static ModelDoc2 YxkgMBHwGkP(object path, bool silent)
+        internal static ModelDoc2 OpenDocument(object path, bool silent)
         {
             GetMetroFrameSWApplication();
             return BinderServices.SolidWorksSessionManager.OpenDocument(path, silent);
         }
 
-        internal static ModelDoc2 OpenDocument(object path) { return YxkgMBHwGkP(path, false); }
+        internal static ModelDoc2 OpenDocument(object path) { return OpenDocument(path, false); }
 
         /// <summary>The type of an open document (part, assembly, drawing); 0 for none.</summary>
         internal static int ReadIntegerValue(object document)

@@ -75,11 +75,11 @@ namespace SolidWorksDependencies
         }
         internal static object GetSldWorksApp()
         {
-            return SolidWorksAutomation2.SolidWorksLauncher.hWKgMC1VI3C();
+            return SolidWorksAutomation2.SolidWorksLauncher.GetApplication();
         }
         internal static object OpenSolidWorksDocument(object path, bool flag)
         {
-            return SolidWorksAutomation2.SolidWorksLauncher.YxkgMBHwGkP(path, flag);
+            return SolidWorksAutomation2.SolidWorksLauncher.OpenDocument(path, flag);
         }
         internal static int CountPaths(object paths)
         {

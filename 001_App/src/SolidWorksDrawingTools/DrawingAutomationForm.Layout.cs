@@ -72,7 +72,7 @@ namespace SolidWorksDrawingTools
         /// </summary>
         internal string ProcessModel(string path)
         {
-            ISldWorks app = (ISldWorks)SolidWorksLauncher.hWKgMC1VI3C();
+            ISldWorks app = (ISldWorks)SolidWorksLauncher.GetApplication();
             if (app == null || string.IsNullOrEmpty(path) || !File.Exists(path)) return "";
             int errors = 0, warnings = 0;
             int type = path.ToLower().EndsWith(".sldasm") ? 2 : 1;

@@ -220,7 +220,7 @@ namespace SolidWorksDrawingTools
             // output-folder handling below.
             if (sender == this.activeModelButton)
             {
-                ModelDoc2 model = (ModelDoc2) ((ISldWorks) SolidWorksLauncher.hWKgMC1VI3C()).ActiveDoc;
+                ModelDoc2 model = (ModelDoc2) ((ISldWorks) SolidWorksLauncher.GetApplication()).ActiveDoc;
                 if (model == null)
                 {
                     return;

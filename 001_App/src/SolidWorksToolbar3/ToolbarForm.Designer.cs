@@ -513,7 +513,7 @@ namespace SolidWorksToolbar3
 
         internal static object GetSolidWorksApp()
         {
-            return SolidWorksAutomation2.SolidWorksLauncher.hWKgMC1VI3C();
+            return SolidWorksAutomation2.SolidWorksLauncher.GetApplication();
         }
 
         internal static void MoveFile(object source, object destination)

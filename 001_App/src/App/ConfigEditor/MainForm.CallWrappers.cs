@@ -26,7 +26,7 @@ namespace App.ConfigEditor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetSharedInstance()
         {
-            return SolidWorksAutomation2.SolidWorksLauncher.hWKgMC1VI3C();
+            return SolidWorksAutomation2.SolidWorksLauncher.GetApplication();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ClickToolStripItem(object item)
@@ -119,7 +119,7 @@ namespace App.ConfigEditor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool ValidateFlag(bool flag)
         {
-            return SolidWorksAutomation2.SolidWorksLauncher.ambgMhDq6bb(flag);
+            return SolidWorksAutomation2.SolidWorksLauncher.IsApplicationReady(flag);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool IsAvailable()
@@ -219,7 +219,7 @@ namespace App.ConfigEditor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetLinkedObject(object value)
         {
-            return SolidWorksAutomation2.SolidWorksLauncher.IVhgMj330Hy(value);
+            return SolidWorksAutomation2.SolidWorksLauncher.GetActiveDocumentOf(value);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ZoomToFitView(object model)

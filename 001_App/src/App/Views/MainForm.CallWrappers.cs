@@ -138,7 +138,7 @@ namespace App.Views
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyOptionalValue(object target, object value, bool flag) { SettingsPersistence.SettingsManager.BuildWindowStateString(target, value, flag); }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetActiveContext() { return SolidWorksAutomation2.SolidWorksLauncher.hWKgMC1VI3C(); }
+        internal static object GetActiveContext() { return SolidWorksAutomation2.SolidWorksLauncher.GetApplication(); }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ReleaseResource(object resource) { DiagnosticsLogging.DiagnosticLogger.ClearIfMissing(resource); }
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -31,6 +31,6 @@ namespace SolidWorksAutomation2
     internal partial class SolidWorksLauncher
     {
         /// <summary>The active document of the given application (null when there is none).</summary>
-        internal static object WrapObject(object app) { return IVhgMj330Hy(app); }
+        internal static object WrapObject(object app) { return GetActiveDocumentOf(app); }
     }
 }
