@@ -18,10 +18,8 @@ namespace SolidWorksToolbar2
     /// <summary>The drawing jobs of the two drawing buttons (DrawingExport.DrawingExporter's data retrieval, the notes count).</summary>
     internal class SheetExporter : DrawingExport.DrawingExporter
     {
-        internal object ecDY4OZ6Ll(DrawingDoc drawing, object sheetNames, object options, bool exportToExcel) { return DataRetrieval(drawing, sheetNames, options, exportToExcel); }
-
         /// <summary>Rebuilds the drawing and counts the notes and tables on its current sheet's views (inferred).</summary>
-        internal double rsJYzeuUvi(string name, ModelDoc2 doc, DrawingDoc drawing)
+        internal double CountNotesAndTables(string name, ModelDoc2 doc, DrawingDoc drawing)
         {
             double count = 0;
             for (View view = (View)drawing.GetFirstView(); view != null; view = (View)view.GetNextView())
@@ -40,7 +38,7 @@ namespace SolidWorksToolbar2
         private ModelDoc2 model;
 
         /// <summary>The cut-list folders of the part (its cut-list feature's sub-features).</summary>
-        internal List<Feature> REnHOM6bJLk(ModelDoc2 doc)
+        internal List<Feature> GetCutListFolders(ModelDoc2 doc)
         {
             List<Feature> list = new List<Feature>();
             for (Feature feature = (Feature)doc.FirstFeature(); feature != null; feature = (Feature)feature.GetNextFeature())
@@ -54,7 +52,7 @@ namespace SolidWorksToolbar2
         }
 
         /// <summary>Saves a copy of the part as "&lt;cut-list item&gt;.SLDPRT" in the output folder (inferred).</summary>
-        internal void BRyHFPNWMEH(ModelDoc2 doc, Feature feature, bool copy, bool drawing, bool dxf, string folder)
+        internal void SaveCutListItemCopy(ModelDoc2 doc, Feature feature, bool copy, bool drawing, bool dxf, string folder)
         {
             string name = feature.Name;
             foreach (char c in Path.GetInvalidFileNameChars()) name = name.Replace(c, '_');
@@ -62,13 +60,13 @@ namespace SolidWorksToolbar2
         }
 
         /// <summary>The open document of that name (null when none is open).</summary>
-        internal static object ex3Hdh1BhWM(string modelName) { return ((ISldWorks)Hosting.HostExtensions.VI0HXwLat0F()).GetOpenDocument(modelName); }
+        internal static object GetOpenDocument(string modelName) { return ((ISldWorks)Hosting.HostExtensions.VI0HXwLat0F()).GetOpenDocument(modelName); }
 
         /// <summary>Keeps the model the table is made for.</summary>
-        internal void XtnHOyjs1ur(ModelDoc2 model) { this.model = model; }
+        internal void SetModel(ModelDoc2 model) { this.model = model; }
 
         /// <summary>The width of the drawing's current sheet (metres).</summary>
-        internal QCn9bS0BxLZvnf7Ajgu.lvw6xb0DSBH26wCrmyB xXGHFiXZVwO(string name, ModelDoc2 doc, bool a, bool b, ref string message)
+        internal QCn9bS0BxLZvnf7Ajgu.lvw6xb0DSBH26wCrmyB GetSheetSize(string name, ModelDoc2 doc, bool a, bool b, ref string message)
         {
             QCn9bS0BxLZvnf7Ajgu.lvw6xb0DSBH26wCrmyB size = new QCn9bS0BxLZvnf7Ajgu.lvw6xb0DSBH26wCrmyB();
             double width = 0, height = 0;
@@ -81,22 +79,22 @@ namespace SolidWorksToolbar2
     /// <summary>The source of a template folder: the path stored under its key in the user data (inferred).</summary>
     internal class PathResolver
     {
-        internal object MluHQ88lRpl(string key) { return AppStorage.UserDataStore.Read(key) ?? ""; }
+        internal object GetSourcePath(string key) { return AppStorage.UserDataStore.Read(key) ?? ""; }
     }
 
     /// <summary>The window that fetches a template archive to the output file and unpacks it under the output root (inferred).</summary>
     internal class OutputSettings : Form
     {
-        internal Label jXXKQi14Id = new Label { Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter };
+        internal Label StatusLabel = new Label { Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter };
         /// <summary>Whether a message tells the end of the download.</summary>
-        internal bool DkxKOwuafI = true;
+        internal bool ShowDoneMessage = true;
         private readonly string source, outputFile, outputRoot;
 
         internal OutputSettings(string source, string outputFile, string outputRoot)
         {
             this.source = source; this.outputFile = outputFile; this.outputRoot = outputRoot;
             ClientSize = new System.Drawing.Size(360, 80);
-            Controls.Add(jXXKQi14Id);
+            Controls.Add(StatusLabel);
             Shown += (s, e) => Fetch();
         }
 
@@ -106,7 +104,7 @@ namespace SolidWorksToolbar2
             {
                 using (WebClient client = new WebClient()) client.DownloadFile(source, outputFile);
                 new ICSharpCode.SharpZipLib.Zip.FastZip().ExtractZip(outputFile, outputRoot, null);
-                if (DkxKOwuafI) MessageBox.Show(outputRoot);
+                if (ShowDoneMessage) MessageBox.Show(outputRoot);
             }
             catch (Exception ex)
             {

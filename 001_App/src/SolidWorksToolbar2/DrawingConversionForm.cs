@@ -444,7 +444,7 @@ namespace SolidWorksToolbar2
 					sourceKey = LookupText(112492);
 				}
 				PathResolver resolver = new PathResolver();
-				string sourcePath = (string)resolver.MluHQ88lRpl(sourceKey);
+				string sourcePath = (string)resolver.GetSourcePath(sourceKey);
 				// The settings window is shown modelessly, so registration below carries on before
 				// that window finishes.
 				if(sourcePath.ToLower().StartsWith(LookupText(82114)))
@@ -452,8 +452,8 @@ namespace SolidWorksToolbar2
 					string outputFile = GetBasePath() + LookupText(112432) + folderName + LookupText(82152);
 					string outputRoot = GetBasePath() + LookupText(112432);
 					OutputSettings settings = new OutputSettings(sourcePath, outputFile, outputRoot);
-					((Control)settings.jXXKQi14Id).Text = LookupText(112504);
-					settings.DkxKOwuafI = false;
+					((Control)settings.StatusLabel).Text = LookupText(112504);
+					settings.ShowDoneMessage = false;
 					settings.Show();
 				}
 			}
@@ -646,7 +646,7 @@ namespace SolidWorksToolbar2
 			exporter = new ExportHelper();
 			exported = new List<string>();
 			errors = "";
-			features = exporter.REnHOM6bJLk(doc);
+			features = exporter.GetCutListFolders(doc);
 			// Features are deduplicated by name. A feature that threw is still recorded as done
 			// and is not retried, and its error is collected so one failure does not stop the
 			// rest.
@@ -657,7 +657,7 @@ namespace SolidWorksToolbar2
 				{
 					try
 					{
-						exporter.BRyHFPNWMEH(doc, feature, true, false, false, outputFolder);
+						exporter.SaveCutListItemCopy(doc, feature, true, false, false, outputFolder);
 					}
 					catch(Exception ex)
 					{
@@ -749,7 +749,7 @@ namespace SolidWorksToolbar2
 			{
 				// If the referenced document is not loaded, the model is looked up by the view's
 				// model name.
-				model = (ModelDoc2)ExportHelper.ex3Hdh1BhWM(modelName);
+				model = (ModelDoc2)ExportHelper.GetOpenDocument(modelName);
 			}
 			try
 			{
@@ -766,9 +766,9 @@ namespace SolidWorksToolbar2
 			{
 			}
 			helper = new ExportHelper();
-			helper.XtnHOyjs1ur(model);
+			helper.SetModel(model);
 			message = "";
-			layout = helper.xXGHFiXZVwO("", doc, false, false, ref message);
+			layout = helper.GetSheetSize("", doc, false, false, ref message);
 			// The table is placed 0.01 left of the layout value at a fixed height of 0.066. The
 			// API uses metres, so a value of 0.40 gives x = 0.39.
 			x = layout.jOsHUEKtm2T - 0.01;
@@ -886,7 +886,7 @@ namespace SolidWorksToolbar2
 			{
 				drawing = (DrawingDoc)doc;
 				exporter = new SheetExporter();
-				message = (string)exporter.ecDY4OZ6Ll(drawing,null,null,false);
+				message = exporter.DataRetrieval(drawing,null,null,false);
 				if(message.Length > 0)
 				{
 					ShowMessage(message);
@@ -913,7 +913,7 @@ namespace SolidWorksToolbar2
 			{
 				drawing = (DrawingDoc)doc;
 				exporter = new SheetExporter();
-				count = exporter.rsJYzeuUvi("",doc,drawing);
+				count = exporter.CountNotesAndTables("",doc,drawing);
 				// A zero count means no notes or tables were found, which is reported as a message
 				// rather than an error.
 				if(count == 0)
