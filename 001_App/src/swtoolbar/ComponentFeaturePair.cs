@@ -1,6 +1,6 @@
 using SolidWorks.Interop.sldworks;
 
-namespace NKH7m6dzqQJh0ZmKPd1
+namespace swtoolbar
 {
     /// <summary>
     /// One hole found by HoleCheck: the component it sits in (null for a feature of the top-level model) and its hole
@@ -12,33 +12,33 @@ namespace NKH7m6dzqQJh0ZmKPd1
         internal Component2 Component;
         internal Feature Feature;
         /// <summary>Hole start and end in the component's own space.</summary>
-        internal Geometry.Point3D ELyEpco0nEY, W8DEp8CFF2S;
+        internal Geometry.Point3D LocalStart, LocalEnd;
         /// <summary>The component's transform (null without a component).</summary>
-        internal object VfeEpZNM8EN;
+        internal object Transform;
         /// <summary>Hole start and end in assembly space.</summary>
-        internal Geometry.Point3D DPcEpdpHJIZ, GhLEpw6FyA6;
+        internal Geometry.Point3D Start, End;
         /// <summary>Where the cylinders go: beyond the start, and (for a through hole) beyond the end.</summary>
-        internal Geometry.Point3D lbEEpztTPKO, z4wEiDwPRPc;
+        internal Geometry.Point3D StartCylinderPoint, EndCylinderPoint;
         /// <summary>Hole diameter.</summary>
-        internal double uoyEpCjAUxl;
+        internal double Diameter;
         /// <summary>The hole's end condition; 1 = through all, which gets a cylinder at both ends.</summary>
-        internal int KlSEij9QjEW;
+        internal int EndCondition;
 
         internal ComponentFeaturePair(Component2 component, Feature feature)
         {
             Component = component;
             Feature = feature;
-            VfeEpZNM8EN = component?.Transform2;
+            Transform = component?.Transform2;
             if (feature.GetDefinition() is WizardHoleFeatureData2 data)
             {
-                uoyEpCjAUxl = data.Diameter;
-                KlSEij9QjEW = data.EndCondition;
+                Diameter = data.Diameter;
+                EndCondition = data.EndCondition;
                 object[] points = (object[])data.GetSketchPoints();
                 if (points != null && points.Length > 0)
                 {
                     var point = (SketchPoint)points[0];
-                    ELyEpco0nEY = new Geometry.Point3D { X = point.X, Y = point.Y, Z = point.Z };
-                    W8DEp8CFF2S = new Geometry.Point3D { X = point.X, Y = point.Y, Z = point.Z - data.Depth };
+                    LocalStart = new Geometry.Point3D { X = point.X, Y = point.Y, Z = point.Z };
+                    LocalEnd = new Geometry.Point3D { X = point.X, Y = point.Y, Z = point.Z - data.Depth };
                 }
             }
         }

@@ -35,7 +35,7 @@ namespace swtoolbar
         AssemblyDoc swAssm;
         Component2 swComp;
         Configuration swConfig;
-        List<NKH7m6dzqQJh0ZmKPd1.ComponentFeaturePair> cylinders;
+        List<ComponentFeaturePair> cylinders;
         List<Component2> cylinderComponents;
 
         public HoleCheck()
@@ -148,7 +148,7 @@ namespace swtoolbar
                     {
                         // c is null for features of the top-level model. TransformPoint then falls
                         // back to the first selected component's transform.
-                        var cylinder = new NKH7m6dzqQJh0ZmKPd1.ComponentFeaturePair(c, d);
+                        var cylinder = new ComponentFeaturePair(c, d);
                         cylinders.Add(cylinder);
                     }
 
@@ -181,7 +181,7 @@ namespace swtoolbar
                 {
                     if (sFeatType == LookupString(215860))
                     {
-                        var cylinder = new NKH7m6dzqQJh0ZmKPd1.ComponentFeaturePair(c, d);
+                        var cylinder = new ComponentFeaturePair(c, d);
                         cylinders.Add(cylinder);
                     }
 
@@ -388,7 +388,7 @@ namespace swtoolbar
 
             swAssm = (AssemblyDoc)swModel;
 
-            cylinders = new List<NKH7m6dzqQJh0ZmKPd1.ComponentFeaturePair>();
+            cylinders = new List<ComponentFeaturePair>();
             ConfigurationManager swConfigMgr = (ConfigurationManager)swModel.ConfigurationManager;
             swConfig = (Configuration)swConfigMgr.ActiveConfiguration;
             swComp = (Component2)swConfig.GetRootComponent();
@@ -499,18 +499,18 @@ namespace swtoolbar
 
             foreach (var cylinder in cylinders)
             {
-                cylinder.DPcEpdpHJIZ = TransformPoint(cylinder.ELyEpco0nEY, (MathTransform)cylinder.VfeEpZNM8EN, null);
-                cylinder.GhLEpw6FyA6 = TransformPoint(cylinder.W8DEp8CFF2S, (MathTransform)cylinder.VfeEpZNM8EN, null);
-                // Place the first cylinder half a diameter beyond DPcEpdpHJIZ, on the line running
-                // from GhLEpw6FyA6 through DPcEpdpHJIZ. For example, a 0.01 diameter moves it
+                cylinder.Start = TransformPoint(cylinder.LocalStart, (MathTransform)cylinder.Transform, null);
+                cylinder.End = TransformPoint(cylinder.LocalEnd, (MathTransform)cylinder.Transform, null);
+                // Place the first cylinder half a diameter beyond Start, on the line running
+                // from End through Start. For example, a 0.01 diameter moves it
                 // 0.005 past that point.
-                cylinder.lbEEpztTPKO = OffsetPoint(cylinder.GhLEpw6FyA6, cylinder.DPcEpdpHJIZ, cylinder.uoyEpCjAUxl * 0.5);
-                // Only pairs whose KlSEij9QjEW is 1 get a second cylinder, offset half a diameter
-                // beyond GhLEpw6FyA6 in the opposite direction. InsertCylinder checks the same
+                cylinder.StartCylinderPoint = OffsetPoint(cylinder.End, cylinder.Start, cylinder.Diameter * 0.5);
+                // Only pairs whose EndCondition is 1 get a second cylinder, offset half a diameter
+                // beyond End in the opposite direction. InsertCylinder checks the same
                 // flag, so these two tests must agree.
-                if (cylinder.KlSEij9QjEW == 1)
+                if (cylinder.EndCondition == 1)
                 {
-                    cylinder.z4wEiDwPRPc = OffsetPoint(cylinder.DPcEpdpHJIZ, cylinder.GhLEpw6FyA6, cylinder.uoyEpCjAUxl * 0.5);
+                    cylinder.EndCylinderPoint = OffsetPoint(cylinder.Start, cylinder.End, cylinder.Diameter * 0.5);
                 }
                 InsertCylinder(cylinder);
             }
@@ -561,7 +561,7 @@ namespace swtoolbar
 
         private string GetCylinderModelPath() => (string)AddInHost.AppInstance.MZsmUINcdlB() + LookupString(216296);
 
-        private Component2 InsertCylinder(NKH7m6dzqQJh0ZmKPd1.ComponentFeaturePair c)
+        private Component2 InsertCylinder(ComponentFeaturePair c)
         {
             if (cylinderComponents == null)
             {
@@ -571,7 +571,7 @@ namespace swtoolbar
             // Scale the diameter by 1000 and round it to 2 decimals to name the configuration. For
             // example, 0.0085 becomes "8.5". Holes whose diameters round to the same value share
             // one configuration.
-            var diameter = c.uoyEpCjAUxl * 1000d;
+            var diameter = c.Diameter * 1000d;
             diameter = Math.Round(diameter, 2);
             string configName = diameter.ToString();
 
@@ -599,25 +599,25 @@ namespace swtoolbar
                 var parameter = (Dimension)asm.Parameter(diameterParameterName);
                 // The cylinder is set to 0.999 of the hole diameter, so it stays just inside the
                 // hole wall. For example, a 0.01 hole gets a 0.00999 cylinder.
-                parameter.SetSystemValue2(c.uoyEpCjAUxl * 0.999, (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration);
+                parameter.SetSystemValue2(c.Diameter * 0.999, (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration);
                 asm.EditRebuild3();
                 asm.Save();
             }
 
-            // The cylinder is inserted at lbEEpztTPKO, computed in CheckInterference, and tracked
+            // The cylinder is inserted at StartCylinderPoint, computed in CheckInterference, and tracked
             // so that later interferences can be matched to it.
             var startComponent = (Component2)swAssm.AddComponent4(GetCylinderModelPath(), configName,
-                c.lbEEpztTPKO.X,
-                c.lbEEpztTPKO.Y,
-                c.lbEEpztTPKO.Z);
+                c.StartCylinderPoint.X,
+                c.StartCylinderPoint.Y,
+                c.StartCylinderPoint.Z);
             cylinderComponents.Add(startComponent);
 
-            if (c.KlSEij9QjEW == 1)
+            if (c.EndCondition == 1)
             {
                 var endComponent = (Component2)swAssm.AddComponent4(GetCylinderModelPath(), configName,
-                    c.z4wEiDwPRPc.X,
-                    c.z4wEiDwPRPc.Y,
-                    c.z4wEiDwPRPc.Z);
+                    c.EndCylinderPoint.X,
+                    c.EndCylinderPoint.Y,
+                    c.EndCylinderPoint.Z);
                 cylinderComponents.Add(endComponent);
             }
 
