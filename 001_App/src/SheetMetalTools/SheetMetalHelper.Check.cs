@@ -8,7 +8,7 @@ namespace SheetMetalTools
 	{
 		/// <summary>Sheet-metal features of the model in tree order; an empty name keeps all, otherwise the name must
 		/// match exactly. With e set, sub-features are searched as well.</summary>
-		internal List<Feature> LfGbv7D0nL4(ModelDoc2 c, string d, bool e)
+		internal List<Feature> GetSheetMetalFeatures(ModelDoc2 c, string d, bool e)
 		{
 			List<Feature> list = new List<Feature>();
 			Feature feature = (Feature)c.FirstFeature();
@@ -38,14 +38,14 @@ namespace SheetMetalTools
 		}
 
 		/// <summary>Shows the found feature: selects it and zooms to it (the caller clears the selection).</summary>
-		internal void Q6rbv5ghsKk(Feature c, ModelDoc2 d)
+		internal void ShowFeature(Feature c, ModelDoc2 d)
 		{
 			c.Select2(false, -1);
 			ZoomToSelection(d);
 		}
 
 		/// <summary>A part (document type 1) with at least one sheet-metal solid body.</summary>
-		internal bool hp5bU1n0I5s(ModelDoc2 c)
+		internal bool IsSheetMetalPart(ModelDoc2 c)
 		{
 			if (GetDocumentType(c) != 1)
 			{
@@ -67,7 +67,7 @@ namespace SheetMetalTools
 		}
 
 		/// <summary>The feature with this name, top-level or sub-feature, or null.</summary>
-		internal Feature r7pbUgWZyQZ(ModelDoc2 c, string d)
+		internal Feature FindFeatureByName(ModelDoc2 c, string d)
 		{
 			Feature feature = (Feature)c.FirstFeature();
 			while (feature != null)

@@ -65,7 +65,7 @@ namespace SheetMetalTools
 		{
 			// The feature list keeps model order, so its last element is the latest match. With no
 			// match the method returns null before any selection or unsuppress.
-			List<Feature> list = LfGbv7D0nL4(c, d, false);
+			List<Feature> list = GetSheetMetalFeatures(c, d, false);
 			Feature feature = null;
 			if (list.Count > 0)
 			{
@@ -90,7 +90,7 @@ namespace SheetMetalTools
 			// flag reports true.
 			if (CheckSessionState())
 			{
-				Q6rbv5ghsKk(feature, c);
+				ShowFeature(feature, c);
 				c.ClearSelection2(true);
 			}
 			return feature;
@@ -127,7 +127,7 @@ namespace SheetMetalTools
 			{
 				text = "";
 			}
-			bool result = hp5bU1n0I5s(c);
+			bool result = IsSheetMetalPart(c);
 			if (GetStringLength(text) > 0)
 			{
 				// The cache is emptied rather than trimmed: once it holds more than 10 entries,
@@ -150,7 +150,7 @@ namespace SheetMetalTools
 			// it is non-null, even with the wrong type.
 			if (c == null || StringsNotEqual(c.GetTypeName2(), LookupResource(322288)))
 			{
-				List<Feature> list = LfGbv7D0nL4(d, "", false);
+				List<Feature> list = GetSheetMetalFeatures(d, "", false);
 				if (list.Count > 0)
 				{
 					c = list[list.Count - 1];
@@ -168,7 +168,7 @@ namespace SheetMetalTools
 			double thickness = 0.0;
 			// An empty name is passed on when no feature was found; if the lookup then returns
 			// null, a thickness of 0 still goes through unit conversion.
-			Feature feature = r7pbUgWZyQZ(d, text);
+			Feature feature = FindFeatureByName(d, text);
 			if (feature != null)
 			{
 				// Any other definition than sheet-metal data leaves the thickness at 0.
