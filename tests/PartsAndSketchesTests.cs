@@ -450,7 +450,7 @@ public class PartsAndSketchesTests
             Timer timer = new Timer { Interval = 10 };
             timer.Tick += (s, e) =>
             {
-                foreach (heXuVdSHlW6vbYmZQ2V.SelectionDialog dialog in Application.OpenForms.OfType<heXuVdSHlW6vbYmZQ2V.SelectionDialog>().ToList())
+                foreach (SelectionWizard.SelectionDialog dialog in Application.OpenForms.OfType<SelectionWizard.SelectionDialog>().ToList())
                 {
                     listed.AddRange(dialog.DocumentList.Items.Cast<string>());
                     dialog.DialogResult = answer;

@@ -2,7 +2,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using SolidWorksDocumentTools2;
 
-namespace heXuVdSHlW6vbYmZQ2V
+namespace SelectionWizard
 {
 	/// <summary>
 	/// The selection dialog StartupDialog shows when documents are open (in no file; written from its caller):

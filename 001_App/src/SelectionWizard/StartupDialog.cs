@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using heXuVdSHlW6vbYmZQ2V;
 using Resources;
 using SolidWorksDocumentTools2;
 
