@@ -17,39 +17,39 @@ namespace SheetRenaming
         {
             components = new System.ComponentModel.Container();
             toolTip = new ToolTip((System.ComponentModel.IContainer)components);
-            control1 = new Panel();
-            control2 = new PictureBox();
+            headerPanel = new Panel();
+            iconPictureBox = new PictureBox();
             componentTextControl = new TextBox();
             anchorControl = new LinkLabel();
             movingControl = new LinkLabel();
             targetControl = new Label();
-            stateControl1 = new CheckBox();
-            stateControl2 = new CheckBox();
-            stateControl3 = new CheckBox();
-            stateControl4 = new TextBox();
+            allSheetsCheckBox = new CheckBox();
+            saveCheckBox = new CheckBox();
+            topMostCheckBox = new CheckBox();
+            suffixTextBox = new TextBox();
             stateControl5 = new CheckBox();
             licensedCheckBox = new CheckBox();
-            control3 = new Button();
-            control4 = new TextBox();
-            control5 = new LinkLabel();
-            control6 = new LinkLabel();
-            BeginInit3(control2);
-            SuspendLayoutControl(control1);
+            closeButton = new Button();
+            infoTextBox = new TextBox();
+            infoLink = new LinkLabel();
+            fullInfoLink = new LinkLabel();
+            BeginInit3(iconPictureBox);
+            SuspendLayoutControl(headerPanel);
             SuspendLayoutControl(this);
             // Header: drawing icon, the document's name (read only) and its validity in the tool tip.
-            ((Control)control1).Dock = DockStyle.Top;
-            SetSize(control1, new Size(360, 30));
-            SetPictureImage(control2, GetDrawingImage());
-            SetSizeMode(control2, PictureBoxSizeMode.Zoom);
-            SetLocation(control2, new Point(4, 4));
-            SetSize(control2, new Size(22, 22));
-            SetTabStop(control2, false);
+            ((Control)headerPanel).Dock = DockStyle.Top;
+            SetSize(headerPanel, new Size(360, 30));
+            SetPictureImage(iconPictureBox, GetDrawingImage());
+            SetSizeMode(iconPictureBox, PictureBoxSizeMode.Zoom);
+            SetLocation(iconPictureBox, new Point(4, 4));
+            SetSize(iconPictureBox, new Size(22, 22));
+            SetTabStop(iconPictureBox, false);
             SetLocation(componentTextControl, new Point(30, 5));
             SetSize(componentTextControl, new Size(322, 20));
             SetReadOnly(componentTextControl, true);
             SetAnchor(componentTextControl, AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
-            AddControl(GetControls(control1), control2);
-            AddControl(GetControls(control1), componentTextControl);
+            AddControl(GetControls(headerPanel), iconPictureBox);
+            AddControl(GetControls(headerPanel), componentTextControl);
             // Sheet-name pattern chosen in the sheet-name dialog, the current sheet's name and the moving link between them.
             SetName(anchorControl, "anchorControl");
             SetText(anchorControl, text01);
@@ -66,7 +66,7 @@ namespace SheetRenaming
             SetVisible(movingControl, false);
             AddLinkClickedHandler(movingControl, new LinkLabelLinkClickedEventHandler(OnMoveLinkClicked));
             // Options (their states are kept under stateKey): all sheets, save after renaming, keep on top, suffix.
-            CheckBox[] boxes = { (CheckBox)stateControl1, (CheckBox)stateControl2, (CheckBox)stateControl3, (CheckBox)stateControl5, (CheckBox)licensedCheckBox };
+            CheckBox[] boxes = { (CheckBox)allSheetsCheckBox, (CheckBox)saveCheckBox, (CheckBox)topMostCheckBox, (CheckBox)stateControl5, (CheckBox)licensedCheckBox };
             object[] captions = { text02, text03, text04, text05, text06 };
             for (int i = 0; i < boxes.Length; i++)
             {
@@ -75,44 +75,44 @@ namespace SheetRenaming
                 SetAutoSize(boxes[i], true);
                 SetLocation(boxes[i], new Point(8 + (i % 2) * 180, 90 + (i / 2) * 22));
             }
-            SetCheckState(stateControl1, CheckState.Checked);
+            SetCheckState(allSheetsCheckBox, CheckState.Checked);
             SetEnabled(licensedCheckBox, false);
-            AddCheckedChangedHandler(stateControl3, new EventHandler((s, e) => SetFormTopMostFlag(this, IsChecked(stateControl3))));
-            SetName(stateControl4, "suffixTextBox");
-            SetLocation(stateControl4, new Point(8, 158));
-            SetSize(stateControl4, new Size(170, 20));
-            SetToolTip2(toolTip, stateControl4, text07);
-            SetName(control5, "infoLink");
-            SetText(control5, text08);
-            SetAutoSize(control5, true);
-            SetLocation(control5, new Point(190, 160));
-            AddLinkClickedHandler(control5, new LinkLabelLinkClickedEventHandler(OnInfoLinkClicked));
-            SetName(control6, "fullInfoLink");
-            SetText(control6, text09);
-            SetAutoSize(control6, true);
-            SetLocation(control6, new Point(260, 160));
-            AddLinkClickedHandler(control6, new LinkLabelLinkClickedEventHandler(OnFullInfoLinkClicked));
+            AddCheckedChangedHandler(topMostCheckBox, new EventHandler((s, e) => SetFormTopMostFlag(this, IsChecked(topMostCheckBox))));
+            SetName(suffixTextBox, "suffixTextBox");
+            SetLocation(suffixTextBox, new Point(8, 158));
+            SetSize(suffixTextBox, new Size(170, 20));
+            SetToolTip2(toolTip, suffixTextBox, text07);
+            SetName(infoLink, "infoLink");
+            SetText(infoLink, text08);
+            SetAutoSize(infoLink, true);
+            SetLocation(infoLink, new Point(190, 160));
+            AddLinkClickedHandler(infoLink, new LinkLabelLinkClickedEventHandler(OnInfoLinkClicked));
+            SetName(fullInfoLink, "fullInfoLink");
+            SetText(fullInfoLink, text09);
+            SetAutoSize(fullInfoLink, true);
+            SetLocation(fullInfoLink, new Point(260, 160));
+            AddLinkClickedHandler(fullInfoLink, new LinkLabelLinkClickedEventHandler(OnFullInfoLinkClicked));
             // Info / result box.
-            SetName(control4, "infoTextBox");
-            SetMultiline(control4, true);
-            SetReadOnly(control4, true);
-            SetHideSelection(control4, false);
-            SetBorderStyle(control4, BorderStyle.FixedSingle);
-            ((TextBox)control4).ScrollBars = ScrollBars.Vertical;
-            SetLocation(control4, new Point(8, 186));
-            SetSize(control4, new Size(344, 120));
-            SetAnchor(control4, AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
-            SetName(control3, "closeButton");
-            SetText(control3, text10);
-            SetImage(control3, GetIconResource());
-            SetImageAlign(control3, ContentAlignment.MiddleLeft);
-            SetTextImageRelation(control3, TextImageRelation.ImageBeforeText);
-            SetUseVisualStyleBackColor(control3, true);
-            SetLocation(control3, new Point(272, 312));
-            SetSize(control3, new Size(80, 24));
-            SetAnchor(control3, AnchorStyles.Bottom | AnchorStyles.Right);
-            AddClickHandler(control3, new EventHandler((s, e) => CloseForm(this)));
-            foreach (object control in new[] { control4, control3, stateControl4, control5, control6, stateControl1, stateControl2, stateControl3, stateControl5, licensedCheckBox, movingControl, targetControl, anchorControl, control1 })
+            SetName(infoTextBox, "infoTextBox");
+            SetMultiline(infoTextBox, true);
+            SetReadOnly(infoTextBox, true);
+            SetHideSelection(infoTextBox, false);
+            SetBorderStyle(infoTextBox, BorderStyle.FixedSingle);
+            ((TextBox)infoTextBox).ScrollBars = ScrollBars.Vertical;
+            SetLocation(infoTextBox, new Point(8, 186));
+            SetSize(infoTextBox, new Size(344, 120));
+            SetAnchor(infoTextBox, AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
+            SetName(closeButton, "closeButton");
+            SetText(closeButton, text10);
+            SetImage(closeButton, GetIconResource());
+            SetImageAlign(closeButton, ContentAlignment.MiddleLeft);
+            SetTextImageRelation(closeButton, TextImageRelation.ImageBeforeText);
+            SetUseVisualStyleBackColor(closeButton, true);
+            SetLocation(closeButton, new Point(272, 312));
+            SetSize(closeButton, new Size(80, 24));
+            SetAnchor(closeButton, AnchorStyles.Bottom | AnchorStyles.Right);
+            AddClickHandler(closeButton, new EventHandler((s, e) => CloseForm(this)));
+            foreach (object control in new[] { infoTextBox, closeButton, suffixTextBox, infoLink, fullInfoLink, allSheetsCheckBox, saveCheckBox, topMostCheckBox, stateControl5, licensedCheckBox, movingControl, targetControl, anchorControl, headerPanel })
             {
                 AddControl(GetControls(this), control);
             }
@@ -127,8 +127,8 @@ namespace SheetRenaming
             AddLoadHandler(this, new EventHandler(OnFormLoad));
             AddFormClosingHandler(this, new FormClosingEventHandler(OnFormClosing));
             Shown += OnPanelLoad;
-            EndInit3(control2);
-            ResumeLayoutControl(control1, false);
+            EndInit3(iconPictureBox);
+            ResumeLayoutControl(headerPanel, false);
             ResumeLayoutControl(this, false);
             PerformLayout2(this);
         }
@@ -155,8 +155,8 @@ namespace SheetRenaming
         {
             SetText(componentTextControl, modelDoc == null ? "" : System.IO.Path.GetFileNameWithoutExtension(((IModelDoc2)modelDoc).GetPathName()));
             SetEnabled(anchorControl, Drawing != null);
-            SetEnabled(control5, modelDoc != null);
-            SetEnabled(control6, modelDoc != null);
+            SetEnabled(infoLink, modelDoc != null);
+            SetEnabled(fullInfoLink, modelDoc != null);
             SetText(targetControl, Drawing == null ? "" : ((Sheet)Drawing.GetCurrentSheet()).GetName());
             SetToolTip2(toolTip, componentTextControl, ComponentStatusText);
         }
@@ -169,7 +169,7 @@ namespace SheetRenaming
             DrawingDoc drawing = Drawing;
             if (drawing == null || sheetExporter == null)
             {
-                SetText(control4, text12);
+                SetText(infoTextBox, text12);
                 return;
             }
             ((SolidWorksSheetDialog.SheetNameForm)sheetExporter).SetSheetName((string)GetText(anchorControl));
@@ -179,14 +179,14 @@ namespace SheetRenaming
             string[] sheetNames = (string[])drawing.GetSheetNames();
             for (int index = 0; index < sheetNames.Length; index++)
             {
-                if (!IsChecked(stateControl1) && !AreEqual(sheetNames[index], current))
+                if (!IsChecked(allSheetsCheckBox) && !AreEqual(sheetNames[index], current))
                 {
                     continue;
                 }
                 drawing.ActivateSheet(sheetNames[index]);
                 Sheet sheet = (Sheet)drawing.GetCurrentSheet();
                 ((SolidWorksSheetDialog.SheetNameForm)sheetExporter).SheetIndex = index;
-                string newName = (string)ExportSheet(sheetExporter, modelDoc, sheet, GetText(stateControl4));
+                string newName = (string)ExportSheet(sheetExporter, modelDoc, sheet, GetText(suffixTextBox));
                 if (GetLength(newName) > 0 && NotEqual(newName, sheetNames[index]) && sheet.SetName(newName))
                 {
                     names.Add((string)ConcatThree(sheetNames[index], " -> ", newName));
@@ -197,11 +197,11 @@ namespace SheetRenaming
                 }
             }
             drawing.ActivateSheet(currentNew);
-            if (IsChecked(stateControl2))
+            if (IsChecked(saveCheckBox))
             {
                 SaveModel(modelDoc);
             }
-            SetText(control4, string.Join((string)GetNewLine(), names.ToArray()));
+            SetText(infoTextBox, string.Join((string)GetNewLine(), names.ToArray()));
             SetText(movingControl, currentNew);
         }
 
@@ -211,7 +211,7 @@ namespace SheetRenaming
         {
             if (modelDoc == null)
             {
-                SetText(control4, text13);
+                SetText(infoTextBox, text13);
                 return;
             }
             IModelDoc2 doc = (IModelDoc2)modelDoc;
@@ -230,14 +230,14 @@ namespace SheetRenaming
                     if (full && sheetExporter != null)
                     {
                         drawing.ActivateSheet(name);
-                        line = (string)ConcatThree(name, " -> ", ExportSheet(sheetExporter, modelDoc, drawing.GetCurrentSheet(), GetText(stateControl4)));
+                        line = (string)ConcatThree(name, " -> ", ExportSheet(sheetExporter, modelDoc, drawing.GetCurrentSheet(), GetText(suffixTextBox)));
                     }
                     lines.Add(line);
                 }
                 drawing.ActivateSheet(current);
             }
-            SetText(control4, string.Join((string)GetNewLine(), lines.ToArray()));
-            SetVisible(control4, true);
+            SetText(infoTextBox, string.Join((string)GetNewLine(), lines.ToArray()));
+            SetVisible(infoTextBox, true);
         }
     }
 }

@@ -177,19 +177,19 @@ namespace SheetRenaming
 
         private object components;
 
-        private object control1;
+        private object headerPanel;
 
-        private object control2;
+        private object iconPictureBox;
 
-        private object stateControl1;
+        private object allSheetsCheckBox;
 
-        private object stateControl2;
+        private object saveCheckBox;
 
-        private object stateControl3;
+        private object topMostCheckBox;
 
-        private object control3;
+        private object closeButton;
 
-        private object stateControl4;
+        private object suffixTextBox;
 
         private object licensedCheckBox;
 
@@ -197,15 +197,15 @@ namespace SheetRenaming
 
         private object componentTextControl;
 
-        private object control4;
+        private object infoTextBox;
 
         private object anchorControl;
 
         private object stateControl5;
 
-        private object control5;
+        private object infoLink;
 
-        private object control6;
+        private object fullInfoLink;
 
         private object movingControl;
         #endregion
@@ -348,10 +348,10 @@ namespace SheetRenaming
             get
             {
                 Control[] controls = new Control[5];
-                controls[0] = (Control)stateControl1;
-                controls[1] = (Control)stateControl2;
-                controls[2] = (Control)stateControl3;
-                controls[3] = (Control)stateControl4;
+                controls[0] = (Control)allSheetsCheckBox;
+                controls[1] = (Control)saveCheckBox;
+                controls[2] = (Control)topMostCheckBox;
+                controls[3] = (Control)suffixTextBox;
                 controls[4] = (Control)stateControl5;
                 return controls;
             }
