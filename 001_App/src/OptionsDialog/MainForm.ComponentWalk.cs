@@ -49,13 +49,13 @@ namespace OptionsDialog
                         CollectComponentProperties(component);
                         // Descending into sub-assemblies happens only when the Tooltip option is
                         // on. Otherwise the walk stays at this level.
-                        if (t415UT4gtDjbve8g7Zh(Tooltip))
+                        if (IsChecked(Tooltip))
                         {
                             string configuration = "";
                             // Configuration stays empty unless the UserName option is on. In that
                             // case every configuration of a file shares one key and is walked only
                             // once.
-                            if (t415UT4gtDjbve8g7Zh(UserName))
+                            if (IsChecked(UserName))
                             {
                                 configuration = (string)Jbs5p9otkTgPVQjIOqI(component);
                             }
@@ -111,14 +111,14 @@ namespace OptionsDialog
             // The file-type filters are read only when at least one of the RowHeight or SortOrder
             // options is off. Each option that is off excludes files whose path ends with its own
             // resource suffix.
-            if (!Ktem0woVaxhsQZyH4Xc(RowHeight) || !Ktem0woVaxhsQZyH4Xc(SortOrder))
+            if (!IsChecked(RowHeight) || !IsChecked(SortOrder))
             {
                 string path = (string)pbXnBYo2pRY2XXd1kfj(f033A9oi2JG61ZfemN5(component));
-                if (!Ktem0woVaxhsQZyH4Xc(RowHeight) && StringEndsWith(path, GetString(2920)))
+                if (!IsChecked(RowHeight) && StringEndsWith(path, GetString(2920)))
                 {
                     return;
                 }
-                if (!Ktem0woVaxhsQZyH4Xc(SortOrder) && StringEndsWith(path, GetString(2938)))
+                if (!IsChecked(SortOrder) && StringEndsWith(path, GetString(2938)))
                 {
                     return;
                 }
@@ -127,7 +127,7 @@ namespace OptionsDialog
             // separator and configuration when UserName is on. A component seen under several
             // parents is then written once.
             string key = (string)pbXnBYo2pRY2XXd1kfj(f033A9oi2JG61ZfemN5(component));
-            if (t415UT4gtDjbve8g7Zh(UserName))
+            if (IsChecked(UserName))
             {
                 key = (string)YjFIo8oMons7QkVxAIl(key, GetString(2890), pbXnBYo2pRY2XXd1kfj(Jbs5p9otkTgPVQjIOqI(component)));
             }
@@ -139,7 +139,7 @@ namespace OptionsDialog
             }
             ErrorLog.Add(key);
             string configuration = "";
-            if (t415UT4gtDjbve8g7Zh(UserName))
+            if (IsChecked(UserName))
             {
                 configuration = (string)Jbs5p9otkTgPVQjIOqI(component);
             }
@@ -162,9 +162,9 @@ namespace OptionsDialog
                 // The value-list check applies only when the named property is non-empty. A
                 // component whose value is in SkippedLines adds one to MaxRetries and writes
                 // nothing.
-                if (wUeN8M4rL4EVZXGAvn8(dZIdBGou6CyWhms4589(JXGX224RFJYiWH9NYLG(cmelK6pO9))) > 0)
+                if (GetLength(TrimString(GetText(SkipPropertyBox))) > 0)
                 {
-                    string value = (string)GetMemberValue(JXGX224RFJYiWH9NYLG(cmelK6pO9), properties);
+                    string value = (string)GetMemberValue(GetText(SkipPropertyBox), properties);
                     if (SkippedLines.Contains(value))
                     {
                         MaxRetries++;
@@ -178,11 +178,11 @@ namespace OptionsDialog
                 // The path suffix test also decides which file name is built and which name list
                 // is appended to.
                 bool isMatchingType = StringEndsWith(pbXnBYo2pRY2XXd1kfj(f033A9oi2JG61ZfemN5(component)), GetString(2920));
-                // A write that succeeds adds one to RYUN2hfwIM. A write that fails adds one to
+                // A write that succeeds adds one to ProcessedCount. A write that fails adds one to
                 // PageSize. Each handled component changes exactly one of these two counters.
-                if (I0JvYdo0cejejsNoNvK(properties, JXGX224RFJYiWH9NYLG(LogWriter), BuildFileName(isMatchingType)))
+                if (AddCustomProperty(properties, GetText(LogWriter), BuildFileName(isMatchingType)))
                 {
-                    RYUN2hfwIM++;
+                    ProcessedCount++;
                 }
                 else
                 {
@@ -227,8 +227,8 @@ namespace OptionsDialog
             bool enabled;
             // The state is read once and stored in enabled, so the second control gets the same
             // value even if AuthorName changes in between.
-            MainForm.hUyoCFo8oY6K64kNLJ0(this.HistoryEntries, enabled = Ktem0woVaxhsQZyH4Xc(this.AuthorName));
-            MainForm.hUyoCFo8oY6K64kNLJ0(columnWidths, enabled);
+            MainForm.SetEnabled(this.HistoryEntries, enabled = IsChecked(this.AuthorName));
+            MainForm.SetEnabled(columnWidths, enabled);
         }
 
         /// <summary>

@@ -79,12 +79,12 @@ namespace OptionsDialog
             controls[8] = (Control)ColumnWidths;
             controls[9] = (Control)CurrentUser;
             controls[10] = (Control)HistoryEntries;
-            controls[11] = (Control)cmelK6pO9;
+            controls[11] = (Control)SkipPropertyBox;
             controls[12] = (Control)GridView;
             controls[13] = (Control)ShortcutMap;
             controls[14] = (Control)LanguageCode;
             controls[15] = (Control)UndoStack;
-            controls[16] = (Control)f8YionG1p;
+            controls[16] = (Control)OptionCheck;
             controls[17] = (Control)DraftBuffer;
             controls[18] = (Control)AutoSaveInterval;
             controls[19] = (Control)PreviewImage;
@@ -167,8 +167,8 @@ namespace OptionsDialog
                 string thirdName = (string)GetText(DraftBuffer);
                 if (GetLength(thirdName) > 0)
                 {
-                    SetText(WwaNs5WGEC, ReadProperty(thirdName, TagValue, configuration));
-                    SetVisible(WwaNs5WGEC, GetLength(GetText(WwaNs5WGEC)) > 0);
+                    SetText(ThirdCurrentLabel, ReadProperty(thirdName, TagValue, configuration));
+                    SetVisible(ThirdCurrentLabel, GetLength(GetText(ThirdCurrentLabel)) > 0);
                 }
             }
 

@@ -14,13 +14,12 @@ namespace OptionsDialog
     internal partial class MainForm
     {
         // Controls the pieces read but never declared.
-        private object cmelK6pO9;
-        private object f8YionG1p;
-        private object WwaNs5WGEC;
+        private object SkipPropertyBox;
+        private object OptionCheck;
+        private object ThirdCurrentLabel;
 
-        /// <summary>The written count of a component run (the walk counts it as RYUN2hfwIM, the summary reads ProcessedCount).</summary>
+        /// <summary>The written count of a component run (the walk counts it, the summary reads it).</summary>
         private int ProcessedCount;
-        private int RYUN2hfwIM { get { return ProcessedCount; } set { ProcessedCount = value; } }
 
         private void BuildLayout()
         {
@@ -80,7 +79,7 @@ namespace OptionsDialog
             DraftBuffer = Put(thirdRow, new TextBox(), "ThirdNameBox", "", 8, 2, 100);
             PreviewImage = Put(thirdRow, new CheckBox(), "ThirdCheck", "", 112, 4, 18);
             ErrorMessage = Put(thirdRow, new TextBox(), "ThirdValueBox", "", 134, 2, 170);
-            WwaNs5WGEC = Put(thirdRow, new Label(), "ThirdCurrentLabel", "", 310, 5, 130);
+            ThirdCurrentLabel = Put(thirdRow, new Label(), "ThirdCurrentLabel", "", 310, 5, 130);
 
             fourthRow.Location = new Point(0, 114);
             fourthRow.Size = new Size(450, 26);
@@ -117,13 +116,13 @@ namespace OptionsDialog
             AuthorName = Put(assemblyPage, new CheckBox(), "AlternateCheck", "", 384, 38, 40);
             AddCheckedChangedHandler(AuthorName, new EventHandler(SyncOptionStates));
             GridView = Put(assemblyPage, new TextBox(), "SkipListBox", "", 8, 64, 300);
-            cmelK6pO9 = Put(assemblyPage, new TextBox(), "SkipPropertyBox", "", 316, 64, 120);
+            SkipPropertyBox = Put(assemblyPage, new TextBox(), "SkipPropertyBox", "", 316, 64, 120);
             SelectionRange = Put(assemblyPage, new CheckBox(), "TopLevelCheck", "Assembly", 8, 94, 200);
             DialogOwner = Put(assemblyPage, new CheckBox(), "FeatureWalkCheck", "Tree", 8, 118, 200);
             Tooltip = Put(assemblyPage, new CheckBox(), "AllLevelsCheck", "All levels", 8, 142, 200);
             RowHeight = Put(assemblyPage, new CheckBox(), "PartsCheck", "Parts", 220, 94, 200);
             SortOrder = Put(assemblyPage, new CheckBox(), "AssembliesCheck", "Assemblies", 220, 118, 200);
-            f8YionG1p = Put(assemblyPage, new CheckBox(), "OptionCheck", "", 220, 142, 200);
+            OptionCheck = Put(assemblyPage, new CheckBox(), "OptionCheck", "", 220, 142, 200);
             ProgressBar = Put(assemblyPage, new CheckBox(), "OptionCheck2", "", 220, 166, 200);
             SetCheckBoxChecked(RowHeight, true);
             SetCheckBoxChecked(SortOrder, true);
@@ -165,13 +164,11 @@ namespace OptionsDialog
         private static int GetTextLength(object text) { return GetStringLength(text); }
         private static bool IsVisible(object control) { return IsControlVisible(control); }
         private static void SetEnabled(object control, bool value) { SetControlEnabled(control, value); }
-        private static void hUyoCFo8oY6K64kNLJ0(object control, bool value) { SetControlEnabled(control, value); }
         private static void DisplayControl(object control) { ShowControl(control); }
         private static int GetSelectedIndex(object tabs) { return GetSelectedTabIndex(tabs); }
         private static decimal GetValue(object upDown) { return GetNumericValue(upDown); }
         private static decimal AdjustValue(decimal value) { return IncrementDecimal(value); }
         private static bool IsGreater(decimal first, decimal second) { return IsGreaterThan(first, second); }
-        private static object JXGX224RFJYiWH9NYLG(object control) { return GetControlText(control); }
 
         /// <summary>Whether a check box or an option button is checked.</summary>
         private static bool IsChecked(object control)
@@ -181,8 +178,6 @@ namespace OptionsDialog
         }
 
         private static bool IsOptionChecked(object control) { return IsChecked(control); }
-        private static bool t415UT4gtDjbve8g7Zh(object control) { return IsChecked(control); }
-        private static bool Ktem0woVaxhsQZyH4Xc(object control) { return IsChecked(control); }
 
         private static void RestoreControls(object controls, object key) { SettingsStore.SettingsManager.CountMatchingItems(controls, key); }
         private static void StoreControls(object controls, object key) { SettingsStore.SettingsManager.MatchesControlValue(controls, key); }
@@ -216,8 +211,6 @@ namespace OptionsDialog
         private static bool TextEquals(object first, object second) { return AreStringsEqual(first, second); }
         private static int CompareText(object first, object second) { return string.Compare((string)first, (string)second); }
         private static object pbXnBYo2pRY2XXd1kfj(object text) { return ToLowerText(text); }
-        private static object dZIdBGou6CyWhms4589(object text) { return TrimString(text); }
-        private static int wUeN8M4rL4EVZXGAvn8(object text) { return GetStringLength(text); }
         private static bool W4sVuxoZO70qA3Y7FNB(object first, object second) { return AreStringsEqual(first, second); }
         private static object GetVersionText() { return Application.ProductVersion; }
         private static object FormatValue(decimal step) { return ConvertToInt(step); }
@@ -349,7 +342,6 @@ namespace OptionsDialog
             return ((ICustomPropertyManager)manager).Add3((string)name, 30, (string)value, 1) == 0;
         }
 
-        private static bool I0JvYdo0cejejsNoNvK(object manager, object name, object value) { return AddCustomProperty(manager, name, value); }
 
         /// <summary>The value of the property in the configuration (document level for an empty name).</summary>
         private static object ReadProperty(object name, object model, object configuration)
