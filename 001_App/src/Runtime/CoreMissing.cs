@@ -1,4 +1,4 @@
-// Small classes that the CORE folders call and the first commit lacks, each written from its callers.
+// Small classes that the launcher's core folders call and the first commit lacks, each written from its callers.
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,4 +1,4 @@
-// Members that App/ConfigEditor (R1-5, project-folder browser) calls and their classes lack, written from its callers.
+// Members that App/ConfigEditor (project-folder browser) calls and their classes lack, written from its callers.
 using System.Collections.Generic;
 using System.IO;
 

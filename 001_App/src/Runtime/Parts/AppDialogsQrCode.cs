@@ -1,4 +1,4 @@
-// Members that App.QrCode.QrCodeForm (R1-6) calls and the first commit lacks, each written from its callers.
+// Members that App.QrCode.QrCodeForm calls and the first commit lacks, each written from its callers.
 using System.Configuration;
 
 namespace FlagServices

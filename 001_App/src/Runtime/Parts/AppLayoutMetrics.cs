@@ -1,4 +1,4 @@
-// R1-1: App.Layout.LayoutMetrics, in no file, is AnnotationItems.TextSegment (Runtime/Parts/R3BAnnotations.cs) under
+// App.Layout.LayoutMetrics, in no file, is AnnotationItems.TextSegment under
 // another name: a text placed at a position measured from the lower-left corner of a view outline or a preview area.
 // Its callers (AnnotationTools.DrawingNoteWriter, ReportGridApp.ReportGridForm, PptAuthorToolbar, DrawingExport.ExportForm,
 // FlatPatternExport) use these names; each forwards to the fuller class.

@@ -3,7 +3,7 @@ using SolidWorks.Interop.swconst;
 
 namespace ActiveDocumentAccess
 {
-    // R2-1: the active-assembly getter AssemblyAutomation.AssemblyInspector calls, written from its caller.
+    // The active-assembly getter AssemblyAutomation.AssemblyInspector calls, written from its caller.
     partial class SolidWorksDocumentHelper
     {
         /// <summary>The active document when it is an assembly, else null (showMessage as GetActiveDocument).</summary>
@@ -28,7 +28,7 @@ namespace ComHelpers
 
 namespace swtoolbar.Properties
 {
-    // R2-1: the images DocumentListTools' menu uses (blank placeholders, as the other image members).
+    // The images DocumentListTools' menu uses (blank placeholders, as the other image members).
     internal partial class Resources
     {
         internal static System.Drawing.Bitmap OpenIcon { get { return Placeholder(); } }

@@ -1,4 +1,4 @@
-// Classes and members the R1-3 assembly tree + component grid (App.Forms2.MainForm, SetupForm) calls that no file holds.
+// Classes and members the assembly tree + component grid (App.Forms2.MainForm, SetupForm) calls that no file holds.
 using System.Collections.Generic;
 using System.Windows.Forms;
 

@@ -1,4 +1,4 @@
-// R5-2 (BatchDrawingForm): members of shared classes that the batch drawing form calls and no file holds, written from
+// Members of shared classes that the batch drawing form calls and no file holds, written from
 // their callers. Hidden texts go through the placeholder façade.
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Members the bend-model form (App.Forms.BendModelForm, R1-2) calls on shared classes.
+// Members the bend-model form (App.Forms.BendModelForm) calls on shared classes.
 namespace DocumentUtilities
 {
     internal partial class ConfigurationPathResolver

@@ -1,4 +1,4 @@
-// R2-1 (bomtools): members BomExport.BomExporter calls and no file holds, each handing on to the class that does the same
+// Members BomExport.BomExporter calls and no file holds, each handing on to the class that does the same
 // work for BomExporter.BomExportForm (the built form of the same job).
 using System.Collections;
 using SolidWorks.Interop.sldworks;

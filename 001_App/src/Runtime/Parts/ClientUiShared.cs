@@ -1,4 +1,4 @@
-// Members that ClientUi.MainForm (R2-2) calls on shared classes and no file holds, written from their callers.
+// Members that ClientUi.MainForm calls on shared classes and no file holds, written from their callers.
 using System;
 using System.Collections.Generic;
 using System.IO;

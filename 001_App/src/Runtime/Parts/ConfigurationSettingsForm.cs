@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace ConfigurationDialogs
 {
     /// <summary>
-    /// R2-1: the option dialog of the BOM exporter BomExport2.BomExporter2, in no file of the first commit. Its callers
+    /// The option dialog of the BOM exporter BomExport2.BomExporter2, in no file of the first commit. Its callers
     /// (DocumentListTools, ComponentRenamer, SolidWorksToolbar, App/Views) open it with the tag of their tool, then build a
     /// new BomExporter2 with that tag; so it edits the exporter's options stored under the tag and OK saves them.
     /// </summary>

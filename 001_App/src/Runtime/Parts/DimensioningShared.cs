@@ -1,4 +1,4 @@
-// R2-3: members of the shared façades that the drawing-dimension folders call.
+// Members of the shared façades that the drawing-dimension folders call.
 namespace ErrorReporting
 {
     internal static partial class ErrorLogger

@@ -1,4 +1,4 @@
-// R2-5: the members AuthorPptAddin.AuthorPptForm reads that no file holds.
+// The members AuthorPptAddin.AuthorPptForm reads that no file holds.
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// R25Doc: the members ExcelReportTool.ReportMainForm reads that no file holds (its option flags, context values, the
+// The members ExcelReportTool.ReportMainForm reads that no file holds (its option flags, context values, the
 // property list it writes to the INI file, the dimension tool's result text).
 using System.Collections.Generic;
 

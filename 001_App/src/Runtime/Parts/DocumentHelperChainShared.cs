@@ -1,4 +1,4 @@
-// DOCCHAIN: shared members that the document-helper chain's folders call and their classes lack, written from
+// Shared members that the document-helper chain's folders call and their classes lack, written from
 // their callers.
 namespace FileTools
 {

@@ -1,4 +1,4 @@
-// Members and classes DrawingBatchTool.MainForm calls that no file holds, written from its calls (R2-2, drawingbatch).
+// Members and classes DrawingBatchTool.MainForm calls that no file holds, written from its calls.
 using System;
 using System.Collections;
 using System.Collections.Generic;

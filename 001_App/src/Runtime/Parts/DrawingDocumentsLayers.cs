@@ -1,4 +1,4 @@
-// Members that DrawingLayers.LayerSettingsForm (R3-B) calls and the first commit lacks, each written from its callers.
+// Members that DrawingLayers.LayerSettingsForm calls and the first commit lacks, each written from its callers.
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;

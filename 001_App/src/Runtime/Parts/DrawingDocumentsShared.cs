@@ -1,4 +1,4 @@
-// Members the R3-B folders (DrawingSheetForms, DrawingStandards) call under names the shared façades don't have yet.
+// Members DrawingSheetForms and DrawingStandards call under names the shared façades don't have yet.
 using System.Drawing;
 
 namespace SharedState

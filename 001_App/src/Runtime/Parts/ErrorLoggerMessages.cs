@@ -1,4 +1,4 @@
-// R1-1: members of the shared façades that R1-1's folders call.
+// Members of the shared façades that their callers name and no file holds.
 namespace ErrorReporting
 {
     internal static partial class ErrorLogger

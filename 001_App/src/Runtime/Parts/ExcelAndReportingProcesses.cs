@@ -1,4 +1,4 @@
-// Process clean-up that R3-E's Excel helpers (and PdfMerging) call: ends the stray instances of a program they started.
+// Process clean-up that the Excel helpers (and PdfMerging) call: ends the stray instances of a program they started.
 using System;
 using System.Diagnostics;
 

@@ -1,4 +1,4 @@
-// R5-3: members that SolidWorksAssemblyTools.ComponentSelectionForm calls and no file holds, written from its callers.
+// Members that SolidWorksAssemblyTools.ComponentSelectionForm calls and no file holds, written from its callers.
 using System.Windows.Forms;
 
 namespace T1PBvl7kcamQTo6YiN0

@@ -1,4 +1,4 @@
-// R5-3: members that SolidWorksDocumentTools.MainForm calls and the shared classes lack, written from its callers.
+// Members that SolidWorksDocumentTools.MainForm calls and the shared classes lack, written from its callers.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;

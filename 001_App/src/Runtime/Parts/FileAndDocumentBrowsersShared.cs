@@ -1,4 +1,5 @@
-// R5-3: members that the R5-3 folders call and the shared classes lack, written from their callers.
+// Members that the file-location and file-browser tools (and others named below) call and the shared classes lack,
+// written from their callers.
 using System.Drawing;
 
 namespace swtoolbar.Properties

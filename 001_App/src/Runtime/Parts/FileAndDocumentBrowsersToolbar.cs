@@ -1,4 +1,4 @@
-// R5-3: members the toolbar options form (SwToolbarOptions.ToolbarOptionsForm) calls and no file holds, written from its
+// Members the toolbar options form (SwToolbarOptions.ToolbarOptionsForm) calls and no file holds, written from its
 // callers (SolidWorksAddIn's settings handler calls the exporter's two under the same names).
 using System.IO;
 

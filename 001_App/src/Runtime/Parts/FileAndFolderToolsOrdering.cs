@@ -1,4 +1,4 @@
-// The member FileOrdering.FileNameSorter (R3-G) calls and the first commit lacks, written from its caller.
+// The member FileOrdering.FileNameSorter calls and the first commit lacks, written from its caller.
 namespace TextFileTools
 {
     internal partial class TextHelpers2

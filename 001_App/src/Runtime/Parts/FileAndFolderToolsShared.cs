@@ -1,4 +1,4 @@
-// Members and small classes that the R3-G folders (file and folder tools) call and the first commit
+// Members and small classes that the file and folder tools call and the first commit
 // lacks, each written from its callers.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// R5-4 (toolbars2): members the file-list form SolidWorksToolbar.ToolbarForm calls, in no file of the first commit.
+// Members the file-list form SolidWorksToolbar.ToolbarForm calls, in no file of the first commit.
 using System.Collections.Generic;
 using System.Drawing;
 using SolidWorks.Interop.sldworks;

@@ -1,4 +1,4 @@
-// Members that FolderSorter.FolderSorterForm (R3-G) calls and the first commit lacks, each written from its callers.
+// Members that FolderSorter.FolderSorterForm calls and the first commit lacks, each written from its callers.
 using System.Data;
 using System.IO;
 using System.Text;

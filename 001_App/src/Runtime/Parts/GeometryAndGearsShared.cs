@@ -1,4 +1,4 @@
-// Members the R3-D helpers call (Geometry.BoundingBox, Layout.SpanLayout) that no file holds yet.
+// Members the geometry helpers call (Geometry.BoundingBox, Layout.SpanLayout) that no file holds yet.
 using System.Collections.Generic;
 
 namespace Runtime

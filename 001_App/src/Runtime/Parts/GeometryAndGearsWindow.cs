@@ -1,4 +1,4 @@
-// Window-host and image members the R3-D forms call (GaugeToolbar.GaugeForm).
+// Window-host and image members the gauge form calls (GaugeToolbar.GaugeForm).
 using System.Drawing;
 
 namespace ProcessMonitor.Utilities

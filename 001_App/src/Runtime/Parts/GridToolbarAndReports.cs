@@ -1,4 +1,4 @@
-// Members that the R3-F grid toolbar and report grids call and the first commit does not hold.
+// Members that the grid toolbar and report grids call and the first commit does not hold.
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// Members that the R3-F folders (grid tools and report grids) call under other names, each
+// Members that the grid tools and report grids call under other names, each
 // forwarding to the member that does the work.
 namespace Interop2
 {

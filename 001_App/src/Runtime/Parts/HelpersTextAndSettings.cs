@@ -1,4 +1,4 @@
-// Members and small classes that the HELPERS folders of round 2 (TemplateEngine, TextFileUtilities,
+// Members and small classes that the helper folders (TemplateEngine, TextFileUtilities,
 // WinFormsHelpers, UiHelpers, ...) call and the first commit lacks, each written from its callers.
 using System.Globalization;
 

@@ -1,4 +1,4 @@
-// Members and small classes that the R3-I folders (Encryption, HardwareInfo, LinkLauncher) call and
+// Members and small classes that Encryption, HardwareInfo and LinkLauncher call and
 // the first commit lacks, each written from its callers.
 using System.Collections.Generic;
 

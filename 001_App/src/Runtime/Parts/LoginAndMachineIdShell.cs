@@ -1,4 +1,4 @@
-// Members that LicenseValidation and FormsApp2 (R3-I) call and the first commit lacks, each written from its callers.
+// Members that LicenseValidation and FormsApp2 call and the first commit lacks, each written from its callers.
 using System.Collections.Generic;
 
 namespace AppHelpers

@@ -1,4 +1,4 @@
-// R4-A: PathUtilities.OutputPathBuilder (absent): the output-path choice of SheetConfigTools.SheetConfigForm and
+// PathUtilities.OutputPathBuilder (absent): the output-path choice of SheetConfigTools.SheetConfigForm and
 // PresentationAuthorTools.MainForm (their "default directory" checkbox, BuildOutputPath). It is DrawingSetupTool's
 // PathUtilities.OutputPathOptions under another name.
 namespace PathUtilities

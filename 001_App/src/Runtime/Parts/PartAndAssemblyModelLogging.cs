@@ -1,4 +1,4 @@
-// Members the R3-C folders call on shared façades.
+// Members their callers name on the shared façades and no file holds.
 namespace ErrorReporting
 {
     internal static partial class ErrorLogger

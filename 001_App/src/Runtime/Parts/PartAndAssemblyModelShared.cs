@@ -1,4 +1,4 @@
-// Members and small classes that the R3-C folders (FeatureCleanup, ...) call and the first commit lacks, written from their callers.
+// Members and small classes that FeatureCleanup (and its neighbours) call and the first commit lacks, written from their callers.
 using System.Drawing;
 using System.Windows.Forms;
 

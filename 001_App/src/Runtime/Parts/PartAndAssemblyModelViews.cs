@@ -1,4 +1,4 @@
-// R3-C leftovers: members FeatureSuppression2.MainForm sets and DwgExport.DwgExporter reads, in no file.
+// Members FeatureSuppression2.MainForm sets and DwgExport.DwgExporter reads, in no file.
 namespace App.DrawingViews
 {
     internal partial class ViewNoteExporter

@@ -1,4 +1,4 @@
-// R4-B: members the parts-in-configurations table (PartsManagement.PartsForm) calls on save and that are in no file:
+// Members the parts-in-configurations table (PartsManagement.PartsForm) calls on save and that are in no file:
 // the grid read back into a table and the row pass before the table file is written; its settings keys.
 using System.Configuration;
 using System.Data;

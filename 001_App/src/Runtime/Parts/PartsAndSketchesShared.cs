@@ -1,4 +1,4 @@
-// Members and small classes that the R4-B folders (PathScanner) call and that no other file holds.
+// Members and small classes that PathScanner calls and that no other file holds.
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Text;

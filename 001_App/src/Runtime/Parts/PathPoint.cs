@@ -1,4 +1,4 @@
-// R4-B: the point record SketchGeometry.SketchPointMath and HoleWizardExport.HoleWizardExporter pass around (in no file):
+// The point record SketchGeometry.SketchPointMath and HoleWizardExport.HoleWizardExporter pass around (in no file):
 // three coordinates and the index of the point it was matched to.
 namespace BmMPKKSQtf0WUJ0tkF7
 {

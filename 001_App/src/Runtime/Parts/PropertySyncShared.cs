@@ -1,6 +1,6 @@
 using System;
-// R4-B (PropertySync, round 5): the option flags and context values PropertySync.PropertySyncForm reads under its own names,
-// in the same order as its twin PptAuthorToolbar.MainForm (Runtime/Parts/R4A2Flags.cs), so they forward to those.
+// The option flags and context values PropertySync.PropertySyncForm reads under its own names,
+// in the same order as its twin PptAuthorToolbar.MainForm, so they forward to the twin's members.
 namespace Factories
 {
     internal static partial class SettingsStore2

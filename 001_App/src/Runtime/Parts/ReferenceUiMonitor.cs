@@ -1,4 +1,4 @@
-// Window lookup that App.ReferenceUi (brought in by R2-2) calls: an open form by its caption.
+// Window lookup that App.ReferenceUi calls: an open form by its caption.
 using System.Windows.Forms;
 
 namespace ProcessMonitor.Utilities

@@ -1,4 +1,4 @@
-// Settings keys that the R4-C dialogs read and write (the PPT name selector, the material table form, the read-size dialog).
+// Settings keys that three dialogs read and write (the PPT name selector, the material table form, the read-size dialog).
 using System.Configuration;
 
 namespace swtoolbar.Properties

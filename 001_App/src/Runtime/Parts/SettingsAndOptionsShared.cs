@@ -1,4 +1,4 @@
-// Members that the R4-C folders (settings and option dialogs) call and the first commit lacks, written from their callers.
+// Members that the settings and option dialogs call and the first commit lacks, written from their callers.
 using System.Drawing;
 
 namespace swtoolbar.Properties

@@ -1,4 +1,4 @@
-// Table helpers the R4-C material list form (PptToolbarConfig.ToolbarConfigForm) calls and the first commit lacks, written
+// Table helpers the material list form (PptToolbarConfig.ToolbarConfigForm) calls and the first commit lacks, written
 // from their callers: the grid is read into a table, the table's rows are made ready to write, and the table file is read
 // and written in the program's table-file format (TreeXmlExport.TreeExportHelper).
 using System;

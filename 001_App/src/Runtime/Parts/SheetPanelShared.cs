@@ -25,7 +25,7 @@ namespace swtoolbar.Properties
     }
 }
 
-// App.Forms3.SettingsForm (R1-6) creates these two and calls only the members below.
+// App.Forms3.SettingsForm creates these two and calls only the members below.
 namespace eRDdgWSAUNcv6uYJ4Si
 {
     /// <summary>The form's value lookup; nothing of it is called beyond its creation.</summary>

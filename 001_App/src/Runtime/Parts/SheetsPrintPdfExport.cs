@@ -1,4 +1,4 @@
-// R4-A: the names SheetExport2.ExportForm and ReportGridApp.ReportGridForm read: the user-data block that form constructors read in
+// The names SheetExport2.ExportForm and ReportGridApp.ReportGridForm read: the user-data block that form constructors read in
 // a fixed order (as SheetConfigTools.SheetConfigForm reads it under UserDataStore), the product values block, and the program
 // folder and window-host flag that ReportGridApp.ReportGridForm uses.
 namespace Factories

@@ -1,4 +1,4 @@
-// R4-A (round 5): the option flags PptAuthorToolbar.MainForm reads from Factories.SettingsStore2 (= AppStorage.UserDataStore)
+// The option flags PptAuthorToolbar.MainForm reads from Factories.SettingsStore2 (= AppStorage.UserDataStore)
 // under other names, in the order its twin SheetSetup.SheetSetupForm reads them (GetFlag4, GetFlag5, ResolveSecret, ...),
 // and the two AppContext values read where the twin reads ToolbarForm.ScaleFactor and GetStartupValue.
 namespace Factories

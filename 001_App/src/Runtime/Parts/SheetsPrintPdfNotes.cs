@@ -1,4 +1,4 @@
-// R4-A: the flag SheetNoteTools.DrawingNoteProcessor.CollectNotes skips notes by when asked to skip marked ones.
+// The flag SheetNoteTools.DrawingNoteProcessor.CollectNotes skips notes by when asked to skip marked ones.
 namespace Drawing.Annotations
 {
     internal partial class NoteAnnotation

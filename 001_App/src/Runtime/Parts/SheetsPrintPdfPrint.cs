@@ -1,4 +1,4 @@
-// R4-A: the stored print options PrintSetup.PrintSetupForm reads when it is created, and the shared print document
+// The stored print options PrintSetup.PrintSetupForm reads when it is created, and the shared print document
 // its printer dialog edits (the name its twin PrintSetupTools uses).
 namespace Factories
 {

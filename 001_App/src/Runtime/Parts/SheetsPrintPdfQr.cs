@@ -1,4 +1,4 @@
-// R4-A (round 5): SheetSetup.SheetSetupForm sets the QR writer's module scale and version under these names
+// SheetSetup.SheetSetupForm sets the QR writer's module scale and version under these names
 // (its twin PptAuthorToolbar.MainForm sets Scale and Version directly).
 namespace EventArgsHolder
 {

@@ -1,4 +1,4 @@
-// R4-A: the settings flags and product values that PptExport.SlideExporter reads when it is created.
+// The settings flags and product values that PptExport.SlideExporter reads when it is created.
 using System.Reflection;
 using System.Windows.Forms;
 

@@ -1,4 +1,4 @@
-// R4-A: the manual window that ReportViewer.MainForm opens with the manual's path (FormsUi.MainForm, absent).
+// The manual window that ReportViewer.MainForm opens with the manual's path (FormsUi.MainForm, absent).
 using System.IO;
 using System.Windows.Forms;
 

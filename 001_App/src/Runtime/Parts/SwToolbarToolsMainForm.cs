@@ -1,4 +1,4 @@
-// Members that R5-4's SolidWorksToolbar.MainForm (numbering/renaming, id 42) calls and no other file holds.
+// Members that SolidWorksToolbar.MainForm (numbering/renaming, id 42) calls and no other file holds.
 using System.IO;
 using System.Linq;
 using System.Reflection;

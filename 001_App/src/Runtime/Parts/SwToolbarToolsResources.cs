@@ -1,4 +1,4 @@
-// Images of the R5-4 toolbar forms: blank placeholders like the others in ResourceImages.cs.
+// Images of the toolbar forms: blank placeholders like the others in ResourceImages.cs.
 using System.Drawing;
 
 namespace swtoolbar.Properties

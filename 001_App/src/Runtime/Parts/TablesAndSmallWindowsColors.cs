@@ -1,4 +1,4 @@
-// R2-6: the colour-text reader ColorGridApp.MainForm calls on ColorUtilities.ColorNormalizer (in no file), written from the
+// The colour-text reader ColorGridApp.MainForm calls on ColorUtilities.ColorNormalizer (in no file), written from the
 // helpers the class keeps for it (split, short parse, colour from R,G,B, the red fallback and its logged text).
 using System;
 using System.Drawing;

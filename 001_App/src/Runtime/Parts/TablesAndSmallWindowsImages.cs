@@ -1,4 +1,4 @@
-// R2-6: the image members DataGridTools.GridForm's menu uses (no .resx: blank placeholders, as ResourceImages.cs).
+// The image members DataGridTools.GridForm's menu uses (no .resx: blank placeholders, as ResourceImages.cs).
 using System.Drawing;
 
 namespace swtoolbar.Properties

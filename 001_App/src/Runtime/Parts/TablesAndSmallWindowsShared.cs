@@ -1,4 +1,4 @@
-// R2-6: members of the shared façades that the grid/table folders call.
+// Members of the shared façades that the grid/table folders call.
 namespace ErrorReporting
 {
     internal static partial class ErrorLogger

@@ -1,4 +1,4 @@
-// Window-host and host-status members that R2-6's forms call under other names.
+// Window-host and host-status members that the grid and table forms call under other names.
 using System;
 using System.IO;
 

@@ -1,4 +1,4 @@
-// Members the R2-4 chain-drive calculator (App/Dimensions) calls on the shared holders.
+// Members the chain-drive calculator (App/Dimensions) calls on the shared holders.
 using System.Windows.Forms;
 
 namespace Factories

@@ -1,4 +1,4 @@
-// Settings keys and settings-store members that the R2-4 tolerance panels read.
+// Settings keys and settings-store members that the tolerance panels read.
 using System.Configuration;
 
 namespace swtoolbar.Properties

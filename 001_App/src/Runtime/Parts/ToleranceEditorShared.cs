@@ -1,4 +1,4 @@
-// R2-4: members of the shared host façade that the tolerance lookup panel (ConfigBrowser) calls.
+// Members of the shared host façade that the tolerance lookup panel (ConfigBrowser) calls.
 namespace AddInHost
 {
     internal static partial class AppInstance

@@ -1,4 +1,4 @@
-// Classes and members the R5-5 toolbar options form (ToolbarApp.MainForm) calls that no file holds: the three flag
+// Classes and members the toolbar options form (ToolbarApp.MainForm) calls that no file holds: the three flag
 // holders it writes and its name-list helper.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Members that R5-5's ToolbarSetup2.ToolbarSetupForm (the setup page, id 101) calls on shared classes.
+// Members that ToolbarSetup2.ToolbarSetupForm (the setup page, id 101) calls on shared classes.
 using System.Configuration;
 
 namespace swtoolbar.Properties

@@ -1,4 +1,4 @@
-// R5-5: members called by the R5-5 folders (options, setup, lookups, small dialogs) and held nowhere else.
+// Members called by the option, setup and lookup tools and small dialogs and held nowhere else.
 using System.Configuration;
 using System.Drawing;
 

@@ -1,4 +1,4 @@
-// Members that R5-5's ToolbarSetup.MainForm calls on shared classes.
+// Members that ToolbarSetup.MainForm calls on shared classes.
 using System.Configuration;
 
 namespace swtoolbar.Properties

@@ -1,4 +1,4 @@
-// Members the R5-4 toolbar forms call that no file holds, written from their callers (ProfileCutForm, ToolboxForm).
+// Members the toolbar forms call that no file holds, written from their callers (ProfileCutForm, ToolboxForm).
 using System;
 using System.IO;
 using System.Text;

@@ -1,4 +1,4 @@
-// Images of the R5-6 tree editors: blank placeholders like the others in ResourceImages.cs.
+// Images of the tree editors: blank placeholders like the others in ResourceImages.cs.
 using System.Drawing;
 
 namespace swtoolbar.Properties

@@ -1,4 +1,4 @@
-// R1-1/R3-G: what the update form (FileDownloader2.UpdateForm) calls on the window host and the first commit lacks.
+// What the update form (FileDownloader2.UpdateForm) calls on the window host and the first commit lacks.
 namespace ProcessMonitor.Utilities
 {
     internal static partial class AppMonitor

@@ -1,4 +1,4 @@
-// R1-1: what AppUpdate.UpdateChecker and the update check's callers name and the first commit lacks.
+// What AppUpdate.UpdateChecker and the update check's callers name and the first commit lacks.
 using System;
 using System.Configuration;
 

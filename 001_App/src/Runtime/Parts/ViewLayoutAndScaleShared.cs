@@ -1,4 +1,4 @@
-// Members that R3-A's DrawingLayoutForm calls on the shared façades, under the names its code uses.
+// Members that DrawingLayoutForm calls on the shared façades, under the names its code uses.
 namespace SettingsPersistence
 {
     internal static partial class SettingsManager

@@ -1,4 +1,4 @@
-// HELPERS (rest): what MachineId, WebServiceInvoker and WinFormsHelpers call and the first commit lacks, each written
+// What MachineId, WebServiceInvoker and WinFormsHelpers call and the first commit lacks, each written
 // from its callers.
 namespace DrawingTables
 {
