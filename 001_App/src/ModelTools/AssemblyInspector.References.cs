@@ -6,7 +6,7 @@ using SolidWorksAutomation2;
 
 namespace ModelTools
 {
-    // R2-1: the reference lookups DocumentListTools.DocumentListForm calls, in no file of the first commit; written from
+    // The reference lookups DocumentListTools.DocumentListForm calls, in no file of the first commit; written from
     // that caller and CountDocumentDependencies beside them.
     internal partial class AssemblyInspector
     {

@@ -1,4 +1,4 @@
-// R4-A: the layout of PptAuthorForm, in no file, written from its fields and handlers: a page with the tool-host
+// The layout of PptAuthorForm, in no file, written from its fields and handlers: a page with the tool-host
 // panel (created on Load, as in PptPdfTools.MainForm) and a page with the ten saved options and the settings link; the
 // run button's handler and the per-model job it hands to the panel.
 using System.Drawing;

@@ -1,4 +1,4 @@
-// R4-A: the settings window PptAuthorForm's settings link opens (new SettingsModel(), shown modelessly); the class is in
+// The settings window PptAuthorForm's settings link opens (new SettingsModel(), shown modelessly); the class is in
 // no file and nothing reads a member of it, so it is a plain window with the tool's caption.
 namespace SettingsViews
 {

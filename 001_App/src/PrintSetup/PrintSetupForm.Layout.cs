@@ -1,4 +1,4 @@
-// R4-A: the pieces of PrintSetupForm that are in no file, written from its fields, handlers and wrappers: the layout,
+// The pieces of PrintSetupForm that are in no file, written from its fields, handlers and wrappers: the layout,
 // reload/apply of the stored options, the enabling of dependent options and the header/footer field fill-in.
 using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
