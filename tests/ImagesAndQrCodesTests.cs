@@ -412,7 +412,7 @@ public class ImagesAndQrCodesTests : IDisposable
         Assert.True(longer.Width > small.Width);
 
         string message = "";
-        Assert.Null(builder.BF09XqIopYy(new string('x', 3000), ref message));
+        Assert.Null(builder.EncodeFirstFittingVersion(new string('x', 3000), ref message));
         Assert.NotEqual("", message);
     }
 

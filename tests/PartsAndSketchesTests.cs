@@ -518,7 +518,7 @@ public class PartsAndSketchesTests
             Assert.Equal(Path.Combine(folder, "a2.sldprt"), new FileRenameGrid.FileRenameRow(grid.Rows[0]).fullpath);
             new FileRenameGrid.FileRenameRow(grid.Rows[1]).newName = "taken";
             Assert.True(File.Exists(Path.Combine(folder, "b.sldprt")));
-            Assert.True(new FileRenameGrid.FileRenameRow(grid.Rows[1]).nxjLva59olg());
+            Assert.True(new FileRenameGrid.FileRenameRow(grid.Rows[1]).HasRemark());
         }
         Directory.Delete(folder, true);
     }

@@ -180,7 +180,7 @@ namespace DrawingScaling
             // only when neither qualifies.
             double ratio = numerator / denominator;
             double[] presetScale = ParseScaleRatios(ratio, 1, presetRatios);
-            double[] standardScale = q89LF8bYdku(ratio, 1);
+            double[] standardScale = FindStandardScale(ratio, 1);
             double[] reducedScale = FindScaleCandidates(numerator, denominator);
             double presetRatio = presetScale[0] / presetScale[1];
             double standardRatio = standardScale[0] / standardScale[1];

@@ -23,7 +23,7 @@ namespace DrawingScaling
 
 	internal partial class SheetScaler
 	{
-		internal static double[] q89LF8bYdku(double ratio, int mode)
+		internal static double[] FindStandardScale(double ratio, int mode)
 		{
 			return ParseScaleRatios(ratio, mode, StandardScales.List);
 		}

@@ -10,7 +10,7 @@ namespace EventArgsHolder
         /// QRCodeEncoder; a text that does not fit the version is tried again with the next one, up to 40. When no
         /// version takes it, the message goes to d and null comes back.
         /// </summary>
-        internal System.Drawing.Image BF09XqIopYy(string c, ref string d)
+        internal System.Drawing.Image EncodeFirstFittingVersion(string c, ref string d)
         {
             object encoder = new QRCodeEncoder();
             SetEncodeMode(encoder, this.EncodeMode);

@@ -51,7 +51,7 @@ namespace EventArgsHolder
             // The ref string starts empty; the callee may overwrite it, but its value is dropped
             // and only the image is returned.
             string str = "";
-            return this.BF09XqIopYy(c, ref str);
+            return this.EncodeFirstFittingVersion(c, ref str);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]        internal Bitmap ToBitmap(short[] c, int d, int e)

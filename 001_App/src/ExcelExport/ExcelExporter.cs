@@ -112,14 +112,14 @@ namespace ExcelExport
 			int lastColumn = GetArrayUpperBound(grid, 1);
 			for (int column = 0; column <= lastColumn; column++)
 			{
-				if (rmKW5alhwgWQtnpYxPAP(grid, 0, column) != null && GetStringLength(rmKW5alhwgWQtnpYxPAP(grid, 0, column).ToString()) > 0)
+				if (GetGridValue(grid, 0, column) != null && GetStringLength(GetGridValue(grid, 0, column).ToString()) > 0)
 				{
 					return false;
 				}
 			}
 			for (int row = 0; row <= lastRow; row++)
 			{
-				if (rmKW5alhwgWQtnpYxPAP(grid, row, 0) != null && GetStringLength(rmKW5alhwgWQtnpYxPAP(grid, row, 0).ToString()) > 0)
+				if (GetGridValue(grid, row, 0) != null && GetStringLength(GetGridValue(grid, row, 0).ToString()) > 0)
 				{
 					return false;
 				}
@@ -142,11 +142,11 @@ namespace ExcelExport
 				{
 					for (int column = 0; column < columnCount; column++)
 					{
-						if (rmKW5alhwgWQtnpYxPAP(grid, row, column) == null)
+						if (GetGridValue(grid, row, column) == null)
 						{
 							continue;
 						}
-						string text = rmKW5alhwgWQtnpYxPAP(grid, row, column).ToString();
+						string text = GetGridValue(grid, row, column).ToString();
 						// Only cells containing '-' or '/' are compared with the pattern. Matching
 						// cells get LookupString(3348) put in front.
 						if (IndexOfChar(text, '-') == -1 && IndexOfChar(text, '/') == -1)
@@ -156,7 +156,7 @@ namespace ExcelExport
 						if (IsSameText(text, pattern))
 						{
 							text = (string)ConcatStrings(LookupString(3348), text);
-							iUdeAIlhLRBhReGEgiS3(grid, row, column, text);
+							SetGridValue(grid, row, column, text);
 						}
 					}
 				}
@@ -299,7 +299,7 @@ namespace ExcelExport
 					{
 						value = GetCellValueWrapped(cell);
 					}
-					iUdeAIlhLRBhReGEgiS3(values, row, column, value);
+					SetGridValue(values, row, column, value);
 				}
 			}
 			// Normalizing runs before the values are written, while they can still be changed in
@@ -489,9 +489,9 @@ namespace ExcelExport
 			for (int column = 0; column < columnCount; column++)
 			{
 				string columnName = "";
-				if (rmKW5alhwgWQtnpYxPAP(values, 1, column + 1) != null)
+				if (GetGridValue(values, 1, column + 1) != null)
 				{
-					columnName = rmKW5alhwgWQtnpYxPAP(values, 1, column + 1).ToString();
+					columnName = GetGridValue(values, 1, column + 1).ToString();
 				}
 				// Duplicate header texts get LookupString(9398) appended until the name is unique
 				// in the table. An empty header is also passed to DataColumn unchanged.
@@ -509,7 +509,7 @@ namespace ExcelExport
 				bool hasValue = false;
 				for (int column = 1; column <= columnCount; column++)
 				{
-					if (rmKW5alhwgWQtnpYxPAP(values, row, column) != null)
+					if (GetGridValue(values, row, column) != null)
 					{
 						hasValue = true;
 						break;
@@ -522,13 +522,13 @@ namespace ExcelExport
 				DataRow dataRow = (DataRow)CreateDataRow(table);
 				for (int column = 1; column <= columnCount; column++)
 				{
-					if (rmKW5alhwgWQtnpYxPAP(values, row, column) == null)
+					if (GetGridValue(values, row, column) == null)
 					{
 						SetRowValue(dataRow, column - 1, "");
 					}
 					else
 					{
-						SetRowValue(dataRow, column - 1, rmKW5alhwgWQtnpYxPAP(values, row, column).ToString());
+						SetRowValue(dataRow, column - 1, GetGridValue(values, row, column).ToString());
 					}
 				}
 				AddDataRow(GetDataRows(table), dataRow);
@@ -553,11 +553,11 @@ namespace ExcelExport
 			{
 				for (int column = 1; column <= columnCount; column++)
 				{
-					if (rmKW5alhwgWQtnpYxPAP(values, row, column) == null)
+					if (GetGridValue(values, row, column) == null)
 					{
 						continue;
 					}
-					string text = rmKW5alhwgWQtnpYxPAP(values, row, column).ToString();
+					string text = GetGridValue(values, row, column).ToString();
 					if (!StartsWithText(text, LookupString(4012)))
 					{
 						continue;

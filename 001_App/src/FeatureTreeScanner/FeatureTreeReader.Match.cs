@@ -1,4 +1,4 @@
-// FeatureTreeReader.kUlArmeoEc: the texts of the feature-tree items below the item named by its caller
+// FeatureTreeReader.GetItemTextsBelow: the texts of the feature-tree items below the item named by its caller
 // (SheetMetalTools.SheetMetalHelper.FindFeatureInList looks a body up under each cut-list folder this way).
 using System.Collections.Generic;
 using SolidWorks.Interop.sldworks;
@@ -13,7 +13,7 @@ namespace FeatureTreeScanner
         /// Reads the model's feature tree (with the model active, the previous active document restored afterwards) and
         /// returns every item text below the item whose text, cut at '(', equals the name.
         /// </summary>
-        internal List<string> kUlArmeoEc(ModelDoc2 model, string itemName)
+        internal List<string> GetItemTextsBelow(ModelDoc2 model, string itemName)
         {
             SolidWorksDocumentHelper.GetActiveModel(); SolidWorksDocumentHelper.ActivateDocument(model);
             List<string> names = new List<string>();

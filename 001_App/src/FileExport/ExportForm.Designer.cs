@@ -1,11 +1,11 @@
-// The layout of ExportForm (zp21dIsjf0Q is its renamed InitializeComponent, not in the first
+// The layout of ExportForm (its InitializeComponent, not in the first
 // commit), written from the fields and handlers the form's code uses.
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace FileExport {
     internal partial class ExportForm {
-        private void zp21dIsjf0Q() {
+        private void InitializeComponent() {
             Label infoLabel = new Label();
             LinkLabel downloadLink = new LinkLabel();
             Button closeButton = new Button();

@@ -37,7 +37,7 @@ namespace FileExport {
             resourceText5 = GetResourceString(396670);
             resourceText6 = GetResourceString(396866);
             resourceText7 = GetResourceString(397022);
-            zp21dIsjf0Q();
+            InitializeComponent();
         }
 
         private void CloseButton_Click(object sender, System.EventArgs e) {

@@ -4,7 +4,7 @@ namespace FileRenameGrid
 	{
 		// The row check the part renamer's category filter calls (in no file; inferred from that caller and its
 		// copy's name HasState): the row carries a note in its remark cell.
-		internal bool nxjLva59olg()
+		internal bool HasRemark()
 		{
 			return TextLength(FormatCellValue(GetCellByName(GetCells(Row), LookupText(133178))) ?? "") > 0;
 		}

@@ -5,10 +5,10 @@ namespace FormsApp2
     partial class MainForm
     {
         /// <summary>
-        /// The form's layout (its InitializeComponent under the name the constructor calls), written from the fields and
+        /// The form's layout (its InitializeComponent), written from the fields and
         /// handlers of MainForm.cs: default folder, custom-property entries, three scaled values and the multiplier.
         /// </summary>
-        private void El3kkR6p88T()
+        private void InitializeComponent()
         {
             TextBox path = new TextBox { Location = new System.Drawing.Point(110, 12), Size = new System.Drawing.Size(260, 20) };
             Button browse = new Button { Text = "...", Location = new System.Drawing.Point(376, 10), Size = new System.Drawing.Size(30, 23) };

@@ -135,7 +135,7 @@ namespace FormsApp2
             text34 = GetString(229750);
             text35 = GetString(229842);
             text36 = GetString(229894);
-            El3kkR6p88T();
+            InitializeComponent();
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace GridColumnTools
     // a path becomes one FileRenameRow, counted under its kind; a refresh reads the row again from its file.
     partial class GridStateLoader
     {
-        internal void lFT9f0w16M0(string c)
+        internal void AddPathRow(string c)
         {
             if (FindRowByPath(c) != null)
                 return;
@@ -24,7 +24,7 @@ namespace GridColumnTools
             IsLoaded = true;
         }
 
-        internal void YgZ9fXyPgkM(DataGridViewRow c, bool d, string e)
+        internal void RefreshRow(DataGridViewRow c, bool d, string e)
         {
             FileRenameRow row = new FileRenameRow(c);
             if (File.Exists(row.fullpath))

@@ -6,7 +6,7 @@ namespace GridDataForms
     {
         // Called first in GridForm_Load (missing from the files): fills the product grid from
         // CreateDataTable, one grid row per table row, in the grid's two designed columns.
-        private void jBnYrXBk7U8()
+        private void FillProductGrid()
         {
             DataTable table = CreateDataTable();
             _dgvTDX.Rows.Clear();

@@ -18,7 +18,7 @@ namespace GridDataForms
 
         private void GridForm_Load(object s, EventArgs e)
         {
-            jBnYrXBk7U8();
+            FillProductGrid();
             AppMonitor.HYtNdrO7ZO3(FindForm(), true);
         }
 

@@ -6,7 +6,7 @@ namespace ModelExportApp
 {
     // The apply and export handlers (in no file), written from the wrappers the form keeps for them, in their order, as
     // the model wizard's (ModelWizard/MainForm.Apply.cs): the application and its active document, the model report's
-    // value push per grid row (SaveModelDocument reaches ModelReport.H1kkhYNE8Va, the inspector's equation push), zoom
+    // value push per grid row (SaveModelDocument reaches ModelReport.ApplyEquation, the inspector's equation push), zoom
     // to fit, the reference geometry hidden; the grid as aligned text written in UTF-8 next to the program. As in the
     // wizard, the version radios take no part in either, and the calculation that fills the grid from the five preset
     // values is in no file: the grid holds the rows it is given.

@@ -1057,7 +1057,7 @@ namespace ModelExportApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool SaveModelDocument(object report, object document, object path, bool flag, int option)
         {
-            return ((ModelReport)report).H1kkhYNE8Va((IModelDoc2)document, (string)path, flag, option);
+            return ((ModelReport)report).ApplyEquation((IModelDoc2)document, (string)path, flag, option);
         }
 
         /// <summary>

@@ -1161,7 +1161,7 @@ namespace PartRenamer
 
 		internal static void LoadGridFile(object state, object path)
 		{
-			((GridStateLoader)state).lFT9f0w16M0((string)path);
+			((GridStateLoader)state).AddPathRow((string)path);
 		}
 
 		internal static object GetControlTag(object control)
@@ -1197,7 +1197,7 @@ namespace PartRenamer
 
 		internal static void RefreshGridRow(object state, object row, bool value, object text)
 		{
-			((GridStateLoader)state).YgZ9fXyPgkM((DataGridViewRow)row, value, (string)text);
+			((GridStateLoader)state).RefreshRow((DataGridViewRow)row, value, (string)text);
 		}
 
 		internal static bool MoveNext7(object enumerator)
@@ -1453,7 +1453,7 @@ namespace PartRenamer
 
 		internal static bool CheckRow(object item)
 		{
-			return ((FileRenameRow)item).nxjLva59olg();
+			return ((FileRenameRow)item).HasRemark();
 		}
 
 		internal static DialogResult ShowFormDialog(object form)

@@ -192,7 +192,7 @@ namespace SheetMetalTools
 				foreach (Feature feature in list)
 				{
 					string featureName = feature.Name;
-					List<string> list2 = featureTreeReader.kUlArmeoEc(c, featureName);
+					List<string> list2 = featureTreeReader.GetItemTextsBelow(c, featureName);
 					// The match is exact and case-sensitive, and the first cut-list feature in
 					// list order that holds the name wins.
 					if (list2.Contains(d))

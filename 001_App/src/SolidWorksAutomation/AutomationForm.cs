@@ -755,7 +755,7 @@ namespace SolidWorksAutomation
 
 		internal static bool InvokeModelAction(object report, object model, object name, bool flag, int option)
 		{
-			return (((FeatureReport.ModelReport)(report)).H1kkhYNE8Va((SolidWorks.Interop.sldworks.IModelDoc2)(model), (string)(name), flag, option));
+			return (((FeatureReport.ModelReport)(report)).ApplyEquation((SolidWorks.Interop.sldworks.IModelDoc2)(model), (string)(name), flag, option));
 		}
 
 

@@ -127,7 +127,7 @@ namespace WeqCwjPILt2NAlUAQh7
     internal static class ArrayFactory
     {
         /// <summary>The nearest standard scale above (mode 2) or below (mode 0) the ratio; -1:-1 when there is none.</summary>
-        internal static double[] EsZ0DAAM9v(double ratio, int mode) { return DrawingScaling.SheetScaler.q89LF8bYdku(ratio, mode); }
+        internal static double[] EsZ0DAAM9v(double ratio, int mode) { return DrawingScaling.SheetScaler.FindStandardScale(ratio, mode); }
 
         /// <summary>The pair reduced to a plain scale (1:1 within 10%, n:1 or 1:n, else rounded).</summary>
         internal static double[] kjE0cdgyEu(double numerator, double denominator) { return DrawingScaling.SheetScaler.FindScaleCandidates(numerator, denominator); }
