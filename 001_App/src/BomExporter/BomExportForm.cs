@@ -137,7 +137,7 @@ namespace BomExporter
             // isLoading stops OnOptionChanged from reacting while the form is being set up.
             this.isLoading = true;
             GridToolbarForm toolbarForm = new GridToolbarForm();
-            SetContextMenu(this.dataGrid, toolbarForm.RRqgi6dbrok);
+            SetContextMenu(this.dataGrid, toolbarForm.GridContextMenu);
             int tag = this.ParentFormTag;
             new ButtonContextMenu(tag.ToString(), (Button)this.menuButton);
             SetEnabledState(GetParentForm(this), true);

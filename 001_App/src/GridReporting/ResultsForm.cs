@@ -71,7 +71,7 @@ namespace GridReporting
 		internal void AttachContextMenu()
 		{
 			GridToolbarForm toolbarForm = new GridToolbarForm();
-			this.dataGrid.ContextMenuStrip = (ContextMenuStrip)toolbarForm.RRqgi6dbrok;
+			this.dataGrid.ContextMenuStrip = (ContextMenuStrip)toolbarForm.GridContextMenu;
 		}
 
 		/// <summary>

@@ -13,7 +13,6 @@ namespace GridToolbarApp
     {
         /// <summary>The grid context menu, under the names its callers use.</summary>
         internal ContextMenuStrip GridContextMenu => (ContextMenuStrip)contextMenu;
-        internal ContextMenuStrip RRqgi6dbrok => (ContextMenuStrip)contextMenu;
         internal ContextMenuStrip GridMenu => (ContextMenuStrip)contextMenu;
 
         void InitializeComponent()

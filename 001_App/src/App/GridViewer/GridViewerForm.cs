@@ -79,7 +79,7 @@ namespace App.GridViewer
       // The toolbar form is created only so its menu can be borrowed as the data grid's context
       // menu.
       GridToolbarForm toolbar = new GridToolbarForm();
-      SetContextMenu(dataGrid, toolbar.RRqgi6dbrok);
+      SetContextMenu(dataGrid, toolbar.GridContextMenu);
     }
 
     private void GridViewerForm_FormClosing(object sender, FormClosingEventArgs e)
