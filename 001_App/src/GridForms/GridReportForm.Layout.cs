@@ -17,19 +17,19 @@ namespace GridForms
         {
             components = new Container();
             dataGridView1 = new DataGridView { Location = new Point(12, 30), Size = new Size(600, 220), AllowUserToAddRows = false, AllowUserToDeleteRows = false };
-            dataGridView1.CellValueChanged += dataGridView1_CellValueChanged;
+            dataGridView1.CellValueChanged += resultGrid_CellValueChanged;
             component01 = Link(text01, new Point(12, 8), linkLabel10_LinkClicked);
             component02 = Link(text02, new Point(540, 8), linkLabel2_LinkClicked);
 
-            tabControl1 = new TabControl { Location = new Point(12, 258), Size = new Size(600, 230) };
+            pageTabs = new TabControl { Location = new Point(12, 258), Size = new Size(600, 230) };
             TabPage fillPage = new TabPage(text03);
             TabPage keywordPage = new TabPage(text04);
             TabPage summaryPage = new TabPage(text05);
             component03 = fillPage;
             component04 = keywordPage;
             component05 = summaryPage;
-            tabControl1.TabPages.AddRange(new[] { fillPage, keywordPage, summaryPage });
-            tabControl1.SelectedIndexChanged += tabControl1_SelectedIndexChanged;
+            pageTabs.TabPages.AddRange(new[] { fillPage, keywordPage, summaryPage });
+            pageTabs.SelectedIndexChanged += pageTabs_SelectedIndexChanged;
 
             component06 = Caption(text06, new Point(8, 12), fillPage);
             rangeComboBox = new ComboBox { Location = new Point(120, 8), Size = new Size(200, 21) };
@@ -78,7 +78,7 @@ namespace GridForms
             averageLabel = Caption("", new Point(120, 84), summaryPage);
             component31 = Button(text35, new Point(8, 112), CalcDtTotalOverlabAfterEdit, null, summaryPage);
 
-            Controls.AddRange(new Control[] { dataGridView1, (Control)component01, (Control)component02, tabControl1 });
+            Controls.AddRange(new Control[] { dataGridView1, (Control)component01, (Control)component02, pageTabs });
             ClientSize = new Size(624, 500);
             ShowIcon = false;
             StartPosition = FormStartPosition.CenterScreen;

@@ -60,7 +60,7 @@ namespace GridForms
 
         private IContainer components;
         private DataGridView dataGridView1;
-        private TabControl tabControl1;
+        private TabControl pageTabs;
         private Component component01;
         private Component component02;
         private NumericUpDown startNumericUpDown;
@@ -161,7 +161,7 @@ namespace GridForms
             {
                 return new object[]
                 {
-                    tabControl1,
+                    pageTabs,
                     rangeComboBox,
                     startNumericUpDown,
                     ValueBox,
@@ -185,7 +185,7 @@ namespace GridForms
 
             // Runs the tab handler once so that a form opening on tab index 2 loads the summary
             // without a tab change.
-            tabControl1_SelectedIndexChanged( null, null );
+            pageTabs_SelectedIndexChanged( null, null );
 
             ComboSelectionValidator validator = new ComboSelectionValidator( );
             validator.Validate( rangeComboBox );
@@ -204,13 +204,13 @@ namespace GridForms
                 UnloadSummaryTab( );
         }
 
-        private void tabControl1_SelectedIndexChanged( object sender, EventArgs e )
+        private void pageTabs_SelectedIndexChanged( object sender, EventArgs e )
         {
-            if( tabControl1.SelectedIndex == 2 && !summaryLoaded )
+            if( pageTabs.SelectedIndex == 2 && !summaryLoaded )
                 LoadSummaryTab( );
         }
 
-        private void dataGridView1_CellValueChanged( object sender, DataGridViewCellEventArgs e )
+        private void resultGrid_CellValueChanged( object sender, DataGridViewCellEventArgs e )
         {
             // Changes made while the grid is being filled programmatically do not count as user
             // edits.
