@@ -12,10 +12,10 @@ namespace GridTooltips
         private object uiControl4;
         private object uiControl5;
         private object components;
-        private object uiControl7;
-        private object uiControl8;
-        private object uiControl9;
-        private object uiControl10;
+        private object currentColumn;
+        private object earlierColumn;
+        private object confirmButton;
+        private object closeButton;
         internal object targetGrid;
         private object uiControl6;
         private List<int> rowIndices;
