@@ -21,11 +21,11 @@ namespace DrawingSheetTools
             control6 = new ToolStripButton();
             control7 = new ToolStripButton();
             control8 = new ToolStripButton();
-            control9 = new ToolStripButton();
-            control10 = new ToolStripButton();
-            control11 = new LinkLabel();
-            control12 = new FlowLayoutPanel();
-            control13 = new Panel();
+            addFilesButton = new ToolStripButton();
+            removeSelectedButton = new ToolStripButton();
+            addFolderLink = new LinkLabel();
+            optionsPanel = new FlowLayoutPanel();
+            filePanel = new Panel();
             fileListBox = new ListBox();
             presentationParent = new Panel();
             shapesTarget = new Label();
@@ -53,28 +53,28 @@ namespace DrawingSheetTools
                 SetToolStripItemImage(actions[i], GetSlddrwImage());
                 AddToolStripItemClickHandler(actions[i], handlers[i]);
             }
-            SetToolStripItemName(control9, "addFiles");
-            SetToolStripItemText(control9, text9);
-            SetToolStripItemImage(control9, GetQ2ebImage());
-            AddToolStripItemClickHandler(control9, new System.EventHandler(OnAddFilesClick));
-            SetToolStripItemName(control10, "removeSelected");
-            SetToolStripItemText(control10, text10);
-            SetToolStripItemImage(control10, GetF3NbImage());
-            AddToolStripItemClickHandler(control10, new System.EventHandler(OnRemoveSelectedClick));
+            SetToolStripItemName(addFilesButton, "addFiles");
+            SetToolStripItemText(addFilesButton, text9);
+            SetToolStripItemImage(addFilesButton, GetAddFilesImage());
+            AddToolStripItemClickHandler(addFilesButton, new System.EventHandler(OnAddFilesClick));
+            SetToolStripItemName(removeSelectedButton, "removeSelected");
+            SetToolStripItemText(removeSelectedButton, text10);
+            SetToolStripItemImage(removeSelectedButton, GetRemoveSelectedImage());
+            AddToolStripItemClickHandler(removeSelectedButton, new System.EventHandler(OnRemoveSelectedClick));
             AddToolStripItemRange(GetToolStripItems(control1), new ToolStripItem[]
             {
-                (ToolStripItem)control9, (ToolStripItem)control10, (ToolStripItem)control2, (ToolStripItem)control3,
+                (ToolStripItem)addFilesButton, (ToolStripItem)removeSelectedButton, (ToolStripItem)control2, (ToolStripItem)control3,
                 (ToolStripItem)control4, (ToolStripItem)control5, (ToolStripItem)control6, (ToolStripItem)control7,
                 (ToolStripItem)control8
             });
             SetControlName(control1, "toolStrip");
             SetControlDock(control1, DockStyle.Top);
 
-            SetControlName(control11, "addFolder");
-            SetControlText(control11, text11);
-            SetControlDock(control11, DockStyle.Top);
-            SetLinkLabelTabStop(control11, true);
-            AddLinkClickedHandler(control11, new LinkLabelLinkClickedEventHandler(OnAddFolderLinkClicked));
+            SetControlName(addFolderLink, "addFolder");
+            SetControlText(addFolderLink, text11);
+            SetControlDock(addFolderLink, DockStyle.Top);
+            SetLinkLabelTabStop(addFolderLink, true);
+            AddLinkClickedHandler(addFolderLink, new LinkLabelLinkClickedEventHandler(OnAddFolderLinkClicked));
 
             SetControlName(fileListBox, "fileListBox");
             SetControlDock(fileListBox, DockStyle.Fill);
@@ -97,20 +97,20 @@ namespace DrawingSheetTools
                 SetControlAutoSize(options[i], true);
                 SetCheckBoxChecked(options[i], optionDefaults[i]);
                 AddCheckedChangedHandler(options[i], new System.EventHandler(OnEmptyHandler));
-                AddControlToCollection(GetControlControls(control12), options[i]);
+                AddControlToCollection(GetControlControls(optionsPanel), options[i]);
             }
             SetControlName(shapesTarget, "shapesTarget");
             SetControlAutoSize(shapesTarget, true);
-            AddControlToCollection(GetControlControls(control12), shapesTarget);
-            SetControlName(control12, "options");
-            SetControlDock(control12, DockStyle.Bottom);
-            ((FlowLayoutPanel)control12).AutoSize = true;
+            AddControlToCollection(GetControlControls(optionsPanel), shapesTarget);
+            SetControlName(optionsPanel, "options");
+            SetControlDock(optionsPanel, DockStyle.Bottom);
+            ((FlowLayoutPanel)optionsPanel).AutoSize = true;
 
-            SetControlName(control13, "filePanel");
-            SetControlDock(control13, DockStyle.Left);
-            SetControlSize(control13, new Size(320, 400));
-            AddControlToCollection(GetControlControls(control13), fileListBox);
-            AddControlToCollection(GetControlControls(control13), control11);
+            SetControlName(filePanel, "filePanel");
+            SetControlDock(filePanel, DockStyle.Left);
+            SetControlSize(filePanel, new Size(320, 400));
+            AddControlToCollection(GetControlControls(filePanel), fileListBox);
+            AddControlToCollection(GetControlControls(filePanel), addFolderLink);
 
             SetControlName(presentationParent, "presentationParent");
             SetControlDock(presentationParent, DockStyle.Fill);
@@ -119,8 +119,8 @@ namespace DrawingSheetTools
             SetAutoScaleMode(this, AutoScaleMode.Font);
             SetFormClientSize(this, new Size(820, 520));
             AddControlToCollection(GetFormControls(this), presentationParent);
-            AddControlToCollection(GetFormControls(this), control13);
-            AddControlToCollection(GetFormControls(this), control12);
+            AddControlToCollection(GetFormControls(this), filePanel);
+            AddControlToCollection(GetFormControls(this), optionsPanel);
             AddControlToCollection(GetFormControls(this), control1);
             SetFormKeyPreview(this, true);
             SetFormName(this, "MainForm");

@@ -168,15 +168,15 @@ namespace DrawingSheetTools
 
         private object control8;
 
-        private object control9;
+        private object addFilesButton;
 
-        private object control10;
+        private object removeSelectedButton;
 
-        private object control11;
+        private object addFolderLink;
 
-        private object control12;
+        private object optionsPanel;
 
-        private object control13;
+        private object filePanel;
 
         private object control14;
 
@@ -1204,13 +1204,13 @@ namespace DrawingSheetTools
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetQ2ebImage()
+        internal static object GetAddFilesImage()
         {
             return swtoolbar.Properties.Resources.q2ebpV8bmh4();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetF3NbImage()
+        internal static object GetRemoveSelectedImage()
         {
             return swtoolbar.Properties.Resources.F3NbpHcvwqY();
         }
