@@ -8,7 +8,7 @@ using View = SolidWorks.Interop.sldworks.View;
 namespace DrawingSheetForms
 {
     // The pieces of DrawingSheetForm that were missing: its layout (written from the fields and the layout helpers of
-    // Form1.cs), the Load/FormClosing handlers that build the tool-host panel and keep the options, and the action the
+    // DrawingSheetForm.cs), the Load/FormClosing handlers that build the tool-host panel and keep the options, and the action the
     // run button hands to the panel.
     internal partial class DrawingSheetForm
     {
