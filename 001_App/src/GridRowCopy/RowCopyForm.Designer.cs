@@ -1,38 +1,86 @@
-using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
 namespace GridRowCopy
 {
-    partial class RowCopyForm
+    partial class RowCopyForm : Form
     {
-        private void init()
-        {
-            InitializeComponent();
-            this.SuspendLayout();
-            // 
-            // 比較Data画面
-            // 
-            this.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(400, 400);
-            this.Controls.Add(this.button2);
-            this.Controls.Add(this.button1);
-            this.Controls.Add(this.targetGrid);
-            this.Name = "工程管理";
-            this.ShowIcon = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-            this.Tag = null;
-            this.Load += RowCopyForm_Load;
-            ((System.ComponentModel.ISupportInitialize)(this.targetGrid)).EndInit();
-            this.ResumeLayout(false);
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
 
-            button1.Click += (object sender, EventArgs e) =>
-            {
-                this.DialogResult = System.Windows.Forms.DialogResult.OK;
-            };
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.targetGrid = new System.Windows.Forms.DataGridView();
+            this.result = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.compare = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.button1 = new System.Windows.Forms.Button();
+            this.button2 = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(this.targetGrid)).BeginInit();
+            // 
+            // targetGrid
+            // 
+            this.targetGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.targetGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.result,
+            this.compare});
+            this.targetGrid.Location = new System.Drawing.Point(12, 12);
+            this.targetGrid.Name = "dataGridView1";
+            this.targetGrid.RowTemplate.Height = 23;
+            this.targetGrid.Size = new System.Drawing.Size(491, 321);
+            this.targetGrid.TabIndex = 0;
+            // 
+            // result
+            // 
+            this.result.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.result.HeaderText = "修正データ:";
+            this.result.Name = "result";
+            this.result.ReadOnly = true;
+            // 
+            // compare
+            // 
+            this.compare.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.compare.HeaderText = "原本サーバ最新:";
+            this.compare.Name = "compare";
+            this.compare.ReadOnly = true;
+            // 
+            // button1
+            // 
+            this.button1.BackColor = System.Drawing.SystemColors.Control;
+            this.button1.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.button1.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
+            this.button1.Location = new System.Drawing.Point(347, 354);
+            this.button1.Name = "button1";
+            this.button1.Size = new System.Drawing.Size(75, 20);
+            this.button1.TabIndex = 1;
+            this.button1.Text = "保存(&S)";
+            this.button1.UseVisualStyleBackColor = true;
             // 
             // button2
             // 
-            button2.Click += button2_Click;
+            this.button2.BackColor = System.Drawing.SystemColors.Control;
+            this.button2.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
+            this.button2.Location = new System.Drawing.Point(428, 354);
+            this.button2.Name = "button2";
+            this.button2.Size = new System.Drawing.Size(75, 20);
+            this.button2.TabIndex = 2;
+            this.button2.Text = "Excel出力(&O)";
+            this.button2.UseVisualStyleBackColor = true;
         }
+
+        #endregion
+
+        internal System.Windows.Forms.DataGridView targetGrid;
+        private System.Windows.Forms.DataGridViewTextBoxColumn result;
+        private System.Windows.Forms.DataGridViewTextBoxColumn compare;
+        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button button2;
     }
 }
