@@ -21,7 +21,7 @@ namespace GridRowCopy
             this.targetGrid = new System.Windows.Forms.DataGridView();
             this.result = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.compare = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.button1 = new System.Windows.Forms.Button();
+            this.saveButton = new System.Windows.Forms.Button();
             this.button2 = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.targetGrid)).BeginInit();
             // 
@@ -51,17 +51,17 @@ namespace GridRowCopy
             this.compare.Name = "compare";
             this.compare.ReadOnly = true;
             // 
-            // button1
+            // saveButton
             // 
-            this.button1.BackColor = System.Drawing.SystemColors.Control;
-            this.button1.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.button1.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-            this.button1.Location = new System.Drawing.Point(347, 354);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 20);
-            this.button1.TabIndex = 1;
-            this.button1.Text = "保存(&S)";
-            this.button1.UseVisualStyleBackColor = true;
+            this.saveButton.BackColor = System.Drawing.SystemColors.Control;
+            this.saveButton.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.saveButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
+            this.saveButton.Location = new System.Drawing.Point(347, 354);
+            this.saveButton.Name = "button1";
+            this.saveButton.Size = new System.Drawing.Size(75, 20);
+            this.saveButton.TabIndex = 1;
+            this.saveButton.Text = "保存(&S)";
+            this.saveButton.UseVisualStyleBackColor = true;
             // 
             // button2
             // 
@@ -80,7 +80,7 @@ namespace GridRowCopy
         internal System.Windows.Forms.DataGridView targetGrid;
         private System.Windows.Forms.DataGridViewTextBoxColumn result;
         private System.Windows.Forms.DataGridViewTextBoxColumn compare;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button saveButton;
         private System.Windows.Forms.Button button2;
     }
 }

@@ -15,7 +15,7 @@ namespace GridRowCopy
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(400, 400);
             this.Controls.Add(this.button2);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.saveButton);
             this.Controls.Add(this.targetGrid);
             this.Name = "工程管理";
             this.ShowIcon = false;
@@ -25,7 +25,7 @@ namespace GridRowCopy
             ((System.ComponentModel.ISupportInitialize)(this.targetGrid)).EndInit();
             this.ResumeLayout(false);
 
-            button1.Click += (object sender, EventArgs e) =>
+            saveButton.Click += (object sender, EventArgs e) =>
             {
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
             };
