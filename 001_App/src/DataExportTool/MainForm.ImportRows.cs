@@ -78,7 +78,7 @@ namespace DataExportTool
             _with1.Rows.Clear();
             foreach (var filePath in drawingFiles)
             {
-                configName = PbleKsTGGT(folderPath, filePath, false, columnSource.Checked);
+                configName = GetDisplayName(folderPath, filePath, false, columnSource.Checked);
                 rowIndex = _with1.Rows.Add();
                 rowMain = _with1.Rows[rowIndex];
                 rowMain.Cells[GetLocalizedString(87566)].Value = rowIndex;
@@ -114,7 +114,7 @@ namespace DataExportTool
                 for (i = 0; i < arrWords.Length; i += 2)
                 {
                     cellText = arrWords[i + 1].Trim();
-                    configName = PbleKsTGGT(folderPath, arrWords[i], false, columnSource.Checked);
+                    configName = GetDisplayName(folderPath, arrWords[i], false, columnSource.Checked);
                     rowIndex = _with1.Rows.Add();
                     rowItem = _with1.Rows[rowIndex];
                     rowItem.DefaultCellStyle = (DataGridViewCellStyle)dragSource;
@@ -136,8 +136,8 @@ namespace DataExportTool
                     {
                         rowItem.ReadOnly = true;
                         rowItem.Cells[GetLocalizedString(66924)].Value = GetLocalizedString(88570);
-                        rowItem.Cells[GetLocalizedString(66924)].Style = (DataGridViewCellStyle)eL4RdseX1f;
-                        rowItem.Cells[GetLocalizedString(87548)].Style = (DataGridViewCellStyle)eL4RdseX1f;
+                        rowItem.Cells[GetLocalizedString(66924)].Style = (DataGridViewCellStyle)grayCellStyle;
+                        rowItem.Cells[GetLocalizedString(87548)].Style = (DataGridViewCellStyle)grayCellStyle;
                         rowItem.Cells[GetLocalizedString(66772)].Value = GetLocalizedString(14024);
                     }
                 }
@@ -202,11 +202,11 @@ namespace DataExportTool
 
             }
 
-            // For kinds 1 and 2, a non-empty result from PfyeYeHOKE overrides the third cell set
+            // For kinds 1 and 2, a non-empty result from GetSiblingFile overrides the third cell set
             // by the switch above.
             if (kind == 1 || kind == 2)
             {
-                if (PfyeYeHOKE(filePath).Length > 0)
+                if (GetSiblingFile(filePath).Length > 0)
                 {
                     row.Cells[2].Value = auxStyle;
                 }

@@ -14,9 +14,7 @@ namespace DataExportTool
         private Button iconButton;
         private TextBox valueTextBox;
         private ToolStripMenuItem firstMenuItem;
-        private object eL4RdseX1f;
-        // The find box that the replace job and the settings file read: the layout's valueTextBox under its other name.
-        private TextBox b5Setax9Ux => valueTextBox;
+        private object grayCellStyle;
 
         // Handlers the layout wires under other names than the pieces hold.
         private void OnIconButtonClick(object sender, EventArgs e) { UseActiveDocumentFolder(sender, e); }
@@ -41,15 +39,9 @@ namespace DataExportTool
             Toolkit.Reporting.Workspace2.Open(GetDirectoryName(Convert.ToString(row.Cells[GetLocalizedString(66784)].Value)));
         }
 
-        private string PbleKsTGGT(string rootFolder, string filePath, bool keepExtension, bool relativePath) { return GetDisplayName(rootFolder, filePath, keepExtension, relativePath); }
-        private string PfyeYeHOKE(string filePath) { return GetSiblingFile(filePath); }
-        private void g2ErD5wE18gQkL6rVh5F(H6srh6xZReOJeflHMnM.RowFilter filter) { filter.Apply(); }
-        private static object GwyPdewxRd6sKEeGJwHq(object control) { return GetText(control); }
-        private static void IGvrxywhYJQFxioCBaaF(object text, object caption) { ShowMessageWithCaption(text, caption); }
-        private static void lJn3K9wh5C2JcGp9DiEg(object text) { ShowMessage(text); }
-        private static object LLnQwKwEFyDY1UKdRJaR(object text, object find, object replace) { return ReplaceText(text, find, replace); }
+        private void ApplyFilter(H6srh6xZReOJeflHMnM.RowFilter filter) { filter.Apply(); }
         // The select-all box: checked, the grid selects whole rows (several at once) and the jobs act on the selected rows.
-        private static void Hb74FDwFIvbuuOvgo8ci(object grid, bool rows) { ((DataGridView)grid).SelectionMode = rows ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.CellSelect; }
+        private static void SetRowSelectionMode(object grid, bool rows) { ((DataGridView)grid).SelectionMode = rows ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.CellSelect; }
 
         // Session and licence.
         private static ISldWorks GetSwApp() { return AppState.ControlFlagHelper.SwApp; }

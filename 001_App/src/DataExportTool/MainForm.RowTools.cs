@@ -25,7 +25,7 @@ namespace DataExportTool
 			}
 			// The filter is built after the loop so it works on the visibility set above.
 			RowFilter filter = new RowFilter((DataGridView)this.dataGrid, (string)GetLocalizedString(87548), false);
-			g2ErD5wE18gQkL6rVh5F(filter);
+			ApplyFilter(filter);
 		}
 
 		private void HideEmptyRows(object sender, EventArgs e)
@@ -43,12 +43,12 @@ namespace DataExportTool
 				}
 			}
 			RowFilter filter = new RowFilter((DataGridView)this.dataGrid, (string)GetLocalizedString(87548), false);
-			g2ErD5wE18gQkL6rVh5F(filter);
+			ApplyFilter(filter);
 		}
 
 		private void OnSelectAllCheckedChanged(object sender, EventArgs e)
 		{
-			Hb74FDwFIvbuuOvgo8ci(this.dataGrid, ((CheckBox)this.selectAllCheckBox).Checked);
+			SetRowSelectionMode(this.dataGrid, ((CheckBox)this.selectAllCheckBox).Checked);
 			// The notice is shown only for a user check after loading, not when the box is set
 			// while the form loads or when sender is null.
 			if (this.isLoaded)
@@ -63,7 +63,7 @@ namespace DataExportTool
 			{
 				return;
 			}
-			IGvrxywhYJQFxioCBaaF(GetLocalizedString(88840), GetLocalizedString(2298));
+			ShowMessageWithCaption(GetLocalizedString(88840), GetLocalizedString(2298));
 		}
 
 		private List<int> GetSelectedRowIndexes()
@@ -127,17 +127,17 @@ namespace DataExportTool
 			{
 				return;
 			}
-			string findText = (string)GwyPdewxRd6sKEeGJwHq(this.b5Setax9Ux);
-			string replaceText = (string)GwyPdewxRd6sKEeGJwHq(this.exitButton);
+			string findText = (string)GetText(this.valueTextBox);
+			string replaceText = (string)GetText(this.exitButton);
 			if (findText == replaceText)
 			{
-				IGvrxywhYJQFxioCBaaF(GetLocalizedString(63308), GetLocalizedString(3558));
+				ShowMessageWithCaption(GetLocalizedString(63308), GetLocalizedString(3558));
 				return;
 			}
 			List<int> rowIndexes = this.GetSelectedRowIndexes();
 			if (((CheckBox)this.selectAllCheckBox).Checked && rowIndexes.Count == 0)
 			{
-				IGvrxywhYJQFxioCBaaF(GetLocalizedString(88906), GetLocalizedString(66992));
+				ShowMessageWithCaption(GetLocalizedString(88906), GetLocalizedString(66992));
 				return;
 			}
 			DataGridView grid = (DataGridView)this.dataGrid;
@@ -163,7 +163,7 @@ namespace DataExportTool
 				}
 				else
 				{
-					newValue = (string)LLnQwKwEFyDY1UKdRJaR(oldValue, findText, replaceText);
+					newValue = (string)ReplaceText(oldValue, findText, replaceText);
 				}
 				// Only real changes are counted, so a row whose text already matches is not
 				// counted as changed.
@@ -175,7 +175,7 @@ namespace DataExportTool
 			}
 			// The message gives both the number of rows looked at and the number changed, which
 			// can differ because of skipped and unchanged rows.
-			lJn3K9wh5C2JcGp9DiEg(string.Concat(new string[]
+			ShowMessage(string.Concat(new string[]
 			{
 				(string)GetLocalizedString(88966),
 				rowIndexes.Count.ToString(),
@@ -213,7 +213,7 @@ namespace DataExportTool
 					changedCount++;
 				}
 			}
-			IGvrxywhYJQFxioCBaaF(string.Concat(GetLocalizedString(89006), changedCount.ToString(), GetLocalizedString(89016)), GetLocalizedString(18566));
+			ShowMessageWithCaption(string.Concat(GetLocalizedString(89006), changedCount.ToString(), GetLocalizedString(89016)), GetLocalizedString(18566));
 		}
     }
 }

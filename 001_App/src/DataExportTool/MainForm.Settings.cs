@@ -34,8 +34,8 @@ namespace DataExportTool
             SetBackColor(errorCellStyle, MakeColor(255, 220, 220));
             dragSource = new DataGridViewCellStyle();
             SetBackColor(dragSource, MakeColor(235, 255, 235));
-            eL4RdseX1f = new DataGridViewCellStyle();
-            SetBackColor(eL4RdseX1f, MakeColor(200, 200, 200));
+            grayCellStyle = new DataGridViewCellStyle();
+            SetBackColor(grayCellStyle, MakeColor(200, 200, 200));
             cursorState = new DataGridViewCellStyle();
             SetBackColor(cursorState, MakeColor(255, 255, 255));
             alignLeftStyle = GetColumn(GetColumns(detailPanel), 0);
@@ -61,7 +61,7 @@ namespace DataExportTool
 
                 if (parts.Length > 0)
                 {
-                    SetText(b5Setax9Ux, parts[0]);
+                    SetText(valueTextBox, parts[0]);
                 }
                 if (parts.Length > 1)
                 {
@@ -118,7 +118,7 @@ namespace DataExportTool
         {
             try
             {
-                string settings = (string)GetText(b5Setax9Ux);
+                string settings = (string)GetText(valueTextBox);
                 // The separator must be the same character that LoadSettings splits on, or all
                 // fields would be read back as one.
                 settings = (string)Concat3(settings, GetLocalizedString(1764), GetText(exitButton));

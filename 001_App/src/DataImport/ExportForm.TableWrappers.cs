@@ -619,7 +619,7 @@ namespace DataImport
         /// ColumnHeadersHeight is not kept.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void LIgIuTxmiXJuasg8Wos(object c, DataGridViewColumnHeadersHeightSizeMode d) { ((System.Windows.Forms.DataGridView)c).ColumnHeadersHeightSizeMode = (DataGridViewColumnHeadersHeightSizeMode)d; }
+        internal static void SetColumnHeadersHeightSizeMode(object c, DataGridViewColumnHeadersHeightSizeMode d) { ((System.Windows.Forms.DataGridView)c).ColumnHeadersHeightSizeMode = (DataGridViewColumnHeadersHeightSizeMode)d; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetGridColumns(object c) { return ((System.Windows.Forms.DataGridView)c).Columns; }
         /// <summary>

@@ -13,12 +13,12 @@ namespace DesignerLayout
     internal partial class MainForm
     {
         private System.ComponentModel.IContainer TitleLabel;
-        private Panel JXON4bE2wXS;
+        private Panel buttonPanel;
         private Panel HeaderPanel;
         private Panel ItemList;
         private ToolStrip commandStrip;
         private ContextMenuStrip buttonMenu;
-        private Form mMIN4U4NxQX;
+        private Form adoptedForm;
         private Button ActiveRequest;
         private readonly List<Form> OpenForms = new List<Form>();
         private bool IsBusy;
@@ -41,7 +41,7 @@ namespace DesignerLayout
         private void InitializeComponent()
         {
             TitleLabel = new System.ComponentModel.Container();
-            JXON4bE2wXS = new Panel(); HeaderPanel = new Panel(); ItemList = new Panel();
+            buttonPanel = new Panel(); HeaderPanel = new Panel(); ItemList = new Panel();
             commandStrip = new ToolStrip(); buttonMenu = new ContextMenuStrip(TitleLabel);
             SuspendLayout();
             buttonMenu.Items.Add(new ToolStripMenuItem(Text2(0), null, OnToggleClick));
@@ -53,16 +53,16 @@ namespace DesignerLayout
                 new ToolStripButton(Text2(5), null, OnFourthCommandClick) { Tag = 110 } });
             commandStrip.Dock = DockStyle.Top; commandStrip.Name = "commandStrip";
             HeaderPanel.Dock = DockStyle.Top; HeaderPanel.Height = 24; HeaderPanel.Name = "HeaderPanel"; HeaderPanel.Visible = false;
-            JXON4bE2wXS.Dock = DockStyle.Left; JXON4bE2wXS.Width = 120; JXON4bE2wXS.Name = "ButtonPanel";
+            buttonPanel.Dock = DockStyle.Left; buttonPanel.Width = 120; buttonPanel.Name = "ButtonPanel";
             ItemList.Dock = DockStyle.Fill; ItemList.Name = "ItemList";
-            Controls.Add(ItemList); Controls.Add(JXON4bE2wXS); Controls.Add(HeaderPanel); Controls.Add(commandStrip);
+            Controls.Add(ItemList); Controls.Add(buttonPanel); Controls.Add(HeaderPanel); Controls.Add(commandStrip);
             AutoScaleDimensions = new SizeF(6F, 13F); AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(420, 360); Name = "MainForm"; StartPosition = FormStartPosition.CenterScreen;
             Text = (string)StringResources.StringTable.GetString(115884);
             // The title keeps its own text up to LabelStart; an adopted tool's title follows it.
             LabelStart = Text.Length;
             // The adopted panel gets the room beside the button panel and below the strip and header.
-            RightEdgeX = JXON4bE2wXS.Width;
+            RightEdgeX = buttonPanel.Width;
             BottomEdgeY = commandStrip.Height + HeaderPanel.Height;
             Load += OnPlaceholderLoad; Shown += OnPlaceholderShown;
             FormClosing += CloseChildWindows; FormClosing += (sender, e) => SaveControlLayout();
@@ -77,7 +77,7 @@ namespace DesignerLayout
             Button button = new Button { Tag = formId, Text = text, Location = location, Size = new Size(110, 40), Cursor = Cursors.Hand };
             button.FlatStyle = FlatStyle.Flat; button.ContextMenuStrip = buttonMenu;
             button.MouseDown += OnButtonMouseDown; button.MouseMove += OnMouseMoveSimple; button.MouseUp += OnButtonMouseMove;
-            JXON4bE2wXS.Controls.Add(button);
+            buttonPanel.Controls.Add(button);
             return button;
         }
 

@@ -85,7 +85,7 @@ namespace DesignerLayout
             button.SendToBack();
             // The dragged button is sent back so the hit test at the pointer finds the button
             // underneath it rather than itself; it is brought forward again right after.
-            Control target = ((Control)JXON4bE2wXS).GetChildAtPoint(new Point(newX + DragStartX, newY + DragStartY));
+            Control target = ((Control)buttonPanel).GetChildAtPoint(new Point(newX + DragStartX, newY + DragStartY));
             button.BringToFront();
 
             if (target == null)
@@ -111,7 +111,7 @@ namespace DesignerLayout
             {
                 target.Location = new Point(target.Location.X + stepX, target.Location.Y + stepY);
                 Thread.Sleep(15);
-                ((Control)JXON4bE2wXS).Refresh();
+                ((Control)buttonPanel).Refresh();
             }
 
             target.BackColor = originalColor;
@@ -142,7 +142,7 @@ namespace DesignerLayout
             try
             {
                 string layout = "";
-                foreach (Control control in ((Control)JXON4bE2wXS).Controls)
+                foreach (Control control in ((Control)buttonPanel).Controls)
                 {
                     if (control.Tag == null)
                         continue;
@@ -183,7 +183,7 @@ namespace DesignerLayout
                     positions.Add(parts[i], position);
                 }
 
-                foreach (Control control in ((Control)JXON4bE2wXS).Controls)
+                foreach (Control control in ((Control)buttonPanel).Controls)
                 {
                     if (control.Tag == null) continue;
                     string tag = control.Tag.ToString();
@@ -208,16 +208,16 @@ namespace DesignerLayout
                 return;
 
             // The same form, identified by tag, is not adopted twice.
-            if (mMIN4U4NxQX != null && ((Control)mMIN4U4NxQX).Tag == form.Tag)
+            if (adoptedForm != null && ((Control)adoptedForm).Tag == form.Tag)
                 return;
 
             Control itemList = (Control)ItemList;
             // The previously adopted panel is returned to its former form before another one is
             // taken.
             if (itemList.Controls.Count > 0)
-                ((Control)mMIN4U4NxQX).Controls.Add(itemList.Controls[0]);
+                ((Control)adoptedForm).Controls.Add(itemList.Controls[0]);
 
-            mMIN4U4NxQX = form;
+            adoptedForm = form;
 
             Control[] found = form.Controls.Find("ButtonStyle", true);
             if (found.Length == 0)
