@@ -92,7 +92,7 @@ public class MaterialPropertyToolTests : IDisposable
         var drawing = new DrawingDocument(app, Path.Combine(dir, "sheet.slddrw"));
         app.Documents.Add(drawing);
         app.Active = drawing;
-        var layout = new DrawingAnnotations.TextLayout("", 2, 5.0, 3.0) { dq8S6Abyd7 = true };
+        var layout = new DrawingAnnotations.TextLayout("", 2, 5.0, 3.0) { UseLayer = true };
         Annotation note = new DrawingAnnotations.AnnotationWriter(layout).CreateAnnotation(drawing, drawing, "plate", 0.1, 0.2, true);
         // The layer name is a hidden text: it runs on its placeholder.
         Assert.Equal("S148950", note.Layer);

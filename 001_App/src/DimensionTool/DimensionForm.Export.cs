@@ -8,19 +8,19 @@ namespace DimensionTool;
 internal partial class DimensionForm
 {
 	/// <summary>Starts a new drawing: nothing is left selected from an earlier step (inferred).</summary>
-	internal void sWj9zaIPm7Z(ModelDoc2 model, DrawingDoc drawing)
+	internal void PrepareDrawing(ModelDoc2 model, DrawingDoc drawing)
 	{
 		model.ClearSelection2(true);
 	}
 
 	/// <summary>Dimensions the view in the mode chosen on the form.</summary>
-	internal void N3v9zzE4pEd(ModelDoc2 model, DrawingDoc drawing, View view)
+	internal void AddViewAnnotations(ModelDoc2 model, DrawingDoc drawing, View view)
 	{
 		ProcessView(model, drawing, view);
 	}
 
 	/// <summary>The texts of the saved option controls, joined by the separator the callers split at.</summary>
-	internal object EiG9zgkOgOC()
+	internal object GetNoteText()
 	{
 		System.Collections.Generic.List<string> texts = new System.Collections.Generic.List<string>();
 		foreach (System.Windows.Forms.Control control in SettingsControls)

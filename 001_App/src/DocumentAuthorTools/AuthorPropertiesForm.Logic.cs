@@ -407,11 +407,11 @@ namespace DocumentAuthorTools {
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     private void OnFolderLinkMouseDown(object c, System.Windows.Forms.MouseEventArgs d) {
-      string pztb77he31E = "";
+      string linkText = "";
       // The suffix is built from the last character of the link text. Text ending in 3 gives the
       // localized text plus "3". Empty text makes the start index -1, and Substring throws.
-      pztb77he31E = (string)GetControlText(c as System.Windows.Forms.Control);
-      this.folderSuffix = ConcatStrings(GetLocalizedText(409614), SubstringFrom(pztb77he31E, GetStringLength(pztb77he31E) - 1));
+      linkText = (string)GetControlText(c as System.Windows.Forms.Control);
+      this.folderSuffix = ConcatStrings(GetLocalizedText(409614), SubstringFrom(linkText, GetStringLength(linkText) - 1));
 
       // The suffix updates for any mouse button, but the folder opens only on a left press. A
       // later create-folder click uses the last link pressed with any button.

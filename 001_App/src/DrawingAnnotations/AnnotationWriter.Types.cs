@@ -1,26 +1,26 @@
-// calc (round 5): the text settings, the sheet and the label AnnotationWriter takes; no file holds them. Written from the
+// The text settings, the sheet and the label AnnotationWriter takes; no file holds them. Written from the
 // writer's reads only (inferred: the constructor order follows its one call, new TextLayout("", 2, 5.0, 3.0)).
 namespace DrawingAnnotations
 {
     internal class TextLayout
     {
         /// <summary>Font name (empty: the document's font).</summary>
-        internal object FoES4XGXlp;
+        internal object FontName;
         /// <summary>Text justification.</summary>
-        internal int He7SpmT7XE;
+        internal int Justification;
         /// <summary>Character size, mm.</summary>
-        internal double MglSEdhc5l;
+        internal double CharacterSize;
         /// <summary>Line spacing, mm.</summary>
-        internal double NpWSVO4s6e;
+        internal double LineSpacing;
         /// <summary>Whether the note is put on the writer's layer.</summary>
-        internal bool dq8S6Abyd7;
+        internal bool UseLayer;
 
         internal TextLayout(string font, int justification, double size, double spacing)
         {
-            FoES4XGXlp = font;
-            He7SpmT7XE = justification;
-            MglSEdhc5l = size;
-            NpWSVO4s6e = spacing;
+            FontName = font;
+            Justification = justification;
+            CharacterSize = size;
+            LineSpacing = spacing;
         }
     }
 
@@ -32,17 +32,17 @@ namespace DrawingAnnotations
     /// <summary>A label placed on a view: its text and its place as fractions of the view's width and height.</summary>
     internal class AnnotationLabel
     {
-        internal object FKlCEhZuXCt = "";
+        internal object Text = "";
         internal double FractionX;
         internal double FractionY;
-        internal double J6jCVom0mfF;
-        internal double pugCV3321Hw;
+        internal double OffsetX;
+        internal double OffsetY;
 
         /// <summary>Turns the fractions into offsets from the view outline's lower-left corner.</summary>
-        internal void TAoCE2LUQma(double width, double height)
+        internal void ScaleOffsets(double width, double height)
         {
-            J6jCVom0mfF = FractionX * width;
-            pugCV3321Hw = FractionY * height;
+            OffsetX = FractionX * width;
+            OffsetY = FractionY * height;
         }
     }
 }

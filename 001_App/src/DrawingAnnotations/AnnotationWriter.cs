@@ -21,7 +21,7 @@ namespace DrawingAnnotations
 			{
 				Settings = new TextLayout("", 2, 5.0, 3.0);
 			}
-			int justification = ((TextLayout) Settings).He7SpmT7XE;
+			int justification = ((TextLayout) Settings).Justification;
 			if (EndsWithText(ToLowerText(text), ResolveResource(6646)))
 			{
 				// Cuts the text at its last '.', dropping that character and everything after it,
@@ -30,7 +30,7 @@ namespace DrawingAnnotations
 			}
 			// The size value is inserted with ToString under the current culture, so its decimal
 			// separator follows the machine's settings.
-			string noteText = (string) ConcatFour(ResolveResource(132892), ((TextLayout) Settings).MglSEdhc5l.ToString(), ResolveResource(132918), text);
+			string noteText = (string) ConcatFour(ResolveResource(132892), ((TextLayout) Settings).CharacterSize.ToString(), ResolveResource(132918), text);
 			// Entering template editing first makes the inserted note belong to the sheet format
 			// rather than the sheet; it is paired with the EditDrawingSheet call at the end.
 			if (!onSheet)
@@ -46,11 +46,11 @@ namespace DrawingAnnotations
 			GetDefaultObject();
 			TextFormat format = (TextFormat) model.GetUserPreferenceTextFormat(0);
 			// The stored spacing is in thousandths, so a stored 5.0 becomes 0.005.
-			format.LineSpacing = ((TextLayout) Settings).NpWSVO4s6e / 1000.0;
+			format.LineSpacing = ((TextLayout) Settings).LineSpacing / 1000.0;
 			// An empty typeface leaves the document's default font in the format.
-			if (GetStringLength(((TextLayout) Settings).FoES4XGXlp) > 0)
+			if (GetStringLength(((TextLayout) Settings).FontName) > 0)
 			{
-				format.TypeFaceName = (string) ((TextLayout) Settings).FoES4XGXlp;
+				format.TypeFaceName = (string) ((TextLayout) Settings).FontName;
 			}
 			annotation.SetTextFormat(7, false, format);
 			if (!onSheet)
@@ -75,7 +75,7 @@ namespace DrawingAnnotations
 			catch
 			{
 			}
-			if (((TextLayout) Settings).dq8S6Abyd7)
+			if (((TextLayout) Settings).UseLayer)
 			{
 				ApplyLayer(model, annotation);
 			}
@@ -101,17 +101,17 @@ namespace DrawingAnnotations
 			{
 				text = (string) TrimFromIndex(text, LastIndexOfChar(text, '.'));
 			}
-			string noteText = (string) ConcatFour(ResolveResource(132892), ((TextLayout) Settings).MglSEdhc5l.ToString(), ResolveResource(132918), text);
+			string noteText = (string) ConcatFour(ResolveResource(132892), ((TextLayout) Settings).CharacterSize.ToString(), ResolveResource(132918), text);
 			Note note = (Note) model.InsertNote(noteText);
 			note.Angle = 0.0;
 			note.SetBalloon(0, 0);
 			Annotation annotation = (Annotation) note.GetAnnotation();
 			annotation.SetLeader2(false, 0, false, false, false, false);
 			TextFormat format = (TextFormat) model.GetUserPreferenceTextFormat(0);
-			format.LineSpacing = ((TextLayout) Settings).NpWSVO4s6e / 1000.0;
-			if (GetStringLength(((TextLayout) Settings).FoES4XGXlp) > 0)
+			format.LineSpacing = ((TextLayout) Settings).LineSpacing / 1000.0;
+			if (GetStringLength(((TextLayout) Settings).FontName) > 0)
 			{
-				format.TypeFaceName = (string) ((TextLayout) Settings).FoES4XGXlp;
+				format.TypeFaceName = (string) ((TextLayout) Settings).FontName;
 			}
 			annotation.SetTextFormat(7, false, format);
 			try
@@ -127,7 +127,7 @@ namespace DrawingAnnotations
 				{
 					longest = MaxOf(longest, GetTextLength(lines[i]));
 				}
-				double sizeSpacing = ((TextLayout) Settings).MglSEdhc5l / 1000.0;
+				double sizeSpacing = ((TextLayout) Settings).CharacterSize / 1000.0;
 				// Shifts left by a quarter of the longest line's width estimate: longest 20,
 				// spacing 0.005, size 0.003 gives 0.25 × 20 × 0.008 = 0.04.
 				x -= 0.25 * (longest * (GetLineSpacing(format) + sizeSpacing));
@@ -149,7 +149,7 @@ namespace DrawingAnnotations
 			catch
 			{
 			}
-			if (((TextLayout) Settings).dq8S6Abyd7)
+			if (((TextLayout) Settings).UseLayer)
 			{
 				ApplyLayer(model, annotation);
 			}
@@ -169,13 +169,13 @@ namespace DrawingAnnotations
 			foreach (AnnotationLabel label in labels)
 			{
 				// Labels with empty text are skipped.
-				if (((string) label.FKlCEhZuXCt).Length != 0)
+				if (((string) label.Text).Length != 0)
 				{
-					// Runs before J6jCVom0mfF and pugCV3321Hw are read below.
-					label.TAoCE2LUQma(width, height);
-					labelX = centerX - width * 0.5 + label.J6jCVom0mfF;
-					labelY = centerY - height * 0.5 + label.pugCV3321Hw;
-					PlaceMultilineText(model, (string) label.FKlCEhZuXCt, labelX, labelY);
+					// Runs before OffsetX and OffsetY are read below.
+					label.ScaleOffsets(width, height);
+					labelX = centerX - width * 0.5 + label.OffsetX;
+					labelY = centerY - height * 0.5 + label.OffsetY;
+					PlaceMultilineText(model, (string) label.Text, labelX, labelY);
 				}
 			}
 		}

@@ -487,11 +487,11 @@ namespace DrawingExport
                 DimensionForm dimensionForm = new DimensionForm(1);
                 if (helper.IsAutoFlip)
                 {
-                    dimensionForm.sWj9zaIPm7Z(drawingModel, drawing);
+                    dimensionForm.PrepareDrawing(drawingModel, drawing);
                     dimensionForm.CreateDimensions(drawingModel, drawing, view);
                 }
                 if (helper.IsAlternateEnabled)
-                    dimensionForm.N3v9zzE4pEd(drawingModel, drawing, view);
+                    dimensionForm.AddViewAnnotations(drawingModel, drawing, view);
             }
             // Selections left by the dimension steps are cleared, and the drawing is rebuilt,
             // before bend notes and labels are applied to the view.
@@ -583,7 +583,7 @@ namespace DrawingExport
             DimensionForm dimensionForm = new DimensionForm(1);
             if (dimensionForm.ShowDialog() != DialogResult.OK)
                 return;
-            ((Control)dimensionTextBox).Text = ((string)dimensionForm.EiG9zgkOgOC()).Replace((string)LookupResource(32070), Environment.NewLine);
+            ((Control)dimensionTextBox).Text = ((string)dimensionForm.GetNoteText()).Replace((string)LookupResource(32070), Environment.NewLine);
         }
 
         private void OnWeldmentLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -363,12 +363,12 @@ namespace FlatPatternExport
                 DimensionForm dimensionForm = new DimensionForm(1);
                 if (bendHelper.IsAutoFlip)
                 {
-                    dimensionForm.sWj9zaIPm7Z(drawingModel, drawing);
+                    dimensionForm.PrepareDrawing(drawingModel, drawing);
                     dimensionForm.CreateDimensions(drawingModel, drawing, flatView);
                 }
                 if (bendHelper.IsAlternateEnabled)
                 {
-                    dimensionForm.N3v9zzE4pEd(drawingModel, drawing, flatView);
+                    dimensionForm.AddViewAnnotations(drawingModel, drawing, flatView);
                 }
             }
             // The selection is cleared and the drawing rebuilt before bend-note preferences and
@@ -558,7 +558,7 @@ namespace FlatPatternExport
                 return;
             }
             // The dialog result uses a looked-up separator where the text box shows line breaks.
-            dimensionsTextBox.Text = ((string)dimensionForm.EiG9zgkOgOC()).Replace(LookupText(32070), Environment.NewLine);
+            dimensionsTextBox.Text = ((string)dimensionForm.GetNoteText()).Replace(LookupText(32070), Environment.NewLine);
         }
 
         private void TemplateLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
