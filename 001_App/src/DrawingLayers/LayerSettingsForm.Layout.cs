@@ -12,12 +12,12 @@ namespace DrawingLayers
 	internal partial class LayerSettingsForm
 	{
 		/// <summary>
-		/// The layout (zsnZhDYQFj; its designer code is in no file), written from the fields and handlers the form uses:
+		/// The layout (InitializeComponent; its designer code is in no file), written from the fields and handlers the form uses:
 		/// a tool strip (add file, remove, run, help menu), the drawing list (drag-drop, Delete key), the colour choice
 		/// (random / from the colour grid, whose cells a double click sets), the rebuild / save / close boxes, the run
 		/// and stop buttons, the progress bar, the status label and the background worker.
 		/// </summary>
-		private void zsnZhDYQFj()
+		private void InitializeComponent()
 		{
 			this.components = new Container();
 			ToolStrip strip = new ToolStrip();
@@ -36,7 +36,7 @@ namespace DrawingLayers
 			}
 			SetToolStripText(about, this.text05);
 			AddToolStripClickHandler(add, new System.EventHandler(this.AddFileClick));
-			AddToolStripClickHandler(remove, new System.EventHandler(this.o1FZWlvbJo));
+			AddToolStripClickHandler(remove, new System.EventHandler(this.RemoveSelectedDrawings));
 			AddToolStripClickHandler(run, new System.EventHandler(this.ForwardToolClick));
 			AddMouseEnterHandler(help, new System.EventHandler(this.ShowDropDownOnHover));
 			AddToolStripClickHandler(about, new System.EventHandler(this.LockOwnerForm));
@@ -71,7 +71,7 @@ namespace DrawingLayers
 			this.control03 = runButton; this.control23 = stopButton; this.control18 = grid;
 			SetName(runButton, "runButton");
 			SetControlText(runButton, this.text12);
-			AddClickHandler(runButton, new System.EventHandler(this.JvqZae7P07));
+			AddClickHandler(runButton, new System.EventHandler(this.RunClick));
 			SetControlText(stopButton, this.text13);
 			AddClickHandler(stopButton, new System.EventHandler(this.StopClick));
 			this.progressBar = new ProgressBar { Width = 210 };
@@ -100,7 +100,7 @@ namespace DrawingLayers
 		}
 
 		/// <summary>The colour grid's rows from the settings file (a saved table, one colour "R,G,B" a row).</summary>
-		private void DJJZ9pWUbe()
+		private void LoadColorGrid()
 		{
 			try
 			{
@@ -122,7 +122,7 @@ namespace DrawingLayers
 		}
 
 		/// <summary>Puts back the option boxes' values saved when the form last closed.</summary>
-		private void H4cZVix6Ls()
+		private void RestoreOptions()
 		{
 			CompareValues(this.GetToggleOptions(), GetSettingsKey());
 		}
@@ -137,7 +137,7 @@ namespace DrawingLayers
 		private static void AddGridRowValues(object rows, object[] values) { ((DataGridViewRowCollection)rows).Add(values); }
 
 		/// <summary>The run button: behind the form's licence check (unlicensed, nothing runs), the batch starts.</summary>
-		private void JvqZae7P07(object sender, System.EventArgs e)
+		private void RunClick(object sender, System.EventArgs e)
 		{
 			if (CheckLicense())
 			{
@@ -179,7 +179,7 @@ namespace DrawingLayers
 		}
 
 		/// <summary>Removes the selected drawings from the list (Delete key and the remove button).</summary>
-		private void o1FZWlvbJo(object sender, System.EventArgs e)
+		private void RemoveSelectedDrawings(object sender, System.EventArgs e)
 		{
 			ListBox list = (ListBox)this.fileListBox;
 			for (int i = list.SelectedIndices.Count - 1; i >= 0; i--)

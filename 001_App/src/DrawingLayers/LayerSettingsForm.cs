@@ -122,8 +122,8 @@ namespace DrawingLayers
 		}
 
 		/// <summary>
-		/// All text fields are loaded before zsnZhDYQFj runs. The settings-file step runs after
-		/// that and before DJJZ9pWUbe and H4cZVix6Ls.
+		/// All text fields are loaded before InitializeComponent runs. The settings-file step runs after
+		/// that and before LoadColorGrid and RestoreOptions.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal LayerSettingsForm()
@@ -171,7 +171,7 @@ namespace DrawingLayers
 			this.text38 = GetStringResource(9128);
 			this.text39 = GetStringResource(9180);
 			this.text40 = GetStringResource(9296);
-			this.zsnZhDYQFj();
+			this.InitializeComponent();
 			// The template is copied only when no settings file exists yet, so an existing one is
 			// never replaced. File.Copy without overwrite would throw on it anyway. Any failure in
 			// this block is swallowed, so the dialog still opens without an installed settings
@@ -196,8 +196,8 @@ namespace DrawingLayers
 			catch
 			{
 			}
-			this.DJJZ9pWUbe();
-			this.H4cZVix6Ls();
+			this.LoadColorGrid();
+			this.RestoreOptions();
 		}
 
 		/// <summary>
@@ -272,23 +272,23 @@ namespace DrawingLayers
 		}
 
 		/// <summary>
-		/// Calls JvqZae7P07 with control03 as the sender and null event args, so that handler must
+		/// Calls RunClick with control03 as the sender and null event args, so that handler must
 		/// not read its args.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ForwardToolClick(object sender, System.EventArgs e)
 		{
-			this.JvqZae7P07(this.control03, null);
+			this.RunClick(this.control03, null);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void FileListKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			// The Delete key calls o1FZWlvbJo with null sender and args, so that handler must work
+			// The Delete key calls RemoveSelectedDrawings with null sender and args, so that handler must work
 			// without them.
 			if (GetKeyCode(e) == System.Windows.Forms.Keys.Delete)
 			{
-				this.o1FZWlvbJo(null, null);
+				this.RemoveSelectedDrawings(null, null);
 			}
 		}
 

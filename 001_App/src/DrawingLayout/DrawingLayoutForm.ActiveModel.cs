@@ -15,7 +15,7 @@ namespace DrawingLayout
         /// </summary>
         private ModelDoc2 ResolveActiveModel()
         {
-            StateFlags.ConfigurationData config = (StateFlags.ConfigurationData)XpAOzBAR0d;
+            StateFlags.ConfigurationData config = (StateFlags.ConfigurationData)configurationData;
             string pathName = "";
             if (config.IsLoggingEnabled)
             {
@@ -49,7 +49,7 @@ namespace DrawingLayout
 
         private void SetActiveModel(ModelDoc2 model)
         {
-            StateFlags.ConfigurationData config = (StateFlags.ConfigurationData)XpAOzBAR0d;
+            StateFlags.ConfigurationData config = (StateFlags.ConfigurationData)configurationData;
             config.ActiveModelPath = model.GetPathName();
             // When IsLoggingEnabled is set, only the path is kept and the document is always
             // resolved again from it.

@@ -16,7 +16,7 @@ namespace DrawingLayout {
             // A current scale already beyond the largest allowed scale is reduced first, so the
             // growth loop starts from a valid scale.
             if (scale > maxScale) {
-                SheetScaler.ApplyBestScale(tb, maxScale, 1.0, true, false, ((StateFlags.ConfigurationData)XpAOzBAR0d).ExcludedNames);
+                SheetScaler.ApplyBestScale(tb, maxScale, 1.0, true, false, ((StateFlags.ConfigurationData)configurationData).ExcludedNames);
                 scale = maxScale;
             }
 
@@ -45,7 +45,7 @@ namespace DrawingLayout {
                 area = SheetScaler.SumViewAreas(nma.Views, false);
             }
 
-            SheetScaler.ApplyBestScale(tb, scale, 1.0, true, false, ((StateFlags.ConfigurationData)XpAOzBAR0d).ExcludedNames);
+            SheetScaler.ApplyBestScale(tb, scale, 1.0, true, false, ((StateFlags.ConfigurationData)configurationData).ExcludedNames);
             RedrawModelGraphics(c);
 
             double verticalGap = 0.01;

@@ -25,7 +25,7 @@ namespace DrawingLayout
             // the fit scale before it is enlarged again.
             if (scale > fitScale)
             {
-                SheetScaler.ApplyBestScale(sheet, fitScale, 1d, true, false, ((StateFlags.ConfigurationData)XpAOzBAR0d).ExcludedNames);
+                SheetScaler.ApplyBestScale(sheet, fitScale, 1d, true, false, ((StateFlags.ConfigurationData)configurationData).ExcludedNames);
                 scale = fitScale;
             }
 
@@ -61,7 +61,7 @@ namespace DrawingLayout
             }
             // Commits the scale the loop ended on, passing the configured excluded names. The
             // redraw after it refreshes the outlines used for placement.
-            SheetScaler.ApplyBestScale(sheet, scale, 1d, true, false, ((StateFlags.ConfigurationData)XpAOzBAR0d).ExcludedNames);
+            SheetScaler.ApplyBestScale(sheet, scale, 1d, true, false, ((StateFlags.ConfigurationData)configurationData).ExcludedNames);
             RedrawModelGraphics(model);
 
             // Views and outlines are paired by index, so Views[i] and Notes[i] must describe the

@@ -18,7 +18,7 @@ namespace DrawingLayout
             double scale = SheetScaler.ScaleDenominator / SheetScaler.ScaleNumerator;
             if (scale > maxScale)
             {
-                SheetScaler.ApplyBestScale(sheet, maxScale, 1.0, true, false, ((StateFlags.ConfigurationData)XpAOzBAR0d).ExcludedNames);
+                SheetScaler.ApplyBestScale(sheet, maxScale, 1.0, true, false, ((StateFlags.ConfigurationData)configurationData).ExcludedNames);
                 scale = maxScale;
             }
 
@@ -55,7 +55,7 @@ namespace DrawingLayout
 
             // The final scale goes through ApplyBestScale, so the value left by the loop, held at
             // or below maxScale, is applied the same way as the cap above.
-            SheetScaler.ApplyBestScale(sheet, scale, 1.0, true, false, ((StateFlags.ConfigurationData)XpAOzBAR0d).ExcludedNames);
+            SheetScaler.ApplyBestScale(sheet, scale, 1.0, true, false, ((StateFlags.ConfigurationData)configurationData).ExcludedNames);
             RedrawModelGraphics(model);
 
             double left = SheetScaler.SheetMarginLeft;

@@ -128,19 +128,19 @@ namespace DrawingLayout
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OpenDocsLink(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			C8LlWYq2qk(Spare248, null);
+			OpenTextBoxTarget(Spare248, null);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OpenWebsiteLink(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			C8LlWYq2qk(Spare247, null);
+			OpenTextBoxTarget(Spare247, null);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OpenSupportLink(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			C8LlWYq2qk(Spare246, null);
+			OpenTextBoxTarget(Spare246, null);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -148,7 +148,7 @@ namespace DrawingLayout
 		{
 			// Without configuration data there is nothing to store the setting in, so the call
 			// does nothing.
-			if (XpAOzBAR0d == null)
+			if (configurationData == null)
 			{
 				return;
 			}
@@ -175,17 +175,17 @@ namespace DrawingLayout
 			{
 				seats = 0;
 			}
-			((StateFlags.ConfigurationData)XpAOzBAR0d).MaxSeats = seats;
+			((StateFlags.ConfigurationData)configurationData).MaxSeats = seats;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UpdateStatusOnClick(object sender, EventArgs e)
 		{
-			if (XpAOzBAR0d == null)
+			if (configurationData == null)
 			{
 				return;
 			}
-			StateFlags.ConfigurationData config = (StateFlags.ConfigurationData)XpAOzBAR0d;
+			StateFlags.ConfigurationData config = (StateFlags.ConfigurationData)configurationData;
 			// This is an else-if chain, so the first checked option wins; with none checked
 			// RetryCount keeps its previous value.
 			if (IsRadioChecked(Spare277))
@@ -205,7 +205,7 @@ namespace DrawingLayout
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void CloseSolidWorksDocument()
 		{
-			StateFlags.ConfigurationData config = (StateFlags.ConfigurationData)XpAOzBAR0d;
+			StateFlags.ConfigurationData config = (StateFlags.ConfigurationData)configurationData;
 			// The save and close happen only in silent mode. Any exception is swallowed, so the
 			// window-close check below still runs.
 			if (config.IsSilentMode)
@@ -239,12 +239,12 @@ namespace DrawingLayout
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string ResolvePathFields()
 		{
-			StateFlags.ConfigurationData config = (StateFlags.ConfigurationData)XpAOzBAR0d;
+			StateFlags.ConfigurationData config = (StateFlags.ConfigurationData)configurationData;
 			DrawingViewHelper helper = (DrawingViewHelper)Spare112;
 			string text = "";
 			// The same text is passed by ref to every call, so the return value is whatever the
 			// last call performed left in it.
-			Spare117 = helper.tQ7N7KCbyqH((string)config.ServerUrl, null, true, config.IsSilentMode, ref text);
+			Spare117 = helper.OpenLayoutDocument((string)config.ServerUrl, null, true, config.IsSilentMode, ref text);
 			// Paths that are equal ignoring case reuse the earlier result, so the same path is not
 			// resolved again.
 			if (AreStringsEqual(ToLowerText(config.ClientId), ToLowerText(config.ServerUrl)))
@@ -253,7 +253,7 @@ namespace DrawingLayout
 			}
 			else
 			{
-				Spare118 = helper.tQ7N7KCbyqH((string)config.ClientId, null, true, config.IsSilentMode, ref text);
+				Spare118 = helper.OpenLayoutDocument((string)config.ClientId, null, true, config.IsSilentMode, ref text);
 			}
 			// ContactEmail is compared with ClientId, not ServerUrl. If it matches ClientId, it
 			// reuses Spare118, which may itself be the ServerUrl result.
@@ -263,7 +263,7 @@ namespace DrawingLayout
 			}
 			else
 			{
-				Spare119 = helper.tQ7N7KCbyqH((string)config.ContactEmail, null, true, config.IsSilentMode, ref text);
+				Spare119 = helper.OpenLayoutDocument((string)config.ContactEmail, null, true, config.IsSilentMode, ref text);
 			}
 			return text;
 		}

@@ -70,7 +70,7 @@ namespace DrawingLayout
         [MethodImpl(MethodImplOptions.NoInlining)] internal static object GetProvidedValue(object form) { return ((DrawingAutomation2.DrawingDimensionForm)form).annotationText; }
         /// <summary>Opens the path or address written in the text box with the shell; an empty box opens nothing.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void C8LlWYq2qk(object textBox, object arguments)
+        internal static void OpenTextBoxTarget(object textBox, object arguments)
         {
             string target = ((Control)textBox).Text.Trim();
             if (target.Length > 0) System.Diagnostics.Process.Start(target);
@@ -84,7 +84,7 @@ namespace DrawingLayout
         /// Gets the document at the path for the layout run: the open one, else opened (silently when asked); a
         /// failure is written to text and gives null.
         /// </summary>
-        internal static object tQ7N7KCbyqH(this DrawingViewHelper helper, string path, object configuration, bool readOnly, bool silent, ref string text)
+        internal static object OpenLayoutDocument(this DrawingViewHelper helper, string path, object configuration, bool readOnly, bool silent, ref string text)
         {
             ISldWorks app = (ISldWorks)SolidWorksLauncher.SolidWorksApp;
             ModelDoc2 doc = app.GetOpenDocument(path) as ModelDoc2;

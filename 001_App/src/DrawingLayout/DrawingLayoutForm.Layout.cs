@@ -24,7 +24,7 @@ namespace DrawingLayout
         private Button Spare214, Spare216, Spare224, Spare251, Spare254, Spare255, Spare279, Spare292;
         private LinkLabel Spare244, Spare245, Spare249, Spare250, Spare252, Spare253;
         /// <summary>The layout options (margins, preset scales) the view placement reads.</summary>
-        private object XpAOzBAR0d = new StateFlags.ConfigurationData();
+        private object configurationData = new StateFlags.ConfigurationData();
 
         private void InitializeComponent()
         {
