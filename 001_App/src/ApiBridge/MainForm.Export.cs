@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 using DrawingDimensionTools;
 using DrawingLayout;
-using DXMmuV3dJ8l35v6tG5y;
-using Hv90WrcQETonc2S8SDu;
 using ModelItems;
 using Rhx2RDQe3Z0nRjEshP3;
 using View = SolidWorks.Interop.sldworks.View;

@@ -12,7 +12,6 @@ using Microsoft.Office.Interop.Excel;
 using System.Net.NetworkInformation;
 using ICSharpCode.SharpZipLib.Zip;
 using ThoughtWorks.QRCode.Codec;
-using Hv90WrcQETonc2S8SDu;
 using ModelItems;
 
 

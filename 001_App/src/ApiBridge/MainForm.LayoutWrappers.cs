@@ -1,5 +1,4 @@
 using DrawingDimensionTools;
-using F09iS8n1CnT353tQOkb;
 using SolidWorks.Interop.sldworks;
 using System;
 using System.Collections;
@@ -9,7 +8,6 @@ using System.IO;
 using System.Resources;
 using System.Windows.Forms;
 using swtoolbar.Properties;
-using ykOkWnDkUXwfPVtgtCs;
 namespace ApiBridge
 {
     internal partial class MainForm :Form

@@ -23,9 +23,9 @@ namespace DrawingDimensionTools
         internal void ProcessViewDimensions(ModelDoc2 model, DrawingDoc drawing, SolidWorks.Interop.sldworks.View view) { if (overall.Checked) model.InsertNote(GetString(16600)); }
     }
 }
- namespace Hv90WrcQETonc2S8SDu { } namespace ykOkWnDkUXwfPVtgtCs { } namespace SettingsStorage { }
-namespace SessionManagement { } namespace Rhx2RDQe3Z0nRjEshP3 { } namespace ListModels { } namespace F09iS8n1CnT353tQOkb { }
-namespace Exporters { } namespace DataBinding { } namespace DXMmuV3dJ8l35v6tG5y { } namespace ConnectionServices { }
+namespace SettingsStorage { }
+namespace SessionManagement { } namespace Rhx2RDQe3Z0nRjEshP3 { } namespace ListModels { }
+namespace Exporters { } namespace DataBinding { } namespace ConnectionServices { }
 namespace ModelItems
 {
     /// <summary>A label to place beside the flat-pattern view: its text and its offset from the view's lower-left corner.</summary>

@@ -1,5 +1,4 @@
 using Geometry;
-using rnSOAOWBpnWlewINRe6;
 using System;
 using System.Collections;
 using System.Collections.Generic;

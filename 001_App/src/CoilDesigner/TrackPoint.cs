@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Geometry;
 
-namespace rnSOAOWBpnWlewINRe6
+namespace CoilDesigner
 {
     internal class TrackPoint
     {

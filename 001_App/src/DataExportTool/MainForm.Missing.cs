@@ -39,7 +39,7 @@ namespace DataExportTool
             Toolkit.Reporting.Workspace2.Open(GetDirectoryName(Convert.ToString(row.Cells[GetLocalizedString(66784)].Value)));
         }
 
-        private void ApplyFilter(H6srh6xZReOJeflHMnM.RowFilter filter) { filter.Apply(); }
+        private void ApplyFilter(GridFilters.RowFilter filter) { filter.Apply(); }
         // The select-all box: checked, the grid selects whole rows (several at once) and the jobs act on the selected rows.
         private static void SetRowSelectionMode(object grid, bool rows) { ((DataGridView)grid).SelectionMode = rows ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.CellSelect; }
 
@@ -242,7 +242,7 @@ namespace DataExportTool
     }
 }
 
-namespace H6srh6xZReOJeflHMnM
+namespace GridFilters
 {
     /// <summary>Hides the shown rows of a grid whose cell in the named column is empty (kept when showBlank is set).</summary>
     internal class RowFilter

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using H6srh6xZReOJeflHMnM;
+using GridFilters;
 
 namespace DataExportTool
 {
