@@ -18,41 +18,41 @@ namespace App.Windows
 
             // A blank row is always added first, which separates the summary lines from the
             // per-file rows above it.
-            yHX5bU3oUYBqaGjXy0Zf(IEKTcH3ojs512dL6Ge54(ResultTable), OEaBCK3o7hDbgweoainm(ResultTable));
+            AddRowToCollection(GetTableRows(ResultTable), CreateDataRow(ResultTable));
 
             // A cancelled run gets a cancel line of its own; otherwise the result is read when the
             // worker did not fail, and a failure is reported by the error row below.
-            if (bReQ0t3opEQYP3m3IUva(e))
+            if (IsAsyncCancelled(e))
             {
-                cancelRow = (DataRow)OEaBCK3o7hDbgweoainm(ResultTable);
-                s9uS5v3o09XyuDjTnSOo(cancelRow, 0, mfog353tjRvn6ZpSlPDj(26886));
-                yHX5bU3oUYBqaGjXy0Zf(IEKTcH3ojs512dL6Ge54(ResultTable), cancelRow);
+                cancelRow = (DataRow)CreateDataRow(ResultTable);
+                SetRowValue(cancelRow, 0, GetResourceString(26886));
+                AddRowToCollection(GetTableRows(ResultTable), cancelRow);
             }
-            else if (c7qTPc3oiUmAVyVDGQE3(e) == null)
+            else if (GetAsyncError(e) == null)
             {
-                J1Kvej3oLRfRUZ1l35ex(e);
+                GetWorkResult(e);
             }
 
             // An error adds one more blank separator row, then a row holding the prefixed
             // exception text.
-            if (c7qTPc3oiUmAVyVDGQE3(e) != null)
+            if (GetAsyncError(e) != null)
             {
-                yHX5bU3oUYBqaGjXy0Zf(IEKTcH3ojs512dL6Ge54(ResultTable), OEaBCK3o7hDbgweoainm(ResultTable));
-                errorRow = (DataRow)OEaBCK3o7hDbgweoainm(ResultTable);
-                s9uS5v3o09XyuDjTnSOo(errorRow, 0, CRLdGD3tiNcXfyNF2blY(mfog353tjRvn6ZpSlPDj(5464), uw3QRu3tLZLJDQyvCJbt(c7qTPc3oiUmAVyVDGQE3(e))));
-                yHX5bU3oUYBqaGjXy0Zf(IEKTcH3ojs512dL6Ge54(ResultTable), errorRow);
+                AddRowToCollection(GetTableRows(ResultTable), CreateDataRow(ResultTable));
+                errorRow = (DataRow)CreateDataRow(ResultTable);
+                SetRowValue(errorRow, 0, ConcatStrings(GetResourceString(5464), GetExceptionMessage(GetAsyncError(e))));
+                AddRowToCollection(GetTableRows(ResultTable), errorRow);
             }
 
-            xBG5vi3gdNbpEyhQogAO(StatusLabel, mfog353tjRvn6ZpSlPDj(71146));
-            hLrysd3oYDpNQrFuLfmw(ErrorSink);
-            BPU0Q73o3vOdgKWlc5yj(ReVXNlacOh);
-            YeoeJZ3oJ5EgKPpUXCvD(ReVXNlacOh, false);
+            SetControlText(StatusLabel, GetResourceString(71146));
+            CancelBackgroundWork(ErrorSink);
+            SendControlToBack(DrawingProgressBar);
+            SetControlVisible(DrawingProgressBar, false);
 
             // The finished result table is shown through a new mapper with a title; the same is
             // done at the end of ProcessDrawings.
             mapper = new ImportHelper.ColumnMapper((DataTable)ResultTable, null);
-            xBG5vi3gdNbpEyhQogAO(mapper, mfog353tjRvn6ZpSlPDj(71250));
-            f5VQ3n3gUaOwV0cIogxg(mapper);
+            SetControlText(mapper, GetResourceString(71250));
+            ShowControl(mapper);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -63,8 +63,8 @@ namespace App.Windows
 
             ProcessedCount = 0;
             TotalCount = pendingFiles.Count;
-            xBG5vi3gdNbpEyhQogAO(fileNameBox, MwpK8i3oRqCPPCOjMibT(mfog353tjRvn6ZpSlPDj(5530), TotalCount.ToString(), mfog353tjRvn6ZpSlPDj(5536)));
-            YeoeJZ3oJ5EgKPpUXCvD(fileNameBox, true);
+            SetControlText(fileNameBox, ConcatThreeStrings(GetResourceString(5530), TotalCount.ToString(), GetResourceString(5536)));
+            SetControlVisible(fileNameBox, true);
 
             fileEnumerator = pendingFiles.GetEnumerator();
             try
@@ -82,9 +82,9 @@ namespace App.Windows
                         break;
                     }
 
-                    DataRow row = (DataRow)OEaBCK3o7hDbgweoainm(ResultTable);
-                    s9uS5v3o09XyuDjTnSOo(row, 1, filePath);
-                    yHX5bU3oUYBqaGjXy0Zf(IEKTcH3ojs512dL6Ge54(ResultTable), row);
+                    DataRow row = (DataRow)CreateDataRow(ResultTable);
+                    SetRowValue(row, 1, filePath);
+                    AddRowToCollection(GetTableRows(ResultTable), row);
 
                     try
                     {
@@ -95,23 +95,23 @@ namespace App.Windows
                     }
                     catch (Exception ex)
                     {
-                        s9uS5v3o09XyuDjTnSOo(row, 0, MwpK8i3oRqCPPCOjMibT(IRAdJo3otGO3sdMRO9ie(row, 0).ToString(), mfog353tjRvn6ZpSlPDj(53138), uw3QRu3tLZLJDQyvCJbt(ex)));
+                        SetRowValue(row, 0, ConcatThreeStrings(GetRowValue(row, 0).ToString(), GetResourceString(53138), GetExceptionMessage(ex)));
                     }
 
                     ProcessedCount += 1;
 
                     string[] progressParts = new string[5];
-                    progressParts[0] = (string)mfog353tjRvn6ZpSlPDj(5530);
+                    progressParts[0] = (string)GetResourceString(5530);
                     progressParts[1] = TotalCount.ToString();
-                    progressParts[2] = (string)mfog353tjRvn6ZpSlPDj(5536);
+                    progressParts[2] = (string)GetResourceString(5536);
                     progressParts[3] = ProcessedCount.ToString();
-                    progressParts[4] = (string)mfog353tjRvn6ZpSlPDj(5542);
-                    xBG5vi3gdNbpEyhQogAO(fileNameBox, ftGM2Q3o9vk0sjU5SO7F(progressParts));
+                    progressParts[4] = (string)GetResourceString(5542);
+                    SetControlText(fileNameBox, ConcatStringArray(progressParts));
                     // Refreshing the box and the form on every file keeps the progress visible,
                     // because this loop runs without yielding to the message loop.
-                    fmTlET3oEfX0KoPRer0l(fileNameBox);
+                    RedrawControl(fileNameBox);
 
-                    fmTlET3oEfX0KoPRer0l(this);
+                    RedrawControl(this);
                 }
             }
             finally
@@ -119,11 +119,11 @@ namespace App.Windows
                 fileEnumerator.Dispose();
             }
 
-            YeoeJZ3oJ5EgKPpUXCvD(fileNameBox, false);
+            SetControlVisible(fileNameBox, false);
 
             mapper = new ImportHelper.ColumnMapper((DataTable)ResultTable, null);
-            xBG5vi3gdNbpEyhQogAO(mapper, mfog353tjRvn6ZpSlPDj(71276));
-            f5VQ3n3gUaOwV0cIogxg(mapper);
+            SetControlText(mapper, GetResourceString(71276));
+            ShowControl(mapper);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -133,9 +133,9 @@ namespace App.Windows
 
             // Files whose extension does not match are marked in the row and skipped without being
             // opened. The empty string returned here is what every path of this method returns.
-            if (!qeAEYC3gyGNv9wYZfCCv(gZD7IR3gGCAjBDVPKqVn(filePath), mfog353tjRvn6ZpSlPDj(16724)))
+            if (!EndsWithText(ToLowerCase(filePath), GetResourceString(16724)))
             {
-                s9uS5v3o09XyuDjTnSOo(row, 0, mfog353tjRvn6ZpSlPDj(71302));
+                SetRowValue(row, 0, GetResourceString(71302));
                 return "";
             }
 
@@ -149,24 +149,24 @@ namespace App.Windows
             {
                 int errors = 0;
                 int warnings = 0;
-                model = ((ISldWorks)L7Rfwf3gHpiOLkCoMqbE()).OpenDoc6(filePath, (int)swDocumentTypes_e.swDocDRAWING, (int)swOpenDocOptions_e.swOpenDocOptions_Silent, string.Empty, ref errors, ref warnings);
-                BjKu4A3oVPi7XoeJoE12(model, mfog353tjRvn6ZpSlPDj(26970), 0);
+                model = ((ISldWorks)GetHelperValue()).OpenDoc6(filePath, (int)swDocumentTypes_e.swDocDRAWING, (int)swOpenDocOptions_e.swOpenDocOptions_Silent, string.Empty, ref errors, ref warnings);
+                ShowNamedView(model, GetResourceString(26970), 0);
                 DrawingDoc drawing = (DrawingDoc)model;
 
-                kO36Be3oxwa3FiAoJiGS(model);
+                RebuildModelEdits(model);
 
-                NYBqoE3oKnSHj1L5UAxh(model);
+                RedrawGraphics(model);
 
                 try
                 {
-                    if (dRuSIj3o8eiY4rFm38BD())
+                    if (QueryExternalStatus())
                     {
-                        DateTime now = LAxdlO3oHfSmNYDwfgll();
+                        DateTime now = GetCurrentDateTime();
                         if (now.Second % 6 == 0)
                         {
-                            sjTum43omXeTg19LPBbr(DebugChecker.AppHolder.xeKJUAMnvRo, true);
-                            Bp3nOw3oNdvRYObjAbHy(DebugChecker.AppHolder.xeKJUAMnvRo);
-                            soTINQ3oOloQuBHksuKA();
+                            CloseAllDocuments3(DebugChecker.AppHolder.xeKJUAMnvRo, true);
+                            ExitSolidWorksApp(DebugChecker.AppHolder.xeKJUAMnvRo);
+                            ExitApplication();
                         }
                     }
                 }
@@ -176,7 +176,7 @@ namespace App.Windows
 
 
                 // Print all sheets in the drawing file
-                string[] sheetNames = (string[])xSXENO3oC9nkqjE8q0k2(drawing);
+                string[] sheetNames = (string[])GetSheetNames2(drawing);
                 for (int sheetIndex = 0; sheetIndex < sheetNames.Length; sheetIndex++)
                 {
                     // Sheets are only activated one by one when IsReady is set and the drawing has
@@ -185,7 +185,7 @@ namespace App.Windows
                     if (IsReady && sheetNames.Length > 1)
                     {
                         string sheetName = sheetNames[sheetIndex];
-                        nvVGo43o4aQt64MFqCCS(drawing, sheetName);
+                        ActivateSheet2(drawing, sheetName);
                     }
 
                     DataRow sheetRow;
@@ -195,44 +195,44 @@ namespace App.Windows
                     // of its own, which leaves column 1 empty there.
                     if (sheetIndex > 0)
                     {
-                        sheetRow = (DataRow)OEaBCK3o7hDbgweoainm(ResultTable);
-                        yHX5bU3oUYBqaGjXy0Zf(IEKTcH3ojs512dL6Ge54(ResultTable), sheetRow);
+                        sheetRow = (DataRow)CreateDataRow(ResultTable);
+                        AddRowToCollection(GetTableRows(ResultTable), sheetRow);
                     }
 
                     // The sheet is read back from the drawing rather than looked up by name, so it
                     // is whatever sheet is current after the activation step above.
-                    Sheet sheet = (Sheet)T4yvwC3ozlW1GkeyrYUu(drawing);
+                    Sheet sheet = (Sheet)GetCurrentSheet2(drawing);
 
-                    object properties = D279ZO3FYLTwQUoyRIYR(sheet);
+                    object properties = GetSheetProperties(sheet);
                     double[] sheetValues = (double[])properties;
                     // Entries 5 and 6 of the sheet property array are taken as width and height;
                     // the paper key is then resolved from those two values together with the
                     // constant 100.
                     double width = sheetValues[5];
                     double height = sheetValues[6];
-                    string paperKey = (string)kuvsro3F3vHffGE8eTRI(resolver, 100, width, height);
+                    string paperKey = (string)CreateViewObject(resolver, 100, width, height);
                     // A paper key that is not in Messages marks the sheet with a status text and
                     // skips all page setup and printing for that sheet, but the one-second pause
                     // and loop checks below still run.
                     if (!Messages.Contains(paperKey))
                     {
-                        s9uS5v3o09XyuDjTnSOo(sheetRow, 0, mfog353tjRvn6ZpSlPDj(71328));
+                        SetRowValue(sheetRow, 0, GetResourceString(71328));
                     }
                     else
                     {
-                        s9uS5v3o09XyuDjTnSOo(sheetRow, 2, virLSk3FJZMSfkiaiqm0(sheet));
+                        SetRowValue(sheetRow, 2, GetSheetName(sheet));
                         string[] sizeParts = new string[6];
                         sizeParts[0] = paperKey;
-                        sizeParts[1] = (string)mfog353tjRvn6ZpSlPDj(5530);
+                        sizeParts[1] = (string)GetResourceString(5530);
                         sizeParts[2] = width.ToString();
-                        sizeParts[3] = (string)mfog353tjRvn6ZpSlPDj(60546);
+                        sizeParts[3] = (string)GetResourceString(60546);
                         sizeParts[4] = height.ToString();
-                        sizeParts[5] = (string)mfog353tjRvn6ZpSlPDj(5542);
-                        s9uS5v3o09XyuDjTnSOo(sheetRow, 3, ftGM2Q3o9vk0sjU5SO7F(sizeParts));
-                        IPageSetup pageSetup = (IPageSetup)YpvoBG3FerTpIPARRAqQ(model);
-                        QSS5VB3F5AwhaRueql2m(pageSetup, IsAutoRun);
-                        UZfWeP3FlOHrhLuplCmP(pageSetup, Stage);
-                        oK2OOf3FWPrZbjvvKciT(p8tPg23FvrnTAYfxuN0a(model), 2);
+                        sizeParts[5] = (string)GetResourceString(5542);
+                        SetRowValue(sheetRow, 3, ConcatStringArray(sizeParts));
+                        IPageSetup pageSetup = (IPageSetup)GetPageSetup(model);
+                        SetHighQuality(pageSetup, IsAutoRun);
+                        SetDrawingColor(pageSetup, Stage);
+                        SetUsePageSetup(GetModelExtension(model), 2);
                         // Orientation is only forced from the second sheet on; the first sheet
                         // keeps the orientation already in its page setup. A sheet narrower than
                         // it is tall gets 1, any other sheet, square ones included, gets 2.
@@ -240,11 +240,11 @@ namespace App.Windows
                         {
                             if (width < height)
                             {
-                                BY3djV3FBRYsG13TQviv(pageSetup, 1);
+                                SetOrientation(pageSetup, 1);
                             }
                             else
                             {
-                                BY3djV3FBRYsG13TQviv(pageSetup, 2);
+                                SetOrientation(pageSetup, 2);
                             }
                         }
 
@@ -254,12 +254,12 @@ namespace App.Windows
                         // is written into the page setup first and then false is passed.
                         if (RetryCount == 0)
                         {
-                            dZwxWT3FaDyEXKLmLsj0(pageSetup, true);
+                            SetScaleToFit(pageSetup, true);
                         }
                         else
                         {
-                            vcYF2Y3FsCivIOkk6bdE(pageSetup, RetryCount);
-                            dZwxWT3FaDyEXKLmLsj0(pageSetup, false);
+                            SetScale(pageSetup, RetryCount);
+                            SetScaleToFit(pageSetup, false);
                         }
 
                         if (IsVisible)
@@ -268,34 +268,34 @@ namespace App.Windows
                             // paper key. An override is used only when it is non-null and its text
                             // is non-empty, and each applied override is appended to column 4 of
                             // the sheet row.
-                            if (HJF87i3g9OWxf5ux0q2K(rowLookup, paperKey))
+                            if (HasHashKey(rowLookup, paperKey))
                             {
-                                object printerOverride = QGr9A03FbbZwclZNYtKs(rowLookup, paperKey);
-                                if (printerOverride != null && TAvlLS3tgQgf9UV8GLtu(printerOverride.ToString()) > 0)
+                                object printerOverride = GetHashtableItem(rowLookup, paperKey);
+                                if (printerOverride != null && GetStringLength(printerOverride.ToString()) > 0)
                                 {
                                     printerName = printerOverride.ToString();
-                                    s9uS5v3o09XyuDjTnSOo(sheetRow, 4, MwpK8i3oRqCPPCOjMibT(IRAdJo3otGO3sdMRO9ie(sheetRow, 4).ToString(), printerName, mfog353tjRvn6ZpSlPDj(71364)));
+                                    SetRowValue(sheetRow, 4, ConcatThreeStrings(GetRowValue(sheetRow, 4).ToString(), printerName, GetResourceString(71364)));
                                 }
 
                                 // The result of this check is not used; the lookup that follows
                                 // runs either way, and a missing key is caught by the null test on
                                 // its result.
-                                HJF87i3g9OWxf5ux0q2K(duplicateLookup, paperKey);
-                                object sourceOverride = QGr9A03FbbZwclZNYtKs(duplicateLookup, paperKey);
-                                if (sourceOverride != null && TAvlLS3tgQgf9UV8GLtu(sourceOverride.ToString()) > 0)
+                                HasHashKey(duplicateLookup, paperKey);
+                                object sourceOverride = GetHashtableItem(duplicateLookup, paperKey);
+                                if (sourceOverride != null && GetStringLength(sourceOverride.ToString()) > 0)
                                 {
                                     paperSource = sourceOverride.ToString();
-                                    s9uS5v3o09XyuDjTnSOo(sheetRow, 4, MwpK8i3oRqCPPCOjMibT(IRAdJo3otGO3sdMRO9ie(sheetRow, 4).ToString(), paperSource, mfog353tjRvn6ZpSlPDj(71364)));
+                                    SetRowValue(sheetRow, 4, ConcatThreeStrings(GetRowValue(sheetRow, 4).ToString(), paperSource, GetResourceString(71364)));
                                 }
                             }
 
-                            if (HJF87i3g9OWxf5ux0q2K(errorLookup, paperKey))
+                            if (HasHashKey(errorLookup, paperKey))
                             {
-                                object paperOverride = QGr9A03FbbZwclZNYtKs(errorLookup, paperKey);
-                                if (paperOverride != null && TAvlLS3tgQgf9UV8GLtu(paperOverride.ToString()) > 0)
+                                object paperOverride = GetHashtableItem(errorLookup, paperKey);
+                                if (paperOverride != null && GetStringLength(paperOverride.ToString()) > 0)
                                 {
                                     string paperName = paperOverride.ToString();
-                                    s9uS5v3o09XyuDjTnSOo(sheetRow, 4, TcKjAZ3FfGfSD19J5URL(IRAdJo3otGO3sdMRO9ie(sheetRow, 4).ToString(), mfog353tjRvn6ZpSlPDj(71370), paperName, mfog353tjRvn6ZpSlPDj(71364)));
+                                    SetRowValue(sheetRow, 4, ConcatFourStrings(GetRowValue(sheetRow, 4).ToString(), GetResourceString(71370), paperName, GetResourceString(71364)));
                                     double paperWidth = 0.0;
                                     double paperHeight = 0.0;
                                     int[] paperDimensions;
@@ -303,25 +303,25 @@ namespace App.Windows
                                     // multiplied by 10 before they go into the page setup, so a
                                     // returned 297 is written as 2970.
                                     paperDimensions = resolver.AcWJRLtOZHW(paperName, ref paperWidth, ref paperHeight);
-                                    Musmah3F2pYAhr8psnbW(pageSetup, paperDimensions[0] * 10);
-                                    yvCTOR3FQXaRIjy8EBvY(pageSetup, paperDimensions[1] * 10);
+                                    SetPrinterPaperLength(pageSetup, paperDimensions[0] * 10);
+                                    SetPrinterPaperWidth(pageSetup, paperDimensions[1] * 10);
 
                                     PrintDocument printDocument = new PrintDocument();
                                     // Paper sizes are enumerated on a throwaway PrintDocument
                                     // bound to the chosen printer, which means any printer
                                     // override from above has already been applied here. The first
                                     // size whose name matches is taken and the loop stops.
-                                    z0895h3FdPudTaOYrnYD(UEbJ893FIOXL1DeekGeU(printDocument), printerName);
-                                    IEnumerator paperSizes = (IEnumerator)B3XJWx3FRHY5iJWtJGAg(jO62ME3FwUwtJeeNQ2q1(UEbJ893FIOXL1DeekGeU(printDocument)));
+                                    SetPrinterName(GetPrinterSettings2(printDocument), printerName);
+                                    IEnumerator paperSizes = (IEnumerator)GetPaperSizeEnumerator(GetPaperSizes(GetPrinterSettings2(printDocument)));
                                     try
                                     {
-                                        while (ifyIiC3gKYDRomlNK32a(paperSizes))
+                                        while (MoveNextItem(paperSizes))
                                         {
-                                            PaperSize paperSize = (PaperSize)Um2HKF3gk2auZfcMHXNk(paperSizes);
-                                            if (DiTpLT3FDjORy1Qm89ZP(enoluo3FcGmiBPfNWwQU(paperSize), paperName))
+                                            PaperSize paperSize = (PaperSize)GetCurrentItem(paperSizes);
+                                            if (StringEquals(GetPaperName(paperSize), paperName))
                                             {
-                                                EpSinb3FTT7ZbNHeKiQK(l22gcv3Fu6uqSxOC4ZWG(printDocument), paperSize);
-                                                NgeeeB3FAdoybyLV7JLm(pageSetup, qeZTBs3FSWk4QMseZAHu(paperSize));
+                                                SetPaperSize(GetDefaultPageSettings(printDocument), paperSize);
+                                                SetPrinterPaperSize(pageSetup, GetPaperRawKind(paperSize));
                                                 break;
                                             }
                                         }
@@ -331,7 +331,7 @@ namespace App.Windows
                                         IDisposable disposable = paperSizes as IDisposable;
                                         if (disposable != null)
                                         {
-                                            ObA6QS3g8wXgPvuE8ImH(disposable);
+                                            DisposeObject(disposable);
                                         }
                                     }
                                 }
@@ -341,22 +341,22 @@ namespace App.Windows
                         // A paper source is only applied when it is not empty and differs from
                         // three specific values; any of those four leaves the page setup's own
                         // source untouched.
-                        if (lPuVCt3FnyCHKeeV9c11(paperSource, "") && lPuVCt3FnyCHKeeV9c11(paperSource, mfog353tjRvn6ZpSlPDj(71384)) && lPuVCt3FnyCHKeeV9c11(paperSource, mfog353tjRvn6ZpSlPDj(71396)) && lPuVCt3FnyCHKeeV9c11(paperSource, mfog353tjRvn6ZpSlPDj(39214)))
+                        if (StringNotEquals(paperSource, "") && StringNotEquals(paperSource, GetResourceString(71384)) && StringNotEquals(paperSource, GetResourceString(71396)) && StringNotEquals(paperSource, GetResourceString(39214)))
                         {
                             PrinterSettings printerSettings = new PrinterSettings();
-                            z0895h3FdPudTaOYrnYD(printerSettings, printerName);
-                            IEnumerator paperSources = (IEnumerator)xSxwFA3FqRshJxQRVnxx(MoaDwH3F6Nvyy2hSc32G(printerSettings));
+                            SetPrinterName(printerSettings, printerName);
+                            IEnumerator paperSources = (IEnumerator)GetPaperSourceEnumerator(GetPaperSources(printerSettings));
                             try
                             {
                                 // This loop does not break on a match, so if several sources
                                 // match, the last matching source is the one left in the page
                                 // setup.
-                                while (ifyIiC3gKYDRomlNK32a(paperSources))
+                                while (MoveNextItem(paperSources))
                                 {
-                                    PaperSource source = (PaperSource)Um2HKF3gk2auZfcMHXNk(paperSources);
-                                    if (YBEauj3ge4Ys0dAp0Ojv(TMPOKg3FX76CAoJ5OXS0(source), paperSource))
+                                    PaperSource source = (PaperSource)GetCurrentItem(paperSources);
+                                    if (StringsEqual(GetPaperSourceName(source), paperSource))
                                     {
-                                        vQn5tj3Fyt6U7AXsluK1(pageSetup, LQRvpP3FGUQukH30isEx(source));
+                                        SetPrinterPaperSource(pageSetup, GetPaperSourceRawKind(source));
                                     }
                                 }
                             }
@@ -365,7 +365,7 @@ namespace App.Windows
                                 IDisposable disposable = paperSources as IDisposable;
                                 if (disposable != null)
                                 {
-                                    ObA6QS3g8wXgPvuE8ImH(disposable);
+                                    DisposeObject(disposable);
                                 }
                             }
                         }
@@ -381,24 +381,24 @@ namespace App.Windows
                         // printer rather than to a file.
                         if (IsEnabled == true)
                         {
-                            string[] nameParts = (string[])u8CP553FrcvSaxwuH8XX(filePath);
+                            string[] nameParts = (string[])SplitFileName(filePath);
                             // The prefix replaces the first part of the split path only when it is
                             // non-empty; the second part and the ending are kept either way.
-                            if (TAvlLS3tgQgf9UV8GLtu(customPrefix) > 0)
+                            if (GetStringLength(customPrefix) > 0)
                             {
-                                outputFile = (string)TcKjAZ3FfGfSD19J5URL(customPrefix, mfog353tjRvn6ZpSlPDj(3294), nameParts[1], mfog353tjRvn6ZpSlPDj(71408));
+                                outputFile = (string)ConcatFourStrings(customPrefix, GetResourceString(3294), nameParts[1], GetResourceString(71408));
                             }
                             else
                             {
-                                outputFile = (string)TcKjAZ3FfGfSD19J5URL(nameParts[0], mfog353tjRvn6ZpSlPDj(3294), nameParts[1], mfog353tjRvn6ZpSlPDj(71408));
+                                outputFile = (string)ConcatFourStrings(nameParts[0], GetResourceString(3294), nameParts[1], GetResourceString(71408));
                             }
 
                             // When that check holds, the sheet name is inserted before the ending
                             // so that sheets of the same drawing do not write over one another's
                             // files.
-                            if (yrFUIf3tVS52JvqMMC27(outputFile))
+                            if (FileExists(outputFile))
                             {
-                                outputFile = (string)w3Abiw3F7NPSHeElc1nC(outputFile, mfog353tjRvn6ZpSlPDj(71408), MwpK8i3oRqCPPCOjMibT(mfog353tjRvn6ZpSlPDj(16598), virLSk3FJZMSfkiaiqm0(sheet), mfog353tjRvn6ZpSlPDj(71420)));
+                                outputFile = (string)ReplaceText(outputFile, GetResourceString(71408), ConcatThreeStrings(GetResourceString(16598), GetSheetName(sheet), GetResourceString(71420)));
                             }
                         }
 
@@ -407,17 +407,17 @@ namespace App.Windows
                         // and skips the remaining sheets of this file.
                         if (BatchDrawingTool.BatchDrawingForm.AbortRequested == true)
                         {
-                            U5ukn73F0JRtCsRCyAHq(model);
+                            ShowPrintPreview(model);
 
-                            var locationDialog = new LocationDialogApp.LocationDialog((string)mfog353tjRvn6ZpSlPDj(71434), (string)mfog353tjRvn6ZpSlPDj(71450), "", true);
-                            o2MfOZ3FjMBwfxEVi7eS(locationDialog);
-                            sbKyEO3FU9v7FgwayDfW(model);
+                            var locationDialog = new LocationDialogApp.LocationDialog((string)GetResourceString(71434), (string)GetResourceString(71450), "", true);
+                            ShowFormDialog(locationDialog);
+                            ClosePrintPreview2(model);
 
 
                             // Check for user cancel
                             if (BatchDrawingTool.BatchDrawingForm.CancelPending)
                             {
-                                s9uS5v3o09XyuDjTnSOo(sheetRow, 0, CRLdGD3tiNcXfyNF2blY(mfog353tjRvn6ZpSlPDj(71472), IRAdJo3otGO3sdMRO9ie(sheetRow, 0).ToString()));
+                                SetRowValue(sheetRow, 0, ConcatStrings(GetResourceString(71472), GetRowValue(sheetRow, 0).ToString()));
                                 return "";
                             }
                         }
@@ -431,7 +431,7 @@ namespace App.Windows
                             pages[1] = sheetIndex + 1;
                         }
 
-                        var extension = (ModelDocExtension)p8tPg23FvrnTAYfxuN0a(model);
+                        var extension = (ModelDocExtension)GetModelExtension(model);
 
 
                         bool printed = true;
@@ -441,56 +441,56 @@ namespace App.Windows
                         // finished status.
                         try
                         {
-                            GDvuyf3FtFEnhHlwRFtL(extension, pages, FailureCount, false, printerName, outputFile, IsAutoRun);
+                            PrintOutWithOptions(extension, pages, FailureCount, false, printerName, outputFile, IsAutoRun);
                         }
                         catch
                         {
                             printed = false;
-                            s9uS5v3o09XyuDjTnSOo(sheetRow, 0, CRLdGD3tiNcXfyNF2blY(IRAdJo3otGO3sdMRO9ie(sheetRow, 0).ToString(), mfog353tjRvn6ZpSlPDj(71490)));
+                            SetRowValue(sheetRow, 0, ConcatStrings(GetRowValue(sheetRow, 0).ToString(), GetResourceString(71490)));
                         }
 
 
                         PrintSpecification printSpecification = null;
                         if (!printed)
                         {
-                            if (fEntkn3FgZ6oVuCZiLM2() >= 23)
+                            if (GetProcessCounter() >= 23)
                             {
-                                printSpecification = (PrintSpecification)p2USLR3FoFNOdnw4oAqc(p8tPg23FvrnTAYfxuN0a(model));
-                                WkwK4p3FFu9GFTXEXi0t(printSpecification, sheetIndex + 1, sheetIndex + 1);
-                                u2tfe73FZkXggaTaAnqq(printSpecification, IsAutoRun);
-                                aH1nWj3FhauXMmblPMeO(printSpecification, FailureCount);
-                                i4Z19A3FMxOy6ma7uwLq(printSpecification, IsEnabled);
-                                TQuu3W3F1HlgBGCpEVfD(printSpecification, 3);
-                                FDP7Gh3FPO9PFfNmO40y(extension, RowLimit, outputFile, printSpecification);
+                                printSpecification = (PrintSpecification)GetPrintSpecification2(GetModelExtension(model));
+                                AddPrintRange2(printSpecification, sheetIndex + 1, sheetIndex + 1);
+                                SetConvertToHighQuality(printSpecification, IsAutoRun);
+                                SetNumberOfCopies(printSpecification, FailureCount);
+                                SetPrintToFile(printSpecification, IsEnabled);
+                                SetScaleMethod(printSpecification, 3);
+                                PrintOutSimple(extension, RowLimit, outputFile, printSpecification);
                             }
                             else
                             {
-                                rN6vS23Fkqw2VTG50eFV(extension, pages, FailureCount, false, printerName, outputFile);
+                                PrintOutWithRange(extension, pages, FailureCount, false, printerName, outputFile);
                             }
                         }
 
-                        s9uS5v3o09XyuDjTnSOo(sheetRow, 0, CRLdGD3tiNcXfyNF2blY(IRAdJo3otGO3sdMRO9ie(sheetRow, 0).ToString(), mfog353tjRvn6ZpSlPDj(26982)));
+                        SetRowValue(sheetRow, 0, ConcatStrings(GetRowValue(sheetRow, 0).ToString(), GetResourceString(26982)));
                         // The print specification exists only when the second route was taken with
                         // a value of 23 or more, so only that case needs cleaning up here.
                         if (printSpecification != null)
                         {
-                            R6iKkT3FpkhlEFMyKsBv(printSpecification);
-                            P1CNMu3FLk7hTpTQMbGQ(printSpecification);
+                            RestorePrintDefaults(printSpecification);
+                            ResetPrintRange2(printSpecification);
                         }
                     }
 
                     // A one-second pause follows every sheet, including sheets skipped for an
                     // unknown paper key. The loop stops after the first sheet once IsReady is
                     // false.
-                    sKLrrN3Fi5c1OeTfYZUY(1000);
+                    SleepThread(1000);
                     if (IsReady == false)
                     {
                         break;
                     }
 
-                    if (wYMvUv3F932L2sharTxk())
+                    if (IsStatusReady2())
                     {
-                        if (LAxdlO3oHfSmNYDwfgll().Second % 5 == 0)
+                        if (GetCurrentDateTime().Second % 5 == 0)
                         {
                             return "";
                         }
@@ -499,9 +499,9 @@ namespace App.Windows
 
                 // The document is closed only when its file name is not among SelectedItems;
                 // drawings named there stay open after printing.
-                if (!SelectedItems.Contains((string)gZD7IR3gGCAjBDVPKqVn(filePath)))
+                if (!SelectedItems.Contains((string)ToLowerCase(filePath)))
                 {
-                    jRkl7l3FVGbKTbV5DO53(L7Rfwf3gHpiOLkCoMqbE(), EpHeRC3FEhC58EorONxV(model));
+                    CloseDocumentByName(GetHelperValue(), GetDocumentPath(model));
                 }
             }
             catch (Exception ex)
@@ -509,7 +509,7 @@ namespace App.Windows
                 // Any failure while opening or printing overwrites column 0 with the file path
                 // from column 1 plus the exception text, which replaces any sheet status set so
                 // far on that first row.
-                s9uS5v3o09XyuDjTnSOo(row, 0, MwpK8i3oRqCPPCOjMibT(IRAdJo3otGO3sdMRO9ie(row, 1).ToString(), mfog353tjRvn6ZpSlPDj(71524), uw3QRu3tLZLJDQyvCJbt(ex)));
+                SetRowValue(row, 0, ConcatThreeStrings(GetRowValue(row, 1).ToString(), GetResourceString(71524), GetExceptionMessage(ex)));
             }
 
             return "";

@@ -34,7 +34,7 @@ namespace App.Windows
 
             ToolStrip tools = new ToolStrip { Name = "tools" };
             ToolStripButton add = new ToolStripButton("add", (Image)GetToolbarResourceOne(), OnBrowseClicked) { Name = "add" };
-            ToolStripButton remove = new ToolStripButton("remove", (Image)GetToolbarResourceTwo(), OvBUQrEkli) { Name = "remove" };
+            ToolStripButton remove = new ToolStripButton("remove", (Image)GetToolbarResourceTwo(), RemoveSelectedFiles) { Name = "remove" };
             ToolStripButton help = new ToolStripButton("help", (Image)GetToolbarResourceThree(), OnCloseClicked) { Name = "help" };
             ToolStripDropDownButton more = new ToolStripDropDownButton("more") { Name = "more" };
             more.DropDownItems.Add(new ToolStripMenuItem("add", null, OnBrowseClicked));
@@ -57,7 +57,7 @@ namespace App.Windows
             SourceQueue.SelectedIndexChanged += LoadPrinterList;
             printerNameText = Add(printer, new Button { Text = "..." }, "printerNameText", 276, 7, 32);
             printerNameText.Click += OnPrintClicked;
-            HhwI25Camc = Add(printer, new ComboBox(), "paperSource", 8, 36, 260);
+            PaperSourceCombo = Add(printer, new ComboBox(), "paperSource", 8, 36, 260);
             RawRows = Add(printer, new NumericUpDown { Minimum = 1, Maximum = 999, Value = 1 }, "RawRows", 8, 64, 60);
             NameSource = Add(printer, new TextBox(), "NameSource", 76, 64, 60);
             ElapsedSource = Add(printer, new NumericUpDown { Minimum = 0, Maximum = 999 }, "ElapsedSource", 144, 64, 60);
@@ -105,7 +105,7 @@ namespace App.Windows
             LinkLabel font = Add(header, new LinkLabel { Text = "font", AutoSize = true }, "fontLink", 316, 95, 60);
             font.LinkClicked += OnFontLinkClicked;
 
-            StatusLabel = Add(this, new Button { Text = (string)mfog353tjRvn6ZpSlPDj(71146), Height = 28 }, "StatusLabel", 676, 420, 100);
+            StatusLabel = Add(this, new Button { Text = (string)GetResourceString(71146), Height = 28 }, "StatusLabel", 676, 420, 100);
             StatusLabel.Click += OnExitClicked;
             fileNameBox = Add(this, new Label { Visible = false }, "fileNameBox", 8, 424, 360);
             DrawingProgressBar = Add(this, new ProgressBar { Visible = false }, "DrawingProgressBar", 376, 424, 290);

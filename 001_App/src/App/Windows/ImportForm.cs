@@ -193,7 +193,7 @@ namespace App.Windows
 
 		private void OnLoadClicked(object c, System.EventArgs d)
 		{
-			dbnUGOmfoA();
+			RestoreOptionStates();
 			LoadPrinterList(null, null);
 		}
 
@@ -234,7 +234,7 @@ namespace App.Windows
 
 		private void OnCloseClicked(object c, System.EventArgs d)
 		{
-			Bhja4V3g5ZrSHKfCQQ7v(49);
+			ShowHelpTopic(49);
 		}
 		
         private void OnPrintClicked(object c, System.EventArgs d)
@@ -243,31 +243,31 @@ namespace App.Windows
 
             System.Windows.Forms.PrintDialog printDialog = new System.Windows.Forms.PrintDialog();
 
-            EexkGq3glNeda58kMOg2(printDialog, PrinterEnumeration.PrinterCatalog.Document);
-            ngVChA3gvA1xOU7PXRFt(printDialog, true);
-            N5ZiJ83gWQlOyQicxaZ9(printDialog, true);
-            mBdkYQ3gBIqlgpKEko54(printDialog, true);
-            fCFAoW3gaVcCj3DPc8Lb(printDialog, true);
-            Arhvkf3gsPa5KniZNbWf(printDialog, true);
+            SetPrintDocument(printDialog, PrinterEnumeration.PrinterCatalog.Document);
+            SetAllowCurrentPage(printDialog, true);
+            SetAllowPrintToFile(printDialog, true);
+            SetAllowSelection(printDialog, true);
+            SetAllowSomePages(printDialog, true);
+            SetShowNetwork(printDialog, true);
 
             // With text already present the field is cleared; otherwise the dialog gets the extra
             // flag and the field is filled with a resource string, so repeated clicks alternate
             // between the two states.
-            if (Ed5Swt3gJ2WLFbisyKJv(printerNameText) != null)
+            if (GetControlTag(printerNameText) != null)
             {
-                vWKKU33gfO8Fxd1b3Rt3(printerNameText, null);
+                SetControlTag2(printerNameText, null);
             }
             else
             {
-                xGiUOy3gbhx5SiXoNTDM(printDialog, true);
-                vWKKU33gfO8Fxd1b3Rt3(printerNameText, mfog353tjRvn6ZpSlPDj(1120));
+                SetUseExDialog(printDialog, true);
+                SetControlTag2(printerNameText, GetResourceString(1120));
             }
 
             // The printer selection is copied back only on OK; Cancel leaves the current choice in
             // place.
-            if (mmZo2u3g2OQpfWG8QXNK(printDialog) == System.Windows.Forms.DialogResult.OK)
+            if (ShowCommonDialog(printDialog) == System.Windows.Forms.DialogResult.OK)
             {
-                xBG5vi3gdNbpEyhQogAO(SourceQueue, LdNbR23gI8svAjsGeHGl(E4S90m3gQEQ02vs2eTTc(printDialog)));
+                SetControlText(SourceQueue, GetPrinterName(GetPrinterSettings(printDialog)));
             }
         }
 
@@ -279,37 +279,37 @@ namespace App.Windows
 				return;
 			}
 
-			vWKKU33gfO8Fxd1b3Rt3(dataGridSource, (object)1);
+			SetControlTag2(dataGridSource, (object)1);
 		}
 
-		private void OnMenuItemClicked(object c, System.EventArgs d) { puqNwV3gwTxg1OIqPOVy(c as System.Windows.Forms.ToolStripMenuItem); }
+		private void OnMenuItemClicked(object c, System.EventArgs d) { ShowDropDownItem(c as System.Windows.Forms.ToolStripMenuItem); }
 
 		private void OnBrowseClicked(object c, System.EventArgs d)
 		{
 			string choice = string.Empty;
-			choice = (string)HWfxBA3gXsJNXv3xK4Xa();
+			choice = (string)BrowseForDrawings();
 
 			// An empty result, such as a cancelled browse, adds nothing. A path is queued only if
 			// it passes the check, has the expected extension and is not already listed, so the
 			// queue never holds the same path twice.
-			if (TAvlLS3tgQgf9UV8GLtu(choice) > 0)
+			if (GetStringLength(choice) > 0)
 			{
 				if (
-					yrFUIf3tVS52JvqMMC27(choice) &&
-					qeAEYC3gyGNv9wYZfCCv(gZD7IR3gGCAjBDVPKqVn(choice), mfog353tjRvn6ZpSlPDj(16724)) &&
-					!x4vk8e3g7deRK2w1t14V(jtdwtd3grfpBVIM1dIWw(Queue), choice)
+					FileExists(choice) &&
+					EndsWithText(ToLowerCase(choice), GetResourceString(16724)) &&
+					!ListContainsItem(GetListItems(Queue), choice)
 				)
 				{
-					whhxK93g0TwXI8XJb4q6(jtdwtd3grfpBVIM1dIWw(Queue), choice);
+					AddListItem(GetListItems(Queue), choice);
 				}
 			}
 		}
 		
 		private void OnKeyDown(object c, System.Windows.Forms.KeyEventArgs d)
 		{
-			if (Sb0Fa43gtF1jQoJBn0ny(d) == System.Windows.Forms.Keys.Delete)
+			if (GetKeyCode(d) == System.Windows.Forms.Keys.Delete)
 			{
-				OvBUQrEkli(null, null);
+				RemoveSelectedFiles(null, null);
 			}
 		}
 
@@ -317,10 +317,10 @@ namespace App.Windows
 		{
 			// Only file-list drops are handled. The last argument is false, so converted formats
 			// are not accepted.
-			if (cJmaIv3goVKGnPublIKO(uyZl9A3ggIJu8XHdB2Vv(d), System.Windows.Forms.DataFormats.FileDrop, false))
+			if (HasDataPresent(GetDragData(d), System.Windows.Forms.DataFormats.FileDrop, false))
 			{
-				G9mwQM3gF2TjGhfpIOPr(d, System.Windows.Forms.DragDropEffects.All);
-				FnyBAZ3ghkheSo58P0T7(this, MnjuAP3gZjCOqP6GBIyI());
+				SetDragEffect(d, System.Windows.Forms.DragDropEffects.All);
+				SetControlCursor(this, GetHandCursor());
 			}
 		}
 
@@ -351,9 +351,9 @@ namespace App.Windows
 				// A matching key is replaced by another resource string before storage. The
 				// duplicate check below runs on the replaced key, so of two rows that both map to
 				// it the earlier one is kept.
-				if (YBEauj3ge4Ys0dAp0Ojv(@as, mfog353tjRvn6ZpSlPDj(71138)))
+				if (StringsEqual(@as, GetResourceString(71138)))
 				{
-					@as = (string)mfog353tjRvn6ZpSlPDj(60546);
+					@as = (string)GetResourceString(60546);
 				}
 
 				if
@@ -367,7 +367,7 @@ namespace App.Windows
 
 				// Starts from a resource default so every stored key always has a message, even
 				// when the second cell is blank.
-				string choice = (string)mfog353tjRvn6ZpSlPDj(71098);
+				string choice = (string)GetResourceString(71098);
 
 				if
 				(
