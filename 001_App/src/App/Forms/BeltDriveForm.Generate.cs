@@ -9,48 +9,48 @@ namespace App.Forms
     {
         private void GenerateButton_Click(object sender, EventArgs e)
         {
-            if (FD3tUZbPxYMwATxSJUJp() == null)
+            if (GetHostValue() == null)
             {
-                XOCRATbtTCQlB3nbE0EL(GetResourceString(44344), GetResourceString(44400));
+                ShowMessageWithCaption(GetResourceString(44344), GetResourceString(44400));
                 return;
             }
 
             // Versions at or below 19 are rejected before any document is opened.
-            if (RjwFFCbP5tRx2jG22iok() <= 19)
+            if (GetHostCount() <= 19)
             {
-                XOCRATbtTCQlB3nbE0EL(GetResourceString(50648), GetResourceString(21418));
+                ShowMessageWithCaption(GetResourceString(50648), GetResourceString(21418));
                 return;
             }
 
-            if (!Mc8FulbPhZ0HwM6DB1D4())
+            if (!IsLicenseValid())
             {
                 return;
             }
 
-            if (!Rw947MbPErqElvvIJA20(true))
+            if (!SetHostFlag(true))
             {
                 return;
             }
 
             // Stop when the table is absent or yields a count of zero. Without this check there
             // would be no design data to drive the dimensions.
-            if (Table() == null || IErmHEbPt8SP3qHrEMex(SuWwJnbtfhfMRTReXMws(Table())) == 0)
+            if (Table() == null || GetCollectionCount(GetTableRows(Table())) == 0)
             {
-                freDC6bPPUoXCKYBWljb(GetResourceString(50712));
+                ShowInfo(GetResourceString(50712));
                 return;
             }
 
-            ModelDoc2 doc = (ModelDoc2)uEkXofbPMmXnvANkCQnK(ConcatStrings(GetDefaultValue(), GetResourceString(51978)));
+            ModelDoc2 doc = (ModelDoc2)CreateDocument(ConcatStrings(GetDefaultValue(), GetResourceString(51978)));
             // The template part is opened from the default folder joined with a fixed file name. A
             // null here means it could not be opened.
             if (doc == null)
             {
-                freDC6bPPUoXCKYBWljb(GetResourceString(50822));
+                ShowInfo(GetResourceString(50822));
                 return;
             }
 
-            i9VoPybPdvV75E7Lapyq(doc, false);
-            lsjAwbbPs00V5eFUvqeH(doc);
+            SetModelDocVisible(doc, false);
+            ClearSelection(doc);
 
             string[] parts = new string[8];
             parts[0] = GetResourceString(52032);
@@ -61,60 +61,60 @@ namespace App.Forms
             parts[5] = (string)GetControlText(ComponentSlot05);
             parts[6] = GetResourceString(9552);
             parts[7] = (string)GetControlText(ComponentSlot26);
-            n3vRWLbPmSQyFWMvO8hH(doc, string.Concat(parts));
+            SetModelTitle(doc, string.Concat(parts));
 
             int inThisConfiguration = (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration;
 
             Dimension dim = (Dimension)doc.Parameter(GetResourceString(50868));
             // Source values are divided by 1000 because SetSystemValue2 takes system units
             // (metres), so these values are treated as millimetres.
-            dim.SetSystemValue2(((PanelSpec.Body)WSIGKsbtXHV7Kphd82uI(CurrentPlot())).b9rQLy4bkZ / 1000d, inThisConfiguration);
+            dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).b9rQLy4bkZ / 1000d, inThisConfiguration);
 
             dim = (Dimension)doc.Parameter(GetResourceString(50958));
-            dim.SetSystemValue2(((PanelSpec.Body)WSIGKsbtXHV7Kphd82uI(CurrentPlot())).hseQGaDESJ / 1000d, inThisConfiguration);
+            dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).hseQGaDESJ / 1000d, inThisConfiguration);
 
             dim = (Dimension)doc.Parameter(GetResourceString(52040));
-            dim.SetSystemValue2(((PanelSpec.Body)WSIGKsbtXHV7Kphd82uI(CurrentPlot())).BjXQKQiDxV / 1000d, inThisConfiguration);
+            dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).BjXQKQiDxV / 1000d, inThisConfiguration);
 
             dim = (Dimension)doc.Parameter(GetResourceString(52064));
-            dim.SetSystemValue2(((PanelSpec.Body)WSIGKsbtXHV7Kphd82uI(CurrentPlot())).ESxQVH19WW / 1000d, inThisConfiguration);
+            dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).ESxQVH19WW / 1000d, inThisConfiguration);
 
             dim = (Dimension)doc.Parameter(GetResourceString(52088));
-            dim.SetSystemValue2(((PanelSpec.Body)WSIGKsbtXHV7Kphd82uI(CurrentPlot())).zx6QsfBGug / 1000d, inThisConfiguration);
+            dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).zx6QsfBGug / 1000d, inThisConfiguration);
 
             dim = (Dimension)doc.Parameter(GetResourceString(52112));
-            dim.SetSystemValue2(((PanelSpec.Body)WSIGKsbtXHV7Kphd82uI(CurrentPlot())).GSfQmOHE6W / 1000d, inThisConfiguration);
+            dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).GSfQmOHE6W / 1000d, inThisConfiguration);
 
             dim = (Dimension)doc.Parameter(GetResourceString(52136));
-            dim.SetSystemValue2(DdXoqxbPQ5lmoagwGnDY(WSIGKsbtXHV7Kphd82uI(CurrentPlot())) / 1000d, inThisConfiguration);
+            dim.SetSystemValue2(GetMetricsHeight(ReadMeasureSource(CurrentPlot())) / 1000d, inThisConfiguration);
 
             dim = (Dimension)doc.Parameter(GetResourceString(52160));
-            dim.SetSystemValue2(((PanelSpec.Body)WSIGKsbtXHV7Kphd82uI(CurrentPlot())).hseQGaDESJ / 1000d, inThisConfiguration);
+            dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).hseQGaDESJ / 1000d, inThisConfiguration);
 
             dim = (Dimension)doc.Parameter(GetResourceString(52186));
             // This divides by 2000, which is half the difference converted to metres. With
             // BjXQKQiDxV = 60 and hseQGaDESJ = 20, the result is 0.02.
-            dim.SetSystemValue2((((PanelSpec.Body)WSIGKsbtXHV7Kphd82uI(CurrentPlot())).BjXQKQiDxV
-                                 - ((PanelSpec.Body)WSIGKsbtXHV7Kphd82uI(CurrentPlot())).hseQGaDESJ) / 2000d, inThisConfiguration);
+            dim.SetSystemValue2((((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).BjXQKQiDxV
+                                 - ((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).hseQGaDESJ) / 2000d, inThisConfiguration);
 
             dim = (Dimension)doc.Parameter(GetResourceString(52212));
             // 1.5 times half the difference. With the same inputs it is 0.03.
-            dim.SetSystemValue2((((PanelSpec.Body)WSIGKsbtXHV7Kphd82uI(CurrentPlot())).BjXQKQiDxV
-                                 - ((PanelSpec.Body)WSIGKsbtXHV7Kphd82uI(CurrentPlot())).hseQGaDESJ) * 1.5 / 2000d, inThisConfiguration);
+            dim.SetSystemValue2((((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).BjXQKQiDxV
+                                 - ((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).hseQGaDESJ) * 1.5 / 2000d, inThisConfiguration);
 
             dim = (Dimension)doc.Parameter(GetResourceString(52238));
             // 0.2 times half the difference. With the same inputs it is 0.004.
-            dim.SetSystemValue2((((PanelSpec.Body)WSIGKsbtXHV7Kphd82uI(CurrentPlot())).BjXQKQiDxV
-                                 - ((PanelSpec.Body)WSIGKsbtXHV7Kphd82uI(CurrentPlot())).hseQGaDESJ) * 0.2 / 2000d, inThisConfiguration);
+            dim.SetSystemValue2((((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).BjXQKQiDxV
+                                 - ((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).hseQGaDESJ) * 0.2 / 2000d, inThisConfiguration);
 
             dim = (Dimension)doc.Parameter(GetResourceString(52264));
-            dim.SetSystemValue2((((PanelSpec.Body)WSIGKsbtXHV7Kphd82uI(CurrentPlot())).BjXQKQiDxV
-                                 - ((PanelSpec.Body)WSIGKsbtXHV7Kphd82uI(CurrentPlot())).hseQGaDESJ) / 2000d, inThisConfiguration);
+            dim.SetSystemValue2((((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).BjXQKQiDxV
+                                 - ((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).hseQGaDESJ) / 2000d, inThisConfiguration);
 
-            // Offset is half the difference of the two values from epIxjNbt40Abk65b87Z9. With 40
+            // Offset is half the difference of the two values from ReadHolderValue. With 40
             // and 20 it is |20 - 10| = 10.
-            double offset = Math.Abs(epIxjNbt40Abk65b87Z9(CurrentPlot().rO8QcqS50l) * 0.5
-                                     - epIxjNbt40Abk65b87Z9(CurrentPlot().KxgQlcHSnk) * 0.5);
+            double offset = Math.Abs(ReadHolderValue(CurrentPlot().rO8QcqS50l) * 0.5
+                                     - ReadHolderValue(CurrentPlot().KxgQlcHSnk) * 0.5);
             // Chord is the other leg of a right triangle whose hypotenuse is HdwQbbPqbT and whose
             // leg is the offset. With HdwQbbPqbT = 26 and offset 10, chord = 24. If the offset
             // exceeds HdwQbbPqbT, Math.Sqrt returns NaN, and that NaN carries into every later
@@ -124,13 +124,13 @@ namespace App.Forms
             double angle = Math.Acos(chord / CurrentPlot().HdwQbbPqbT);
             // The inner arc spans 2·angle on half of the first value. With 40 this gives 20 ·
             // 0.790 ≈ 15.8.
-            double innerArc = epIxjNbt40Abk65b87Z9(CurrentPlot().rO8QcqS50l) * 0.5 * 2d * angle;
+            double innerArc = ReadHolderValue(CurrentPlot().rO8QcqS50l) * 0.5 * 2d * angle;
             // The outer arc spans the rest of the circle, 2π − 2·angle, on half of the second
             // value. With 20 this gives 10 · 5.493 ≈ 54.9.
-            double outerArc = epIxjNbt40Abk65b87Z9(CurrentPlot().KxgQlcHSnk) * 0.5 * (2d * Math.PI - 2d * angle);
+            double outerArc = ReadHolderValue(CurrentPlot().KxgQlcHSnk) * 0.5 * (2d * Math.PI - 2d * angle);
             // Straight length is what is left of the total once the chord and both arcs are taken
             // away. For a total of 300 that is 300 − 24 − 15.8 − 54.9 ≈ 205.3.
-            double straightLength = VxPlMVbtIL2clPHb6ysM(CurrentPlot()) - chord - innerArc - outerArc;
+            double straightLength = ReadMeasureLength(CurrentPlot()) - chord - innerArc - outerArc;
 
             // Twenty passes re-set the same driving dimensions and re-solve the trailing length,
             // because each rebuild can shift the three measured dimensions that the length depends
@@ -141,52 +141,52 @@ namespace App.Forms
                 dim.SetSystemValue2(CurrentPlot().HdwQbbPqbT / 1000d, inThisConfiguration);
 
                 dim = (Dimension)doc.Parameter(GetResourceString(52312));
-                dim.SetSystemValue2(epIxjNbt40Abk65b87Z9(CurrentPlot().rO8QcqS50l) / 1000d, inThisConfiguration);
+                dim.SetSystemValue2(ReadHolderValue(CurrentPlot().rO8QcqS50l) / 1000d, inThisConfiguration);
 
                 dim = (Dimension)doc.Parameter(GetResourceString(52336));
-                dim.SetSystemValue2(epIxjNbt40Abk65b87Z9(CurrentPlot().KxgQlcHSnk) / 1000d, inThisConfiguration);
+                dim.SetSystemValue2(ReadHolderValue(CurrentPlot().KxgQlcHSnk) / 1000d, inThisConfiguration);
 
                 dim = (Dimension)doc.Parameter(GetResourceString(52360));
                 // There is no /1000 here, unlike the other dimensions, so the value from
-                // fEQPNHbtL4tyGhpVBtDf is written in its own units, halved.
-                dim.SetSystemValue2(fEQPNHbtL4tyGhpVBtDf(CurrentPlot()) / 2, inThisConfiguration);
+                // GetOutputValue is written in its own units, halved.
+                dim.SetSystemValue2(GetOutputValue(CurrentPlot()) / 2, inThisConfiguration);
 
                 dim = (Dimension)doc.Parameter(GetResourceString(52396));
-                dim.SetSystemValue2(fEQPNHbtL4tyGhpVBtDf(CurrentPlot()) / 2, inThisConfiguration);
+                dim.SetSystemValue2(GetOutputValue(CurrentPlot()) / 2, inThisConfiguration);
 
                 dim = (Dimension)doc.Parameter(GetResourceString(52432));
-                dim.SetSystemValue2(((PanelSpec.Body)WSIGKsbtXHV7Kphd82uI(CurrentPlot())).b9rQLy4bkZ * 2d / 1000d, inThisConfiguration);
+                dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).b9rQLy4bkZ * 2d / 1000d, inThisConfiguration);
 
                 dim = (Dimension)doc.Parameter(GetResourceString(52468));
-                dim.SetSystemValue2(((PanelSpec.Body)WSIGKsbtXHV7Kphd82uI(CurrentPlot())).b9rQLy4bkZ * 2d / 1000d, inThisConfiguration);
+                dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).b9rQLy4bkZ * 2d / 1000d, inThisConfiguration);
 
-                Go4Oh8bPWEVSavvdoOJb(doc);
+                RebuildModel(doc);
 
                 Dimension firstDim = (Dimension)doc.Parameter(GetResourceString(52504));
                 Dimension secondDim = (Dimension)doc.Parameter(GetResourceString(52528));
                 Dimension thirdDim = (Dimension)doc.Parameter(GetResourceString(52552));
                 Dimension lengthDim = (Dimension)doc.Parameter(GetResourceString(52576));
 
-                // Remaining length is the total from VxPlMVbtIL2clPHb6ysM minus the three measured
+                // Remaining length is the total from ReadMeasureLength minus the three measured
                 // segments read back after the rebuild. This only means something after
-                // Go4Oh8bPWEVSavvdoOJb has updated the model, so the read must follow that call.
-                double remaining = VxPlMVbtIL2clPHb6ysM(CurrentPlot())
-                                   - (idq3NAbPngUTUephIxvk(firstDim) + idq3NAbPngUTUephIxvk(secondDim) + idq3NAbPngUTUephIxvk(thirdDim));
-                // The solved length is passed to TfxR00bP408vGjwNJsBV together with 1.3 times the
+                // RebuildModel has updated the model, so the read must follow that call.
+                double remaining = ReadMeasureLength(CurrentPlot())
+                                   - (GetDimensionRawValue(firstDim) + GetDimensionRawValue(secondDim) + GetDimensionRawValue(thirdDim));
+                // The solved length is passed to MinOfDoubles together with 1.3 times the
                 // analytic estimate, so the estimate from before the loop still feeds every pass.
-                remaining = TfxR00bP408vGjwNJsBV(straightLength * 1.3, remaining);
+                remaining = MinOfDoubles(straightLength * 1.3, remaining);
                 lengthDim.SetSystemValue2(remaining / 1000d, inThisConfiguration);
 
-                Go4Oh8bPWEVSavvdoOJb(doc);
+                RebuildModel(doc);
             }
 
             // One more rebuild after the loop, so the last length is applied before features are
             // selected.
-            Go4Oh8bPWEVSavvdoOJb(doc);
+            RebuildModel(doc);
             doc.ClearSelection2(true);
 
             doc.Extension.SelectByID2(GetResourceString(52598), GetResourceString(14642), 0d, 0d, 0d, false, 0, null, 0);
-            TUZg6ubPS2TVTuK4RUAU(doc);
+            EditActiveSketch(doc);
             doc.ClearSelection2(true);
 
             // The selection name is built from the document title, so it follows whatever title
@@ -194,8 +194,8 @@ namespace App.Forms
             doc.Extension.SelectByID2(GetResourceString(52616) + GetDocTitle(doc) + GetResourceString(25794),
                                       GetResourceString(44954), 0d, 0d, 0d, false, 0, null, 0);
             DeleteSelection(doc);
-            Pv3TK6bPH1cOOhyZBe1A(uvgC8RbPfchiXuCXrYIJ(doc), true);
-            i9VoPybPdvV75E7Lapyq(doc, true);
+            SetContourSelectionEnabled(GetSelectionManager(doc), true);
+            SetModelDocVisible(doc, true);
 
             doc.Extension.SelectByID2(GetResourceString(52640), GetResourceString(51030), 0d, 0d, 0d, false, 0, null, 0);
             UnsuppressSelection(doc);
@@ -204,21 +204,21 @@ namespace App.Forms
             doc.Extension.SelectByID2(GetResourceString(52670), GetResourceString(51030), 0d, 0d, 0d, false, 0, null, 0);
             UnsuppressSelection(doc);
             RebuildDoc(doc, 1);
-            dubTFHbP6t0yevrZ6mbC(doc);
+            ZoomModelToFit(doc);
 
             // The configuration is renamed before the property manager is fetched. The properties
             // therefore go to the configuration under its new name.
-            doc.ConfigurationManager.ActiveConfiguration.Name = ((PanelSpec.Body)WSIGKsbtXHV7Kphd82uI(CurrentPlot())).N0fQ98pox1;
+            doc.ConfigurationManager.ActiveConfiguration.Name = ((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).N0fQ98pox1;
 
             // Properties are written as text values, so numbers are stored through ToString in the
             // current culture's format.
             CustomPropertyManager props = doc.Extension.get_CustomPropertyManager(doc.ConfigurationManager.ActiveConfiguration.Name);
             int textType = (int)swCustomInfoType_e.swCustomInfoText;
-            props.Add2(GetResourceString(51294), textType, kmiEiybP3auivxyTJ0A9());
-            props.Add2(GetResourceString(50190), textType, ((PanelSpec.Body)WSIGKsbtXHV7Kphd82uI(CurrentPlot())).N0fQ98pox1.ToString());
-            props.Add2(GetResourceString(50216), textType, VxPlMVbtIL2clPHb6ysM(CurrentPlot()).ToString());
+            props.Add2(GetResourceString(51294), textType, GetHostDocumentTitle());
+            props.Add2(GetResourceString(50190), textType, ((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).N0fQ98pox1.ToString());
+            props.Add2(GetResourceString(50216), textType, ReadMeasureLength(CurrentPlot()).ToString());
             props.Add2(GetResourceString(50198), textType, CurrentPlot().HdwQbbPqbT.ToString());
-            props.Add2(GetResourceString(50208), textType, ((PanelSpec.Body)WSIGKsbtXHV7Kphd82uI(CurrentPlot())).b9rQLy4bkZ.ToString());
+            props.Add2(GetResourceString(50208), textType, ((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).b9rQLy4bkZ.ToString());
             props.Add2(GetResourceString(52700), textType, ((ProfileData.BendSettings)CurrentPlot().rO8QcqS50l).IRaQaV18qR.ToString());
             props.Add2(GetResourceString(52710), textType, ((ProfileData.BendSettings)CurrentPlot().KxgQlcHSnk).IRaQaV18qR.ToString());
         }

@@ -210,7 +210,7 @@ namespace App.Forms
 			CurrentPlot().DisplayValue = ParseDouble(GetControlText(ComponentSlot26));
 			
 			SetText(ComponentSlot14, GetTotalLength(CurrentPlot()).ToString());
-			SetText(EUTflaTcUB, CurrentPlot().Summary.ToString());
+			SetText(StatusLabel, CurrentPlot().Summary.ToString());
 			
 			PaintGauge();
 		}

@@ -10,11 +10,9 @@ namespace App.Forms
 	internal partial class BeltDriveForm
 	{
 		private LinkLabel SettingsLink;
-		private Label StatusLabel;
+		private Label StatusLabel; // the chain length (ComponentSlot14 takes the link count)
 		private Button PrimaryButton;
 		private Button SecondaryButton;
-		// The label the chain length is shown in (ComponentSlot14 takes the link count).
-		private Label EUTflaTcUB => StatusLabel;
 
 		// Obfuscator start hook: nothing to run.
 		internal static void RunStartup() { }
@@ -22,19 +20,14 @@ namespace App.Forms
 		// The drive and its parts.
 		internal static object GetBody(object plot) => ReadMeasureSource(plot);
 		internal static object GetPlotBody(object plot) => ReadMeasureSource(plot);
-		internal static object WSIGKsbtXHV7Kphd82uI(object plot) => ReadMeasureSource(plot);
 		internal static void SetBody(object plot, object body) => ApplyMetrics(plot, body);
 		internal static int GetTotalLength(object plot) => ReadMeasureCount(plot);
-		internal static double VxPlMVbtIL2clPHb6ysM(object plot) => ReadMeasureLength(plot);
 		internal static double GetModelMeasure(object plot) => ReadMeasureLength(plot);
 		internal static int GetModelCount(object plot) => ReadMeasureCount(plot);
 		internal static int GetComponentCount(object plot) => ReadMeasureCount(plot);
 		internal static double GetOutputValue(object plot) => ((Orbital.Simulation.OrbitalPairModel)plot).Scale;
-		internal static double fEQPNHbtL4tyGhpVBtDf(object plot) => ((Orbital.Simulation.OrbitalPairModel)plot).Scale;
-		internal static double DdXoqxbPQ5lmoagwGnDY(object body) => GetMetricsHeight(body);
 		internal static double ComputeBodyValue(object body) => ((PanelSpec.Body)body).Length;
 		internal static double GetDiameter(object settings) => ReadHolderValue(settings);
-		internal static double epIxjNbt40Abk65b87Z9(object settings) => ReadHolderValue(settings);
 		internal static double GetPrimaryMeasure(object settings) => ReadHolderValue(settings);
 		internal static double GetOuterDiameter(object settings) => ReadHolderScaled(settings);
 		internal static double GetSecondaryMeasure(object settings) => ReadHolderScaled(settings);
@@ -48,16 +41,12 @@ namespace App.Forms
 		// Session, revision and licence.
 		internal static object GetApplication() => GetHostValue();
 		internal static object GetSwApp() => GetHostValue();
-		internal static object FD3tUZbPxYMwATxSJUJp() => GetHostValue();
 		internal static bool IsSolidWorksAvailable() => IsSessionActive();
 		internal static int GetRevisionNumber() => GetHostCount();
 		internal static int GetSolidWorksRevision() => GetHostCount();
-		internal static int RjwFFCbP5tRx2jG22iok() => GetHostCount();
 		internal static bool VerifyAccess(bool flag) => SetHostFlag(flag);
-		internal static bool Rw947MbPErqElvvIJA20(bool flag) => SetHostFlag(flag);
 		internal static bool CheckLicense(bool flag) => SetHostFlag(flag) && IsLicenseValid();
 		internal static bool IsActivated() => IsLicenseValid();
-		internal static bool Mc8FulbPhZ0HwM6DB1D4() => IsLicenseValid();
 		internal static bool IsRegistered() => IsLicenseValid();
 		internal static void ExitWithCode(int code) => SendHostSignal(code);
 		internal static void StartPrint(object target) => ShowControl(target);
@@ -74,9 +63,7 @@ namespace App.Forms
 		internal static object ReplaceText(object text, object oldValue, object newValue) => ((string)text).Replace((string)oldValue, (string)newValue);
 		internal static object GetCaption() => GetResourceString(21418);
 		internal static void ShowInfo(object text) => ShowMessage(text);
-		internal static void freDC6bPPUoXCKYBWljb(object text) => ShowMessage(text);
 		internal static void ShowError(object text, object caption) => ShowMessage(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-		internal static DialogResult XOCRATbtTCQlB3nbE0EL(object text, object caption) => ShowMessageWithCaption(text, caption);
 		internal static void ShowWindow(object form) => ShowControl(form);
 		internal static double Sine(double angle) => SineValue(angle);
 		internal static double Cosine(double angle) => CosineValue(angle);
@@ -85,34 +72,28 @@ namespace App.Forms
 		internal static double Absolute(double value) => AbsoluteValue(value);
 		internal static double AbsValue(double value) => AbsoluteValue(value);
 		internal static double LimitValue(double first, double second) => MinOfDoubles(first, second);
-		internal static double TfxR00bP408vGjwNJsBV(double first, double second) => MinOfDoubles(first, second);
 		internal static float ToSingle(double value) => ConvertDoubleToSingle(value);
 		internal static float ConvertValue(double value) => ConvertDoubleToSingle(value);
 		internal static object ComputeCurve(object curve, float size) => RunProbe(curve, size);
 		internal static object GetCurveValues(object curve, float size) => RunProbe(curve, size);
 		internal static object GetRows(object table) => GetTableRows(table);
-		internal static object SuWwJnbtfhfMRTReXMws(object table) => GetTableRows(table);
 		internal static int GetCount(object collection) => GetCollectionCount(collection);
-		internal static int IErmHEbPt8SP3qHrEMex(object collection) => GetCollectionCount(collection);
 		internal static object ConcatStrings(object parts) => JoinStrings(parts);
 		internal static DialogResult ShowMessage(object text, object caption) => ShowMessageWithCaption(text, caption);
 		internal static int SetDimensionValue(object dimension, double value, int option) => SetDimensionSystemValue(dimension, value, option);
 		internal static object GetPropertyText() => GetDocTitle(GetHostDocument());
 		internal static object GetPropertyValue() => GetPropertyText();
-		internal static string kmiEiybP3auivxyTJ0A9() => (string)GetPropertyText();
+		internal static string GetHostDocumentTitle() => (string)GetPropertyText();
 		// The table file named by SourceName exists (the export opens it to append).
 		private bool OutputExists() => FileExists(SourceName);
 
 		// Documents.
 		internal static object CreateDocument(object template) => ((ISldWorks)GetHostValue()).NewDocument((string)template, 0, 0d, 0d);
-		internal static object uEkXofbPMmXnvANkCQnK(object template) => CreateDocument(template);
 		internal static void SetTitle(object doc, object title) => SetModelTitle(doc, title);
-		internal static void n3vRWLbPmSQyFWMvO8hH(object doc, object title) => SetModelTitle(doc, title);
 		internal static object GetParameter(object doc, object name) => GetModelParameter(doc, name);
 		internal static object GetDimension(object doc, object name) => GetModelParameter(doc, name);
 		internal static int SetSystemValue(object dimension, double value, int option) => SetDimensionSystemValue(dimension, value, option);
 		internal static double GetSystemValue(object dimension, object configuration) => GetDimensionValue(dimension, configuration);
-		internal static double idq3NAbPngUTUephIxvk(object dimension) => GetDimensionRawValue(dimension);
 		internal static object GetExtension(object doc) => GetModelExtension(doc);
 		internal static bool SelectById(object extension, object name, object type, double x, double y, double z, bool append, int mark, object callout, int option) => SelectEntityById(extension, name, type, x, y, z, append, mark, callout, option);
 		internal static bool SelectByName(object doc, int color, double ambient, double diffuse, double specular, double shininess, double transparency, double emission, bool useDefault, bool suppressed, object name) => SetSelectedFeatureProperties(doc, color, ambient, diffuse, specular, shininess, transparency, emission, useDefault, suppressed, name);
@@ -121,10 +102,7 @@ namespace App.Forms
 		internal static void ClearSelection(object doc, bool all) => ClearModelSelection(doc, all);
 		internal static void ClearSelection(object doc) => ClearModelSelection(doc, true);
 		internal static void ResetSelection(object doc) => ClearModelSelection(doc, true);
-		internal static void lsjAwbbPs00V5eFUvqeH(object doc) => ClearModelSelection(doc, true);
 		internal static void SetSelectionMode(object selectionManager, bool enabled) => SetContourSelectionEnabled(selectionManager, enabled);
-		internal static object uvgC8RbPfchiXuCXrYIJ(object doc) => GetSelectionManager(doc);
-		internal static void Pv3TK6bPH1cOOhyZBe1A(object selectionManager, bool enabled) => SetContourSelectionEnabled(selectionManager, enabled);
 		internal static void InsertSketch(object sketchManager, bool rebuild) => InsertSketchMode(sketchManager, rebuild);
 		internal static object CreateCircle(object sketchManager, double x, double y, double z, double radius) => CreateCircleSketch(sketchManager, x, y, z, radius);
 		internal static object InsertLinearPattern(object fm, int count1, double spacing1, int count2, double spacing2, bool flip1, bool flip2, object name1, object name2, bool seedOnly) => CreateLinearPattern(fm, count1, spacing1, count2, spacing2, flip1, flip2, name1, name2, seedOnly);
@@ -136,20 +114,15 @@ namespace App.Forms
 		internal static bool SetUserPreferenceToggle(object doc, int preference, bool enabled) => SetUserPreference(doc, preference, enabled);
 		internal static bool SetPreferenceToggle(object doc, int preference, bool enabled) => SetUserPreference(doc, preference, enabled);
 		internal static bool EnableGraphicsUpdate(object doc, bool enabled) => SetUserPreference(doc, 198, enabled);
-		internal static void i9VoPybPdvV75E7Lapyq(object doc, bool enabled) => SetModelDocVisible(doc, enabled);
 		internal static void SetModelOption(object doc, bool visible) => SetModelDocVisible(doc, visible);
 		internal static bool Rebuild(object doc) => RebuildModel(doc);
 		internal static bool RedrawModel(object doc) => RebuildModel(doc);
 		internal static bool RedrawDoc(object doc) => RebuildModel(doc);
 		internal static bool RefreshModel(object doc) => RebuildModel(doc);
-		internal static bool Go4Oh8bPWEVSavvdoOJb(object doc) => RebuildModel(doc);
 		internal static void ForceRebuild(object doc, bool topOnly) => RebuildDoc(doc, topOnly ? 1 : 0);
 		internal static void ApplyModelChanges(object doc) => RebuildDoc(doc, 0);
 		internal static void UpdateModelView(object doc) => ZoomModelToFit(doc);
 		internal static void ZoomToFit(object doc) => ZoomModelToFit(doc);
-		internal static void dubTFHbP6t0yevrZ6mbC(object doc) => ZoomModelToFit(doc);
-		internal static void TUZg6ubPS2TVTuK4RUAU(object doc) => EditActiveSketch(doc);
-
 		private void OnPrimaryButtonClick(object sender, EventArgs e) => GenerateButton_Click(sender, e);
 	}
 }

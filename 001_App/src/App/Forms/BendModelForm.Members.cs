@@ -6,52 +6,21 @@ using SolidWorks.Interop.sldworks;
 
 namespace App.Forms
 {
-    // Members of the bend-model form that no piece holds: the obfuscated names of Recalculate (2.2) point at the
-    // wrappers of 5.2; the plain names of 3.2/.13 at the wrappers or at the stand-in calls their names give.
+    // Members of the bend-model form that no piece holds: the names that CreateModel and BendModelForm.cs call point at
+    // the wrappers of BendModelForm.CallWrappers.cs or at the stand-in calls their names give.
     internal partial class BendModelForm
     {
-        private double JEIwilugL0;            // wire/profile size of the row found (mm)
-        private double pyAwrkY6vx;            // pitch (mm)
+        private double wireSize;            // wire/profile size of the row found (mm)
+        private double pitch;            // pitch (mm)
         private double radiusFactor;          // pitch in metres while the model is built
         private double profileWidth;          // profile size in metres while the model is built
         private TextBox OIOKO2oAOU;           // length entered for the model
 
-        internal static object QYCS5h9B8gV4y9KrXVB(int c) => ReadIndexedValue(c);
         internal static string GetString(int c) => (string)ReadIndexedValue(c);
-        internal static object exdPyA9cBibpL0GTSJP(object c) => GetControlTag(c);
-        internal static void Fua1XK9SXOryHUdAP7x(object c, object d) => SetControlTag(c, d);
-        internal static bool XOpcKa9DEp99etvxCGf(object c, object d) => AreStringsEqual(c, d);
-        internal static object o7wORc9ulsXbfJu1cAj(object c) => GetGridRows(c);
-        internal static void sOf1P59TWRmmYYtZolg(object c) => ClearGridRows(c);
-        internal static void lQXs7Z9QjMYLuSBWEGI(object c, bool d) => SetControlVisible(c, d);
-        internal static bool hmhEMy9Ilyop2OkGo9X(object c) => IsRadioChecked(c);
-        internal static double CQJYYc9AaVg989aSRXM(object c) => ParseDouble(c);
-        internal static object Lv7nKi9dHVMd7H20jtB(object c) => GetControlText(c);
-        internal static void Ql68M19rKkfImjNKj58(object c, object d) => SetControlText(c, d);
         /// <summary>True while the input is switched off (its value is then computed, see OnUseSelectionChanged).</summary>
-        internal static bool UJXppa9ne9y4kJwAThs(object c) => !((Control)c).Enabled;
-        internal static object BhoVAK96UufgsgglJTn(object c, object d, object e, double o) => ProcessTable(c, d, e, o);
-        internal static object FMPyPj9qKqDr2V7S71v(object c, object d) => GetRowValue(c, d);
-        internal static double eTKrcw9Xs6487LV2wSH(object c) => ToDoubleValue(c);
-        internal static double j25iKQ9G7xogtx0Iwiy(double c) => RoundUp(c);
-        internal static double LvdIW49yllOaai3mbZb(double c) => ArcTangent(c);
-        internal static object Rmogkf97n4eVXCa6G5a(object c, object d, object e) => ApplyGridValues(c, d, e);
-        internal static object E2QKRG90mrISBlc7A4v(object c, object d, object e, int o) => ApplyGridValuesAt(c, d, e, o);
-        internal static void NOEMAZ9UogEgtr3IHtZ(object c, int d) => SetControlHeight(c, d);
-        internal static int yZpI6N9jLhwPmEdadGd(object c, object d, int e, int o) => FindGridIndex(c, d, e, o);
-        internal static object l32o8p9tifZLXm8wBDL(object c) => OpenEnumerator(c);
-        internal static bool v5saV79hiJalme4kGdw(object c) => MoveToNext(c);
-        internal static object rMyXMr9gGbtL5pUN8vh(object c) => GetCurrentItem(c);
-        internal static object kMnQRl9oaEjJecniRB2(object c) => GetRowCells(c);
-        internal static object okwEWU9FW9MAv0WeJtu(object c, int d) => GetCellAt(c, d);
-        internal static void anxC4U9Zkag5gUpO9qt(object c, object d, int e) => PlaceGridCell(c, d, e);
-        internal static void v0wnjh9MurGd63ACEx3(object c) => DisposeObject(c);
-        internal static int UxQLPM91wYhnP0qq8je(object c) => GetStringLength(c);
-        internal static DialogResult rnZ63c9PwvnVrKWFNZA(object c, object d, MessageBoxButtons e, MessageBoxIcon o) => ShowMessage(c, d, e, o);
-        internal static object jNtpFy9a8u80JlXXA5g(object c, object d) => ConcatStrings(c, d);
-
+        internal static bool IsInputDisabled(object c) => !((Control)c).Enabled;
         /// <summary>The current inputs as one text (texts and check states of the given controls, in order).</summary>
-        internal static object WJ9jqr9R3wlEil4yT7M(Control[] c) =>
+        internal static object JoinInputStates(Control[] c) =>
             string.Join("|", c.Select(x => x.Text + (x is RadioButton r ? r.Checked.ToString() : x is CheckBox k ? k.Checked.ToString() : "")));
 
         internal static void SetText(object c, object d) => SetControlText(c, d == null || d is DBNull ? null : d.ToString());
@@ -94,8 +63,8 @@ namespace App.Forms
             IModelDoc2 doc = (IModelDoc2)((ISldWorks)GetApplication()).NewDocument(".prtdot", 0, 0d, 0d);
             double radius = TopMargin;
             TopMargin = radius / 1000d;
-            radiusFactor = pyAwrkY6vx / 1000d;
-            profileWidth = JEIwilugL0 / 1000d;
+            radiusFactor = pitch / 1000d;
+            profileWidth = wireSize / 1000d;
             try { CreateBendModel(doc); }
             finally { TopMargin = radius; }
         }

@@ -8,47 +8,47 @@ namespace App.Forms
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         void Recalculate(bool refresh)
         {
-            var selectedText = (string)WJ9jqr9R3wlEil4yT7M(AllControls());
-            if (exdPyA9cBibpL0GTSJP(reportCell) != null)
+            var selectedText = (string)JoinInputStates(AllControls());
+            if (GetControlTag(reportCell) != null)
             {
                 // Leave early when the grid's current value already equals the selected text, so
                 // an unchanged selection does not clear or refill the report.
-                if (XOpcKa9DEp99etvxCGf(exdPyA9cBibpL0GTSJP(reportCell).ToString(), selectedText)) return;
+                if (AreStringsEqual(GetControlTag(reportCell).ToString(), selectedText)) return;
             }
-            sOf1P59TWRmmYYtZolg(o7wORc9ulsXbfJu1cAj(reportCell));
-            Fua1XK9SXOryHUdAP7x(reportCell, selectedText);
-            lQXs7Z9QjMYLuSBWEGI(copyButton, false);
+            ClearGridRows(GetGridRows(reportCell));
+            SetControlTag(reportCell, selectedText);
+            SetControlVisible(copyButton, false);
             // With exponentBox checked, every value comes from the entered fields. Otherwise the
             // values come from the lookup table.
-            if (hmhEMy9Ilyop2OkGo9X(exponentBox))
+            if (IsRadioChecked(exponentBox))
             {
-                JEIwilugL0 = CQJYYc9AaVg989aSRXM(Lv7nKi9dHVMd7H20jtB(footerLabel));
-                RightMargin = CQJYYc9AaVg989aSRXM(Lv7nKi9dHVMd7H20jtB(cityBox));
+                wireSize = ParseDouble(GetControlText(footerLabel));
+                RightMargin = ParseDouble(GetControlText(cityBox));
                 // TopMargin is the difference of two entered values, for example 40 - 10 = 30.
-                TopMargin = RightMargin - JEIwilugL0;
-                BottomMargin = CQJYYc9AaVg989aSRXM(Lv7nKi9dHVMd7H20jtB(activeCheckBox));
-                if (UJXppa9ne9y4kJwAThs(activePanel))
+                TopMargin = RightMargin - wireSize;
+                BottomMargin = ParseDouble(GetControlText(activeCheckBox));
+                if (IsInputDisabled(activePanel))
                 {
                     // Twice TopMargin is removed before dividing by BottomMargin plus 1.5 or plus
                     // 1. This is the inverse of the ColumnSpacing formula further down, so the two
                     // have to change together.
-                    pyAwrkY6vx = CQJYYc9AaVg989aSRXM(Lv7nKi9dHVMd7H20jtB(inactivePanel)) - 2 * TopMargin;
-                    if (hmhEMy9Ilyop2OkGo9X(cutterBody))
-                        pyAwrkY6vx /= BottomMargin + 1.5;
+                    pitch = ParseDouble(GetControlText(inactivePanel)) - 2 * TopMargin;
+                    if (IsRadioChecked(cutterBody))
+                        pitch /= BottomMargin + 1.5;
                     else
-                        pyAwrkY6vx /= BottomMargin + 1;
+                        pitch /= BottomMargin + 1;
                 }
                 else
                 {
-                    pyAwrkY6vx = CQJYYc9AaVg989aSRXM(Lv7nKi9dHVMd7H20jtB(activePanel));
+                    pitch = ParseDouble(GetControlText(activePanel));
                 }
             }
             else
             {
-                double upper = CQJYYc9AaVg989aSRXM(Lv7nKi9dHVMd7H20jtB(filterTextBox));
-                double lower = CQJYYc9AaVg989aSRXM(Lv7nKi9dHVMd7H20jtB(exportButton));
-                double count = CQJYYc9AaVg989aSRXM(Lv7nKi9dHVMd7H20jtB(angleBox));
-                double limit = CQJYYc9AaVg989aSRXM(Lv7nKi9dHVMd7H20jtB(betaBox));
+                double upper = ParseDouble(GetControlText(filterTextBox));
+                double lower = ParseDouble(GetControlText(exportButton));
+                double count = ParseDouble(GetControlText(angleBox));
+                double limit = ParseDouble(GetControlText(betaBox));
                 // Zero in angleBox makes step infinite or NaN, and that value then reaches
                 // BottomMargin and the positions below.
                 double step = (upper - lower) / count;
@@ -63,21 +63,21 @@ namespace App.Forms
                 int attempts = 30;
                 while (attempts > 0)
                 {
-                    var row = (System.Data.DataRow)BhoVAK96UufgsgglJTn(dataSource, CachedTable, QYCS5h9B8gV4y9KrXVB(39396), key);
+                    var row = (System.Data.DataRow)ProcessTable(dataSource, CachedTable, ReadIndexedValue(39396), key);
                     if (row != null)
                     {
-                        JEIwilugL0 = eTKrcw9Xs6487LV2wSH(FMPyPj9qKqDr2V7S71v(row, QYCS5h9B8gV4y9KrXVB(39406)));
-                        TopMargin = eTKrcw9Xs6487LV2wSH(FMPyPj9qKqDr2V7S71v(row, QYCS5h9B8gV4y9KrXVB(39416)));
+                        wireSize = ToDoubleValue(GetRowValue(row, ReadIndexedValue(39406)));
+                        TopMargin = ToDoubleValue(GetRowValue(row, ReadIndexedValue(39416)));
                         // Key is replaced with the value the matched row stores, so the next
                         // attempt and the key written to the report both use the table's value,
                         // not the computed one.
-                        key = eTKrcw9Xs6487LV2wSH(FMPyPj9qKqDr2V7S71v(row, QYCS5h9B8gV4y9KrXVB(39396)));
-                        ButtonWidth = eTKrcw9Xs6487LV2wSH(FMPyPj9qKqDr2V7S71v(row, QYCS5h9B8gV4y9KrXVB(39428)));
-                        InputWidth = eTKrcw9Xs6487LV2wSH(FMPyPj9qKqDr2V7S71v(row, QYCS5h9B8gV4y9KrXVB(39440)));
-                        offset = eTKrcw9Xs6487LV2wSH(FMPyPj9qKqDr2V7S71v(row, QYCS5h9B8gV4y9KrXVB(39456)));
+                        key = ToDoubleValue(GetRowValue(row, ReadIndexedValue(39396)));
+                        ButtonWidth = ToDoubleValue(GetRowValue(row, ReadIndexedValue(39428)));
+                        InputWidth = ToDoubleValue(GetRowValue(row, ReadIndexedValue(39440)));
+                        offset = ToDoubleValue(GetRowValue(row, ReadIndexedValue(39456)));
                     }
-                    double total = JEIwilugL0 + TopMargin;
-                    // A row is accepted once JEIwilugL0 + TopMargin is no more than limit.
+                    double total = wireSize + TopMargin;
+                    // A row is accepted once wireSize + TopMargin is no more than limit.
                     // Clearing attempts and searching ends the loop before the exit check below
                     // can fire.
                     if (total <= limit)
@@ -90,21 +90,21 @@ namespace App.Forms
                     // key reaches 129361 while still searching.
                     if (attempts == 1 || (key == 129361 & searching == 1))
                     {
-                        lQXs7Z9QjMYLuSBWEGI(copyButton, true);
+                        SetControlVisible(copyButton, true);
                         return;
                     }
                     attempts--;
                 }
                 // BottomMargin is found from the row's InputWidth and step, then passed through
-                // j25iKQ9G7xogtx0Iwiy before anything else uses it.
+                // RoundUp before anything else uses it.
                 BottomMargin = InputWidth / step;
-                BottomMargin = j25iKQ9G7xogtx0Iwiy(BottomMargin);
-                RightMargin = TopMargin + JEIwilugL0;
+                BottomMargin = RoundUp(BottomMargin);
+                RightMargin = TopMargin + wireSize;
                 double buttonOffset = ButtonWidth * BottomMargin / factor;
-                double difference = TopMargin - JEIwilugL0;
-                ColumnSpacing = hmhEMy9Ilyop2OkGo9X(cutterBody)
-                    ? (BottomMargin + 1.5) * JEIwilugL0 + TopMargin * 2
-                    : (BottomMargin + 1) * JEIwilugL0 + TopMargin * 2;
+                double difference = TopMargin - wireSize;
+                ColumnSpacing = IsRadioChecked(cutterBody)
+                    ? (BottomMargin + 1.5) * wireSize + TopMargin * 2
+                    : (BottomMargin + 1) * wireSize + TopMargin * 2;
                 double lowerShift = 0, upperShift = 0, lowerPosition = 0, upperPosition = 0;
                 // An offset of zero from the table means no shift or position values are
                 // calculated or reported.
@@ -118,69 +118,69 @@ namespace App.Forms
                     upperPosition = ColumnSpacing + upperShift;
                 }
                 LabelWidth = ColumnSpacing + buttonOffset;
-                double gammaValue = CQJYYc9AaVg989aSRXM(Lv7nKi9dHVMd7H20jtB(gammaBox));
+                double gammaValue = ParseDouble(GetControlText(gammaBox));
                 if (gammaValue != 0)
-                    pyAwrkY6vx = gammaValue + JEIwilugL0;
+                    pitch = gammaValue + wireSize;
                 else
-                    pyAwrkY6vx = JEIwilugL0;
-                // The ratio pyAwrkY6vx / (pi * TopMargin) goes through LvdIW49yllOaai3mbZb and is
+                    pitch = wireSize;
+                // The ratio pitch / (pi * TopMargin) goes through ArcTangent and is
                 // then converted from radians to degrees.
-                double angle = LvdIW49yllOaai3mbZb(pyAwrkY6vx / 3.141592653589793 / TopMargin);
+                double angle = ArcTangent(pitch / 3.141592653589793 / TopMargin);
                 angle = angle * 180 / 3.141592653589793;
-                Ql68M19rKkfImjNKj58(footerLabel, JEIwilugL0.ToString());
-                Ql68M19rKkfImjNKj58(activeCheckBox, BottomMargin.ToString());
-                Ql68M19rKkfImjNKj58(activePanel, pyAwrkY6vx.ToString());
-                Ql68M19rKkfImjNKj58(inactivePanel, ColumnSpacing.ToString());
-                Rmogkf97n4eVXCa6G5a(connectionManager, new object[] { QYCS5h9B8gV4y9KrXVB(39466), difference, QYCS5h9B8gV4y9KrXVB(39482) }, reportCell);
-                Rmogkf97n4eVXCa6G5a(connectionManager, new object[] { QYCS5h9B8gV4y9KrXVB(39490), BottomMargin, QYCS5h9B8gV4y9KrXVB(39482) }, reportCell);
-                Rmogkf97n4eVXCa6G5a(connectionManager, new object[] { QYCS5h9B8gV4y9KrXVB(39504), angle, QYCS5h9B8gV4y9KrXVB(39516) }, reportCell);
-                Rmogkf97n4eVXCa6G5a(connectionManager, new object[] { QYCS5h9B8gV4y9KrXVB(39522), step, QYCS5h9B8gV4y9KrXVB(39538) }, reportCell);
-                Rmogkf97n4eVXCa6G5a(connectionManager, new object[] { QYCS5h9B8gV4y9KrXVB(39550), LabelWidth, QYCS5h9B8gV4y9KrXVB(39482) }, reportCell);
-                Rmogkf97n4eVXCa6G5a(connectionManager, new object[] { QYCS5h9B8gV4y9KrXVB(39574), buttonOffset, QYCS5h9B8gV4y9KrXVB(39482) }, reportCell);
-                Rmogkf97n4eVXCa6G5a(connectionManager, new object[] { QYCS5h9B8gV4y9KrXVB(39600), key, QYCS5h9B8gV4y9KrXVB(39616) }, reportCell);
+                SetControlText(footerLabel, wireSize.ToString());
+                SetControlText(activeCheckBox, BottomMargin.ToString());
+                SetControlText(activePanel, pitch.ToString());
+                SetControlText(inactivePanel, ColumnSpacing.ToString());
+                ApplyGridValues(connectionManager, new object[] { ReadIndexedValue(39466), difference, ReadIndexedValue(39482) }, reportCell);
+                ApplyGridValues(connectionManager, new object[] { ReadIndexedValue(39490), BottomMargin, ReadIndexedValue(39482) }, reportCell);
+                ApplyGridValues(connectionManager, new object[] { ReadIndexedValue(39504), angle, ReadIndexedValue(39516) }, reportCell);
+                ApplyGridValues(connectionManager, new object[] { ReadIndexedValue(39522), step, ReadIndexedValue(39538) }, reportCell);
+                ApplyGridValues(connectionManager, new object[] { ReadIndexedValue(39550), LabelWidth, ReadIndexedValue(39482) }, reportCell);
+                ApplyGridValues(connectionManager, new object[] { ReadIndexedValue(39574), buttonOffset, ReadIndexedValue(39482) }, reportCell);
+                ApplyGridValues(connectionManager, new object[] { ReadIndexedValue(39600), key, ReadIndexedValue(39616) }, reportCell);
                 if (offset != 0)
                 {
-                    Rmogkf97n4eVXCa6G5a(connectionManager, new object[] { QYCS5h9B8gV4y9KrXVB(39622), lowerPosition, QYCS5h9B8gV4y9KrXVB(39482) }, reportCell);
-                    Rmogkf97n4eVXCa6G5a(connectionManager, new object[] { QYCS5h9B8gV4y9KrXVB(39646), upperPosition, QYCS5h9B8gV4y9KrXVB(39482) }, reportCell);
-                    Rmogkf97n4eVXCa6G5a(connectionManager, new object[] { QYCS5h9B8gV4y9KrXVB(39670), lowerShift, QYCS5h9B8gV4y9KrXVB(39482) }, reportCell);
-                    Rmogkf97n4eVXCa6G5a(connectionManager, new object[] { QYCS5h9B8gV4y9KrXVB(39696), upperShift, QYCS5h9B8gV4y9KrXVB(39482) }, reportCell);
+                    ApplyGridValues(connectionManager, new object[] { ReadIndexedValue(39622), lowerPosition, ReadIndexedValue(39482) }, reportCell);
+                    ApplyGridValues(connectionManager, new object[] { ReadIndexedValue(39646), upperPosition, ReadIndexedValue(39482) }, reportCell);
+                    ApplyGridValues(connectionManager, new object[] { ReadIndexedValue(39670), lowerShift, ReadIndexedValue(39482) }, reportCell);
+                    ApplyGridValues(connectionManager, new object[] { ReadIndexedValue(39696), upperShift, ReadIndexedValue(39482) }, reportCell);
                 }
             }
             // The trailing 0 to 6 passed with each call give the position of these seven entries,
             // so their order must stay as it is.
-            E2QKRG90mrISBlc7A4v(connectionManager, new object[] { QYCS5h9B8gV4y9KrXVB(39722), RightMargin, QYCS5h9B8gV4y9KrXVB(39482) }, reportCell, 0);
-            E2QKRG90mrISBlc7A4v(connectionManager, new object[] { QYCS5h9B8gV4y9KrXVB(39734), TopMargin, QYCS5h9B8gV4y9KrXVB(39482) }, reportCell, 1);
-            E2QKRG90mrISBlc7A4v(connectionManager, new object[] { QYCS5h9B8gV4y9KrXVB(39744), BottomMargin, QYCS5h9B8gV4y9KrXVB(14598) }, reportCell, 2);
-            E2QKRG90mrISBlc7A4v(connectionManager, new object[] { QYCS5h9B8gV4y9KrXVB(39754), JEIwilugL0, QYCS5h9B8gV4y9KrXVB(39482) }, reportCell, 3);
-            E2QKRG90mrISBlc7A4v(connectionManager, new object[] { QYCS5h9B8gV4y9KrXVB(39768), pyAwrkY6vx, QYCS5h9B8gV4y9KrXVB(39482) }, reportCell, 4);
+            ApplyGridValuesAt(connectionManager, new object[] { ReadIndexedValue(39722), RightMargin, ReadIndexedValue(39482) }, reportCell, 0);
+            ApplyGridValuesAt(connectionManager, new object[] { ReadIndexedValue(39734), TopMargin, ReadIndexedValue(39482) }, reportCell, 1);
+            ApplyGridValuesAt(connectionManager, new object[] { ReadIndexedValue(39744), BottomMargin, ReadIndexedValue(14598) }, reportCell, 2);
+            ApplyGridValuesAt(connectionManager, new object[] { ReadIndexedValue(39754), wireSize, ReadIndexedValue(39482) }, reportCell, 3);
+            ApplyGridValuesAt(connectionManager, new object[] { ReadIndexedValue(39768), pitch, ReadIndexedValue(39482) }, reportCell, 4);
             double arcLength;
-            if (hmhEMy9Ilyop2OkGo9X(cutterBody))
+            if (IsRadioChecked(cutterBody))
             {
                 // With cutterBody checked the pitch count gets 1.5 and a full circle of arc.
                 // Otherwise it gets 1 and three quarters of a circle. For example, TopMargin 10
                 // gives an arc of 62.83 or 47.12.
-                ColumnSpacing = (BottomMargin + 1.5) * JEIwilugL0 + TopMargin * 2;
+                ColumnSpacing = (BottomMargin + 1.5) * wireSize + TopMargin * 2;
                 arcLength = 6.283185307179586 * TopMargin;
             }
             else
             {
-                ColumnSpacing = (BottomMargin + 1) * JEIwilugL0 + TopMargin * 2;
+                ColumnSpacing = (BottomMargin + 1) * wireSize + TopMargin * 2;
                 arcLength = 6.283185307179586 * TopMargin * 0.75;
             }
-            E2QKRG90mrISBlc7A4v(connectionManager, new object[] { QYCS5h9B8gV4y9KrXVB(39778), ColumnSpacing, QYCS5h9B8gV4y9KrXVB(39482) }, reportCell, 5);
+            ApplyGridValuesAt(connectionManager, new object[] { ReadIndexedValue(39778), ColumnSpacing, ReadIndexedValue(39482) }, reportCell, 5);
             // The total is pi * TopMargin * BottomMargin plus the arc. With TopMargin 10,
             // BottomMargin 5 and cutterBody checked this is 157.08 + 62.83 = 219.91.
             double totalLength = 3.141592653589793 * TopMargin * BottomMargin + arcLength;
-            E2QKRG90mrISBlc7A4v(connectionManager, new object[] { QYCS5h9B8gV4y9KrXVB(39796), totalLength, QYCS5h9B8gV4y9KrXVB(39482) }, reportCell, 6);
-            // The grid height is set to whatever yZpI6N9jLhwPmEdadGd returns plus 15.
-            NOEMAZ9UogEgtr3IHtZ(reportCell, yZpI6N9jLhwPmEdadGd(connectionManager, reportCell, 0, 0) + 15);
-            var rows = (System.Collections.IEnumerator)l32o8p9tifZLXm8wBDL(o7wORc9ulsXbfJu1cAj(reportCell));
+            ApplyGridValuesAt(connectionManager, new object[] { ReadIndexedValue(39796), totalLength, ReadIndexedValue(39482) }, reportCell, 6);
+            // The grid height is set to whatever FindGridIndex returns plus 15.
+            SetControlHeight(reportCell, FindGridIndex(connectionManager, reportCell, 0, 0) + 15);
+            var rows = (System.Collections.IEnumerator)OpenEnumerator(GetGridRows(reportCell));
             try
             {
-                while (v5saV79hiJalme4kGdw(rows))
+                while (MoveToNext(rows))
                 {
-                    var row = (System.Windows.Forms.DataGridViewRow)rMyXMr9gGbtL5pUN8vh(rows);
-                    anxC4U9Zkag5gUpO9qt(connectionManager, okwEWU9FW9MAv0WeJtu(kMnQRl9oaEjJecniRB2(row), 1), 4);
+                    var row = (System.Windows.Forms.DataGridViewRow)GetCurrentItem(rows);
+                    PlaceGridCell(connectionManager, GetCellAt(GetRowCells(row), 1), 4);
                 }
             }
             finally
@@ -190,7 +190,7 @@ namespace App.Forms
                 var disposable = rows as System.IDisposable;
                 if (disposable != null)
                 {
-                    v0wnjh9MurGd63ACEx3(disposable);
+                    DisposeObject(disposable);
                 }
             }
         }
@@ -198,45 +198,45 @@ namespace App.Forms
         void OnCalculateClicked(object sender, EventArgs e)
         {
             double value = 0;
-            // Recalculate runs first because the branches below read ColumnSpacing, JEIwilugL0 and
+            // Recalculate runs first because the branches below read ColumnSpacing, wireSize and
             // LabelWidth from the values it sets.
             Recalculate(false);
-            if (UxQLPM91wYhnP0qq8je(Lv7nKi9dHVMd7H20jtB(OIOKO2oAOU)) != 0)
+            if (GetStringLength(GetControlText(OIOKO2oAOU)) != 0)
             {
                 try
                 {
-                    value = CQJYYc9AaVg989aSRXM(Lv7nKi9dHVMd7H20jtB(OIOKO2oAOU));
+                    value = ParseDouble(GetControlText(OIOKO2oAOU));
                 }
                 catch
                 {
                     // An unreadable entry in OIOKO2oAOU is cleared and value stays 0, so the size
                     // check below shows its warning.
-                    Ql68M19rKkfImjNKj58(OIOKO2oAOU, "");
+                    SetControlText(OIOKO2oAOU, "");
                 }
             }
-            else if (hmhEMy9Ilyop2OkGo9X(exponentBox))
+            else if (IsRadioChecked(exponentBox))
             {
-                value = ColumnSpacing + 4 * JEIwilugL0;
+                value = ColumnSpacing + 4 * wireSize;
             }
             else
             {
                 value = LabelWidth;
             }
-            // Value has to be greater than ColumnSpacing + JEIwilugL0. Otherwise the user is shown
+            // Value has to be greater than ColumnSpacing + wireSize. Otherwise the user is shown
             // that minimum and the model is not rebuilt.
-            if (value - JEIwilugL0 <= ColumnSpacing)
+            if (value - wireSize <= ColumnSpacing)
             {
-                rnZ63c9PwvnVrKWFNZA(jNtpFy9a8u80JlXXA5g(QYCS5h9B8gV4y9KrXVB(39810), (ColumnSpacing + JEIwilugL0).ToString()),
-                QYCS5h9B8gV4y9KrXVB(39834), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                ShowMessage(ConcatStrings(ReadIndexedValue(39810), (ColumnSpacing + wireSize).ToString()),
+                ReadIndexedValue(39834), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 return;
             }
-            Ql68M19rKkfImjNKj58(OIOKO2oAOU, value.ToString());
+            SetControlText(OIOKO2oAOU, value.ToString());
             // Same formula as in Recalculate, solved the other way round from the accepted value,
-            // so that BuildModel gets a consistent pyAwrkY6vx.
-            if (hmhEMy9Ilyop2OkGo9X(cutterBody))
-                pyAwrkY6vx = (value - JEIwilugL0 - TopMargin * 2) / (BottomMargin + 1.5);
+            // so that BuildModel gets a consistent pitch.
+            if (IsRadioChecked(cutterBody))
+                pitch = (value - wireSize - TopMargin * 2) / (BottomMargin + 1.5);
             else
-                pyAwrkY6vx = (value - JEIwilugL0 - TopMargin * 2) / (BottomMargin + 1);
+                pitch = (value - wireSize - TopMargin * 2) / (BottomMargin + 1);
             BuildModel();
         }
     }
