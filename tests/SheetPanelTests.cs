@@ -66,7 +66,7 @@ public class SheetPanelTests
             Assert.Equal("Sheet1", ((Label)Field<object>(form, "targetControl")).Text);
             PickPattern(form, "{S156160}_{S156228}");
             Assert.Equal(new[] { file + "_Sheet1", file + "_Sheet2" }, (string[])drawing.GetSheetNames());
-            Assert.Equal("Sheet1 -> " + file + "_Sheet1", ((TextBox)Field<object>(form, "control4")).Lines[0]);
+            Assert.Equal("Sheet1 -> " + file + "_Sheet1", ((TextBox)Field<object>(form, "infoTextBox")).Lines[0]);
             Assert.Equal(file + "_Sheet1", ((Sheet)drawing.GetCurrentSheet()).GetName());
             // The moving link appeared beside the pattern link; clicking it slides the new name onto the sheet label.
             LinkLabel moving = (LinkLabel)Field<object>(form, "movingControl");
@@ -83,7 +83,7 @@ public class SheetPanelTests
         DrawingDocument drawing;
         using (Form form = OpenPanel(out drawing))
         {
-            TextBox info = (TextBox)Field<object>(form, "control4");
+            TextBox info = (TextBox)Field<object>(form, "infoTextBox");
             Call(form, "OnInfoLinkClicked", null, new LinkLabelLinkClickedEventArgs(null));
             Assert.Equal(drawing.GetPathName(), info.Lines[0]);
             Assert.Equal("Sheet1", info.Lines.Last());
@@ -112,7 +112,7 @@ public class SheetPanelTests
                 Assert.False(((LinkLabel)Field<object>(form, "anchorControl")).Enabled);
                 form.GetType().GetField("sheetExporter", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new SolidWorksSheetDialog.SheetNameForm(3));
                 Call(form, "UpdateSheets");
-                Assert.Equal("S278984", ((TextBox)Field<object>(form, "control4")).Text);
+                Assert.Equal("S278984", ((TextBox)Field<object>(form, "infoTextBox")).Text);
             }
         }
         finally
