@@ -12,45 +12,45 @@ namespace BatchDrawingTool
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         string DeleteDuplicateDimensions(ModelDoc2 model, DrawingDoc drawing)
         {
-            List<View> vs = activeDocument.GetDrawingViews(drawing);
-            View v; int vc;
-            List<string> dn = new List<string>();
+            List<View> views = activeDocument.GetDrawingViews(drawing);
+            View view; int index;
+            List<string> values = new List<string>();
 
             // Views are walked from last to first, so the copy met first, in the later view, is
             // kept and earlier ones are deleted.
-            vc = vs.Count - 1;
-            while (vc >= 0)
+            index = views.Count - 1;
+            while (index >= 0)
             {
-                v = vs[vc];
+                view = views[index];
 
-                if (v.GetDisplayDimensionCount() != 0)
+                if (view.GetDisplayDimensionCount() != 0)
                 {
-                    object dimsObj = v.GetDisplayDimensions();
+                    object dimsObj = view.GetDisplayDimensions();
                     if (dimsObj != null)
                     {
                         // The view is activated before any of its dimensions is selected by name.
-                        drawing.ActivateView(v.GetName2());
+                        drawing.ActivateView(view.GetName2());
                         object[] dims; dims = (object[])dimsObj;
 
-                        foreach (DisplayDimension dd in dims)
+                        foreach (DisplayDimension displayDimension in dims)
                         {
-                            Dimension dim = (Dimension)dd.GetDimension2(0);
+                            Dimension dimension = (Dimension)displayDimension.GetDimension2(0);
                             // SystemValue is in system units. Rounding to 5 places makes
                             // near-equal values match, e.g. 0.0254 and 0.025400001 both give
                             // "0.0254". ToString follows the current culture.
-                            string s = Math.Round(dim.SystemValue, 5).ToString();
-                            if (!dn.Contains(s))
+                            string value = Math.Round(dimension.SystemValue, 5).ToString();
+                            if (!values.Contains(value))
                             {
-                                dn.Add(s);
+                                values.Add(value);
                             }
                             else
                             {
-                                string selName = dim.GetNameForSelection();
+                                string selName = dimension.GetNameForSelection();
                                 // The selection name is rewritten to name this view when it does
                                 // not already.
-                                if (selName.IndexOf(GetString(10804) + v.GetName2()) == -1)
+                                if (selName.IndexOf(GetString(10804) + view.GetName2()) == -1)
                                 {
-                                    selName = selName.Replace(GetString(53496), GetString(10804) + v.GetName2());
+                                    selName = selName.Replace(GetString(53496), GetString(10804) + view.GetName2());
                                 }
 
                                 // If the name does not resolve, nothing is selected and nothing is
@@ -64,7 +64,7 @@ namespace BatchDrawingTool
                         }
                     }
                 }
-                vc--;
+                index--;
             }
 
             // The result is always an empty string; the work is done by the deletions.

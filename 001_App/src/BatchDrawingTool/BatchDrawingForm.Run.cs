@@ -237,9 +237,9 @@ namespace BatchDrawingTool
     private void OnRunDoWork(object sender, DoWorkEventArgs e)
     {
       var backgroundWorker = sender as BackgroundWorker;
-      int num = 0;
-      int p = CountList(this.fileNames);
-      ReportWorkerProgress(backgroundWorker, num, p);
+      int done = 0;
+      int total = CountList(this.fileNames);
+      ReportWorkerProgress(backgroundWorker, done, total);
       ModelDoc2 model = null;
       DrawingDoc drawing = null;
       foreach (string file in this.fileNames)
@@ -265,16 +265,16 @@ namespace BatchDrawingTool
           array[4] = (string)this.errorContext;
           dataRow[0] = ConcatParts(array);
         }
-        num++;
+        done++;
         // On cancellation, progress is reported once more before the break, so the final count
         // includes the current file.
         if (backgroundWorker.CancellationPending)
         {
           e.Cancel = true;
-          ReportWorkerProgress(backgroundWorker, num, p);
+          ReportWorkerProgress(backgroundWorker, done, total);
           break;
         }
-        ReportWorkerProgress(backgroundWorker, num, p);
+        ReportWorkerProgress(backgroundWorker, done, total);
         // CancelPending ends the loop without setting e.Cancel, so the run counts as finished
         // rather than cancelled.
         if (CancelPending)
@@ -286,7 +286,7 @@ namespace BatchDrawingTool
       {
         ShowNotice(DecodeText(5302), DecodeText(5390));
       }
-      ReportWorkerProgress(backgroundWorker, num, p);
+      ReportWorkerProgress(backgroundWorker, done, total);
     }
   }
 }
