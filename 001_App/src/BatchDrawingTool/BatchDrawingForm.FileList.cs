@@ -125,7 +125,7 @@ namespace BatchDrawingTool
         void OnCancelClick(object sender, EventArgs e)
         {
             // Cancelling runs the same handler as the delete button.
-            OnDeleteClick(deleteButton, null);
+            OnDeleteClick(listMenu, null);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         void OnMenuItemClick3(object sender, EventArgs e)

@@ -263,7 +263,7 @@ namespace BatchDrawingTool
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnExportClick(object sender, EventArgs e)
+		private void OnBendTableClick(object sender, EventArgs e)
 		{
 			ModelDoc2 modelDoc = (ModelDoc2)GetActiveDocument();
 			if (modelDoc == null)
@@ -286,7 +286,7 @@ namespace BatchDrawingTool
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnRunClick(object sender, EventArgs e)
+		private void OnTableExportClick(object sender, EventArgs e)
 		{
 			if (!CanRun())
 			{

@@ -299,7 +299,7 @@ namespace BatchDrawingTool
         }
         /// <summary>Delete removes the selected entry.</summary>
         void OnListKeyDown(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Delete) OnDeleteClick(sender, e); }
-        void OnDeleteMenuClick(object sender, EventArgs e) { ShowItemDropDown(deleteButton); }
+        void OnDeleteMenuClick(object sender, EventArgs e) { ShowItemDropDown(listMenu); }
         void OnToolMenuClick(object sender, EventArgs e) { ShowItemDropDown(toolMenu); }
         void OnLabelSlotClick(object sender, EventArgs e) { ShowItemDropDown(labelSlotB); }
         /// <summary>Adds model files chosen in a file dialog.</summary>

@@ -19,7 +19,7 @@ namespace BatchDrawingTool
 			this.fileListBox = new ListBox();
 			this.fileListMenu = new ContextMenuStrip(this.components);
 			this.togglePrefixMenuItem = new ToolStripMenuItem();
-			this.dateLabel = new ToolStripSeparator();
+			this.fileListMenuSeparator = new ToolStripSeparator();
 			this.tooltipHost = new ToolStripMenuItem();
 			this.templateBrowseButton = new Button();
 			this.thirdTemplateBrowseButton = new Button();
@@ -54,40 +54,40 @@ namespace BatchDrawingTool
 			this.thirdTemplateBox = new TextBox();
 			this.secondTemplateBox = new TextBox();
 			this.mainMenu = new MenuStrip();
-			this.deleteButton = new ToolStripMenuItem();
+			this.listMenu = new ToolStripMenuItem();
 			this.iconPanel = new ToolStripMenuItem();
 			this.badgePanel = new ToolStripMenuItem();
-			this.alertPanel = new ToolStripSeparator();
+			this.listMenuSeparator1 = new ToolStripSeparator();
 			this.addButton = new ToolStripMenuItem();
 			this.printMenuItem = new ToolStripMenuItem();
-			this.offsetBox = new ToolStripSeparator();
+			this.listMenuSeparator2 = new ToolStripSeparator();
 			this.editButton = new ToolStripMenuItem();
 			this.rangeBox = new ToolStripMenuItem();
-			this.helpButton = new ToolStripSeparator();
+			this.listMenuSeparator3 = new ToolStripSeparator();
 			this.optionsButton = new ToolStripMenuItem();
 			this.exportMenuItem = new ToolStripMenuItem();
-			this.importMenuItem = new ToolStripSeparator();
+			this.listMenuSeparator4 = new ToolStripSeparator();
 			this.toolMenu = new ToolStripMenuItem();
 			this.labelSlotB = new ToolStripMenuItem();
 			this.progressBar = new ToolStripMenuItem();
 			this.displayMenu = new ToolStripMenuItem();
-			this.saveButton = new ToolStripMenuItem();
-			this.sortButton = new ToolStripMenuItem();
-			this.filterButton = new ToolStripMenuItem();
-			this.refreshButton = new ToolStripMenuItem();
-			this.closeButton = new ToolStripMenuItem();
-			this.openButton = new ToolStripMenuItem();
-			this.editMenu = new ToolStripSeparator();
+			this.displayLevelItem1 = new ToolStripMenuItem();
+			this.displayLevelItem2 = new ToolStripMenuItem();
+			this.displayLevelItem3 = new ToolStripMenuItem();
+			this.displayLevelItem4 = new ToolStripMenuItem();
+			this.displayLevelItem5 = new ToolStripMenuItem();
+			this.displayLevelItem6 = new ToolStripMenuItem();
+			this.displayMenuSeparator1 = new ToolStripSeparator();
 			this.tangentEdgeStage1Item = new ToolStripMenuItem();
 			this.tangentEdgeStage2Item = new ToolStripMenuItem();
 			this.tangentEdgeStage3Item = new ToolStripMenuItem();
-			this.recentMenu = new ToolStripSeparator();
-			this.previewMenuItem = new ToolStripMenuItem();
+			this.displayMenuSeparator2 = new ToolStripSeparator();
+			this.flatPatternMenu = new ToolStripMenuItem();
 			this.generateMenuItem = new ToolStripMenuItem();
-			this.versionLabel = new ToolStripMenuItem();
-			this.errorLabel = new ToolStripSeparator();
-			this.warningLabel = new ToolStripMenuItem();
-			this.infoLabel = new ToolStripMenuItem();
+			this.reportMenuItem = new ToolStripMenuItem();
+			this.flatPatternMenuSeparator = new ToolStripSeparator();
+			this.bendTableMenuItem = new ToolStripMenuItem();
+			this.tableExportMenuItem = new ToolStripMenuItem();
 			this.progressLabel = new ToolStripMenuItem();
 			this.hintLabel = new ToolStripMenuItem();
 			this.modelViewCheckBox = new CheckBox();
@@ -135,7 +135,7 @@ namespace BatchDrawingTool
 			this.fileListMenu.Items.AddRange(new ToolStripItem[]
 			{
 				this.togglePrefixMenuItem,
-				this.dateLabel,
+				this.fileListMenuSeparator,
 				this.tooltipHost
 			});
 			this.fileListMenu.Name = DecodeText(13306);
@@ -145,8 +145,8 @@ namespace BatchDrawingTool
 			this.togglePrefixMenuItem.Size = new Size(136, 22);
 			this.togglePrefixMenuItem.Text = DecodeText(54256);
 			this.togglePrefixMenuItem.Click += this.OnTogglePrefixClick;
-			this.dateLabel.Name = DecodeText(14206);
-			this.dateLabel.Size = new Size(133, 6);
+			this.fileListMenuSeparator.Name = DecodeText(14206);
+			this.fileListMenuSeparator.Size = new Size(133, 6);
 			this.tooltipHost.Image = DAkle83fnGND9gbsnCYi();
 			this.tooltipHost.Name = DecodeText(54270);
 			this.tooltipHost.Size = new Size(136, 22);
@@ -480,12 +480,12 @@ namespace BatchDrawingTool
 			this.mainMenu.GripMargin = new Padding(2, 4, 0, 4);
 			this.mainMenu.Items.AddRange(new ToolStripItem[]
 			{
-				this.deleteButton,
+				this.listMenu,
 				this.toolMenu,
 				this.labelSlotB,
 				this.progressBar,
 				this.displayMenu,
-				this.previewMenuItem,
+				this.flatPatternMenu,
 				this.hintLabel
 			});
 			this.mainMenu.Location = new Point(0, 0);
@@ -494,28 +494,28 @@ namespace BatchDrawingTool
 			this.mainMenu.Size = new Size(634, 29);
 			this.mainMenu.TabIndex = 25;
 			this.mainMenu.Text = DecodeText(5658);
-			this.deleteButton.DropDownItems.AddRange(new ToolStripItem[]
+			this.listMenu.DropDownItems.AddRange(new ToolStripItem[]
 			{
 				this.iconPanel,
 				this.badgePanel,
-				this.alertPanel,
+				this.listMenuSeparator1,
 				this.addButton,
 				this.printMenuItem,
 				this.countLabel,
-				this.offsetBox,
+				this.listMenuSeparator2,
 				this.editButton,
 				this.rangeBox,
-				this.helpButton,
+				this.listMenuSeparator3,
 				this.optionsButton,
 				this.exportMenuItem,
-				this.importMenuItem
+				this.listMenuSeparator4
 			});
-			this.deleteButton.Image = UkmTx53fcyOLFkb6AFIT();
-			this.deleteButton.Name = DecodeText(55286);
-			this.deleteButton.Size = new Size(84, 21);
-			this.deleteButton.Text = DecodeText(5708);
-			this.deleteButton.DropDownOpening += this.OnMenuItemClick3;
-			this.deleteButton.Click += this.OnDeleteMenuClick;
+			this.listMenu.Image = UkmTx53fcyOLFkb6AFIT();
+			this.listMenu.Name = DecodeText(55286);
+			this.listMenu.Size = new Size(84, 21);
+			this.listMenu.Text = DecodeText(5708);
+			this.listMenu.DropDownOpening += this.OnMenuItemClick3;
+			this.listMenu.Click += this.OnDeleteMenuClick;
 			this.iconPanel.Image = WqACHV3fOy5cF7xsbZDU();
 			this.iconPanel.Name = DecodeText(5748);
 			this.iconPanel.Size = new Size(172, 22);
@@ -526,8 +526,8 @@ namespace BatchDrawingTool
 			this.badgePanel.Size = new Size(172, 22);
 			this.badgePanel.Text = DecodeText(5852);
 			this.badgePanel.Click += this.OnBadgeClick;
-			this.alertPanel.Name = DecodeText(55316);
-			this.alertPanel.Size = new Size(169, 6);
+			this.listMenuSeparator1.Name = DecodeText(55316);
+			this.listMenuSeparator1.Size = new Size(169, 6);
 			this.addButton.Image = UkmTx53fcyOLFkb6AFIT();
 			this.addButton.Name = DecodeText(28440);
 			this.addButton.Size = new Size(172, 22);
@@ -538,8 +538,8 @@ namespace BatchDrawingTool
 			this.printMenuItem.Size = new Size(172, 22);
 			this.printMenuItem.Text = DecodeText(28566);
 			this.printMenuItem.Click += this.OnPrintClick;
-			this.offsetBox.Name = DecodeText(14248);
-			this.offsetBox.Size = new Size(169, 6);
+			this.listMenuSeparator2.Name = DecodeText(14248);
+			this.listMenuSeparator2.Size = new Size(169, 6);
 			this.editButton.Image = gHe4nd3f44rwO7oL1q4R();
 			this.editButton.Name = DecodeText(55358);
 			this.editButton.Size = new Size(172, 22);
@@ -550,8 +550,8 @@ namespace BatchDrawingTool
 			this.rangeBox.Size = new Size(172, 22);
 			this.rangeBox.Text = DecodeText(28638);
 			this.rangeBox.Click += this.OnRangeClick;
-			this.helpButton.Name = DecodeText(6052);
-			this.helpButton.Size = new Size(169, 6);
+			this.listMenuSeparator3.Name = DecodeText(6052);
+			this.listMenuSeparator3.Size = new Size(169, 6);
 			this.optionsButton.Image = dpSN543fzhYegFlpZDyG();
 			this.optionsButton.Name = DecodeText(6292);
 			this.optionsButton.Size = new Size(172, 22);
@@ -562,8 +562,8 @@ namespace BatchDrawingTool
 			this.exportMenuItem.Size = new Size(172, 22);
 			this.exportMenuItem.Text = DecodeText(6408);
 			this.exportMenuItem.Click += this.OnExportMenuClick;
-			this.importMenuItem.Name = DecodeText(6250);
-			this.importMenuItem.Size = new Size(169, 6);
+			this.listMenuSeparator4.Name = DecodeText(6250);
+			this.listMenuSeparator4.Size = new Size(169, 6);
 			this.toolMenu.DoubleClickEnabled = true;
 			this.toolMenu.Image = PjlFS932JTJSYfIwGBZq();
 			this.toolMenu.Name = DecodeText(6468);
@@ -583,63 +583,63 @@ namespace BatchDrawingTool
 			this.progressBar.Text = DecodeText(6606);
 			this.displayMenu.DropDownItems.AddRange(new ToolStripItem[]
 			{
-				this.saveButton,
-				this.sortButton,
-				this.filterButton,
-				this.refreshButton,
-				this.closeButton,
-				this.openButton,
-				this.editMenu,
+				this.displayLevelItem1,
+				this.displayLevelItem2,
+				this.displayLevelItem3,
+				this.displayLevelItem4,
+				this.displayLevelItem5,
+				this.displayLevelItem6,
+				this.displayMenuSeparator1,
 				this.tangentEdgeStage1Item,
 				this.tangentEdgeStage2Item,
 				this.tangentEdgeStage3Item,
-				this.recentMenu
+				this.displayMenuSeparator2
 			});
 			this.displayMenu.Image = o72gXs32vr3n7OrSFlym();
 			this.displayMenu.Name = DecodeText(55420);
 			this.displayMenu.Size = new Size(84, 21);
 			this.displayMenu.Text = DecodeText(55450);
 			this.displayMenu.DropDownOpening += this.OnMenuItemClick3;
-			this.saveButton.Checked = true;
-			this.saveButton.CheckState = CheckState.Checked;
-			this.saveButton.Image = mh1kJ232BIKtEJ7EKDaI();
-			this.saveButton.Name = DecodeText(55462);
-			this.saveButton.Size = new Size(172, 22);
-			this.saveButton.Tag = DecodeText(15774);
-			this.saveButton.Text = DecodeText(55508);
-			this.saveButton.Click += this.OnDisplayLevelClick;
-			this.sortButton.Image = (Image)componentResourceManager.GetObject(DecodeText(55520));
-			this.sortButton.Name = DecodeText(55580);
-			this.sortButton.Size = new Size(172, 22);
-			this.sortButton.Tag = DecodeText(15730);
-			this.sortButton.Text = DecodeText(55628);
-			this.sortButton.Click += this.OnDisplayLevelClick;
-			this.filterButton.Image = (Image)componentResourceManager.GetObject(DecodeText(55642));
-			this.filterButton.Name = DecodeText(55696);
-			this.filterButton.Size = new Size(172, 22);
-			this.filterButton.Tag = DecodeText(12098);
-			this.filterButton.Text = DecodeText(55738);
-			this.filterButton.Click += this.OnDisplayLevelClick;
-			this.refreshButton.Image = (Image)componentResourceManager.GetObject(DecodeText(55746));
-			this.refreshButton.Name = DecodeText(55806);
-			this.refreshButton.Size = new Size(172, 22);
-			this.refreshButton.Tag = DecodeText(10582);
-			this.refreshButton.Text = DecodeText(55854);
-			this.refreshButton.Click += this.OnDisplayLevelClick;
-			this.closeButton.Image = (Image)componentResourceManager.GetObject(DecodeText(55868));
-			this.closeButton.Name = DecodeText(55928);
-			this.closeButton.Size = new Size(172, 22);
-			this.closeButton.Tag = DecodeText(1120);
-			this.closeButton.Text = DecodeText(55976);
-			this.closeButton.Click += this.OnDisplayLevelClick;
-			this.openButton.Image = (Image)componentResourceManager.GetObject(DecodeText(55990));
-			this.openButton.Name = DecodeText(56046);
-			this.openButton.Size = new Size(172, 22);
-			this.openButton.Tag = DecodeText(16580);
-			this.openButton.Text = DecodeText(56090);
-			this.openButton.Click += this.OnDisplayLevelClick;
-			this.editMenu.Name = DecodeText(5864);
-			this.editMenu.Size = new Size(169, 6);
+			this.displayLevelItem1.Checked = true;
+			this.displayLevelItem1.CheckState = CheckState.Checked;
+			this.displayLevelItem1.Image = mh1kJ232BIKtEJ7EKDaI();
+			this.displayLevelItem1.Name = DecodeText(55462);
+			this.displayLevelItem1.Size = new Size(172, 22);
+			this.displayLevelItem1.Tag = DecodeText(15774);
+			this.displayLevelItem1.Text = DecodeText(55508);
+			this.displayLevelItem1.Click += this.OnDisplayLevelClick;
+			this.displayLevelItem2.Image = (Image)componentResourceManager.GetObject(DecodeText(55520));
+			this.displayLevelItem2.Name = DecodeText(55580);
+			this.displayLevelItem2.Size = new Size(172, 22);
+			this.displayLevelItem2.Tag = DecodeText(15730);
+			this.displayLevelItem2.Text = DecodeText(55628);
+			this.displayLevelItem2.Click += this.OnDisplayLevelClick;
+			this.displayLevelItem3.Image = (Image)componentResourceManager.GetObject(DecodeText(55642));
+			this.displayLevelItem3.Name = DecodeText(55696);
+			this.displayLevelItem3.Size = new Size(172, 22);
+			this.displayLevelItem3.Tag = DecodeText(12098);
+			this.displayLevelItem3.Text = DecodeText(55738);
+			this.displayLevelItem3.Click += this.OnDisplayLevelClick;
+			this.displayLevelItem4.Image = (Image)componentResourceManager.GetObject(DecodeText(55746));
+			this.displayLevelItem4.Name = DecodeText(55806);
+			this.displayLevelItem4.Size = new Size(172, 22);
+			this.displayLevelItem4.Tag = DecodeText(10582);
+			this.displayLevelItem4.Text = DecodeText(55854);
+			this.displayLevelItem4.Click += this.OnDisplayLevelClick;
+			this.displayLevelItem5.Image = (Image)componentResourceManager.GetObject(DecodeText(55868));
+			this.displayLevelItem5.Name = DecodeText(55928);
+			this.displayLevelItem5.Size = new Size(172, 22);
+			this.displayLevelItem5.Tag = DecodeText(1120);
+			this.displayLevelItem5.Text = DecodeText(55976);
+			this.displayLevelItem5.Click += this.OnDisplayLevelClick;
+			this.displayLevelItem6.Image = (Image)componentResourceManager.GetObject(DecodeText(55990));
+			this.displayLevelItem6.Name = DecodeText(56046);
+			this.displayLevelItem6.Size = new Size(172, 22);
+			this.displayLevelItem6.Tag = DecodeText(16580);
+			this.displayLevelItem6.Text = DecodeText(56090);
+			this.displayLevelItem6.Click += this.OnDisplayLevelClick;
+			this.displayMenuSeparator1.Name = DecodeText(5864);
+			this.displayMenuSeparator1.Size = new Size(169, 6);
 			this.tangentEdgeStage1Item.Name = DecodeText(56100);
 			this.tangentEdgeStage1Item.Size = new Size(172, 22);
 			this.tangentEdgeStage1Item.Text = DecodeText(56150);
@@ -652,42 +652,42 @@ namespace BatchDrawingTool
 			this.tangentEdgeStage3Item.Size = new Size(172, 22);
 			this.tangentEdgeStage3Item.Text = DecodeText(56290);
 			this.tangentEdgeStage3Item.Click += this.OnTangentEdgeStageClick;
-			this.recentMenu.Name = DecodeText(13510);
-			this.recentMenu.Size = new Size(169, 6);
-			this.previewMenuItem.DropDownItems.AddRange(new ToolStripItem[]
+			this.displayMenuSeparator2.Name = DecodeText(13510);
+			this.displayMenuSeparator2.Size = new Size(169, 6);
+			this.flatPatternMenu.DropDownItems.AddRange(new ToolStripItem[]
 			{
 				this.generateMenuItem,
-				this.versionLabel,
-				this.errorLabel,
-				this.warningLabel,
-				this.infoLabel,
+				this.reportMenuItem,
+				this.flatPatternMenuSeparator,
+				this.bendTableMenuItem,
+				this.tableExportMenuItem,
 				this.progressLabel
 			});
-			this.previewMenuItem.Image = IpkSva3fhVpdyAIXqfRt();
-			this.previewMenuItem.Name = DecodeText(56304);
-			this.previewMenuItem.Size = new Size(110, 21);
-			this.previewMenuItem.Text = DecodeText(56356);
-			this.previewMenuItem.DropDownOpening += this.OnMenuItemClick3;
+			this.flatPatternMenu.Image = IpkSva3fhVpdyAIXqfRt();
+			this.flatPatternMenu.Name = DecodeText(56304);
+			this.flatPatternMenu.Size = new Size(110, 21);
+			this.flatPatternMenu.Text = DecodeText(56356);
+			this.flatPatternMenu.DropDownOpening += this.OnMenuItemClick3;
 			this.generateMenuItem.Image = IpkSva3fhVpdyAIXqfRt();
 			this.generateMenuItem.Name = DecodeText(56374);
 			this.generateMenuItem.Size = new Size(191, 22);
 			this.generateMenuItem.Text = DecodeText(56356);
 			this.generateMenuItem.Click += this.GenerateDrawings;
-			this.versionLabel.Image = OM98Kg32bGv0WMmhtF1u();
-			this.versionLabel.Name = DecodeText(56428);
-			this.versionLabel.Size = new Size(191, 22);
-			this.versionLabel.Text = DecodeText(56478);
-			this.versionLabel.Click += this.OnReportClick;
-			this.errorLabel.Name = DecodeText(56494);
-			this.errorLabel.Size = new Size(188, 6);
-			this.warningLabel.Name = DecodeText(56536);
-			this.warningLabel.Size = new Size(191, 22);
-			this.warningLabel.Text = DecodeText(56592);
-			this.warningLabel.Click += this.OnExportClick;
-			this.infoLabel.Name = DecodeText(56614);
-			this.infoLabel.Size = new Size(191, 22);
-			this.infoLabel.Text = DecodeText(56670);
-			this.infoLabel.Click += this.OnRunClick;
+			this.reportMenuItem.Image = OM98Kg32bGv0WMmhtF1u();
+			this.reportMenuItem.Name = DecodeText(56428);
+			this.reportMenuItem.Size = new Size(191, 22);
+			this.reportMenuItem.Text = DecodeText(56478);
+			this.reportMenuItem.Click += this.OnReportClick;
+			this.flatPatternMenuSeparator.Name = DecodeText(56494);
+			this.flatPatternMenuSeparator.Size = new Size(188, 6);
+			this.bendTableMenuItem.Name = DecodeText(56536);
+			this.bendTableMenuItem.Size = new Size(191, 22);
+			this.bendTableMenuItem.Text = DecodeText(56592);
+			this.bendTableMenuItem.Click += this.OnBendTableClick;
+			this.tableExportMenuItem.Name = DecodeText(56614);
+			this.tableExportMenuItem.Size = new Size(191, 22);
+			this.tableExportMenuItem.Text = DecodeText(56670);
+			this.tableExportMenuItem.Click += this.OnTableExportClick;
 			this.progressLabel.Name = DecodeText(56694);
 			this.progressLabel.Size = new Size(191, 22);
 			this.progressLabel.Text = DecodeText(56752);
