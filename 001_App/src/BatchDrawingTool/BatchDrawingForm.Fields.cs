@@ -102,7 +102,7 @@ namespace BatchDrawingTool {
 		private CheckBox sizeLabel;
 		private object typeLabel;
 		private ToolStripMenuItem reportMenuItem;
-		private Panel authorLabel;
+		private Panel annotationPanel;
 		private RadioButton autoDimensionRadio;
 		private RadioButton modelAnnotationsRadio;
 		private RadioButton allModelAnnotationsRadio;
@@ -121,7 +121,7 @@ namespace BatchDrawingTool {
 		private ToolStripMenuItem bendTableMenuItem;
 		private ToolStripMenuItem tableExportMenuItem;
 		private ToolStripMenuItem progressLabel;
-		private ToolTip selectionLabel;
+		private ToolTip toolTip;
 		private ToolStripMenuItem countLabel;
 		internal BatchDrawingForm() {
 			activeDocument = new DocumentUtilities.ConfigurationPathResolver();
@@ -153,7 +153,7 @@ namespace BatchDrawingTool {
 			InitializeComponent();
 			fileListBox.Items.AddRange(fileList.ToArray());
 		}
-		internal void OnMenuOpened(object sender, EventArgs e) {
+		internal void OnFormLoad(object sender, EventArgs e) {
 			ToolStripMenuItem menuItem = null;
 			if (!tSldKh3Wm7g0Up8YK3MB())
 				SetItemVisible(tooltipHost, false);
