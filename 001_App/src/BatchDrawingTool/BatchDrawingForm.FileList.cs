@@ -128,7 +128,7 @@ namespace BatchDrawingTool
             OnDeleteClick(listMenu, null);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void OnMenuItemClick3(object sender, EventArgs e)
+        void OnMenuDropDownOpening(object sender, EventArgs e)
         {
             HandleMenuItem(sender as ToolStripMenuItem);
         }

@@ -514,7 +514,7 @@ namespace BatchDrawingTool
 			this.listMenu.Name = DecodeText(55286);
 			this.listMenu.Size = new Size(84, 21);
 			this.listMenu.Text = DecodeText(5708);
-			this.listMenu.DropDownOpening += this.OnMenuItemClick3;
+			this.listMenu.DropDownOpening += this.OnMenuDropDownOpening;
 			this.listMenu.Click += this.OnDeleteMenuClick;
 			this.iconPanel.Image = WqACHV3fOy5cF7xsbZDU();
 			this.iconPanel.Name = DecodeText(5748);
@@ -599,7 +599,7 @@ namespace BatchDrawingTool
 			this.displayMenu.Name = DecodeText(55420);
 			this.displayMenu.Size = new Size(84, 21);
 			this.displayMenu.Text = DecodeText(55450);
-			this.displayMenu.DropDownOpening += this.OnMenuItemClick3;
+			this.displayMenu.DropDownOpening += this.OnMenuDropDownOpening;
 			this.displayLevelItem1.Checked = true;
 			this.displayLevelItem1.CheckState = CheckState.Checked;
 			this.displayLevelItem1.Image = mh1kJ232BIKtEJ7EKDaI();
@@ -667,7 +667,7 @@ namespace BatchDrawingTool
 			this.flatPatternMenu.Name = DecodeText(56304);
 			this.flatPatternMenu.Size = new Size(110, 21);
 			this.flatPatternMenu.Text = DecodeText(56356);
-			this.flatPatternMenu.DropDownOpening += this.OnMenuItemClick3;
+			this.flatPatternMenu.DropDownOpening += this.OnMenuDropDownOpening;
 			this.generateMenuItem.Image = IpkSva3fhVpdyAIXqfRt();
 			this.generateMenuItem.Name = DecodeText(56374);
 			this.generateMenuItem.Size = new Size(191, 22);
