@@ -113,9 +113,9 @@ namespace ComponentReferenceScan
             return AssemblyInspector.TrimInstanceSuffix(c);
         }
 
-        internal static int GetStringLength(object c)
+        internal static int GetStringLength(object text)
         {
-            return ((string)c).Length;
+            return ((string)text).Length;
         }
 
         internal static int GetListCount(object c)
@@ -123,9 +123,9 @@ namespace ComponentReferenceScan
             return ((List<string>)c).Count;
         }
 
-        internal static bool FileExists(object c)
+        internal static bool FileExists(object path)
         {
-            return System.IO.File.Exists((string)c);
+            return System.IO.File.Exists((string)path);
         }
 
         internal static object ResolvePath(object c)

@@ -561,27 +561,27 @@ namespace FolderCleanup
         /// Throws InvalidCastException for an object that is not IDisposable.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DisposeObject(object c)
+        internal static void DisposeObject(object disposable)
         {
-            ((System.IDisposable)c).Dispose();
+            ((System.IDisposable)disposable).Dispose();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SuspendControlLayout(object c)
+        internal static void SuspendControlLayout(object control)
         {
-            ((System.Windows.Forms.Control)c).SuspendLayout();
+            ((System.Windows.Forms.Control)control).SuspendLayout();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SuspendContainerLayout(object c)
+        internal static void SuspendContainerLayout(object control)
         {
-            ((System.Windows.Forms.Control)c).SuspendLayout();
+            ((System.Windows.Forms.Control)control).SuspendLayout();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetControlLocation(object c, System.Drawing.Point d)
+        internal static void SetControlLocation(object control, System.Drawing.Point value)
         {
-            ((System.Windows.Forms.Control)c).Location = d;
+            ((System.Windows.Forms.Control)control).Location = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -591,87 +591,87 @@ namespace FolderCleanup
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetControlName(object c, object d)
+        internal static void SetControlName(object control, object name)
         {
-            ((System.Windows.Forms.Control)c).Name = (string)d;
+            ((System.Windows.Forms.Control)control).Name = (string)name;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetControlSize(object c, System.Drawing.Size d)
+        internal static void SetControlSize(object control, System.Drawing.Size value)
         {
-            ((System.Windows.Forms.Control)c).Size = d;
+            ((System.Windows.Forms.Control)control).Size = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetTabIndex(object c, int d)
+        internal static void SetTabIndex(object control, int value)
         {
-            ((System.Windows.Forms.Control)c).TabIndex = d;
+            ((System.Windows.Forms.Control)control).TabIndex = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetControlText(object c, object d)
+        internal static void SetControlText(object control, object text)
         {
-            ((System.Windows.Forms.Control)c).Text = (string)d;
+            ((System.Windows.Forms.Control)control).Text = (string)text;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetUseVisualStyleBackColor(object c, bool d)
+        internal static void SetUseVisualStyleBackColor(object button, bool value)
         {
-            ((System.Windows.Forms.ButtonBase)c).UseVisualStyleBackColor = d;
+            ((System.Windows.Forms.ButtonBase)button).UseVisualStyleBackColor = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AddClickHandler(object c, object d)
+        internal static void AddClickHandler(object control, object handler)
         {
-            ((System.Windows.Forms.Control)c).Click += (System.EventHandler)d;
+            ((System.Windows.Forms.Control)control).Click += (System.EventHandler)handler;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetAutoSize(object c, bool d)
+        internal static void SetAutoSize(object control, bool value)
         {
-            ((System.Windows.Forms.Control)c).AutoSize = d;
+            ((System.Windows.Forms.Control)control).AutoSize = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetFormattingEnabled(object c, bool d)
+        internal static void SetFormattingEnabled(object listControl, bool value)
         {
-            ((System.Windows.Forms.ListControl)c).FormattingEnabled = d;
+            ((System.Windows.Forms.ListControl)listControl).FormattingEnabled = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetComboItems(object c)
+        internal static object GetComboItems(object comboBox)
         {
-            return ((System.Windows.Forms.ComboBox)c).Items;
+            return ((System.Windows.Forms.ComboBox)comboBox).Items;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AddComboItems(object c, object d)
+        internal static void AddComboItems(object items, object d)
         {
-            ((System.Windows.Forms.ComboBox.ObjectCollection)c).AddRange((object[])d);
+            ((System.Windows.Forms.ComboBox.ObjectCollection)items).AddRange((object[])d);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetControlControls(object c)
+        internal static object GetControlControls(object control)
         {
-            return ((System.Windows.Forms.Control)c).Controls;
+            return ((System.Windows.Forms.Control)control).Controls;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AddChildControl(object c, object d)
+        internal static void AddChildControl(object controls, object control)
         {
-            ((System.Windows.Forms.Control.ControlCollection)c).Add((System.Windows.Forms.Control)d);
+            ((System.Windows.Forms.Control.ControlCollection)controls).Add((System.Windows.Forms.Control)control);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetTabStop(object c, bool d)
+        internal static void SetTabStop(object groupBox, bool value)
         {
-            ((System.Windows.Forms.GroupBox)c).TabStop = d;
+            ((System.Windows.Forms.GroupBox)groupBox).TabStop = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetAutoScaleDimensions(object c, System.Drawing.SizeF d)
+        internal static void SetAutoScaleDimensions(object c, System.Drawing.SizeF value)
         {
-            ((System.Windows.Forms.ContainerControl)c).AutoScaleDimensions = d;
+            ((System.Windows.Forms.ContainerControl)c).AutoScaleDimensions = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -681,51 +681,51 @@ namespace FolderCleanup
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetClientSize(object c, System.Drawing.Size d)
+        internal static void SetClientSize(object form, System.Drawing.Size value)
         {
-            ((System.Windows.Forms.Form)c).ClientSize = d;
+            ((System.Windows.Forms.Form)form).ClientSize = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetControls(object c)
+        internal static object GetControls(object control)
         {
-            return ((System.Windows.Forms.Control)c).Controls;
+            return ((System.Windows.Forms.Control)control).Controls;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetControlIdentifier(object c, object d)
+        internal static void SetControlIdentifier(object control, object name)
         {
-            ((System.Windows.Forms.Control)c).Name = (string)d;
+            ((System.Windows.Forms.Control)control).Name = (string)name;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ResumeContainerLayout(object c, bool d)
+        internal static void ResumeContainerLayout(object control, bool d)
         {
-            ((System.Windows.Forms.Control)c).ResumeLayout(d);
+            ((System.Windows.Forms.Control)control).ResumeLayout(d);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void PerformControlLayout(object c)
+        internal static void PerformControlLayout(object control)
         {
-            ((System.Windows.Forms.Control)c).PerformLayout();
+            ((System.Windows.Forms.Control)control).PerformLayout();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ResumeControlLayout(object c, bool d)
+        internal static void ResumeControlLayout(object control, bool d)
         {
-            ((System.Windows.Forms.Control)c).ResumeLayout(d);
+            ((System.Windows.Forms.Control)control).ResumeLayout(d);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void PerformContainerLayout(object c)
+        internal static void PerformContainerLayout(object control)
         {
-            ((System.Windows.Forms.Control)c).PerformLayout();
+            ((System.Windows.Forms.Control)control).PerformLayout();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetFolderDescription(object c, object d)
+        internal static void SetFolderDescription(object dialog, object text)
         {
-            ((System.Windows.Forms.FolderBrowserDialog)c).Description = (string)d;
+            ((System.Windows.Forms.FolderBrowserDialog)dialog).Description = (string)text;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -741,27 +741,27 @@ namespace FolderCleanup
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool DirectoryExists(object c)
+        internal static bool DirectoryExists(object path)
         {
-            return System.IO.Directory.Exists((string)c);
+            return System.IO.Directory.Exists((string)path);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetSelectedPath(object c, object d)
+        internal static void SetSelectedPath(object dialog, object text)
         {
-            ((System.Windows.Forms.FolderBrowserDialog)c).SelectedPath = (string)d;
+            ((System.Windows.Forms.FolderBrowserDialog)dialog).SelectedPath = (string)text;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.Windows.Forms.DialogResult ShowFolderDialog(object c)
+        internal static System.Windows.Forms.DialogResult ShowFolderDialog(object dialog)
         {
-            return ((System.Windows.Forms.CommonDialog)c).ShowDialog();
+            return ((System.Windows.Forms.CommonDialog)dialog).ShowDialog();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSelectedPath(object c)
+        internal static object GetSelectedPath(object dialog)
         {
-            return ((System.Windows.Forms.FolderBrowserDialog)c).SelectedPath;
+            return ((System.Windows.Forms.FolderBrowserDialog)dialog).SelectedPath;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -771,9 +771,9 @@ namespace FolderCleanup
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetControlText(object c)
+        internal static object GetControlText(object control)
         {
-            return ((System.Windows.Forms.Control)c).Text;
+            return ((System.Windows.Forms.Control)control).Text;
         }
 
         /// <summary>
@@ -786,45 +786,45 @@ namespace FolderCleanup
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool FileSystemExists(object c)
+        internal static bool FileSystemExists(object entry)
         {
-            return ((System.IO.FileSystemInfo)c).Exists;
+            return ((System.IO.FileSystemInfo)entry).Exists;
         }
 
         /// <summary>
         /// ToLower uses the current culture.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ToLowerText(object c)
+        internal static object ToLowerText(object text)
         {
-            return ((string)c).ToLower();
+            return ((string)text).ToLower();
         }
 
         /// <summary>
         /// Returns a snapshot array. Files moved or renamed later do not change it.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetFiles2(object c)
+        internal static object GetFiles2(object folder)
         {
-            return ((System.IO.DirectoryInfo)c).GetFiles();
+            return ((System.IO.DirectoryInfo)folder).GetFiles();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetExtension(object c)
+        internal static object GetExtension(object entry)
         {
-            return ((System.IO.FileSystemInfo)c).Extension;
+            return ((System.IO.FileSystemInfo)entry).Extension;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetFullName(object c)
+        internal static object GetFullName(object entry)
         {
-            return ((System.IO.FileSystemInfo)c).FullName;
+            return ((System.IO.FileSystemInfo)entry).FullName;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int LastIndexOfChar(object c, char d)
+        internal static int LastIndexOfChar(object text, char d)
         {
-            return ((string)c).LastIndexOf(d);
+            return ((string)text).LastIndexOf(d);
         }
 
         /// <summary>
@@ -832,9 +832,9 @@ namespace FolderCleanup
         /// throws ArgumentOutOfRangeException.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object RemoveFromIndex(object c, int d)
+        internal static object RemoveFromIndex(object text, int index)
         {
-            return ((string)c).Remove(d);
+            return ((string)text).Remove(index);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -844,36 +844,36 @@ namespace FolderCleanup
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void MoveFileTo(object c, object d)
+        internal static void MoveFileTo(object file, object path)
         {
-            ((System.IO.FileInfo)c).MoveTo((string)d);
+            ((System.IO.FileInfo)file).MoveTo((string)path);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetDirectories2(object c)
+        internal static object GetDirectories2(object folder)
         {
-            return ((System.IO.DirectoryInfo)c).GetDirectories();
+            return ((System.IO.DirectoryInfo)folder).GetDirectories();
         }
 
         /// <summary>
         /// With AllDirectories the whole tree below c is listed in one array.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetFilesRecursive(object c, object d, System.IO.SearchOption e)
+        internal static object GetFilesRecursive(object folder, object pattern, System.IO.SearchOption e)
         {
-            return ((System.IO.DirectoryInfo)c).GetFiles((string)d, e);
+            return ((System.IO.DirectoryInfo)folder).GetFiles((string)pattern, e);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DeleteFile(object c)
+        internal static void DeleteFile(object path)
         {
-            System.IO.File.Delete((string)c);
+            System.IO.File.Delete((string)path);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetName(object c)
+        internal static object GetName(object entry)
         {
-            return ((System.IO.FileSystemInfo)c).Name;
+            return ((System.IO.FileSystemInfo)entry).Name;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -904,9 +904,9 @@ namespace FolderCleanup
         /// Throws ArgumentOutOfRangeException when d is greater than the string's length.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object SubstringFrom(object c, int d)
+        internal static object SubstringFrom(object text, int index)
         {
-            return ((string)c).Substring(d);
+            return ((string)text).Substring(index);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -928,9 +928,9 @@ namespace FolderCleanup
         /// Not recursive: throws IOException unless the folder is empty.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DeleteDirectory(object c)
+        internal static void DeleteDirectory(object path)
         {
-            System.IO.Directory.Delete((string)c);
+            System.IO.Directory.Delete((string)path);
         }
 
         /// <summary>
@@ -949,9 +949,9 @@ namespace FolderCleanup
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void MoveDirectoryTo(object c, object d)
+        internal static void MoveDirectoryTo(object folder, object path)
         {
-            ((System.IO.DirectoryInfo)c).MoveTo((string)d);
+            ((System.IO.DirectoryInfo)folder).MoveTo((string)path);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -961,18 +961,18 @@ namespace FolderCleanup
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.Windows.Forms.DialogResult ShowMessage(object c)
+        internal static System.Windows.Forms.DialogResult ShowMessage(object text)
         {
-            return System.Windows.Forms.MessageBox.Show((string)c);
+            return System.Windows.Forms.MessageBox.Show((string)text);
         }
 
         /// <summary>
         /// Lists the given folder only, never its subfolders.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetFilesByPattern(object c, object d)
+        internal static object GetFilesByPattern(object folder, object pattern)
         {
-            return ((System.IO.DirectoryInfo)c).GetFiles((string)d);
+            return ((System.IO.DirectoryInfo)folder).GetFiles((string)pattern);
         }
 
         /// <summary>
@@ -985,15 +985,15 @@ namespace FolderCleanup
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool FileExists(object c)
+        internal static bool FileExists(object path)
         {
-            return System.IO.File.Exists((string)c);
+            return System.IO.File.Exists((string)path);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ConvertTable(object c, object d)
+        internal static object ConvertTable(object converter, object table)
         {
-            return ((TableTextIO.TableTextConverter)c).BuildTableText((System.Data.DataTable)d);
+            return ((TableTextIO.TableTextConverter)converter).BuildTableText((System.Data.DataTable)table);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1003,33 +1003,33 @@ namespace FolderCleanup
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetColumns(object c)
+        internal static object GetColumns(object table)
         {
-            return ((System.Data.DataTable)c).Columns;
+            return ((System.Data.DataTable)table).Columns;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool ColumnExists(object c, object d)
+        internal static bool ColumnExists(object columns, object name)
         {
-            return ((System.Data.DataColumnCollection)c).Contains((string)d);
+            return ((System.Data.DataColumnCollection)columns).Contains((string)name);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void RemoveColumn(object c, object d)
+        internal static void RemoveColumn(object columns, object name)
         {
-            ((System.Data.DataColumnCollection)c).Remove((string)d);
+            ((System.Data.DataColumnCollection)columns).Remove((string)name);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetColumnByName(object c, object d)
+        internal static object GetColumnByName(object columns, object name)
         {
-            return ((System.Data.DataColumnCollection)c)[(string)d];
+            return ((System.Data.DataColumnCollection)columns)[(string)name];
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetColumnName(object c, object d)
+        internal static void SetColumnName(object column, object name)
         {
-            ((System.Data.DataColumn)c).ColumnName = (string)d;
+            ((System.Data.DataColumn)column).ColumnName = (string)name;
         }
 
 
@@ -1040,15 +1040,15 @@ namespace FolderCleanup
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object AddColumn(object c, object d, System.Type e)
+        internal static object AddColumn(object columns, object name, System.Type e)
         {
-            return ((System.Data.DataColumnCollection)c).Add((string)d, e);
+            return ((System.Data.DataColumnCollection)columns).Add((string)name, e);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetRows(object c)
+        internal static object GetRows(object table)
         {
-            return ((System.Data.DataTable)c).Rows;
+            return ((System.Data.DataTable)table).Rows;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1064,34 +1064,34 @@ namespace FolderCleanup
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetRowValue(object c, object d)
+        internal static object GetRowValue(object row, object name)
         {
-            return ((System.Data.DataRow)c)[(string)d];
+            return ((System.Data.DataRow)row)[(string)name];
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetRowValue(object c, object d, object e)
+        internal static void SetRowValue(object row, object name, object value)
         {
-            ((System.Data.DataRow)c)[(string)d] = e;
+            ((System.Data.DataRow)row)[(string)name] = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ToUpperText(object c)
+        internal static object ToUpperText(object text)
         {
-            return ((string)c).ToUpper();
+            return ((string)text).ToUpper();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int GetTextLength(object c)
+        internal static int GetTextLength(object text)
         {
-            return ((string)c).Length;
+            return ((string)text).Length;
         }
 
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int IndexOfChar(object c, char d)
+        internal static int IndexOfChar(object text, char d)
         {
-            return ((string)c).IndexOf(d);
+            return ((string)text).IndexOf(d);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1101,9 +1101,9 @@ namespace FolderCleanup
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object SubstringRange(object c, int d, int e)
+        internal static object SubstringRange(object text, int index, int e)
         {
-            return ((string)c).Substring(d, e);
+            return ((string)text).Substring(index, e);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1113,21 +1113,21 @@ namespace FolderCleanup
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetTableName(object c, object d)
+        internal static void SetTableName(object table, object name)
         {
-            ((System.Data.DataTable)c).TableName = (string)d;
+            ((System.Data.DataTable)table).TableName = (string)name;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTables(object c)
+        internal static object GetTables(object dataSet)
         {
-            return ((System.Data.DataSet)c).Tables;
+            return ((System.Data.DataSet)dataSet).Tables;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AddTable(object c, object d)
+        internal static void AddTable(object tables, object table)
         {
-            ((System.Data.DataTableCollection)c).Add((System.Data.DataTable)d);
+            ((System.Data.DataTableCollection)tables).Add((System.Data.DataTable)table);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1146,24 +1146,24 @@ namespace FolderCleanup
         /// A null cell comes back as DBNull.Value, not null, so ToString on it does not throw.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetItemByIndex(object c, int d)
+        internal static object GetItemByIndex(object row, int index)
         {
-            return ((System.Data.DataRow)c)[d];
+            return ((System.Data.DataRow)row)[index];
         }
 
         /// <summary>
         /// Parses with the current culture; throws FormatException on unreadable text.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static float ToSingle(object c)
+        internal static float ToSingle(object text)
         {
-            return System.Convert.ToSingle((string)c);
+            return System.Convert.ToSingle((string)text);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetItemByIndex(object c, int d, object e)
+        internal static void SetItemByIndex(object row, int index, object value)
         {
-            ((System.Data.DataRow)c)[d] = e;
+            ((System.Data.DataRow)row)[index] = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1191,9 +1191,9 @@ namespace FolderCleanup
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTableByName(object c, object d)
+        internal static object GetTableByName(object tables, object name)
         {
-            return ((System.Data.DataTableCollection)c)[(string)d];
+            return ((System.Data.DataTableCollection)tables)[(string)name];
         }
     }
 }

@@ -68,51 +68,51 @@ namespace ToolbarIcons
 		/// listed in two groups gets the earlier group's icon.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal System.Drawing.Image GetIcon(string c)
+		internal System.Drawing.Image GetIcon(string text)
 		{
 			// Lowercasing follows normalization, so the comparisons below assume lowercase table
 			// strings. ToLower uses the current culture.
-			c = (string)ToolbarIconCache.ToLowerKey(ToolbarIconCache.NormalizeKey(c));
+			text = (string)ToolbarIconCache.ToLowerKey(ToolbarIconCache.NormalizeKey(text));
 			// IsSameKey is an ordinal string equality, so only an exact match after lowercasing
 			// selects an icon.
-			if (ToolbarIconCache.IsSameKey(c, ToolbarIconCache.GetResourceString(23738)))
+			if (ToolbarIconCache.IsSameKey(text, ToolbarIconCache.GetResourceString(23738)))
 			{
 				return (System.Drawing.Image)this.CachedIcon01;
 			}
-			if (ToolbarIconCache.IsSameKey(c, ToolbarIconCache.GetResourceString(9458)))
+			if (ToolbarIconCache.IsSameKey(text, ToolbarIconCache.GetResourceString(9458)))
 			{
 				return (System.Drawing.Image)this.CachedIcon02;
 			}
-			if (ToolbarIconCache.IsSameKey(c, ToolbarIconCache.GetResourceString(20510)))
+			if (ToolbarIconCache.IsSameKey(text, ToolbarIconCache.GetResourceString(20510)))
 			{
 				return (System.Drawing.Image)this.CachedIcon03;
 			}
 			// Several keys share one icon here. Adding a key to this group only needs another
 			// IsSameKey test in this condition.
-			if (ToolbarIconCache.IsSameKey(c, ToolbarIconCache.GetResourceString(26856))
-				|| ToolbarIconCache.IsSameKey(c, ToolbarIconCache.GetResourceString(26832))
-				|| ToolbarIconCache.IsSameKey(c, ToolbarIconCache.GetResourceString(26806))
-				|| ToolbarIconCache.IsSameKey(c, ToolbarIconCache.GetResourceString(26818))
-				|| ToolbarIconCache.IsSameKey(c, ToolbarIconCache.GetResourceString(26794)))
+			if (ToolbarIconCache.IsSameKey(text, ToolbarIconCache.GetResourceString(26856))
+				|| ToolbarIconCache.IsSameKey(text, ToolbarIconCache.GetResourceString(26832))
+				|| ToolbarIconCache.IsSameKey(text, ToolbarIconCache.GetResourceString(26806))
+				|| ToolbarIconCache.IsSameKey(text, ToolbarIconCache.GetResourceString(26818))
+				|| ToolbarIconCache.IsSameKey(text, ToolbarIconCache.GetResourceString(26794)))
 			{
 				return (System.Drawing.Image)this.CachedIcon08;
 			}
-			if (ToolbarIconCache.IsSameKey(c, ToolbarIconCache.GetResourceString(147264))
-				|| ToolbarIconCache.IsSameKey(c, ToolbarIconCache.GetResourceString(147276)))
+			if (ToolbarIconCache.IsSameKey(text, ToolbarIconCache.GetResourceString(147264))
+				|| ToolbarIconCache.IsSameKey(text, ToolbarIconCache.GetResourceString(147276)))
 			{
 				return (System.Drawing.Image)this.CachedIcon09;
 			}
-			if (ToolbarIconCache.IsSameKey(c, ToolbarIconCache.GetResourceString(23634)))
+			if (ToolbarIconCache.IsSameKey(text, ToolbarIconCache.GetResourceString(23634)))
 			{
 				return (System.Drawing.Image)this.CachedIcon06;
 			}
-			if (ToolbarIconCache.IsSameKey(c, ToolbarIconCache.GetResourceString(20146))
-				|| ToolbarIconCache.IsSameKey(c, ToolbarIconCache.GetResourceString(457550)))
+			if (ToolbarIconCache.IsSameKey(text, ToolbarIconCache.GetResourceString(20146))
+				|| ToolbarIconCache.IsSameKey(text, ToolbarIconCache.GetResourceString(457550)))
 			{
 				return (System.Drawing.Image)this.CachedIcon07;
 			}
-			if (ToolbarIconCache.IsSameKey(c, ToolbarIconCache.GetResourceString(234096))
-				|| ToolbarIconCache.IsSameKey(c, ToolbarIconCache.GetResourceString(409174)))
+			if (ToolbarIconCache.IsSameKey(text, ToolbarIconCache.GetResourceString(234096))
+				|| ToolbarIconCache.IsSameKey(text, ToolbarIconCache.GetResourceString(409174)))
 			{
 				return (System.Drawing.Image)this.CachedIcon10;
 			}
@@ -198,17 +198,17 @@ namespace ToolbarIcons
 		/// in step with that table.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetResourceString(int c)
+		internal static object GetResourceString(int id)
 		{
-			return StringResources.StringTable.GetString(c);
+			return StringResources.StringTable.GetString(id);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ToLowerKey(object c)
+		internal static object ToLowerKey(object text)
 		{
 			// Throws InvalidCastException if the value is not a string, and NullReferenceException
 			// if it is null.
-			return ((string)c).ToLower();
+			return ((string)text).ToLower();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

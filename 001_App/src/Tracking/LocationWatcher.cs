@@ -122,9 +122,9 @@ namespace Tracking
 			return ((Random)c).Next();
 		}
 
-		internal static void RaiseChanged(object c, object d, object e)
+		internal static void RaiseChanged(object handler, object sender, object args)
 		{
-			((CloseHandler)c)(d, (EventArgs)e);
+			((CloseHandler)handler)(sender, (EventArgs)args);
 		}
 	}
 }

@@ -267,9 +267,9 @@ namespace TreeEditor
 		/// compare against strings lowered the same way.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ToLowerText(object s)
+		internal static object ToLowerText(object text)
 		{
-			return ((string)s).ToLower();
+			return ((string)text).ToLower();
 		}
 
 		/// <summary>
@@ -277,9 +277,9 @@ namespace TreeEditor
 		/// ArgumentOutOfRangeException. Check for -1 before passing the result to RemoveCharsFrom.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int FindLastCharIndex(object s, char c)
+		internal static int FindLastCharIndex(object text, char c)
 		{
-			return ((string)s).LastIndexOf(c);
+			return ((string)text).LastIndexOf(c);
 		}
 
 		/// <summary>
@@ -387,9 +387,9 @@ namespace TreeEditor
 		/// children.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SuspendControlLayout(object c)
+		internal static void SuspendControlLayout(object control)
 		{
-			((Control)c).SuspendLayout();
+			((Control)control).SuspendLayout();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -405,15 +405,15 @@ namespace TreeEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SuspendLayoutOf(object c)
+		internal static void SuspendLayoutOf(object control)
 		{
-			((Control)c).SuspendLayout();
+			((Control)control).SuspendLayout();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetControlsCollection(object c)
+		internal static object GetControlsCollection(object control)
 		{
-			return ((Control)c).Controls;
+			return ((Control)control).Controls;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -429,15 +429,15 @@ namespace TreeEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetControlLocation(object c, Point p)
+		internal static void SetControlLocation(object control, Point value)
 		{
-			((Control)c).Location = p;
+			((Control)control).Location = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetControlMargin(object c, Padding p)
+		internal static void SetControlMargin(object control, Padding value)
 		{
-			((Control)c).Margin = p;
+			((Control)control).Margin = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -643,9 +643,9 @@ namespace TreeEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetControlPadding(object c, Padding p)
+		internal static void SetControlPadding(object control, Padding value)
 		{
-			((Control)c).Padding = p;
+			((Control)control).Padding = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

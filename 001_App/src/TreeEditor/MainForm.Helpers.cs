@@ -43,29 +43,29 @@ namespace TreeEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool FileExists(object c)
+		internal static bool FileExists(object path)
 		{
 			// File.Exists returns false rather than throwing for null, empty or malformed paths.
-			return File.Exists((string)c);
+			return File.Exists((string)path);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void LoadTreeData(object c, object d, object e)
+		internal static void LoadTreeData(object c, object treeView, object text)
 		{
-			((TreeInfo.TreeViewSeri)c).LoadTVData((System.Windows.Forms.TreeView)d, (string)e);
+			((TreeInfo.TreeViewSeri)c).LoadTVData((System.Windows.Forms.TreeView)treeView, (string)text);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetTreeNodes(object c)
+		internal static object GetTreeNodes(object treeView)
 		{
-			return ((System.Windows.Forms.TreeView)c).Nodes;
+			return ((System.Windows.Forms.TreeView)treeView).Nodes;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetNodeCount(object c)
+		internal static int GetNodeCount(object nodes)
 		{
 			// Only direct children are counted, not deeper descendants.
-			return ((System.Windows.Forms.TreeNodeCollection)c).Count;
+			return ((System.Windows.Forms.TreeNodeCollection)nodes).Count;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -83,9 +83,9 @@ namespace TreeEditor
 
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SaveTreeData(object c, object d, object e)
+		internal static void SaveTreeData(object c, object treeView, object text)
 		{
-			((TreeInfo.TreeViewSeri)c).SaveTVData((System.Windows.Forms.TreeView)d, (string)e);
+			((TreeInfo.TreeViewSeri)c).SaveTVData((System.Windows.Forms.TreeView)treeView, (string)text);
 		}
 
 
@@ -116,39 +116,39 @@ namespace TreeEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetControlText(object c)
+		internal static object GetControlText(object control)
 		{
-			return ((System.Windows.Forms.Control)c).Text;
+			return ((System.Windows.Forms.Control)control).Text;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetStringLength(object c)
+		internal static int GetStringLength(object text)
 		{
-			return ((string)c).Length;
+			return ((string)text).Length;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetControlText(object c, object d)
+		internal static void SetControlText(object control, object text)
 		{
-			((System.Windows.Forms.Control)c).Text = (string)d;
+			((System.Windows.Forms.Control)control).Text = (string)text;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetFileFilter(object c, object d)
+		internal static void SetFileFilter(object dialog, object text)
 		{
-			((System.Windows.Forms.FileDialog)c).Filter = (string)d;
+			((System.Windows.Forms.FileDialog)dialog).Filter = (string)text;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetDefaultExtension(object c, object d)
+		internal static void SetDefaultExtension(object dialog, object text)
 		{
-			((System.Windows.Forms.FileDialog)c).DefaultExt = (string)d;
+			((System.Windows.Forms.FileDialog)dialog).DefaultExt = (string)text;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetDialogTitle(object c, object d)
+		internal static void SetDialogTitle(object dialog, object text)
 		{
-			((System.Windows.Forms.FileDialog)c).Title = (string)d;
+			((System.Windows.Forms.FileDialog)dialog).Title = (string)text;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -160,9 +160,9 @@ namespace TreeEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetInitialDirectory(object c, object d)
+		internal static void SetInitialDirectory(object dialog, object text)
 		{
-			((System.Windows.Forms.FileDialog)c).InitialDirectory = (string)d;
+			((System.Windows.Forms.FileDialog)dialog).InitialDirectory = (string)text;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -173,9 +173,9 @@ namespace TreeEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetSelectedFileName(object c)
+		internal static object GetSelectedFileName(object dialog)
 		{
-			return ((System.Windows.Forms.FileDialog)c).FileName;
+			return ((System.Windows.Forms.FileDialog)dialog).FileName;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -199,17 +199,17 @@ namespace TreeEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void ClearTreeNodes(object c)
+		internal static void ClearTreeNodes(object nodes)
 		{
-			((System.Windows.Forms.TreeNodeCollection)c).Clear();
+			((System.Windows.Forms.TreeNodeCollection)nodes).Clear();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object SubstringFrom(object c, int d)
+		internal static object SubstringFrom(object text, int index)
 		{
 			// The start must be between 0 and Length. A start equal to Length gives "", and
 			// anything else throws.
-			return ((string)c).Substring(d);
+			return ((string)text).Substring(index);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -221,15 +221,15 @@ namespace TreeEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetNodeName(object c, object d)
+		internal static void SetNodeName(object node, object name)
 		{
-			((System.Windows.Forms.TreeNode)c).Name = (string)d;
+			((System.Windows.Forms.TreeNode)node).Name = (string)name;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetChildNodes(object c)
+		internal static object GetChildNodes(object node)
 		{
-			return ((System.Windows.Forms.TreeNode)c).Nodes;
+			return ((System.Windows.Forms.TreeNode)node).Nodes;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -241,28 +241,28 @@ namespace TreeEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetParentNode(object c)
+		internal static object GetParentNode(object node)
 		{
 			// Parent is null for root-level nodes.
-			return ((System.Windows.Forms.TreeNode)c).Parent;
+			return ((System.Windows.Forms.TreeNode)node).Parent;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetSelectedImageIndex(object c, int d)
+		internal static void SetSelectedImageIndex(object node, int value)
 		{
-			((System.Windows.Forms.TreeNode)c).SelectedImageIndex = d;
+			((System.Windows.Forms.TreeNode)node).SelectedImageIndex = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetImageIndex(object c, int d)
+		internal static void SetImageIndex(object node, int value)
 		{
-			((System.Windows.Forms.TreeNode)c).ImageIndex = d;
+			((System.Windows.Forms.TreeNode)node).ImageIndex = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetNodeEnumerator(object c)
+		internal static object GetNodeEnumerator(object nodes)
 		{
-			return ((System.Windows.Forms.TreeNodeCollection)c).GetEnumerator();
+			return ((System.Windows.Forms.TreeNodeCollection)nodes).GetEnumerator();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -279,27 +279,27 @@ namespace TreeEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void DisposeResource(object c)
+		internal static void DisposeResource(object disposable)
 		{
-			((System.IDisposable)c).Dispose();
+			((System.IDisposable)disposable).Dispose();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetCheckFileExists(object c, bool d)
+		internal static void SetCheckFileExists(object dialog, bool value)
 		{
-			((System.Windows.Forms.FileDialog)c).CheckFileExists = d;
+			((System.Windows.Forms.FileDialog)dialog).CheckFileExists = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetFileName(object c, object d)
+		internal static void SetFileName(object dialog, object name)
 		{
-			((System.Windows.Forms.FileDialog)c).FileName = (string)d;
+			((System.Windows.Forms.FileDialog)dialog).FileName = (string)name;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetAddExtension(object c, bool d)
+		internal static void SetAddExtension(object dialog, bool value)
 		{
-			((System.Windows.Forms.FileDialog)c).AddExtension = d;
+			((System.Windows.Forms.FileDialog)dialog).AddExtension = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -316,17 +316,17 @@ namespace TreeEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object StartProcess(object c)
+		internal static object StartProcess(object text)
 		{
 			// When the shell hands the file to an already running process, no new process is
 			// started and the result is null.
-			return Process.Start((string)c);
+			return Process.Start((string)text);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetNodeText(object c)
+		internal static object GetNodeText(object node)
 		{
-			return ((System.Windows.Forms.TreeNode)c).Text;
+			return ((System.Windows.Forms.TreeNode)node).Text;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -336,9 +336,9 @@ namespace TreeEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetToolStripItemText(object c)
+		internal static object GetToolStripItemText(object item)
 		{
-			return ((System.Windows.Forms.ToolStripItem)c).Text;
+			return ((System.Windows.Forms.ToolStripItem)item).Text;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -350,9 +350,9 @@ namespace TreeEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void CollapseTree(object c)
+		internal static void CollapseTree(object treeView)
 		{
-			((System.Windows.Forms.TreeView)c).CollapseAll();
+			((System.Windows.Forms.TreeView)treeView).CollapseAll();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -364,85 +364,85 @@ namespace TreeEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void ScrollNodeIntoView(object c)
+		internal static void ScrollNodeIntoView(object node)
 		{
-			((System.Windows.Forms.TreeNode)c).EnsureVisible();
+			((System.Windows.Forms.TreeNode)node).EnsureVisible();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetNodeBackColor(object c, Color d)
+		internal static void SetNodeBackColor(object node, Color value)
 		{
-			((System.Windows.Forms.TreeNode)c).BackColor = d;
+			((System.Windows.Forms.TreeNode)node).BackColor = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void ExpandNode(object c)
+		internal static void ExpandNode(object node)
 		{
-			((System.Windows.Forms.TreeNode)c).Expand();
+			((System.Windows.Forms.TreeNode)node).Expand();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static Color GetControlBackColor(object c)
+		internal static Color GetControlBackColor(object control)
 		{
-			return ((System.Windows.Forms.Control)c).BackColor;
+			return ((System.Windows.Forms.Control)control).BackColor;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static Keys GetPressedKey(object c)
+		internal static Keys GetPressedKey(object args)
 		{
-			return ((System.Windows.Forms.KeyEventArgs)c).KeyCode;
+			return ((System.Windows.Forms.KeyEventArgs)args).KeyCode;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool IsControlVisible(object c)
+		internal static bool IsControlVisible(object control)
 		{
-			return ((System.Windows.Forms.Control)c).Visible;
+			return ((System.Windows.Forms.Control)control).Visible;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetControlVisible(object c, bool d)
+		internal static void SetControlVisible(object control, bool value)
 		{
-			((System.Windows.Forms.Control)c).Visible = d;
+			((System.Windows.Forms.Control)control).Visible = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetCurrentLineStartIndex(object c)
+		internal static int GetCurrentLineStartIndex(object textBox)
 		{
-			return ((System.Windows.Forms.TextBoxBase)c).GetFirstCharIndexOfCurrentLine();
+			return ((System.Windows.Forms.TextBoxBase)textBox).GetFirstCharIndexOfCurrentLine();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetLineIndexFromCharIndex(object c, int d)
+		internal static int GetLineIndexFromCharIndex(object textBox, int d)
 		{
-			return ((System.Windows.Forms.TextBoxBase)c).GetLineFromCharIndex(d);
+			return ((System.Windows.Forms.TextBoxBase)textBox).GetLineFromCharIndex(d);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetTextLines(object c)
+		internal static object GetTextLines(object textBox)
 		{
 			// Lines returns a new array built from Text. Changing its elements does nothing until
 			// the array is assigned back through SetTextLines.
-			return ((System.Windows.Forms.TextBoxBase)c).Lines;
+			return ((System.Windows.Forms.TextBoxBase)textBox).Lines;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetTextLines(object c, object d)
+		internal static void SetTextLines(object textBox, object d)
 		{
-			((System.Windows.Forms.TextBoxBase)c).Lines = (string[])d;
+			((System.Windows.Forms.TextBoxBase)textBox).Lines = (string[])d;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetLineStartIndex(object c, int d)
+		internal static int GetLineStartIndex(object textBox, int d)
 		{
 			// This gives -1 for a line index that does not exist. Passing that to SelectTextRange
 			// then throws.
-			return ((System.Windows.Forms.TextBoxBase)c).GetFirstCharIndexFromLine(d);
+			return ((System.Windows.Forms.TextBoxBase)textBox).GetFirstCharIndexFromLine(d);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SelectTextRange(object c, int d, int e)
+		internal static void SelectTextRange(object textBox, int d, int e)
 		{
-			((System.Windows.Forms.TextBoxBase)c).Select(d, e);
+			((System.Windows.Forms.TextBoxBase)textBox).Select(d, e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -460,23 +460,23 @@ namespace TreeEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int ParseInt(object c)
+		internal static int ParseInt(object text)
 		{
 			// A null string gives 0. Non-digits throw FormatException, and values outside Int32
 			// throw OverflowException.
-			return Convert.ToInt32((string)c);
+			return Convert.ToInt32((string)text);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static char GetCharAt(object c, int d)
+		internal static char GetCharAt(object text, int index)
 		{
-			return ((string)c)[d];
+			return ((string)text)[index];
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static DialogResult ShowInfoMessage(object c)
+		internal static DialogResult ShowInfoMessage(object text)
 		{
-			return MessageBox.Show((string)c);
+			return MessageBox.Show((string)text);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -503,33 +503,33 @@ namespace TreeEditor
 
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetAutoSize(object c, bool d)
+		internal static void SetAutoSize(object control, bool value)
 		{
-			((System.Windows.Forms.Control)c).AutoSize = d;
+			((System.Windows.Forms.Control)control).AutoSize = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetControlFont(object c)
+		internal static object GetControlFont(object control)
 		{
-			return ((System.Windows.Forms.Control)c).Font;
+			return ((System.Windows.Forms.Control)control).Font;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetControlFont(object c, object d)
+		internal static void SetControlFont(object control, object font)
 		{
-			((System.Windows.Forms.Control)c).Font = (System.Drawing.Font)d;
+			((System.Windows.Forms.Control)control).Font = (System.Drawing.Font)font;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetControlWidth(object c)
+		internal static int GetControlWidth(object control)
 		{
-			return ((System.Windows.Forms.Control)c).Width;
+			return ((System.Windows.Forms.Control)control).Width;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void RefreshControl(object c)
+		internal static void RefreshControl(object control)
 		{
-			((System.Windows.Forms.Control)c).Refresh();
+			((System.Windows.Forms.Control)control).Refresh();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -539,47 +539,47 @@ namespace TreeEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetControlWidth(object c, int d)
+		internal static void SetControlWidth(object control, int value)
 		{
-			((System.Windows.Forms.Control)c).Width = d;
+			((System.Windows.Forms.Control)control).Width = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool IsChecked(object c)
+		internal static bool IsChecked(object checkBox)
 		{
-			return ((System.Windows.Forms.CheckBox)c).Checked;
+			return ((System.Windows.Forms.CheckBox)checkBox).Checked;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetMouseX(object c)
+		internal static int GetMouseX(object args)
 		{
-			return ((System.Windows.Forms.MouseEventArgs)c).X;
+			return ((System.Windows.Forms.MouseEventArgs)args).X;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetMouseY(object c)
+		internal static int GetMouseY(object args)
 		{
-			return ((System.Windows.Forms.MouseEventArgs)c).Y;
+			return ((System.Windows.Forms.MouseEventArgs)args).Y;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetNodeAtPoint(object c, int d, int e)
+		internal static object GetNodeAtPoint(object treeView, int d, int e)
 		{
 			// The coordinates must be client coordinates of this tree, such as the X and Y of its
 			// own mouse event. The result is null over empty space.
-			return ((System.Windows.Forms.TreeView)c).GetNodeAt(d, e);
+			return ((System.Windows.Forms.TreeView)treeView).GetNodeAt(d, e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetSelectedNode(object c, object d)
+		internal static void SetSelectedNode(object treeView, object node)
 		{
-			((System.Windows.Forms.TreeView)c).SelectedNode = (System.Windows.Forms.TreeNode)d;
+			((System.Windows.Forms.TreeView)treeView).SelectedNode = (System.Windows.Forms.TreeNode)node;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetLabelEdit(object c, bool d)
+		internal static void SetLabelEdit(object treeView, bool value)
 		{
-			((System.Windows.Forms.TreeView)c).LabelEdit = d;
+			((System.Windows.Forms.TreeView)treeView).LabelEdit = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -597,21 +597,21 @@ namespace TreeEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetNodeText(object c, object d)
+		internal static void SetNodeText(object node, object text)
 		{
-			((System.Windows.Forms.TreeNode)c).Text = (string)d;
+			((System.Windows.Forms.TreeNode)node).Text = (string)text;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetSelectedNode(object c)
+		internal static object GetSelectedNode(object treeView)
 		{
-			return ((System.Windows.Forms.TreeView)c).SelectedNode;
+			return ((System.Windows.Forms.TreeView)treeView).SelectedNode;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static Keys GetModifierKeys(object c)
+		internal static Keys GetModifierKeys(object args)
 		{
-			return ((System.Windows.Forms.KeyEventArgs)c).Modifiers;
+			return ((System.Windows.Forms.KeyEventArgs)args).Modifiers;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -630,15 +630,15 @@ namespace TreeEditor
 		/// This throws InvalidOperationException unless LabelEdit was set true on the tree first.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void BeginNodeEdit(object c)
+		internal static void BeginNodeEdit(object node)
 		{
-			((System.Windows.Forms.TreeNode)c).BeginEdit();
+			((System.Windows.Forms.TreeNode)node).BeginEdit();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void RemoveTreeNode(object c, object d)
+		internal static void RemoveTreeNode(object nodes, object node)
 		{
-			((System.Windows.Forms.TreeNodeCollection)c).Remove((System.Windows.Forms.TreeNode)d);
+			((System.Windows.Forms.TreeNodeCollection)nodes).Remove((System.Windows.Forms.TreeNode)node);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -649,36 +649,36 @@ namespace TreeEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void ExpandTree(object c)
+		internal static void ExpandTree(object treeView)
 		{
-			((System.Windows.Forms.TreeView)c).ExpandAll();
+			((System.Windows.Forms.TreeView)treeView).ExpandAll();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetNodeIndex(object c)
+		internal static int GetNodeIndex(object node)
 		{
 			// Index is the position among siblings only. After RemoveTreeNodeAt, later siblings
 			// shift down by one: removing index 1 of 3 moves the old index 2 to 1.
-			return ((System.Windows.Forms.TreeNode)c).Index;
+			return ((System.Windows.Forms.TreeNode)node).Index;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void RemoveTreeNodeAt(object c, int d)
+		internal static void RemoveTreeNodeAt(object nodes, int d)
 		{
-			((System.Windows.Forms.TreeNodeCollection)c).RemoveAt(d);
+			((System.Windows.Forms.TreeNodeCollection)nodes).RemoveAt(d);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void InsertTreeNode(object c, int d, object e)
+		internal static void InsertTreeNode(object nodes, int d, object node)
 		{
-			((System.Windows.Forms.TreeNodeCollection)c).Insert(d, (System.Windows.Forms.TreeNode)e);
+			((System.Windows.Forms.TreeNodeCollection)nodes).Insert(d, (System.Windows.Forms.TreeNode)node);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetNodeLevel(object c)
+		internal static int GetNodeLevel(object node)
 		{
 			// Root-level nodes have level 0.
-			return ((System.Windows.Forms.TreeNode)c).Level;
+			return ((System.Windows.Forms.TreeNode)node).Level;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -690,9 +690,9 @@ namespace TreeEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetNextVisibleNode(object c)
+		internal static object GetNextVisibleNode(object node)
 		{
-			return ((System.Windows.Forms.TreeNode)c).NextVisibleNode;
+			return ((System.Windows.Forms.TreeNode)node).NextVisibleNode;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -702,19 +702,19 @@ namespace TreeEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetActiveDocument(object c)
+		internal static object GetActiveDocument(object app)
 		{
 			// This is null when SolidWorks has no active document, so check it before passing it
 			// to GetDocumentType.
-			return ((ISldWorks)c).ActiveDoc;
+			return ((ISldWorks)app).ActiveDoc;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetDocumentType(object c)
+		internal static int GetDocumentType(object model)
 		{
 			// IModelDoc2.GetType returns the SolidWorks document-type code as an int, not a
 			// System.Type. With no document open, ActiveDoc gives null, and this call throws.
-			return ((IModelDoc2)c).GetType();
+			return ((IModelDoc2)model).GetType();
 		}
 	}
 }

@@ -28,12 +28,12 @@ namespace TreeEditor
 			return 0;
 		}
 
-		private void HandleLinkClicked(object c, LinkLabelLinkClickedEventArgs d)
+		private void HandleLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			Authoring.ShellHelper.WriteIntegerLine(4);
 		}
 
-		private void ChooseFontClicked(object c, EventArgs d)
+		private void ChooseFontClicked(object sender, EventArgs e)
 		{
 			FontDialog fontDialog = new FontDialog();
 			// A cancelled dialog leaves the current text's font unchanged.

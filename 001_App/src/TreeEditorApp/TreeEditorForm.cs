@@ -8,7 +8,7 @@ namespace TreeEditorApp
 {
     internal partial class TreeEditorForm : Form
     {
-        internal TreeEditorForm (ref Control c)
+        internal TreeEditorForm (ref Control control)
         {
 	        this.resourceText1 = GetResourceById(428098);
 	        this.resourceText2 = GetResourceById(428278);
@@ -26,7 +26,7 @@ namespace TreeEditorApp
 	        this.resourceText11 = GetResourceById(428682);
 	        this.resourceText12 = GetResourceById(428734);
 	        this.InitializeComponent();
-	        this.targetControl = c;
+	        this.targetControl = control;
 	        // Add order fixes icon indices: 0 root, 1 group, 2 entry. Code elsewhere treats
 	        // ImageIndex 2 as "selectable entry".
 	        this.imageList.Images.Add(swtoolbar.Properties.Resources.RootIcon());
@@ -63,19 +63,19 @@ namespace TreeEditorApp
 	        }
         }
 
-        private void SelectNodeInBranch (TreeNode c, string d)
+        private void SelectNodeInBranch (TreeNode node, string text)
         {
 	        // Only entries (image 2) can match. Siblings are still searched after a hit, so when
 	        // texts repeat, the last match in tree order ends selected.
-	        if (c.ImageIndex == 2 && c.Text == d)
+	        if (node.ImageIndex == 2 && node.Text == text)
 	        {
-		        this.treeView.SelectedNode = c;
-		        c.EnsureVisible();
+		        this.treeView.SelectedNode = node;
+		        node.EnsureVisible();
 		        return;
 	        }
-	        foreach (TreeNode child in c.Nodes)
+	        foreach (TreeNode child in node.Nodes)
 	        {
-		        this.SelectNodeInBranch(child, d);
+		        this.SelectNodeInBranch(child, text);
 	        }
         }
 
@@ -111,16 +111,16 @@ namespace TreeEditorApp
 	        }
         }
 
-        private void treeView_MouseUp (object c, MouseEventArgs d)
+        private void treeView_MouseUp (object sender, MouseEventArgs e)
         {
-	        TreeNode nodeAt = this.treeView.GetNodeAt(d.X, d.Y);
+	        TreeNode nodeAt = this.treeView.GetNodeAt(e.X, e.Y);
 	        if (nodeAt == null)
 	        {
 		        return;
 	        }
 	        // Other buttons only select the node, so menu commands act on the node under the
 	        // cursor.
-	        if (d.Button != MouseButtons.Left)
+	        if (e.Button != MouseButtons.Left)
 	        {
 		        this.treeView.SelectedNode = nodeAt;
 		        return;
@@ -134,7 +134,7 @@ namespace TreeEditorApp
 	        this.Hide();
         }
 
-        private void deleteMenuItem_Click (object c, EventArgs d)
+        private void deleteMenuItem_Click (object sender, EventArgs e)
         {
 	        if (this.treeView.SelectedNode == null)
 	        {
@@ -152,17 +152,17 @@ namespace TreeEditorApp
 	        }
         }
 
-        private void expandAllMenuItem_Click (object c, EventArgs d)
+        private void expandAllMenuItem_Click (object sender, EventArgs e)
         {
 	        this.treeView.ExpandAll();
         }
 
-        private void collapseAllMenuItem_Click (object c, EventArgs d)
+        private void collapseAllMenuItem_Click (object sender, EventArgs e)
         {
 	        this.treeView.CollapseAll();
         }
 
-        private void moveUpMenuItem_Click (object c, EventArgs d)
+        private void moveUpMenuItem_Click (object sender, EventArgs e)
         {
 	        TreeNode treeNode = this.treeView.SelectedNode;
 	        if (treeNode == null)
@@ -189,7 +189,7 @@ namespace TreeEditorApp
 	        this.treeView.SelectedNode = treeNode;
         }
 
-        private void moveDownMenuItem_Click (object c, EventArgs d)
+        private void moveDownMenuItem_Click (object sender, EventArgs e)
         {
 	        TreeNode treeNode = this.treeView.SelectedNode;
 	        if (treeNode == null)
@@ -221,16 +221,16 @@ namespace TreeEditorApp
 	        this.treeView.SelectedNode = treeNode;
         }
 
-        private void saveMenuItem_Click (object c, EventArgs d)
+        private void saveMenuItem_Click (object sender, EventArgs e)
         {
 	        this.SaveTree();
         }
 
-        private void TreeEditorForm_Load (object c, EventArgs d)
+        private void TreeEditorForm_Load (object sender, EventArgs e)
         {
         }
 
-        private void TreeEditorForm_Deactivate (object c, EventArgs d)
+        private void TreeEditorForm_Deactivate (object sender, EventArgs e)
         {
 	        if (!this.keepOpen)
 	        {

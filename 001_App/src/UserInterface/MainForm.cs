@@ -20,7 +20,7 @@ namespace UserInterface
 			this.InitializeComponent();
 		}
 
-		private void MainForm_Load(object c, EventArgs d)
+		private void MainForm_Load(object sender, EventArgs e)
 		{
 		}
 
@@ -78,59 +78,59 @@ namespace UserInterface
 		/// Every helper below casts its object argument to the expected control type, so passing
 		/// the wrong type fails with InvalidCastException at run time.
 		/// </summary>
-		internal static void DisposeObject(object c)
+		internal static void DisposeObject(object disposable)
 		{
-			((IDisposable)c).Dispose();
+			((IDisposable)disposable).Dispose();
 		}
 
-		internal static void SuspendControlLayout(object c)
+		internal static void SuspendControlLayout(object control)
 		{
-			((Control)c).SuspendLayout();
+			((Control)control).SuspendLayout();
 		}
 
-		internal static void SetAutoSize(object c, bool d)
+		internal static void SetAutoSize(object control, bool value)
 		{
-			((Control)c).AutoSize = d;
+			((Control)control).AutoSize = value;
 		}
 
-		internal static void SetLocation(object c, Point d)
+		internal static void SetLocation(object control, Point value)
 		{
-			((Control)c).Location = d;
+			((Control)control).Location = value;
 		}
 
-		internal static object GetString(int c)
+		internal static object GetString(int id)
 		{
-			return StringResources.StringTable.GetString(c);
+			return StringResources.StringTable.GetString(id);
 		}
 
-		internal static void SetControlIdentifier(object c, object d)
+		internal static void SetControlIdentifier(object control, object name)
 		{
-			((Control)c).Name = (string)d;
+			((Control)control).Name = (string)name;
 		}
 
-		internal static void SetSize(object c, Size d)
+		internal static void SetSize(object control, Size value)
 		{
-			((Control)c).Size = d;
+			((Control)control).Size = value;
 		}
 
-		internal static void SetTabIndex(object c, int d)
+		internal static void SetTabIndex(object control, int value)
 		{
-			((Control)c).TabIndex = d;
+			((Control)control).TabIndex = value;
 		}
 
-		internal static void SetText(object c, object d)
+		internal static void SetText(object control, object text)
 		{
-			((Control)c).Text = (string)d;
+			((Control)control).Text = (string)text;
 		}
 
-		internal static void SetAutoScaleDimensions(object c, SizeF d)
+		internal static void SetAutoScaleDimensions(object c, SizeF value)
 		{
-			((ContainerControl)c).AutoScaleDimensions = d;
+			((ContainerControl)c).AutoScaleDimensions = value;
 		}
 
-		internal static void SetAutoScaleMode(object c, AutoScaleMode d)
+		internal static void SetAutoScaleMode(object c, AutoScaleMode value)
 		{
-			((ContainerControl)c).AutoScaleMode = d;
+			((ContainerControl)c).AutoScaleMode = value;
 		}
 
 		/// <summary>
@@ -142,54 +142,54 @@ namespace UserInterface
 			return Color.FromArgb(c, d, e);
 		}
 
-		internal static void SetBackColor(object c, Color d)
+		internal static void SetBackColor(object control, Color value)
 		{
-			((Control)c).BackColor = d;
+			((Control)control).BackColor = value;
 		}
 
-		internal static void SetClientSize(object c, Size d)
+		internal static void SetClientSize(object form, Size value)
 		{
-			((Form)c).ClientSize = d;
+			((Form)form).ClientSize = value;
 		}
 
-		internal static object GetControls(object c)
+		internal static object GetControls(object control)
 		{
-			return ((Control)c).Controls;
+			return ((Control)control).Controls;
 		}
 
-		internal static void AddControl(object c, object d)
+		internal static void AddControl(object controls, object control)
 		{
-			((Control.ControlCollection)c).Add((Control)d);
+			((Control.ControlCollection)controls).Add((Control)control);
 		}
 
-		internal static void SetMaximizeBox(object c, bool d)
+		internal static void SetMaximizeBox(object form, bool value)
 		{
-			((Form)c).MaximizeBox = d;
+			((Form)form).MaximizeBox = value;
 		}
 
-		internal static void SetControlName(object c, object d)
+		internal static void SetControlName(object control, object name)
 		{
-			((Control)c).Name = (string)d;
+			((Control)control).Name = (string)name;
 		}
 
-		internal static void SetShowIcon(object c, bool d)
+		internal static void SetShowIcon(object form, bool value)
 		{
-			((Form)c).ShowIcon = d;
+			((Form)form).ShowIcon = value;
 		}
 
-		internal static void AddLoadHandler(object c, object d)
+		internal static void AddLoadHandler(object form, object handler)
 		{
-			((Form)c).Load += (EventHandler)d;
+			((Form)form).Load += (EventHandler)handler;
 		}
 
-		internal static void ResumeControlLayout(object c, bool d)
+		internal static void ResumeControlLayout(object control, bool d)
 		{
-			((Control)c).ResumeLayout(d);
+			((Control)control).ResumeLayout(d);
 		}
 
-		internal static void PerformControlLayout(object c)
+		internal static void PerformControlLayout(object control)
 		{
-			((Control)c).PerformLayout();
+			((Control)control).PerformLayout();
 		}
 
 		internal static void InitializeStatics()

@@ -105,17 +105,17 @@ namespace WindowPlacement
         /// non-numeric items are skipped. Ties keep the earlier item: typing 5 against items 4 and
         /// 6 picks 4. An unparsable d throws to the caller.
         /// </summary>
-        internal int FindClosestItemIndex(ComboBox c, string d)
+        internal int FindClosestItemIndex(ComboBox comboBox, string text)
         {
             int bestIndex = -1;
             double bestDistance = 1000;
-            double target = Convert.ToDouble(d);
+            double target = Convert.ToDouble(text);
 
-            for (int i = 0; i < c.Items.Count; i++)
+            for (int i = 0; i < comboBox.Items.Count; i++)
             {
                 try
                 {
-                    string itemText = c.Items[i].ToString().Trim();
+                    string itemText = comboBox.Items[i].ToString().Trim();
                     if (itemText.Length != 0)
                     {
                         double distance = Math.Abs(target - Convert.ToDouble(itemText));
