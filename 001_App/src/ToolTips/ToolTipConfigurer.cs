@@ -4,7 +4,7 @@ namespace ToolTips
 {
     internal class ToolTipConfigurer
     {
-        internal void ConfigureToolTip(Control c, string d)
+        internal void ConfigureToolTip(Control control, string text)
         {
             // The hint appears after 100 ms and stays 5 seconds, even on an inactive form.
             ToolTip toolTip = new ToolTip();
@@ -12,7 +12,7 @@ namespace ToolTips
             toolTip.InitialDelay = 100;
             toolTip.ReshowDelay = 100;
             toolTip.ShowAlways = true;
-            toolTip.SetToolTip(c, d);
+            toolTip.SetToolTip(control, text);
         }
     }
 }

@@ -182,12 +182,12 @@ namespace TreeNodeExport {
 			return path;
 		}
 
-        internal void SaveLinesBesideDocument(SolidWorks.Interop.sldworks.ModelDoc2 c, System.Collections.Generic.List<string> d)
+        internal void SaveLinesBesideDocument(SolidWorks.Interop.sldworks.ModelDoc2 model, System.Collections.Generic.List<string> d)
         {
 			if (d == null)
 			{
 				// A null list falls back to the assembly's own component paths.
-				d = DocumentAutomation.SolidWorksDocumentUtils.GetAssemblyComponentPaths(c);
+				d = DocumentAutomation.SolidWorksDocumentUtils.GetAssemblyComponentPaths(model);
 			}
 			System.Text.StringBuilder e = new System.Text.StringBuilder();
 			foreach (string o in d)
@@ -195,14 +195,14 @@ namespace TreeNodeExport {
 				e.AppendLine(FileTools.FileHelper.JoinLastTwoParts(o));
 			}
 			{
-				string @as = FileTools.FileHelper.BuildPathFromParts(c.GetPathName(), StringResources.StringTable.GetString(427502));
+				string @as = FileTools.FileHelper.BuildPathFromParts(model.GetPathName(), StringResources.StringTable.GetString(427502));
 				TextFileTools.TextHelpers2.WriteTextWithEncoding(@as, e.ToString(), System.Text.Encoding.UTF8);
 			}
 		}
 
-		internal static object GetStringResource(int c)
+		internal static object GetStringResource(int id)
 		{
-			return StringResources.StringTable.GetString(c);
+			return StringResources.StringTable.GetString(id);
 		}
 	}
 }

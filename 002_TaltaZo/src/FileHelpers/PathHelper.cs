@@ -1420,9 +1420,9 @@ namespace FileHelpers
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetStringLength(object o)
+        internal static int GetStringLength(object text)
         {
-            return ((string) o).Length;
+            return ((string) text).Length;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1589,9 +1589,9 @@ namespace FileHelpers
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ToLowerText(object o)
+        internal static object ToLowerText(object text)
         {
-            return ((string) o).ToLower();
+            return ((string) text).ToLower();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1673,9 +1673,9 @@ namespace FileHelpers
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void DisposeObject(object o)
+        internal static void DisposeObject(object disposable)
         {
-            ((IDisposable) o).Dispose();
+            ((IDisposable) disposable).Dispose();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -197,159 +197,159 @@ namespace SettingsApp
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void DisposeObject(object o)
+		internal static void DisposeObject(object disposable)
 		{
-			((IDisposable)o).Dispose();
+			((IDisposable)disposable).Dispose();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SuspendControlLayout(object o)
+		internal static void SuspendControlLayout(object control)
 		{
-			((Control)o).SuspendLayout();
+			((Control)control).SuspendLayout();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetAutoSize(object o, bool t)
+		internal static void SetAutoSize(object control, bool value)
 		{
-			((Control)o).AutoSize = t;
+			((Control)control).AutoSize = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetLocation(object o, Point t)
+		internal static void SetLocation(object control, Point value)
 		{
-			((Control)o).Location = t;
+			((Control)control).Location = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetResourceText(int o)
+		internal static object GetResourceText(int id)
 		{
-			return StringTable.GetString(o);
+			return StringTable.GetString(id);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetControlName(object o, object t)
+		internal static void SetControlName(object control, object name)
 		{
-			((Control)o).Name = (string)t;
+			((Control)control).Name = (string)name;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetSize(object o, Size t)
+		internal static void SetSize(object control, Size value)
 		{
-			((Control)o).Size = t;
+			((Control)control).Size = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetTabIndex(object o, int t)
+		internal static void SetTabIndex(object control, int value)
 		{
-			((Control)o).TabIndex = t;
+			((Control)control).TabIndex = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetControlText(object o, object t)
+		internal static void SetControlText(object control, object text)
 		{
-			((Control)o).Text = (string)t;
+			((Control)control).Text = (string)text;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetFormattingEnabled(object o, bool t)
+		internal static void SetFormattingEnabled(object listControl, bool value)
 		{
-			((ListControl)o).FormattingEnabled = t;
+			((ListControl)listControl).FormattingEnabled = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetUseVisualStyleBackColor(object o, bool t)
+		internal static void SetUseVisualStyleBackColor(object button, bool value)
 		{
-			((ButtonBase)o).UseVisualStyleBackColor = t;
+			((ButtonBase)button).UseVisualStyleBackColor = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void AddClickHandler(object o, object t)
+		internal static void AddClickHandler(object control, object handler)
 		{
-			((Control)o).Click += (EventHandler)t;
+			((Control)control).Click += (EventHandler)handler;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetAutoScaleDimensions(object o, SizeF t)
+		internal static void SetAutoScaleDimensions(object o, SizeF value)
 		{
-			((ContainerControl)o).AutoScaleDimensions = t;
+			((ContainerControl)o).AutoScaleDimensions = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetAutoScaleMode(object o, AutoScaleMode t)
+		internal static void SetAutoScaleMode(object o, AutoScaleMode value)
 		{
-			((ContainerControl)o).AutoScaleMode = t;
+			((ContainerControl)o).AutoScaleMode = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetClientSize(object o, Size t)
+		internal static void SetClientSize(object form, Size value)
 		{
-			((Form)o).ClientSize = t;
+			((Form)form).ClientSize = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetControls(object o)
+		internal static object GetControls(object control)
 		{
-			return ((Control)o).Controls;
+			return ((Control)control).Controls;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void AddControl(object o, object t)
+		internal static void AddControl(object controls, object control)
 		{
-			((Control.ControlCollection)o).Add((Control)t);
+			((Control.ControlCollection)controls).Add((Control)control);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetMaximizeBox(object o, bool t)
+		internal static void SetMaximizeBox(object form, bool value)
 		{
-			((Form)o).MaximizeBox = t;
+			((Form)form).MaximizeBox = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetMinimizeBox(object o, bool t)
+		internal static void SetMinimizeBox(object form, bool value)
 		{
-			((Form)o).MinimizeBox = t;
+			((Form)form).MinimizeBox = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetFormName(object o, object t)
+		internal static void SetFormName(object control, object name)
 		{
-			((Control)o).Name = (string)t;
+			((Control)control).Name = (string)name;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetShowIcon(object o, bool t)
+		internal static void SetShowIcon(object form, bool value)
 		{
-			((Form)o).ShowIcon = t;
+			((Form)form).ShowIcon = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetStartPosition(object o, FormStartPosition t)
+		internal static void SetStartPosition(object form, FormStartPosition t)
 		{
-			((Form)o).StartPosition = t;
+			((Form)form).StartPosition = t;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void AddFormClosingHandler(object o, object t)
+		internal static void AddFormClosingHandler(object form, object handler)
 		{
-			((Form)o).FormClosing += (FormClosingEventHandler)t;
+			((Form)form).FormClosing += (FormClosingEventHandler)handler;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void AddLoadHandler(object o, object t)
+		internal static void AddLoadHandler(object form, object handler)
 		{
-			((Form)o).Load += (EventHandler)t;
+			((Form)form).Load += (EventHandler)handler;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void ResumeControlLayout(object o, bool t)
+		internal static void ResumeControlLayout(object control, bool t)
 		{
-			((Control)o).ResumeLayout(t);
+			((Control)control).ResumeLayout(t);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void PerformLayout2(object o)
+		internal static void PerformLayout2(object control)
 		{
-			((Control)o).PerformLayout();
+			((Control)control).PerformLayout();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -377,9 +377,9 @@ namespace SettingsApp
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int IndexOfChar(object o, char t)
+		internal static int IndexOfChar(object text, char t)
 		{
-			return ((string)o).IndexOf(t);
+			return ((string)text).IndexOf(t);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -389,27 +389,27 @@ namespace SettingsApp
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object SplitText(object o, object t)
+		internal static object SplitText(object text, object t)
 		{
-			return ((string)o).Split((char[])t);
+			return ((string)text).Split((char[])t);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object TrimText(object o)
+		internal static object TrimText(object text)
 		{
-			return ((string)o).Trim();
+			return ((string)text).Trim();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int ToInt(object o)
+		internal static int ToInt(object text)
 		{
-			return Convert.ToInt32((string)o);
+			return Convert.ToInt32((string)text);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool ContainsKey2(object o, object t)
+		internal static bool ContainsKey2(object table, object t)
 		{
-			return ((Hashtable)o).ContainsKey(t);
+			return ((Hashtable)table).ContainsKey(t);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -419,21 +419,21 @@ namespace SettingsApp
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetComboItems(object o)
+		internal static object GetComboItems(object comboBox)
 		{
-			return ((ComboBox)o).Items;
+			return ((ComboBox)comboBox).Items;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int AddComboItem(object o, object t)
+		internal static int AddComboItem(object items, object t)
 		{
-			return ((ComboBox.ObjectCollection)o).Add(t);
+			return ((ComboBox.ObjectCollection)items).Add(t);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object FindParentForm(object o)
+		internal static object FindParentForm(object control)
 		{
-			return ((Control)o).FindForm();
+			return ((Control)control).FindForm();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -449,9 +449,9 @@ namespace SettingsApp
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetControlText(object o)
+		internal static object GetControlText(object control)
 		{
-			return ((Control)o).Text;
+			return ((Control)control).Text;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -461,9 +461,9 @@ namespace SettingsApp
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetEntry(object o, object t)
+		internal static object GetEntry(object table, object t)
 		{
-			return ((Hashtable)o)[t];
+			return ((Hashtable)table)[t];
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -491,9 +491,9 @@ namespace SettingsApp
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void CloseForm(object o)
+		internal static void CloseForm(object form)
 		{
-			((Form)o).Close();
+			((Form)form).Close();
 		}
 	}
 }

@@ -191,9 +191,9 @@ namespace SolidWorksPropertyTools
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetDocumentType(object o)
+		internal static int GetDocumentType(object model)
 		{
-			return ((IModelDoc2)o).GetType();
+			return ((IModelDoc2)model).GetType();
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetDefaultValue()
@@ -201,14 +201,14 @@ namespace SolidWorksPropertyTools
 			return ValueSource.GetAuthorName();
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetConfigurationManager(object o)
+		internal static object GetConfigurationManager(object model)
 		{
-			return ((IModelDoc2)o).ConfigurationManager;
+			return ((IModelDoc2)model).ConfigurationManager;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetActiveConfiguration(object o)
+		internal static object GetActiveConfiguration(object configurationManager)
 		{
-			return ((IConfigurationManager)o).ActiveConfiguration;
+			return ((IConfigurationManager)configurationManager).ActiveConfiguration;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetConfigurationName(object o)
@@ -216,14 +216,14 @@ namespace SolidWorksPropertyTools
 			return ((IConfiguration)o).Name;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetModelExtension(object o)
+		internal static object GetModelExtension(object model)
 		{
-			return ((IModelDoc2)o).Extension;
+			return ((IModelDoc2)model).Extension;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetCustomPropertyManager(object o, object t)
+		internal static object GetCustomPropertyManager(object extension, object configuration)
 		{
-			return ((IModelDocExtension)o).get_CustomPropertyManager((string)t);
+			return ((IModelDocExtension)extension).get_CustomPropertyManager((string)configuration);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetPooledString(int o)
@@ -241,9 +241,9 @@ namespace SolidWorksPropertyTools
 			return FeatureFlags.IsDebugEnabled();
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetModelPathName(object o)
+		internal static object GetModelPathName(object model)
 		{
-			return ((IModelDoc2)o).GetPathName();
+			return ((IModelDoc2)model).GetPathName();
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetLineSeparator()
@@ -258,9 +258,9 @@ namespace SolidWorksPropertyTools
 			return string.Concat((string)o, (string)t, (string)z, (string)aa);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static DialogResult ShowMessage(object o)
+		internal static DialogResult ShowMessage(object text)
 		{
-			return MessageBox.Show((string)o);
+			return MessageBox.Show((string)text);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool IsAlwaysTrue()
@@ -283,9 +283,9 @@ namespace SolidWorksPropertyTools
 			return (string)o != (string)t;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int DeleteCustomProperty(object o, object t)
+		internal static int DeleteCustomProperty(object propertyManager, object name)
 		{
-			return ((ICustomPropertyManager)o).Delete((string)t);
+			return ((ICustomPropertyManager)propertyManager).Delete((string)name);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int AddCustomProperty(object o, object t, int z, object aa)
@@ -293,14 +293,14 @@ namespace SolidWorksPropertyTools
 			return ((ICustomPropertyManager)o).Add2((string)t, z, (string)aa);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetStringLength(object o)
+		internal static int GetStringLength(object text)
 		{
-			return ((string)o).Length;
+			return ((string)text).Length;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ToLowerCase(object o)
+		internal static object ToLowerCase(object text)
 		{
-			return ((string)o).ToLower();
+			return ((string)text).ToLower();
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ReplaceText(object o, object t, object z)
@@ -308,19 +308,19 @@ namespace SolidWorksPropertyTools
 			return ((string)o).Replace((string)t, (string)z);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int FindCharIndex(object o, char t)
+		internal static int FindCharIndex(object text, char t)
 		{
-			return ((string)o).IndexOf(t);
+			return ((string)text).IndexOf(t);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int FindLastCharIndex(object o, char t)
+		internal static int FindLastCharIndex(object text, char t)
 		{
-			return ((string)o).LastIndexOf(t);
+			return ((string)text).LastIndexOf(t);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object SubstringFrom(object o, int t)
+		internal static object SubstringFrom(object text, int index)
 		{
-			return ((string)o).Substring(t);
+			return ((string)text).Substring(index);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool AreStringsEqual(object o, object t)

@@ -152,7 +152,7 @@ namespace WindowTools
 			startTime = now.ToLongTimeString();
 		}
 
-		internal static void AddLine(object o)
+		internal static void AddLine(object text)
 		{
 			// The first line added after a reset by SaveLines sets the start time that SaveLines
 			// later prints.
@@ -162,7 +162,7 @@ namespace WindowTools
 				DateTime now = GetNow();
 				startTime = now.ToLongTimeString();
 			}
-			lines.Add((string)o);
+			lines.Add((string)text);
 		}
 
 		internal static void AddReplacedLine(object o, object t)
@@ -182,23 +182,23 @@ namespace WindowTools
 			ForwardAddLine(ReplaceText(ReplaceText(ReplaceText(o, GetResourceString(6704), t), GetResourceString(6714), x), GetResourceString(6724), y));
 		}
 
-		internal static void AddUniqueLine(object o)
+		internal static void AddUniqueLine(object text)
 		{
 			if (lines != null)
 			{
 				// Ordinal, case-sensitive duplicate check over every collected line, so each add
 				// scans the whole list.
-				if (lines.Contains((string)o))
+				if (lines.Contains((string)text))
 				{
 					return;
 				}
-				lines.Add((string)o);
+				lines.Add((string)text);
 				return;
 			}
 			lines = new List<string>();
 			DateTime now = GetNow();
 			startTime = now.ToLongTimeString();
-			lines.Add((string)o);
+			lines.Add((string)text);
 		}
 
 		internal static void AddUniqueReplacedLine(object o, object t)
@@ -284,14 +284,14 @@ namespace WindowTools
 			return ((string)o).Replace((string)t, (string)x);
 		}
 
-		internal static void SendTextToWindow(object o, object t)
+		internal static void SendTextToWindow(object o, object text)
 		{
-			((WindowHelper)o).SendToProcessWindow((string)t);
+			((WindowHelper)o).SendToProcessWindow((string)text);
 		}
 
-		internal static object AppendLine2(object o, object t)
+		internal static object AppendLine2(object builder, object text)
 		{
-			return ((StringBuilder)o).AppendLine((string)t);
+			return ((StringBuilder)builder).AppendLine((string)text);
 		}
 
 		internal static object ConcatTwo(object o, object t)
@@ -309,24 +309,24 @@ namespace WindowTools
 			return ((Process)o).StartInfo;
 		}
 
-		internal static void SetFileName(object o, object t)
+		internal static void SetFileName(object o, object fileName)
 		{
-			((ProcessStartInfo)o).FileName = (string)t;
+			((ProcessStartInfo)o).FileName = (string)fileName;
 		}
 
-		internal static void SetUseShellExecute(object o, bool t)
+		internal static void SetUseShellExecute(object o, bool value)
 		{
-			((ProcessStartInfo)o).UseShellExecute = t;
+			((ProcessStartInfo)o).UseShellExecute = value;
 		}
 
-		internal static void SetRedirectStandardInput(object o, bool t)
+		internal static void SetRedirectStandardInput(object o, bool value)
 		{
-			((ProcessStartInfo)o).RedirectStandardInput = t;
+			((ProcessStartInfo)o).RedirectStandardInput = value;
 		}
 
-		internal static void SetRedirectStandardOutput(object o, bool t)
+		internal static void SetRedirectStandardOutput(object o, bool value)
 		{
-			((ProcessStartInfo)o).RedirectStandardOutput = t;
+			((ProcessStartInfo)o).RedirectStandardOutput = value;
 		}
 
 		internal static bool StartProcess(object o)
@@ -374,14 +374,14 @@ namespace WindowTools
 			return ((List<string>)o).Count;
 		}
 
-		internal static int GetTextLength(object o)
+		internal static int GetTextLength(object text)
 		{
-			return ((string)o).Length;
+			return ((string)text).Length;
 		}
 
-		internal static object GetExceptionMessage(object o)
+		internal static object GetExceptionMessage(object exception)
 		{
-			return ((Exception)o).Message;
+			return ((Exception)exception).Message;
 		}
 
 		internal static void ShowError(object o)

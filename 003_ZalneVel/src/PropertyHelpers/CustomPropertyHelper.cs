@@ -186,9 +186,9 @@ namespace PropertyHelpers
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetDocumentType(object o)
+		internal static int GetDocumentType(object model)
 		{
-			return ((IModelDoc2)o).GetType();
+			return ((IModelDoc2)model).GetType();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -198,15 +198,15 @@ namespace PropertyHelpers
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetConfigurationManager(object o)
+		internal static object GetConfigurationManager(object model)
 		{
-			return ((IModelDoc2)o).ConfigurationManager;
+			return ((IModelDoc2)model).ConfigurationManager;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetActiveConfiguration(object o)
+		internal static object GetActiveConfiguration(object configurationManager)
 		{
-			return ((IConfigurationManager)o).ActiveConfiguration;
+			return ((IConfigurationManager)configurationManager).ActiveConfiguration;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -216,21 +216,21 @@ namespace PropertyHelpers
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetModelExtension(object o)
+		internal static object GetModelExtension(object model)
 		{
-			return ((IModelDoc2)o).Extension;
+			return ((IModelDoc2)model).Extension;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetCustomPropertyManager(object o, object t)
+		internal static object GetCustomPropertyManager(object extension, object configuration)
 		{
-			return ((IModelDocExtension)o).get_CustomPropertyManager((string)t);
+			return ((IModelDocExtension)extension).get_CustomPropertyManager((string)configuration);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object LookupText(int o)
+		internal static object LookupText(int id)
 		{
-			return ResourceHost.ResourceLookup.GetText(o);
+			return ResourceHost.ResourceLookup.GetText(id);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -246,9 +246,9 @@ namespace PropertyHelpers
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetDocumentPath(object o)
+		internal static object GetDocumentPath(object model)
 		{
-			return ((IModelDoc2)o).GetPathName();
+			return ((IModelDoc2)model).GetPathName();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -264,9 +264,9 @@ namespace PropertyHelpers
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static DialogResult ShowMessage(object o)
+		internal static DialogResult ShowMessage(object text)
 		{
-			return MessageBox.Show((string)o);
+			return MessageBox.Show((string)text);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -282,9 +282,9 @@ namespace PropertyHelpers
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int DeleteCustomProperty(object o, object t)
+		internal static int DeleteCustomProperty(object propertyManager, object name)
 		{
-			return ((ICustomPropertyManager)o).Delete((string)t);
+			return ((ICustomPropertyManager)propertyManager).Delete((string)name);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -294,16 +294,16 @@ namespace PropertyHelpers
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetTextLength(object o)
+		internal static int GetTextLength(object text)
 		{
 			// Throws on null, so callers must pass a string; an empty default is safe.
-			return ((string)o).Length;
+			return ((string)text).Length;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ToLowerText(object o)
+		internal static object ToLowerText(object text)
 		{
-			return ((string)o).ToLower();
+			return ((string)text).ToLower();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -313,21 +313,21 @@ namespace PropertyHelpers
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int IndexOfSeparator(object o, char t)
+		internal static int IndexOfSeparator(object text, char t)
 		{
-			return ((string)o).IndexOf(t);
+			return ((string)text).IndexOf(t);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int LastIndexOfSeparator(object o, char t)
+		internal static int LastIndexOfSeparator(object text, char t)
 		{
-			return ((string)o).LastIndexOf(t);
+			return ((string)text).LastIndexOf(t);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object SubstringFrom(object o, int t)
+		internal static object SubstringFrom(object text, int index)
 		{
-			return ((string)o).Substring(t);
+			return ((string)text).Substring(index);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
