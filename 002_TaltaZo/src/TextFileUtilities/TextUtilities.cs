@@ -303,16 +303,16 @@ namespace TextFileUtilities
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void WriteTextWithMode(string path, string lines, bool Mode, Encoding Mycen)
+        internal void WriteTextWithMode(string path, string lines, bool append, Encoding encoding)
         {
             FileMode fileMode = FileMode.Append;
-            // Mode false always overwrites; Mode true appends only if the file exists.
-            if (!Mode || !File.Exists(path))
+            // append false always overwrites; append true appends only if the file exists.
+            if (!append || !File.Exists(path))
             {
                 fileMode = FileMode.Create;
             }
             FileStream fs = File.Open(path, fileMode, FileAccess.ReadWrite, FileShare.ReadWrite);
-            TextWriter writer = new StreamWriter(fs, Mycen);
+            TextWriter writer = new StreamWriter(fs, encoding);
             writer.WriteLine(lines);
             writer.Close();
             writer.Dispose();
@@ -659,16 +659,16 @@ namespace TextFileUtilities
 
         //计算复杂密码，检查不同字符数
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int CountCharOccurrences(object pwd, object difftcheck)
+        internal static int CountCharOccurrences(object pwd, object characters)
         {
             int length = 0;
             string pwdText = (string)pwd;
-            // Counts every position whose character occurs in difftcheck, so repeated characters
+            // Counts every position whose character occurs in characters, so repeated characters
             // count each time.
             for (int i = 0; i < pwdText.Length; i++)
             {
                 char pwdchar = pwdText[i];
-                if (((string)difftcheck).IndexOf(pwdchar) != -1)
+                if (((string)characters).IndexOf(pwdchar) != -1)
                 {
                     length++;
                 }
