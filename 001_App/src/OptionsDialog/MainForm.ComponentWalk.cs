@@ -34,15 +34,15 @@ namespace OptionsDialog
                 SolidWorks.Interop.sldworks.Feature feature = (SolidWorks.Interop.sldworks.Feature)NmytrooGciIjieySUaT(model);
                 while (feature != null)
                 {
-                    string typeName = (string)fDqVvfoLMVoON9jC22d(feature);
+                    string typeName = (string)GetFeatureTypeName(feature);
                     // Only features whose type name matches this resource string are treated as
                     // components. All other features are stepped over.
-                    if (W4sVuxoZO70qA3Y7FNB(typeName, GetString(2868)))
+                    if (AreStringsEqual(typeName, GetString(2868)))
                     {
-                        H1iVJ3oRx8vjlNYBMAj(feature);
+                        GetFeatureName(feature);
                         string selectionType = "";
                         ((SolidWorks.Interop.sldworks.IFeature)feature).GetNameForSelection(out selectionType);
-                        SolidWorks.Interop.sldworks.Component2 component = (SolidWorks.Interop.sldworks.Component2)LY29cdoTqmys0eYAStU(feature);
+                        SolidWorks.Interop.sldworks.Component2 component = (SolidWorks.Interop.sldworks.Component2)GetSpecificFeature(feature);
                         // Properties are written for every matching component, before and whatever
                         // the outcome of the sub-assembly check below. Duplicates are filtered
                         // inside CollectComponentProperties.
@@ -57,26 +57,26 @@ namespace OptionsDialog
                             // once.
                             if (IsChecked(UserName))
                             {
-                                configuration = (string)Jbs5p9otkTgPVQjIOqI(component);
+                                configuration = (string)GetReferencedConfiguration(component);
                             }
                             // The visit key is the path, then a separator string, then the
                             // configuration. With UserName off, a file gives its path, the
                             // separator and nothing after it.
-                            string key = (string)YjFIo8oMons7QkVxAIl(pbXnBYo2pRY2XXd1kfj(f033A9oi2JG61ZfemN5(component)), GetString(2890), configuration);
+                            string key = (string)ConcatThreeStrings(ToLowerText(GetComponentPath(component)), GetString(2890), configuration);
                             // RecentSearches is the visited set for sub-assemblies. Adding the key
                             // before recursing stops a file that appears again deeper in the tree
                             // from being opened a second time.
-                            if (!RecentSearches.Contains((string)pbXnBYo2pRY2XXd1kfj(key)))
+                            if (!RecentSearches.Contains((string)ToLowerText(key)))
                             {
-                                RecentSearches.Add((string)pbXnBYo2pRY2XXd1kfj(key));
-                                object[] children = (object[])OHEwEaoEKO0XShcAJiZ(component);
+                                RecentSearches.Add((string)ToLowerText(key));
+                                object[] children = (object[])GetChildComponents(component);
                                 // A component with no children is a part or an empty assembly.
                                 // Nothing is opened for it.
                                 if (children != null && children.Length > 0)
                                 {
                                     // The child document is opened in the same configuration used
                                     // in the key, so the walk reads that configuration's tree.
-                                    SolidWorks.Interop.sldworks.ModelDoc2 childModel = (SolidWorks.Interop.sldworks.ModelDoc2)InvokeMember(f033A9oi2JG61ZfemN5(component), configuration);
+                                    SolidWorks.Interop.sldworks.ModelDoc2 childModel = (SolidWorks.Interop.sldworks.ModelDoc2)InvokeMember(GetComponentPath(component), configuration);
                                     int errors = 0;
                                     ((SolidWorks.Interop.sldworks.ISldWorks)CoreUtilities.ControlEnabler.MORNViEtnie).ActivateDoc2((string)GetDocumentTitle(childModel), true, ref errors);
                                     WalkComponents(childModel);
@@ -92,7 +92,7 @@ namespace OptionsDialog
             }
             catch (Exception ex)
             {
-                ReleaseComObject(lRFQWy4K5kkJJfNLDAa(GetString(2896), GetExceptionMessage(ex)));
+                ReleaseComObject(ConcatTwoStrings(GetString(2896), GetExceptionMessage(ex)));
             }
         }
 
@@ -113,7 +113,7 @@ namespace OptionsDialog
             // resource suffix.
             if (!IsChecked(RowHeight) || !IsChecked(SortOrder))
             {
-                string path = (string)pbXnBYo2pRY2XXd1kfj(f033A9oi2JG61ZfemN5(component));
+                string path = (string)ToLowerText(GetComponentPath(component));
                 if (!IsChecked(RowHeight) && StringEndsWith(path, GetString(2920)))
                 {
                     return;
@@ -126,10 +126,10 @@ namespace OptionsDialog
             // The dedupe key must be built the same way as in WalkComponents: the path, plus
             // separator and configuration when UserName is on. A component seen under several
             // parents is then written once.
-            string key = (string)pbXnBYo2pRY2XXd1kfj(f033A9oi2JG61ZfemN5(component));
+            string key = (string)ToLowerText(GetComponentPath(component));
             if (IsChecked(UserName))
             {
-                key = (string)YjFIo8oMons7QkVxAIl(key, GetString(2890), pbXnBYo2pRY2XXd1kfj(Jbs5p9otkTgPVQjIOqI(component)));
+                key = (string)ConcatThreeStrings(key, GetString(2890), ToLowerText(GetReferencedConfiguration(component)));
             }
             // ErrorLog works here as the set of components already handled. A key is added before
             // the write, so a write that fails is not retried later in the same run.
@@ -141,7 +141,7 @@ namespace OptionsDialog
             string configuration = "";
             if (IsChecked(UserName))
             {
-                configuration = (string)Jbs5p9otkTgPVQjIOqI(component);
+                configuration = (string)GetReferencedConfiguration(component);
             }
             // The suppression state is read before changing it, so the original value can be put
             // back after the write.
@@ -158,7 +158,7 @@ namespace OptionsDialog
             {
                 // Properties are opened for the chosen configuration. An empty configuration name
                 // is passed through unchanged.
-                SolidWorks.Interop.sldworks.CustomPropertyManager properties = (SolidWorks.Interop.sldworks.CustomPropertyManager)B3rC5ko5g3WUJAuRt2G(MwQqLmovtKd3OQmr4Bs(model), configuration);
+                SolidWorks.Interop.sldworks.CustomPropertyManager properties = (SolidWorks.Interop.sldworks.CustomPropertyManager)GetCustomPropertyManager(GetModelExtension(model), configuration);
                 // The value-list check applies only when the named property is non-empty. A
                 // component whose value is in SkippedLines adds one to MaxRetries and writes
                 // nothing.
@@ -177,7 +177,7 @@ namespace OptionsDialog
                 }
                 // The path suffix test also decides which file name is built and which name list
                 // is appended to.
-                bool isMatchingType = StringEndsWith(pbXnBYo2pRY2XXd1kfj(f033A9oi2JG61ZfemN5(component)), GetString(2920));
+                bool isMatchingType = StringEndsWith(ToLowerText(GetComponentPath(component)), GetString(2920));
                 // A write that succeeds adds one to ProcessedCount. A write that fails adds one to
                 // PageSize. Each handled component changes exactly one of these two counters.
                 if (AddCustomProperty(properties, GetText(LogWriter), BuildFileName(isMatchingType)))

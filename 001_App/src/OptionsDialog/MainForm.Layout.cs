@@ -204,14 +204,10 @@ namespace OptionsDialog
         private static object Concat2(object first, object second) { return ConcatTwoStrings(first, second); }
         private static object Concat3(object first, object second, object third) { return ConcatThreeStrings(first, second, third); }
         private static object Concat4(object first, object second, object third, object fourth) { return ConcatFourStrings(first, second, third, fourth); }
-        private static object YjFIo8oMons7QkVxAIl(object first, object second, object third) { return ConcatThreeStrings(first, second, third); }
-        private static object lRFQWy4K5kkJJfNLDAa(object first, object second) { return ConcatTwoStrings(first, second); }
         private static object NewLine() { return GetNewLineString(); }
         private static object NormalizeText(object text) { return ToLowerText(TrimString(text)); }
         private static bool TextEquals(object first, object second) { return AreStringsEqual(first, second); }
         private static int CompareText(object first, object second) { return string.Compare((string)first, (string)second); }
-        private static object pbXnBYo2pRY2XXd1kfj(object text) { return ToLowerText(text); }
-        private static bool W4sVuxoZO70qA3Y7FNB(object first, object second) { return AreStringsEqual(first, second); }
         private static object GetVersionText() { return Application.ProductVersion; }
         private static object FormatValue(decimal step) { return ConvertToInt(step); }
 
@@ -282,8 +278,6 @@ namespace OptionsDialog
         private static object GetPathName(object model) { return GetModelPathName(model); }
         private static int GetDocumentType(object model) { return GetModelDocKind(model); }
         private static object GetExtension(object model) { return GetModelExtension(model); }
-        private static object MwQqLmovtKd3OQmr4Bs(object model) { return GetModelExtension(model); }
-        private static object B3rC5ko5g3WUJAuRt2G(object extension, object configuration) { return GetCustomPropertyManager(extension, configuration); }
         private static object GetRootComponent(object configuration) { return GetRootComponent2(configuration); }
         private static object GetManagerActiveConfiguration(object manager) { return GetActiveConfiguration2(manager); }
 
@@ -294,12 +288,6 @@ namespace OptionsDialog
         }
 
         private static object NmytrooGciIjieySUaT(object model) { return GetFirstFeature(model); }
-        private static object fDqVvfoLMVoON9jC22d(object feature) { return GetFeatureTypeName(feature); }
-        private static object H1iVJ3oRx8vjlNYBMAj(object feature) { return GetFeatureName(feature); }
-        private static object LY29cdoTqmys0eYAStU(object feature) { return GetSpecificFeature(feature); }
-        private static object Jbs5p9otkTgPVQjIOqI(object component) { return GetReferencedConfiguration(component); }
-        private static object f033A9oi2JG61ZfemN5(object component) { return GetComponentPath(component); }
-        private static object OHEwEaoEKO0XShcAJiZ(object component) { return GetChildComponents(component); }
 
         private static bool SaveDocument(object model, bool silent)
         {
