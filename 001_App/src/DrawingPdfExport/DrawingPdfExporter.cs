@@ -69,7 +69,7 @@ namespace DrawingPdfExport
 		internal ExportPdfData BuildPdfExportData(ModelDoc2 c, bool d, int e)
 		{
 			ExportPdfData funcResult = null;
-			funcResult = (ExportPdfData)((ISldWorks)SolidWorksLauncher.SolidWorksApp).GetExportFileData((int)swExportDataFileType_e.swExportPdfData);
+			funcResult = (ExportPdfData)SolidWorksLauncher.SolidWorksApp.GetExportFileData((int)swExportDataFileType_e.swExportPdfData);
 			if (c == null)
 			{
 				// With no document the host's default PDF settings are returned unchanged.

@@ -56,7 +56,7 @@ namespace Kinematics
         internal double 
                     HeightDelta() 
         {
-            return (Previous != null) ? (Height - ((TrajectoryPoint)Previous).Height) : (double)0;
+            return (Previous != null) ? (Height - ((TrajectoryPoint)Previous).Height) : 0;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Runtime.CompilerServices.SpecialName]

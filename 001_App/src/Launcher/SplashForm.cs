@@ -82,7 +82,7 @@ namespace Launcher
 			string e;
 			// The path is plain concatenation with no separator added, so the looked-up string
 			// must supply any leading backslash.
-			e = (string)(SettingsStore2.GetUserLocale() + ResourceLookup.GetString(81148));
+			e = SettingsStore2.GetUserLocale() + ResourceLookup.GetString(81148);
 			// Exactly one picture box stays visible: the local logo if the file exists, otherwise
 			// the default picture.
 			if ((File.Exists(e) == true))

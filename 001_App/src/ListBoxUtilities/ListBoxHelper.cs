@@ -476,7 +476,7 @@ namespace ListBoxUtilities
                 }
                 if (isFilter)
                 {
-                    string ext = (string)FileTools.FileHelper.GetTypeOrMemberName(path);
+                    string ext = FileTools.FileHelper.GetTypeOrMemberName(path);
                     // The extension must match a filter entry as is or in lower case; filter
                     // entries themselves are not lower-cased.
                     if (!exts.Contains(ext) && !exts.Contains(ext.ToLower()))
@@ -531,7 +531,7 @@ namespace ListBoxUtilities
 
         private static string DecodeStringConstant(int id)
         {
-            return (string)StringResources.StringTable.GetString(id);
+            return StringResources.StringTable.GetString(id);
         }
 
     }

@@ -164,7 +164,7 @@ namespace MaterialAppearance
                 materialKeys = new System.Collections.Generic.List<string>();
                 
                 // Ids that repeat in the table produce repeated entries, and AddRange keeps them.
-                materialKeys.AddRange(((System.Collections.Generic.IEnumerable<string>)(c)));
+                materialKeys.AddRange(c);
             }
             
             return materialKeys;
@@ -195,7 +195,7 @@ namespace MaterialAppearance
                 // int.
                 d = 65536 * e.B + 256 * e.G + e.R;
                 
-                AddCacheEntry(colorCache, c, ((object)(d)));
+                AddCacheEntry(colorCache, c, d);
             }
             else
             {

@@ -58,12 +58,12 @@ namespace MaterialBounds
 
 			// Only the first three slots are overwritten with the normalized color; any later
 			// values keep the model's material settings.
-			double[] first = (double[])ColorNormalizer.NormalizeColor(FirstColor);
+			double[] first = ColorNormalizer.NormalizeColor(FirstColor);
 			((double[])TopBounds)[0] = first[0];
 			((double[])TopBounds)[1] = first[1];
 			((double[])TopBounds)[2] = first[2];
 
-			double[] second = (double[])ColorNormalizer.NormalizeColor(SecondColor);
+			double[] second = ColorNormalizer.NormalizeColor(SecondColor);
 			((double[])BottomBounds)[0] = second[0];
 			((double[])BottomBounds)[1] = second[1];
 			((double[])BottomBounds)[2] = second[2];

@@ -200,17 +200,17 @@ namespace MaterialPropertyTool
 			get
 			{
 				Control[] controls = new Control[11];
-				controls[0] = (Control)modeRadio1;
-				controls[1] = (Control)modeRadio2;
-				controls[2] = (Control)modeRadio3;
-				controls[3] = (Control)modeRadio4;
-				controls[4] = (Control)skipRandomColorsRadio;
-				controls[5] = (Control)optionRadio;
-				controls[6] = (Control)loadedCheckBox;
-				controls[7] = (Control)lockCheckBox;
-				controls[8] = (Control)selectionCheckBox;
-				controls[9] = (Control)initializedCheckBox;
-				controls[10] = (Control)extraSettingControl;
+				controls[0] = modeRadio1;
+				controls[1] = modeRadio2;
+				controls[2] = modeRadio3;
+				controls[3] = modeRadio4;
+				controls[4] = skipRandomColorsRadio;
+				controls[5] = optionRadio;
+				controls[6] = loadedCheckBox;
+				controls[7] = lockCheckBox;
+				controls[8] = selectionCheckBox;
+				controls[9] = initializedCheckBox;
+				controls[10] = extraSettingControl;
 				return controls;
 			}
 		}
@@ -225,7 +225,7 @@ namespace MaterialPropertyTool
 		/// </summary>
 		private void OptionRadio_CheckedChanged(object sender, EventArgs e)
 		{
-			((Control)dependentControl).Enabled = ((RadioButton)optionRadio).Checked;
+			dependentControl.Enabled = optionRadio.Checked;
 		}
 
 		private void ColorLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -240,41 +240,41 @@ namespace MaterialPropertyTool
 			// The clear button and the apply button share this handler. isEnabled is true only for
 			// the clear button, and the ApplyTo methods read it as "remove colours".
 			settings.isEnabled = sender == clearButton;
-			settings.isLocked = ((CheckBox)lockCheckBox).Checked;
-			settings.useSelection = ((CheckBox)selectionCheckBox).Checked;
+			settings.isLocked = lockCheckBox.Checked;
+			settings.useSelection = selectionCheckBox.Checked;
 			// Exactly one of these radios sets retryLimit to 1–4. If none is checked, the value
 			// from the previous run stays.
-			if (((RadioButton)modeRadio1).Checked)
+			if (modeRadio1.Checked)
 			{
 				settings.retryLimit = 1;
 			}
-			if (((RadioButton)modeRadio2).Checked)
+			if (modeRadio2.Checked)
 			{
 				settings.retryLimit = 2;
 			}
-			if (((RadioButton)modeRadio3).Checked)
+			if (modeRadio3.Checked)
 			{
 				settings.retryLimit = 3;
 			}
-			if (((RadioButton)modeRadio4).Checked)
+			if (modeRadio4.Checked)
 			{
 				settings.retryLimit = 4;
 			}
-			settings.isInitialized = ((CheckBox)initializedCheckBox).Checked;
-			settings.isLoaded = ((CheckBox)loadedCheckBox).Checked;
-			settings.skipRandomColors = ((RadioButton)skipRandomColorsRadio).Checked;
+			settings.isInitialized = initializedCheckBox.Checked;
+			settings.isLoaded = loadedCheckBox.Checked;
+			settings.skipRandomColors = skipRandomColorsRadio.Checked;
 			// A new ProgressArgs(3) is made only to read its colours into the palette before the
 			// run starts.
 			ProgressArgs colorDialog = new ProgressArgs(3);
 			settings.colorPalette = colorDialog.GetColorPalette();
 			slideExporter = new SlideExporter();
-			((ProgressDialog)progressDialog).Run((SlideExporter)slideExporter, (Button)runButton, new ProgressDialog.ActionKind(ProcessModel), new ProgressDialog.ActionCallback(RebuildActiveModel));
+			progressDialog.Run((SlideExporter)slideExporter, runButton, new ProgressDialog.ActionKind(ProcessModel), new ProgressDialog.ActionCallback(RebuildActiveModel));
 		}
 
 		private void RebuildActiveModel()
 		{
 			// No active document gives null, and then nothing is rebuilt.
-			ModelDoc2 model = (ModelDoc2)SolidWorksDocumentHelper.GetActiveDocument(false);
+			ModelDoc2 model = SolidWorksDocumentHelper.GetActiveDocument(false);
 			if (model != null)
 			{
 				model.EditRebuild3();
@@ -296,7 +296,7 @@ namespace MaterialPropertyTool
 			}
 			else
 			{
-				double[] values = (double[])settings.BuildColorVector();
+				double[] values = settings.BuildColorVector();
 				model.Extension.SetMaterialPropertyValues(values, settings.stepCount, "");
 			}
 			return 1;
@@ -337,7 +337,7 @@ namespace MaterialPropertyTool
 							}
 							else
 							{
-								double[] values = (double[])settings.BuildColorVector();
+								double[] values = settings.BuildColorVector();
 								foreach (Body2 body in bodies)
 								{
 									body.MaterialPropertyValues2 = values;
@@ -381,7 +381,7 @@ namespace MaterialPropertyTool
 				}
 				else
 				{
-					double[] values = (double[])settings.BuildColorVector();
+					double[] values = settings.BuildColorVector();
 					body.MaterialPropertyValues2 = values;
 				}
 				count++;
@@ -421,7 +421,7 @@ namespace MaterialPropertyTool
 				}
 				else
 				{
-					double[] values = (double[])settings.BuildColorVector();
+					double[] values = settings.BuildColorVector();
 					feature.SetMaterialPropertyValues2(values, settings.stepCount, "");
 				}
 				count++;
@@ -473,7 +473,7 @@ namespace MaterialPropertyTool
 					}
 					else
 					{
-						double[] values = (double[])settings.BuildColorVector();
+						double[] values = settings.BuildColorVector();
 						if (settings.isLoaded)
 						{
 							double area = face.GetArea();

@@ -139,7 +139,7 @@ namespace ModelDocToolbar
 
 		private static string ResolveResourceToken(int token)
 		{
-			return (string)Resources.ResourceLookup.GetString(token);
+			return Resources.ResourceLookup.GetString(token);
 		}
 
 		private void Form_Load(System.Object sender, System.EventArgs e)
@@ -229,7 +229,7 @@ namespace ModelDocToolbar
 			{
 				return;
 			}
-			this.pathBox.Text = (string)dialog.GetResultText();
+			this.pathBox.Text = dialog.GetResultText();
 			this.lastDialog = new WeldmentTools.WeldmentForm(3);
 			this.RunDialog();
 		}

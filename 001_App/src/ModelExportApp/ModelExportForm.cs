@@ -363,7 +363,7 @@ namespace ModelExportApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetControlChildren(object target)
         {
-            return (object) ((Control)target).Controls;
+            return ((Control)target).Controls;
         }
 
         /// <summary>
@@ -414,7 +414,7 @@ namespace ModelExportApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetHandCursor()
         {
-            return (object) Cursors.Hand;
+            return Cursors.Hand;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -462,7 +462,7 @@ namespace ModelExportApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetComboBoxItems(object target)
         {
-            return (object) ((ComboBox)target).Items;
+            return ((ComboBox)target).Items;
         }
 
         /// <summary>
@@ -633,7 +633,7 @@ namespace ModelExportApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetGridColumns(object target)
         {
-            return (object) ((DataGridView)target).Columns;
+            return ((DataGridView)target).Columns;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -645,7 +645,7 @@ namespace ModelExportApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetDefaultCursor()
         {
-            return (object) Cursors.Default;
+            return Cursors.Default;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -721,7 +721,7 @@ namespace ModelExportApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetGridRowTemplate(object target)
         {
-            return (object) ((DataGridView)target).RowTemplate;
+            return ((DataGridView)target).RowTemplate;
         }
 
         /// <summary>
@@ -805,7 +805,7 @@ namespace ModelExportApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetControlChildren2(object target)
         {
-            return (object) ((Control)target).Controls;
+            return ((Control)target).Controls;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -890,7 +890,7 @@ namespace ModelExportApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetControlText(object target)
         {
-            return (object) ((Control)target).Text;
+            return ((Control)target).Text;
         }
 
         /// <summary>
@@ -913,7 +913,7 @@ namespace ModelExportApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetControlTag(object target)
         {
-            return (object) ((Control)target).Tag;
+            return ((Control)target).Tag;
         }
 
         /// <summary>
@@ -929,7 +929,7 @@ namespace ModelExportApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetGridRows(object target)
         {
-            return (object) ((DataGridView)target).Rows;
+            return ((DataGridView)target).Rows;
         }
 
         /// <summary>
@@ -961,7 +961,7 @@ namespace ModelExportApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object InvokeGridCellFormatter(object helper, object values, object grid)
         {
-            return (object) ((GridHelper)helper).BuildRowText((object[])values, (DataGridView)grid);
+            return ((GridHelper)helper).BuildRowText((object[])values, (DataGridView)grid);
         }
 
         /// <summary>
@@ -976,7 +976,7 @@ namespace ModelExportApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object InvokeGridCellFormatterWithIndex(object helper, object values, object grid, int index)
         {
-            return (object) ((GridHelper)helper).BuildCellText((object[]) values, (DataGridView) grid, index);
+            return ((GridHelper)helper).BuildCellText((object[])values, (DataGridView)grid, index);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1011,13 +1011,13 @@ namespace ModelExportApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetEnumeratorCurrent(object enumerator)
         {
-            return (object) ((System.Collections.IEnumerator)enumerator).Current;
+            return ((System.Collections.IEnumerator)enumerator).Current;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetRowCells(object row)
         {
-            return (object) ((DataGridViewRow)row).Cells;
+            return ((DataGridViewRow)row).Cells;
         }
 
         /// <summary>
@@ -1027,7 +1027,7 @@ namespace ModelExportApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetCellAt(object cells, int index)
         {
-            return (object) ((DataGridViewCellCollection)cells)[index];
+            return ((DataGridViewCellCollection)cells)[index];
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1045,13 +1045,13 @@ namespace ModelExportApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetDefaultBinderObject()
         {
-            return (object) SolidWorksSessionManager.s5ck040Qxm2();
+            return SolidWorksSessionManager.s5ck040Qxm2();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetObjectMarshalValue(object value)
         {
-            return (object) SolidWorksSessionManager.GetActiveDocumentOf(value);
+            return SolidWorksSessionManager.GetActiveDocumentOf(value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1097,19 +1097,19 @@ namespace ModelExportApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object InvokeGridRowFormatter(object helper, object grid)
         {
-            return (object) ((GridHelper)helper).GridToDataTable((DataGridView)grid);
+            return ((GridHelper)helper).GridToDataTable((DataGridView)grid);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetDataTableColumns(object table)
         {
-            return (object) ((DataTable)table).Columns;
+            return ((DataTable)table).Columns;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetDataColumnAt(object columns, int index)
         {
-            return (object) ((DataColumnCollection)columns)[index];
+            return ((DataColumnCollection)columns)[index];
         }
 
         /// <summary>
@@ -1125,7 +1125,7 @@ namespace ModelExportApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object InvokeGridHeaderFormatter(object helper, object grid)
         {
-            return (object) ((GridHelper)helper).FormatGridAsText((DataGridView)grid);
+            return ((GridHelper)helper).FormatGridAsText((DataGridView)grid);
         }
 
         /// <summary>
@@ -1135,7 +1135,7 @@ namespace ModelExportApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetUtf8Encoding()
         {
-            return (object) Encoding.UTF8;
+            return Encoding.UTF8;
         }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace ModelTools
         /// </summary>
         internal Component2 FindComponent(AssemblyDoc assembly, Component2 root, string name, bool refresh)
         {
-            if (refresh || componentsByPath == null || (root == null ? cachedAssembly != (object)assembly : cachedRootComponent != (object)root))
+            if (refresh || componentsByPath == null || (root == null ? cachedAssembly != assembly : cachedRootComponent != root))
             {
                 componentsByPath = new Dictionary<string, Component2>(StringComparer.OrdinalIgnoreCase);
                 cachedAssembly = assembly;

@@ -14,7 +14,7 @@ namespace ModelTools
         internal List<string> GetReferencedPaths(ModelDoc2 model, bool recursive)
         {
             List<string> paths = new List<string>();
-            object dependencies = ((ISldWorks)SolidWorksLauncher.GetApplication()).GetDocumentDependencies2(model.GetPathName(), recursive, true, false);
+            object dependencies = SolidWorksLauncher.GetApplication().GetDocumentDependencies2(model.GetPathName(), recursive, true, false);
             if (dependencies != null)
                 foreach (string path in (string[])dependencies)
                     if (!paths.Contains(path))
@@ -30,7 +30,7 @@ namespace ModelTools
             string folder = Path.GetDirectoryName(target);
             if (string.IsNullOrEmpty(folder) || !Directory.Exists(folder))
                 return paths;
-            ISldWorks app = (ISldWorks)SolidWorksLauncher.GetApplication();
+            ISldWorks app = SolidWorksLauncher.GetApplication();
             foreach (string file in Directory.GetFiles(folder, "*.*", withSubfolders ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly))
             {
                 string extension = Path.GetExtension(file).ToLowerInvariant();

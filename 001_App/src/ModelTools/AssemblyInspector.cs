@@ -58,7 +58,7 @@ namespace ModelTools
         {
             string text = (string)name;
 
-            if (text.EndsWith((string)StringResources.StringTable.GetString(9446)))
+            if (text.EndsWith(StringResources.StringTable.GetString(9446)))
             {
                 // Trimming happens only when '<' is past index 0, so a name that begins with '<'
                 // is left whole.
@@ -69,7 +69,7 @@ namespace ModelTools
                 }
             }
 
-            if (text.IndexOf((string)StringResources.StringTable.GetString(9452)) != -1)
+            if (text.IndexOf(StringResources.StringTable.GetString(9452)) != -1)
             {
                 // The cut is at the last '-', so "A-B-3" becomes "A-B".
                 return text.Remove(text.LastIndexOf('-'));
@@ -170,7 +170,7 @@ namespace ModelTools
                 // string.
                 if (position >= entries.Count - 1)
                 {
-                    return (string)StringResources.StringTable.GetString(9602);
+                    return StringResources.StringTable.GetString(9602);
                 }
 
                 for (int index = position + 1; index < entries.Count; index++)
@@ -192,7 +192,7 @@ namespace ModelTools
             // Being at the first entry returns a different fixed resource string.
             if (position == 0)
             {
-                return (string)StringResources.StringTable.GetString(9618);
+                return StringResources.StringTable.GetString(9618);
             }
 
             for (int index = position - 1; index >= 0; index--)
@@ -243,7 +243,7 @@ namespace ModelTools
             {
                 // GetDocumentDependencies2 receives the negation of topLevelOnly, so passing false
                 // asks for dependencies at every level.
-                object dependencies = ((ISldWorks)SolidWorksLauncher.GetApplication()).GetDocumentDependencies2(model.GetPathName(), !topLevelOnly, true, false);
+                object dependencies = SolidWorksLauncher.GetApplication().GetDocumentDependencies2(model.GetPathName(), !topLevelOnly, true, false);
                 string[] dependencyNames = (string[])dependencies;
                 return dependencyNames.Length;
             }
@@ -291,7 +291,7 @@ namespace ModelTools
 
                 if (withConfiguration)
                 {
-                    name = name + (string)StringResources.StringTable.GetString(9662) + component.ReferencedConfiguration + (string)StringResources.StringTable.GetString(9668);
+                    name = name + StringResources.StringTable.GetString(9662) + component.ReferencedConfiguration + StringResources.StringTable.GetString(9668);
                 }
 
                 // A component already recorded is not expanded again, so repeated instances of a
@@ -304,7 +304,7 @@ namespace ModelTools
                 {
                     // Only components whose path ends with this resource suffix are expanded.
                     // Other components are recorded as leaves.
-                    if (pathName.ToLower().EndsWith((string)StringResources.StringTable.GetString(9458)))
+                    if (pathName.ToLower().EndsWith(StringResources.StringTable.GetString(9458)))
                     {
                         expand = true;
                     }
@@ -340,7 +340,7 @@ namespace ModelTools
             Component2 component, double angle, double x, double y, double z)
         {
 
-            MathUtility mathUtility = (MathUtility)((ISldWorks)SolidWorksLauncher.GetApplication()).GetMathUtility();
+            MathUtility mathUtility = SolidWorksLauncher.GetApplication().GetMathUtility();
             DragOperator dragOperator = (DragOperator)assembly.GetDragOperator();
 
             double[] pointData = new double[3];
@@ -394,7 +394,7 @@ namespace ModelTools
 
                 // When the name ends with this resource suffix, the text from the last '.' is
                 // removed and no dash handling follows.
-                if (componentName.ToLower().EndsWith((string)StringResources.StringTable.GetString(9458)))
+                if (componentName.ToLower().EndsWith(StringResources.StringTable.GetString(9458)))
                 {
                     return componentName.Remove(componentName.LastIndexOf('.'));
                 }

@@ -307,7 +307,7 @@ namespace OptionsApp {
 		/// through. The form uses 195010 for both its Name and its Text.
 		/// </summary>
 		internal static string GetLocalizedText(int id) {
-			return (string)Resources.ResourceLookup.AKyLaFQkogw(id);
+			return Resources.ResourceLookup.AKyLaFQkogw(id);
 		}
 		internal static void SetName(object target, object value) {
 			((Control)(target)).Name = (string)(value);

@@ -41,7 +41,7 @@ namespace OptionsDialog
                     {
                         GetFeatureName(feature);
                         string selectionType = "";
-                        ((SolidWorks.Interop.sldworks.IFeature)feature).GetNameForSelection(out selectionType);
+                        feature.GetNameForSelection(out selectionType);
                         SolidWorks.Interop.sldworks.Component2 component = (SolidWorks.Interop.sldworks.Component2)GetSpecificFeature(feature);
                         // Properties are written for every matching component, before and whatever
                         // the outcome of the sub-assembly check below. Duplicates are filtered

@@ -280,7 +280,7 @@ namespace OptionsDialog
     /// </summary>
     internal static object ConcatTwoStrings(object first, object second)
     {
-      return (object) ((string) first + (string) second);
+      return (string)first + (string)second;
     }
 
     internal static object GetActiveDocumentInfo()
@@ -541,7 +541,7 @@ namespace OptionsDialog
 
     internal static object ToLowerText(object text)
     {
-      return (object) ((string) text).ToLower();
+      return ((string)text).ToLower();
     }
   }
 }

@@ -72,7 +72,7 @@ namespace OptionsDialog
 		/// </summary>
 		private static string LookupText(int id)
 		{
-			return (string)StringResources.StringTable.GetString(id);
+			return StringResources.StringTable.GetString(id);
 		}
 
 		/// <summary>

@@ -99,7 +99,7 @@ namespace OptionsPanel
         /// </summary>
         private static string ResolveText(int id)
         {
-            return (string)Resources.ResourceLookup.AKyLaFQkogw(id);
+            return Resources.ResourceLookup.AKyLaFQkogw(id);
         }
 
         /// <summary>
@@ -241,7 +241,7 @@ namespace OptionsPanel
             this.chkAll.UseVisualStyleBackColor = true;
             this.chkVisible.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             this.chkVisible.AutoSize = true;
-            this.chkVisible.Image = (Image)swtoolbar.Properties.Resources.zGbLcCT3KHB();
+            this.chkVisible.Image = swtoolbar.Properties.Resources.zGbLcCT3KHB();
             this.chkVisible.ImageAlign = ContentAlignment.TopLeft;
             this.chkVisible.Location = new Point(528, 230);
             this.chkVisible.Name = "chk_VISIBLE";

@@ -258,7 +258,7 @@ namespace OptionsUi
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string GetLocalizedText(int id)
 		{
-			return (string)StringResources.StringTable.GetString(id);
+			return StringResources.StringTable.GetString(id);
 		}
 	}
 }

@@ -353,7 +353,7 @@ namespace PageLayoutSample
     {
       // Every control name, caption and list item comes through here by numeric id; the same id
       // always yields the same text, so ids shared between controls give them the same text.
-      return (string)global::StringResources.StringTable.GetString(id);
+      return global::StringResources.StringTable.GetString(id);
     }
   }
 }

@@ -27,7 +27,7 @@ namespace PartRenamer
 			grid.EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
 			foreach (int id in new[] { 133132, 133190, 311412, 311424, 4116, 133200, 133144, 133162, 133178 })
 			{
-				DataGridViewColumn column = (id == 133190 || id == 311412 || id == 311424) ? (DataGridViewColumn)new DataGridViewImageColumn() : new DataGridViewTextBoxColumn();
+				DataGridViewColumn column = (id == 133190 || id == 311412 || id == 311424) ? new DataGridViewImageColumn() : new DataGridViewTextBoxColumn();
 				column.Name = (string)GetStringResource(id);
 				column.HeaderText = column.Name;
 				column.ReadOnly = id != 133144;

@@ -133,7 +133,7 @@ namespace PictureDialog
                 return null;
             }
             // A static field ignores the target passed to GetValue.
-            Delegate handler = (Delegate)list[keyField.GetValue(c)];
+            Delegate handler = list[keyField.GetValue(c)];
             if (handler == null)
             {
                 return null;

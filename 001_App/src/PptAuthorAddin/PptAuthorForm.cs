@@ -410,16 +410,16 @@ namespace PptAuthorAddin
 				// Every slot must be filled with a Control. A field that does not hold one throws
 				// InvalidCastException here, during closing.
 				Control[] controls = new Control[10];
-				controls[0] = (Control)control19;
-				controls[1] = (Control)control18;
-				controls[2] = (Control)control02;
-				controls[3] = (Control)control17;
-				controls[4] = (Control)control16;
-				controls[5] = (Control)control14;
-				controls[6] = (Control)control13;
-				controls[7] = (Control)control06;
-				controls[8] = (Control)control12;
-				controls[9] = (Control)control15;
+				controls[0] = control19;
+				controls[1] = control18;
+				controls[2] = control02;
+				controls[3] = control17;
+				controls[4] = control16;
+				controls[5] = control14;
+				controls[6] = control13;
+				controls[7] = control06;
+				controls[8] = control12;
+				controls[9] = control15;
 				return controls;
 			}
 		}

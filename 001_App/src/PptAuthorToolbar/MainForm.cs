@@ -332,25 +332,25 @@ namespace PptAuthorToolbar
             // InvalidCastException.
             return new Control[]
             {
-                (Control)settingControl0,
-                (Control)qrModeRadio,
-                (Control)settingControl2,
-                (Control)toleranceInput,
-                (Control)sizeToleranceInput,
-                (Control)spacingTextBox,
-                (Control)marginOneRadio,
-                (Control)marginTwoRadio,
-                (Control)settingControl8,
-                (Control)marginFourRadio,
-                (Control)scaleInput,
-                (Control)versionInput,
-                (Control)encodeModeBox,
-                (Control)errorCorrectionBox,
-                (Control)encodingTextBox,
-                (Control)sheetTextBox,
-                (Control)settingControl16,
-                (Control)templateModeRadio,
-                (Control)includeHiddenCheckBox
+                settingControl0,
+                qrModeRadio,
+                settingControl2,
+                toleranceInput,
+                sizeToleranceInput,
+                spacingTextBox,
+                marginOneRadio,
+                marginTwoRadio,
+                settingControl8,
+                marginFourRadio,
+                scaleInput,
+                versionInput,
+                encodeModeBox,
+                errorCorrectionBox,
+                encodingTextBox,
+                sheetTextBox,
+                settingControl16,
+                templateModeRadio,
+                includeHiddenCheckBox
             };
         }
         

@@ -167,31 +167,31 @@ namespace PptNameSelector
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetDropDownHeight(object target, int value)
         {
-            ((System.Windows.Forms.ComboBox)target).DropDownHeight = (int)value;
+            ((System.Windows.Forms.ComboBox)target).DropDownHeight = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetDropDownWidth(object target, int value)
         {
-            ((System.Windows.Forms.ComboBox)target).DropDownWidth = (int)value;
+            ((System.Windows.Forms.ComboBox)target).DropDownWidth = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetFormattingEnabled(object target, bool value)
         {
-            ((System.Windows.Forms.ListControl)target).FormattingEnabled = (bool)value;
+            ((System.Windows.Forms.ListControl)target).FormattingEnabled = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetIntegralHeight(object target, bool value)
         {
-            ((System.Windows.Forms.ComboBox)target).IntegralHeight = (bool)value;
+            ((System.Windows.Forms.ComboBox)target).IntegralHeight = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetItemHeight(object target, int value)
         {
-            ((System.Windows.Forms.ComboBox)target).ItemHeight = (int)value;
+            ((System.Windows.Forms.ComboBox)target).ItemHeight = value;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetItems(object target)
@@ -203,7 +203,7 @@ namespace PptNameSelector
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object LookupString(int id)
         {
-            return (object)Localization.StringTable.OsqH5FwPhAd(id); 
+            return Localization.StringTable.OsqH5FwPhAd(id); 
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -215,7 +215,7 @@ namespace PptNameSelector
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetLocation(object target, System.Drawing.Point value)
         {
-            ((System.Windows.Forms.Control)target).Location = (System.Drawing.Point)value;
+            ((System.Windows.Forms.Control)target).Location = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -227,13 +227,13 @@ namespace PptNameSelector
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetSize(object target, System.Drawing.Size value)
         {
-            ((System.Windows.Forms.Control)target).Size = (System.Drawing.Size)value;
+            ((System.Windows.Forms.Control)target).Size = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetTabIndex(object target, int value)
         {
-            ((System.Windows.Forms.Control)target).TabIndex = (int)value;
+            ((System.Windows.Forms.Control)target).TabIndex = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -245,25 +245,25 @@ namespace PptNameSelector
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetAutoSize(object target, bool value)
         {
-            ((System.Windows.Forms.Control)target).AutoSize = (bool)value;
+            ((System.Windows.Forms.Control)target).AutoSize = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetChecked(object target, bool value)
         {
-            ((System.Windows.Forms.RadioButton)target).Checked = (bool)value;
+            ((System.Windows.Forms.RadioButton)target).Checked = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetTabStop(object target, bool value)
         {
-            ((System.Windows.Forms.RadioButton)target).TabStop = (bool)value;
+            ((System.Windows.Forms.RadioButton)target).TabStop = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetUseVisualStyleBackColor(object target, bool value)
         {
-            ((System.Windows.Forms.ButtonBase)target).UseVisualStyleBackColor = (bool)value;
+            ((System.Windows.Forms.ButtonBase)target).UseVisualStyleBackColor = value;
         }
 
         /// <summary>
@@ -275,13 +275,13 @@ namespace PptNameSelector
         {
             // For example, MakeColor(180, 240, 180) gives an opaque pale green, the colour used
             // for both buttons.
-            return System.Drawing.Color.FromArgb((int)red, (int)green, (int)blue);
+            return System.Drawing.Color.FromArgb(red, green, blue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetBackColor(object target, System.Drawing.Color value)
         {
-            ((System.Windows.Forms.Control)target).BackColor = (System.Drawing.Color)value;
+            ((System.Windows.Forms.Control)target).BackColor = value;
         }
 
         /// <summary>
@@ -291,13 +291,13 @@ namespace PptNameSelector
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetDialogResult(object target, System.Windows.Forms.DialogResult value)
         {
-            ((System.Windows.Forms.Button)target).DialogResult = (System.Windows.Forms.DialogResult)value;
+            ((System.Windows.Forms.Button)target).DialogResult = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetFlatStyle(object target, System.Windows.Forms.FlatStyle value)
         {
-            ((System.Windows.Forms.ButtonBase)target).FlatStyle = (System.Windows.Forms.FlatStyle)value;
+            ((System.Windows.Forms.ButtonBase)target).FlatStyle = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -315,13 +315,13 @@ namespace PptNameSelector
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetForeColor(object target, System.Drawing.Color value)
         {
-            ((System.Windows.Forms.Control)target).ForeColor = (System.Drawing.Color)value;
+            ((System.Windows.Forms.Control)target).ForeColor = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetBorderStyle(object target, System.Windows.Forms.BorderStyle value)
         {
-            ((System.Windows.Forms.TextBoxBase)target).BorderStyle = (System.Windows.Forms.BorderStyle)value;
+            ((System.Windows.Forms.TextBoxBase)target).BorderStyle = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -337,13 +337,13 @@ namespace PptNameSelector
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetAutoScaleDimensions(object target, System.Drawing.SizeF value)
         {
-            ((System.Windows.Forms.ContainerControl)target).AutoScaleDimensions = (System.Drawing.SizeF)value;
+            ((System.Windows.Forms.ContainerControl)target).AutoScaleDimensions = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetAutoScaleMode(object target, System.Windows.Forms.AutoScaleMode value)
         {
-            ((System.Windows.Forms.ContainerControl)target).AutoScaleMode = (System.Windows.Forms.AutoScaleMode)value;
+            ((System.Windows.Forms.ContainerControl)target).AutoScaleMode = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -355,7 +355,7 @@ namespace PptNameSelector
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetClientSize(object target, System.Drawing.Size value)
         {
-            ((System.Windows.Forms.Form)target).ClientSize = (System.Drawing.Size)value;
+            ((System.Windows.Forms.Form)target).ClientSize = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -373,19 +373,19 @@ namespace PptNameSelector
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetFormBorderStyle(object target, System.Windows.Forms.FormBorderStyle value)
         {
-            ((System.Windows.Forms.Form)target).FormBorderStyle = (System.Windows.Forms.FormBorderStyle)value;
+            ((System.Windows.Forms.Form)target).FormBorderStyle = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetMaximizeBox(object target, bool value)
         {
-            ((System.Windows.Forms.Form)target).MaximizeBox = (bool)value;
+            ((System.Windows.Forms.Form)target).MaximizeBox = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetMinimizeBox(object target, bool value)
         {
-            ((System.Windows.Forms.Form)target).MinimizeBox = (bool)value;
+            ((System.Windows.Forms.Form)target).MinimizeBox = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -397,13 +397,13 @@ namespace PptNameSelector
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetShowIcon(object target, bool value)
         {
-            ((System.Windows.Forms.Form)target).ShowIcon = (bool)value;
+            ((System.Windows.Forms.Form)target).ShowIcon = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetStartPosition(object target, System.Windows.Forms.FormStartPosition value)
         {
-            ((System.Windows.Forms.Form)target).StartPosition = (System.Windows.Forms.FormStartPosition)value;
+            ((System.Windows.Forms.Form)target).StartPosition = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -425,7 +425,7 @@ namespace PptNameSelector
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ResumeControlLayout(object target, bool value)
         {
-            ((System.Windows.Forms.Control)target).ResumeLayout((bool)value);
+            ((System.Windows.Forms.Control)target).ResumeLayout(value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -441,7 +441,7 @@ namespace PptNameSelector
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetDefaultSettings()
         {
-            return (object)swtoolbar.Properties.Settings.Default;
+            return swtoolbar.Properties.Settings.Default;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -481,7 +481,7 @@ namespace PptNameSelector
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetFormEnabled(object target, bool value)
         {
-            Hosting.HostExtensions.CpwHXmLCYIj((System.Windows.Forms.Control)target, (bool)value);
+            Hosting.HostExtensions.CpwHXmLCYIj((System.Windows.Forms.Control)target, value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

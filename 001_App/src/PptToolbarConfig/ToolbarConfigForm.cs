@@ -41,12 +41,12 @@ namespace PptToolbarConfig
 
         private static string LookupText(int id)
         {
-            return (string)ResourceAccess.ResourceStrings.pMBJH2YhqsT(id);
+            return ResourceAccess.ResourceStrings.pMBJH2YhqsT(id);
         }
 
         private static string GetUserFolderPath()
         {
-            return (string)DOaGNsxwvtWEcqWXSv0.AppState.iokAswUSdn();
+            return DOaGNsxwvtWEcqWXSv0.AppState.iokAswUSdn();
         }
 
         private void ToolbarConfigForm_Load(object sender, EventArgs e)
@@ -56,7 +56,7 @@ namespace PptToolbarConfig
                 // Only a stored name longer than one character replaces the combo box text; a
                 // one-character or empty value keeps the designer default. A missing setting goes
                 // to the catch block and does not stop the form from loading.
-                string name = (string)swtoolbar.Properties.Settings.Default.AddPPT_NameStl2;
+                string name = swtoolbar.Properties.Settings.Default.AddPPT_NameStl2;
                 if (name.Length > 1)
                 {
                     fileComboBox.Text = name;

@@ -512,7 +512,7 @@ namespace PrintSetup
             if (isLoading)
                 return;
             // A non-null Tag (a boxed 1) marks the grid as edited by the user since loading.
-            SetControlTag(gridSettings, (object)1);
+            SetControlTag(gridSettings, 1);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -672,7 +672,7 @@ namespace PrintSetup
                 // current culture; 9.75 shows as "9,75" under a comma-decimal culture. Font.Size
                 // is in the font's own unit, while ApplyHeaderFooter uses SizeInPoints, so the two
                 // agree only when the unit is points.
-                SetControlText(labelFont, ConcatThree(GetFontName(GetDialogFont(fontDialog)), LookupString(8978), (object)GetFontSize(GetDialogFont(fontDialog))));
+                SetControlText(labelFont, ConcatThree(GetFontName(GetDialogFont(fontDialog)), LookupString(8978), GetFontSize(GetDialogFont(fontDialog))));
             }
             else
             {
@@ -922,7 +922,7 @@ namespace PrintSetup
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static decimal ToDecimal(int value)
         {
-            return (decimal)value;
+            return value;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -98,7 +98,7 @@ namespace PropertySync
 			int count = 0;
 			List<PageEntry> entries = new List<PageEntry>();
 			foreach (KeyValuePair<string, string> pair in propertyMap) entries.Add(new PageEntry(pair.Key, pair.Value));
-			foreach (string configName in GetConfigurationNames(doc, ((IModelDoc2)doc).GetType()))
+			foreach (string configName in GetConfigurationNames(doc, doc.GetType()))
 			{
 				if (GetTabSelectedIndex(tabControl) == 0)
 				{

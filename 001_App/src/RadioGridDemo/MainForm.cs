@@ -24,7 +24,7 @@ namespace RadioGridDemo
             // false and must not touch other objects.
             if (disposing && (components != null))
             {
-                ((System.IDisposable)(components)).Dispose();
+                components.Dispose();
             }
 
             // -- call the base class Dispose method

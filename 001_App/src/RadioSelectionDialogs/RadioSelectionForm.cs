@@ -122,7 +122,7 @@ namespace RadioSelectionDialogs
 					// Only controls whose runtime type equals the type resolved from this token
 					// are considered; an exact type match, so subclasses of that type are skipped.
 					Control control = (Control)GetCurrent(enumerator);
-					if ((object)control.GetType() != (object)typeof(RadioButton))
+					if (control.GetType() != (object)typeof(RadioButton))
 					{
 						continue;
 					}
@@ -165,7 +165,7 @@ namespace RadioSelectionDialogs
 				while (MoveNext2(enumerator))
 				{
 					Control control = (Control)GetCurrent(enumerator);
-					if ((object)control.GetType() != (object)typeof(RadioButton))
+					if (control.GetType() != (object)typeof(RadioButton))
 					{
 						continue;
 					}
@@ -327,7 +327,7 @@ namespace RadioSelectionDialogs
 		
 		internal static void SetLocation(object target, Point value)
 		{
-			((Control)target).Location = (Point)value;
+			((Control)target).Location = value;
 		}
 		
 		internal static void SetControlName(object target, object value)
@@ -337,12 +337,12 @@ namespace RadioSelectionDialogs
 		
 		internal static void SetSize(object target, Size value)
 		{
-			((Control)target).Size = (Size)value;
+			((Control)target).Size = value;
 		}
 		
 		internal static void SetTabIndex(object target, int value)
 		{
-			((Control)target).TabIndex = (int)value;
+			((Control)target).TabIndex = value;
 		}
 		
 		internal static void SetUseVisualStyleBackColor(object target, bool value)
@@ -367,7 +367,7 @@ namespace RadioSelectionDialogs
 		
 		internal static void SetGroupTabStop(object target, bool value)
 		{
-			((GroupBox)target).TabStop = (bool)value;
+			((GroupBox)target).TabStop = value;
 		}
 		
 		internal static void SetAutoSize(object target, bool value)
@@ -377,22 +377,22 @@ namespace RadioSelectionDialogs
 		
 		internal static void SetRadioTabStop(object target, bool value)
 		{
-			((RadioButton)target).TabStop = (bool)value;
+			((RadioButton)target).TabStop = value;
 		}
 		
 		internal static void SetAutoScaleDimensions(object target, SizeF value)
 		{
-			((ContainerControl)target).AutoScaleDimensions = (SizeF)value;
+			((ContainerControl)target).AutoScaleDimensions = value;
 		}
 		
 		internal static void SetAutoScaleMode(object target, AutoScaleMode value)
 		{
-			((ContainerControl)target).AutoScaleMode = (AutoScaleMode)value;
+			((ContainerControl)target).AutoScaleMode = value;
 		}
 		
 		internal static void SetClientSize(object target, Size value)
 		{
-			((Form)target).ClientSize = (Size)value;
+			((Form)target).ClientSize = value;
 		}
 		
 		internal static object GetFormControls(object target)
@@ -407,12 +407,12 @@ namespace RadioSelectionDialogs
 		
 		internal static void SetShowIcon(object target, bool value)
 		{
-			((Form)target).ShowIcon = (bool)value;
+			((Form)target).ShowIcon = value;
 		}
 		
 		internal static void SetStartPosition(object target, FormStartPosition value)
 		{
-			((Form)target).StartPosition = (FormStartPosition)value;
+			((Form)target).StartPosition = value;
 		}
 		
 		internal static void AddLoadHandler(object target, object value)
@@ -422,7 +422,7 @@ namespace RadioSelectionDialogs
 		
 		internal static void ResumeControlLayout(object target, bool value)
 		{
-			((Control)target).ResumeLayout((bool)value);
+			((Control)target).ResumeLayout(value);
 		}
 		
 		internal static void ApplyLayout(object target)
@@ -432,7 +432,7 @@ namespace RadioSelectionDialogs
 		
 		internal static void ResumeFormLayout(object target, bool value)
 		{
-			((Control)target).ResumeLayout((bool)value);
+			((Control)target).ResumeLayout(value);
 		}
 		
 		internal static void InitializeStaticResources()

@@ -45,22 +45,22 @@ namespace ReadSizeSettings
 
         internal ReadSizeForm(List<string> paths)
         {
-            uiText1 = (string)ResourceLoader.NWl1XM4q3xZ(126146);
-            uiText2 = (string)ResourceLoader.NWl1XM4q3xZ(126198);
-            uiText3 = (string)ResourceLoader.NWl1XM4q3xZ(126250);
-            uiText4 = (string)ResourceLoader.NWl1XM4q3xZ(39252);
-            uiText5 = (string)ResourceLoader.NWl1XM4q3xZ(126302);
-            uiText6 = (string)ResourceLoader.NWl1XM4q3xZ(126394);
-            uiText7 = (string)ResourceLoader.NWl1XM4q3xZ(39476);
-            uiText8 = (string)ResourceLoader.NWl1XM4q3xZ(126702);
-            uiText9 = (string)ResourceLoader.NWl1XM4q3xZ(126858);
-            uiText10 = (string)ResourceLoader.NWl1XM4q3xZ(37584);
-            uiText11 = (string)ResourceLoader.NWl1XM4q3xZ(126910);
-            uiText12 = (string)ResourceLoader.NWl1XM4q3xZ(126962);
-            uiText13 = (string)ResourceLoader.NWl1XM4q3xZ(127054);
-            uiText14 = (string)ResourceLoader.NWl1XM4q3xZ(127170);
-            uiText15 = (string)ResourceLoader.NWl1XM4q3xZ(127222);
-            uiText16 = (string)ResourceLoader.NWl1XM4q3xZ(127314);
+            uiText1 = ResourceLoader.NWl1XM4q3xZ(126146);
+            uiText2 = ResourceLoader.NWl1XM4q3xZ(126198);
+            uiText3 = ResourceLoader.NWl1XM4q3xZ(126250);
+            uiText4 = ResourceLoader.NWl1XM4q3xZ(39252);
+            uiText5 = ResourceLoader.NWl1XM4q3xZ(126302);
+            uiText6 = ResourceLoader.NWl1XM4q3xZ(126394);
+            uiText7 = ResourceLoader.NWl1XM4q3xZ(39476);
+            uiText8 = ResourceLoader.NWl1XM4q3xZ(126702);
+            uiText9 = ResourceLoader.NWl1XM4q3xZ(126858);
+            uiText10 = ResourceLoader.NWl1XM4q3xZ(37584);
+            uiText11 = ResourceLoader.NWl1XM4q3xZ(126910);
+            uiText12 = ResourceLoader.NWl1XM4q3xZ(126962);
+            uiText13 = ResourceLoader.NWl1XM4q3xZ(127054);
+            uiText14 = ResourceLoader.NWl1XM4q3xZ(127170);
+            uiText15 = ResourceLoader.NWl1XM4q3xZ(127222);
+            uiText16 = ResourceLoader.NWl1XM4q3xZ(127314);
             InitializeComponent();
             documentPaths = paths;
 
@@ -132,10 +132,10 @@ namespace ReadSizeSettings
 
                     // The separator comes from the resource table. The load handler splits on a
                     // literal comma, so both must agree for the values to round-trip.
-                    value += (string)ResourceLoader.NWl1XM4q3xZ(3634) + option2RadioButton.Checked.ToString();
-                    value += (string)ResourceLoader.NWl1XM4q3xZ(3634) + option3RadioButton.Checked.ToString();
-                    value += (string)ResourceLoader.NWl1XM4q3xZ(3634) + option4RadioButton.Checked.ToString();
-                    value += (string)ResourceLoader.NWl1XM4q3xZ(3634) + valueControl.Text;
+                    value += ResourceLoader.NWl1XM4q3xZ(3634) + option2RadioButton.Checked.ToString();
+                    value += ResourceLoader.NWl1XM4q3xZ(3634) + option3RadioButton.Checked.ToString();
+                    value += ResourceLoader.NWl1XM4q3xZ(3634) + option4RadioButton.Checked.ToString();
+                    value += ResourceLoader.NWl1XM4q3xZ(3634) + valueControl.Text;
 
                     global::swtoolbar.Properties.Settings.Default.Convert_ReadSizeToPPT = value;
                     // Persists immediately, so the choices survive even if the add-in host ends

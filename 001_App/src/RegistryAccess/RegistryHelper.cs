@@ -264,7 +264,7 @@ namespace RegistryAccess
 		/// </summary>
 		internal static nuint ToNativeHandle(uint c)
 		{
-			return (nuint)c;
+			return c;
 		}
 	}
 }

@@ -392,7 +392,7 @@ namespace ReportGridApp
                 // Label width is read after Text is set, because AutoSize has sized it by then.
                 // Code 2 shifts the label left by half its width, code 3 by its full width, and
                 // any other value leaves it left-aligned.
-                int justification = (int)((AnnotationBuilder)currentSettings).Justification;
+                int justification = ((AnnotationBuilder)currentSettings).Justification;
                 if (justification == CenterJustification)
                 {
                     label.Left = label.Left - Convert.ToInt16(labelWidth * 0.5);

@@ -172,8 +172,8 @@ namespace ValueSelection
             // The order is fixed, with optionButton1 at index 0 and optionButton2 at index 1. Load
             // and close both receive this same order, and a fresh array is built on every call.
             Control[] array = new Control[2];
-            array[0] = (Control)optionButton1;
-            array[1] = (Control)optionButton2;
+            array[0] = optionButton1;
+            array[1] = optionButton2;
             return array;
         }
 

@@ -30,7 +30,7 @@ namespace FitPanels
             {
                 Control slot = i == 1 && fitAsLabel
                     ? new Label { BorderStyle = BorderStyle.FixedSingle, TextAlign = ContentAlignment.MiddleCenter }
-                    : (Control)new TextBox();
+                    : new TextBox();
                 slot.Name = names[i];
                 slot.Location = new Point(i % 2 == 0 ? 10 : 120, i < 2 ? 10 : 40);
                 slot.Size = new Size(100, 21);

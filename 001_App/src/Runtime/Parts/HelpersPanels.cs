@@ -173,7 +173,7 @@ namespace HelpersPanels
                 {
                     string path = items[i];
                     bool wasOpen = app.GetOpenDocument(path) != null;
-                    ModelDoc2 doc = wasOpen ? (ModelDoc2)app.GetOpenDocument(path) : BinderServices.SolidWorksSessionManager.OpenDocument(path, true);
+                    ModelDoc2 doc = wasOpen ? app.GetOpenDocument(path) : BinderServices.SolidWorksSessionManager.OpenDocument(path, true);
                     string result;
                     if (doc == null)
                     {
