@@ -189,14 +189,14 @@ namespace ActiveDocHost {
             SolidWorksDocumentHelper.resourceText5 = SolidWorksDocumentHelper.LoadStringResource(69984);
             SolidWorksDocumentHelper.resourceText6 = SolidWorksDocumentHelper.LoadStringResource(70100);
             SolidWorksDocumentHelper.resourceText7 = SolidWorksDocumentHelper.LoadStringResource(70168);
-            SolidWorksDocumentHelper.ActiveDocument = (object) null;
+            SolidWorksDocumentHelper.ActiveDocument = null;
             SolidWorksDocumentHelper.ActiveDocumentPath = "";
             SolidWorksDocumentHelper.NoActiveDocument = false;
-            SolidWorksDocumentHelper.PendingDocumentPaths = (List<string>) null;
+            SolidWorksDocumentHelper.PendingDocumentPaths = null;
             // Zero is the starting baseline, so with d = 5 a first call at 00:00:03 differs by 3
             // and is skipped.
             SolidWorksDocumentHelper.lastRefreshSeconds = 0;
-            SolidWorksDocumentHelper.TrackedDocuments = (List<string>) null;
+            SolidWorksDocumentHelper.TrackedDocuments = null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -211,12 +211,12 @@ namespace ActiveDocHost {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetExceptionMessage(object c) {
-            return (object) ((Exception) c).Message;
+            return ((Exception)c).Message;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ConcatStrings(object c, object d) {
-            return (object) string.Concat((string) c, (string) d);
+            return string.Concat((string)c, (string)d);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -241,7 +241,7 @@ namespace ActiveDocHost {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetDirectoryNameOf(object c) {
-            return (object) Path.GetDirectoryName((string) c);
+            return Path.GetDirectoryName((string)c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -251,7 +251,7 @@ namespace ActiveDocHost {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object CreateArgumentInfo(CSharpArgumentInfoFlags c, object d) {
-            return (object) CSharpArgumentInfo.Create(c, (string) d);
+            return CSharpArgumentInfo.Create(c, (string)d);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -266,7 +266,7 @@ namespace ActiveDocHost {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ConvertWithBinder(CSharpBinderFlags c, Type d, Type e) {
-            return (object) Binder.Convert(c, d, e);
+            return Binder.Convert(c, d, e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

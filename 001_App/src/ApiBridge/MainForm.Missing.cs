@@ -116,7 +116,7 @@ namespace ApiBridge
             ExportDrawings = Holder170.Checked; AddSectionLabels = Holder171.Checked; AutoScaleViews = Holder172.Checked;
             CreateReport = Flag012 = Holder173.Checked; Flag005 = Holder200.Checked; Flag016 = Holder201.Checked;
             Names001 = new List<string>();
-            ((DataTable)Holder084).Rows.Clear();
+            Holder084.Rows.Clear();
             EnableControls(false);
             Holder164.RunWorkerAsync();
         }
@@ -138,7 +138,7 @@ namespace ApiBridge
             ControlSettings.Load(GetToolbarControls(), "ToolbarControls");
             ControlSettings.Load(GetMenuControls(), "MenuControls");
             ControlSettings.Load(GetDialogControls(), "DialogControls");
-            foreach (Control c in EdqMSVE1a4.Controls) if (c is CheckBox box && c.Tag != null) box.Checked = ((Control)Holder199).Text.Contains(c.Tag.ToString());
+            foreach (Control c in EdqMSVE1a4.Controls) if (c is CheckBox box && c.Tag != null) box.Checked = Holder199.Text.Contains(c.Tag.ToString());
         }
         private void EnableControls(bool enabled)
         {

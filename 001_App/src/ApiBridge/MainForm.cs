@@ -10,7 +10,7 @@ namespace ApiBridge {
             CheckBox box;
             try {
                 string text = "";
-                foreach (Control control in ((Control)this.EdqMSVE1a4).Controls) {
+                foreach (Control control in EdqMSVE1a4.Controls) {
                     if (control.Tag == null) {
                         continue;
                     }
@@ -22,7 +22,7 @@ namespace ApiBridge {
                         text = text + box.Tag.ToString() + Environment.NewLine;
                     }
                 }
-                ((Control)(this.Holder199)).Text = text;
+                this.Holder199.Text = text;
             } catch (Exception ex) {
                 MessageBox.Show(ex.Message);
             }
@@ -38,29 +38,29 @@ namespace ApiBridge {
             // Slots are filled out of order, but the index alone fixes each control's position in
             // the saved set, and every slot is filled.
             controls = new Control[8];
-            controls[3] = (Control)(this.Holder172);
-            controls[0] = (Control)(this.Holder170);
-            controls[1] = (Control)(this.Holder171);
-            controls[5] = (Control)(this.Holder201);
-            controls[4] = (Control)(this.Holder250);
-            controls[7] = (Control)(this.Holder200);
-            controls[2] = (Control)(this.Holder173);
-            controls[6] = (Control)(this.Holder199);
+            controls[3] = this.Holder172;
+            controls[0] = this.Holder170;
+            controls[1] = this.Holder171;
+            controls[5] = this.Holder201;
+            controls[4] = this.Holder250;
+            controls[7] = this.Holder200;
+            controls[2] = this.Holder173;
+            controls[6] = this.Holder199;
             return controls;
         }
 
         private Control[] GetMenuControls() {
             Control[] controls;
             controls = new Control[11];
-            controls[8] = (Control)(this.Holder246);
+            controls[8] = this.Holder246;
             controls[3] = (Control)(this.Holder223);
             controls[4] = (Control)(this.Holder212);
             controls[0] = (Control)(this.Holder225);
-            controls[7] = (Control)(this.ConfirmControl);
+            controls[7] = this.ConfirmControl;
             controls[2] = (Control)(this.Holder226);
             controls[9] = (Control)(this.Holder239);
             controls[10] = (Control)(this.Holder255);
-            controls[6] = (Control)(this.FileListBox);
+            controls[6] = this.FileListBox;
             controls[1] = (Control)(this.Holder224);
             controls[5] = (Control)(this.Holder211);
             return controls;
@@ -100,38 +100,38 @@ namespace ApiBridge {
         }
 
         private void HandleSelectAllClick(object sender, EventArgs e) {
-            ((ToolStripMenuItem)(this.Holder176)).ShowDropDown();
+            this.Holder176.ShowDropDown();
         }
 
         private void HandleSelectionClick(object sender, EventArgs e) {
-            ((ToolStripMenuItem)(this.Holder181)).ShowDropDown();
+            this.Holder181.ShowDropDown();
         }
 
         private void HandleStepOneClick(object sender, EventArgs e) {
             // Modes 1 to 3 are exclusive: each handler checks its own item and clears the other
             // two. EdqMSVE1a4 is shown only in mode 1.
             this.Counter001 = 1;
-            ((ToolStripMenuItem)(this.Holder179)).Checked = false; ((ToolStripMenuItem)(this.Holder178)).Checked = false;
+            this.Holder179.Checked = false; this.Holder178.Checked = false;
             (((ToolStripMenuItem)sender)).Checked = true;
-            ((Control)(this.EdqMSVE1a4)).Visible = true;
-            ((ToolStripMenuItem)(this.Holder181)).Enabled = false;
+            this.EdqMSVE1a4.Visible = true;
+            this.Holder181.Enabled = false;
         }
 
         private void HandleStepTwoClick(object sender, EventArgs e) {
             this.Counter001 = 2;
-            ((ToolStripMenuItem)(this.Holder181)).Enabled = false;
-            ((ToolStripMenuItem)(this.Holder179)).Checked = false; ((ToolStripMenuItem)(this.Holder177)).Checked = false;
+            this.Holder181.Enabled = false;
+            this.Holder179.Checked = false; this.Holder177.Checked = false;
             (((ToolStripMenuItem)sender)).Checked = true;
-            ((Control)(this.EdqMSVE1a4)).Visible = false;
+            this.EdqMSVE1a4.Visible = false;
         }
 
         private void HandleStepThreeClick(object sender, EventArgs e) {
             // Holder181, the filter menu, is enabled only in this mode.
             this.Counter001 = 3;
             (((ToolStripMenuItem)sender)).Checked = true;
-            ((ToolStripMenuItem)(this.Holder181)).Enabled = true;
-            ((ToolStripMenuItem)(this.Holder178)).Checked = false; ((ToolStripMenuItem)(this.Holder177)).Checked = false;
-            ((Control)(this.EdqMSVE1a4)).Visible = false;
+            this.Holder181.Enabled = true;
+            this.Holder178.Checked = false; this.Holder177.Checked = false;
+            this.EdqMSVE1a4.Visible = false;
         }
 
         private void HandleFilterItemClick(object sender, EventArgs e) {
@@ -145,7 +145,7 @@ namespace ApiBridge {
             List<string> names = new List<string>();
             // Every drop-down entry is cast to ToolStripMenuItem, so a separator or other item
             // type in this list throws.
-            foreach (ToolStripMenuItem item in ((ToolStripMenuItem)(this.Holder181)).DropDownItems) {
+            foreach (ToolStripMenuItem item in this.Holder181.DropDownItems) {
                 if (item.Checked) {
                     // An entry with a null Tag adds null to the result.
                     names.Add((((string)(item.Tag))));
@@ -160,14 +160,14 @@ namespace ApiBridge {
         /// Holder196 and Holder197 are kept mutually exclusive, and Flag002 mirrors Holder196.
         /// </summary>
         private void HandleShowClick(object sender, EventArgs e) {
-            ((ToolStripMenuItem)(this.Holder196)).Checked = true;
-            ((ToolStripMenuItem)(this.Holder197)).Checked = false;
+            this.Holder196.Checked = true;
+            this.Holder197.Checked = false;
             this.Flag002 = true;
         }
 
         private void HandleHideClick(object sender, EventArgs e) {
-            ((ToolStripMenuItem)(this.Holder196)).Checked = false;
-            ((ToolStripMenuItem)(this.Holder197)).Checked = true;
+            this.Holder196.Checked = false;
+            this.Holder197.Checked = true;
             this.Flag002 = false;
         }
 

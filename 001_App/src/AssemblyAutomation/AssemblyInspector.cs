@@ -141,9 +141,9 @@ namespace AssemblyAutomation
 			string typeName = feature.GetTypeName2();
 			// Only three feature type names pass this check. Any other feature returns null before
 			// export is tried, and exportResult keeps the value the caller passed in.
-			if (typeName != (string)global::StringResources.StringTable.GetString(9512)
-				&& typeName != (string)global::StringResources.StringTable.GetString(9534)
-				&& typeName != (string)global::StringResources.StringTable.GetString(9566))
+			if (typeName != global::StringResources.StringTable.GetString(9512)
+				&& typeName != global::StringResources.StringTable.GetString(9534)
+				&& typeName != global::StringResources.StringTable.GetString(9566))
 			{
 				return null;
 			}
@@ -189,7 +189,7 @@ namespace AssemblyAutomation
 			// The key is the lowercased path, a separator, then the lowercased configuration. With
 			// UseReferencedConfig off, the configuration part is empty, so every configuration of
 			// one file shares a key.
-			return component.GetPathName().ToLower() + (string)global::StringResources.StringTable.GetString(30242) + referencedConfig.ToLower();
+			return component.GetPathName().ToLower() + global::StringResources.StringTable.GetString(30242) + referencedConfig.ToLower();
 		}
 
 		internal string GetReferencedConfigurationPath(Component2 component)

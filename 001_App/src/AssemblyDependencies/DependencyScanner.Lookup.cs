@@ -16,7 +16,7 @@ namespace AssemblyDependencies
         /// </summary>
         internal Component2 FindComponentByName(AssemblyDoc assembly, Component2 root, string name, bool refresh)
         {
-            if (refresh || componentsByName == null || (root == null ? cachedAssembly != (object)assembly : cachedRootComponent != (object)root))
+            if (refresh || componentsByName == null || (root == null ? cachedAssembly != assembly : cachedRootComponent != root))
             {
                 componentsByName = new Dictionary<string, Component2>(StringComparer.OrdinalIgnoreCase);
                 cachedAssembly = assembly;

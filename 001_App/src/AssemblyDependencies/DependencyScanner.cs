@@ -336,7 +336,7 @@ namespace AssemblyDependencies
                 // Components from componentsByName are added only when that map was filled for
                 // this assembly or this root and holds more entries than the name lookup found.
                 // Entries already present are not added twice.
-                if (cachedAssembly == (object)assembly || cachedRootComponent == (object)root)
+                if (cachedAssembly == assembly || cachedRootComponent == root)
                 {
                     if (componentsByName.Count > components.Count)
                     {

@@ -110,8 +110,8 @@ namespace AuthorPptTools
 			SettingsPersistence.SettingsManager.IndexOfKey (SettingControls, settingsKey);
 			// toolbarKind is passed as text, so 3 becomes "3". On a Form, FindForm returns the
 			// form itself, which makes this window the toolbar's owner.
-			toolbarForm = new SwToolbarForms.ToolbarForm (toolbarKind.ToString (), (Form)FindForm ());
-			((Control)((SwToolbarForms.ToolbarForm)toolbarForm).PresentationHost).Parent = (Control)hostPanel;
+			toolbarForm = new SwToolbarForms.ToolbarForm (toolbarKind.ToString (), FindForm());
+			((SwToolbarForms.ToolbarForm)toolbarForm).PresentationHost.Parent = (Control)hostPanel;
 			isLoading = false;
 		}
 

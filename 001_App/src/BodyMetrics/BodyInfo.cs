@@ -202,7 +202,7 @@ namespace BodyMetrics
             foreach (FaceInspector other in planarFaces)
             {
                 // Reference check so the largest face is never measured against itself.
-                if ((object)other == (object)largest)
+                if (other == largest)
                 {
                     continue;
                 }

@@ -94,21 +94,21 @@ namespace BodyReports
             }
             // Summary is the identity key used by FindBySummary, so two bodies match only when
             // sizes, topology counts and mass figures all agree in text form.
-            Summary = CenterX.ToString() + (string)StringResources.StringTable.GetString(9686)
-                + CenterY.ToString() + (string)StringResources.StringTable.GetString(9686)
-                + CenterZ.ToString() + (string)StringResources.StringTable.GetString(9686);
-            Summary = Summary + body.GetEdgeCount().ToString() + (string)StringResources.StringTable.GetString(9686);
-            Summary = Summary + body.GetFaceCount().ToString() + (string)StringResources.StringTable.GetString(9686);
-            Summary = Summary + body.GetVertexCount().ToString() + (string)StringResources.StringTable.GetString(9686);
+            Summary = CenterX.ToString() + StringResources.StringTable.GetString(9686)
+                + CenterY.ToString() + StringResources.StringTable.GetString(9686)
+                + CenterZ.ToString() + StringResources.StringTable.GetString(9686);
+            Summary = Summary + body.GetEdgeCount().ToString() + StringResources.StringTable.GetString(9686);
+            Summary = Summary + body.GetFaceCount().ToString() + StringResources.StringTable.GetString(9686);
+            Summary = Summary + body.GetVertexCount().ToString() + StringResources.StringTable.GetString(9686);
             // Density comes from the document preference, so the mass figures follow the part's
             // material setting rather than a per-body value.
             density = model.GetUserPreferenceDoubleValue((int)swUserPreferenceDoubleValue_e.swMaterialPropertyDensity);
             massProperties = (double[])body.GetMassProperties(density);
             // Indices 3, 4 and 5 of the mass-property array are appended rounded to six places so
             // tiny numeric noise does not split otherwise equal summaries.
-            Summary = Summary + Math.Round(massProperties[3], 6).ToString() + (string)StringResources.StringTable.GetString(9686);
-            Summary = Summary + Math.Round(massProperties[4], 6).ToString() + (string)StringResources.StringTable.GetString(9686);
-            Summary = Summary + Math.Round(massProperties[5], 6).ToString() + (string)StringResources.StringTable.GetString(9686);
+            Summary = Summary + Math.Round(massProperties[3], 6).ToString() + StringResources.StringTable.GetString(9686);
+            Summary = Summary + Math.Round(massProperties[4], 6).ToString() + StringResources.StringTable.GetString(9686);
+            Summary = Summary + Math.Round(massProperties[5], 6).ToString() + StringResources.StringTable.GetString(9686);
             // Mass keeps three decimals, coarser than the six used in Summary.
             Mass = Math.Round(massProperties[5], 3);
         }
@@ -136,8 +136,8 @@ namespace BodyReports
             first *= 1000;
             second *= 1000;
             third *= 1000;
-            return first.ToString() + (string)StringResources.StringTable.GetString(86510)
-                + second.ToString() + (string)StringResources.StringTable.GetString(86510)
+            return first.ToString() + StringResources.StringTable.GetString(86510)
+                + second.ToString() + StringResources.StringTable.GetString(86510)
                 + third.ToString();
         }
         internal string CenterZMillimetres()

@@ -92,7 +92,7 @@ namespace BomExport
                 {
                     string name = configurations[index];
                     ProcessAutomation.WindowAutomator.hbvYahGMbe0(StringResources.StringTable.GetString(322436));
-                    ProcessAutomation.WindowAutomator.hbvYahGMbe0((string)StringResources.StringTable.GetString(322550) + name);
+                    ProcessAutomation.WindowAutomator.hbvYahGMbe0(StringResources.StringTable.GetString(322550) + name);
                     this.SetTableTitle(modelDoc, annotation, name);
                 }
             }
@@ -119,10 +119,10 @@ namespace BomExport
             // looked-up string are treated as BOM features.
             while (nextFeature != null)
             {
-                if ((string)StringResources.StringTable.GetString(34664) == nextFeature.GetTypeName())
+                if (StringResources.StringTable.GetString(34664) == nextFeature.GetTypeName())
                 {
                     ProcessAutomation.WindowAutomator.hbvYahGMbe0(StringResources.StringTable.GetString(322688));
-                    ProcessAutomation.WindowAutomator.hbvYahGMbe0((string)StringResources.StringTable.GetString(322752) + nextFeature.Name);
+                    ProcessAutomation.WindowAutomator.hbvYahGMbe0(StringResources.StringTable.GetString(322752) + nextFeature.Name);
                     bomFeature = (SolidWorks.Interop.sldworks.BomFeature)nextFeature.GetSpecificFeature2();
                     this.ExportBomTables(modelDoc, bomFeature);
                 }
@@ -144,7 +144,7 @@ namespace BomExport
             // The point is built from view coordinates. The inverted view transform maps it back
             // before SetPosition is called.
             SolidWorks.Interop.sldworks.MathPoint point = (SolidWorks.Interop.sldworks.MathPoint)this.mathUtility.CreatePoint(new double[] { x, y, 0.0 });
-            point = (SolidWorks.Interop.sldworks.MathPoint)Interaction.CallByName(point, (string)StringResources.StringTable.GetString(322786), CallType.Method, this.viewTransform.Inverse());
+            point = (SolidWorks.Interop.sldworks.MathPoint)Interaction.CallByName(point, StringResources.StringTable.GetString(322786), CallType.Method, this.viewTransform.Inverse());
             double[] arrayData = (double[])point.ArrayData;
             this.annotation.SetPosition(arrayData[0], arrayData[1], 0.0);
             return 0;
@@ -209,10 +209,10 @@ namespace BomExport
             this.lbl_info.AutoSize = true;
             this.lbl_info.ForeColor = Color.Blue;
             this.lbl_info.Location = new Point(25, 33);
-            this.lbl_info.Name = (string)StringResources.StringTable.GetString(4734);
+            this.lbl_info.Name = StringResources.StringTable.GetString(4734);
             this.lbl_info.Size = new Size(119, 12);
             this.lbl_info.TabIndex = 5;
-            this.lbl_info.Text = (string)StringResources.StringTable.GetString(322948);
+            this.lbl_info.Text = StringResources.StringTable.GetString(322948);
             this.txt_saveloc.Location = new Point(0xcb, 0x5f);
             this.txt_saveloc.Name = "txt_saveloc";
             this.txt_saveloc.Size = new Size(0xa2, 0x15);
@@ -222,7 +222,7 @@ namespace BomExport
             this.txt_filename.Name = "txt_filename";
             this.txt_filename.Size = new Size(0xa2, 0x15);
             this.txt_filename.TabIndex = 3;
-            this.txt_filename.Text = (string)StringResources.StringTable.GetString(322984);
+            this.txt_filename.Text = StringResources.StringTable.GetString(322984);
             this.AutoScaleDimensions = new SizeF(6f, 12f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(811, 456);

@@ -491,7 +491,7 @@ namespace BomExport
             }
 
             tmpTreeNode = (TreeNode)GetNodeAt(GetRootNodes(treeView), 0);
-            while (GetNodeTag(tmpTreeNode) != (object)selectedObj)
+            while (GetNodeTag(tmpTreeNode) != selectedObj)
             {
                 if (GetNodeCount(GetChildNodes(tmpTreeNode)) > 0)
                 {

@@ -704,7 +704,7 @@ namespace BomExporter
             TreeNode node = (TreeNode)GetNodeAt(GetTreeNodes(this.componentTree), 0);
             // Reference comparison: a different wrapper object for the same component does not
             // match.
-            while (GetNodeTag(node) != (object)component)
+            while (GetNodeTag(node) != component)
             {
                 if (GetNodeCount(GetNodeChildren(node)) > 0)
                 {

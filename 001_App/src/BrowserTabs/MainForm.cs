@@ -23,17 +23,17 @@ namespace BrowserTabs
 {
     partial class MainForm : Form
     {
-        private string text1 = (string)StringResources.StringTable.GetString(253246);
-        private string text2 = (string)StringResources.StringTable.GetString(253338);
-        private string text3 = (string)StringResources.StringTable.GetString(253518);
-        private string text4 = (string)StringResources.StringTable.GetString(253586);
-        private string text5 = (string)StringResources.StringTable.GetString(253702);
-        private string text6 = (string)StringResources.StringTable.GetString(253794);
-        private string text7 = (string)StringResources.StringTable.GetString(253886);
-        private string text8 = (string)StringResources.StringTable.GetString(254018);
-        private string text9 = (string)StringResources.StringTable.GetString(254070);
-        private string text10 = (string)StringResources.StringTable.GetString(254330);
-        private string text11 = (string)StringResources.StringTable.GetString(254422);
+        private string text1 = StringResources.StringTable.GetString(253246);
+        private string text2 = StringResources.StringTable.GetString(253338);
+        private string text3 = StringResources.StringTable.GetString(253518);
+        private string text4 = StringResources.StringTable.GetString(253586);
+        private string text5 = StringResources.StringTable.GetString(253702);
+        private string text6 = StringResources.StringTable.GetString(253794);
+        private string text7 = StringResources.StringTable.GetString(253886);
+        private string text8 = StringResources.StringTable.GetString(254018);
+        private string text9 = StringResources.StringTable.GetString(254070);
+        private string text10 = StringResources.StringTable.GetString(254330);
+        private string text11 = StringResources.StringTable.GetString(254422);
         private IContainer components;
         internal Panel HeaderPanel;
         private TabControl tabControl1;
@@ -79,10 +79,10 @@ namespace BrowserTabs
         {
             // The trailing token is only the current second, 0 to 59, so two loads within the same
             // second build the same address; the status text is read fresh on every load.
-            string query = (string)MessageTemplates.FormatTriple(StringResources.StringTable.GetString(254514), FormHost.StatusText(), DateTime.Now.Second.ToString());
+            string query = MessageTemplates.FormatTriple(StringResources.StringTable.GetString(254514), FormHost.StatusText(), DateTime.Now.Second.ToString());
             // The formatted query is appended directly to the base address with no separator; the
             // Uri constructor throws if the joined text is not an absolute address.
-            Uri address = new Uri(string.Concat((string)DefaultValues.GetBaseAddress(), query));
+            Uri address = new Uri(string.Concat(DefaultValues.GetBaseAddress(), query));
             webBrowser1.Url = address;
         }
 

@@ -11,107 +11,107 @@ namespace Calculator
     internal object Evaluate(string expression)
     {
       // Text that is empty or only whitespace gives null and is never parsed.
-      if (IsNotEqual(TrimText((object) expression), (object) string.Empty))
+      if (IsNotEqual(TrimText(expression), string.Empty))
         return this.Calculate(expression);
-      return (object) null;
+      return null;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private object Calculate(string expression)
     {
-      if (AreEqual((object) expression, (object) ""))
-        return (object) null;
+      if (AreEqual(expression, ""))
+        return null;
       // Postfix tokens are separated by single spaces, and the text ends with a space, so every
       // number is followed by a space that flushes it.
       string postfix = this.ToPostfix(expression);
       Stack stack = new Stack();
       char current = ' ';
       StringBuilder number = new StringBuilder();
-      for (int index = 0; index < GetStringLength((object) postfix); index++)
+      for (int index = 0; index < GetStringLength(postfix); index++)
       {
-        current = CharAt((object) postfix, index);
+        current = CharAt(postfix, index);
         if (IsDigitChar(current) || current == '.' || current == ',')
         {
-          AppendChar((object) number, current);
+          AppendChar(number, current);
         }
-        else if (current == ' ' && GetBuilderLength((object) number) > 0)
+        else if (current == ' ' && GetBuilderLength(number) > 0)
         {
           try
           {
             string token = number.ToString();
-            if (StartsWithText((object) token, IntToChar(9452)))
-              PushValue((object) stack, (object) -ParseNumber(SubstringOf((object) token, 1, GetStringLength((object) token) - 1)));
+            if (StartsWithText(token, IntToChar(9452)))
+              PushValue(stack, -ParseNumber(SubstringOf(token, 1, GetStringLength(token) - 1)));
             else
-              PushValue((object) stack, (object) ParseNumber((object) token));
+              PushValue(stack, ParseNumber(token));
           }
           catch
           {
             // Any number that cannot be parsed makes the whole expression give null.
-            return (object) null;
+            return null;
           }
           number = new StringBuilder();
         }
         else if (current == '+' || current == '-' || current == '*' || current == '/' || current == '%' || current == '^')
         {
-          if (GetStackCount((object) stack) <= 0)
+          if (GetStackCount(stack) <= 0)
           {
-            PushValue((object) stack, (object) 0);
+            PushValue(stack, 0);
             break;
           }
           // The right operand is popped first because it was pushed last. For "8 2 -" this gives
           // right = 2, left = 8, and the result is 6.
-          double right = (double) PopValue((object) stack);
-          if (GetStackCount((object) stack) <= 0)
+          double right = (double) PopValue(stack);
+          if (GetStackCount(stack) <= 0)
           {
-            PushValue((object) stack, (object) right);
+            PushValue(stack, right);
             break;
           }
-          double left = (double) PopValue((object) stack);
+          double left = (double) PopValue(stack);
           switch (current)
           {
             case '%':
-              PushValue((object) stack, (object) (left % right));
+              PushValue(stack, left % right);
               break;
             case '*':
-              PushValue((object) stack, (object) (left * right));
+              PushValue(stack, left * right);
               break;
             case '+':
-              PushValue((object) stack, (object) (left + right));
+              PushValue(stack, left + right);
               break;
             case '-':
-              PushValue((object) stack, (object) (left - right));
+              PushValue(stack, left - right);
               break;
             case '/':
               // A zero divisor does not throw. It leaves the left operand unchanged, so "5/0"
               // gives 5.
               if (right != 0.0)
-                PushValue((object) stack, (object) (left / right));
+                PushValue(stack, left / right);
               else
-                PushValue((object) stack, (object) (left / 1.0));
+                PushValue(stack, left / 1.0);
               break;
             case '^':
-              PushValue((object) stack, (object) Power(left, right));
+              PushValue(stack, Power(left, right));
               break;
           }
         }
         else if (current == '!')
         {
           // The '!' token is unary negation and consumes a single value. "!(2+3)" gives -5.
-          if (GetStackCount((object) stack) <= 0)
+          if (GetStackCount(stack) <= 0)
           {
-            PushValue((object) stack, (object) 0);
+            PushValue(stack, 0);
             break;
           }
-          PushValue((object) stack, (object) -(double) PopValue((object) stack));
+          PushValue(stack, -(double)PopValue(stack));
         }
       }
       // More than one value left means operands with no operator between them, such as "(2)(3)".
       // That input gives null.
-      if (GetStackCount((object) stack) > 1)
-        return (object) null;
-      if (GetStackCount((object) stack) != 0)
-        return PopValue((object) stack);
-      return (object) null;
+      if (GetStackCount(stack) > 1)
+        return null;
+      if (GetStackCount(stack) != 0)
+        return PopValue(stack);
+      return null;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -123,9 +123,9 @@ namespace Calculator
       Stack operators = new Stack();
       StringBuilder output = new StringBuilder();
       char top = ' ';
-      for (int index = 0; index < GetBuilderLength((object) source); index++)
+      for (int index = 0; index < GetBuilderLength(source); index++)
       {
-        char current = CharAtBuilder((object) source, index);
+        char current = CharAtBuilder(source, index);
         switch (current)
         {
           case '!':
@@ -138,11 +138,11 @@ namespace Calculator
           case '.':
           case '/':
           case '^':
-            AppendChar((object) output, current);
+            AppendChar(output, current);
             break;
           default:
             if (IsDigitChar(current) || current == ',')
-              AppendChar((object) output, current);
+              AppendChar(output, current);
             break;
         }
       }
@@ -150,72 +150,72 @@ namespace Calculator
       // A minus at the start or just after '(' or another operator becomes the unary '!'
       // operator. The last character is not examined, so a trailing minus stays binary. "-(2)"
       // becomes "!(2)".
-      for (int index = 0; index < GetBuilderLength((object) source) - 1; index++)
+      for (int index = 0; index < GetBuilderLength(source) - 1; index++)
       {
-        if (CharAtBuilder((object) source, index) == '-' && (index == 0 || "(+-*/%^!".IndexOf(CharAtBuilder((object) source, index - 1)) >= 0))
-          SetCharAt((object) source, index, '!');
+        if (CharAtBuilder(source, index) == '-' && (index == 0 || "(+-*/%^!".IndexOf(CharAtBuilder(source, index - 1)) >= 0))
+          SetCharAt(source, index, '!');
       }
       output = new StringBuilder();
-      for (int index = 0; index < GetBuilderLength((object) source); index++)
+      for (int index = 0; index < GetBuilderLength(source); index++)
       {
-        char current = CharAtBuilder((object) source, index);
+        char current = CharAtBuilder(source, index);
         if (IsDigitChar(current) || current == '.')
         {
-          AppendChar((object) output, current);
+          AppendChar(output, current);
         }
         else if (current == '+' || current == '-' || current == '*' || current == '/' || current == '%' || current == '^' || current == '!')
         {
-          while (GetStackCount((object) operators) > 0)
+          while (GetStackCount(operators) > 0)
           {
-            top = (char) PopValue((object) operators);
+            top = (char) PopValue(operators);
             // Operators of equal or higher precedence are popped before pushing (a prefix '!' pops
             // nothing), which makes every binary operator left-associative, '^' included. "2^3^2"
             // is (2^3)^2 = 64.
             if (top == '(' || current == '!' || this.GetPrecedence(top) < this.GetPrecedence(current))
             {
-              PushValue((object) operators, (object) top);
+              PushValue(operators, top);
               break;
             }
-            AppendChar((object) output, ' ');
-            AppendChar((object) output, top);
+            AppendChar(output, ' ');
+            AppendChar(output, top);
           }
-          PushValue((object) operators, (object) current);
+          PushValue(operators, current);
           // The space after an operator ends the number that follows it from the next token.
-          AppendChar((object) output, ' ');
+          AppendChar(output, ' ');
         }
         else if (current == '(')
         {
           // The '(' marker is pushed but never written to the output.
-          PushValue((object) operators, (object) '(');
-          AppendChar((object) output, ' ');
+          PushValue(operators, '(');
+          AppendChar(output, ' ');
         }
         else if (current == ')')
         {
           // The matching '(' is popped and discarded. An unmatched ')' simply empties the stack.
-          while (GetStackCount((object) operators) > 0)
+          while (GetStackCount(operators) > 0)
           {
-            top = (char) PopValue((object) operators);
+            top = (char) PopValue(operators);
             if (top == '(')
               break;
-            AppendChar((object) output, ' ');
-            AppendChar((object) output, top);
-            AppendChar((object) output, ' ');
+            AppendChar(output, ' ');
+            AppendChar(output, top);
+            AppendChar(output, ' ');
           }
         }
         else
         {
           // A comma reaches the output here, so it stays inside the current number.
-          AppendChar((object) output, current);
+          AppendChar(output, current);
         }
       }
       // Operators still on the stack are written in pop order, which puts higher-precedence ones
       // first.
-      while (GetStackCount((object) operators) > 0)
+      while (GetStackCount(operators) > 0)
       {
-        AppendChar((object) output, ' ');
-        AppendValue((object) output, PopValue((object) operators));
+        AppendChar(output, ' ');
+        AppendValue(output, PopValue(operators));
       }
-      AppendChar((object) output, ' ');
+      AppendChar(output, ' ');
       // Several appends can place spaces next to each other. These runs are reduced to one space
       // so every token is separated by exactly one space.
       return this.CollapseSpaces(output.ToString());
@@ -246,12 +246,12 @@ namespace Calculator
     private string CollapseSpaces(string text)
     {
       StringBuilder sb = new StringBuilder();
-      for (int index = 0; index < GetStringLength((object) text); index++)
+      for (int index = 0; index < GetStringLength(text); index++)
       {
         // Only the last space of a run is kept. "1  2" becomes "1 2".
-        if (GetStringLength((object) text) > index + 1 && CharAt((object) text, index) == ' ' && CharAt((object) text, index + 1) == ' ')
+        if (GetStringLength(text) > index + 1 && CharAt(text, index) == ' ' && CharAt(text, index + 1) == ' ')
           continue;
-        AppendChar((object) sb, CharAt((object) text, index));
+        AppendChar(sb, CharAt(text, index));
       }
       return sb.ToString();
     }
@@ -271,7 +271,7 @@ namespace Calculator
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static object TrimText(object text)
     {
-      return (object) ((string) text).Trim();
+      return ((string)text).Trim();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -301,7 +301,7 @@ namespace Calculator
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static object AppendChar(object builder, char c)
     {
-      return (object) ((StringBuilder) builder).Append(c);
+      return ((StringBuilder)builder).Append(c);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -331,7 +331,7 @@ namespace Calculator
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static object SubstringOf(object text, int start, int length)
     {
-      return (object) ((string) text).Substring(start, length);
+      return ((string)text).Substring(start, length);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -379,7 +379,7 @@ namespace Calculator
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static object AppendValue(object builder, object value)
     {
-      return (object) ((StringBuilder) builder).Append(value);
+      return ((StringBuilder)builder).Append(value);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -22,12 +22,12 @@ namespace ClientUi
             // While a run is in progress the status label shows this text, so the same button acts
             // as cancel. It requests cancellation on the worker, hides the bar and starts nothing
             // new.
-            if (((Control)statusLabel).Text == GetString(3808))
+            if (statusLabel.Text == GetString(3808))
             {
-                ((Control)statusLabel).Text = GetString(102982);
-                ((BackgroundWorker)pendingOperation).CancelAsync();
-                ((ProgressBar)progressBar).Refresh();
-                ((ProgressBar)progressBar).Visible = false;
+                statusLabel.Text = GetString(102982);
+                pendingOperation.CancelAsync();
+                progressBar.Refresh();
+                progressBar.Visible = false;
                 return;
             }
 
@@ -35,12 +35,12 @@ namespace ClientUi
             // At more than 50, the label is disabled and nothing runs.
             if (usage > 50d)
             {
-                ((Control)statusLabel).Text = GetString(24118);
-                ((Control)statusLabel).Enabled = false;
+                statusLabel.Text = GetString(24118);
+                statusLabel.Enabled = false;
                 return;
             }
 
-            ListBox.ObjectCollection items = ((ListBox)outputSheet).Items;
+            ListBox.ObjectCollection items = outputSheet.Items;
             if (items.Count == 0)
             {
                 MessageBox.Show(
@@ -84,16 +84,16 @@ namespace ClientUi
 
             // Column 0 holds the result or error text, and column 1 holds the source path.
             dataTable = new DataTable();
-            ((DataTable) dataTable).Columns.Add(GetString(2718), typeof(string));
-            ((DataTable) dataTable).Columns.Add(GetString(3968), typeof(string));
-            ((DataTable) dataTable).Columns.Add(GetString(103300), typeof(string));
+            dataTable.Columns.Add(GetString(2718), typeof(string));
+            dataTable.Columns.Add(GetString(3968), typeof(string));
+            dataTable.Columns.Add(GetString(103300), typeof(string));
 
-            if (((RadioButton)flagSource).Checked)
+            if (flagSource.Checked)
                 dialogTitle = GetString(103308);
-            else if (((RadioButton)addTagButton).Checked)
+            else if (addTagButton.Checked)
                 dialogTitle = GetString(102046);
 
-            continueOnError = ((RadioButton)saveButton).Checked;
+            continueOnError = saveButton.Checked;
             CollectCheckedTags();
             failedPaths = new List<string>();
             pendingPaths = new List<string>();
@@ -109,25 +109,25 @@ namespace ClientUi
             // below.
             isEnabled = GetHostVersion() >= 22;
             dialogSource.Enabled = isEnabled;
-            baseName = ((Control)browseButton).Text;
-            fileNames = DrawingTables.CurveFileHelper.l3RHSjABMqg(((Control)browseButton).Text);
+            baseName = browseButton.Text;
+            fileNames = DrawingTables.CurveFileHelper.l3RHSjABMqg(browseButton.Text);
             hasChanges = ((CheckBox)changesSource).Checked;
-            isEnabled2 = ((CheckBox)selectAllButton).Checked;
-            canSave = ((CheckBox)lineSource).Checked;
+            isEnabled2 = selectAllButton.Checked;
+            canSave = lineSource.Checked;
             if (canSave)
                 MessageBox.Show(GetString(103320), GetString(2718));
             if (((string)baseName).IndexOf(GetString(102260)) != -1)
                 MessageBox.Show(GetString(103384), GetString(2718));
 
-            hideTangentEdges = ((ToolStripMenuItem)colorPicker).Checked;
-            isLoaded = ((CheckBox)cancelToken).Checked;
-            emptyValue = ((Control)closeButton).Text;
-            closeAfterExport = ((CheckBox)enabledSource).Checked;
+            hideTangentEdges = colorPicker.Checked;
+            isLoaded = cancelToken.Checked;
+            emptyValue = closeButton.Text;
+            closeAfterExport = enabledSource.Checked;
             emptyValue = GetString(103454);
 
             int tagTotal = 0;
             // Only items that are checked, enabled and have a Tag add to the total.
-            foreach (ToolStripMenuItem menuItem in ((ToolStripDropDownItem)menuSource).DropDownItems)
+            foreach (ToolStripMenuItem menuItem in menuSource.DropDownItems)
             {
                 if (!menuItem.Checked)
                     continue;
@@ -159,15 +159,15 @@ namespace ClientUi
             // Two or fewer run synchronously on the UI thread.
             if (pendingPaths.Count > 2)
             {
-                ((Control)statusLabel).Text = GetString(3808);
-                ProgressBar bar = (ProgressBar)progressBar;
+                statusLabel.Text = GetString(3808);
+                ProgressBar bar = progressBar;
                 bar.Visible = true;
                 bar.BringToFront();
                 bar.Minimum = 0;
                 bar.Maximum = pendingPaths.Count;
                 bar.Value = 0;
                 bar.Step = 1;
-                ((BackgroundWorker)pendingOperation).RunWorkerAsync(null);
+                pendingOperation.RunWorkerAsync(null);
                 return;
             }
 
@@ -183,14 +183,14 @@ namespace ClientUi
             int total = pendingPaths.Count;
             // The first report is sent with zero processed, so the UI can show the total before
             // any file is done.
-            worker.ReportProgress(processed, (object) total);
+            worker.ReportProgress(processed, total);
             foreach (string path in pendingPaths)
             {
                 // The row is added before the work starts, so every attempted path gets a row even
                 // if the export throws.
-                DataRow row = ((DataTable) dataTable).NewRow();
+                DataRow row = dataTable.NewRow();
                 row[1] = path;
-                ((DataTable) dataTable).Rows.Add(row);
+                dataTable.Rows.Add(row);
                 try
                 {
                     string exportName = BuildExportFileName(path);
@@ -220,11 +220,11 @@ namespace ClientUi
                 if (worker.CancellationPending)
                 {
                     e.Cancel = true;
-                    worker.ReportProgress(processed, (object) total);
+                    worker.ReportProgress(processed, total);
                     break;
                 }
 
-                worker.ReportProgress(processed, (object) total);
+                worker.ReportProgress(processed, total);
             }
 
             // The message appears only when no file failed and the host application is gone by the
@@ -232,7 +232,7 @@ namespace ClientUi
             if (failedPaths.Count == 0 && GetHostApplication() == null)
                 MessageBox.Show(GetString(3978), GetString(4066));
 
-            worker.ReportProgress(processed, (object) total);
+            worker.ReportProgress(processed, total);
         }
     }
 }

@@ -98,7 +98,7 @@ namespace ClientUi
 	this.statusLabel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 	this.statusLabel.BackColor = Color.FromArgb(180, 250, 180);
 	this.statusLabel.FlatStyle = FlatStyle.Flat;
-	this.statusLabel.Font = new Font("", 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
+	this.statusLabel.Font = new Font("", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
 	this.statusLabel.ImageAlign = ContentAlignment.MiddleLeft;
 	this.statusLabel.Location = new Point(539, 413);
 	this.statusLabel.Name = "";
@@ -587,7 +587,7 @@ namespace ClientUi
 
 	this.closeButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
 	this.closeButton.BorderStyle = BorderStyle.FixedSingle;
-	this.closeButton.Font = new Font("", 10F, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
+	this.closeButton.Font = new Font("", 10F, FontStyle.Regular, GraphicsUnit.Point, 134);
 	this.closeButton.ForeColor = Color.Gray;
 	this.closeButton.Location = new Point(5, 42);
 	this.closeButton.Multiline = true;
@@ -624,7 +624,7 @@ namespace ClientUi
 
 	this.folderStatus.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
 	this.folderStatus.AutoSize = true;
-	this.folderStatus.Font = new Font("", 10F, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
+	this.folderStatus.Font = new Font("", 10F, FontStyle.Regular, GraphicsUnit.Point, 134);
 	this.folderStatus.Location = new Point(453, 378);
 	this.folderStatus.Name = "";
 	this.folderStatus.Size = new Size(133, 14);

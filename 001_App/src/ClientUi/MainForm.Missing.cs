@@ -63,7 +63,7 @@ namespace ClientUi
         private static void SetChecked(ToolStripMenuItem item, bool value) { item.Checked = value; }
         private static void SetItemState(ToolStripItem item, bool value) { item.Enabled = value; }
         private static bool IsRestricted() { return false; }
-        private static ISldWorks GetHostApplication() { return SolidWorksAutomation2.SolidWorksLauncher.GetApplication() as ISldWorks; }
+        private static ISldWorks GetHostApplication() { return SolidWorksAutomation2.SolidWorksLauncher.GetApplication(); }
         private static ISldWorks GetApplication() { return GetHostApplication(); }
         private static int GetHostVersion() { ISldWorks app = GetHostApplication(); int v; return app != null && int.TryParse(app.RevisionNumber().Split('.')[0], out v) ? v : 0; }
         private static int GetMajorVersion() { return GetHostVersion(); }

@@ -114,7 +114,7 @@ namespace ClientUi
 			{
 				outputSheet.Items.Add(name);
 			}
-			SheetWriter writer = new SheetWriter((DataTable)dataTable, null);
+			SheetWriter writer = new SheetWriter(dataTable, null);
 			writer.Text = "";
 			writer.ShowDialog();
 		}
@@ -130,7 +130,7 @@ namespace ClientUi
 			{
 				return;
 			}
-			if (!((CheckBox)cancelToken).Checked)
+			if (!cancelToken.Checked)
 			{
 				return;
 			}

@@ -169,7 +169,7 @@ internal static void SetProgressStep(object progressBar, int value) {
 }
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static void StartBackgroundWork(object worker, object argument) {
-((global::System.ComponentModel.BackgroundWorker) worker).RunWorkerAsync ((object) argument);
+((global::System.ComponentModel.BackgroundWorker) worker).RunWorkerAsync (argument);
 }
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static void ReportBackgroundProgress(object worker, int percentProgress, object userState) {
@@ -253,7 +253,7 @@ internal static void RefreshControl(object control) {
 /// </summary>
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static void RemoveItem(object items, object item) {
-((global::System.Windows.Forms.ListBox.ObjectCollection) items).Remove ((object) item);
+((global::System.Windows.Forms.ListBox.ObjectCollection) items).Remove (item);
 }
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static void ShowControl(object control) {
@@ -264,7 +264,7 @@ internal static void ShowControl(object control) {
 /// </summary>
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static void DisposeForm(object form, bool disposing) {
-((global::ClientUi.MainForm) form).Dispose ((bool) disposing);
+((global::ClientUi.MainForm) form).Dispose (disposing);
 }
 /// <summary>
 /// Suspend calls nest: each one needs its own ResumeLayout before layout runs again.
@@ -288,7 +288,7 @@ internal static void SetControlAnchor(object control, System.Windows.Forms.Ancho
 /// </summary>
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static System.Drawing.Color CreateColorFromRgb(int red, int green, int blue) {
-return global::System.Drawing.Color.FromArgb ((int) red, (int) green, (int) blue);
+return global::System.Drawing.Color.FromArgb (red, green, blue);
 }
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static void SetControlBackColor(object control, System.Drawing.Color value) {

@@ -10,23 +10,23 @@ namespace CodeProvider
     {
         internal static string FullTimestamp()
         {
-            return (string)TextFormatting.MessageTemplates.FormatPair(StringResources.StringTable.GetString(75198), DateTime.Now.ToString((string)StringResources.StringTable.GetString(75212)));
+            return TextFormatting.MessageTemplates.FormatPair(StringResources.StringTable.GetString(75198), DateTime.Now.ToString(StringResources.StringTable.GetString(75212)));
         }
         internal static string ShortTime()
 		{
-			return DateTime.Now.ToString((string)StringResources.StringTable.GetString(75222));
+			return DateTime.Now.ToString(StringResources.StringTable.GetString(75222));
 		}
 		internal static string DateOnlyText()
 		{
-			return DateTime.Now.ToString((string)StringResources.StringTable.GetString(75246));
+			return DateTime.Now.ToString(StringResources.StringTable.GetString(75246));
 		}
 		internal static string TimestampText()
 		{
-			return DateTime.Now.ToString((string)StringResources.StringTable.GetString(75266));
+			return DateTime.Now.ToString(StringResources.StringTable.GetString(75266));
 		}
 		internal static string IsoDateText()
 		{
-			return DateTime.Now.ToString((string)StringResources.StringTable.GetString(75298));
+			return DateTime.Now.ToString(StringResources.StringTable.GetString(75298));
 		}
 		/// <summary>
 		/// Seconds since local midnight, 0 to 86399, so the value wraps to zero at midnight.

@@ -27,7 +27,7 @@ namespace ColorLabelDemo
 
 		internal static string GetLocalizedText(int id)
 		{
-			return (string)Resources.ResourceLookup.AKyLaFQkogw(id);
+			return Resources.ResourceLookup.AKyLaFQkogw(id);
 		}
 
 		internal void OnHeartbeat(object sender, EventArgs e)
@@ -140,8 +140,8 @@ namespace ColorLabelDemo
 				codeTextBox.Focus();
 				return;
 			}
-			string tableName = (string)TextFileHelper.StripNonDigits(titleLabel.Text.ToUpper()) + GetLocalizedText(71162);
-			string columnSuffix = (string)TextFileHelper.StripTrailingMarks(titleLabel.Text);
+			string tableName = TextFileHelper.StripNonDigits(titleLabel.Text.ToUpper()) + GetLocalizedText(71162);
+			string columnSuffix = TextFileHelper.StripTrailingMarks(titleLabel.Text);
 			string[] values = LookupValues(tableName, columnSuffix);
 			if (values != null)
 			{
@@ -206,8 +206,8 @@ namespace ColorLabelDemo
 			double minimum = Math.Min(first, second);
 			maximum = Math.Round(maximum / 1000d, CultureProvider.UnitFormatter.DefaultPrecision);
 			minimum = Math.Round(minimum / 1000d, CultureProvider.UnitFormatter.DefaultPrecision);
-			values[0] = (string)textHelper.FormatWithDigits(maximum, CultureProvider.UnitFormatter.DefaultPrecision);
-			values[1] = (string)textHelper.FormatWithDigits(minimum, CultureProvider.UnitFormatter.DefaultPrecision);
+			values[0] = textHelper.FormatWithDigits(maximum, CultureProvider.UnitFormatter.DefaultPrecision);
+			values[1] = textHelper.FormatWithDigits(minimum, CultureProvider.UnitFormatter.DefaultPrecision);
 			if (maximum == 0d)
 			{
 				values[0] = GetLocalizedText(8932);

@@ -35,7 +35,7 @@ internal static void ApplyBackColorByType(object c, Type d, Color e)
 
         // Exact type match only: subclasses of d are skipped, and only direct children are
         // visited, not nested ones.
-        if ((((System.Object)(g.GetType())) == ((System.Object)(d)))) 
+        if ((g.GetType() == ((System.Object)(d)))) 
         {
             (g).BackColor = e;
         }

@@ -208,7 +208,7 @@ namespace ConfigurationExport
         internal static bool HasRebuildSaveMark(object c)
         {
             // The API returns the mark as a boxed value, hence the cast to bool.
-            return (bool)(((IConfiguration)c).AddRebuildSaveMark);
+            return ((IConfiguration)c).AddRebuildSaveMark;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void Pause(int c)
@@ -228,12 +228,12 @@ namespace ConfigurationExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool RebuildAllFeatures(object c)
         {
-            return (bool)(((IModelDocExtension)c).EditRebuildAll());
+            return ((IModelDocExtension)c).EditRebuildAll();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool RebuildModel(object c)
         {
-            return (bool)(((IModelDoc2)c).EditRebuild3());
+            return ((IModelDoc2)c).EditRebuild3();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void MarkModelDirty(object c)
@@ -243,7 +243,7 @@ namespace ConfigurationExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsRebuildNeeded(object c)
         {
-            return (bool)(((IConfiguration)c).NeedsRebuild);
+            return ((IConfiguration)c).NeedsRebuild;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeRuntimeBinder()

@@ -19,7 +19,7 @@ namespace ControlTextExport
 
 		internal string GetText()
 		{
-			return (string)TextFormatting.MessageTemplates.NormalizeLineBreaks(Memo);
+			return TextFormatting.MessageTemplates.NormalizeLineBreaks(Memo);
 		}
 
 		internal void AppendTextLines(string status, int _idt)
@@ -155,7 +155,7 @@ namespace ControlTextExport
 
 		internal static string GetResourceString(int token)
 		{
-			return (string)StringResources.StringTable.GetString(token);
+			return StringResources.StringTable.GetString(token);
 		}
 	}
 }

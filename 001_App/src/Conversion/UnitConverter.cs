@@ -177,19 +177,19 @@ namespace Conversion
 				return 1.0;
 			}
 			short num = UnitConverter.ToUnitCode(c);
-			if ((int)num == 2)
+			if (num == 2)
 			{
 				result = 0.001;
 			}
-			else if ((int)num == 3)
+			else if (num == 3)
 			{
 				result = 0.01;
 			}
-			else if ((int)num == 4)
+			else if (num == 4)
 			{
 				result = 1;
 			}
-			else if ((int)num == 5)
+			else if (num == 5)
 			{
 				result = 0.0254;
 			}

@@ -74,7 +74,7 @@ namespace DataExportTool
 					}
 					ModelDoc2 model = (ModelDoc2)GetModelByTitle(title);
 					// Rows whose model cannot be found are skipped and left unchanged in the grid.
-					if ((object)model == null)
+					if (model == null)
 					{
 						continue;
 					}
@@ -83,7 +83,7 @@ namespace DataExportTool
 					// the checked option supplies a named configuration.
 					if (IsOptionChecked(selectionDialog.DefaultOption))
 					{
-						configuration = (string)GetLocalizedString(89162);
+						configuration = GetLocalizedString(89162);
 					}
 					string result = (string)ApplyMaterial(walker, GetControlText(selectionDialog.SelectionBox), model, configuration);
 					// The flag is set after every ApplyMaterial call, including those whose result
@@ -141,7 +141,7 @@ namespace DataExportTool
 			// Each section is preceded by two line breaks, so the sections are separated by one
 			// blank line; with seven ids the message gets seven separators.
 			string separator = (string)Concat(GetNewLine(), GetNewLine());
-			string message = (string)GetLocalizedString(89308);
+			string message = GetLocalizedString(89308);
 			int[] sectionIds = { 89378, 89434, 89494, 89568, 89610, 89652, 89716 };
 			foreach (int sectionId in sectionIds)
 			{

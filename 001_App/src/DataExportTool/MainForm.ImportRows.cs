@@ -22,7 +22,7 @@ namespace DataExportTool
             int i;
             string cellText;
             DataGridViewRow rowItem;
-            var _with1 = (DataGridView)dataGrid;
+            var _with1 = dataGrid;
             if (GetSwApp() == null)
             {
                 MessageBox.Show(GetLocalizedString(88308));
@@ -45,7 +45,7 @@ namespace DataExportTool
                     }
                 }
             }
-            folderPath = ((Control)displayColumn).Text;
+            folderPath = displayColumn.Text;
             if (!Directory.Exists(folderPath))
             {
                 return;
@@ -219,7 +219,7 @@ namespace DataExportTool
             bool isExpanded;
             string groupKey;
             string propValue;
-            var _with7 = (DataGridView)dataGrid;
+            var _with7 = dataGrid;
             if (e.ColumnIndex != 0)
             {
                 return;

@@ -89,7 +89,7 @@ namespace DataExportTool
             SetBackgroundImage(iconButton, GetResourceObject());
             SetBackgroundImageLayout(iconButton, System.Windows.Forms.ImageLayout.Center);
             SetFlatStyle(iconButton, System.Windows.Forms.FlatStyle.Flat);
-            SetFont(iconButton, new System.Drawing.Font((string)GetLocalizedString(640), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134))));
+            SetFont(iconButton, new System.Drawing.Font(GetLocalizedString(640), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134));
             SetForeColor(iconButton, GetBlackColor());
             SetLocation(iconButton, new System.Drawing.Point(484, 15));
             SetName(iconButton, GetLocalizedString(87232));
@@ -147,7 +147,7 @@ namespace DataExportTool
             SetColumnHeadersBorderStyle(dataGrid, System.Windows.Forms.DataGridViewHeaderBorderStyle.None);
             SetAlignment(columnHeadersCellStyle, System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft);
             SetStyleBackColor(columnHeadersCellStyle, GetHeaderBackColor());
-            SetStyleFont(columnHeadersCellStyle, new System.Drawing.Font((string)GetLocalizedString(640), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134))));
+            SetStyleFont(columnHeadersCellStyle, new System.Drawing.Font(GetLocalizedString(640), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134));
             SetStyleForeColor(columnHeadersCellStyle, GetHeaderForeColor());
             SetPadding(columnHeadersCellStyle, new System.Windows.Forms.Padding(6, 0, 6, 0));
             SetSelectionBackColor(columnHeadersCellStyle, GetSelectionBackColor());
@@ -171,7 +171,7 @@ namespace DataExportTool
             SetCursor(dataGrid, GetGridCursor());
             SetAlignment(defaultCellStyle, System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft);
             SetStyleBackColor(defaultCellStyle, GetCellBackColor());
-            SetStyleFont(defaultCellStyle, new System.Drawing.Font((string)GetLocalizedString(640), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134))));
+            SetStyleFont(defaultCellStyle, new System.Drawing.Font(GetLocalizedString(640), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134));
             SetStyleForeColor(defaultCellStyle, GetCellForeColor());
             SetPadding(defaultCellStyle, new System.Windows.Forms.Padding(6, 0, 6, 0));
             SetSelectionBackColor(defaultCellStyle, GetSelectionBackColor());
@@ -186,7 +186,7 @@ namespace DataExportTool
             SetRowHeadersBorderStyle(dataGrid, System.Windows.Forms.DataGridViewHeaderBorderStyle.None);
             SetAlignment(rowHeadersCellStyle, System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft);
             SetStyleBackColor(rowHeadersCellStyle, MakeColor(192, 192, 255));
-            SetStyleFont(rowHeadersCellStyle, new System.Drawing.Font((string)GetLocalizedString(640), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134))));
+            SetStyleFont(rowHeadersCellStyle, new System.Drawing.Font(GetLocalizedString(640), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134));
             SetStyleForeColor(rowHeadersCellStyle, GetHeaderForeColor());
             SetSelectionBackColor(rowHeadersCellStyle, GetSelectionBackColor());
             SetSelectionForeColor(rowHeadersCellStyle, GetSelectionForeColor());
@@ -311,7 +311,7 @@ namespace DataExportTool
             SetAnchor(exportCheckBox, System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             SetBackColor(exportCheckBox, MakeColor(180, 240, 90));
             SetFlatStyle(exportCheckBox, System.Windows.Forms.FlatStyle.Flat);
-            SetFont(exportCheckBox, new System.Drawing.Font((string)GetLocalizedString(640), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134))));
+            SetFont(exportCheckBox, new System.Drawing.Font(GetLocalizedString(640), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134));
             SetForeColor(exportCheckBox, GetBlackColor());
             SetLocation(exportCheckBox, new System.Drawing.Point(323, 15));
             SetName(exportCheckBox, GetLocalizedString(13108));
@@ -324,7 +324,7 @@ namespace DataExportTool
 
             SetAnchor(contextMenu, System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             SetAutoSize(contextMenu, true);
-            SetFont(contextMenu, new System.Drawing.Font((string)GetLocalizedString(640), 10f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134))));
+            SetFont(contextMenu, new System.Drawing.Font(GetLocalizedString(640), 10f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134));
             SetLocation(contextMenu, new System.Drawing.Point(696, 19));
             SetName(contextMenu, GetLocalizedString(24800));
             SetSize(contextMenu, new System.Drawing.Size(91, 14));
@@ -335,7 +335,7 @@ namespace DataExportTool
 
             SetAnchor(filterCombo, System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             SetAutoSize(filterCombo, true);
-            SetFont(filterCombo, new System.Drawing.Font((string)GetLocalizedString(640), 10f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134))));
+            SetFont(filterCombo, new System.Drawing.Font(GetLocalizedString(640), 10f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134));
             SetLocation(filterCombo, new System.Drawing.Point(625, 19));
             SetName(filterCombo, GetLocalizedString(87740));
             SetSize(filterCombo, new System.Drawing.Size(63, 14));
@@ -346,7 +346,7 @@ namespace DataExportTool
 
             SetAnchor(pathTextBox, System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             SetAutoSize(pathTextBox, true);
-            SetFont(pathTextBox, new System.Drawing.Font((string)GetLocalizedString(640), 10f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134))));
+            SetFont(pathTextBox, new System.Drawing.Font(GetLocalizedString(640), 10f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134));
             SetLocation(pathTextBox, new System.Drawing.Point(553, 19));
             SetName(pathTextBox, GetLocalizedString(25316));
             SetSize(pathTextBox, new System.Drawing.Size(63, 14));
@@ -360,7 +360,7 @@ namespace DataExportTool
             SetBackgroundImage(reportToggle, GetReportToggleImage());
             SetBackgroundImageLayout(reportToggle, System.Windows.Forms.ImageLayout.Center);
             SetFlatStyle(reportToggle, System.Windows.Forms.FlatStyle.Flat);
-            SetFont(reportToggle, new System.Drawing.Font((string)GetLocalizedString(640), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134))));
+            SetFont(reportToggle, new System.Drawing.Font(GetLocalizedString(640), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134));
             SetForeColor(reportToggle, GetBlackColor());
             SetLocation(reportToggle, new System.Drawing.Point(454, 15));
             SetName(reportToggle, GetLocalizedString(896));
@@ -390,7 +390,7 @@ namespace DataExportTool
 
             SetAnchor(connectionInfo, System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             SetAutoSize(connectionInfo, true);
-            SetFont(connectionInfo, new System.Drawing.Font((string)GetLocalizedString(640), 10f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134))));
+            SetFont(connectionInfo, new System.Drawing.Font(GetLocalizedString(640), 10f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134));
             SetLocation(connectionInfo, new System.Drawing.Point(19, 270));
             SetName(connectionInfo, GetLocalizedString(87770));
             SetSize(connectionInfo, new System.Drawing.Size(119, 14));
@@ -409,7 +409,7 @@ namespace DataExportTool
 
             SetAnchor(historyStack, System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             SetAutoSize(historyStack, true);
-            SetFont(historyStack, new System.Drawing.Font((string)GetLocalizedString(640), 10f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134))));
+            SetFont(historyStack, new System.Drawing.Font(GetLocalizedString(640), 10f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134));
             SetLocation(historyStack, new System.Drawing.Point(19, 239));
             SetName(historyStack, GetLocalizedString(87820));
             SetSize(historyStack, new System.Drawing.Size(119, 14));
@@ -420,7 +420,7 @@ namespace DataExportTool
 
             SetBackColor(previewPane, MakeColor(180, 240, 90));
             SetFlatStyle(previewPane, System.Windows.Forms.FlatStyle.Flat);
-            SetFont(previewPane, new System.Drawing.Font((string)GetLocalizedString(640), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134))));
+            SetFont(previewPane, new System.Drawing.Font(GetLocalizedString(640), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134));
             SetForeColor(previewPane, GetBlackColor());
             SetLocation(previewPane, new System.Drawing.Point(16, 196));
             SetName(previewPane, GetLocalizedString(87880));
@@ -442,7 +442,7 @@ namespace DataExportTool
 
             SetBackColor(searchBox, MakeColor(180, 240, 90));
             SetFlatStyle(searchBox, System.Windows.Forms.FlatStyle.Flat);
-            SetFont(searchBox, new System.Drawing.Font((string)GetLocalizedString(640), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134))));
+            SetFont(searchBox, new System.Drawing.Font(GetLocalizedString(640), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134));
             SetForeColor(searchBox, GetBlackColor());
             SetLocation(searchBox, new System.Drawing.Point(16, 155));
             SetName(searchBox, GetLocalizedString(87936));

@@ -172,8 +172,8 @@ namespace DataExportTool
         private static void SetScrollBars(object grid, ScrollBars value) { ((DataGridView)grid).ScrollBars = value; }
         private static void AddCellMouseHandler(object grid, DataGridViewCellMouseEventHandler handler) { ((DataGridView)grid).CellMouseClick += handler; }
         // The grid's columns, or the image list's images (the layout reads the row icons from the list by index).
-        private static object GetColumns(object target) { return target is ImageList list ? (object)list.Images : ((DataGridView)target).Columns; }
-        private static object GetColumn(object collection, int index) { return collection is ImageList.ImageCollection images ? (object)images[index] : ((DataGridViewColumnCollection)collection)[index]; }
+        private static object GetColumns(object target) { return target is ImageList list ? list.Images : ((DataGridView)target).Columns; }
+        private static object GetColumn(object collection, int index) { return collection is ImageList.ImageCollection images ? images[index] : ((DataGridViewColumnCollection)collection)[index]; }
         private static void AddColumnRange(object columns, DataGridViewColumn[] items) { ((DataGridViewColumnCollection)columns).AddRange(items); }
         private static void SetHeaderText(object column, object text) { ((DataGridViewColumn)column).HeaderText = (string)text; }
         private static void SetColumnName(object column, object name) { ((DataGridViewColumn)column).Name = (string)name; }

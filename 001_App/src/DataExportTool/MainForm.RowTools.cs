@@ -14,17 +14,17 @@ namespace DataExportTool
 			{
 				return;
 			}
-			foreach (DataGridViewRow row in ((DataGridView)this.dataGrid).Rows)
+			foreach (DataGridViewRow row in dataGrid.Rows)
 			{
 				// Each row must have a value in the kind column; a null value throws here.
-				string kind = row.Cells[(string)GetLocalizedString(66772)].Value.ToString();
-				if (kind == (string)GetLocalizedString(7234) || kind == (string)GetLocalizedString(14024))
+				string kind = row.Cells[GetLocalizedString(66772)].Value.ToString();
+				if (kind == GetLocalizedString(7234) || kind == GetLocalizedString(14024))
 				{
 					row.Visible = false;
 				}
 			}
 			// The filter is built after the loop so it works on the visibility set above.
-			RowFilter filter = new RowFilter((DataGridView)this.dataGrid, (string)GetLocalizedString(87548), false);
+			RowFilter filter = new RowFilter(dataGrid, GetLocalizedString(87548), false);
 			ApplyFilter(filter);
 		}
 
@@ -34,28 +34,28 @@ namespace DataExportTool
 			{
 				return;
 			}
-			foreach (DataGridViewRow row in ((DataGridView)this.dataGrid).Rows)
+			foreach (DataGridViewRow row in dataGrid.Rows)
 			{
-				string kind = row.Cells[(string)GetLocalizedString(66772)].Value.ToString();
-				if (kind == (string)GetLocalizedString(7234) || kind == (string)GetLocalizedString(14024))
+				string kind = row.Cells[GetLocalizedString(66772)].Value.ToString();
+				if (kind == GetLocalizedString(7234) || kind == GetLocalizedString(14024))
 				{
 					row.Visible = false;
 				}
 			}
-			RowFilter filter = new RowFilter((DataGridView)this.dataGrid, (string)GetLocalizedString(87548), false);
+			RowFilter filter = new RowFilter(dataGrid, GetLocalizedString(87548), false);
 			ApplyFilter(filter);
 		}
 
 		private void OnSelectAllCheckedChanged(object sender, EventArgs e)
 		{
-			SetRowSelectionMode(this.dataGrid, ((CheckBox)this.selectAllCheckBox).Checked);
+			SetRowSelectionMode(this.dataGrid, selectAllCheckBox.Checked);
 			// The notice is shown only for a user check after loading, not when the box is set
 			// while the form loads or when sender is null.
 			if (this.isLoaded)
 			{
 				return;
 			}
-			if (!((CheckBox)this.selectAllCheckBox).Checked)
+			if (!selectAllCheckBox.Checked)
 			{
 				return;
 			}
@@ -69,13 +69,13 @@ namespace DataExportTool
 		private List<int> GetSelectedRowIndexes()
 		{
 			List<int> list = new List<int>();
-			if (((CheckBox)this.selectAllCheckBox).Checked)
+			if (selectAllCheckBox.Checked)
 			{
 				// With the select-all box checked but nothing selected, the list comes back empty
 				// and the caller reports it rather than acting on every row.
-				if (((DataGridView)this.dataGrid).SelectedRows.Count > 0)
+				if (dataGrid.SelectedRows.Count > 0)
 				{
-					foreach (DataGridViewRow row in ((DataGridView)this.dataGrid).SelectedRows)
+					foreach (DataGridViewRow row in dataGrid.SelectedRows)
 					{
 						string kind = row.Cells[ResourceAccess.ResourceStrings.pMBJH2YhqsT(66772)].Value.ToString();
 						if (!(kind == ResourceAccess.ResourceStrings.pMBJH2YhqsT(7234)) && !(kind == ResourceAccess.ResourceStrings.pMBJH2YhqsT(14024)))
@@ -99,7 +99,7 @@ namespace DataExportTool
 			{
 				// With the box unchecked, every visible row is used, so rows hidden by the hide
 				// actions are left out.
-				foreach (DataGridViewRow visibleRow in ((DataGridView)this.dataGrid).Rows)
+				foreach (DataGridViewRow visibleRow in dataGrid.Rows)
 				{
 					if (visibleRow.Visible)
 					{
@@ -135,21 +135,21 @@ namespace DataExportTool
 				return;
 			}
 			List<int> rowIndexes = this.GetSelectedRowIndexes();
-			if (((CheckBox)this.selectAllCheckBox).Checked && rowIndexes.Count == 0)
+			if (selectAllCheckBox.Checked && rowIndexes.Count == 0)
 			{
 				ShowMessageWithCaption(GetLocalizedString(88906), GetLocalizedString(66992));
 				return;
 			}
-			DataGridView grid = (DataGridView)this.dataGrid;
+			DataGridView grid = dataGrid;
 			int changedCount = 0;
 			foreach (int rowIndex in rowIndexes)
 			{
-				string kind = grid.Rows[rowIndex].Cells[(string)GetLocalizedString(66772)].Value.ToString();
-				if (kind == (string)GetLocalizedString(7234) || kind == (string)GetLocalizedString(14024))
+				string kind = grid.Rows[rowIndex].Cells[GetLocalizedString(66772)].Value.ToString();
+				if (kind == GetLocalizedString(7234) || kind == GetLocalizedString(14024))
 				{
 					continue;
 				}
-				DataGridViewCell valueCell = grid.Rows[rowIndex].Cells[(string)GetLocalizedString(87548)];
+				DataGridViewCell valueCell = grid.Rows[rowIndex].Cells[GetLocalizedString(87548)];
 				if (valueCell.Value == null)
 				{
 					continue;
@@ -177,11 +177,11 @@ namespace DataExportTool
 			// can differ because of skipped and unchanged rows.
 			ShowMessage(string.Concat(new string[]
 			{
-				(string)GetLocalizedString(88966),
+				GetLocalizedString(88966),
 				rowIndexes.Count.ToString(),
-				(string)GetLocalizedString(88978),
+				GetLocalizedString(88978),
 				changedCount.ToString(),
-				(string)GetLocalizedString(88996)
+				GetLocalizedString(88996)
 			}));
 		}
 
@@ -192,24 +192,24 @@ namespace DataExportTool
 				return;
 			}
 			int changedCount = 0;
-			DataGridView grid = (DataGridView)this.dataGrid;
+			DataGridView grid = dataGrid;
 			// Rows are walked top to bottom and each marked row takes the next row's value as it
 			// stands at that moment.
 			foreach (DataGridViewRow row in grid.Rows)
 			{
-				string kind = row.Cells[(string)GetLocalizedString(66772)].Value.ToString();
-				if (kind != (string)GetLocalizedString(10514))
+				string kind = row.Cells[GetLocalizedString(66772)].Value.ToString();
+				if (kind != GetLocalizedString(10514))
 				{
 					continue;
 				}
 				// The value comes from the next row by index, hidden or not; a marked row that is
 				// last in the grid has no next row and the indexer throws.
 				DataGridViewRow nextRow = grid.Rows[row.Index + 1];
-				string nextValue = nextRow.Cells[(string)GetLocalizedString(87548)].Value.ToString();
-				string currentValue = row.Cells[(string)GetLocalizedString(87548)].Value.ToString();
+				string nextValue = nextRow.Cells[GetLocalizedString(87548)].Value.ToString();
+				string currentValue = row.Cells[GetLocalizedString(87548)].Value.ToString();
 				if (nextValue != currentValue)
 				{
-					row.Cells[(string)GetLocalizedString(87548)].Value = nextValue;
+					row.Cells[GetLocalizedString(87548)].Value = nextValue;
 					changedCount++;
 				}
 			}

@@ -235,7 +235,7 @@ namespace DataExportTool
         {
             if (FileExists(targetPath))
             {
-                return (string)GetLocalizedString(66940);
+                return GetLocalizedString(66940);
             }
             try
             {

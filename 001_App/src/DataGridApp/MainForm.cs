@@ -70,7 +70,7 @@ namespace DataGridApp {
         }
 
         internal static string GetResource(int id) {
-            return (string)Resources.ResourceLookup.GetString(id);
+            return Resources.ResourceLookup.GetString(id);
         }
     }
 }

@@ -68,7 +68,7 @@ namespace DataGridApp
 	                ArgumentResolver resolver = new ArgumentResolver(text);
 	                // The third value parsed from the key is passed first and the second value
 	                // second.
-	                string value = (string)ReferenceHelper.FindReferenceValue(resolver.thirdValue, resolver.secondValue, "");
+	                string value = ReferenceHelper.FindReferenceValue(resolver.thirdValue, resolver.secondValue, "");
 	                dataRow[1] = value;
 	            }
 	        }

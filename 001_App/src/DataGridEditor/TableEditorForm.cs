@@ -58,7 +58,7 @@ namespace DataGridEditor
 
         private static string GetResourceString(int id)
         {
-            return (string)ResourceLookup.GetString(id);
+            return ResourceLookup.GetString(id);
         }
 
 
@@ -117,7 +117,7 @@ namespace DataGridEditor
             // Clearing drops columns and styles from an earlier load before rebinding.
             dataGridView1.Columns.Clear();
 
-            da = new SqlDataAdapter(_columns_name, (string)PageStore.ReadPageContent());
+            da = new SqlDataAdapter(_columns_name, PageStore.ReadPageContent());
 
             ds = new DataSet();
 

@@ -1088,7 +1088,7 @@ namespace DataGridTools
             if (links == null)
                 links = new System.Collections.Generic.Dictionary<string, string>();
             // Rows left blank by requireContent give null and are skipped.
-            foreach (System.Windows.Forms.DataGridViewRow row in (System.Collections.IEnumerable)((System.Windows.Forms.DataGridView)grid).Rows)
+            foreach (System.Windows.Forms.DataGridViewRow row in ((DataGridView)grid).Rows)
             {
                 string[] values = GetRowValues(row, true);
                 // The first row with a given key wins, because later duplicates are ignored. An
@@ -1116,7 +1116,7 @@ namespace DataGridTools
             System.Collections.Generic.List<GridRowSnapshots.DataRowSnapshot> snapshots = new System.Collections.Generic.List<GridRowSnapshots.DataRowSnapshot>();
             // Every row is wrapped. Only rows whose snapshot reports IsMarked are kept, in grid
             // order.
-            foreach (System.Windows.Forms.DataGridViewRow row in (System.Collections.IEnumerable)((System.Windows.Forms.DataGridView)grid).Rows)
+            foreach (System.Windows.Forms.DataGridViewRow row in ((DataGridView)grid).Rows)
             {
                 GridRowSnapshots.DataRowSnapshot snapshot = new GridRowSnapshots.DataRowSnapshot(row);
                 if (snapshot.IsMarked)

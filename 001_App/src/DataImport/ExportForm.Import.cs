@@ -13,7 +13,7 @@ namespace DataImport
         private void ImportInBackground(object sender, DoWorkEventArgs e)
         {
             BackgroundWorker worker = sender as BackgroundWorker;
-            DataTable table = (DataTable)placeholderValue;
+            DataTable table = placeholderValue;
             int done = 0;
             int total = items.Count;
             worker.ReportProgress(done, total);
@@ -93,7 +93,7 @@ namespace DataImport
         /// </summary>
         private void ReportImportProgress(object sender, ProgressChangedEventArgs e)
         {
-            ProgressBar bar = (ProgressBar)progressBar;
+            ProgressBar bar = progressBar;
             if (e.UserState != null)
             {
                 bar.Minimum = 0;
@@ -104,8 +104,8 @@ namespace DataImport
 
         private void FinishImport(object sender, RunWorkerCompletedEventArgs e)
         {
-            DataTable table = (DataTable)placeholderValue;
-            ProgressBar bar = (ProgressBar)progressBar;
+            DataTable table = placeholderValue;
+            ProgressBar bar = progressBar;
 
             // Blank rows before and after the summary set it apart from the per-item rows in the
             // grid.
@@ -133,7 +133,7 @@ namespace DataImport
                 table.Rows.Add(errorRow);
             }
 
-            ((Control)sheetCombo).Text = GetText(3454);
+            sheetCombo.Text = GetText(3454);
             bar.Update();
             bar.Visible = false;
 
@@ -156,8 +156,8 @@ namespace DataImport
         /// </summary>
         private void StartImport()
         {
-            DataTable table = (DataTable)placeholderValue;
-            Control status = (Control)filterBox;
+            DataTable table = placeholderValue;
+            Control status = filterBox;
             int done = 0;
             int total = items.Count;
             status.Text = GetText(3876) + total.ToString() + GetText(3882);
@@ -240,7 +240,7 @@ namespace DataImport
         {
             if (disposing && components != null)
             {
-                ((IDisposable)components).Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -62,7 +62,7 @@ namespace DataImport
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object AddTableColumn(object c, object d, Type e)
         {
-            return ((DataColumnCollection)c).Add((string)d, (Type)e);
+            return ((DataColumnCollection)c).Add((string)d, e);
         }
         /// <summary>
         /// Adding or removing items while this enumerator is in use invalidates it. Collect what to
@@ -165,7 +165,7 @@ namespace DataImport
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void StartBackgroundWork(object c, object d)
         {
-            ((System.ComponentModel.BackgroundWorker)c).RunWorkerAsync((object)d);
+            ((System.ComponentModel.BackgroundWorker)c).RunWorkerAsync(d);
         }
         /// <summary>
         /// This throws InvalidOperationException unless WorkerReportsProgress was set true. The
@@ -175,7 +175,7 @@ namespace DataImport
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ReportWorkerProgress(object c, int d, object e)
         {
-            ((System.ComponentModel.BackgroundWorker)c).ReportProgress((int)d, (object)e);
+            ((System.ComponentModel.BackgroundWorker)c).ReportProgress(d, e);
         }
         /// <summary>
         /// The new row has the table's columns but stays detached until AddTableRow adds it.
@@ -188,7 +188,7 @@ namespace DataImport
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetRowValue(object c, int d, object e)
         {
-            ((DataRow)c)[d] = (object)e;
+            ((DataRow)c)[d] = e;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetTableRows(object c)
@@ -220,7 +220,7 @@ namespace DataImport
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetCancelRequested(object c, bool d)
         {
-            ((System.ComponentModel.CancelEventArgs)c).Cancel = (bool)d;
+            ((System.ComponentModel.CancelEventArgs)c).Cancel = d;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static DialogResult ShowMessageWithCaption(object c, object d)
@@ -243,7 +243,7 @@ namespace DataImport
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int ToInt32Value(object c)
         {
-            return Convert.ToInt32((object)c);
+            return Convert.ToInt32(c);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetProgressPercentage(object c)
@@ -429,7 +429,7 @@ namespace DataImport
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetWorkerReportsProgress(object c, bool d)
         {
-            ((System.ComponentModel.BackgroundWorker)c).WorkerReportsProgress = (bool)d;
+            ((System.ComponentModel.BackgroundWorker)c).WorkerReportsProgress = d;
         }
         /// <summary>
         /// Without this, CancelAsync throws and CancellationPending never turns true.
@@ -437,7 +437,7 @@ namespace DataImport
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetWorkerSupportsCancellation(object c, bool d)
         {
-            ((System.ComponentModel.BackgroundWorker)c).WorkerSupportsCancellation = (bool)d;
+            ((System.ComponentModel.BackgroundWorker)c).WorkerSupportsCancellation = d;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AttachDoWorkHandler(object c, object d)
@@ -461,12 +461,12 @@ namespace DataImport
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Color CreateColorFromRgb(int c, int d, int e)
         {
-            return System.Drawing.Color.FromArgb((int)c,(int)d,(int)e);
+            return System.Drawing.Color.FromArgb(c, d, e);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetToolStripBackColor(object c, System.Drawing.Color d)
         {
-            ((System.Windows.Forms.ToolStrip)c).BackColor = (System.Drawing.Color)d;
+            ((System.Windows.Forms.ToolStrip)c).BackColor = d;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlFont(object c, object d)
@@ -476,7 +476,7 @@ namespace DataImport
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetToolStripGripMargin(object c, System.Windows.Forms.Padding d)
         {
-            ((System.Windows.Forms.ToolStrip)c).GripMargin = (System.Windows.Forms.Padding)d;
+            ((System.Windows.Forms.ToolStrip)c).GripMargin = d;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetToolStripItems(object c)
@@ -498,7 +498,7 @@ namespace DataImport
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetToolStripItemAutoToolTip(object c, bool d)
         {
-            ((System.Windows.Forms.ToolStripItem)c).AutoToolTip = (bool)d;
+            ((System.Windows.Forms.ToolStripItem)c).AutoToolTip = d;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetDropDownItems(object c)
@@ -527,7 +527,7 @@ namespace DataImport
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetToolStripItemSize(object c, System.Drawing.Size d)
         {
-            ((System.Windows.Forms.ToolStripItem)c).Size = (System.Drawing.Size)d;
+            ((System.Windows.Forms.ToolStripItem)c).Size = d;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetToolStripItemText(object c, object d)
@@ -562,64 +562,64 @@ namespace DataImport
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlAutoSize(object c, bool d)
         {
-            ((Control)c).AutoSize = (bool)d;
+            ((Control)c).AutoSize = d;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static Color GetBlueColor() { return Color.Blue; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetControlForeColor(object c, Color d) { ((Control)c).ForeColor = (Color)d; }
+        internal static void SetControlForeColor(object c, Color d) { ((Control)c).ForeColor = d; }
 
         /// <summary>
         /// With visual styles on, true draws the themed background, and a BackColor set through
         /// SetControlBackColor does not show.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetUseVisualStyleBackColor(object c, bool d) { ((System.Windows.Forms.ButtonBase)c).UseVisualStyleBackColor = (bool)d; }
+        internal static void SetUseVisualStyleBackColor(object c, bool d) { ((System.Windows.Forms.ButtonBase)c).UseVisualStyleBackColor = d; }
         /// <summary>
         /// True sets CheckState to Checked, and false sets it to Unchecked.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetCheckBoxChecked(object c, bool d) { ((System.Windows.Forms.CheckBox)c).Checked = (bool)d; }
+        internal static void SetCheckBoxChecked(object c, bool d) { ((System.Windows.Forms.CheckBox)c).Checked = d; }
         /// <summary>
         /// Indeterminate makes Checked read true.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetCheckBoxCheckState(object c, CheckState d) { ((System.Windows.Forms.CheckBox)c).CheckState = (CheckState)d; }
+        internal static void SetCheckBoxCheckState(object c, CheckState d) { ((System.Windows.Forms.CheckBox)c).CheckState = d; }
         /// <summary>
         /// The width applies only when SizeMode is Fixed; otherwise tabs size to their text.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetTabControlItemSize(object c, Size d) { ((System.Windows.Forms.TabControl)c).ItemSize = (Size)d; }
+        internal static void SetTabControlItemSize(object c, Size d) { ((System.Windows.Forms.TabControl)c).ItemSize = d; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetControlMargin(object c, Padding d) { ((System.Windows.Forms.Control)c).Margin = (Padding)d; }
+        internal static void SetControlMargin(object c, Padding d) { ((System.Windows.Forms.Control)c).Margin = d; }
         /// <summary>
         /// Values below -1 throw ArgumentOutOfRangeException. Setting this before attaching
         /// SelectedIndexChanged keeps the handler from running during setup.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetTabControlSelectedIndex(object c, int d) { ((System.Windows.Forms.TabControl)c).SelectedIndex = (int)d; }
+        internal static void SetTabControlSelectedIndex(object c, int d) { ((System.Windows.Forms.TabControl)c).SelectedIndex = d; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AttachTabSelectedIndexChangedHandler(object c, object d) { ((System.Windows.Forms.TabControl)c).SelectedIndexChanged += (System.EventHandler)d; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetControlBackColor(object c, Color d) { ((System.Windows.Forms.Control)c).BackColor = (Color)d; }
+        internal static void SetControlBackColor(object c, Color d) { ((System.Windows.Forms.Control)c).BackColor = d; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetTabPageLocation(object c, Point d) { ((System.Windows.Forms.TabPage)c).Location = (Point)d; }
+        internal static void SetTabPageLocation(object c, Point d) { ((System.Windows.Forms.TabPage)c).Location = d; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetControlPadding(object c, Padding d) { ((System.Windows.Forms.Control)c).Padding = (Padding)d; }
+        internal static void SetControlPadding(object c, Padding d) { ((System.Windows.Forms.Control)c).Padding = d; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetTabPageTabIndex(object c, int d) { ((System.Windows.Forms.TabPage)c).TabIndex = (int)d; }
+        internal static void SetTabPageTabIndex(object c, int d) { ((System.Windows.Forms.TabPage)c).TabIndex = d; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetGridAllowRowResize(object c, bool d) { ((System.Windows.Forms.DataGridView)c).AllowUserToResizeRows = (bool)d; }
+        internal static void SetGridAllowRowResize(object c, bool d) { ((System.Windows.Forms.DataGridView)c).AllowUserToResizeRows = d; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetGridBackgroundColor(object c, Color d) { ((System.Windows.Forms.DataGridView)c).BackgroundColor = (Color)d; }
+        internal static void SetGridBackgroundColor(object c, Color d) { ((System.Windows.Forms.DataGridView)c).BackgroundColor = d; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetGridBorderStyle(object c, BorderStyle d) { ((System.Windows.Forms.DataGridView)c).BorderStyle = (BorderStyle)d; }
+        internal static void SetGridBorderStyle(object c, BorderStyle d) { ((System.Windows.Forms.DataGridView)c).BorderStyle = d; }
         /// <summary>
         /// With AutoSize, the header row takes the height its text needs, and a set
         /// ColumnHeadersHeight is not kept.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetColumnHeadersHeightSizeMode(object c, DataGridViewColumnHeadersHeightSizeMode d) { ((System.Windows.Forms.DataGridView)c).ColumnHeadersHeightSizeMode = (DataGridViewColumnHeadersHeightSizeMode)d; }
+        internal static void SetColumnHeadersHeightSizeMode(object c, DataGridViewColumnHeadersHeightSizeMode d) { ((System.Windows.Forms.DataGridView)c).ColumnHeadersHeightSizeMode = d; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetGridColumns(object c) { return ((System.Windows.Forms.DataGridView)c).Columns; }
         /// <summary>
@@ -628,7 +628,7 @@ namespace DataImport
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AddGridColumns(object c, object d) { ((System.Windows.Forms.DataGridViewColumnCollection)c).AddRange((System.Windows.Forms.DataGridViewColumn[])d); }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetGridRowHeadersVisible(object c, bool d) { ((System.Windows.Forms.DataGridView)c).RowHeadersVisible = (bool)d; }
+        internal static void SetGridRowHeadersVisible(object c, bool d) { ((System.Windows.Forms.DataGridView)c).RowHeadersVisible = d; }
 
         /// <summary>
         /// Changes to the template apply only to rows added afterwards; existing rows keep their

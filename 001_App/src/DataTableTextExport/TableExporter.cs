@@ -87,7 +87,7 @@ namespace DataTableTextExport
                 return "";
             }
             // Only called once the file exists.
-            string text = (string)TextHelpers2.ReadTextFileWithEncoding(s, enc);
+            string text = TextHelpers2.ReadTextFileWithEncoding(s, enc);
             if (decode)
             {
                 return ApplyCharShift(text);
@@ -188,7 +188,7 @@ namespace DataTableTextExport
 
         internal static string LookupString(int id)
         {
-            return (string)StringResources.StringTable.GetString(id);
+            return StringResources.StringTable.GetString(id);
         }
     }
 }

@@ -51,7 +51,7 @@ namespace DesignerLayout
 				if (standalone)
 				{
 					form.Refresh();
-					form.Show((IWin32Window)SharedContext);
+					form.Show(SharedContext);
 					return;
 				}
 				// The form is refreshed minimized and off-screen, then restored, before it is
@@ -80,7 +80,7 @@ namespace DesignerLayout
 			{
 				return;
 			}
-			ApplyWindowState(global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(((Control)ActiveRequest).Tag), true);
+			ApplyWindowState(global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(ActiveRequest.Tag), true);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -96,7 +96,7 @@ namespace DesignerLayout
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void CloseChildWindows(object sender, FormClosingEventArgs e)
 		{
-			Control header = (Control)HeaderPanel;
+			Control header = HeaderPanel;
 			if (header.Visible)
 			{
 				header.Hide();
@@ -177,7 +177,7 @@ namespace DesignerLayout
 				// A non-part document makes this cast throw, and the message box shows the error.
 				PartDoc partDoc = (PartDoc)model;
 				string[] configNames = new string[1];
-				configNames[0] = (string)model.ConfigurationManager.ActiveConfiguration.Name;
+				configNames[0] = model.ConfigurationManager.ActiveConfiguration.Name;
 				object[] bodies = (object[])partDoc.GetBodies2(0, true);
 				foreach (object obj in bodies)
 				{
@@ -227,7 +227,7 @@ namespace DesignerLayout
 		{
 			if (disposing && TitleLabel != null)
 			{
-				((IDisposable)TitleLabel).Dispose();
+				TitleLabel.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -58,7 +58,7 @@ namespace DesignerLayout
             Controls.Add(ItemList); Controls.Add(buttonPanel); Controls.Add(HeaderPanel); Controls.Add(commandStrip);
             AutoScaleDimensions = new SizeF(6F, 13F); AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(420, 360); Name = "MainForm"; StartPosition = FormStartPosition.CenterScreen;
-            Text = (string)StringResources.StringTable.GetString(115884);
+            Text = StringResources.StringTable.GetString(115884);
             // The title keeps its own text up to LabelStart; an adopted tool's title follows it.
             LabelStart = Text.Length;
             // The adopted panel gets the room beside the button panel and below the strip and header.
@@ -69,7 +69,7 @@ namespace DesignerLayout
             ResumeLayout(false); PerformLayout();
         }
 
-        private static string Text2(int n) { return (string)StringResources.StringTable.GetString(115900 + n); }
+        private static string Text2(int n) { return StringResources.StringTable.GetString(115900 + n); }
 
         /// <summary>Adds a tool button for form id formId to the panel, wired as the panel's buttons are.</summary>
         internal Button AddToolButton(int formId, string text, Point location)

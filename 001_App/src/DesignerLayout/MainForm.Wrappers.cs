@@ -155,7 +155,7 @@ namespace DesignerLayout
         }
         internal static void SetMultiselect(object c, bool d)
         {
-            ((System.Windows.Forms.OpenFileDialog)c).Multiselect = (bool)d;
+            ((System.Windows.Forms.OpenFileDialog)c).Multiselect = d;
         }
         internal static void SetDialogFilter(object c, object d)
         {
@@ -245,7 +245,7 @@ namespace DesignerLayout
         }
         internal static object GetControlAt(object c, int d)
         {
-            return ((Control.ControlCollection)c)[(int)d];
+            return ((Control.ControlCollection)c)[d];
         }
         /// <summary>
         /// A control that already has a parent is moved out of it, not copied.
@@ -489,7 +489,7 @@ namespace DesignerLayout
         /// </summary>
         internal static object FindControlsByName(object c, object d, bool e)
         {
-            return ((System.Windows.Forms.Control.ControlCollection)c).Find((string)d, (bool)e);
+            return ((System.Windows.Forms.Control.ControlCollection)c).Find((string)d, e);
         }
     }
 }

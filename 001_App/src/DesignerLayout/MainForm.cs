@@ -85,7 +85,7 @@ namespace DesignerLayout
             button.SendToBack();
             // The dragged button is sent back so the hit test at the pointer finds the button
             // underneath it rather than itself; it is brought forward again right after.
-            Control target = ((Control)buttonPanel).GetChildAtPoint(new Point(newX + DragStartX, newY + DragStartY));
+            Control target = buttonPanel.GetChildAtPoint(new Point(newX + DragStartX, newY + DragStartY));
             button.BringToFront();
 
             if (target == null)
@@ -111,7 +111,7 @@ namespace DesignerLayout
             {
                 target.Location = new Point(target.Location.X + stepX, target.Location.Y + stepY);
                 Thread.Sleep(15);
-                ((Control)buttonPanel).Refresh();
+                buttonPanel.Refresh();
             }
 
             target.BackColor = originalColor;
@@ -142,7 +142,7 @@ namespace DesignerLayout
             try
             {
                 string layout = "";
-                foreach (Control control in ((Control)buttonPanel).Controls)
+                foreach (Control control in buttonPanel.Controls)
                 {
                     if (control.Tag == null)
                         continue;
@@ -183,7 +183,7 @@ namespace DesignerLayout
                     positions.Add(parts[i], position);
                 }
 
-                foreach (Control control in ((Control)buttonPanel).Controls)
+                foreach (Control control in buttonPanel.Controls)
                 {
                     if (control.Tag == null) continue;
                     string tag = control.Tag.ToString();
@@ -208,21 +208,21 @@ namespace DesignerLayout
                 return;
 
             // The same form, identified by tag, is not adopted twice.
-            if (adoptedForm != null && ((Control)adoptedForm).Tag == form.Tag)
+            if (adoptedForm != null && adoptedForm.Tag == form.Tag)
                 return;
 
-            Control itemList = (Control)ItemList;
+            Control itemList = ItemList;
             // The previously adopted panel is returned to its former form before another one is
             // taken.
             if (itemList.Controls.Count > 0)
-                ((Control)adoptedForm).Controls.Add(itemList.Controls[0]);
+                adoptedForm.Controls.Add(itemList.Controls[0]);
 
             adoptedForm = form;
 
             Control[] found = form.Controls.Find("ButtonStyle", true);
             if (found.Length == 0)
             {
-                ((Control)HeaderPanel).Visible = true;
+                HeaderPanel.Visible = true;
                 return;
             }
 
@@ -241,7 +241,7 @@ namespace DesignerLayout
             Icon = form.Icon;
 
             itemList.BringToFront();
-            ((Control)HeaderPanel).Visible = true;
+            HeaderPanel.Visible = true;
         }
     }
 }

@@ -76,16 +76,16 @@ namespace DimensionEditor2
         /// </summary>
         internal DimensionEditorForm()
         {
-            resourceText1 = (string)StringTable.GetString(402134);
-            resourceText2 = (string)StringTable.GetString(78434);
-            resourceText3 = (string)StringTable.GetString(15314);
-            resourceText4 = (string)StringTable.GetString(72296);
-            resourceText5 = (string)StringTable.GetString(402226);
-            resourceText6 = (string)StringTable.GetString(321624);
-            resourceText7 = (string)StringTable.GetString(402278);
-            resourceText8 = (string)StringTable.GetString(402330);
-            resourceText9 = (string)StringTable.GetString(402382);
-            resourceText10 = (string)StringTable.GetString(31784);
+            resourceText1 = StringTable.GetString(402134);
+            resourceText2 = StringTable.GetString(78434);
+            resourceText3 = StringTable.GetString(15314);
+            resourceText4 = StringTable.GetString(72296);
+            resourceText5 = StringTable.GetString(402226);
+            resourceText6 = StringTable.GetString(321624);
+            resourceText7 = StringTable.GetString(402278);
+            resourceText8 = StringTable.GetString(402330);
+            resourceText9 = StringTable.GetString(402382);
+            resourceText10 = StringTable.GetString(31784);
             valueText = "";
             maxToleranceText = "";
             minToleranceText = "";
@@ -405,8 +405,8 @@ namespace DimensionEditor2
             // An empty fit with both limits still equal to the default resource text means nothing
             // was edited, so the model is left untouched.
             if (fitText.Length == 0
-                && maxText == (string)StringTable.GetString(18348)
-                && minText == (string)StringTable.GetString(18348))
+                && maxText == StringTable.GetString(18348)
+                && minText == StringTable.GetString(18348))
             {
                 return;
             }

@@ -44,9 +44,9 @@ namespace DocumentAccessors
                     SizeX = Math.Abs((Double)(dimensions[0] - dimensions[3]));
                     SizeY = Math.Abs((Double)(dimensions[1] - dimensions[4]));
                     SizeZ = Math.Abs((Double)(dimensions[2] - dimensions[5]));
-                    SizeX = ((Double)(SizeX * scale));
-                    SizeY = ((Double)(SizeY * scale));
-                    SizeZ = ((Double)(SizeZ * scale));
+                    SizeX = SizeX * scale;
+                    SizeY = SizeY * scale;
+                    SizeZ = SizeZ * scale;
                     // Digits of 10 or more skip rounding and keep the full scaled value. Rounding
                     // happens after scaling, so 0.15 at scale 1000 with 1 digit gives 150.0.
                     if (digits < 10)
@@ -66,8 +66,8 @@ namespace DocumentAccessors
 
         internal void SortDimensions()
         {
-            Largest = Math.Max((Double)SizeX, Math.Max(SizeY, SizeZ));
-            Smallest = Math.Min((Double)SizeX, Math.Min(SizeY, SizeZ));
+            Largest = Math.Max(SizeX, Math.Max(SizeY, SizeZ));
+            Smallest = Math.Min(SizeX, Math.Min(SizeY, SizeZ));
             // The middle value is whatever remains after removing the largest and smallest. For
             // sizes 3, 1 and 2 this gives 6 - 3 - 1 = 2. Duplicate sizes still come out correct,
             // for example 2, 2 and 1 give a middle of 2.
@@ -201,7 +201,7 @@ namespace DocumentAccessors
             get
             {
                 // The separator is read from the user store on every call.
-                String separator = (String)UserDataStore.ReadNonEmptyValue();
+                String separator = UserDataStore.ReadNonEmptyValue();
                 return String.Concat(new String[] { LengthText, separator, WidthText, separator, ThicknessText });
             }
         }

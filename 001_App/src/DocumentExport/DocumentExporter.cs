@@ -141,7 +141,7 @@ namespace DocumentExport
 			// different names.
 			if (!FileExists(d))
 			{
-				string text = (string)ConcatObjects(GetTempFolder(), (object)GetCurrentTime().Ticks, GetLocalizedString(26806));
+				string text = (string)ConcatObjects(GetTempFolder(), GetCurrentTime().Ticks, GetLocalizedString(26806));
 				AreEqualValues(c, text);
 				SaveWithOptions(text, d, true, true);
 			}

@@ -267,12 +267,12 @@ namespace DocumentExport
         private Control[] GetOptionControls()
         {
             Control[] controls = new Control[6];
-            controls[0] = (Control)builtInCheckBox;
-            controls[1] = (Control)userCheckBox;
-            controls[2] = (Control)extraFilterCheckBox;
-            controls[3] = (Control)optionControl1;
-            controls[4] = (Control)optionControl2;
-            controls[5] = (Control)exportOptionRadio;
+            controls[0] = builtInCheckBox;
+            controls[1] = userCheckBox;
+            controls[2] = extraFilterCheckBox;
+            controls[3] = optionControl1;
+            controls[4] = optionControl2;
+            controls[5] = exportOptionRadio;
             return controls;
         }
 
@@ -423,7 +423,7 @@ namespace DocumentExport
             string suffix = (string)ToLowerString(GetTrailingNameOf(template));
             if (StringsEqual(suffix, LookupString(4352)))
             {
-                ExportGridWithTemplate(template, (DataGridView)resultGrid, "", true);
+                ExportGridWithTemplate(template, resultGrid, "", true);
             }
             else
             {

@@ -67,7 +67,7 @@ namespace DocumentFileTypes {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ToLowerText(object c) {
-            return (object) ((string) c).ToLower();
+            return ((string)c).ToLower();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -27,11 +27,11 @@ namespace DocumentUtilities
             string suffix = ReadNextSegment(e, ref position, ref token);
             // GetStringLength throws on null, so ReadNextSegment must return a string; an empty
             // one means no suffix and the resolved name is returned untouched.
-            if (GetStringLength((object)suffix) <= 0)
+            if (GetStringLength(suffix) <= 0)
             {
                 return output;
             }
-            int index = LastIndexOfChar((object)output, '.');
+            int index = LastIndexOfChar(output, '.');
             // A result of -1 (no dot) or a dot within the first four characters keeps the name as
             // is, so any stem cut below is at least four characters long.
             if (index <= 3)
@@ -40,13 +40,13 @@ namespace DocumentUtilities
             }
             // Remove drops the dot and everything after it, for example "C:\out\part.x" becomes
             // "C:\out\part".
-            string stem = (string)TrimFromIndex((object)output, index);
+            string stem = (string)TrimFromIndex(output, index);
             int kind = GetExternalCount(c);
             // Only kinds 1 and 2 get the suffix; any other kind returns the full resolved name
             // with its original extension, not the stem.
             if (kind == 1 || kind == 2)
             {
-                output = (string)ConcatThree((object)stem, (object)suffix, LookupString(23570));
+                output = (string)ConcatThree(stem, suffix, LookupString(23570));
             }
             return output;
         }
@@ -57,14 +57,14 @@ namespace DocumentUtilities
             // ComposeKeyedPath reads elements 1 and 2 of this array, and the branch below reads
             // element 0, so the split must yield at least three segments.
             string[] array = (string[])SplitSegments(c);
-            string result = (string)BuildKeyedPath((object)array, d, LookupString(23570));
+            string result = (string)BuildKeyedPath(array, d, LookupString(23570));
             // A non-empty configured value replaces both segment 0 and the separator as the
             // prefix; it must not be null, since its length is read.
             if (GetStringLength(GetConfiguredValue()) > 0)
             {
-                return (string)ConcatTwo(GetConfiguredValue(), (object)result);
+                return (string)ConcatTwo(GetConfiguredValue(), result);
             }
-            return (string)ConcatThree((object)array[0], LookupString(77688), (object)result);
+            return (string)ConcatThree(array[0], LookupString(77688), result);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -72,66 +72,66 @@ namespace DocumentUtilities
         {
             // Element 2 is lowercased with the current culture before the comparisons below, which
             // are ordinal and case-sensitive.
-            string output = (string)ToLowerCase((object)((object[])c)[2]);
+            string output = (string)ToLowerCase(((object[])c)[2]);
             string text = (string)((object[])c)[1];
             // The first two matches take priority: in those branches d is ignored and never
             // sanitized.
-            if (AreStringsEqual((object)output, LookupString(19726)))
+            if (AreStringsEqual(output, LookupString(19726)))
             {
-                text = (string)ConcatTwo((object)text, LookupString(386178));
+                text = (string)ConcatTwo(text, LookupString(386178));
             }
-            else if (AreStringsEqual((object)output, LookupString(32024)))
+            else if (AreStringsEqual(output, LookupString(32024)))
             {
-                text = (string)ConcatTwo((object)text, LookupString(386190));
+                text = (string)ConcatTwo(text, LookupString(386190));
             }
             else if (GetStringLength(d) > 0)
             {
-                d = NormalizeValue((object)d);
-                text = (string)ConcatThree((object)text, LookupString(2652), (object)d);
+                d = NormalizeValue(d);
+                text = (string)ConcatThree(text, LookupString(2652), d);
             }
             // e is appended in every branch, including when nothing else was added.
-            return (string)ConcatTwo((object)text, e);
+            return (string)ConcatTwo(text, e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string SaveDocumentCopy(object c, object d, bool e)
         {
-            SetOptionValue((object)d, false);
+            SetOptionValue(d, false);
             // An existing file is returned as is: it is not saved again and its image size is not
             // checked.
-            if (FileExists((object)d))
+            if (FileExists(d))
             {
                 return (string)d;
             }
-            CheckOptionFlag((object)d, 1);
+            CheckOptionFlag(d, 1);
             ResetSession();
-            ApplyUserPreference((object)c, BiVynccGWXvtW0PT1Ku.ValidationStatus.Version);
+            ApplyUserPreference(c, BiVynccGWXvtW0PT1Ku.ValidationStatus.Version);
             ((IModelDoc2)c).SetUserPreferenceToggle(198, true);
             if (e)
             {
                 // When both flags are set, fit runs first, so the zoom-in applies to the fitted
                 // view.
-                ZoomToFit((object)c);
+                ZoomToFit(c);
             }
             if (BiVynccGWXvtW0PT1Ku.ValidationStatus.ShowHidden)
             {
-                ZoomIn((object)c);
+                ZoomIn(c);
             }
             ((IModelDoc2)c).SaveAs2((string)d, 0, true, true);
             // When SaveAs2 leaves no file at d, the model is saved under a temporary name and then
             // opened into d as a second attempt.
-            if (!FileExists((object)d))
+            if (!FileExists(d))
             {
                 object o3 = GetSessionTag();
                 // Ticks make the temporary name differ between calls made at different times;
                 // string.Concat treats a null tag as empty.
-                string text = (string)ConcatObjects(o3, (object)GetCurrentTime().Ticks, LookupString(23570));
-                TryRegisterDocument((object)c, (object)text);
-                OpenDocument((object)text, (object)d, true, true);
+                string text = (string)ConcatObjects(o3, GetCurrentTime().Ticks, LookupString(23570));
+                TryRegisterDocument(c, text);
+                OpenDocument(text, d, true, true);
             }
             // An empty string is the only failure signal; callers must check for it instead of
             // expecting an exception.
-            if (!FileExists((object)d))
+            if (!FileExists(d))
             {
                 return "";
             }
@@ -147,7 +147,7 @@ namespace DocumentUtilities
             }
             // A missing file counts as matching, but the checks above ensure the file exists at
             // this point.
-            if (CheckImageDimensions((object)d))
+            if (CheckImageDimensions(d))
             {
                 return (string)d;
             }
@@ -156,7 +156,7 @@ namespace DocumentUtilities
             try
             {
                 ImageProcessing.ImageProcessor processor = new ImageProcessing.ImageProcessor();
-                ExportDocument((object)processor, (object)d, BiVynccGWXvtW0PT1Ku.ValidationStatus.Timeout, BiVynccGWXvtW0PT1Ku.ValidationStatus.RetryLimit, 100);
+                ExportDocument(processor, d, BiVynccGWXvtW0PT1Ku.ValidationStatus.Timeout, BiVynccGWXvtW0PT1Ku.ValidationStatus.RetryLimit, 100);
             }
             catch
             {
@@ -175,9 +175,9 @@ namespace DocumentUtilities
             // The Bitmap keeps the file locked until it is disposed, so the sizes are read first
             // and the image is released before anything writes to the same path.
             System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap((string)c);
-            int num2 = GetImageWidth((object)bitmap);
-            int num = GetImageHeight((object)bitmap);
-            DisposeImage((object)bitmap);
+            int num2 = GetImageWidth(bitmap);
+            int num = GetImageHeight(bitmap);
+            DisposeImage(bitmap);
             // The tolerance is strictly under 10 pixels on each axis. For a target of 800x600, a
             // 809x591 image matches, but 810 wide does not.
             if (AbsoluteValue(num2 - BiVynccGWXvtW0PT1Ku.ValidationStatus.Timeout) >= 10)
@@ -199,15 +199,15 @@ namespace DocumentUtilities
             // Configuration is loaded before any of the resource lookups below run.
             LoadConfiguration();
             InitializeState();
-            resourceText1 = LookupString((int)206024);
-            resourceText2 = LookupString((int)221512);
-            resourceText3 = LookupString((int)221596);
-            resourceText4 = LookupString((int)221568);
-            resourceText5 = LookupString((int)89404);
-            resourceText6 = LookupString((int)221540);
-            resourceText7 = LookupString((int)89272);
-            resourceText8 = LookupString((int)118358);
-            resourceText9 = LookupString((int)90380);
+            resourceText1 = LookupString(206024);
+            resourceText2 = LookupString(221512);
+            resourceText3 = LookupString(221596);
+            resourceText4 = LookupString(221568);
+            resourceText5 = LookupString(89404);
+            resourceText6 = LookupString(221540);
+            resourceText7 = LookupString(89272);
+            resourceText8 = LookupString(118358);
+            resourceText9 = LookupString(90380);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -246,7 +246,7 @@ namespace DocumentUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object LookupString(int c)
         {
-            return Resources.ResourceLookup.GetString((int)c);
+            return Resources.ResourceLookup.GetString(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -270,13 +270,13 @@ namespace DocumentUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object SplitSegments(object c)
         {
-            return FileUtilities.FileTools.ParseSearchPattern((object)c);
+            return FileUtilities.FileTools.ParseSearchPattern(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object BuildKeyedPath(object c, object d, object e)
         {
-            return ComposeKeyedPath((object)c, (object)d, (object)e);
+            return ComposeKeyedPath(c, d, e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -307,7 +307,7 @@ namespace DocumentUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object NormalizeValue(object c)
         {
-            return FileUtilities.FileTools.SanitizeFileName((object)c);
+            return FileUtilities.FileTools.SanitizeFileName(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -331,7 +331,7 @@ namespace DocumentUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object FormatOutputName(object c, object d, object e)
         {
-            return BuildOutputName((object)c, (object)d, (object)e);
+            return BuildOutputName(c, d, e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -343,7 +343,7 @@ namespace DocumentUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object SaveDocument(object c, object d, bool e)
         {
-            return SaveDocumentCopy((object)c, (object)d, (bool)e);
+            return SaveDocumentCopy(c, d, e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -355,7 +355,7 @@ namespace DocumentUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void WriteLogEntry(int c, object d)
         {
-            DiagnosticsLogging.DiagnosticLogger.Log(c, (object)d);
+            DiagnosticsLogging.DiagnosticLogger.Log(c, d);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -367,7 +367,7 @@ namespace DocumentUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Type GetTypeFromHandle(RuntimeTypeHandle c)
         {
-            return Type.GetTypeFromHandle((RuntimeTypeHandle)c);
+            return Type.GetTypeFromHandle(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -446,19 +446,19 @@ namespace DocumentUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object OpenDocument(object c, object d, bool e, bool o)
         {
-            return FileUtilities.FileTools.CopyOrMoveFile((object)c, (object)d, (bool)e, (bool)o);
+            return FileUtilities.FileTools.CopyOrMoveFile(c, d, e, o);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool CheckImageDimensions(object c)
         {
-            return ImageMatchesTargetSize((object)c);
+            return ImageMatchesTargetSize(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ExportDocument(object c, object d, int e, int o, int a)
         {
-            ((ImageProcessing.ImageProcessor)c).ResizeImageInPlace((string)d, (int)e, (int)o, (int)a);
+            ((ImageProcessing.ImageProcessor)c).ResizeImageInPlace((string)d, e, o, a);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -482,7 +482,7 @@ namespace DocumentUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int AbsoluteValue(int c)
         {
-            return Math.Abs((int)c);
+            return Math.Abs(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -492,7 +492,7 @@ namespace DrawingAutomation2
             drawing.ActivateView(view.Name);
             object[] components = (object[])view.GetVisibleComponents();
             SelectionMgr selectionManager = (SelectionMgr)model.SelectionManager;
-            string modelName = ((string)view.GetReferencedModelName()).ToLower();
+            string modelName = view.GetReferencedModelName().ToLower();
             // processedKeys lives across calls and across the three dimensioning methods. It is
             // dropped when the view has no referenced model name or the name differs from the
             // previous call. Views of the same model share one list, so a size dimensioned in one
@@ -690,7 +690,7 @@ namespace DrawingAutomation2
             SelectionMgr selectionManager = (SelectionMgr)model.SelectionManager;
             SelectData selectData = selectionManager.CreateSelectData();
             selectData.View = view;
-            string modelName = ((string)view.GetReferencedModelName()).ToLower();
+            string modelName = view.GetReferencedModelName().ToLower();
             if (modelName.Length == 0)
             {
                 processedKeys = null;
@@ -791,7 +791,7 @@ namespace DrawingAutomation2
             SelectionMgr selectionManager = (SelectionMgr)model.SelectionManager;
             SelectData selectData = selectionManager.CreateSelectData();
             selectData.View = view;
-            string modelName = ((string)view.GetReferencedModelName()).ToLower();
+            string modelName = view.GetReferencedModelName().ToLower();
             if (modelName.Length == 0)
             {
                 processedKeys = null;

@@ -53,7 +53,7 @@ namespace DrawingBatchTool
             Control[] options = new Control[16];
             for (int i = 0; i < 16; i++)
             {
-                options[i] = i == 10 ? (Control)new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical, Size = new Size(240, 60) }
+                options[i] = i == 10 ? new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical, Size = new Size(240, 60) }
                     : new CheckBox { Text = T(292760 + 52 * i), AutoSize = true };
                 options[i].Location = i == 10 ? new Point(8, 240 + 22 * 8) : new Point(8 + 250 * (i / 8), 240 + 22 * (i % 8));
             }

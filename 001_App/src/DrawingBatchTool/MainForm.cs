@@ -430,7 +430,7 @@ namespace DrawingBatchTool
                 return;
             }
 
-            foreach (object record in ((Hashtable)TfD3lQcanYPYUJVnWIn.odANMHcy2kEk5tReJvf.MGJD7teyaD).Values)
+            foreach (object record in TfD3lQcanYPYUJVnWIn.odANMHcy2kEk5tReJvf.MGJD7teyaD.Values)
             {
                 // Null entries in the table are skipped, not treated as errors.
                 if (record == null)

@@ -84,7 +84,7 @@ namespace DrawingDimensions
             }
             catch (Exception ex)
             {
-                DiagnosticLogger.Log((string)StringResources.StringTable.GetString(428828) + ex.Message);
+                DiagnosticLogger.Log(StringResources.StringTable.GetString(428828) + ex.Message);
             }
             // The result is always an empty string, whether or not the pass succeeded.
             return "";
@@ -133,7 +133,7 @@ namespace DrawingDimensions
             }
             catch (Exception ex)
             {
-                DiagnosticLogger.Log((string)StringResources.StringTable.GetString(428828) + ex.Message);
+                DiagnosticLogger.Log(StringResources.StringTable.GetString(428828) + ex.Message);
             }
             return "";
         }

@@ -133,7 +133,7 @@ namespace DrawingExport
                 {
                     // The index is the zero-based position of the row in the Rows collection,
                     // stored as a boxed int.
-                    AddToTable(table, LookupString(322238), (object)index);
+                    AddToTable(table, LookupString(322238), index);
                 }
 
                 // Returning inside the loop stops the search at the first match, so later rows

@@ -302,7 +302,7 @@ namespace DrawingExport
             // The progress dialog's inner control is moved into progressHost, so it is shown
             // inside this form rather than as a separate window.
             progressDialog = new ProgressDialog(progressMode.ToString(), FindForm());
-            ((Control)((ProgressDialog)progressDialog).xHZQTHtkcua).Parent = (Control)progressHost;
+            ((ProgressDialog)progressDialog).xHZQTHtkcua.Parent = (Control)progressHost;
             // The restore can set defaultModeRadioButton without raising the handler's effect, so
             // the dependent controls are synced here explicitly.
             OnDefaultModeChanged(null, null);
@@ -503,7 +503,7 @@ namespace DrawingExport
             {
                 // With the override set, the drawing is saved under a path composed from fileName,
                 // and that path is handed to the slide exporter. fileName itself is not written.
-                string extraPath = (string)FileUtilities.FileTools.ComposeFilePath(fileName, LookupResource(4136));
+                string extraPath = FileUtilities.FileTools.ComposeFilePath(fileName, LookupResource(4136));
                 drawingModel.SaveAs(extraPath);
                 ((SlideExporter)slideExporter).AppendSixthColumn(extraPath);
             }
@@ -534,7 +534,7 @@ namespace DrawingExport
             if (gridForm.ShowDialog() != DialogResult.OK)
                 return;
             layoutMetrics = gridForm.CollectLayouts();
-            ((Control)layoutTextBox).Text = (string)gridForm.GetGridText();
+            ((Control)layoutTextBox).Text = gridForm.GetGridText();
         }
 
         /// <summary>
@@ -591,7 +591,7 @@ namespace DrawingExport
             WeldmentForm form = new WeldmentForm(1);
             if (form.ShowDialog() != DialogResult.OK)
                 return;
-            ((Control)weldmentTextBox).Text = (string)form.GetResultText();
+            ((Control)weldmentTextBox).Text = form.GetResultText();
             // After each accepted edit, the held WeldmentForm is replaced with a fresh instance.
             weldmentForm = new WeldmentForm(1);
         }

@@ -506,7 +506,7 @@ namespace DrawingExport2
 		{
 			InitializeComponent();
 			FontColorForm fontColorForm = new FontColorForm(0);
-			annotationBuilder = (AnnotationBuilder)fontColorForm.BuildSettings();
+			annotationBuilder = fontColorForm.BuildSettings();
 			viewNoteExporter = new ViewNoteExporter();
 		}
 
@@ -527,7 +527,7 @@ namespace DrawingExport2
 			SettingsManager.IndexOfKey(SettingControlsGroup3, StringTable.GetString(219502));
 			optionsForm = new OptionsForm(1);
 			toolbarForm = new SwToolbarForms.ToolbarForm(toolbarMode.ToString(), FindForm());
-			((Control)toolbarForm.PresentationHost).Parent = toolbarHost;
+			toolbarForm.PresentationHost.Parent = toolbarHost;
 			// Called directly with null arguments because restoring the radio button's value may
 			// not raise CheckedChanged. This applies the enabled state of the dependent controls
 			// to match whatever was restored.
@@ -709,7 +709,7 @@ namespace DrawingExport2
 			// itself and nothing is logged.
 			if (viewNoteExporter.isLocked)
 			{
-				string copyPath = (string)FileHelper.BuildPathFromParts(drawingPath, StringTable.GetString(23720));
+				string copyPath = FileHelper.BuildPathFromParts(drawingPath, StringTable.GetString(23720));
 				drawingModel.SaveAs(copyPath);
 				drawingLog.WriteRowEntry(copyPath);
 			}
@@ -747,7 +747,7 @@ namespace DrawingExport2
 			// textSegments is later passed to AnnotateViewEntries. It stays null until a report
 			// dialog has been confirmed at least once.
 			textSegments = reportForm.BuildEntries();
-			reportTextBox.Text = (string)reportForm.JoinRowText();
+			reportTextBox.Text = reportForm.JoinRowText();
 		}
 
 		private void DefaultModeRadioButton_CheckedChanged(object sender, EventArgs e)

@@ -39,7 +39,7 @@ namespace DrawingExport2
             {
                 // The drawing path is the model path with a different extension, so a drawing
                 // saved under another name is not found.
-                string drawingPath = (string)FileUtilities.FileTools.ComposeFilePath(path, GetLocalizedString(4136));
+                string drawingPath = FileUtilities.FileTools.ComposeFilePath(path, GetLocalizedString(4136));
                 return File.Exists(drawingPath);
             }
 

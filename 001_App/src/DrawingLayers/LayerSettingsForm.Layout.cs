@@ -78,7 +78,7 @@ namespace DrawingLayers
 			this.control10 = new Label { AutoSize = true };
 			foreach (object control in new object[] { this.control06, this.colorTableRadio, grid, this.control08, this.control09, this.control19, runButton, stopButton, this.progressBar, this.control10 })
 			{
-				((Control)options).Controls.Add((Control)control);
+				options.Controls.Add((Control)control);
 			}
 
 			BackgroundWorker worker = new BackgroundWorker();

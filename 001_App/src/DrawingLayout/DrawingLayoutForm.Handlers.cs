@@ -25,37 +25,37 @@ namespace DrawingLayout
 		{
 			return new Control[]
 			{
-				(Control)Spare211,
-				(Control)Spare213,
-				(Control)Spare212,
-				(Control)Spare232,
-				(Control)L4fR3QULU0,
-				(Control)Spare210,
-				(Control)zCURV8Ujoy,
-				(Control)Spare209,
-				(Control)Spare215,
-				(Control)Spare278,
-				(Control)Spare278,
-				(Control)Spare216,
-				(Control)Spare293,
-				(Control)Spare237,
-				(Control)Spare236,
-				(Control)Spare258,
-				(Control)Spare260,
-				(Control)Spare261,
-				(Control)Spare259,
-				(Control)Spare257,
-				(Control)Spare228,
-				(Control)Spare230,
-				(Control)Spare227,
-				(Control)Spare242,
-				(Control)Spare241,
-				(Control)Spare240,
-				(Control)Spare243,
-				(Control)Spare256,
-				(Control)Spare262,
-				(Control)Spare291,
-				(Control)Spare300
+				Spare211,
+				Spare213,
+				Spare212,
+				Spare232,
+				L4fR3QULU0,
+				Spare210,
+				zCURV8Ujoy,
+				Spare209,
+				Spare215,
+				Spare278,
+				Spare278,
+				Spare216,
+				Spare293,
+				Spare237,
+				Spare236,
+				Spare258,
+				Spare260,
+				Spare261,
+				Spare259,
+				Spare257,
+				Spare228,
+				Spare230,
+				Spare227,
+				Spare242,
+				Spare241,
+				Spare240,
+				Spare243,
+				Spare256,
+				Spare262,
+				Spare291,
+				Spare300
 			};
 		}
 
@@ -64,12 +64,12 @@ namespace DrawingLayout
 		{
 			return new Control[]
 			{
-				(Control)Spare248,
-				(Control)Spare247,
-				(Control)Spare246,
-				(Control)eU4RygrUBK,
-				(Control)Spare234,
-				(Control)Spare295
+				Spare248,
+				Spare247,
+				Spare246,
+				eU4RygrUBK,
+				Spare234,
+				Spare295
 			};
 		}
 
@@ -78,15 +78,15 @@ namespace DrawingLayout
 		{
 			return new Control[]
 			{
-				(Control)Spare268,
-				(Control)Spare270,
-				(Control)Spare272,
-				(Control)Spare273,
-				(Control)q8j5fMPULD,
-				(Control)Spare269,
-				(Control)Spare275,
-				(Control)Spare276,
-				(Control)Spare277
+				Spare268,
+				Spare270,
+				Spare272,
+				Spare273,
+				q8j5fMPULD,
+				Spare269,
+				Spare275,
+				Spare276,
+				Spare277
 			};
 		}
 
@@ -95,11 +95,11 @@ namespace DrawingLayout
 		{
 			return new Control[]
 			{
-				(Control)Spare214,
-				(Control)Spare279,
-				(Control)Spare251,
-				(Control)Spare216,
-				(Control)Spare292
+				Spare214,
+				Spare279,
+				Spare251,
+				Spare216,
+				Spare292
 			};
 		}
 
@@ -244,7 +244,7 @@ namespace DrawingLayout
 			string text = "";
 			// The same text is passed by ref to every call, so the return value is whatever the
 			// last call performed left in it.
-			Spare117 = helper.OpenLayoutDocument((string)config.ServerUrl, null, true, config.IsSilentMode, ref text);
+			Spare117 = helper.OpenLayoutDocument(config.ServerUrl, null, true, config.IsSilentMode, ref text);
 			// Paths that are equal ignoring case reuse the earlier result, so the same path is not
 			// resolved again.
 			if (AreStringsEqual(ToLowerText(config.ClientId), ToLowerText(config.ServerUrl)))
@@ -253,7 +253,7 @@ namespace DrawingLayout
 			}
 			else
 			{
-				Spare118 = helper.OpenLayoutDocument((string)config.ClientId, null, true, config.IsSilentMode, ref text);
+				Spare118 = helper.OpenLayoutDocument(config.ClientId, null, true, config.IsSilentMode, ref text);
 			}
 			// ContactEmail is compared with ClientId, not ServerUrl. If it matches ClientId, it
 			// reuses Spare118, which may itself be the ServerUrl result.
@@ -263,7 +263,7 @@ namespace DrawingLayout
 			}
 			else
 			{
-				Spare119 = helper.OpenLayoutDocument((string)config.ContactEmail, null, true, config.IsSilentMode, ref text);
+				Spare119 = helper.OpenLayoutDocument(config.ContactEmail, null, true, config.IsSilentMode, ref text);
 			}
 			return text;
 		}

@@ -87,7 +87,7 @@ namespace DrawingLayout
         internal static object OpenLayoutDocument(this DrawingViewHelper helper, string path, object configuration, bool readOnly, bool silent, ref string text)
         {
             ISldWorks app = (ISldWorks)SolidWorksLauncher.SolidWorksApp;
-            ModelDoc2 doc = app.GetOpenDocument(path) as ModelDoc2;
+            ModelDoc2 doc = app.GetOpenDocument(path);
             if (doc != null) return doc;
             int errors = 0, warnings = 0;
             doc = app.OpenDoc6(path, 3, silent ? 1 : 0, "", ref errors, ref warnings);

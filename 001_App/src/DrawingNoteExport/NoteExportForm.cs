@@ -96,7 +96,7 @@ namespace DrawingNoteExport
             runButton.BackColor = Color.FromArgb(180, 240, 90);
             runButton.BackgroundImageLayout = ImageLayout.Center;
             runButton.FlatStyle = FlatStyle.Flat;
-            runButton.Image = (Image)swtoolbar.Properties.Resources.kcXHtrxHIoP();
+            runButton.Image = swtoolbar.Properties.Resources.kcXHtrxHIoP();
             runButton.ImageAlign = ContentAlignment.MiddleLeft;
             runButton.Location = new Point(470, 412);
             runButton.Name = StringTable.OsqH5FwPhAd(40698);
@@ -136,13 +136,13 @@ namespace DrawingNoteExport
             {
                 selectFolderMenuItem
             });
-            selectFilesMenuItem.Image = (Image)swtoolbar.Properties.Resources.PJxHtsO43Th();
+            selectFilesMenuItem.Image = swtoolbar.Properties.Resources.PJxHtsO43Th();
             selectFilesMenuItem.Name = StringTable.OsqH5FwPhAd(4358);
             selectFilesMenuItem.Size = new Size(84, 21);
             selectFilesMenuItem.Text = StringTable.OsqH5FwPhAd(4384);
             selectFilesMenuItem.ToolTipText = StringTable.OsqH5FwPhAd(4396);
             selectFilesMenuItem.Click += new EventHandler(selectFilesMenuItem_Click);
-            selectFolderMenuItem.Image = (Image)swtoolbar.Properties.Resources.CeiHt2yaat5();
+            selectFolderMenuItem.Image = swtoolbar.Properties.Resources.CeiHt2yaat5();
             selectFolderMenuItem.Name = StringTable.OsqH5FwPhAd(40736);
             selectFolderMenuItem.Size = new Size(167, 22);
             selectFolderMenuItem.Text = StringTable.OsqH5FwPhAd(40784);
@@ -161,12 +161,12 @@ namespace DrawingNoteExport
             removeMenuItem.Text = StringTable.OsqH5FwPhAd(5090);
             removeMenuItem.ToolTipText = StringTable.OsqH5FwPhAd(5100);
             removeMenuItem.Click += new EventHandler(removeMenuItem_Click);
-            settingsMenuItem.Image = (Image)swtoolbar.Properties.Resources.mGZHOgPyTsU();
+            settingsMenuItem.Image = swtoolbar.Properties.Resources.mGZHOgPyTsU();
             settingsMenuItem.Name = StringTable.OsqH5FwPhAd(5114);
             settingsMenuItem.Size = new Size(72, 21);
             settingsMenuItem.Text = StringTable.OsqH5FwPhAd(5146);
             settingsMenuItem.Click += new EventHandler(settingsMenuItem_Click);
-            helpMenuItem.Image = (Image)swtoolbar.Properties.Resources.yuiHO4aptOv();
+            helpMenuItem.Image = swtoolbar.Properties.Resources.yuiHO4aptOv();
             helpMenuItem.Name = StringTable.OsqH5FwPhAd(5202);
             helpMenuItem.Size = new Size(84, 21);
             helpMenuItem.Text = StringTable.OsqH5FwPhAd(5248);
@@ -314,7 +314,7 @@ namespace DrawingNoteExport
                 table = (DataTable)query.fSpHGsrb1VE(replaceGrid);
                 DataTableTools.TableUtilities link;
                 link = new DataTableTools.TableUtilities();
-                table = (DataTable)link.RemoveEmptyRows(table);
+                table = link.RemoveEmptyRows(table);
                 if (table.Rows.Count > 0)
                 {
                     TreeXmlExport.TreeExportHelper.SaveTable(settingsPath, table, false);
@@ -591,8 +591,8 @@ namespace DrawingNoteExport
                     for (note = (SolidWorks.Interop.sldworks.Note)view.GetFirstNote(); note != null; note = (SolidWorks.Interop.sldworks.Note)note.GetNext())
                     {
                         string text, linkedText;
-                        text = (string)note.GetText();
-                        linkedText = (string)note.PropertyLinkedText;
+                        text = note.GetText();
+                        linkedText = note.PropertyLinkedText;
                         SolidWorks.Interop.sldworks.Annotation annotation;
                         annotation = (SolidWorks.Interop.sldworks.Annotation)note.GetAnnotation();
                         bool isTemplateNote;
@@ -650,7 +650,7 @@ namespace DrawingNoteExport
                                     newLinkedText = linkedText.Replace(key, replacement);
                                     note.PropertyLinkedText = newLinkedText;
                                     changed = (note.PropertyLinkedText == newLinkedText);
-                                    linkedText = (string)note.PropertyLinkedText;
+                                    linkedText = note.PropertyLinkedText;
                                 }
                             }
                             if (!changed)
