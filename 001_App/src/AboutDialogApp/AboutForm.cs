@@ -155,8 +155,7 @@ namespace AboutDialogApp
         /// </summary>
         private string GetValue(string name)
         {
-            string value = string.Empty;
-            return value;
+            return string.Empty;
         }
         private Hashtable LoadSecondaryTable()
         {

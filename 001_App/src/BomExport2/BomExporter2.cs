@@ -177,8 +177,7 @@ namespace BomExport2
                 }
 
             // The counting path is called with null as its second argument.
-            bool counted = TryCountComponent(component, null, ref output);
-            return counted;
+            return TryCountComponent(component, null, ref output);
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void ParseKeyValue(string line)

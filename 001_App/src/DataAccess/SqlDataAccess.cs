@@ -421,8 +421,7 @@ namespace DataAccess
                 sql = sql + Resources.ResourceLookup.GetString(50) + where;
                 // The names are passed without their prefix, and the callee adds them exactly as
                 // given.
-                int result = ExecuteNonQueryWithParameters(sql, f, v);
-                return result;
+                return ExecuteNonQueryWithParameters(sql, f, v);
             }
             catch (Exception ex)
             {

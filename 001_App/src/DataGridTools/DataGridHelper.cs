@@ -1131,8 +1131,7 @@ namespace DataGridTools
         {
             // Rows.Add returns the new row's index, which is used to fetch the new row itself.
             int rowIndex = AddRow(GetRows(grid));
-            System.Windows.Forms.DataGridViewRow row = (System.Windows.Forms.DataGridViewRow)GetRowAt(GetRows(grid), rowIndex);
-            return row;
+            return (System.Windows.Forms.DataGridViewRow)GetRowAt(GetRows(grid), rowIndex);
         }
 
         //->sets a column header text if the column exists
