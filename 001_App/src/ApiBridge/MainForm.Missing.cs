@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 using ModelItems;
 using DrawingDimensionTools;
+using SolidWorks.Interop.swconst;
 using View = SolidWorks.Interop.sldworks.View;
 namespace DrawingDimensionTools
 {
@@ -187,7 +188,7 @@ namespace ApiBridge
             if (!File.Exists(file)) { error = GetString(58944); return null; }
             if (!Path.GetExtension(file).Equals(".SLDPRT", StringComparison.OrdinalIgnoreCase)) { error = GetString(58948); return null; }
             int errors = 0, warnings = 0;
-            ModelDoc2 model = ((ISldWorks)AppHost.DocumentService.SwApp).OpenDoc6(file, 1, 1, "", ref errors, ref warnings);
+            ModelDoc2 model = ((ISldWorks)AppHost.DocumentService.SwApp).OpenDoc6(file, (int)swDocumentTypes_e.swDocPART, 1, "", ref errors, ref warnings);
             if (model == null) error = GetString(58944);
             return model;
         }

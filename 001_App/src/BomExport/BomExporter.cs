@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
+using SolidWorks.Interop.swconst;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace BomExport
@@ -69,7 +70,7 @@ namespace BomExport
             if (GetSwApp() == null)
                 return;
             doc2BayNode = (ModelDoc2)GetActiveDoc(AppState.ControlFlagHelper.OqiJTHqa6mE);
-            if (doc2BayNode == null || GetDocumentType(doc2BayNode) != 2)
+            if (doc2BayNode == null || GetDocumentType(doc2BayNode) != (int)swDocumentTypes_e.swDocASSEMBLY)
             {
                 ShowMessage(GetResourceString(42962));
                 return;

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
+using SolidWorks.Interop.swconst;
 
 namespace ClientUi
 {
@@ -84,7 +85,7 @@ namespace ClientUi
         private static object OpenDocument(object path)
         {
             int errors = 0, warnings = 0;
-            return GetHostApplication().OpenDoc6((string)path, 1, 1, "", ref errors, ref warnings);
+            return GetHostApplication().OpenDoc6((string)path, (int)swDocumentTypes_e.swDocPART, 1, "", ref errors, ref warnings);
         }
         private static object GetPathName(ModelDoc2 model) { return model.GetPathName(); }
         private static object GetTitle(ModelDoc2 model) { return model.GetTitle(); }

@@ -3,6 +3,7 @@
 using System.Collections.Generic;
 using System.IO;
 using SolidWorks.Interop.sldworks;
+using SolidWorks.Interop.swconst;
 
 namespace SketchGeometry
 {
@@ -42,7 +43,7 @@ namespace SketchGeometry
             {
                 ModelDoc2 doc = (ModelDoc2)o;
                 if (unsavedOnly && !doc.GetSaveFlag()) continue;
-                if (drawingsOnly && doc.GetType() != 3) continue;
+                if (drawingsOnly && doc.GetType() != (int)swDocumentTypes_e.swDocDRAWING) continue;
                 list.Add(doc.GetPathName());
             }
             return list;

@@ -4,6 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 using App.DrawingViews;
+using SolidWorks.Interop.swconst;
 
 namespace DrawingAutomation
 {
@@ -125,7 +126,7 @@ namespace DrawingAutomation
 		private void HandleButtonClick()
 		{
 			ModelDoc2 model = (ModelDoc2)GetActiveDocument();
-			if (model == null || model.GetType() != 1)
+			if (model == null || model.GetType() != (int)swDocumentTypes_e.swDocPART)
 			{
 				return;
 			}

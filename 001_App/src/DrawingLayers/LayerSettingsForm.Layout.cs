@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
+using SolidWorks.Interop.swconst;
 using View = SolidWorks.Interop.sldworks.View;
 
 namespace DrawingLayers
@@ -226,8 +227,8 @@ namespace DrawingLayers
 					break;
 				}
 				int errors = 0, warnings = 0;
-				ModelDoc2 model = app == null ? null : app.OpenDoc6(files[i], 3, 1, "", ref errors, ref warnings);
-				if (model == null || model.GetType() != 3)
+				ModelDoc2 model = app == null ? null : app.OpenDoc6(files[i], (int)swDocumentTypes_e.swDocDRAWING, 1, "", ref errors, ref warnings);
+				if (model == null || model.GetType() != (int)swDocumentTypes_e.swDocDRAWING)
 				{
 					failed.Add(Path.GetFileName(files[i]) + ": " + (string)this.text15);
 				}

@@ -11,6 +11,7 @@ using SolidWorks.Interop.sldworks;
 using SolidWorksAutomation2;
 using SolidWorksDrawingTools2;
 using ViewAnalysis;
+using SolidWorks.Interop.swconst;
 using View = SolidWorks.Interop.sldworks.View;
 
 namespace DrawingLayout
@@ -47,7 +48,7 @@ namespace DrawingLayout
         internal static object UnwrapComObject(object path)
         {
             int errors = 0, warnings = 0;
-            return ((ISldWorks)SolidWorksLauncher.SolidWorksApp).OpenDoc6((string)path, 3, 1, "", ref errors, ref warnings);
+            return ((ISldWorks)SolidWorksLauncher.SolidWorksApp).OpenDoc6((string)path, (int)swDocumentTypes_e.swDocDRAWING, 1, "", ref errors, ref warnings);
         }
         [MethodImpl(MethodImplOptions.NoInlining)] internal static void CollectGarbage() { GC.Collect(); }
         [MethodImpl(MethodImplOptions.NoInlining)] internal static void PauseThread(int milliseconds) { Thread.Sleep(milliseconds); }
@@ -90,7 +91,7 @@ namespace DrawingLayout
             ModelDoc2 doc = app.GetOpenDocument(path);
             if (doc != null) return doc;
             int errors = 0, warnings = 0;
-            doc = app.OpenDoc6(path, 3, silent ? 1 : 0, "", ref errors, ref warnings);
+            doc = app.OpenDoc6(path, (int)swDocumentTypes_e.swDocDRAWING, silent ? 1 : 0, "", ref errors, ref warnings);
             if (doc == null) text = path;
             return doc;
         }
