@@ -37,12 +37,12 @@ namespace ApiBridge
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
-            // Holder161 is disposed only on the explicit Dispose path. During finalization
+            // components is disposed only on the explicit Dispose path. During finalization
             // (disposing false) other managed objects may already be collected and must not be
             // touched.
-            if (disposing && Holder161 != null)
+            if (disposing && components != null)
             {
-                MainForm.DisposeObject(Holder161);
+                MainForm.DisposeObject(components);
             }
             // This runs whether or not disposing is true, so the base form cleanup happens on both
             // paths.

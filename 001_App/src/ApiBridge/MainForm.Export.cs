@@ -19,15 +19,15 @@ namespace ApiBridge
         {
             if (GetProgressUserState(e) == null)
             {
-                SetProgressValue(Holder165, GetProgressPercentage(e));
+                SetProgressValue(exportProgressBar, GetProgressPercentage(e));
                 return;
             }
-            SetProgressMinimum(Holder165, 0);
+            SetProgressMinimum(exportProgressBar, 0);
             // The user state carries the new maximum, so a report with a state resets the bar's
             // range before setting the value; without it only the value moves within the current
             // range.
-            SetProgressMaximum(Holder165, ToInt(GetProgressUserState(e)));
-            SetProgressValue(Holder165, GetProgressPercentage(e));
+            SetProgressMaximum(exportProgressBar, ToInt(GetProgressUserState(e)));
+            SetProgressValue(exportProgressBar, GetProgressPercentage(e));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -37,8 +37,8 @@ namespace ApiBridge
             object prefix = GetString(40208);
             int total = GetCount(GetItems(Holder163));
             string status = (string)Concat3(prefix, total.ToString(), GetString(8200));
-            SetControlText(Holder198, status);
-            SetControlVisible(Holder198, true);
+            SetControlText(statusLabel, status);
+            SetControlVisible(statusLabel, true);
             int done = 0;
             foreach (string file in exportFiles)
             {
@@ -79,8 +79,8 @@ namespace ApiBridge
                     SetRowValue(row, 0, GetMessage(ex));
                 }
                 done++;
-                SetControlText(Holder198, Concat3(status, done.ToString(), GetString(40214)));
-                RefreshControl(Holder198);
+                SetControlText(statusLabel, Concat3(status, done.ToString(), GetString(40214)));
+                RefreshControl(statusLabel);
                 RefreshControl(this);
                 if (GetNow().DayOfYear - Ga0usbJato.DayOfYear > 2)
                 {
@@ -91,7 +91,7 @@ namespace ApiBridge
             {
                 WriteReport();
             }
-            SetControlVisible(Holder198, false);
+            SetControlVisible(statusLabel, false);
             EnableControls(true);
         }
 
@@ -99,14 +99,14 @@ namespace ApiBridge
         private string BuildOutputPath(string sourcePath)
         {
             string path = sourcePath;
-            if (GetLength(Holder086) > 0)
+            if (GetLength(outputFolder) > 0)
             {
                 if (flatOutput)
                 {
                     // Flat output: keeps only the file name (from the last backslash, backslash
                     // included) and puts it under the output folder, dropping any source
                     // subfolders.
-                    path = (string)Concat2(Holder086, SubstringFrom(sourcePath, LastIndexOfChar(sourcePath, '\\')));
+                    path = (string)Concat2(outputFolder, SubstringFrom(sourcePath, LastIndexOfChar(sourcePath, '\\')));
                 }
                 else
                 {
@@ -117,12 +117,12 @@ namespace ApiBridge
                         // kept, so the source subfolder tree is mirrored under the output folder.
                         // This assumes the source path starts with the root; SubstringFrom takes
                         // the root's length as is.
-                        path = (string)Concat3(Holder086, GetString(7340), SubstringFrom(sourcePath, GetLength(Holder085)));
+                        path = (string)Concat3(outputFolder, GetString(7340), SubstringFrom(sourcePath, GetLength(Holder085)));
                     }
                     else
                     {
                         // No root folder to mirror against, so it falls back to the flat layout.
-                        path = (string)Concat2(Holder086, SubstringFrom(sourcePath, LastIndexOfChar(sourcePath, '\\')));
+                        path = (string)Concat2(outputFolder, SubstringFrom(sourcePath, LastIndexOfChar(sourcePath, '\\')));
                     }
                 }
                 path = (string)ConvertToObject(path);
@@ -131,8 +131,8 @@ namespace ApiBridge
             // conversion must return at least two parts.
             string[] parts = (string[])ConvertToText(path);
             parts[1] = (string)ConvertToKey(parts[1]);
-            // Holder087 is appended last, after the rebuilt name.
-            path = (string)Concat4(parts[0], GetString(7340), parts[1], Holder087);
+            // outputExtension is appended last, after the rebuilt name.
+            path = (string)Concat4(parts[0], GetString(7340), parts[1], outputExtension);
             path = (string)ConvertToHandle(path);
             return path;
         }
@@ -141,7 +141,7 @@ namespace ApiBridge
         private bool ApplyFeatureSettings(ModelDoc2 model, Feature feature, string outputPath)
         {
             PartDoc part = (PartDoc)(object)model;
-            ProcessModelDocument(Holder083, model);
+            ProcessModelDocument(viewProvider, model);
             // Selection is cleared before selecting the feature with append false, so the export
             // acts on this feature alone.
             ClearSelections(model, true);
@@ -218,7 +218,7 @@ namespace ApiBridge
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool CreateDrawingSheet(ModelDoc2 model, string outputPath)
         {
-            ModelDoc2 drawingModel = (ModelDoc2)CreateNewDocument(AppHost.DocumentService.SwApp, Holder089, 12, 12d, 12d);
+            ModelDoc2 drawingModel = (ModelDoc2)CreateNewDocument(AppHost.DocumentService.SwApp, drawingTemplate, 12, 12d, 12d);
             DrawingDoc drawing = (DrawingDoc)(object)drawingModel;
             Sheet sheet = (Sheet)GetCurrentSheet5(drawing);
             object sheetProperties = GetSheetProperties(sheet);
@@ -228,7 +228,7 @@ namespace ApiBridge
             View view = (View)CreateFlatPatternView(drawing, GetModelPath(model), "", size[5] / 2d, size[6] / 2d, 0d, !AutoScaleViews, false);
             if (AddSectionLabels)
             {
-                AttachDrawingView(Holder083, drawingModel, view);
+                AttachDrawingView(viewProvider, drawingModel, view);
             }
             if (Flag016)
             {
@@ -334,7 +334,7 @@ namespace ApiBridge
             }
             // The separator string in the layout summary is swapped for newlines so each part
             // shows on its own line.
-            SetControlText(Holder246, ReplaceText(GetLayoutSummary(layoutForm), GetString(16614), GetNewLine()));
+            SetControlText(layoutSummaryBox, ReplaceText(GetLayoutSummary(layoutForm), GetString(16614), GetNewLine()));
         }
     }
 }

@@ -203,7 +203,7 @@ namespace ApiBridge
 
 		private object Holder082;
 
-		private DrawingViewProvider Holder083;
+		private DrawingViewProvider viewProvider;
 
 		private System.Data.DataTable Holder084;
 
@@ -217,9 +217,9 @@ namespace ApiBridge
 
 		private object Holder085;
 
-		private object Holder086;
+		private object outputFolder;
 
-		private object Holder087;
+		private object outputExtension;
 
 		/// <summary>
 		/// Starts at 0, which is also a valid first index, so "not yet chosen" cannot be told apart
@@ -252,7 +252,7 @@ namespace ApiBridge
 
 		private bool Flag014;
 
-		private object Holder089;
+		private object drawingTemplate;
 
 		private bool Flag015;
 
@@ -431,7 +431,7 @@ namespace ApiBridge
 
 		private object Holder160;
 
-		private System.ComponentModel.IContainer Holder161;
+		private System.ComponentModel.IContainer components;
 
 		private object Holder162;
 
@@ -439,9 +439,9 @@ namespace ApiBridge
 
 		private System.ComponentModel.BackgroundWorker Holder164;
 
-		private ProgressBar Holder165;
+		private ProgressBar exportProgressBar;
 
-		private DataGridView Holder166;
+		private DataGridView resultGrid;
 
 		private Button Holder167;
 
@@ -505,11 +505,11 @@ namespace ApiBridge
 
 		private object Holder195;
 
-		private ToolStripMenuItem Holder196;
+		private ToolStripMenuItem showLabelsItem;
 
-		private ToolStripMenuItem Holder197;
+		private ToolStripMenuItem hideLabelsItem;
 
-		private Label Holder198;
+		private Label statusLabel;
 
 		private TextBox Holder199;
 
@@ -609,7 +609,7 @@ namespace ApiBridge
 		/// </summary>
 		private CheckBox ConfirmControl;
 
-		private TextBox Holder246;
+		private TextBox layoutSummaryBox;
 
 		private object Holder247;
 

@@ -20,9 +20,9 @@ namespace ApiBridge
 
         private void InitializeFormComponents()
         {
-            Holder161 = new Container();
-            Holder083 = new DrawingViewProvider();
-            Holder089 = "drawing.drwdot";
+            components = new Container();
+            viewProvider = new DrawingViewProvider();
+            drawingTemplate = "drawing.drwdot";
             Holder084 = new System.Data.DataTable();
             Holder084.Columns.Add(T(40230), typeof(string)); Holder084.Columns.Add(T(40232), typeof(string));
             Names001 = new List<string>(); Entries001 = new List<ModelItem>();
@@ -41,9 +41,9 @@ namespace ApiBridge
                 ToolStripMenuItem item = new ToolStripMenuItem(view) { Tag = view }; item.Click += HandleFilterItemClick; Holder181.DropDownItems.Add(item);
             }
             ToolStripMenuItem labels = new ToolStripMenuItem(T(40254)); labels.Click += HandleMenuItemClick;
-            Holder196 = new ToolStripMenuItem(T(40256)) { Checked = true }; Holder196.Click += HandleShowClick;
-            Holder197 = new ToolStripMenuItem(T(40258)); Holder197.Click += HandleHideClick;
-            labels.DropDownItems.AddRange(new ToolStripItem[] { Holder196, Holder197 });
+            showLabelsItem = new ToolStripMenuItem(T(40256)) { Checked = true }; showLabelsItem.Click += HandleShowClick;
+            hideLabelsItem = new ToolStripMenuItem(T(40258)); hideLabelsItem.Click += HandleHideClick;
+            labels.DropDownItems.AddRange(new ToolStripItem[] { showLabelsItem, hideLabelsItem });
             menu.Items.AddRange(new ToolStripItem[] { Holder176, Holder181, labels });
 
             Holder163 = new ListBox { Location = new Point(12, 32), Size = new Size(460, 160), AllowDrop = true, SelectionMode = SelectionMode.MultiExtended, HorizontalScrollbar = true };
@@ -63,17 +63,17 @@ namespace ApiBridge
             selectFilesLink = new LinkLabel { Text = T(40294), Location = new Point(12, 304), AutoSize = true }; selectFilesLink.LinkClicked += OnSelectFilesLinkClicked;
             FileListBox = new TextBox { Location = new Point(120, 302), Size = new Size(352, 40), Multiline = true, ReadOnly = true };
             ConfirmControl = new CheckBox { Text = T(40296), Location = new Point(480, 200), AutoSize = true };
-            Holder246 = new TextBox { Location = new Point(480, 224), Size = new Size(200, 60), Multiline = true, ReadOnly = true }; Holder246.MouseClick += OnPreviewMouseClick;
+            layoutSummaryBox = new TextBox { Location = new Point(480, 224), Size = new Size(200, 60), Multiline = true, ReadOnly = true }; layoutSummaryBox.MouseClick += OnPreviewMouseClick;
             helpLink = new LinkLabel { Text = T(40298), Location = new Point(480, 304), AutoSize = true }; helpLink.LinkClicked += OnHelpLinkClicked;
             optionsButton = new Button { Text = T(40300), Location = new Point(480, 320), Size = new Size(96, 26) }; optionsButton.Click += OnOptionsClicked;
             Holder167 = new Button { Text = T(40302), Location = new Point(584, 320), Size = new Size(96, 26) }; Holder167.Click += HandleExportClick;
-            Holder165 = new ProgressBar { Location = new Point(12, 352), Size = new Size(668, 16) };
-            Holder198 = new Label { Location = new Point(12, 372), Size = new Size(668, 16), Visible = false };
-            Holder166 = new DataGridView { Location = new Point(12, 392), Size = new Size(668, 150), ReadOnly = true, AllowUserToAddRows = false, DataSource = Holder084 };
+            exportProgressBar = new ProgressBar { Location = new Point(12, 352), Size = new Size(668, 16) };
+            statusLabel = new Label { Location = new Point(12, 372), Size = new Size(668, 16), Visible = false };
+            resultGrid = new DataGridView { Location = new Point(12, 392), Size = new Size(668, 150), ReadOnly = true, AllowUserToAddRows = false, DataSource = Holder084 };
             Holder164 = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
             Holder164.DoWork += OnExportDoWork; Holder164.ProgressChanged += OnExportProgressChanged;
             Controls.AddRange(new Control[] { Holder163, EdqMSVE1a4, Holder170, Holder171, Holder172, Holder173, Holder200, Holder201, outputLink, Holder250,
-                selectFilesLink, FileListBox, ConfirmControl, Holder246, helpLink, optionsButton, Holder167, Holder165, Holder198, Holder166, menu });
+                selectFilesLink, FileListBox, ConfirmControl, layoutSummaryBox, helpLink, optionsButton, Holder167, exportProgressBar, statusLabel, resultGrid, menu });
             MainMenuStrip = menu;
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(692, 554);

@@ -112,8 +112,8 @@ namespace ApiBridge
             if (Holder164.IsBusy) return;
             exportFiles = new List<string>();
             foreach (object item in Holder163.Items) exportFiles.Add((string)item);
-            if (exportFiles.Count == 0) { SetControlText(Holder198, GetString(40200)); SetControlVisible(Holder198, true); return; }
-            Holder086 = Holder250.Text; Holder087 = Counter001 == 3 ? ".DXF" : ".DWG";
+            if (exportFiles.Count == 0) { SetControlText(statusLabel, GetString(40200)); SetControlVisible(statusLabel, true); return; }
+            outputFolder = Holder250.Text; outputExtension = Counter001 == 3 ? ".DXF" : ".DWG";
             ExportDrawings = Holder170.Checked; AddSectionLabels = Holder171.Checked; AutoScaleViews = Holder172.Checked;
             CreateReport = Flag012 = Holder173.Checked; Flag005 = Holder200.Checked; Flag016 = Holder201.Checked;
             Names001 = new List<string>();
@@ -195,7 +195,7 @@ namespace ApiBridge
         /// <summary>Writes the list of exported files next to the output (one path a line).</summary>
         private void WriteReport()
         {
-            string folder = GetLength(Holder086) > 0 ? (string)Holder086 : Path.GetDirectoryName(Names001.Count > 0 ? Names001[0] : ".");
+            string folder = GetLength(outputFolder) > 0 ? (string)outputFolder : Path.GetDirectoryName(Names001.Count > 0 ? Names001[0] : ".");
             File.WriteAllLines(Path.Combine(folder, GetString(40220) + ".txt"), Names001);
         }
     }

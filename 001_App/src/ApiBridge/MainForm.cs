@@ -52,7 +52,7 @@ namespace ApiBridge {
         private Control[] GetMenuControls() {
             Control[] controls;
             controls = new Control[11];
-            controls[8] = this.Holder246;
+            controls[8] = this.layoutSummaryBox;
             controls[3] = (Control)(this.Holder223);
             controls[4] = (Control)(this.Holder212);
             controls[0] = (Control)(this.Holder225);
@@ -157,17 +157,17 @@ namespace ApiBridge {
         }
 
         /// <summary>
-        /// Holder196 and Holder197 are kept mutually exclusive, and Flag002 mirrors Holder196.
+        /// showLabelsItem and hideLabelsItem are kept mutually exclusive, and Flag002 mirrors showLabelsItem.
         /// </summary>
         private void HandleShowClick(object sender, EventArgs e) {
-            this.Holder196.Checked = true;
-            this.Holder197.Checked = false;
+            this.showLabelsItem.Checked = true;
+            this.hideLabelsItem.Checked = false;
             this.Flag002 = true;
         }
 
         private void HandleHideClick(object sender, EventArgs e) {
-            this.Holder196.Checked = false;
-            this.Holder197.Checked = true;
+            this.showLabelsItem.Checked = false;
+            this.hideLabelsItem.Checked = true;
             this.Flag002 = false;
         }
 
