@@ -34,15 +34,14 @@ namespace ItemSelection
 
         private CheckBox noAskCheckBox;
 
-        internal SelectItemForm(List<string> c, string d)
+        internal SelectItemForm(List<string> itemList, string prefixText)
         {
             prefix = "";
             result = "";
             InitializeComponent();
-            items = c;
-            string text;
-            prefix = text = d;
-            prefixLabel.Text = text;
+            items = itemList;
+            prefix = prefixText;
+            prefixLabel.Text = prefixText;
             // The checkbox starts from the value saved at the last close, so the choice carries
             // over between openings of the dialog.
             noAskCheckBox.Checked = NoAsk;
