@@ -1,4 +1,4 @@
-// The form's layout under its renamed InitializeComponent (LFDgu5EpOAD), which the first commit lacks: written from
+// The form's layout (InitializeComponent), which the first commit lacks: written from
 // the fields and the layout helpers that DependencyForm.cs declares.
 using System.Drawing;
 using System.Windows.Forms;
@@ -7,7 +7,7 @@ namespace DependencyDialogs
 {
     partial class DependencyForm
     {
-        private void LFDgu5EpOAD()
+        private void InitializeComponent()
         {
             primaryControl = new Panel();
             DependencyList = new TextBox();

@@ -39,7 +39,7 @@ namespace DependencyDialogs
         }
         internal DependencyForm()
         {
-            LFDgu5EpOAD();
+            InitializeComponent();
         }
         internal void OnFormLoad(object sender, System.EventArgs e)
         {

@@ -598,7 +598,7 @@ namespace DrawingExport
 
         private void OnInfoLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            GridContext.uvdLUFHosBq(false, ((ProgressDialog)progressDialog).kImQ5iFk8dt(false));
+            GridContext.SetFiles(false, ((ProgressDialog)progressDialog).kImQ5iFk8dt(false));
             InfoForm infoForm = new InfoForm();
             // Shown modeless, so this form stays usable while the info window is open.
             infoForm.Show();

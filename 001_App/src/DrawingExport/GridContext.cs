@@ -8,7 +8,7 @@ namespace DrawingExport
         internal static bool SelectedOnly;
         internal static List<string> Files = new List<string>();
 
-        internal static void uvdLUFHosBq(bool selectedOnly, List<string> files)
+        internal static void SetFiles(bool selectedOnly, List<string> files)
         {
             SelectedOnly = selectedOnly;
             Files = files ?? new List<string>();

@@ -212,13 +212,13 @@ namespace DrawingLayout
 			{
 				try
 				{
-					if (GetTextLength(config.aaSbIP4Ueks) > 0)
+					if (GetTextLength(config.DocumentToClose) > 0)
 					{
 						ModelDoc2 model = ResolveActiveModel();
 						if (model != null)
 						{
 							SaveModelDocument(model);
-							((ISldWorks)SolidWorksLauncher.SolidWorksApp).CloseDoc((string)config.aaSbIP4Ueks);
+							((ISldWorks)SolidWorksLauncher.SolidWorksApp).CloseDoc((string)config.DocumentToClose);
 						}
 					}
 					// This is skipped if anything above throws.

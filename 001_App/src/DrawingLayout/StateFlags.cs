@@ -1,5 +1,5 @@
 // StateFlags.ConfigurationData: the layout form's option set, in no file of the first commit; written from the
-// members DrawingLayoutForm reads and sets (see its .4/.5/.6/.7/.8 pieces).
+// members DrawingLayoutForm reads and sets (see its Handlers, ActiveModel and ArrangeViews pieces).
 using System.Collections.Generic;
 
 namespace StateFlags
@@ -14,7 +14,7 @@ namespace StateFlags
         internal int RetryCount = 1;
         internal bool IsSilentMode;
         internal bool IsLoggingEnabled;
-        internal string aaSbIP4Ueks = "";
+        internal string DocumentToClose = "";
         internal string ActiveModelPath = "";
         internal string ServerUrl = "";
         internal string ClientId = "";
