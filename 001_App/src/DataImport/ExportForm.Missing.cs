@@ -9,7 +9,7 @@ using SolidWorks.Interop.swconst;
 namespace DataImport
 {
     // Members of ExportForm that its pieces call and no piece holds, written from their callers and the wrappers in
-    // ExportForm.4.cs/.5.cs (which name the calls the lost bodies made).
+    // ExportForm.Wrappers.cs/.TableWrappers.cs (which name the calls the lost bodies made).
     internal partial class ExportForm
     {
         private delegate string ConfigurationAction(ModelDoc2 model, string configuration, ref int count);
