@@ -62,12 +62,12 @@ namespace DrawingLayers
 			SetName(grid, "colorGrid");
 			grid.Columns.Add("color", (string)this.text08);
 			grid.CellMouseDoubleClick += new DataGridViewCellMouseEventHandler(this.ColorGridCellMouseDoubleClick);
-			this.control08 = new CheckBox { AutoSize = true, Checked = true };
-			this.control09 = new CheckBox { AutoSize = true, Checked = true };
-			this.control19 = new CheckBox { AutoSize = true, Checked = true };
-			SetControlText(this.control08, this.text09);
-			SetControlText(this.control09, this.text10);
-			SetControlText(this.control19, this.text11);
+			this.rebuildCheckBox = new CheckBox { AutoSize = true, Checked = true };
+			this.saveCheckBox = new CheckBox { AutoSize = true, Checked = true };
+			this.closeCheckBox = new CheckBox { AutoSize = true, Checked = true };
+			SetControlText(this.rebuildCheckBox, this.text09);
+			SetControlText(this.saveCheckBox, this.text10);
+			SetControlText(this.closeCheckBox, this.text11);
 			Button runButton = new Button { AutoSize = true }, stopButton = new Button { AutoSize = true, Enabled = false };
 			this.control03 = runButton; this.control23 = stopButton; this.control18 = grid;
 			SetName(runButton, "runButton");
@@ -77,7 +77,7 @@ namespace DrawingLayers
 			AddClickHandler(stopButton, new System.EventHandler(this.StopClick));
 			this.progressBar = new ProgressBar { Width = 210 };
 			this.control10 = new Label { AutoSize = true };
-			foreach (object control in new object[] { this.control06, this.colorTableRadio, grid, this.control08, this.control09, this.control19, runButton, stopButton, this.progressBar, this.control10 })
+			foreach (object control in new object[] { this.control06, this.colorTableRadio, grid, this.rebuildCheckBox, this.saveCheckBox, this.closeCheckBox, runButton, stopButton, this.progressBar, this.control10 })
 			{
 				options.Controls.Add((Control)control);
 			}
@@ -130,7 +130,7 @@ namespace DrawingLayers
 
 		private System.Windows.Forms.Control[] GetToggleOptions()
 		{
-			return new System.Windows.Forms.Control[] { (Control)this.control06, (Control)this.colorTableRadio, (Control)this.control08, (Control)this.control09, (Control)this.control19 };
+			return new System.Windows.Forms.Control[] { (Control)this.control06, (Control)this.colorTableRadio, (Control)this.rebuildCheckBox, (Control)this.saveCheckBox, (Control)this.closeCheckBox };
 		}
 
 		private static object GetSettingsKey() { return GetStringResource(31078); }
@@ -217,7 +217,7 @@ namespace DrawingLayers
 			List<string> files = (List<string>)e.Argument;
 			List<string> failed = new List<string>();
 			ISldWorks app = BinderServices.SolidWorksSessionManager.GetSldWorksInstance();
-			bool rebuild = IsChecked(this.control08), save = IsChecked(this.control09), close = IsChecked(this.control19);
+			bool rebuild = IsChecked(this.rebuildCheckBox), save = IsChecked(this.saveCheckBox), close = IsChecked(this.closeCheckBox);
 			ReportWorkerProgress(this.layerWorker, 0, GetListCount(files));
 			for (int i = 0; i < files.Count; i++)
 			{

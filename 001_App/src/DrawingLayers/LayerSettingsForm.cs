@@ -92,8 +92,8 @@ namespace DrawingLayers
 		private object colorTableRadio;
 		private object control07;
 		private object colorGrid;
-		private object control08;
-		private object control09;
+		private object rebuildCheckBox;
+		private object saveCheckBox;
 		private object control10;
 		private object control11;
 		private object control12;
@@ -103,7 +103,7 @@ namespace DrawingLayers
 		private object control16;
 		private object control17;
 		private object control18;
-		private object control19;
+		private object closeCheckBox;
 		private object control20;
 		private object control21;
 		private object control22;
@@ -222,9 +222,9 @@ namespace DrawingLayers
 			{
 				(System.Windows.Forms.Control)this.control06,
 				(System.Windows.Forms.Control)this.colorTableRadio,
-				(System.Windows.Forms.Control)this.control09,
-				(System.Windows.Forms.Control)this.control08,
-				(System.Windows.Forms.Control)this.control19,
+				(System.Windows.Forms.Control)this.saveCheckBox,
+				(System.Windows.Forms.Control)this.rebuildCheckBox,
+				(System.Windows.Forms.Control)this.closeCheckBox,
 				(System.Windows.Forms.Control)this.control18,
 				(System.Windows.Forms.Control)this.control23
 			};
