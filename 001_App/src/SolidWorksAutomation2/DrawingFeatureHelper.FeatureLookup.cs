@@ -177,14 +177,14 @@ namespace SolidWorksAutomation2
                 {
                     _ = feature.Name;
                     // The folder-level automatic cut list is switched on and refreshed once per
-                    // document path, remembered in lBrmpaYnb9, so repeated calls on the same model
+                    // document path, remembered in UpdatedCutListPath, so repeated calls on the same model
                     // skip that update.
-                    if ((string)lBrmpaYnb9 != path)
+                    if ((string)UpdatedCutListPath != path)
                     {
                         bodyFolder = (BodyFolder)feature.GetSpecificFeature2();
                         bodyFolder.SetAutomaticCutList(true);
                         bodyFolder.UpdateCutList();
-                        lBrmpaYnb9 = path;
+                        UpdatedCutListPath = path;
                     }
                     for (subFeature = (Feature)feature.GetFirstSubFeature(); subFeature != null; subFeature = (Feature)subFeature.GetNextSubFeature())
                     {

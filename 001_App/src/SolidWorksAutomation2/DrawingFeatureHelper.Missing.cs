@@ -22,7 +22,7 @@ namespace SolidWorksAutomation2
         /// <summary>The document path GetCutListFeatures last read, its cut-list folders, and the path whose cut list was updated.</summary>
         internal object StatusLabel;
         internal List<Feature> FeatureCollection;
-        internal object lBrmpaYnb9;
+        internal object UpdatedCutListPath;
 
         internal static string ToLowerString(object text) { return (string)ToLowerText(text); }
 
