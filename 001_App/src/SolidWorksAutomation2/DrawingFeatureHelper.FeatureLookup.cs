@@ -119,43 +119,43 @@ namespace SolidWorksAutomation2
             if (component != null) model = (IModelDoc2)component.GetModelDoc2();
             if (model == null) return false;
             path = model.GetPathName();
-            // The result for the last path checked is cached in ErrorDetail and IsExporting, so a
+            // The result for the last path checked is cached in WeldmentCheckPath and WeldmentCheckResult, so a
             // repeated path skips the weldment test and returns the previous answer.
-            if (path.Equals(ErrorDetail))
+            if (path.Equals(WeldmentCheckPath))
             {
-                return IsExporting;
+                return WeldmentCheckResult;
             }
-            ErrorDetail = path;
+            WeldmentCheckPath = path;
             docType = model.GetType();
             // A type of 1 is the part document type; anything else is reported as not matching,
-            // and the cache keeps the path with IsExporting set to false.
-            if (docType != 1) return IsExporting = false;
+            // and the cache keeps the path with WeldmentCheckResult set to false.
+            if (docType != 1) return WeldmentCheckResult = false;
             part = (PartDoc)model;
-            IsExporting = IsPartWeldment(part);
+            WeldmentCheckResult = IsPartWeldment(part);
 
-            return IsExporting;
+            return WeldmentCheckResult;
         }
         /// <summary>
         /// Returns the cut-list folders under the first solid body folder that hold at least one
-        /// body. The result is cached by document path in StatusLabel and FeatureCollection.
+        /// body. The result is cached by document path in CutListPath and CutListFeatures.
         /// </summary>
         internal List<Feature> GetCutListFeatures(ModelDoc2 model)
         {
             string path = model.GetPathName().ToLower();
             // The cached list is reused only when the lowercased path matches the last one and the
             // list is non-empty; an empty result is rebuilt on every call.
-            if (path == (string)StatusLabel)
+            if (path == (string)CutListPath)
             {
-                if (FeatureCollection != null && FeatureCollection.Count > 0)
+                if (CutListFeatures != null && CutListFeatures.Count > 0)
                 {
-                    return FeatureCollection;
+                    return CutListFeatures;
                 }
             }
             else
             {
-                StatusLabel = path;
+                CutListPath = path;
             }
-            FeatureCollection = new List<Feature>();
+            CutListFeatures = new List<Feature>();
             Feature feature = (Feature)model.FirstFeature(), subFeature;
             string typeName, subTypeName;
             BodyFolder bodyFolder, subFolder;
@@ -198,17 +198,17 @@ namespace SolidWorksAutomation2
                             {
                                 subFolder.SetAutomaticCutList(true);
                                 subFolder.UpdateCutList();
-                                FeatureCollection.Add(subFeature);
+                                CutListFeatures.Add(subFeature);
                             }
                         }
                     }
                     // Only the first solid body folder in the tree is scanned; the loop ends as
                     // soon as it is handled.
-                    return FeatureCollection;
+                    return CutListFeatures;
                 }
                 feature = (Feature)feature.GetNextFeature();
             }
-            return FeatureCollection;
+            return CutListFeatures;
         }
         internal Feature FindFeatureByTypeName(ModelDoc2 model, string featureName)
         {

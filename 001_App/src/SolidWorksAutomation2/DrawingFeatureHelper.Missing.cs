@@ -16,12 +16,12 @@ namespace SolidWorksAutomation2
         internal object ModelTitle = "";
 
         /// <summary>The last path IsMatchingPartComponent checked and its answer.</summary>
-        internal string ErrorDetail;
-        internal bool IsExporting;
+        internal string WeldmentCheckPath;
+        internal bool WeldmentCheckResult;
 
         /// <summary>The document path GetCutListFeatures last read, its cut-list folders, and the path whose cut list was updated.</summary>
-        internal object StatusLabel;
-        internal List<Feature> FeatureCollection;
+        internal object CutListPath;
+        internal List<Feature> CutListFeatures;
         internal object UpdatedCutListPath;
 
         internal static string ToLowerString(object text) { return (string)ToLowerText(text); }
