@@ -238,8 +238,7 @@ namespace SolidWorksAutomation2
         internal double GetMassDefaultPrecision(ModelDoc2 model)
         {
             // Reads document preference 7 as a double and returns it unchanged.
-            double value = GetPreferenceDouble(model, 7);
-            return value;
+            return GetPreferenceDouble(model, 7);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal double GetCenterMassRounded(ModelDoc2 model, int decimals)

@@ -192,8 +192,7 @@ internal DataTable SortedCopy(DataTable table, string sort)
 {
 DataView dataView = table.DefaultView;
 dataView.Sort = sort;
-DataTable dataTable = dataView.ToTable();
-return dataTable;
+return dataView.ToTable();
 }
 
 [MethodImpl(MethodImplOptions.NoInlining)]

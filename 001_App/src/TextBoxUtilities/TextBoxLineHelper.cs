@@ -27,8 +27,7 @@ namespace TextBoxUtilities
             }
             int firstindex = c.GetFirstCharIndexOfCurrentLine();
             int lineindex = c.GetLineFromCharIndex(firstindex);
-            string content = c.Lines[lineindex];
-            return content;
+            return c.Lines[lineindex];
         }
 
         /// <summary>

@@ -100,8 +100,7 @@ namespace SwToolbar
             // The constructor and OnSaveClick both use this array with the key
             // "ToolbarFormSettings". Adding, removing or reordering entries changes what both
             // calls act on.
-            Control[] c = new Control[] { this.standardCheckBox, this.loadStandardFileCheckBox, this.preferenceCheckBox, this.standardComboBox, this.value1RadioButton, this.value4RadioButton, this.value3RadioButton, this.value2RadioButton, this.value5RadioButton, this.standardFileTextBox };
-            return c;
+            return new Control[] { this.standardCheckBox, this.loadStandardFileCheckBox, this.preferenceCheckBox, this.standardComboBox, this.value1RadioButton, this.value4RadioButton, this.value3RadioButton, this.value2RadioButton, this.value5RadioButton, this.standardFileTextBox };
         }
 
         private void OnFormLoad(object c, EventArgs d)
