@@ -397,7 +397,7 @@ namespace SettingsDialogs
 				// report.
 				List<string> files = FileTools.FileHelper.GetMatchingFiles(lines[i], deepSearch, true);
 				foreach (string file in files)
-					report = (string)ConcatObjects(report, (object)IsMatchingValue(file, directory));
+					report = (string)ConcatObjects(report, IsMatchingValue(file, directory));
 			}
 			// The resolved directory is passed to ShellHelper.Open after the loop, so this happens
 			// once per call and not once per file.

@@ -37,7 +37,7 @@ namespace SettingsStore
 			// full path.
 			if (path.IndexOf('\\') == -1 && path.Length < 20)
 			{
-				path = string.Concat((string)AddInHost.AppInstance.MZsmUINcdlB(), ResourceProvider.StringTable.nlCm8hcSTor(7498), path);
+				path = string.Concat(AddInHost.AppInstance.MZsmUINcdlB(), ResourceProvider.StringTable.nlCm8hcSTor(7498), path);
 			}
 
 			return path;

@@ -23,7 +23,7 @@ namespace SettingsUi
 
 		private static string GetResourceString(int id)
 		{
-			return (string)global::Resources.ResourceLookup.AKyLaFQkogw(id);
+			return global::Resources.ResourceLookup.AKyLaFQkogw(id);
 		}
 
 		/// <summary>

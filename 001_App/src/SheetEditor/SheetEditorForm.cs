@@ -191,7 +191,7 @@ namespace SheetEditor
 
 		private static string GetResourceText(int id)
 		{
-			return (string)StringResources.StringTable.GetString(id);
+			return StringResources.StringTable.GetString(id);
 		}
 
 		private void SheetEditorForm_Load(object sender, EventArgs e)

@@ -35,7 +35,7 @@ namespace SheetNaming
                 // Each property is found as a placeholder framed by two string-table entries;
                 // every occurrence in the text is replaced.
                 placeholder = StringResources.StringTable.GetString(9662) + propertyName + StringResources.StringTable.GetString(9668);
-                value = (string)App.CustomProperties.CustomPropertyReader.ResolvePropertyValue(null, propertyName, null, model, "");
+                value = App.CustomProperties.CustomPropertyReader.ResolvePropertyValue(null, propertyName, null, model, "");
                 result = result.Replace(placeholder, value);
             }
 
@@ -55,7 +55,7 @@ namespace SheetNaming
                     // Referenced-model placeholders use a different pair of string-table
                     // delimiters, so they never collide with drawing placeholders.
                     placeholder = StringResources.StringTable.GetString(25890) + propertyName + StringResources.StringTable.GetString(25896);
-                    value = (string)App.CustomProperties.CustomPropertyReader.ResolvePropertyValue(null, propertyName, null, referencedModel, referencedPath);
+                    value = App.CustomProperties.CustomPropertyReader.ResolvePropertyValue(null, propertyName, null, referencedModel, referencedPath);
                     result = result.Replace(placeholder, value);
                 }
             }

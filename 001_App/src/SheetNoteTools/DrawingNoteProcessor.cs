@@ -50,7 +50,7 @@ namespace SheetNoteTools {
             SolidWorks.Interop.sldworks.View view = (SolidWorks.Interop.sldworks.View)drawing.GetFirstView();
             // The first view is returned if it references a model. Otherwise the view after it is
             // returned as is, or null if there is none.
-            if ((string)view.GetReferencedModelName() != "")
+            if (view.GetReferencedModelName() != "")
             return view;
             if (view.GetNextView() != null) {
                 view = (SolidWorks.Interop.sldworks.View)view.GetNextView();
@@ -203,7 +203,7 @@ namespace SheetNoteTools {
                         // selected on the next line. If that selection fails, nothing is selected,
                         // the delete removes nothing and the note still counts as remaining.
                         model.ClearSelection2(true);
-                        bool selected = model.Extension.SelectByID2((string)marked.noteName + Resources.ResourceLookup.AKyLaFQkogw(59486) + (string)sheet.GetName(), Resources.ResourceLookup.AKyLaFQkogw(292038), 0d, 0d, 0d, false, 0, null, 0);
+                        bool selected = model.Extension.SelectByID2((string)marked.noteName + Resources.ResourceLookup.AKyLaFQkogw(59486) + sheet.GetName(), Resources.ResourceLookup.AKyLaFQkogw(292038), 0d, 0d, 0d, false, 0, null, 0);
                         model.EditDelete();
                         if (selected)
                         remaining--;

@@ -335,25 +335,25 @@ SelectTab(tabControl, tabIndex);
         private Control[] GetSettingsControls()
         {
             Control[] controls = new Control[19];
-            controls[0] = (Control)control27;
-            controls[1] = (Control)allSheetsRadio;
-            controls[2] = (Control)control15;
-            controls[3] = (Control)scaleToleranceNumeric;
-            controls[4] = (Control)positionToleranceNumeric;
-            controls[5] = (Control)spacingTextBox;
-            controls[6] = (Control)pageDigitsOneRadio;
-            controls[7] = (Control)pageDigitsTwoRadio;
-            controls[8] = (Control)control10;
-            controls[9] = (Control)pageDigitsFourRadio;
-            controls[10] = (Control)scaleNumeric;
-            controls[11] = (Control)versionNumeric;
-            controls[12] = (Control)encodeModeTextBox;
-            controls[13] = (Control)errorCorrectionTextBox;
-            controls[14] = (Control)encodingTextBox;
-            controls[15] = (Control)sheetNamesTextBox;
-            controls[16] = (Control)control29;
-            controls[17] = (Control)defaultNamingRadio;
-            controls[18] = (Control)showHiddenPagesCheckBox;
+            controls[0] = control27;
+            controls[1] = allSheetsRadio;
+            controls[2] = control15;
+            controls[3] = scaleToleranceNumeric;
+            controls[4] = positionToleranceNumeric;
+            controls[5] = spacingTextBox;
+            controls[6] = pageDigitsOneRadio;
+            controls[7] = pageDigitsTwoRadio;
+            controls[8] = control10;
+            controls[9] = pageDigitsFourRadio;
+            controls[10] = scaleNumeric;
+            controls[11] = versionNumeric;
+            controls[12] = encodeModeTextBox;
+            controls[13] = errorCorrectionTextBox;
+            controls[14] = encodingTextBox;
+            controls[15] = sheetNamesTextBox;
+            controls[16] = control29;
+            controls[17] = defaultNamingRadio;
+            controls[18] = showHiddenPagesCheckBox;
             return controls;
         }
 

@@ -136,12 +136,12 @@ namespace SolidWorksAddIn
             get
             {
                 Control[] controls = new Control[6];
-                controls[0] = (Control) settingControl1;
-                controls[1] = (Control) settingControl2;
-                controls[2] = (Control) settingControl3;
-                controls[3] = (Control) settingControl4;
-                controls[4] = (Control) settingControl5;
-                controls[5] = (Control) outputTextBox;
+                controls[0] = settingControl1;
+                controls[1] = settingControl2;
+                controls[2] = settingControl3;
+                controls[3] = settingControl4;
+                controls[4] = settingControl5;
+                controls[5] = outputTextBox;
                 return controls;
             }
         }

@@ -401,23 +401,23 @@ namespace SolidWorksAutomation
         {
             System.Windows.Forms.Control[] controls;
             controls = new System.Windows.Forms.Control[17];
-            controls[0] = (Control)firstToggleRadio;
-            controls[1] = (Control)controlSlot044;
-            controls[2] = (Control)controlSlot046;
-            controls[3] = (Control)controlSlot037;
-            controls[4] = (Control)controlSlot042;
-            controls[5] = (Control)controlSlot048;
-            controls[6] = (Control)controlSlot067;
-            controls[7] = (Control)controlSlot119;
-            controls[8] = (Control)controlSlot061;
-            controls[9] = (Control)firstValueTextBox;
-            controls[10] = (Control)secondValueTextBox;
-            controls[11] = (Control)readOnlyCheckBox;
-            controls[12] = (Control)firstModeRadio;
-            controls[13] = (Control)secondModeRadio;
-            controls[14] = (Control)secondaryOptionRadio;
-            controls[15] = (Control)primaryOptionRadio;
-            controls[16] = (Control)controlSlot143;
+            controls[0] = firstToggleRadio;
+            controls[1] = controlSlot044;
+            controls[2] = controlSlot046;
+            controls[3] = controlSlot037;
+            controls[4] = controlSlot042;
+            controls[5] = controlSlot048;
+            controls[6] = controlSlot067;
+            controls[7] = controlSlot119;
+            controls[8] = controlSlot061;
+            controls[9] = firstValueTextBox;
+            controls[10] = secondValueTextBox;
+            controls[11] = readOnlyCheckBox;
+            controls[12] = firstModeRadio;
+            controls[13] = secondModeRadio;
+            controls[14] = secondaryOptionRadio;
+            controls[15] = primaryOptionRadio;
+            controls[16] = controlSlot143;
             return controls;
         }
 

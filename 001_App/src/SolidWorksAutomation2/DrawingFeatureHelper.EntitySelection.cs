@@ -13,7 +13,7 @@ namespace SolidWorksAutomation2
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal bool SelectMatchingEntity(SolidWorks.Interop.sldworks.ModelDoc2 model, SolidWorks.Interop.sldworks.Component2 component, string entityName, bool append, int mark)
         {
             SolidWorks.Interop.sldworks.Body2 body = (SolidWorks.Interop.sldworks.Body2)GetComponentBody(component);
-            if ((object)body == null)
+            if (body == null)
                 return false;
             // The branch is decided by whether entityName contains the resolved token text:
             // without it the name is searched among edges, with it among faces. A name that
@@ -54,7 +54,7 @@ namespace SolidWorksAutomation2
             // Faces are walked as a linked list from the first face, so the loop ends when
             // GetNextFace2 yields null; a body with no faces returns false straight away.
             SolidWorks.Interop.sldworks.Face2 face = (SolidWorks.Interop.sldworks.Face2)GetBodyFirstFace(body);
-            while ((object)face != null)
+            while (face != null)
             {
                 // Unlike the edge branch, this comparison is case-sensitive and uses the names as
                 // returned.

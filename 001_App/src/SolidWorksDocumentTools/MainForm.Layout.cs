@@ -123,14 +123,14 @@ namespace SolidWorksDocumentTools
         private void LoadData()
         {
             this.fileGrid.Rows.Clear();
-            List<string> files = FileHelper.ListFiles((string)UserDataStore.GetExecutableFolder() + this.SearchPattern, false, "");
-            files.AddRange(FileHelper.ListFiles((string)UserDataStore.GetDataFilePath() + this.SearchPattern, false, ""));
+            List<string> files = FileHelper.ListFiles(UserDataStore.GetExecutableFolder() + this.SearchPattern, false, "");
+            files.AddRange(FileHelper.ListFiles(UserDataStore.GetDataFilePath() + this.SearchPattern, false, ""));
             foreach (string file in files)
             {
                 this.fileGrid.Rows.Add(Path.GetFileName(file), file);
             }
             // The folder link opens the folder of the first listed file.
-            this.fileLinkLabel.Tag = files.Count > 0 ? files[0] : (string)UserDataStore.GetExecutableFolder();
+            this.fileLinkLabel.Tag = files.Count > 0 ? files[0] : UserDataStore.GetExecutableFolder();
             this.UpdateControls();
         }
 

@@ -431,7 +431,7 @@ namespace SolidWorksDocumentTools
             this.UpdateControls();
             // The path is the executable folder, a fixed prefix, the sender's Tag and a fixed
             // suffix. The Tag of each template control therefore determines which file is loaded.
-            string templateFile = (string)UserDataStore.GetExecutableFolder() + StringTable.GetString(363088) + (sender as Control).Tag.ToString() + StringTable.GetString(363140);
+            string templateFile = UserDataStore.GetExecutableFolder() + StringTable.GetString(363088) + (sender as Control).Tag.ToString() + StringTable.GetString(363140);
 
             SolidWorksAutomation3.ResourceLoader resourceLoader = new SolidWorksAutomation3.ResourceLoader();
             resourceLoader.SetTitleText(templateFile);
@@ -445,7 +445,7 @@ namespace SolidWorksDocumentTools
 
         private void OnFolderOpenLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Authoring.ShellHelper.OpenPath((string)UserDataStore.GetExecutableFolder() + StringTable.GetString(363164));
+            Authoring.ShellHelper.OpenPath(UserDataStore.GetExecutableFolder() + StringTable.GetString(363164));
         }
 
         private void OnHelpLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -508,8 +508,8 @@ namespace SolidWorksDocumentTools
         /// </summary>
         private void SelectDefaultFolder()
         {
-            string templateFolder = (string)UserDataStore.GetExecutableFolder();
-            string dataFolder = (string)UserDataStore.GetDataFilePath();
+            string templateFolder = UserDataStore.GetExecutableFolder();
+            string dataFolder = UserDataStore.GetDataFilePath();
 
             List<string> templateFiles = FileHelper.ListFiles(templateFolder + this.SearchPattern, false, "");
             if (templateFiles.Count > 100)

@@ -242,7 +242,7 @@ namespace SolidWorksFormTools
         {
             if (disposing && this.components != null)
             {
-                ((IDisposable)this.components).Dispose();
+                this.components.Dispose();
             }
 
             base.Dispose(disposing);
@@ -270,7 +270,7 @@ namespace SolidWorksFormTools
             // "1".
             SwToolbarForms.ToolbarForm form = new SwToolbarForms.ToolbarForm(this.toolbarMode.ToString(), this.FindForm());
             this.toolbarForm = form;
-            ((Control)form.PresentationHost).Parent = (Control)this.toolbarHost;
+            form.PresentationHost.Parent = this.toolbarHost;
             this.isLoading = false;
         }
 
@@ -292,22 +292,22 @@ namespace SolidWorksFormTools
         private Control[] GetOptionControls()
         {
             Control[] controls = new Control[16];
-            controls[0] = (Control)this.persistedControl00;
-            controls[1] = (Control)this.persistedControl01;
-            controls[2] = (Control)this.persistedControl02;
-            controls[3] = (Control)this.persistedControl03;
-            controls[4] = (Control)this.persistedControl04;
-            controls[5] = (Control)this.persistedControl05;
-            controls[6] = (Control)this.persistedControl06;
-            controls[7] = (Control)this.persistedControl07;
-            controls[8] = (Control)this.persistedControl08;
-            controls[9] = (Control)this.persistedControl09;
-            controls[10] = (Control)this.persistedControl10;
-            controls[11] = (Control)this.persistedControl11;
-            controls[12] = (Control)this.persistedControl12;
-            controls[13] = (Control)this.persistedControl13;
-            controls[14] = (Control)this.persistedControl14;
-            controls[15] = (Control)this.persistedControl15;
+            controls[0] = this.persistedControl00;
+            controls[1] = this.persistedControl01;
+            controls[2] = this.persistedControl02;
+            controls[3] = this.persistedControl03;
+            controls[4] = this.persistedControl04;
+            controls[5] = this.persistedControl05;
+            controls[6] = this.persistedControl06;
+            controls[7] = this.persistedControl07;
+            controls[8] = this.persistedControl08;
+            controls[9] = this.persistedControl09;
+            controls[10] = this.persistedControl10;
+            controls[11] = this.persistedControl11;
+            controls[12] = this.persistedControl12;
+            controls[13] = this.persistedControl13;
+            controls[14] = this.persistedControl14;
+            controls[15] = this.persistedControl15;
             return controls;
         }
 
@@ -320,7 +320,7 @@ namespace SolidWorksFormTools
         {
             // Expects at least two parts: index 0 is used as the directory and index 1 as the name
             // part. A model with no path may not give both.
-            string[] pathParts = (string[])FileHelper.ParseDirectorySpec(model.GetPathName());
+            string[] pathParts = FileHelper.ParseDirectorySpec(model.GetPathName());
             string settingsPath = pathParts[0] + StringTable.GetString(261188);
             SettingsFile settingsFile = new SettingsFile(settingsPath);
             // The second path part is lower-cased, so models whose names differ only in letter
@@ -397,7 +397,7 @@ namespace SolidWorksFormTools
             DrawingDimensionForm form = new DrawingDimensionForm(4);
             if (form.ShowDialog() == DialogResult.OK)
             {
-                ((Control)this.persistedControl10).Text = ((string)form.GetNoteText()).Replace((string)StringTable.GetString(104042), Environment.NewLine);
+                this.persistedControl10.Text = ((string)form.GetNoteText()).Replace(StringTable.GetString(104042), Environment.NewLine);
             }
         }
     }

@@ -11,8 +11,8 @@ namespace SolidWorksNotes
     private static object linkPattern = NoteItem.GetResourceString(369334);
     internal static double baseTolerance = 0.0;
     internal static double zeroOffset = 0.0;
-    private static object pendingSource = (object) null;
-    internal static object defaultLinkedText = (object) "";
+    private static object pendingSource = null;
+    internal static object defaultLinkedText = "";
     internal object Name;
     internal double X;
     internal double Y;
@@ -54,7 +54,7 @@ namespace SolidWorksNotes
           }
         }
       }
-      return (NoteItem) null;
+      return null;
     }
 
     internal static double GetDistance(object first, object second)
@@ -67,12 +67,12 @@ namespace SolidWorksNotes
 
     internal NoteItem(Note note)
     {
-      this.Name = (object) "";
-      this.Text = (object) "";
-      this.LinkedText = (object) "";
-      this.Text = (object) note.GetText();
-      this.Name = (object) note.GetName();
-      this.LinkedText = (object) note.PropertyLinkedText;
+      this.Name = "";
+      this.Text = "";
+      this.LinkedText = "";
+      this.Text = note.GetText();
+      this.Name = note.GetName();
+      this.LinkedText = note.PropertyLinkedText;
       SolidWorks.Interop.sldworks.Annotation annotation = (SolidWorks.Interop.sldworks.Annotation) note.GetAnnotation();
       double[] numArray = (double[]) annotation.GetPosition();
       this.X = numArray[0];
@@ -87,7 +87,7 @@ namespace SolidWorksNotes
         this.IsVisible = true;
       // Registration is looked up by the linked text with resource string 4592 removed.
       // ArrayList.Contains compares with Equals, so strings match by value.
-      this.IsRegistered = NoteItem.ListContains(NoteItem.GetItems(), NoteItem.ReplaceText(this.LinkedText, NoteItem.GetResourceString(4592), (object) ""));
+      this.IsRegistered = NoteItem.ListContains(NoteItem.GetItems(), NoteItem.ReplaceText(this.LinkedText, NoteItem.GetResourceString(4592), ""));
       if (NoteItem.StartsWithText(this.LinkedText, NoteItem.GetResourceString(369326)))
         this.HasForeignLink = true;
       // Linked text that equals the note text, or contains it, is not foreign. An empty note text
@@ -111,27 +111,27 @@ namespace SolidWorksNotes
 
     internal static object GetNewLine()
     {
-      return (object) System.Environment.NewLine;
+      return System.Environment.NewLine;
     }
 
     internal static object GetResourceString(int id)
     {
-      return (object) StringResources.StringTable.GetString(id);
+      return StringResources.StringTable.GetString(id);
     }
 
     internal static object ReplaceText(object text, object oldValue, object newValue)
     {
-      return (object) (text as string).Replace(oldValue as string, newValue as string);
+      return (text as string).Replace(oldValue as string, newValue as string);
     }
 
     internal static object SplitText(object text, object separators)
     {
-      return (object) (text as string).Split(separators as char[]);
+      return (text as string).Split(separators as char[]);
     }
 
     internal static object TrimText(object text)
     {
-      return (object) (text as string).Trim();
+      return (text as string).Trim();
     }
 
     internal static object GetItems()

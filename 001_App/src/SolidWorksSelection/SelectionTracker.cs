@@ -63,7 +63,7 @@ namespace SolidWorksSelection
 
                 // Splits the saved path and keeps its first part; an unsaved document has an empty
                 // path, so this depends on how ParseDirectorySpec handles empty input.
-                string[] names = (string[])FileTools.FileHelper.ParseDirectorySpec(DocumentPath);
+                string[] names = FileTools.FileHelper.ParseDirectorySpec(DocumentPath);
                 FirstPathPart = names[0];
 
                 ModelExtension = ((IModelDoc2)ActiveDocument).Extension;

@@ -41,7 +41,7 @@ namespace SolidWorksToolbar
 
         internal static string LookupString(int id)
         {
-            return (string)Localization.StringTable.GetString(id);
+            return Localization.StringTable.GetString(id);
         }
 
         protected override void Dispose(bool disposing)
@@ -441,7 +441,7 @@ namespace SolidWorksToolbar
             else
             {
                 model = (ModelDoc2)Hosting.HostExtensions.GetActiveDocument();
-                if ((object)model == null) {
+                if (model == null) {
                     MessageBox.Show(LookupString(58832), LookupString(2718));
                     return;
                 }

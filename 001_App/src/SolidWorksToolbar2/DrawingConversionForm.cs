@@ -452,7 +452,7 @@ namespace SolidWorksToolbar2
 					string outputFile = GetBasePath() + LookupText(112432) + folderName + LookupText(82152);
 					string outputRoot = GetBasePath() + LookupText(112432);
 					OutputSettings settings = new OutputSettings(sourcePath, outputFile, outputRoot);
-					((Control)settings.StatusLabel).Text = LookupText(112504);
+					settings.StatusLabel.Text = LookupText(112504);
 					settings.ShowDoneMessage = false;
 					settings.Show();
 				}
@@ -929,7 +929,7 @@ namespace SolidWorksToolbar2
 
 		private static string LookupText(int id)
 		{
-			return (string)Localization.StringTable.OsqH5FwPhAd(id);
+			return Localization.StringTable.OsqH5FwPhAd(id);
 		}
 
 		private static bool IsSessionReady()

@@ -522,13 +522,13 @@ namespace SolidWorksToolbar2
                 {
                     continue;
                 }
-                matches.Add((string)entry.Value);
+                matches.Add(entry.Value);
             }
             // Every button is either highlighted or reset, so earlier highlights are cleared.
             foreach (Control control in (Control.ControlCollection)GetControls(buttonPanel))
             {
                 ConfigEntry entry = (ConfigEntry)control.Tag;
-                if (matches.Contains((string)entry.Value))
+                if (matches.Contains(entry.Value))
                 {
                     control.BackColor = matchBackColor;
                 }

@@ -71,7 +71,7 @@ namespace StringListUtilities
             if(list == null) {
                 return "";
             }
-            return (string)ValueComparison.TextFileHelper.JoinStrings(((string[])(list.ToArray())),separator,false,false);
+            return ValueComparison.TextFileHelper.JoinStrings(list.ToArray(),separator,false,false);
         }
     }
 }

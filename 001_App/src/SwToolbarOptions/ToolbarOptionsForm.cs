@@ -227,13 +227,13 @@ namespace SwToolbarOptions
 			get
 			{
 				Control[] controls = new Control[7];
-				controls[0] = (Control)primaryOptionControl;
-				controls[1] = (Control)counterUpDown;
-				controls[2] = (Control)optionControl2;
-				controls[3] = (Control)optionControl3;
-				controls[4] = (Control)optionControl4;
-				controls[5] = (Control)bomSummaryControl;
-				controls[6] = (Control)optionControl6;
+				controls[0] = primaryOptionControl;
+				controls[1] = counterUpDown;
+				controls[2] = optionControl2;
+				controls[3] = optionControl3;
+				controls[4] = optionControl4;
+				controls[5] = bomSummaryControl;
+				controls[6] = optionControl6;
 				return controls;
 			}
 		}

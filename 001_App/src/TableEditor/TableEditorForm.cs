@@ -611,7 +611,7 @@ namespace TableEditor
             cell = (DataGridViewCell)GetSelectedCellAt(GetSelectedCells(dataGridView), 0);
             column = (DataGridViewColumn)GetGridColumnAt(GetGridColumns(dataGridView), GetCellColumnIndex(cell));
             name = (string)GetColumnName(column);
-            form = new TableEditor.ColumnForm((DataGridView)dataGridView, name);
+            form = new TableEditor.ColumnForm(dataGridView, name);
             ShowControl(form);
         }
 

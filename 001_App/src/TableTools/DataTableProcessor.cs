@@ -161,7 +161,7 @@ text3 += text2[i].ToString();
 double num;
 if (double.TryParse(text3, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out num))
 {
-dataRow[current + Resources.ResourceLookup.AKyLaFQkogw(189842)] = (object)num;
+dataRow[current + Resources.ResourceLookup.AKyLaFQkogw(189842)] = num;
 }
 else
 {

@@ -202,7 +202,7 @@ namespace TextBoxUtilities
                         {
                             continue;
                         }
-                        if (item.StartsWith((string)StringResources.StringTable.GetString(108724)))
+                        if (item.StartsWith(StringResources.StringTable.GetString(108724)))
                         {
                             continue;
                         }
@@ -226,11 +226,11 @@ namespace TextBoxUtilities
                 string[] cc = (string[])c;
                 foreach (string item in cc)
                 {
-                    if (item.StartsWith((string)StringResources.StringTable.GetString(8506)))
+                    if (item.StartsWith(StringResources.StringTable.GetString(8506)))
                     {
                         continue;
                     }
-                    string name = (string)FileHelper.GetTypeOrMemberName(item);
+                    string name = FileHelper.GetTypeOrMemberName(item);
                     if (name.Length == 0)
                     {
                         continue;
@@ -335,13 +335,13 @@ namespace TextBoxUtilities
             {
                 // Any existing number between the two delimiters is stripped first, so running
                 // this twice gives the same result and numbering restarts at 1.
-                string item = (string)TextHelpers2.RemoveAfterDelimiter(texts[i], StringResources.StringTable.GetString(41412), StringResources.StringTable.GetString(41418));
+                string item = TextHelpers2.RemoveAfterDelimiter(texts[i], StringResources.StringTable.GetString(41412), StringResources.StringTable.GetString(41418));
 
                 // Blank or whitespace-only lines are kept unnumbered and do not advance the
                 // counter; lines a, blank, b become 1 and 2 with the blank in between.
                 if (item.Trim().Length > 0)
                 {
-                    item = (string)StringResources.StringTable.GetString(41412) + a.ToString() + (string)StringResources.StringTable.GetString(41418) + item;
+                    item = StringResources.StringTable.GetString(41412) + a.ToString() + StringResources.StringTable.GetString(41418) + item;
                     a++;
                 }
                 lines.Add(item);
@@ -363,7 +363,7 @@ namespace TextBoxUtilities
             foreach (string item in texts)
             {
                 // Same stripping as the renumber pass, applied to every line, blank ones included.
-                lines.Add((string)TextHelpers2.RemoveAfterDelimiter(item, StringResources.StringTable.GetString(41412), StringResources.StringTable.GetString(41418)));
+                lines.Add(TextHelpers2.RemoveAfterDelimiter(item, StringResources.StringTable.GetString(41412), StringResources.StringTable.GetString(41418)));
             }
 
             c.Lines = lines.ToArray();
@@ -428,7 +428,7 @@ namespace TextBoxUtilities
                 {
                     box.Text = p;
                 }
-                else if (((string)tag).IndexOf((string)StringResources.StringTable.GetString(108748)) != -1)
+                else if (((string)tag).IndexOf(StringResources.StringTable.GetString(108748)) != -1)
                 {
                     box.Text = p;
                 }

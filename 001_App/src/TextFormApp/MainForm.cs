@@ -38,7 +38,7 @@ namespace TextFormApp
 
         private static string GetResourceString(int id)
         {
-            return (string)StringResources.StringTable.GetString(id);
+            return StringResources.StringTable.GetString(id);
         }
 
         private void OnLabelMouseEnter(object sender, EventArgs e)
@@ -128,8 +128,8 @@ namespace TextFormApp
                 return;
             }
 
-            string code = (string)TextHelpers2.StripPattern(Title.ToUpper()) + GetResourceString(322212);
-            string grade = (string)TextHelpers2.GetNumericSuffix(Title);
+            string code = TextHelpers2.StripPattern(Title.ToUpper()) + GetResourceString(322212);
+            string grade = TextHelpers2.GetNumericSuffix(Title);
             string[] limits = LookupLimits(code, grade);
 
             if (limits == null)
@@ -210,8 +210,8 @@ namespace TextFormApp
             upperLimit = Math.Round(upperLimit / 1000d, Conversion.UnitConverter.DefaultDigits);
             lowerLimit = Math.Round(lowerLimit / 1000d, Conversion.UnitConverter.DefaultDigits);
 
-            result[0] = (string)((TextHelpers2)numberFormatter).FormatDecimal(upperLimit, Conversion.UnitConverter.DefaultDigits);
-            result[1] = (string)((TextHelpers2)numberFormatter).FormatDecimal(lowerLimit, Conversion.UnitConverter.DefaultDigits);
+            result[0] = ((TextHelpers2)numberFormatter).FormatDecimal(upperLimit, Conversion.UnitConverter.DefaultDigits);
+            result[1] = ((TextHelpers2)numberFormatter).FormatDecimal(lowerLimit, Conversion.UnitConverter.DefaultDigits);
 
             // A zero limit is shown as the resource text rather than the formatted number.
             if (upperLimit == 0d)
@@ -227,7 +227,7 @@ namespace TextFormApp
 
         private void OnClickAllButtons(object sender, EventArgs e)
         {
-            Form form = (Form)((Control)hostControl).FindForm();
+            Form form = ((Control)hostControl).FindForm();
 
             foreach (Control control in form.Controls)
             {

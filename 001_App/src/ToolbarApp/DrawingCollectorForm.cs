@@ -209,7 +209,7 @@ namespace ToolbarApp
 				{
 					continue;
 				}
-				string[] parts = (string[])Formatting2.NumberFormatter.FMyRrE1NAQ4(item);
+				string[] parts = Formatting2.NumberFormatter.FMyRrE1NAQ4(item);
 				string suffix = parts[2];
 				// The case of the third part picks the extension: an all-uppercase suffix (or one
 				// with no letters) takes the first resource string, any lowercase letter takes the

@@ -56,7 +56,7 @@ namespace ToolbarApp
 
         private static string LookupText(int id)
         {
-            return (string)ResourceAccess.ResourceStrings.pMBJH2YhqsT(id);
+            return ResourceAccess.ResourceStrings.pMBJH2YhqsT(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -94,7 +94,7 @@ namespace ToolbarApp
             {
                 // A missing or unreadable saved path is ignored, and the dialog simply opens at
                 // its default location.
-                string text = (string)global::swtoolbar.Properties.Settings.Default.KY_LastSelPath;
+                string text = global::swtoolbar.Properties.Settings.Default.KY_LastSelPath;
                 if (Directory.Exists(text))
                 {
                     folderBrowserDialog.SelectedPath = text;
@@ -251,7 +251,7 @@ namespace ToolbarApp
                     array[4] = baseName;
                     array[5] = extension;
                     string targetPath = string.Concat(array);
-                    targetPath = (string)TextFileUtilities.FileTextHelpers.NormalizePathPrefix(targetPath);
+                    targetPath = TextFileUtilities.FileTextHelpers.NormalizePathPrefix(targetPath);
                     // The checks run in a fixed order: missing source, existing target, then same
                     // path. A target that differs from the source only by case counts as an
                     // existing file on a case-insensitive volume, so it is reported as existing
@@ -287,7 +287,7 @@ namespace ToolbarApp
                 else if (columnName == "colCopy2")
                 {
                     string targetFolder = this.rootPath + "\\" + copy2;
-                    targetFolder = (string)TextFileUtilities.FileTextHelpers.NormalizePathPrefix(targetFolder);
+                    targetFolder = TextFileUtilities.FileTextHelpers.NormalizePathPrefix(targetFolder);
                     if (Directory.Exists(targetFolder))
                     {
                         status = LookupText(66894);
@@ -620,7 +620,7 @@ namespace ToolbarApp
             this.btnC2.Click += this.FilterByName;
             this.btnCopy.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
             this.btnCopy.BackColor = Color.FromArgb(180, 240, 90);
-            this.btnCopy.BackgroundImage = (Image)global::swtoolbar.Properties.Resources.j0tJm95HAGV();
+            this.btnCopy.BackgroundImage = global::swtoolbar.Properties.Resources.j0tJm95HAGV();
             this.btnCopy.BackgroundImageLayout = ImageLayout.Center;
             this.btnCopy.FlatStyle = FlatStyle.Flat;
             this.btnCopy.Font = new Font(LookupText(640), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
@@ -779,7 +779,7 @@ namespace ToolbarApp
             this.menuPeek3.Click += this.OpenPathDialog;
             this.toolStripSeparator3.Name = "toolStripSeparator3";
             this.toolStripSeparator3.Size = new Size(157, 6);
-            this.menuPath2BackFolder.Image = (Image)global::swtoolbar.Properties.Resources.bjSJsTlJPc6();
+            this.menuPath2BackFolder.Image = global::swtoolbar.Properties.Resources.bjSJsTlJPc6();
             this.menuPath2BackFolder.Name = "col_Path2_BackFolder";
             this.menuPath2BackFolder.Size = new Size(160, 22);
             this.menuPath2BackFolder.Text = "場所を開く";

@@ -698,7 +698,7 @@ namespace ToolbarApp
 				{
 					// This is a reference match against a fresh array of the feature boxes, so a
 					// control is excluded only if it is one of those exact instances.
-					if ((object)array[i] == (object)c)
+					if (array[i] == c)
 					{
 						return false;
 					}

@@ -397,7 +397,7 @@ namespace ToolbarApp2
 		{
 			// An empty result means the folder dialog produced no folder. In that case the method
 			// stops before anything in the list is touched.
-			string targetFolder = (string)FileUtilities.FileTools.BrowseForFolder("", "");
+			string targetFolder = FileUtilities.FileTools.BrowseForFolder("", "");
 			if (targetFolder.Length == 0)
 			{
 				return;

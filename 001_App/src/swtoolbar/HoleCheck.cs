@@ -529,7 +529,7 @@ namespace swtoolbar
             object bodyInterferences = null;
             object bodyPairs = null;
 
-            ((IAssemblyDoc)swAssm).ToolsCheckInterference2(nBodyCount, (object)swBodyArray, false, out bodyInterferences, out bodyPairs);
+            ((IAssemblyDoc)swAssm).ToolsCheckInterference2(nBodyCount, swBodyArray, false, out bodyInterferences, out bodyPairs);
             // Clear any selection before marking the interfering cylinders, so that only they end
             // up selected.
             swModel.ClearSelection2(true);
@@ -559,7 +559,7 @@ namespace swtoolbar
             }
         }
 
-        private string GetCylinderModelPath() => (string)AddInHost.AppInstance.MZsmUINcdlB() + LookupString(216296);
+        private string GetCylinderModelPath() => AddInHost.AppInstance.MZsmUINcdlB() + LookupString(216296);
 
         private Component2 InsertCylinder(ComponentFeaturePair c)
         {
@@ -626,7 +626,7 @@ namespace swtoolbar
 
         private static string LookupString(int id)
         {
-            return (string)ResourceProvider.StringTable.nlCm8hcSTor(id);
+            return ResourceProvider.StringTable.nlCm8hcSTor(id);
         }
     }
 

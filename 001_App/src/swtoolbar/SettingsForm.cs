@@ -123,7 +123,7 @@ namespace swtoolbar
         {
             // The dialog is created on Load, not in the constructor, so FindForm can hand it this
             // form as owner.
-            progressDialog = new ProgressDialog(progressTitle.ToString(), (Form)FindForm());
+            progressDialog = new ProgressDialog(progressTitle.ToString(), FindForm());
             // The progress panel is moved into the content tab, so progress shows inside this
             // dialog.
             progressDialog.ContentPanel.Parent = contentPage;

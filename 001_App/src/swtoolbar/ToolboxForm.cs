@@ -58,7 +58,7 @@ namespace SwToolbar
         {
             if (disposing && components != null)
             {
-                ((IDisposable) components).Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -109,9 +109,9 @@ namespace SwToolbar
                 return;
             }
 
-            ((Control) leftPane).Width = e.X - 3;
-            ((Control) contentPanel).Left = e.X + 2;
-            ((Control) contentPanel).Width = this.ClientSize.Width - ((Control) leftPane).Width - 4;
+            leftPane.Width = e.X - 3;
+            contentPanel.Left = e.X + 2;
+            contentPanel.Width = this.ClientSize.Width - leftPane.Width - 4;
         }
 
         private void Splitter_MouseUp(object sender, MouseEventArgs e)
@@ -132,7 +132,7 @@ namespace SwToolbar
             // than to the current text.
             baseTitle = this.Text;
             AppMonitor.HYtNdrO7ZO3(this.FindForm(), true);
-            new ButtonContextMenu((string) StringTable.GetString(528), (Button) this.contextMenuButton);
+            new ButtonContextMenu(StringTable.GetString(528), this.contextMenuButton);
             this.menuBuilderForm = new MenuBuilderForm();
         }
 
@@ -167,8 +167,8 @@ namespace SwToolbar
 
         private void ShowPage(string title, Control page)
         {
-            ((Control) contentPanel).Controls.Clear();
-            ((Control) contentPanel).Controls.Add(page);
+            contentPanel.Controls.Clear();
+            contentPanel.Controls.Add(page);
             // The page name is added after the saved base title and a separator string, so
             // switching pages never stacks titles.
             this.Text = string.Concat(this.baseTitle, StringTable.GetString(9452), title);

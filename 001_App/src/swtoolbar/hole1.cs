@@ -752,7 +752,7 @@ namespace swtoolbar
 		
 		private static string LookupString(int id)
 		{
-			return (string)ResourceProvider.StringTable.nlCm8hcSTor(id);
+			return ResourceProvider.StringTable.nlCm8hcSTor(id);
 		}
 		
 		private static string ResolveText(ref string text)
