@@ -171,6 +171,6 @@ namespace SolidWorksToolbar
 
         // The name ToolbarApp2.ToolbarForm calls for its run-command button (the settings handler, the one handler it
         // can reach by (sender, e); inferred join); its activate/deactivate buttons and run-source step call ProcessDocuments and ProcessSelection.
-        internal void ClickSettingsButton(object c, EventArgs d) { SettingsButton_Click(c, d); }
+        internal void ClickSettingsButton(object sender, EventArgs e) { SettingsButton_Click(sender, e); }
     }
 }

@@ -178,10 +178,10 @@ namespace SolidWorksToolbar
         }
 
         //Members
-        void ToolbarForm_Load(object c, EventArgs d)
+        void ToolbarForm_Load(object sender, EventArgs e)
         {
         }
-        void SettingsButton_Click(object c, EventArgs d)
+        void SettingsButton_Click(object sender, EventArgs e)
         {
             // ShowDialog blocks this handler until the settings form is closed. The exporter below
             // is therefore built only after the dialog is dismissed.
@@ -191,7 +191,7 @@ namespace SolidWorksToolbar
             // one.
             ComponentDialog = new BomExport3.BomExporter(ParseShort(modeValue));
         }
-        void ActiveDocumentButton_Click(object c, EventArgs d)
+        void ActiveDocumentButton_Click(object sender, EventArgs e)
         {
             LoadDocumentPaths(true);
         }
@@ -219,7 +219,7 @@ namespace SolidWorksToolbar
             }
             RefreshGrid();
         }
-        void ActiveAndOpenButton_Click(object c, EventArgs d)
+        void ActiveAndOpenButton_Click(object sender, EventArgs e)
         {
             // The active assembly's paths are loaded and shown first. RefreshFileFilter then
             // replaces them with the open documents, but only when IsAssemblyMode is true.
@@ -227,15 +227,15 @@ namespace SolidWorksToolbar
             LoadDocumentPaths(false);
             RefreshFileFilter(true, true);
         }
-        void ActiveWithComponentsButton_Click(object c, EventArgs d)
+        void ActiveWithComponentsButton_Click(object sender, EventArgs e)
         {
             LoadDocumentPaths(false);
         }
-        void ComponentsButton_Click(object c, EventArgs d)
+        void ComponentsButton_Click(object sender, EventArgs e)
         {
             UpdateRecentList(false, true);
         }
-        void ActiveOnlyButton_Click(object c, EventArgs d)
+        void ActiveOnlyButton_Click(object sender, EventArgs e)
         {
             UpdateRecentList(true, false);
         }
@@ -271,19 +271,19 @@ namespace SolidWorksToolbar
             }
             RefreshGrid();
         }
-        void ComponentsMode2_Click(object c, EventArgs d)
+        void ComponentsMode2_Click(object sender, EventArgs e)
         {
             LoadAssemblyComponents(2, false);
         }
-        void ComponentsMode1_Click(object c, EventArgs d)
+        void ComponentsMode1_Click(object sender, EventArgs e)
         {
             LoadAssemblyComponents(1, false);
         }
-        void ComponentsMode11_Click(object c, EventArgs d)
+        void ComponentsMode11_Click(object sender, EventArgs e)
         {
             LoadAssemblyComponents(11, false);
         }
-        void ComponentsWithAssembly_Click(object c, EventArgs d)
+        void ComponentsWithAssembly_Click(object sender, EventArgs e)
         {
             LoadAssemblyComponents(2, true);
         }
@@ -311,15 +311,15 @@ namespace SolidWorksToolbar
             }
             RefreshGrid();
         }
-        void OpenDocumentsFirst_Click(object c, EventArgs d)
+        void OpenDocumentsFirst_Click(object sender, EventArgs e)
         {
             RefreshFileFilter(true, false);
         }
-        void OpenDocumentsSecond_Click(object c, EventArgs d)
+        void OpenDocumentsSecond_Click(object sender, EventArgs e)
         {
             RefreshFileFilter(false, true);
         }
-        void OpenDocumentsBoth_Click(object c, EventArgs d)
+        void OpenDocumentsBoth_Click(object sender, EventArgs e)
         {
             RefreshFileFilter(true, true);
         }
@@ -337,23 +337,23 @@ namespace SolidWorksToolbar
             DocumentPaths = SolidWorksDocumentTools2.DocumentHelpers.GetOpenDocumentPaths(false, d, false, c, false);
             RefreshGrid();
         }
-        void ProcessDocumentsOn_Click(object c, EventArgs d)
+        void ProcessDocumentsOn_Click(object sender, EventArgs e)
         {
             ProcessDocuments(true);
         }
-        void ProcessDocumentsOff_Click(object c, EventArgs d)
+        void ProcessDocumentsOff_Click(object sender, EventArgs e)
         {
             ProcessDocuments(false);
         }
-        void ReferencesButton_Click(object c, EventArgs d)
+        void ReferencesButton_Click(object sender, EventArgs e)
         {
             LoadReferencedDocuments(false, false);
         }
-        void AllReferencesButton_Click(object c, EventArgs d)
+        void AllReferencesButton_Click(object sender, EventArgs e)
         {
             LoadReferencedDocuments(false, true);
         }
-        void ReferencesWithFlagButton_Click(object c, EventArgs d)
+        void ReferencesWithFlagButton_Click(object sender, EventArgs e)
         {
             LoadReferencedDocuments(true, false);
         }
@@ -379,19 +379,19 @@ namespace SolidWorksToolbar
             }
             RefreshGrid();
         }
-        void ProcessSelection1_Click(object c, EventArgs d)
+        void ProcessSelection1_Click(object sender, EventArgs e)
         {
             ProcessSelection(true, false);
         }
-        void ProcessSelection2_Click(object c, EventArgs d)
+        void ProcessSelection2_Click(object sender, EventArgs e)
         {
             ProcessSelection(false, false);
         }
-        void ProcessSelection3_Click(object c, EventArgs d)
+        void ProcessSelection3_Click(object sender, EventArgs e)
         {
             ProcessSelection(true, true);
         }
-        void ProcessSelection4_Click(object c, EventArgs d)
+        void ProcessSelection4_Click(object sender, EventArgs e)
         {
             ProcessSelection(false, true);
         }
@@ -399,7 +399,7 @@ namespace SolidWorksToolbar
         /// Only the label text and the grid rows are cleared. DocumentPaths keeps its last
         /// contents.
         /// </summary>
-        void ClearButton_Click(object c, EventArgs d)
+        void ClearButton_Click(object sender, EventArgs e)
         {
             SetControlText(PathLabel, "");
             // ComponentGrid may still be null here, so the rows are cleared only when a grid
@@ -409,27 +409,27 @@ namespace SolidWorksToolbar
                 ClearGridRows(GetGridRows(ComponentGrid));
             }
         }
-        void FilterInclude1_Click(object c, EventArgs d)
+        void FilterInclude1_Click(object sender, EventArgs e)
         {
             ApplyFilter((string)ResolveString(19726), "");
         }
-        void FilterInclude2_Click(object c, EventArgs d)
+        void FilterInclude2_Click(object sender, EventArgs e)
         {
             ApplyFilter((string)ResolveString(19744), "");
         }
-        void FilterInclude3_Click(object c, EventArgs d)
+        void FilterInclude3_Click(object sender, EventArgs e)
         {
             ApplyFilter((string)ResolveString(32024), "");
         }
-        void FilterExclude1_Click(object c, EventArgs d)
+        void FilterExclude1_Click(object sender, EventArgs e)
         {
             ApplyFilter("", (string)ResolveString(32024));
         }
-        void FilterExclude2_Click(object c, EventArgs d)
+        void FilterExclude2_Click(object sender, EventArgs e)
         {
             ApplyFilter("", (string)ResolveString(23558));
         }
-        void FilterExclude3_Click(object c, EventArgs d)
+        void FilterExclude3_Click(object sender, EventArgs e)
         {
             // The two exclusions run one after the other. The second works on whatever the first
             // left in place.

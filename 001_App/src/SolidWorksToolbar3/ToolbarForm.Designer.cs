@@ -215,20 +215,20 @@ namespace SolidWorksToolbar3
             SetControlText(e, ConcatThree(GetControlText(e), GetNewLine(), JoinWithSeparator(c, d)));
         }
 
-        private void runLink_LinkClicked(object c, LinkLabelLinkClickedEventArgs d)
+        private void runLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             RunProcess(false);
         }
-        private void runAllLink_LinkClicked(object c, LinkLabelLinkClickedEventArgs d)
+        private void runAllLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             RunProcess(true);
         }
-        private void optionCheckBox_CheckedChanged(object c, EventArgs d)
+        private void optionCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             optionEnabled = IsCheckBoxChecked(optionCheckBox);
             UpdateList();
         }
-        private void sheetLink_TextChanged(object c, EventArgs d)
+        private void sheetLink_TextChanged(object sender, EventArgs e)
         {
             startLeft = GetControlLeftEdge(sheetLink) + GetClientRectangle(sheetLink).Width + 15;
             startTop = GetControlTop(sheetLink);
@@ -236,7 +236,7 @@ namespace SolidWorksToolbar3
             SetControlY(movingLink, startTop);
             SetControlVisible(movingLink, true);
         }
-        private void sheetLink_LinkClicked(object c, LinkLabelLinkClickedEventArgs d)
+        private void sheetLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             SheetNameForm dialog = new SheetNameForm(3);
             SetFormTopMost(dialog, true);

@@ -15,7 +15,7 @@ namespace TabbedWindow
             InitializeComponent();
         }
 
-        private void MainForm_Load(object c, EventArgs d) { }
+        private void MainForm_Load(object sender, EventArgs e) { }
 
         protected override void Dispose(bool c)
         {

@@ -199,7 +199,7 @@ namespace TableEditor
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void TableEditorForm_Load(object c, EventArgs d)
+        void TableEditorForm_Load(object sender, EventArgs e)
         {
             // A file is read only when a path was given and nothing is bound yet, so a table
             // passed to the constructor is not replaced.
@@ -227,7 +227,7 @@ namespace TableEditor
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void TableEditorForm_FormClosing(object c, FormClosingEventArgs d)
+        void TableEditorForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing writes only the bound table, and only for editors that are not read-only.
             if (saveOnClose)
@@ -244,7 +244,7 @@ namespace TableEditor
         /// one at index 2, index becomes 3, which is not below 3, so it resets to 0.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void NextSheet_Click(object c, EventArgs d)
+        void NextSheet_Click(object sender, EventArgs e)
         {
             int index;
             if (GetGridDataSource(dataGridView) != null)
@@ -291,7 +291,7 @@ namespace TableEditor
         /// grid's table is exported.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void Save_Click(object c, EventArgs d)
+        void Save_Click(object sender, EventArgs e)
         {
             if (tables != null)
             {
@@ -316,7 +316,7 @@ namespace TableEditor
         /// selected nothing happens.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void DeleteRow_Click(object c, EventArgs d)
+        void DeleteRow_Click(object sender, EventArgs e)
         {
             DataGridViewRow row;
             if (GetCollectionCount(GetSelectedRows(dataGridView)) > 0)
@@ -332,7 +332,7 @@ namespace TableEditor
         /// grid shows rows in table order.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void InsertRow_Click(object c, EventArgs d)
+        void InsertRow_Click(object sender, EventArgs e)
         {
             int index = GetRowCount(GetGridRows(dataGridView)) - 1;
             if (GetCollectionCount(GetSelectedRows(dataGridView)) > 0)
@@ -352,7 +352,7 @@ namespace TableEditor
         /// and table ordinals match.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void DeleteColumn_Click(object c, EventArgs d)
+        void DeleteColumn_Click(object sender, EventArgs e)
         {
             if (GetCollectionCount(GetSelectedCells(dataGridView)) <= 0) { return; }
             DataGridViewCell cell = (DataGridViewCell)GetSelectedCellAt(GetSelectedCells(dataGridView), 0);
@@ -369,7 +369,7 @@ namespace TableEditor
         /// dialog changes nothing. A name already used makes Add throw DuplicateNameException.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void InsertColumn_Click(object c, EventArgs d)
+        void InsertColumn_Click(object sender, EventArgs e)
         {
             if (GetCollectionCount(GetSelectedCells(dataGridView)) <= 0) { return; }
             DataGridViewCell cell = (DataGridViewCell)GetSelectedCellAt(GetSelectedCells(dataGridView), 0);
@@ -395,7 +395,7 @@ namespace TableEditor
         /// overwriting what was there. The sender must be a ToolStripMenuItem.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void FillColumn_Click(object c, EventArgs d)
+        void FillColumn_Click(object sender, EventArgs e)
         {
             string columnName = (string)LoadResource(120706);
             DataTable table = (DataTable)GetGridDataSource(dataGridView);
@@ -403,7 +403,7 @@ namespace TableEditor
             {
                 AddDataColumn(GetTableColumns(table), columnName, typeof(string));
             }
-            ToolStripMenuItem item = c as ToolStripMenuItem;
+            ToolStripMenuItem item = sender as ToolStripMenuItem;
             string value = (string)GetItemText(item);
             foreach (DataRow row in (DataRowCollection)GetTableRows(table))
             {
@@ -421,9 +421,9 @@ namespace TableEditor
         /// from the text. Nothing is added when a column with the resulting name already exists.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void AddColumn_Click(object c, EventArgs d)
+        void AddColumn_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem item = c as ToolStripMenuItem;
+            ToolStripMenuItem item = sender as ToolStripMenuItem;
             string name = (string)GetItemText(item);
             DataTable table = (DataTable)GetGridDataSource(dataGridView);
             if (!ColumnExists(GetTableColumns(table), GetItemTag(item) != null ? GetItemTag(item).ToString() : name))
@@ -461,7 +461,7 @@ namespace TableEditor
         /// twice, a name comes back unchanged.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void ToggleSuffix_Click(object c, EventArgs d)
+        void ToggleSuffix_Click(object sender, EventArgs e)
         {
             if (GetCollectionCount(GetSelectedCells(dataGridView)) <= 0) { return; }
             DataGridViewCell cell = (DataGridViewCell)GetSelectedCellAt(GetSelectedCells(dataGridView), 0);
@@ -493,7 +493,7 @@ namespace TableEditor
         /// so two clicks restore the original name.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void TogglePrefix_Click(object c, EventArgs d)
+        void TogglePrefix_Click(object sender, EventArgs e)
         {
             if (GetCollectionCount(GetSelectedCells(dataGridView)) <= 0) { return; }
             DataGridViewCell cell = (DataGridViewCell)GetSelectedCellAt(GetSelectedCells(dataGridView), 0);
@@ -525,7 +525,7 @@ namespace TableEditor
         /// DuplicateNameException.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void RenameColumn_Click(object c, EventArgs d)
+        void RenameColumn_Click(object sender, EventArgs e)
         {
             if (GetCollectionCount(GetSelectedCells(dataGridView)) <= 0) { return; }
             DataGridViewCell cell = (DataGridViewCell)GetSelectedCellAt(GetSelectedCells(dataGridView), 0);
@@ -554,7 +554,7 @@ namespace TableEditor
         /// table's ordinals, keeping the two in step. The first column has nowhere to go.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void MoveColumnLeft_Click(object c, EventArgs d)
+        void MoveColumnLeft_Click(object sender, EventArgs e)
         {
             DataGridViewCell cell;
             int columnIndex;
@@ -579,7 +579,7 @@ namespace TableEditor
         /// 3 is not below 3, so it returns.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void MoveColumnRight_Click(object c, EventArgs d)
+        void MoveColumnRight_Click(object sender, EventArgs e)
         {
             DataGridViewCell cell;
             int columnIndex;
@@ -600,7 +600,7 @@ namespace TableEditor
         /// Show, not ShowDialog, so this editor stays usable while the column form is open.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void ShowColumnForm_Click(object c, EventArgs d)
+        void ShowColumnForm_Click(object sender, EventArgs e)
         {
             DataGridViewCell cell;
             DataGridViewColumn column;
@@ -620,7 +620,7 @@ namespace TableEditor
         /// sheet of the same name.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void MergeRows_Click(object c, EventArgs d)
+        void MergeRows_Click(object sender, EventArgs e)
         {
             DataGridViewCell cell;
             DataGridViewColumn column;
@@ -695,7 +695,7 @@ namespace TableEditor
         /// spaces does not. A table with no rows has every column removed.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void RemoveEmptyColumns_Click(object c, EventArgs d)
+        void RemoveEmptyColumns_Click(object sender, EventArgs e)
         {
             DataGridViewColumn column;
             bool empty;
@@ -731,7 +731,7 @@ namespace TableEditor
         /// other.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void MoveColumnLeft2_Click(object c, EventArgs d)
+        void MoveColumnLeft2_Click(object sender, EventArgs e)
         {
             DataGridViewCell cell;
             int columnIndex;
@@ -753,7 +753,7 @@ namespace TableEditor
         /// the other.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void MoveColumnRight2_Click(object c, EventArgs d)
+        void MoveColumnRight2_Click(object sender, EventArgs e)
         {
             DataGridViewCell cell;
             int columnIndex;
@@ -776,7 +776,7 @@ namespace TableEditor
         /// copy's name is taken.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void DuplicateColumn_Click(object c, EventArgs d)
+        void DuplicateColumn_Click(object sender, EventArgs e)
         {
             if (GetCollectionCount(GetSelectedCells(dataGridView)) <= 0) { return; }
             DataGridViewCell cell = (DataGridViewCell)GetSelectedCellAt(GetSelectedCells(dataGridView), 0);
@@ -807,7 +807,7 @@ namespace TableEditor
         /// name, the last one found wins.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void MergeTables_Click(object c, EventArgs d)
+        void MergeTables_Click(object sender, EventArgs e)
         {
             DataTable target = null;
             DataTable source = null;

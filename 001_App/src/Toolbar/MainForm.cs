@@ -106,7 +106,7 @@ namespace Toolbar
             }
         }
 
-        private void MainForm_Load(object c, EventArgs d)
+        private void MainForm_Load(object sender, EventArgs e)
         {
         }
 
@@ -115,7 +115,7 @@ namespace Toolbar
         /// throws before SaveSettings runs. The path has already been assigned in memory at that
         /// point but is not written to disk, and the catch hides the error.
         /// </summary>
-        private void MainForm_FormClosing(object c, FormClosingEventArgs d)
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {
@@ -164,7 +164,7 @@ namespace Toolbar
         /// <summary>
         /// Dropping the list makes the next calculation start without earlier values.
         /// </summary>
-        private void ResetValues(object c, EventArgs d)
+        private void ResetValues(object sender, EventArgs e)
         {
             {
                 values = null;
@@ -175,7 +175,7 @@ namespace Toolbar
         /// Unparsable text in the amount box leaves item at 0.0, so the breakdown is still built
         /// and shown, for an amount of zero.
         /// </summary>
-        private void Calculate_Click(object c, EventArgs d)
+        private void Calculate_Click(object sender, EventArgs e)
         {
             {
                 double item = 0.0;
@@ -198,14 +198,14 @@ namespace Toolbar
         /// Builds the document path by appending a looked-up relative name to the program's own
         /// folder. The folder string must therefore already end with a separator.
         /// </summary>
-        private void OpenFirstDocument_Click(object c, EventArgs d)
+        private void OpenFirstDocument_Click(object sender, EventArgs e)
         {
             {
                 OpenDocument((string)ConcatText(GetSolidWorksApp(), LookupString(103778)));
             }
         }
 
-        private void OpenSecondDocument_Click(object c, EventArgs d)
+        private void OpenSecondDocument_Click(object sender, EventArgs e)
         {
             {
                 OpenDocument((string)ConcatText(GetSolidWorksApp(), LookupString(113004)));
@@ -215,7 +215,7 @@ namespace Toolbar
         /// <summary>
         /// Runs toolbar command 51 instead of opening a file.
         /// </summary>
-        private void CommandLink_LinkClicked(object c, LinkLabelLinkClickedEventArgs d)
+        private void CommandLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             {
                 RunCommand(51);

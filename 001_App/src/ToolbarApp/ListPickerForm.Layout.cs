@@ -40,7 +40,7 @@ namespace ToolbarApp
 			Load += MainForm_Load;
 		}
 
-		private void MainForm_Load(object c, EventArgs d)
+		private void MainForm_Load(object sender, EventArgs e)
 		{
 			BindControlEvent(this, windowSettingsKey);
 			// The coil tables there are: the one beside the program and the one kept in the user's data folder.

@@ -39,7 +39,7 @@ namespace ToolbarApp
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void MainForm_FormClosing(object c, FormClosingEventArgs d)
+		private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			// Runs on every close path (Select, Close, or the window's own close box), so the
 			// window state is written whichever way the dialog ends. It passes the owning form
@@ -80,7 +80,7 @@ namespace ToolbarApp
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void SelectButton_Click(object c, EventArgs d)
+		private void SelectButton_Click(object sender, EventArgs e)
 		{
 			// GetSelectedItemText returns "" when nothing is selected, so Select does nothing
 			// until an item is chosen. An item whose ToString is empty also blocks closing.
@@ -91,7 +91,7 @@ namespace ToolbarApp
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void CloseButton_Click(object c, EventArgs d)
+		private void CloseButton_Click(object sender, EventArgs e)
 		{
 			// Close raises FormClosing, so the window state is saved here too.
 			CloseForm(this);
