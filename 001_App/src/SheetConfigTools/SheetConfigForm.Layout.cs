@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using SolidWorks.Interop.sldworks;
+using SolidWorks.Interop.swconst;
 
 namespace SheetConfigTools
 {
@@ -150,7 +151,7 @@ namespace SheetConfigTools
             SolidWorksSheetDialog.SheetNameForm names = (SolidWorksSheetDialog.SheetNameForm)sheetNameForm;
             names.SetSheetName((string)pattern);
             sheetNames = new List<string>();
-            if (model.GetType() == 3)
+            if (model.GetType() == (int)swDocumentTypes_e.swDocDRAWING)
             {
                 sheetNames.AddRange((string[])((DrawingDoc)model).GetSheetNames());
             }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using SolidWorks.Interop.swconst;
 
 namespace SheetExport2
 {
@@ -118,7 +119,7 @@ namespace SheetExport2
                 CreateDirectoryAt(folder);
             }
             textListA = new List<string>();
-            if (model.GetType() == 3)
+            if (model.GetType() == (int)swDocumentTypes_e.swDocDRAWING)
             {
                 SolidWorks.Interop.sldworks.DrawingDoc drawing = (SolidWorks.Interop.sldworks.DrawingDoc)model;
                 string active = ((SolidWorks.Interop.sldworks.Sheet)drawing.GetCurrentSheet()).GetName();

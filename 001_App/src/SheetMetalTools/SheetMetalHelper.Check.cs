@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using SolidWorks.Interop.sldworks;
+using SolidWorks.Interop.swconst;
 
 namespace SheetMetalTools
 {
@@ -47,7 +48,7 @@ namespace SheetMetalTools
 		/// <summary>A part (document type 1) with at least one sheet-metal solid body.</summary>
 		internal bool IsSheetMetalPart(ModelDoc2 c)
 		{
-			if (GetDocumentType(c) != 1)
+			if (GetDocumentType(c) != (int)swDocumentTypes_e.swDocPART)
 			{
 				return false;
 			}

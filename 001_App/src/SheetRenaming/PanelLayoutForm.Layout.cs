@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
+using SolidWorks.Interop.swconst;
 
 namespace SheetRenaming
 {
@@ -136,7 +137,7 @@ namespace SheetRenaming
         /// <summary>The drawing this panel works on, or null when the document is none or not a drawing.</summary>
         private DrawingDoc Drawing
         {
-            get { return modelDoc != null && GetDocumentType(modelDoc) == 3 ? modelDoc as DrawingDoc : null; }
+            get { return modelDoc != null && GetDocumentType(modelDoc) == (int)swDocumentTypes_e.swDocDRAWING ? modelDoc as DrawingDoc : null; }
         }
 
         /// <summary>The panel's own parts on show: the moving link hidden until a pattern is chosen, the info box empty.</summary>

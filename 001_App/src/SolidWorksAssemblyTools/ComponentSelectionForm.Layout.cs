@@ -3,6 +3,7 @@
 using System;
 using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
+using SolidWorks.Interop.swconst;
 
 namespace SolidWorksAssemblyTools
 {
@@ -46,7 +47,7 @@ namespace SolidWorksAssemblyTools
             object items = ComponentSelectionForm.GetListItems(this.componentListBox);
             ComponentSelectionForm.ClearListItems(items);
             object document = ComponentSelectionForm.GetActiveModelDoc();
-            bool isAssembly = document != null && ComponentSelectionForm.GetDocumentType(document) == 2;
+            bool isAssembly = document != null && ComponentSelectionForm.GetDocumentType(document) == (int)swDocumentTypes_e.swDocASSEMBLY;
             ComponentSelectionForm.SetControlText(this.control6, isAssembly ? ComponentSelectionForm.GetDocumentTitle(document) : this.resourceText7);
             ComponentSelectionForm.SetControlEnabled(this.control3, isAssembly);
             if (!isAssembly)
@@ -63,7 +64,7 @@ namespace SolidWorksAssemblyTools
         private void ApplyButton_Click(object sender, EventArgs e)
         {
             object document = ComponentSelectionForm.GetActiveModelDoc();
-            if (document == null || ComponentSelectionForm.GetDocumentType(document) != 2)
+            if (document == null || ComponentSelectionForm.GetDocumentType(document) != (int)swDocumentTypes_e.swDocASSEMBLY)
             {
                 return;
             }

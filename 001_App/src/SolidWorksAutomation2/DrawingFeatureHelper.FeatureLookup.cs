@@ -129,7 +129,7 @@ namespace SolidWorksAutomation2
             docType = model.GetType();
             // A type of 1 is the part document type; anything else is reported as not matching,
             // and the cache keeps the path with WeldmentCheckResult set to false.
-            if (docType != 1) return WeldmentCheckResult = false;
+            if (docType != (int)swDocumentTypes_e.swDocPART) return WeldmentCheckResult = false;
             part = (PartDoc)model;
             WeldmentCheckResult = IsPartWeldment(part);
 
