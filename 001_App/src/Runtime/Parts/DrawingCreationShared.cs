@@ -1,4 +1,4 @@
-// R5-2: members of shared classes that the drawing tools (rYjKdS6cqedmI4sU7ir) call and no file holds.
+// R5-2: members of shared classes that the drawing tools (BatchDrawingTool) call and no file holds.
 using System.Collections.Generic;
 
 namespace DebugChecker
