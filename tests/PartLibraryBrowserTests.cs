@@ -242,7 +242,7 @@ public class PartLibraryBrowserTests : IDisposable
     }
 
     /// <summary>
-    /// The reference-table window (DataGridApp.ReferenceForm, MainForm.2.cs), opened the way DrawingExport2's reference
+    /// The reference-table window (DataGridApp.ReferenceForm, ReferenceForm.cs), opened the way DrawingExport2's reference
     /// link opens it: the shared table filled with the listed files, then the window shows that table. A refresh with no
     /// row looked up yet makes the empty lookup and changes no row; once a lookup has run, each named row's second
     /// column is written with the lookup of its file (name, extension) and rows with no name are skipped.

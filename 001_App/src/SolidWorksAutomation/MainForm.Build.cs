@@ -5,8 +5,8 @@ using SolidWorks.Interop.sldworks;
 namespace SolidWorksAutomation
 {
     // The build of the helix builder. TryBuildModel and the first mode's steps (ApplyFeatureSteps) are MainForm.TryBuild.cs,
-    // a piece of this form once under another name (Calculator/BracketForm.Handlers.cs/.Wrappers.cs are copies of App.Forms.BendModelForm's MainForm.4.2.cs/
-    // .5.2.cs). Here the names that piece calls, pointed at this form's fields and wrappers, and what no copy holds: the click
+    // a piece of this form once under another name (Calculator/BracketForm.Handlers.cs/.Wrappers.cs are copies of App.Forms.BendModelForm's BendModelForm.Handlers.cs/
+    // .CallWrappers.cs). Here the names that piece calls, pointed at this form's fields and wrappers, and what no copy holds: the click
     // handler, the two other modes' profiles (inferred: round and square wire on the same helix) and the table insert.
     partial class MainForm
     {
@@ -72,7 +72,7 @@ namespace SolidWorksAutomation
             return model;
         }
 
-        /// <summary>The values grid as text, written beside the program and placed in the model (BracketForm.2.cs's insert
+        /// <summary>The values grid as text, written beside the program and placed in the model (BracketForm.Handlers.cs's insert
         /// branch); the spreadsheet branch (SheetWriter) is in no file.</summary>
         internal void ExportTable(bool insertIntoModel, IModelDoc2 model)
         {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using Runtime;
 
 namespace App.Forms2 {
-    // Left out of the build (R13.props): these handlers open forms that are not in this program's build
+    // Left out of the build (AssemblyTree.props): these handlers open forms that are not in this program's build
     // (SheetAuthorTool.MainForm, App.MainWindow.MainForm and SettingsApp.SettingsForm exist in no file;
     // ToolbarApp.MainForm and BomExport3 are not built).
     internal partial class MainForm : Form {
