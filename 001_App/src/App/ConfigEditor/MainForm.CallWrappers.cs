@@ -109,7 +109,7 @@ namespace App.ConfigEditor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool IsStateValid(object state)
         {
-            return ((ItemCreation.IItemState)state).e9WNRI6yRLX();
+            return ((ItemCreation.IItemState)state).IsStateValid();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool IsReadyState()
@@ -137,7 +137,7 @@ namespace App.ConfigEditor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool HasSelectedItems(object state)
         {
-            return ((ItemCreation.IItemState)state).ssxNRtYhm8O();
+            return ((ItemCreation.IItemState)state).HasSelectedItems();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ReleaseHandle(object value)

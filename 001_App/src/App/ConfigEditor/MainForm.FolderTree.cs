@@ -15,12 +15,12 @@ namespace App.ConfigEditor
         private void BuildDirectoryTree()
         {
             configTree.Nodes.Clear();
-            DirectoryInfo root = new DirectoryInfo((string)TP63bXI3lakXuZ2paLfO(appSettings));
+            DirectoryInfo root = new DirectoryInfo((string)GetBasePath(appSettings));
             DirectoryInfo[] directories = root.GetDirectories();
             for (int index = 0; index < directories.Length; index++)
             {
                 string name = directories[index].Name;
-                if (SL6LdEI3GJf0tE1SyjYC(name, Q4wIiiIJVmuL3PorilA1(8506)) || SL6LdEI3GJf0tE1SyjYC(name, Q4wIiiIJVmuL3PorilA1(380298)))
+                if (TextEqualsIgnoreCase(name, GetString(8506)) || TextEqualsIgnoreCase(name, GetString(380298)))
                 {
                     continue;
                 }
@@ -28,7 +28,7 @@ namespace App.ConfigEditor
                 node.Name = name;
                 // A single placeholder child makes the tree draw an expand box before the folder's
                 // contents are read; it is replaced when the node is first filled.
-                node.Nodes.Add(Q4wIiiIJVmuL3PorilA1(234066));
+                node.Nodes.Add(GetString(234066));
                 configTree.Nodes.Add(node);
                 node.ImageIndex = 0;
                 node.SelectedImageIndex = 0;
@@ -47,20 +47,20 @@ namespace App.ConfigEditor
             // data, not entries on disk.
             if (parent.ImageIndex == 2)
             {
-                DataSet data = (DataSet)BjgiQGI38NBB2mbr6bv0(((TreeNodeInfo)currentSelection).description);
-                lookupContext = data.Tables[Q4wIiiIJVmuL3PorilA1(1516)];
-                descriptionText = data.Tables[Q4wIiiIJVmuL3PorilA1(66426)];
+                DataSet data = (DataSet)ReadDataSet(((TreeNodeInfo)currentSelection).description);
+                lookupContext = data.Tables[GetString(1516)];
+                descriptionText = data.Tables[GetString(66426)];
                 foreach (DataRow row in descriptionText.Rows)
                 {
-                    string fullName = row[Q4wIiiIJVmuL3PorilA1(372)].ToString();
-                    string kind = row[Q4wIiiIJVmuL3PorilA1(398)].ToString();
+                    string fullName = row[GetString(372)].ToString();
+                    string kind = row[GetString(398)].ToString();
                     // Rows whose kind is a single character are skipped and never become dimension
                     // nodes.
                     if (kind.Length == 1)
                     {
                         continue;
                     }
-                    if (!SL6LdEI3GJf0tE1SyjYC(fullName, Q4wIiiIJVmuL3PorilA1(448992)))
+                    if (!TextEqualsIgnoreCase(fullName, GetString(448992)))
                     {
                         continue;
                     }
@@ -81,7 +81,7 @@ namespace App.ConfigEditor
                 return;
             }
 
-            string path = (string)IjsIwdIm481erDrUEr7J(appSettings, parent);
+            string path = (string)GetFolderPath(appSettings, parent);
             DirectoryInfo folder = new DirectoryInfo(path);
             if (folder.Exists)
             {
@@ -89,16 +89,16 @@ namespace App.ConfigEditor
                 for (int index = 0; index < directories.Length; index++)
                 {
                     string name = directories[index].Name;
-                    if (SL6LdEI3GJf0tE1SyjYC(name, Q4wIiiIJVmuL3PorilA1(8506)) || SL6LdEI3GJf0tE1SyjYC(name, Q4wIiiIJVmuL3PorilA1(380298)))
+                    if (TextEqualsIgnoreCase(name, GetString(8506)) || TextEqualsIgnoreCase(name, GetString(380298)))
                     {
                         continue;
                     }
-                    if (SL6LdEI3GJf0tE1SyjYC(g1D5bFImnDkmh8gMSKnu(name), Q4wIiiIJVmuL3PorilA1(28698)))
+                    if (TextEqualsIgnoreCase(FirstChar(name), GetString(28698)))
                     {
                         continue;
                     }
                     TreeNode folderNode = new TreeNode(name, 0, 0);
-                    folderNode.Nodes.Add(Q4wIiiIJVmuL3PorilA1(234066));
+                    folderNode.Nodes.Add(GetString(234066));
                     folderNode.Name = name;
                     folderNode.Text = TrimNamePrefix(name);
                     parent.Nodes.Add(folderNode);
@@ -106,37 +106,37 @@ namespace App.ConfigEditor
 
                 // When the marker file is present, only files of the configured extension are
                 // listed, and the other extension rules are not applied.
-                bool hasMarker = T3dJF4I3RWbWdjSsd6Mm(ntS6HuI3gBWGWVrgNjxY(folder.FullName, Q4wIiiIJVmuL3PorilA1(66014)));
+                bool hasMarker = FileExists(CombinePath(folder.FullName, GetString(66014)));
                 FileInfo[] files = folder.GetFiles();
                 for (int index = 0; index < files.Length; index++)
                 {
                     FileInfo file = files[index];
-                    string[] parts = (string[])TTJy8mImIw2TmGAFQmfS(file.FullName);
+                    string[] parts = (string[])SplitPath(file.FullName);
                     string title = parts[1];
-                    if (SL6LdEI3GJf0tE1SyjYC(title, Q4wIiiIJVmuL3PorilA1(8506)) || SL6LdEI3GJf0tE1SyjYC(title, Q4wIiiIJVmuL3PorilA1(380298)))
+                    if (TextEqualsIgnoreCase(title, GetString(8506)) || TextEqualsIgnoreCase(title, GetString(380298)))
                     {
                         continue;
                     }
-                    string extension = (string)sMPEKqI3h4Q3OoS3W7qU(parts[2]);
+                    string extension = (string)ToLowerText(parts[2]);
                     TreeNode fileNode = null;
                     if (hasMarker)
                     {
                         if (extension == (string)MarkedExtension(folder.FullName)
-                            && ((string)sMPEKqI3h4Q3OoS3W7qU(file.Name)).IndexOf(Q4wIiiIJVmuL3PorilA1(449004)) == -1)
+                            && ((string)ToLowerText(file.Name)).IndexOf(GetString(449004)) == -1)
                         {
                             fileNode = new TreeNode(title, 4, 4);
                         }
                     }
-                    else if (extension == Q4wIiiIJVmuL3PorilA1(66508))
+                    else if (extension == GetString(66508))
                     {
                         fileNode = new TreeNode(title, 1, 1);
                     }
-                    else if (extension == Q4wIiiIJVmuL3PorilA1(9458))
+                    else if (extension == GetString(9458))
                     {
                         fileNode = new TreeNode(title, 2, 2);
                         // This file type gets a placeholder so its dimensions can be loaded on
                         // demand.
-                        fileNode.Nodes.Add(Q4wIiiIJVmuL3PorilA1(234066));
+                        fileNode.Nodes.Add(GetString(234066));
                     }
                     // Files matching no rule get no node.
                     if (fileNode == null)
@@ -161,7 +161,7 @@ namespace App.ConfigEditor
             if (separator > 0 && name.Length > separator + 1 && separator <= 3)
             {
                 string prefix = name.Remove(separator);
-                if (UdURwIImxNG3heTRC9d5(prefix))
+                if (IsNumber(prefix))
                 {
                     name = name.Substring(separator + 1);
                 }
@@ -176,7 +176,7 @@ namespace App.ConfigEditor
             node.TreeView.SelectedNode = node;
             // Children are filled only while the node still holds its single placeholder child;
             // once filled, later expansions reuse the existing nodes.
-            if (node.Nodes.Count == 1 && (string)sMPEKqI3h4Q3OoS3W7qU(node.Nodes[0].Text) == Q4wIiiIJVmuL3PorilA1(234054))
+            if (node.Nodes.Count == 1 && (string)ToLowerText(node.Nodes[0].Text) == GetString(234054))
             {
                 PopulateNode(node);
             }
@@ -204,7 +204,7 @@ namespace App.ConfigEditor
             SetSelectedNode(node);
             // Selecting a node without expanding it also fills it, so the detail view can list the
             // children of a node that has never been opened.
-            if (node.Nodes.Count == 1 && node.Nodes[0].Text == Q4wIiiIJVmuL3PorilA1(234066))
+            if (node.Nodes.Count == 1 && node.Nodes[0].Text == GetString(234066))
             {
                 PopulateNode(node);
             }
@@ -230,8 +230,8 @@ namespace App.ConfigEditor
             activeModel.Visible = true;
             fileNodeCache.Visible = true;
             directoryNodeCache.Visible = true;
-            PXZVxpImLNi2grjPqIwM(dataSource);
-            e8U4LXIm2TrUNg2yDcJs(rootNodeCache);
+            ClearText(dataSource);
+            ScrollToTop(rootNodeCache);
             foreach (PictureBox pictureBox in pictureBoxes)
             {
                 pictureBox.Visible = false;
@@ -244,7 +244,7 @@ namespace App.ConfigEditor
             // call has to run first.
             fileNodeCache.Text = ((TreeNodeInfo)currentSelection).LbPgsDxis7G;
             directoryNodeCache.Text = ((TreeNodeInfo)currentSelection).tooltip;
-            XltbIR4LIaK();
+            ShowNodeDetail();
         }
     }
 }

@@ -11,7 +11,7 @@ namespace App.ConfigEditor
 {
     internal partial class MainForm
     {
-        private ToolStripTextBox tUtbe38jkbI;
+        private ToolStripTextBox pathBox;
 
         internal MainForm()
         {
@@ -27,7 +27,7 @@ namespace App.ConfigEditor
         {
             ToolStrip strip = new ToolStrip();
             pendingWork = strip;
-            tUtbe38jkbI = new ToolStripTextBox { BorderStyle = BorderStyle.FixedSingle, Size = new Size(200, 25) };
+            pathBox = new ToolStripTextBox { BorderStyle = BorderStyle.FixedSingle, Size = new Size(200, 25) };
             ToolStripButton up = new ToolStripButton(GetString(449030)), refresh = new ToolStripButton(GetString(449046)),
                 drawings = new ToolStripButton(GetString(449062)), thumbnails = new ToolStripButton(GetString(449078)),
                 newItem = new ToolStripButton(GetString(449094));
@@ -36,7 +36,7 @@ namespace App.ConfigEditor
             drawings.Click += OnDrawingAutomationClick;
             thumbnails.Click += OnBrowseClick;
             newItem.Click += OnNewItemClick;
-            strip.Items.AddRange(new ToolStripItem[] { up, tUtbe38jkbI, refresh, drawings, thumbnails, newItem });
+            strip.Items.AddRange(new ToolStripItem[] { up, pathBox, refresh, drawings, thumbnails, newItem });
 
             configTree = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
             configTree.BeforeExpand += (s, e) => OnTreeBeforeExpand(s, new TreeViewEventArgs(e.Node));

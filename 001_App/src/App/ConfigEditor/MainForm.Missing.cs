@@ -12,13 +12,12 @@ namespace App.ConfigEditor
     internal partial class MainForm
     {
         // hidden texts: the placeholder facade under the names the pieces use
-        internal static string Q4wIiiIJVmuL3PorilA1(int id) { return StringResources.StringTable.GetString(id); }
         internal static string DecodeString(int id) { return StringResources.StringTable.GetString(id); }
         internal static string DecryptString(int id) { return StringResources.StringTable.GetString(id); }
         internal static string GetString(int id) { return StringResources.StringTable.GetString(id); }
         internal static string GetText(int id) { return StringResources.StringTable.GetString(id); }
         // text and file helpers
-        internal static bool SL6LdEI3GJf0tE1SyjYC(object c, object d) { return string.Equals((string)c, (string)d, StringComparison.OrdinalIgnoreCase); }
+        internal static bool TextEqualsIgnoreCase(object c, object d) { return string.Equals((string)c, (string)d, StringComparison.OrdinalIgnoreCase); }
         internal static bool TextEquals(object c, object d) { return string.Equals((string)c, (string)d); }
         internal static bool MatchesMarker(object c, object d) { return string.Equals((string)c, (string)d); }
         internal static object ConcatText(object c, object d) { return (string)c + (string)d; }
@@ -27,20 +26,18 @@ namespace App.ConfigEditor
         internal static object SubstringTo(object c, int d) { return d < 0 ? (string)c : ((string)c).Substring(0, d); }
         internal static int GetLength(object c) { return ((string)c).Length; }
         internal static bool IsTextEmpty(object c) { return string.IsNullOrEmpty(c as string); }
-        internal static object sMPEKqI3h4Q3OoS3W7qU(object c) { return ((string)c).ToLower(); }
-        internal static object g1D5bFImnDkmh8gMSKnu(object c) { return ((string)c).Substring(0, Math.Min(1, ((string)c).Length)); }
-        internal static bool UdURwIImxNG3heTRC9d5(object c) { return double.TryParse((string)c, out _); }
-        internal static object ntS6HuI3gBWGWVrgNjxY(object c, object d) { return Path.Combine((string)c, (string)d); }
-        internal static bool T3dJF4I3RWbWdjSsd6Mm(object c) { return File.Exists((string)c); }
+        internal static object FirstChar(object c) { return ((string)c).Substring(0, Math.Min(1, ((string)c).Length)); }
+        internal static bool IsNumber(object c) { return double.TryParse((string)c, out _); }
+        internal static object CombinePath(object c, object d) { return Path.Combine((string)c, (string)d); }
         internal static bool PathExists(object c) { return File.Exists((string)c) || Directory.Exists((string)c); }
         // [0] folder, [1] title, [2] extension (with its dot)
-        internal static object TTJy8mImIw2TmGAFQmfS(object c)
+        internal static object SplitPath(object c)
         {
             string p = (string)c;
             return new string[] { Path.GetDirectoryName(p), Path.GetFileNameWithoutExtension(p), Path.GetExtension(p) };
         }
         internal static object GetApplicationFolder() { return AppDomain.CurrentDomain.BaseDirectory; }
-        internal static object BjgiQGI38NBB2mbr6bv0(object c)
+        internal static object ReadDataSet(object c)
         {
             DataSet data = new DataSet();
             if (File.Exists((string)c)) data.ReadXml((string)c);
@@ -65,13 +62,13 @@ namespace App.ConfigEditor
         internal static bool CheckControl(object c) { return c != null && ((Control)c).Visible; }
         internal static object GetControlText(object c) { return ((Control)c).Text; }
         internal static void RefreshControl(object c) { ((Control)c).Refresh(); }
-        internal static void PXZVxpImLNi2grjPqIwM(object c) { ((Control)c).Text = ""; }
-        internal static void e8U4LXIm2TrUNg2yDcJs(object c) { ((ScrollableControl)c).AutoScrollPosition = new System.Drawing.Point(0, 0); }
+        internal static void ClearText(object c) { ((Control)c).Text = ""; }
+        internal static void ScrollToTop(object c) { ((ScrollableControl)c).AutoScrollPosition = new System.Drawing.Point(0, 0); }
         internal static bool IsCheckBoxChecked(object c) { return ((CheckBox)c).Checked; }
         internal static void ShowForm(object c) { ((Form)c).Show(); }
         private void DisposeForm(Form c, bool d) { base.Dispose(d); }
         // the file node's detail: its preview image and its dimension table
-        private void XltbIR4LIaK()
+        private void ShowNodeDetail()
         {
             directoryNodeCache.ImageLocation = File.Exists(((TreeNodeInfo)currentSelection).tooltip) ? ((TreeNodeInfo)currentSelection).tooltip : null;
             activeModel.DataSource = lookupContext;
@@ -83,7 +80,7 @@ namespace App.ConfigEditor
         // the extension a marked folder lists: the first line of its marker file (inferred)
         internal static object MarkedExtension(string folder)
         {
-            string marker = Path.Combine(folder, Q4wIiiIJVmuL3PorilA1(66014));
+            string marker = Path.Combine(folder, GetString(66014));
             string[] lines = File.Exists(marker) ? File.ReadAllLines(marker) : new string[0];
             return lines.Length > 0 ? lines[0].Trim().ToLower() : "";
         }
@@ -121,13 +118,12 @@ namespace App.ConfigEditor
         internal TreeNode GetCurrentNode() { return configTree.SelectedNode; }
         // the selection's paths follow the node (SetSelectedNode(null) clears them)
         internal void SetSelectedNode(TreeNode node) { currentSelection = node == null ? null : new TreeNodeInfo(node, (TreeNodePaths.TreeNodePathBuilder)appSettings); }
-        internal void PrepareNode(TreeNode c) { if (c != null && c.Nodes.Count == 1 && c.Nodes[0].Text == Q4wIiiIJVmuL3PorilA1(234066)) PopulateNode(c); }
+        internal void PrepareNode(TreeNode c) { if (c != null && c.Nodes.Count == 1 && c.Nodes[0].Text == GetString(234066)) PopulateNode(c); }
         internal void PrepareChildNode(TreeNode c) { PrepareNode(c); }
         internal void LoadNodeSettings(object c, TreeNode d) { SetSelectedNode(d); }
         internal void SelectNodeEntry(object c, TreeNode d) { SetSelectedNode(d); }
         internal static object FindNodeEntry(object c, TreeNode d) { return ((TreeNodePaths.TreeNodePathBuilder)c).GetNodePath(d); }
-        internal static object TP63bXI3lakXuZ2paLfO(object c) { return ((TreeNodePaths.TreeNodePathBuilder)c).RootPath; }
-        internal static object IjsIwdIm481erDrUEr7J(object c, TreeNode d) { return ((TreeNodePaths.TreeNodePathBuilder)c).GetFolderPath(d); }
+        internal static object GetFolderPath(object c, TreeNode d) { return ((TreeNodePaths.TreeNodePathBuilder)c).GetFolderPath(d); }
         internal static object GetBasePath(object c) { return ((TreeNodePaths.TreeNodePathBuilder)c).RootPath; }
         internal static object GetSettingValue(object c) { return ((TreeNodePaths.TreeNodePathBuilder)c).RootPath; }
         internal static void OpenEntry(object c) { if (File.Exists((string)c) || Directory.Exists((string)c)) System.Diagnostics.Process.Start((string)c); }

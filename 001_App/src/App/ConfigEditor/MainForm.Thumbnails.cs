@@ -172,8 +172,8 @@ namespace App.ConfigEditor
                 int width = area.Width - 70;
                 // The toolstrip item follows the tree's width minus 70 pixels, but never goes
                 // below 100.
-                Size size = new Size(Math.Max(100, width), ((ToolStripItem)tUtbe38jkbI).Height);
-                ((ToolStripItem)tUtbe38jkbI).Size = size;
+                Size size = new Size(Math.Max(100, width), ((ToolStripItem)pathBox).Height);
+                ((ToolStripItem)pathBox).Size = size;
                 ((Control)pendingWork).Refresh();
             }
             catch (Exception ex)

@@ -36,8 +36,8 @@ namespace ItemCreation
 {
     internal class IItemState : Form
     {
-        internal bool e9WNRI6yRLX() { return false; }
-        internal bool ssxNRtYhm8O() { return false; }
+        internal bool IsStateValid() { return false; }
+        internal bool HasSelectedItems() { return false; }
         internal bool pQ4NRG4Y7Es() { return false; }
     }
 }
