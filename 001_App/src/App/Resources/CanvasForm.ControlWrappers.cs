@@ -418,7 +418,7 @@ namespace App.Resources
         }
         internal static object ComputeWithPoint(object c, object d)
         {
-            return ((ProfilePointCalculator)c).uGtHAj9aYhv((SectionGeometry)d);
+            return ((ProfilePointCalculator)c).FlankPoints((SectionGeometry)d);
         }
         /// <summary>
         /// Rounds halves to even. Values outside -32768 to 32767 throw OverflowException.

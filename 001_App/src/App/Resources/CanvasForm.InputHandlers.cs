@@ -12,21 +12,21 @@ namespace App.Resources
 		{
 			// Radio buttons raise this event on the one being cleared as well, so only a sender
 			// that passes this test goes on.
-			if (!k4QNsm4RwYOVvJJ9Rxky(c as RadioButton))
+			if (!IsOptionChecked(c as RadioButton))
 			{
 				return;
 			}
-			bool checkState = k4QNsm4RwYOVvJJ9Rxky((RadioButton)ModeSource);
+			bool checkState = IsOptionChecked((RadioButton)ModeSource);
 			// The chained assignment keeps both geometries' mirroring in step with the mode
 			// source.
-			BuildSnapshot().NJ1HCPgOeVa = ((SectionGeometry)BuildSnapshot().bIGHCwsb15a).Mirrored = checkState;
-			if (!k4QNsm4RwYOVvJJ9Rxky((RadioButton)GateSource))
+			BuildSnapshot().IsExternal = ((SectionGeometry)BuildSnapshot().Secondary).Mirrored = checkState;
+			if (!IsOptionChecked((RadioButton)GateSource))
 			{
-				sXygW64wP2mEaKjLLlks(spareSlotL, Y94EAd4RZEB2ijWyxVxW(116242));
+				SetTextOf(spareSlotL, GetString(116242));
 			}
 			else
 			{
-				sXygW64wP2mEaKjLLlks(spareSlotL, Y94EAd4RZEB2ijWyxVxW(116230));
+				SetTextOf(spareSlotL, GetString(116230));
 			}
 			DrawGauges();
 		}
@@ -38,14 +38,14 @@ namespace App.Resources
 			{
 				// The value is divided by 1000 before it is stored, so an entry of 2500 becomes a
 				// Width of 2.5.
-				double num = XOqgId4RcrQ4OmQeUEoZ(wsm6u44RDGKrclNDFj6l((Control)SpeedSource));
-				((SectionGeometry)BuildSnapshot().FGhHCeIvU3Z).Width = (((SectionGeometry)BuildSnapshot().bIGHCwsb15a).Width = num / 1000.0);
+				double num = ParseNumber(GetText((Control)SpeedSource));
+				((SectionGeometry)BuildSnapshot().Primary).Width = (((SectionGeometry)BuildSnapshot().Secondary).Width = num / 1000.0);
 			}
 			catch (Exception ex)
 			{
 				if (logErrors)
 				{
-					Rq6C2b4wbbUwe32ZkLlF(vDlsak4wEON9kkJn3qg9(ex));
+					WriteLog(DescribeError(ex));
 				}
 			}
 			DrawGauges();
@@ -57,14 +57,14 @@ namespace App.Resources
 			try
 			{
 				// Degrees are converted to radians, so 90 becomes a Pitch of about 1.5708.
-				double num = XOqgId4RcrQ4OmQeUEoZ(wsm6u44RDGKrclNDFj6l((Control)DualToleranceText));
-				((SectionGeometry)BuildSnapshot().FGhHCeIvU3Z).Pitch = (((SectionGeometry)BuildSnapshot().bIGHCwsb15a).Pitch = num * Math.PI / 180.0);
+				double num = ParseNumber(GetText((Control)DualToleranceText));
+				((SectionGeometry)BuildSnapshot().Primary).Pitch = (((SectionGeometry)BuildSnapshot().Secondary).Pitch = num * Math.PI / 180.0);
 			}
 			catch (Exception ex)
 			{
 				if (logErrors)
 				{
-					Rq6C2b4wbbUwe32ZkLlF(vDlsak4wEON9kkJn3qg9(ex));
+					WriteLog(DescribeError(ex));
 				}
 			}
 			DrawGauges();
@@ -75,14 +75,14 @@ namespace App.Resources
 		{
 			try
 			{
-				double num = XOqgId4RcrQ4OmQeUEoZ(wsm6u44RDGKrclNDFj6l((Control)AltitudeSource));
-				((SectionGeometry)BuildSnapshot().FGhHCeIvU3Z).Height = (((SectionGeometry)BuildSnapshot().bIGHCwsb15a).Height = num);
+				double num = ParseNumber(GetText((Control)AltitudeSource));
+				((SectionGeometry)BuildSnapshot().Primary).Height = (((SectionGeometry)BuildSnapshot().Secondary).Height = num);
 			}
 			catch (Exception ex)
 			{
 				if (logErrors)
 				{
-					Rq6C2b4wbbUwe32ZkLlF(vDlsak4wEON9kkJn3qg9(ex));
+					WriteLog(DescribeError(ex));
 				}
 			}
 			DrawGauges();
@@ -93,14 +93,14 @@ namespace App.Resources
 		{
 			try
 			{
-				double num = XOqgId4RcrQ4OmQeUEoZ(wsm6u44RDGKrclNDFj6l((Control)CustomerName));
-				((SectionGeometry)BuildSnapshot().FGhHCeIvU3Z).Spacing = (((SectionGeometry)BuildSnapshot().bIGHCwsb15a).Spacing = num);
+				double num = ParseNumber(GetText((Control)CustomerName));
+				((SectionGeometry)BuildSnapshot().Primary).Spacing = (((SectionGeometry)BuildSnapshot().Secondary).Spacing = num);
 			}
 			catch (Exception ex)
 			{
 				if (logErrors)
 				{
-					Rq6C2b4wbbUwe32ZkLlF(vDlsak4wEON9kkJn3qg9(ex));
+					WriteLog(DescribeError(ex));
 				}
 			}
 			DrawGauges();
@@ -109,8 +109,8 @@ namespace App.Resources
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void HandleResetRequested(object c, EventArgs d)
 		{
-			// Reset rebuilds from the FGhHCeIvU3Z geometry, not the bIGHCwsb15a one.
-			BuildCoilModel((SectionGeometry)BuildSnapshot().FGhHCeIvU3Z);
+			// Reset rebuilds from the Primary geometry, not the Secondary one.
+			BuildCoilModel((SectionGeometry)BuildSnapshot().Primary);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -118,9 +118,9 @@ namespace App.Resources
 		{
 			// When the gate box fails this test, the model is built; otherwise only dimension
 			// styling is applied.
-			if (!k4QNsm4RwYOVvJJ9Rxky((RadioButton)GateSource))
+			if (!IsOptionChecked((RadioButton)GateSource))
 			{
-				BuildCoilModel((SectionGeometry)BuildSnapshot().bIGHCwsb15a);
+				BuildCoilModel((SectionGeometry)BuildSnapshot().Secondary);
 				return;
 			}
 			ApplyDimensionStyle();

@@ -18,16 +18,14 @@ namespace App.Resources
         internal string GetString(int id) { return (string)GetLocalizedText(id); }
         internal string DecodeText(int id) { return GetString(id); }
         internal string DecodeString(int id) { return GetString(id); }
-        internal string Y94EAd4RZEB2ijWyxVxW(int id) { return GetString(id); }
 
         // Controls and text.
         internal string GetText(Control c) { return (string)GetControlText(c); }
         internal string TextOf(Control c) { return (string)GetControlText(c); }
-        internal string wsm6u44RDGKrclNDFj6l(Control c) { return (string)GetControlText(c); }
-        internal void sXygW64wP2mEaKjLLlks(Control c, string text) { SetControlText(c, text); }
-        internal bool k4QNsm4RwYOVvJJ9Rxky(RadioButton c) { return c != null && IsRadioChecked(c); }
+        internal void SetTextOf(Control c, string text) { SetControlText(c, text); }
+        internal bool IsOptionChecked(RadioButton c) { return c != null && IsRadioChecked(c); }
         internal bool IsGateOpen(RadioButton c) { return IsRadioChecked(c); }
-        internal double XOqgId4RcrQ4OmQeUEoZ(string text) { return ParseDouble(text); }
+        internal double ParseNumber(string text) { return ParseDouble(text); }
         internal object FontOf(Control c) { return GetControlFont(c); }
         internal int WidthOf(Control c) { return GetControlWidth(c); }
         internal int HeightOf(Control c) { return GetControlHeight(c); }
@@ -45,10 +43,8 @@ namespace App.Resources
         internal float IntToFloat(int value) { return IntToSingle(value); }
         internal short ToShort(double value) { return ToInt16(value); }
         internal object DescribeError(Exception ex) { return GetExceptionMessage(ex); }
-        internal object vDlsak4wEON9kkJn3qg9(Exception ex) { return GetExceptionMessage(ex); }
         /// <summary>An input error of a field (logged only while logErrors is set).</summary>
         internal void WriteLog(object message) { DiagnosticsLogging.DiagnosticLogger.ReportSilently((string)message); }
-        internal void Rq6C2b4wbbUwe32ZkLlF(object message) { WriteLog(message); }
         internal void ShowWarning(object text) { ShowMessage(text); }
         internal DialogResult ShowQuestion(object text, object caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return ShowMessageWithOptions(text, caption, buttons, icon); }
         internal void HandleClose(int reason) { Close(); }
@@ -202,7 +198,7 @@ namespace ProfileMath
         /// The tooth flank as points (x = half thickness, y = radius) from the root (or base) circle to the tip circle;
         /// [100, 0] holds the index of the last point.
         /// </summary>
-        internal double[,] uGtHAj9aYhv(SectionGeometry s)
+        internal double[,] FlankPoints(SectionGeometry s)
         {
             const int last = 20;
             double[,] points = new double[101, 2];

@@ -23,9 +23,6 @@ namespace App.Resources
         internal SectionGeometry SecondGear { get { return Secondary; } }
         internal SectionGeometry PrimarySection { get { return Primary; } }
         internal SectionGeometry SecondarySection { get { return Secondary; } }
-        internal SectionGeometry FGhHCeIvU3Z { get { return Primary; } }
-        internal SectionGeometry bIGHCwsb15a { get { return Secondary; } }
-        internal bool NJ1HCPgOeVa { get { return IsExternal; } set { IsExternal = value; } }
     }
 }
 
