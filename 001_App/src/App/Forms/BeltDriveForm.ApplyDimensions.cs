@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using SolidWorks.Interop.sldworks;
-using Rl25Kb5D5a7XwR0RoJn;
+using Keyways;
 
 namespace App.Forms
 {

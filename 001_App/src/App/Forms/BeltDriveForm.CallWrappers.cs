@@ -526,7 +526,7 @@ namespace App.Forms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object RunProbe(object curve, float position)
         {
-            return ((Rl25Kb5D5a7XwR0RoJn.BendCurveData)curve).Probe(position);
+            return ((Keyways.BendCurveData)curve).Probe(position);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ZoomModelTo(object model, double x1, double y1, double z1, double x2, double y2, double z2)

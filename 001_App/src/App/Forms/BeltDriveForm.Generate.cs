@@ -68,66 +68,66 @@ namespace App.Forms
             Dimension dim = (Dimension)doc.Parameter(GetResourceString(50868));
             // Source values are divided by 1000 because SetSystemValue2 takes system units
             // (metres), so these values are treated as millimetres.
-            dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).b9rQLy4bkZ / 1000d, inThisConfiguration);
+            dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).Pitch / 1000d, inThisConfiguration);
 
             dim = (Dimension)doc.Parameter(GetResourceString(50958));
-            dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).hseQGaDESJ / 1000d, inThisConfiguration);
+            dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).RollerDiameter / 1000d, inThisConfiguration);
 
             dim = (Dimension)doc.Parameter(GetResourceString(52040));
-            dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).BjXQKQiDxV / 1000d, inThisConfiguration);
+            dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).InnerWidth / 1000d, inThisConfiguration);
 
             dim = (Dimension)doc.Parameter(GetResourceString(52064));
-            dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).ESxQVH19WW / 1000d, inThisConfiguration);
+            dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).PlateHeight / 1000d, inThisConfiguration);
 
             dim = (Dimension)doc.Parameter(GetResourceString(52088));
-            dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).zx6QsfBGug / 1000d, inThisConfiguration);
+            dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).TransversePitch / 1000d, inThisConfiguration);
 
             dim = (Dimension)doc.Parameter(GetResourceString(52112));
-            dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).GSfQmOHE6W / 1000d, inThisConfiguration);
+            dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).Width / 1000d, inThisConfiguration);
 
             dim = (Dimension)doc.Parameter(GetResourceString(52136));
             dim.SetSystemValue2(GetMetricsHeight(ReadMeasureSource(CurrentPlot())) / 1000d, inThisConfiguration);
 
             dim = (Dimension)doc.Parameter(GetResourceString(52160));
-            dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).hseQGaDESJ / 1000d, inThisConfiguration);
+            dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).RollerDiameter / 1000d, inThisConfiguration);
 
             dim = (Dimension)doc.Parameter(GetResourceString(52186));
             // This divides by 2000, which is half the difference converted to metres. With
-            // BjXQKQiDxV = 60 and hseQGaDESJ = 20, the result is 0.02.
-            dim.SetSystemValue2((((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).BjXQKQiDxV
-                                 - ((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).hseQGaDESJ) / 2000d, inThisConfiguration);
+            // InnerWidth = 60 and RollerDiameter = 20, the result is 0.02.
+            dim.SetSystemValue2((((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).InnerWidth
+                                 - ((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).RollerDiameter) / 2000d, inThisConfiguration);
 
             dim = (Dimension)doc.Parameter(GetResourceString(52212));
             // 1.5 times half the difference. With the same inputs it is 0.03.
-            dim.SetSystemValue2((((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).BjXQKQiDxV
-                                 - ((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).hseQGaDESJ) * 1.5 / 2000d, inThisConfiguration);
+            dim.SetSystemValue2((((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).InnerWidth
+                                 - ((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).RollerDiameter) * 1.5 / 2000d, inThisConfiguration);
 
             dim = (Dimension)doc.Parameter(GetResourceString(52238));
             // 0.2 times half the difference. With the same inputs it is 0.004.
-            dim.SetSystemValue2((((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).BjXQKQiDxV
-                                 - ((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).hseQGaDESJ) * 0.2 / 2000d, inThisConfiguration);
+            dim.SetSystemValue2((((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).InnerWidth
+                                 - ((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).RollerDiameter) * 0.2 / 2000d, inThisConfiguration);
 
             dim = (Dimension)doc.Parameter(GetResourceString(52264));
-            dim.SetSystemValue2((((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).BjXQKQiDxV
-                                 - ((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).hseQGaDESJ) / 2000d, inThisConfiguration);
+            dim.SetSystemValue2((((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).InnerWidth
+                                 - ((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).RollerDiameter) / 2000d, inThisConfiguration);
 
             // Offset is half the difference of the two values from ReadHolderValue. With 40
             // and 20 it is |20 - 10| = 10.
-            double offset = Math.Abs(ReadHolderValue(CurrentPlot().rO8QcqS50l) * 0.5
-                                     - ReadHolderValue(CurrentPlot().KxgQlcHSnk) * 0.5);
-            // Chord is the other leg of a right triangle whose hypotenuse is HdwQbbPqbT and whose
-            // leg is the offset. With HdwQbbPqbT = 26 and offset 10, chord = 24. If the offset
-            // exceeds HdwQbbPqbT, Math.Sqrt returns NaN, and that NaN carries into every later
+            double offset = Math.Abs(ReadHolderValue(CurrentPlot().InnerNode) * 0.5
+                                     - ReadHolderValue(CurrentPlot().OuterNode) * 0.5);
+            // Chord is the other leg of a right triangle whose hypotenuse is Scale and whose
+            // leg is the offset. With Scale = 26 and offset 10, chord = 24. If the offset
+            // exceeds Scale, Math.Sqrt returns NaN, and that NaN carries into every later
             // result.
-            double chord = Math.Sqrt(CurrentPlot().HdwQbbPqbT * CurrentPlot().HdwQbbPqbT - offset * offset);
+            double chord = Math.Sqrt(CurrentPlot().Scale * CurrentPlot().Scale - offset * offset);
             // The angle between chord and hypotenuse: acos(24 / 26) ≈ 0.395 rad.
-            double angle = Math.Acos(chord / CurrentPlot().HdwQbbPqbT);
+            double angle = Math.Acos(chord / CurrentPlot().Scale);
             // The inner arc spans 2·angle on half of the first value. With 40 this gives 20 ·
             // 0.790 ≈ 15.8.
-            double innerArc = ReadHolderValue(CurrentPlot().rO8QcqS50l) * 0.5 * 2d * angle;
+            double innerArc = ReadHolderValue(CurrentPlot().InnerNode) * 0.5 * 2d * angle;
             // The outer arc spans the rest of the circle, 2π − 2·angle, on half of the second
             // value. With 20 this gives 10 · 5.493 ≈ 54.9.
-            double outerArc = ReadHolderValue(CurrentPlot().KxgQlcHSnk) * 0.5 * (2d * Math.PI - 2d * angle);
+            double outerArc = ReadHolderValue(CurrentPlot().OuterNode) * 0.5 * (2d * Math.PI - 2d * angle);
             // Straight length is what is left of the total once the chord and both arcs are taken
             // away. For a total of 300 that is 300 − 24 − 15.8 − 54.9 ≈ 205.3.
             double straightLength = ReadMeasureLength(CurrentPlot()) - chord - innerArc - outerArc;
@@ -138,13 +138,13 @@ namespace App.Forms
             for (int pass = 0; pass < 20; pass++)
             {
                 dim = (Dimension)doc.Parameter(GetResourceString(52290));
-                dim.SetSystemValue2(CurrentPlot().HdwQbbPqbT / 1000d, inThisConfiguration);
+                dim.SetSystemValue2(CurrentPlot().Scale / 1000d, inThisConfiguration);
 
                 dim = (Dimension)doc.Parameter(GetResourceString(52312));
-                dim.SetSystemValue2(ReadHolderValue(CurrentPlot().rO8QcqS50l) / 1000d, inThisConfiguration);
+                dim.SetSystemValue2(ReadHolderValue(CurrentPlot().InnerNode) / 1000d, inThisConfiguration);
 
                 dim = (Dimension)doc.Parameter(GetResourceString(52336));
-                dim.SetSystemValue2(ReadHolderValue(CurrentPlot().KxgQlcHSnk) / 1000d, inThisConfiguration);
+                dim.SetSystemValue2(ReadHolderValue(CurrentPlot().OuterNode) / 1000d, inThisConfiguration);
 
                 dim = (Dimension)doc.Parameter(GetResourceString(52360));
                 // There is no /1000 here, unlike the other dimensions, so the value from
@@ -155,10 +155,10 @@ namespace App.Forms
                 dim.SetSystemValue2(GetOutputValue(CurrentPlot()) / 2, inThisConfiguration);
 
                 dim = (Dimension)doc.Parameter(GetResourceString(52432));
-                dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).b9rQLy4bkZ * 2d / 1000d, inThisConfiguration);
+                dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).Pitch * 2d / 1000d, inThisConfiguration);
 
                 dim = (Dimension)doc.Parameter(GetResourceString(52468));
-                dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).b9rQLy4bkZ * 2d / 1000d, inThisConfiguration);
+                dim.SetSystemValue2(((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).Pitch * 2d / 1000d, inThisConfiguration);
 
                 RebuildModel(doc);
 
@@ -208,19 +208,19 @@ namespace App.Forms
 
             // The configuration is renamed before the property manager is fetched. The properties
             // therefore go to the configuration under its new name.
-            doc.ConfigurationManager.ActiveConfiguration.Name = ((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).N0fQ98pox1;
+            doc.ConfigurationManager.ActiveConfiguration.Name = ((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).Code;
 
             // Properties are written as text values, so numbers are stored through ToString in the
             // current culture's format.
             CustomPropertyManager props = doc.Extension.get_CustomPropertyManager(doc.ConfigurationManager.ActiveConfiguration.Name);
             int textType = (int)swCustomInfoType_e.swCustomInfoText;
             props.Add2(GetResourceString(51294), textType, GetHostDocumentTitle());
-            props.Add2(GetResourceString(50190), textType, ((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).N0fQ98pox1.ToString());
+            props.Add2(GetResourceString(50190), textType, ((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).Code.ToString());
             props.Add2(GetResourceString(50216), textType, ReadMeasureLength(CurrentPlot()).ToString());
-            props.Add2(GetResourceString(50198), textType, CurrentPlot().HdwQbbPqbT.ToString());
-            props.Add2(GetResourceString(50208), textType, ((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).b9rQLy4bkZ.ToString());
-            props.Add2(GetResourceString(52700), textType, ((ProfileData.BendSettings)CurrentPlot().rO8QcqS50l).IRaQaV18qR.ToString());
-            props.Add2(GetResourceString(52710), textType, ((ProfileData.BendSettings)CurrentPlot().KxgQlcHSnk).IRaQaV18qR.ToString());
+            props.Add2(GetResourceString(50198), textType, CurrentPlot().Scale.ToString());
+            props.Add2(GetResourceString(50208), textType, ((PanelSpec.Body)ReadMeasureSource(CurrentPlot())).Pitch.ToString());
+            props.Add2(GetResourceString(52700), textType, ((ProfileData.BendSettings)CurrentPlot().InnerNode).Teeth.ToString());
+            props.Add2(GetResourceString(52710), textType, ((ProfileData.BendSettings)CurrentPlot().OuterNode).Teeth.ToString());
         }
     }
 }

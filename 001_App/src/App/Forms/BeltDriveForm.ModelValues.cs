@@ -7,7 +7,7 @@ using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
 using ProfileData;
 using PanelSpec;
-using Rl25Kb5D5a7XwR0RoJn;
+using Keyways;
 
 namespace App.Forms
 {

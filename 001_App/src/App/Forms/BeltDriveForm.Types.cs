@@ -41,13 +41,6 @@ namespace PanelSpec
 
 		// Multi-strand chains take Mode strands; the factor the centre-distance formula scales by is the pitch.
 		internal double Factor => Pitch;
-		internal double b9rQLy4bkZ => Pitch;
-		internal double hseQGaDESJ => RollerDiameter;
-		internal double BjXQKQiDxV => InnerWidth;
-		internal string N0fQ98pox1 => Code;
-		internal double ESxQVH19WW => PlateHeight;
-		internal double zx6QsfBGug => TransversePitch;
-		internal double GSfQmOHE6W => Width;
 		internal double h3 => PlateHeight;
 		internal double FirstDimension => Pitch;
 		internal double SecondDimension => RollerDiameter;
@@ -61,33 +54,33 @@ namespace ProfileData
 	// One wheel (sprocket) of the drive: its tooth count on the shared chain size (the class is in no file).
 	internal class BendSettings
 	{
-		internal object TaGQCpDwMC;
-		internal double IRaQaV18qR;
+		internal object BodyObject;
+		internal double Teeth;
 		internal double Length;
 
 		internal BendSettings(PanelSpec.Body body, double count)
 		{
-			TaGQCpDwMC = body;
-			IRaQaV18qR = count;
+			BodyObject = body;
+			Teeth = count;
 		}
 
-		internal PanelSpec.Body Body { get => (PanelSpec.Body)TaGQCpDwMC; set => TaGQCpDwMC = value; }
-		internal double Radius { get => IRaQaV18qR; set => IRaQaV18qR = value; }
-		internal double InputValue => IRaQaV18qR;
-		internal double ToothCount => IRaQaV18qR;
-		internal double Size => IRaQaV18qR;
+		internal PanelSpec.Body Body { get => (PanelSpec.Body)BodyObject; set => BodyObject = value; }
+		internal double Radius { get => Teeth; set => Teeth = value; }
+		internal double InputValue => Teeth;
+		internal double ToothCount => Teeth;
+		internal double Size => Teeth;
 		// The bore (Length, in mm) the user asks for.
 		internal double BoreDiameter => Length;
 		internal double Limit => Length;
 		// Largest hub diameter: pitch · cot(180° / teeth) − 1.04 · plate height − 0.76.
-		internal double HubLimit => Body.Pitch / Math.Tan(Math.PI / IRaQaV18qR) - 1.04 * Body.PlateHeight - 0.76;
-		internal double Count => IRaQaV18qR;
+		internal double HubLimit => Body.Pitch / Math.Tan(Math.PI / Teeth) - 1.04 * Body.PlateHeight - 0.76;
+		internal double Count => Teeth;
 		// Pitch diameter: pitch / sin(180° / teeth).
-		internal double d => Body.Pitch / Math.Sin(Math.PI / IRaQaV18qR);
+		internal double d => Body.Pitch / Math.Sin(Math.PI / Teeth);
 		internal double BendDiameter => d;
 		internal double ResultValue => Math.Round(d, 2);
 		// Tip diameter: pitch · (0.54 + cot(180° / teeth)).
-		internal double GetScaledValue() => Body.Pitch * (0.54 + 1.0 / Math.Tan(Math.PI / IRaQaV18qR));
+		internal double GetScaledValue() => Body.Pitch * (0.54 + 1.0 / Math.Tan(Math.PI / Teeth));
 		// Root diameter: pitch diameter less the roller.
 		internal double GetBaseValue() => d - Body.RollerDiameter;
 		internal double GetTotal() => GetScaledValue() + Body.RollerDiameter;
@@ -102,22 +95,19 @@ namespace Orbital.Simulation
 		internal object StartBend => InnerNode;
 		internal object First => InnerNode;
 		internal object FirstSettings => InnerNode;
-		internal object rO8QcqS50l => InnerNode;
 		internal object EndBend => OuterNode;
 		internal object Second => OuterNode;
 		internal object SecondSettings => OuterNode;
-		internal object KxgQlcHSnk => OuterNode;
 		// The centre distance in mm (BaseRate pitches).
 		internal double Radius => Scale;
 		internal double CenterDistance => Scale;
-		internal double HdwQbbPqbT => Scale;
 		internal double ResultValue { get => BaseRate; set { BaseRate = value; Scale = ScaledRate(); } }
 		internal double DisplayValue { get => Scale; set => Scale = value; }
 		internal double Summary => Momentum;
 	}
 }
 
-namespace Rl25Kb5D5a7XwR0RoJn
+namespace Keyways
 {
 	// The keyway of a bore (the class is in no file): Probe(bore in mm) gives { width, depth } in mm, stepped by bore
 	// range (plain parallel-key steps).

@@ -47,18 +47,18 @@ namespace Orbital.Simulation
 			// Either node may be null; only the ones present get the body assigned.
 			if (InnerNode != null)
 			{
-				((ProfileData.BendSettings)InnerNode).TaGQCpDwMC = body;
+				((ProfileData.BendSettings)InnerNode).BodyObject = body;
 			}
 			if (OuterNode != null)
 			{
-				((ProfileData.BendSettings)OuterNode).TaGQCpDwMC = body;
+				((ProfileData.BendSettings)OuterNode).BodyObject = body;
 			}
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal double ScaledRate()
 		{
-			return BaseRate * PrimaryBody().b9rQLy4bkZ;
+			return BaseRate * PrimaryBody().Pitch;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -66,13 +66,13 @@ namespace Orbital.Simulation
 		{
 			// The difference is squared, so which count is subtracted from which does not change
 			// the result.
-			double difference = (((ProfileData.BendSettings)OuterNode).IRaQaV18qR - ((ProfileData.BendSettings)InnerNode).IRaQaV18qR) / (2.0 * System.Math.PI);
+			double difference = (((ProfileData.BendSettings)OuterNode).Teeth - ((ProfileData.BendSettings)InnerNode).Teeth) / (2.0 * System.Math.PI);
 			difference *= difference;
-			// Example: Scale 500, b9rQLy4bkZ 12.7, counts 17 and 34 give 78.74 + 25.5 + 0.19 =
+			// Example: Scale 500, Pitch 12.7, counts 17 and 34 give 78.74 + 25.5 + 0.19 =
 			// 104.42, which becomes 104.
-			double count = 2.0 * Scale / PrimaryBody().b9rQLy4bkZ;
-			count += (((ProfileData.BendSettings)InnerNode).IRaQaV18qR + ((ProfileData.BendSettings)OuterNode).IRaQaV18qR) / 2.0;
-			count += difference * PrimaryBody().b9rQLy4bkZ / Scale;
+			double count = 2.0 * Scale / PrimaryBody().Pitch;
+			count += (((ProfileData.BendSettings)InnerNode).Teeth + ((ProfileData.BendSettings)OuterNode).Teeth) / 2.0;
+			count += difference * PrimaryBody().Pitch / Scale;
 			// RoundedValue keeps the unrounded count to two places, before the even adjustment.
 			RoundedValue = System.Math.Round(count, 2);
 			// Convert.ToInt16 rounds halves to even and throws OverflowException above 32767.
@@ -90,14 +90,14 @@ namespace Orbital.Simulation
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return PrimaryBody().b9rQLy4bkZ * CountIterations();
+				return PrimaryBody().Pitch * CountIterations();
 			}
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal double PhaseOffsetSquared()
 		{
-			double difference = (((ProfileData.BendSettings)InnerNode).IRaQaV18qR - ((ProfileData.BendSettings)OuterNode).IRaQaV18qR) / (2.0 * System.Math.PI);
+			double difference = (((ProfileData.BendSettings)InnerNode).Teeth - ((ProfileData.BendSettings)OuterNode).Teeth) / (2.0 * System.Math.PI);
 			return difference * difference;
 		}
 
@@ -107,7 +107,7 @@ namespace Orbital.Simulation
 			get
 			{
 				// Uses the even-adjusted count, and it rewrites RoundedValue as a side effect.
-				return CountIterations() - (((ProfileData.BendSettings)InnerNode).IRaQaV18qR + ((ProfileData.BendSettings)OuterNode).IRaQaV18qR) * 0.5;
+				return CountIterations() - (((ProfileData.BendSettings)InnerNode).Teeth + ((ProfileData.BendSettings)OuterNode).Teeth) * 0.5;
 			}
 		}
 	}
