@@ -1483,7 +1483,7 @@ namespace PartRenamer
 
 		internal static int RunConfigurationCheck(object dialog, object fileName, object document, object configurationName)
 		{
-			return ((ConfigurationDialog)dialog).B09kBZddRft((string)fileName, (SolidWorks.Interop.sldworks.ModelDoc2)document, (string)configurationName);
+			return ((ConfigurationDialog)dialog).GetDocumentClass((string)fileName, (SolidWorks.Interop.sldworks.ModelDoc2)document, (string)configurationName);
 		}
 
 		internal static short ToInt16(object text)

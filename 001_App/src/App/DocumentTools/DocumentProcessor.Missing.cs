@@ -10,7 +10,7 @@ namespace App.DocumentTools
 		/// replacement character (U+FFFD), which a decoder puts where bytes don't fit its encoding.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool bKiLUJdnUjY(string text)
+		internal static bool IsDecodedWhole(string text)
 		{
 			return text != null && text.IndexOf('\uFFFD') == -1;
 		}

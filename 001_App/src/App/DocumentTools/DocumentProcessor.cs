@@ -31,22 +31,22 @@ namespace App.DocumentTools
 		private string ReadNormalizedText(string path)
 		{
 			string text = (string)GetEncodedString(path, GetDefaultEncoding());
-			// The system default encoding is tried first; each time bKiLUJdnUjY rejects the text,
+			// The system default encoding is tried first; each time IsDecodedWhole rejects the text,
 			// the next one is tried: ASCII, UTF-8, then UTF-16 little-endian (Encoding.Unicode).
-			if (!bKiLUJdnUjY(text))
+			if (!IsDecodedWhole(text))
 			{
 				text = (string)GetEncodedString(path, GetAsciiEncoding());
-				if (!bKiLUJdnUjY(text))
+				if (!IsDecodedWhole(text))
 				{
 					text = (string)GetEncodedString(path, GetUtf8Encoding());
-					if (!bKiLUJdnUjY(text))
+					if (!IsDecodedWhole(text))
 					{
 						text = (string)GetEncodedString(path, GetUnicodeEncoding());
-						if (!bKiLUJdnUjY(text))
+						if (!IsDecodedWhole(text))
 						{
 							// This is the last fallback and its result is not checked, so the
 							// replacement and the save below run even if no encoding passed
-							// bKiLUJdnUjY.
+							// IsDecodedWhole.
 							text = (string)GetEncodedString(path, GetEncodingByName(ResolveConstant(8908)));
 						}
 					}

@@ -129,15 +129,15 @@ namespace App.Forms
     }
 }
 
-namespace MWj34lOJwiyRjJv5p8
+namespace StandardSizes
 {
     /// <summary>A standard size given as text, read as the factor the table lookup scales by.</summary>
     internal class Measurement
     {
-        internal double t8mDiass7c;
+        internal double Factor;
         internal Measurement(string text)
         {
-            t8mDiass7c = double.TryParse(text, out double value) ? value : 1d;
+            Factor = double.TryParse(text, out double value) ? value : 1d;
         }
     }
 }

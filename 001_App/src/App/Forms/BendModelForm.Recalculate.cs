@@ -1,4 +1,4 @@
-using MWj34lOJwiyRjJv5p8;
+using StandardSizes;
 using System;
 using System.Runtime.CompilerServices;
 namespace App.Forms
@@ -53,7 +53,7 @@ namespace App.Forms
                 // BottomMargin and the positions below.
                 double step = (upper - lower) / count;
                 var measurement = new Measurement(SecondTextValue());
-                double factor = measurement.t8mDiass7c;
+                double factor = measurement.Factor;
                 double key = factor * upper;
                 // Taking 0.001 off the key sends the first lookup just below factor * upper, so an
                 // exact table entry at that value can still match.

@@ -1,4 +1,4 @@
-// SettingsForm's layout (MwuLnK7BHyN, the renamed InitializeComponent), in no file of the first commit: written from the
+// SettingsForm's layout (InitializeComponent), in no file of the first commit: written from the
 // fields the form's code reads (eight setting controls kept under settingsKey, settingControl6's text for the editor, the
 // host panel the progress panel moves into) and the stored options the constructor reads.
 using System.Drawing;
@@ -9,7 +9,7 @@ namespace App.Forms3
 {
 	internal partial class SettingsForm
 	{
-		private void MwuLnK7BHyN()
+		private void InitializeComponent()
 		{
 			components = new System.ComponentModel.Container();
 			SuspendLayout();

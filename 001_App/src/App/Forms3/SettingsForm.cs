@@ -255,7 +255,7 @@ namespace App.Forms3
 			layoutValue9 = 50;
 			layoutValue10 = 60;
 			layoutValue11 = 70;
-			MwuLnK7BHyN();
+			InitializeComponent();
 			// Created only after the layout call above, so it runs before any settings record
 			// exists.
 			settingsRecord = CreateSettingsRecord(new global::SettingsDialogs.SettingsForm(1));

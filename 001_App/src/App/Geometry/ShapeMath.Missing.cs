@@ -4,7 +4,7 @@ namespace Tags
     // model coordinates in metres and shown in millimetres (ComputeDeltas' toMillimeters).
     internal static class Marker
     {
-        internal static bool uZY3v28pJIw = true;
+        internal static bool ToMillimeters = true;
     }
 }
 
@@ -14,7 +14,7 @@ namespace ArrayConverter
     // float[]: a coordinate array of any numeric element type (as the CAD interfaces hand them out) as float[].
     internal static class Unwrapper
     {
-        internal static object OoToxLa7yr7(object value)
+        internal static object ToFloatArray(object value)
         {
             if (value is float[] || value == null)
             {

@@ -8,20 +8,20 @@ namespace App.Geometry {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static float[] GetDeltas(object points) {
-            return (float[])ForwardDeltas(points, GetPrecision(), Tags.Marker.uZY3v28pJIw);
+            return (float[])ForwardDeltas(points, GetPrecision(), Tags.Marker.ToMillimeters);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static float[] GetDeltasUnrounded(object points) {
             // points is passed straight through, so it must already be a float[]. GetDeltas first
             // sends its argument through UnwrapValue.
-            return (float[])ForwardComputeDeltas(points, GetPrecision(), Tags.Marker.uZY3v28pJIw);
+            return (float[])ForwardComputeDeltas(points, GetPrecision(), Tags.Marker.ToMillimeters);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static float[] GetDeltasFromRaw(object points, int precision, bool toMillimeters) {
             float[] o = (float[])UnwrapValue(points);
-            return (float[])ForwardComputeDeltas(o, GetPrecision(), Tags.Marker.uZY3v28pJIw);
+            return (float[])ForwardComputeDeltas(o, GetPrecision(), Tags.Marker.ToMillimeters);
         }
 
         // 返回 {最大差, 中间差, 最小差, |x1-x2|, |y1-y2|, |z1-z2|}
@@ -272,7 +272,7 @@ namespace App.Geometry {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object UnwrapValue(object value) {
-            return ArrayConverter.Unwrapper.OoToxLa7yr7(value);
+            return ArrayConverter.Unwrapper.ToFloatArray(value);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

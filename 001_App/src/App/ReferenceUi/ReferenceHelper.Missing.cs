@@ -11,7 +11,7 @@ namespace App.ReferenceUi
         /// The second-column value of the reference row whose first column is <paramref name="row"/>, or "" when
         /// the table or the row is missing. The row found is kept in LastSelected.
         /// </summary>
-        private static object BQVgwh3c9HD(object row, object key, object distinctList, bool useDistinct)
+        private static object LookupReferenceValue(object row, object key, object distinctList, bool useDistinct)
         {
             if (ReferenceTable == null)
             {

@@ -145,7 +145,7 @@ namespace App.ReferenceUi
 
         internal static object LookupRow(object row, object key, object distinctList, bool useDistinct)
         {
-            return BQVgwh3c9HD(row, key, distinctList, useDistinct);
+            return LookupReferenceValue(row, key, distinctList, useDistinct);
         }
 
         internal static bool IsSameText(object c, object d)

@@ -99,7 +99,7 @@ namespace App.Windows
                         ModelDoc2 swModel2 = GetReferencedModel(swModel, null, ref text4);
                         // When the checkbox is off, the configuration name from the referenced
                         // model is cleared, so properties are read without a configuration.
-                        if (!this.UnmpLbVODt)
+                        if (!this.keepPrefix)
                         {
                             text4 = "";
                         }
@@ -213,7 +213,7 @@ namespace App.Windows
                     // long for one version can then fit in a larger one, with up to five versions
                     // tried.
                     qRCodeEncoder.QRCodeVersion = this.qrOffset + i;
-                    qRCodeEncoder.QRCodeErrorCorrect = this.kisp7kbYBr;
+                    qRCodeEncoder.QRCodeErrorCorrect = this.errorCorrectionLevel;
                     image = qRCodeEncoder.Encode(str, (Encoding)this.logoImage2);
                 }
                 catch (Exception ex)
@@ -282,7 +282,7 @@ namespace App.Windows
 
         private void ReadSettings()
         {
-            this.UnmpLbVODt = ((RadioButton)this.keepPrefixInput).Checked;
+            this.keepPrefix = ((RadioButton)this.keepPrefixInput).Checked;
             this.baseText = ((Control)this.folderInput).Text;
             this.encodedLines = TextFileTools.TextHelpers2.ExtractCurlyBraced(((Control)this.folderInput).Text);
             this.extraFields = TextFileTools.TextHelpers2.ExtractSquareBracketed(((Control)this.folderInput).Text);
@@ -325,20 +325,20 @@ namespace App.Windows
             string level = ((Control)this.browseButton2).Text;
             if (level == "L")
             {
-                this.kisp7kbYBr = QRCodeEncoder.ERROR_CORRECTION.L;
+                this.errorCorrectionLevel = QRCodeEncoder.ERROR_CORRECTION.L;
             }
             else if (level == "M")
             {
-                this.kisp7kbYBr = QRCodeEncoder.ERROR_CORRECTION.M;
+                this.errorCorrectionLevel = QRCodeEncoder.ERROR_CORRECTION.M;
             }
             else if (level == "H")
             {
-                this.kisp7kbYBr = QRCodeEncoder.ERROR_CORRECTION.H;
+                this.errorCorrectionLevel = QRCodeEncoder.ERROR_CORRECTION.H;
             }
             else
             {
                 // Any level text not recognised falls back to Q.
-                this.kisp7kbYBr = QRCodeEncoder.ERROR_CORRECTION.Q;
+                this.errorCorrectionLevel = QRCodeEncoder.ERROR_CORRECTION.Q;
             }
             this.qrOffset = Convert.ToInt32(((NumericUpDown)this.aboutMenuItem).Value);
             this.moduleSize = Convert.ToInt32(((NumericUpDown)this.countInput).Value);

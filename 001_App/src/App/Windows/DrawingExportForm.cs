@@ -104,8 +104,8 @@ namespace App.Windows {
 		/// string parsing.
 		/// </summary>
 		private ThoughtWorks.QRCode.Codec.QRCodeEncoder.ENCODE_MODE encodeMode;
-		private ThoughtWorks.QRCode.Codec.QRCodeEncoder.ERROR_CORRECTION kisp7kbYBr;
-		private bool UnmpLbVODt;
+		private ThoughtWorks.QRCode.Codec.QRCodeEncoder.ERROR_CORRECTION errorCorrectionLevel;
+		private bool keepPrefix;
 		
 		/// <summary>
 		/// Holds the error correction level as the encoder's own enum.

@@ -231,7 +231,7 @@ namespace App.Settings.Dialogs
         /// The class of a document for its caller (PartRenamer): the open document of the file when none is given;
         /// 0 when there is no document to read.
         /// </summary>
-        internal int B09kBZddRft(string fileName, SolidWorks.Interop.sldworks.ModelDoc2 document, string configurationName)
+        internal int GetDocumentClass(string fileName, SolidWorks.Interop.sldworks.ModelDoc2 document, string configurationName)
         {
             if (document == null)
             {
