@@ -56,13 +56,13 @@ namespace App.ConfigEditor
 
 		private void OnShowReportClick(object sender, EventArgs e)
 		{
-			SheetEditorForm obj = new SheetEditorForm((string)((TreeNodeInfo)currentSelection).description, false, true, false, false, (DataSet)activeSheet, (string)GetText(1516));
+			SheetEditorForm obj = new SheetEditorForm((string)((TreeNodeInfo)currentSelection).description, false, true, false, false, (DataSet)activeSheet, GetText(1516));
 			ShowForm(obj);
 		}
 
 		private void OnShowSummaryClick(object sender, EventArgs e)
 		{
-			SheetEditorForm obj = new SheetEditorForm((string)((TreeNodeInfo)currentSelection).description, false, true, false, false, (DataSet)activeSheet, (string)GetText(66426));
+			SheetEditorForm obj = new SheetEditorForm((string)((TreeNodeInfo)currentSelection).description, false, true, false, false, (DataSet)activeSheet, GetText(66426));
 			ShowForm(obj);
 		}
 

@@ -76,7 +76,7 @@ namespace App.Dialogs
 
 		private static string GetResourceString(int id)
 		{
-			return (string)StringTable.ResourceStrings.GetString(id);
+			return StringTable.ResourceStrings.GetString(id);
 		}
 
 		private void InitializeComponent()

@@ -95,7 +95,7 @@ namespace App.Dialogs2
             {
                 return;
             }
-            sourceTextControl.Text = (string)TextFileHelper.StripEnclosing(text, ResourceLookup.GetResourceObject(141966));
+            sourceTextControl.Text = TextFileHelper.StripEnclosing(text, ResourceLookup.GetResourceObject(141966));
             captionText = text;
             // The caption is wrapped only when it lacks the prefix, so text that already has it is
             // not wrapped twice. Only the prefix is checked, not the ending.
@@ -115,7 +115,7 @@ namespace App.Dialogs2
             // Unlike the two-argument constructor, the source and title are always overwritten
             // below, so their restored values never survive.
             SettingsManager.CountMatchingItems(SettingsControls, settingsKey);
-            sourceTextControl.Text = (string)TextFileHelper.StripEnclosing(text, ResourceLookup.GetResourceObject(141966));
+            sourceTextControl.Text = TextFileHelper.StripEnclosing(text, ResourceLookup.GetResourceObject(141966));
             titleTextControl.Text = title;
         }
 

@@ -135,7 +135,7 @@ namespace App.Export
         /// <summary>Lists the table files of the program folder (names without the extension) in the three filter combos.</summary>
         private void ListTableFiles()
         {
-            RuleTableFiles.ListInto((string)Factories.SettingsStore2.GetRevisePath(), new[] { firstFilterComboBox, secondFilterComboBox, thirdFilterComboBox });
+            RuleTableFiles.ListInto(Factories.SettingsStore2.GetRevisePath(), new[] { firstFilterComboBox, secondFilterComboBox, thirdFilterComboBox });
         }
 
         /// <summary>
@@ -146,7 +146,7 @@ namespace App.Export
         private void RefreshGrid(DataGridView grid, ComboBox combo)
         {
             List<RowRecord> records = new List<RowRecord>();
-            string path = (string)Factories.SettingsStore2.GetRevisePath() + combo.Text + combo.Tag;
+            string path = Factories.SettingsStore2.GetRevisePath() + combo.Text + combo.Tag;
             foreach (DataRow row in RuleTableFiles.FillGrid(grid, combo.Text, path))
             {
                 RowRecord record = new RowRecord(row);

@@ -16,22 +16,22 @@ namespace App.Export
 {
     internal partial class ExportForm : Form
     {
-        private string displayText01 = (string)ResourceLookup.GetString(170108);
-        private string displayText02 = (string)ResourceLookup.GetString(170200);
-        private string displayText03 = (string)ResourceLookup.GetString(170268);
-        private string displayText04 = (string)ResourceLookup.GetString(170360);
-        private string displayText05 = (string)ResourceLookup.GetString(170412);
-        private string displayText06 = (string)ResourceLookup.GetString(170504);
-        private string displayText07 = (string)ResourceLookup.GetString(170556);
-        private string displayText08 = (string)ResourceLookup.GetString(170608);
-        private string displayText09 = (string)ResourceLookup.GetString(170660);
-        private string displayText10 = (string)ResourceLookup.GetString(170712);
-        private string displayText11 = (string)ResourceLookup.GetString(170764);
-        private string displayText12 = (string)ResourceLookup.GetString(170816);
-        private string displayText13 = (string)ResourceLookup.GetString(170884);
-        private string displayText14 = (string)ResourceLookup.GetString(170936);
-        private string displayText15 = (string)ResourceLookup.GetString(170988);
-        private string displayText16 = (string)ResourceLookup.GetString(171056);
+        private string displayText01 = ResourceLookup.GetString(170108);
+        private string displayText02 = ResourceLookup.GetString(170200);
+        private string displayText03 = ResourceLookup.GetString(170268);
+        private string displayText04 = ResourceLookup.GetString(170360);
+        private string displayText05 = ResourceLookup.GetString(170412);
+        private string displayText06 = ResourceLookup.GetString(170504);
+        private string displayText07 = ResourceLookup.GetString(170556);
+        private string displayText08 = ResourceLookup.GetString(170608);
+        private string displayText09 = ResourceLookup.GetString(170660);
+        private string displayText10 = ResourceLookup.GetString(170712);
+        private string displayText11 = ResourceLookup.GetString(170764);
+        private string displayText12 = ResourceLookup.GetString(170816);
+        private string displayText13 = ResourceLookup.GetString(170884);
+        private string displayText14 = ResourceLookup.GetString(170936);
+        private string displayText15 = ResourceLookup.GetString(170988);
+        private string displayText16 = ResourceLookup.GetString(171056);
         private IContainer components;
         internal object sharedControl;
         private object designerItem01;
@@ -67,29 +67,29 @@ namespace App.Export
         private Control secondFilterLabel;
         private ComboBox thirdFilterComboBox;
         private Control thirdFilterLabel;
-        private string displayText17 = (string)ResourceLookup.GetString(171108);
-        private string displayText18 = (string)ResourceLookup.GetString(171160);
-        private string displayText19 = (string)ResourceLookup.GetString(171212);
-        private string displayText20 = (string)ResourceLookup.GetString(171240);
-        private string displayText21 = (string)ResourceLookup.GetString(171356);
-        private string displayText22 = (string)ResourceLookup.GetString(171472);
-        private string displayText23 = (string)ResourceLookup.GetString(171524);
-        private string displayText24 = (string)ResourceLookup.GetString(171656);
-        private string displayText25 = (string)ResourceLookup.GetString(171724);
-        private string displayText26 = (string)ResourceLookup.GetString(171792);
-        private string settingsKey = (string)ResourceLookup.GetString(171860);
+        private string displayText17 = ResourceLookup.GetString(171108);
+        private string displayText18 = ResourceLookup.GetString(171160);
+        private string displayText19 = ResourceLookup.GetString(171212);
+        private string displayText20 = ResourceLookup.GetString(171240);
+        private string displayText21 = ResourceLookup.GetString(171356);
+        private string displayText22 = ResourceLookup.GetString(171472);
+        private string displayText23 = ResourceLookup.GetString(171524);
+        private string displayText24 = ResourceLookup.GetString(171656);
+        private string displayText25 = ResourceLookup.GetString(171724);
+        private string displayText26 = ResourceLookup.GetString(171792);
+        private string settingsKey = ResourceLookup.GetString(171860);
         private bool isLoading;
         private int dialogId = 123;
         private ProgressDialog progressDialog;
         private object designerItem19;
-        private string shortText1 = (string)ResourceLookup.GetString(31776);
-        private string shortText2 = (string)ResourceLookup.GetString(31790);
-        private string shortText3 = (string)ResourceLookup.GetString(31804);
-        private string shortText4 = (string)ResourceLookup.GetString(31818);
-        private string shortText5 = (string)ResourceLookup.GetString(31832);
-        private string shortText6 = (string)ResourceLookup.GetString(31846);
-        private string shortText7 = (string)ResourceLookup.GetString(31860);
-        private string shortText8 = (string)ResourceLookup.GetString(31874);
+        private string shortText1 = ResourceLookup.GetString(31776);
+        private string shortText2 = ResourceLookup.GetString(31790);
+        private string shortText3 = ResourceLookup.GetString(31804);
+        private string shortText4 = ResourceLookup.GetString(31818);
+        private string shortText5 = ResourceLookup.GetString(31832);
+        private string shortText6 = ResourceLookup.GetString(31846);
+        private string shortText7 = ResourceLookup.GetString(31860);
+        private string shortText8 = ResourceLookup.GetString(31874);
         /// <summary>
         /// These values are read once, when the form is constructed. A change in SettingsStore2
         /// made while the form is open does not show up here.
@@ -252,7 +252,7 @@ namespace App.Export
         {
             // This is plain string concatenation, so no path separator is added between the revise
             // path and the resource text.
-            string text = (string)SettingsStore2.GetRevisePath() + (string)ResourceLookup.GetString(171878);
+            string text = SettingsStore2.GetRevisePath() + ResourceLookup.GetString(171878);
             Workspace2.Open(text);
         }
 

@@ -261,7 +261,7 @@ namespace App.FolderGrid
         {
             // A result that is not a string throws InvalidCastException; a null result is returned
             // as null.
-            return (string)ResourceLookup.AKyLaFQkogw(id);
+            return ResourceLookup.AKyLaFQkogw(id);
         }
     }
 }

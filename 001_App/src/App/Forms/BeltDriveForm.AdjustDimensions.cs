@@ -58,10 +58,10 @@ namespace App.Forms {
 					// The rebuild runs before the four dependent values are set, so they are
 					// written against the model just updated from the body sizes.
 					RebuildModel(model);
-					SetDimensionValue(model, halfGap, (string)GetResourceString(53362));
-					SetDimensionValue(model, wideGap, (string)GetResourceString(53388));
-					SetDimensionValue(model, sideThickness, (string)GetResourceString(53414));
-					SetDimensionValue(model, sideHeight, (string)GetResourceString(53440));
+					SetDimensionValue(model, halfGap, GetResourceString(53362));
+					SetDimensionValue(model, wideGap, GetResourceString(53388));
+					SetDimensionValue(model, sideThickness, GetResourceString(53414));
+					SetDimensionValue(model, sideHeight, GetResourceString(53440));
 				}
 			} else if (FindSubstringIndex(GetDocTitle(model), GetResourceString(53464)) != -1) {
 				gussetHeight = height * 0.9;
@@ -76,9 +76,9 @@ namespace App.Forms {
 				// the rewrite, and that rewrite then overwrites it with the gusset height.
 				if (AbsValue(currentHeight / 1000d - gussetHeight) > 0.001) {
 					RebuildModel(model);
-					SetDimensionValue(model, gussetHeight, (string)GetResourceString(52136));
-					SetDimensionValue(model, halfWidth, (string)GetResourceString(53470));
-					SetDimensionValue(model, centerOffset, (string)GetResourceString(53492));
+					SetDimensionValue(model, gussetHeight, GetResourceString(52136));
+					SetDimensionValue(model, halfWidth, GetResourceString(53470));
+					SetDimensionValue(model, centerOffset, GetResourceString(53492));
 				}
 			}
 			return model;

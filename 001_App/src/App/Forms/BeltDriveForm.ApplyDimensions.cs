@@ -57,9 +57,9 @@ namespace App.Forms
 
             string[] titleParts = new string[5];
             titleParts[0] = (string)GetControlText(ComponentSlot15);
-            titleParts[1] = (string)GetResourceString(50860);
+            titleParts[1] = GetResourceString(50860);
             titleParts[2] = (string)TrimString(GetControlText(ComponentSlot01));
-            titleParts[3] = (string)GetResourceString(9552);
+            titleParts[3] = GetResourceString(9552);
             titleParts[4] = settings.Size.ToString();
             SetTitle(doc, JoinStrings(titleParts));
 

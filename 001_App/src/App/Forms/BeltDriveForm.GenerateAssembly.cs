@@ -34,9 +34,9 @@ namespace App.Forms
             }
 
             string templateFolder = (string)ConcatStrings(GetDefaultValue(), GetResourceString(52824));
-            string partFile1 = (string)GetResourceString(52854);
-            string partFile2 = (string)GetResourceString(52878);
-            string assemblyFile = (string)GetResourceString(52902);
+            string partFile1 = GetResourceString(52854);
+            string partFile2 = GetResourceString(52878);
+            string assemblyFile = GetResourceString(52902);
 
             // All three template files must exist before the folder dialog opens, so nothing is
             // copied from a partial template set.
@@ -311,7 +311,7 @@ namespace App.Forms
             }
             catch (Exception)
             {
-                string message = (string)GetResourceString(53230);
+                string message = GetResourceString(53230);
                 message = (string)ReplaceText(message, GetNewLine(), GetNewLine());
                 message = (string)ConcatStrings(message, GetResourceString(53300));
                 ShowError(message, GetCaption());

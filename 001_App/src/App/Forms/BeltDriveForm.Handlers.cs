@@ -251,13 +251,13 @@ namespace App.Forms
 		
 		{
 			string e;
-			e = (string)GetResourceString(50432);
+			e = GetResourceString(50432);
 			e = (string)ReplaceText(e, NewLineText(), NewLineText());
 			e = (string)ConcatStrings(e, GetResourceString(50486));
 			e = (string)ReplaceText(e, NewLineText(), NewLineText());
 			e = (string)ConcatStrings(e, GetResourceString(50542));
 			
-			MessageBox.Show(e, (string)GetResourceString(50592));
+			MessageBox.Show(e, GetResourceString(50592));
 		}
 
 		private void OnCanvasPaint(object c, PaintEventArgs d)

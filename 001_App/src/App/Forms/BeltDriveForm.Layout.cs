@@ -87,7 +87,7 @@ namespace App.Forms
             ComponentSlot28.Size = new Size(53, 12);
             ComponentSlot28.TabIndex = 60;
             ComponentSlot28.TabStop = true;
-            ComponentSlot28.Text = (string)GetResourceString(42576);
+            ComponentSlot28.Text = GetResourceString(42576);
             ComponentSlot28.Click += new EventHandler(OnExportClick);
 
             // ComponentSlot26
@@ -148,7 +148,7 @@ namespace App.Forms
             ComponentSlot27.Name = "backLightCombo";
             ComponentSlot27.Size = new Size(52, 20);
             ComponentSlot27.TabIndex = 58;
-            ComponentSlot27.Text = (string)GetResourceString(48676);
+            ComponentSlot27.Text = GetResourceString(48676);
             ComponentSlot27.SelectedIndexChanged += new EventHandler(RecalculateResult);
             ComponentSlot27.TextChanged += new EventHandler(RecalculateResult);
 
@@ -159,7 +159,7 @@ namespace App.Forms
             SettingsLink.Size = new Size(53, 12);
             SettingsLink.TabIndex = 57;
             SettingsLink.TabStop = true;
-            SettingsLink.Text = (string)GetResourceString(49066);
+            SettingsLink.Text = GetResourceString(49066);
             SettingsLink.Click += new EventHandler(OnEditSettings);
 
             // StatusLabel
@@ -168,7 +168,7 @@ namespace App.Forms
             StatusLabel.Name = "posLabel";
             StatusLabel.Size = new Size(53, 12);
             StatusLabel.TabIndex = 56;
-            StatusLabel.Text = (string)GetResourceString(49094);
+            StatusLabel.Text = GetResourceString(49094);
 
             // ComponentSlot23
             ComponentSlot23.BackColor = Color.FromArgb(180, 250, 180);
@@ -323,7 +323,7 @@ namespace App.Forms
             ComponentSlot05.Name = "comSpeedCombo";
             ComponentSlot05.Size = new Size(123, 20);
             ComponentSlot05.TabIndex = 5;
-            ComponentSlot05.Text = (string)GetResourceString(49404);
+            ComponentSlot05.Text = GetResourceString(49404);
             ComponentSlot05.TextChanged += new EventHandler(OnThresholdChanged);
 
             // ComponentSlot06
@@ -348,7 +348,7 @@ namespace App.Forms
             ComponentSlot06.Name = "bitCombo";
             ComponentSlot06.Size = new Size(105, 20);
             ComponentSlot06.TabIndex = 4;
-            ComponentSlot06.Text = (string)GetResourceString(36346);
+            ComponentSlot06.Text = GetResourceString(36346);
             ComponentSlot06.TextChanged += new EventHandler(OnLowerBoundChanged);
 
             // ComponentSlot01
@@ -387,7 +387,7 @@ namespace App.Forms
             ComponentSlot01.Name = "deviceCombo";
             ComponentSlot01.Size = new Size(105, 20);
             ComponentSlot01.TabIndex = 2;
-            ComponentSlot01.Text = (string)GetResourceString(49584);
+            ComponentSlot01.Text = GetResourceString(49584);
             ComponentSlot01.TextChanged += new EventHandler(OnSubmitClick);
 
             // ComponentSlot03
@@ -424,21 +424,21 @@ namespace App.Forms
             ComponentSlot18.Text = "menuStrip";
 
             // ComponentSlot19
-            ComponentSlot19.Image = (Image)c.GetObject((string)GetResourceString(49898));
+            ComponentSlot19.Image = (Image)c.GetObject(GetResourceString(49898));
             ComponentSlot19.Name = "printToolStripMenuItem";
             ComponentSlot19.Size = new Size(84, 21);
             ComponentSlot19.Text = "印刷";
             ComponentSlot19.Click += new EventHandler(PopulateTable);
 
             // ComponentSlot20
-            ComponentSlot20.Image = (Image)c.GetObject((string)GetResourceString(49966));
+            ComponentSlot20.Image = (Image)c.GetObject(GetResourceString(49966));
             ComponentSlot20.Name = "paperToolStripMenuItem";
             ComponentSlot20.Size = new Size(84, 21);
-            ComponentSlot20.Text = (string)GetResourceString(50026);
+            ComponentSlot20.Text = GetResourceString(50026);
             ComponentSlot20.Click += new EventHandler(HandleExport);
 
             // ComponentSlot21
-            ComponentSlot21.Image = (Image)c.GetObject((string)GetResourceString(29276));
+            ComponentSlot21.Image = (Image)c.GetObject(GetResourceString(29276));
             ComponentSlot21.Name = "exitToolStripMenuItem";
             ComponentSlot21.Size = new Size(84, 21);
             ComponentSlot21.Text = "終了";

@@ -39,7 +39,7 @@ namespace App.Forms
             {
                 toothWidth = 0.91 * innerWidth;
             }
-            SetDimensionValue(c, toothWidth, (string)GetResourceString(51302));
+            SetDimensionValue(c, toothWidth, GetResourceString(51302));
 
             // Pitch diameter is P / sin(pi/N). For P = 0.0127 m and N = 20, sin 9° = 0.1564,
             // giving about 0.0812 m. A tooth count of zero makes this and every angle below
@@ -75,7 +75,7 @@ namespace App.Forms
             // Tooth width and hub width are written before the check below, so they change even
             // when the rest is skipped.
             double hubWidth = toothWidth + hubClearance;
-            SetDimensionValue(c, hubWidth, (string)GetResourceString(51328));
+            SetDimensionValue(c, hubWidth, GetResourceString(51328));
 
             // If this dimension is absent, none of the tooth-form values are written.
             Dimension checkDimension = (Dimension)GetParameter(c, GetResourceString(51364));
@@ -89,26 +89,26 @@ namespace App.Forms
             // also follows the roller diameter and plate height, so it is always rewritten.
             if (!(AbsoluteValue(currentValue / 1000d - pitchDiameter) < 1e-05))
             {
-                SetDimensionValue(c, pitchDiameter, (string)GetResourceString(51386));
+                SetDimensionValue(c, pitchDiameter, GetResourceString(51386));
             }
-            SetDimensionValue(c, outsideDiameter, (string)GetResourceString(51408));
-            SetDimensionValue(c, rootDiameter, (string)GetResourceString(51432));
-            SetDimensionValue(c, maxHubDiameter, (string)GetResourceString(51456));
-            SetDimensionValue(c, chamferWidth, (string)GetResourceString(51480));
-            SetDimensionValue(c, chamferRadius, (string)GetResourceString(51504));
-            SetDimensionValue(c, hubClearanceQuarter, (string)GetResourceString(51528));
-            SetDimensionValue(c, hubClearanceShare, (string)GetResourceString(51552));
-            SetDimensionValue(c, toothAngle, (string)GetResourceString(51576));
-            SetDimensionValue(c, halfToothAngle, (string)GetResourceString(51600));
-            SetDimensionValue(c, seatingRadius, (string)GetResourceString(51624));
-            SetDimensionValue(c, angleA, (string)GetResourceString(51648));
-            SetDimensionValue(c, offsetX, (string)GetResourceString(51674));
-            SetDimensionValue(c, offsetY, (string)GetResourceString(51696));
-            SetDimensionValue(c, angleB, (string)GetResourceString(51718));
-            SetDimensionValue(c, angleC, (string)GetResourceString(51746));
-            SetDimensionValue(c, curveOffsetY, (string)GetResourceString(51772));
-            SetDimensionValue(c, curveOffsetX, (string)GetResourceString(51796));
-            SetDimensionValue(c, teeth, (string)GetResourceString(51820));
+            SetDimensionValue(c, outsideDiameter, GetResourceString(51408));
+            SetDimensionValue(c, rootDiameter, GetResourceString(51432));
+            SetDimensionValue(c, maxHubDiameter, GetResourceString(51456));
+            SetDimensionValue(c, chamferWidth, GetResourceString(51480));
+            SetDimensionValue(c, chamferRadius, GetResourceString(51504));
+            SetDimensionValue(c, hubClearanceQuarter, GetResourceString(51528));
+            SetDimensionValue(c, hubClearanceShare, GetResourceString(51552));
+            SetDimensionValue(c, toothAngle, GetResourceString(51576));
+            SetDimensionValue(c, halfToothAngle, GetResourceString(51600));
+            SetDimensionValue(c, seatingRadius, GetResourceString(51624));
+            SetDimensionValue(c, angleA, GetResourceString(51648));
+            SetDimensionValue(c, offsetX, GetResourceString(51674));
+            SetDimensionValue(c, offsetY, GetResourceString(51696));
+            SetDimensionValue(c, angleB, GetResourceString(51718));
+            SetDimensionValue(c, angleC, GetResourceString(51746));
+            SetDimensionValue(c, curveOffsetY, GetResourceString(51772));
+            SetDimensionValue(c, curveOffsetX, GetResourceString(51796));
+            SetDimensionValue(c, teeth, GetResourceString(51820));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -130,11 +130,11 @@ namespace App.Forms
                 return true;
             }
             string[] message = new string[5];
-            message[0] = (string)GetResourceString(51854);
+            message[0] = GetResourceString(51854);
             message[1] = sel;
-            message[2] = (string)GetResourceString(51868);
+            message[2] = GetResourceString(51868);
             message[3] = x.ToString();
-            message[4] = (string)GetResourceString(51878);
+            message[4] = GetResourceString(51878);
             ShowMessage(ConcatStrings(message));
             return false;
         }

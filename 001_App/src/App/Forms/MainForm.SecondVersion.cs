@@ -263,7 +263,7 @@ namespace App.Forms
 
 		private static string GetLocalizedString(int id)
 		{
-			return (string)ResourceProvider.ResourceLoader.GetString(id);
+			return ResourceProvider.ResourceLoader.GetString(id);
 		}
 	}
 }

@@ -41,7 +41,7 @@ namespace App.Grid
 
         internal DataTable BuildTable()
         {
-            string path = (string)AppInstance.MZsmUINcdlB() + GetString(392298);
+            string path = AppInstance.MZsmUINcdlB() + GetString(392298);
             DataTable table = (DataTable)DataLoader.T0m5NrWkKF(path, false);
             if (table != null && table.Rows.Count != 0)
             {
@@ -172,7 +172,7 @@ namespace App.Grid
 
         private static string GetString(int id)
         {
-            return (string)ResourceProvider.StringTable.nlCm8hcSTor(id);
+            return ResourceProvider.StringTable.nlCm8hcSTor(id);
         }
 
         #endregion

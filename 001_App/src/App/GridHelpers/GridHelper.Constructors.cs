@@ -148,11 +148,11 @@ namespace App.GridHelpers
                 parts[0] = previous;
                 // LoadColumnSettings splits on '[', ']' and '=', so these three resource pieces
                 // must keep each entry in that shape for heights to load back.
-                parts[1] = (string)GetResourceString(3960);
+                parts[1] = GetResourceString(3960);
                 parts[2] = rowIndex.ToString();
-                parts[3] = (string)GetResourceString(4318);
+                parts[3] = GetResourceString(4318);
                 parts[4] = GetRowHeight(row).ToString();
-                parts[5] = (string)GetResourceString(3954);
+                parts[5] = GetResourceString(3954);
                 settings = (string)ConcatStringArray(parts);
             }
             // This is written even when no row differs, which stores an empty value and replaces

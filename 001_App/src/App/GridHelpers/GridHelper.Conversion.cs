@@ -262,7 +262,7 @@ namespace App.GridHelpers {
                         {
                             // Null cells are printed as a fixed placeholder text, which is
                             // measured and padded like any other value.
-                            cellText = (string) GetResourceString(4182);
+                            cellText = GetResourceString(4182);
                         }
                         // Pads one unit at a time until the cell reaches the column width. Text
                         // already wider is left as is.

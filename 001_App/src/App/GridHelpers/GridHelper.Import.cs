@@ -95,7 +95,7 @@ namespace App.GridHelpers
                 // file name. An empty table name becomes resource 4166. Any exception is forwarded
                 // and yields false.
                 DataTable table = this.ExportDataTable(grid, true);
-                if (StringEquals(tableName, "")) tableName = (string)GetResourceString(4166);
+                if (StringEquals(tableName, "")) tableName = GetResourceString(4166);
                 SetTableName(table, tableName);
                 AddDataTable(GetDataSetTables(dataSet), table);
                 return InvokeWithFlag(fileName, dataSet, false);

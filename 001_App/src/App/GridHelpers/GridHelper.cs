@@ -136,11 +136,11 @@ private static int DefaultIndex;
             }
             // The verbose form places the path twice, between three resource texts.
             string[] parts = new string[5];
-            parts[0] = (string)GetResourceString(4012);
+            parts[0] = GetResourceString(4012);
             parts[1] = path;
-            parts[2] = (string)GetResourceString(4026);
+            parts[2] = GetResourceString(4026);
             parts[3] = path;
-            parts[4] = (string)GetResourceString(4054);
+            parts[4] = GetResourceString(4054);
             return (string)ConcatStringArray(parts);
         }
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -91,7 +91,7 @@ namespace App.GridViewer
 
     private void OpenButton_Click(object sender, EventArgs e)
     {
-      string filter = (string)TagListParser.BuildQueryString(StringResources.StringTable.GetString(391264), true, false, false);
+      string filter = TagListParser.BuildQueryString(StringResources.StringTable.GetString(391264), true, false, false);
       string path = (string)FileHelper.ShowOpenFileDialogDefault("", "", filter);
       // A cancelled file dialog gives a path that does not exist, so nothing is loaded and the
       // current grids are kept.

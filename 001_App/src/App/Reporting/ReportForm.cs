@@ -431,8 +431,8 @@ namespace App.Reporting
 				this.detailBox.Focus();
 				return;
 			}
-			string fileName = (string)TextFileHelper.StripNonDigits(this.statusBox.Text.ToUpper()) + ".xlsx";
-			string columnSuffix = (string)TextFileHelper.StripTrailingMarks(this.statusBox.Text);
+			string fileName = TextFileHelper.StripNonDigits(this.statusBox.Text.ToUpper()) + ".xlsx";
+			string columnSuffix = TextFileHelper.StripTrailingMarks(this.statusBox.Text);
 			string[] array = this.FindRange(fileName, columnSuffix);
 			if (array == null)
 			{

@@ -35,7 +35,7 @@ namespace App.Resources {
 				// The offset is scaled by 1000 in the title. For example, 0.002 becomes 2.
 				title = (string)CombineThree(title, DecodeText(116282), (c.Offset * 1000d).ToString());
 			}
-			nameSuffix = (string)DecodeText(48972);
+			nameSuffix = DecodeText(48972);
 
 			if (GetActiveDoc(GetSolidWorksApp()) != null) {
 				model = (IModelDoc2)GetActiveDoc(HostExtensions.FrontPlane);
@@ -77,7 +77,7 @@ namespace App.Resources {
 			try {
 				RecordReader reader = new RecordReader();
 				SketchPlaneNames planeNames = ReadPlaneNames(reader, model);
-				string axisName = (string)DecodeText(55310);
+				string axisName = DecodeText(55310);
 				Feature axis = (Feature)FindAxisFeature(reader, model);
 				if (axis == null) {
 					SelectById(GetExtension(model), planeNames.FirstAxisPlane, DecodeText(37308), 0d, 0d, 0d, false, 0, null, 0);
