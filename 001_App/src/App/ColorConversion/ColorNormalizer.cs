@@ -13,12 +13,12 @@ namespace App.ColorConversion
 		/// gives about 0.502, R=0 gives 0.0.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static double[] ToNormalizedRgb(Color color_0)
+		internal static double[] ToNormalizedRgb(Color color)
 		{
 			double[] array = new double[3];
-			array[0] = ByteToDouble(color_0.R);
-			array[1] = ByteToDouble(color_0.G);
-			array[2] = ByteToDouble(color_0.B);
+			array[0] = ByteToDouble(color.R);
+			array[1] = ByteToDouble(color.G);
+			array[2] = ByteToDouble(color.B);
 			array[0] = array[0] / 255.0;
 			array[1] = array[1] / 255.0;
 			array[2] = array[2] / 255.0;
@@ -31,37 +31,37 @@ namespace App.ColorConversion
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object SplitText(object object_0, object object_1)
+		internal static object SplitText(object text, object separators)
 		{
-			return ((string)object_0).Split((char[])object_1);
+			return ((string)text).Split((char[])separators);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static short ParseShort(object object_0)
+		internal static short ParseShort(object text)
 		{
 			// A null string gives 0. Non-numeric text throws FormatException, and values outside
 			// -32768..32767 throw OverflowException.
-			return Convert.ToInt16((string)object_0);
+			return Convert.ToInt16((string)text);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static Color CreateColor(int int_0, int int_1, int int_2)
+		internal static Color CreateColor(int red, int green, int blue)
 		{
 			// The alpha is always 255. Each channel must be 0–255, or an ArgumentException is
 			// thrown.
-			return Color.FromArgb(int_0, int_1, int_2);
+			return Color.FromArgb(red, green, blue);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ConcatTwo(object object_0, object object_1)
+		internal static object ConcatTwo(object first, object second)
 		{
-			return string.Concat((string)object_0, (string)object_1);
+			return string.Concat((string)first, (string)second);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void DisposeObject(object object_0)
+		internal static void DisposeObject(object target)
 		{
-			ErrorReporting.ErrorLogger.Pkn9fAHDf7k(object_0);
+			ErrorReporting.ErrorLogger.Pkn9fAHDf7k(target);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -71,9 +71,9 @@ namespace App.ColorConversion
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static double ByteToDouble(byte byte_0)
+		internal static double ByteToDouble(byte value)
 		{
-			return Convert.ToDouble(byte_0);
+			return Convert.ToDouble(value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -74,9 +74,9 @@ namespace App.DocumentTools
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetEncodedString(object object_0, object object_1)
+		internal static object GetEncodedString(object path, object encoding)
 		{
-			return ValueComparison.TextFileHelper.ReadTextFileWithEncoding(object_0, object_1);
+			return ValueComparison.TextFileHelper.ReadTextFileWithEncoding(path, encoding);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -98,148 +98,148 @@ namespace App.DocumentTools
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetEncodingByName(object object_0)
+		internal static object GetEncodingByName(object name)
 		{
-			return Encoding.GetEncoding((string)object_0);
+			return Encoding.GetEncoding((string)name);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ReplaceText(object object_0, object object_1, object object_2)
+		internal static object ReplaceText(object text, object oldValue, object newValue)
 		{
-			return ((string)object_0).Replace((string)object_1, (string)object_2);
+			return ((string)text).Replace((string)oldValue, (string)newValue);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool TryStoreValue(object object_0, object object_1, object object_2)
+		internal static bool TryStoreValue(object path, object text, object encoding)
 		{
-			return ValueComparison.TextFileHelper.WriteTextWithEncoding(object_0, object_1, object_2);
+			return ValueComparison.TextFileHelper.WriteTextWithEncoding(path, text, encoding);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int IndexOfSubstring(object object_0, object object_1)
+		internal static int IndexOfSubstring(object text, object value)
 		{
 			// Culture-sensitive search. Returns -1 when the fragment is absent and 0 for an empty
 			// fragment.
-			return ((string)object_0).IndexOf((string)object_1);
+			return ((string)text).IndexOf((string)value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetStringLength(object object_0)
+		internal static int GetStringLength(object text)
 		{
-			return ((string)object_0).Length;
+			return ((string)text).Length;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object WrapValue(object object_0)
+		internal static object WrapValue(object pattern)
 		{
-			return FileUtilities.FileTools.ParseSearchPattern(object_0);
+			return FileUtilities.FileTools.ParseSearchPattern(pattern);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ToLowerText(object object_0)
+		internal static object ToLowerText(object text)
 		{
 			// Lower-cases using the current culture.
-			return ((string)object_0).ToLower();
+			return ((string)text).ToLower();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool EndsWithText(object object_0, object object_1)
+		internal static bool EndsWithText(object text, object suffix)
 		{
-			return ((string)object_0).EndsWith((string)object_1);
+			return ((string)text).EndsWith((string)suffix);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ConcatFour(object object_0, object object_1, object object_2, object object_3)
+		internal static object ConcatFour(object first, object second, object third, object fourth)
 		{
-			return string.Concat((string)object_0, (string)object_1, (string)object_2, (string)object_3);
+			return string.Concat((string)first, (string)second, (string)third, (string)fourth);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool FileExists(object object_0)
+		internal static bool FileExists(object path)
 		{
-			return File.Exists((string)object_0);
+			return File.Exists((string)path);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static DateTime GetFileWriteTime(object object_0)
+		internal static DateTime GetFileWriteTime(object path)
 		{
-			return File.GetLastWriteTime((string)object_0);
+			return File.GetLastWriteTime((string)path);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool IsLaterThan(DateTime object_0, DateTime object_1)
+		internal static bool IsLaterThan(DateTime first, DateTime second)
 		{
 			// Strictly later: equal timestamps give false.
-			return object_0 > object_1;
+			return first > second;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetPropertyValue(object object_0, object object_1)
+		internal static object GetPropertyValue(object path, object encoding)
 		{
-			return CsvImport.CsvTableLoader.ReadDelimitedTable(object_0, object_1);
+			return CsvImport.CsvTableLoader.ReadDelimitedTable(path, encoding);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetRows(object object_0)
+		internal static object GetRows(object table)
 		{
-			return ((DataTable)object_0).Rows;
+			return ((DataTable)table).Rows;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetCount(object object_0)
+		internal static int GetCount(object collection)
 		{
 			// Works for both DataRowCollection and DataColumnCollection, since both derive from
 			// InternalDataCollectionBase.
-			return ((InternalDataCollectionBase)object_0).Count;
+			return ((InternalDataCollectionBase)collection).Count;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetItem(object object_0, object object_1)
+		internal static object GetItem(object path, object configuration)
 		{
-			return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocumentByPath(object_0, object_1);
+			return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocumentByPath(path, configuration);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetDocumentType(object object_0)
+		internal static int GetDocumentType(object model)
 		{
-			return ((IModelDoc2)object_0).GetType();
+			return ((IModelDoc2)model).GetType();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static System.Type ToType(RuntimeTypeHandle runtimeTypeHandle_0)
+		internal static System.Type ToType(RuntimeTypeHandle handle)
 		{
-			return System.Type.GetTypeFromHandle(runtimeTypeHandle_0);
+			return System.Type.GetTypeFromHandle(handle);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ConvertValue(CSharpBinderFlags cSharpBinderFlags_0, System.Type type_0, System.Type type_1)
+		internal static object ConvertValue(CSharpBinderFlags flags, System.Type type, System.Type context)
 		{
-			return Binder.Convert(cSharpBinderFlags_0, type_0, type_1);
+			return Binder.Convert(flags, type, context);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool AreEqual(object object_0, object object_1)
+		internal static bool AreEqual(object first, object second)
 		{
 			// Compares the strings ordinally by value. Two nulls are equal.
-			return (string)object_0 == (string)object_1;
+			return (string)first == (string)second;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetAnnotationType(object object_0)
+		internal static int GetAnnotationType(object annotation)
 		{
-			return ((ITableAnnotation)object_0).Type;
+			return ((ITableAnnotation)annotation).Type;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ConcatThree(object object_0, object object_1, object object_2)
+		internal static object ConcatThree(object first, object second, object third)
 		{
-			return string.Concat((string)object_0, (string)object_1, (string)object_2);
+			return string.Concat((string)first, (string)second, (string)third);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void ReleaseObject(object object_0)
+		internal static void ReleaseObject(object target)
 		{
-			ShellHelpers.ProcessLauncher.ah0QZN8vBkQ(object_0);
+			ShellHelpers.ProcessLauncher.ah0QZN8vBkQ(target);
 		}
 	}
 }
