@@ -242,7 +242,7 @@ namespace App.ConfigEditor
             }
             // These captions come from the selection that SetSelectedNode stored above, so that
             // call has to run first.
-            fileNodeCache.Text = ((TreeNodeInfo)currentSelection).LbPgsDxis7G;
+            fileNodeCache.Text = ((TreeNodeInfo)currentSelection).nodeText;
             directoryNodeCache.Text = ((TreeNodeInfo)currentSelection).tooltip;
             ShowNodeDetail();
         }

@@ -9,7 +9,7 @@ namespace TreeNodeLoading
     internal class TreeNodeInfo
     {
         internal object node;
-        internal string name, path, label, description, fileName, tooltip, LbPgsDxis7G, ImagePath;
+        internal string name, path, label, description, fileName, tooltip, nodeText, ImagePath;
 
         // path: the node's folder; label: the model file (folder + name + the kind's extension); description: the model's
         // data file; fileName/tooltip: its drawing and its preview image; ImagePath: the thumbnail when there is one (inferred
@@ -27,7 +27,7 @@ namespace TreeNodeLoading
             tooltip = file + ".png";
             ImagePath = node.ImageIndex == 0 ? Path.Combine(file, "folder.png") : tooltip;
             if (!File.Exists(ImagePath)) ImagePath = null;
-            LbPgsDxis7G = node.Text;
+            nodeText = node.Text;
         }
     }
 }
