@@ -28,12 +28,12 @@ namespace App.GridViewer
     private IContainer components;
     private DataGridView dataGrid;
     internal object sourceControl;
-    private TabControl formControl1;
-    private TabPage formControl2;
-    private TabPage formControl3;
+    private TabControl tabs;
+    private TabPage dataPage;
+    private TabPage mappingPage;
     private DataGridView mappingGrid;
-    private Button formControl4;
-    private Button formControl5;
+    private Button openButton;
+    private Button okButton;
     private object text7 = StringResources.StringTable.GetString(438000);
     private object text8 = StringResources.StringTable.GetString(438132);
     internal DataGridView gridSource;
