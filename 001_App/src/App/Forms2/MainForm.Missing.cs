@@ -7,6 +7,7 @@ using Config;
 using DataGridColumns;
 using SolidWorks.Interop.sldworks;
 
+using SolidWorks.Interop.swconst;
 namespace App.Forms2
 {
     // The members of the tree + grid form that its pieces call and no piece holds: the text lookup, the load of a
@@ -69,7 +70,7 @@ namespace App.Forms2
                     configuration = active == null ? "" : active.Name;
                 }
                 TreeNode root = AddModelNode(tree.Nodes, document, document.GetPathName(), configuration);
-                if (document.GetType() == 2)
+                if (document.GetType() == (int)swDocumentTypes_e.swDocASSEMBLY)
                 {
                     object[] components = (object[])((AssemblyDoc)document).GetComponents(true);
                     AddComponentNodes(root, components);

@@ -14,6 +14,7 @@ using App.Forms2;
 using System.Runtime.CompilerServices;
 using System.Management;
 using SolidWorks.Interop.sldworks;
+using SolidWorks.Interop.swconst;
 using Excel = Microsoft.Office.Interop.Excel;
 using XmlDocument = System.Xml.XmlDocument;
 using XmlNode = System.Xml.XmlNode;
@@ -47,11 +48,11 @@ namespace App.Forms2
             {
                 return;
             }
-            // Only document type 2 is loaded into the grid. Type 1 is reopened by path, and only
+            // Only an assembly is loaded into the grid. A part is reopened by path, and only
             // when the file exists on disk. Every other type is ignored.
-            if (GetDocumentType(document) != 2)
+            if (GetDocumentType(document) != (int)swDocumentTypes_e.swDocASSEMBLY)
             {
-                if (GetDocumentType(document) == 1)
+                if (GetDocumentType(document) == (int)swDocumentTypes_e.swDocPART)
                 {
                     path = document.GetPathName();
                     if (FileExists(path))

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 
+using SolidWorks.Interop.swconst;
 namespace App.Forms3
 {
 	internal partial class SettingsForm
@@ -73,7 +74,7 @@ namespace App.Forms3
 			}
 			ActivateDoc(model);
 			AddSlideRow(controlG, model.GetPathName());
-			if (model.GetType() == 3)
+			if (model.GetType() == (int)swDocumentTypes_e.swDocDRAWING)
 			{
 				DrawingDoc drawing = (DrawingDoc)model;
 				string active = ((Sheet)drawing.GetCurrentSheet()).GetName();
