@@ -3,6 +3,7 @@ using CoreUtilities;
 using Microsoft.VisualBasic;
 
 using SolidWorks.Interop.sldworks;
+using SolidWorks.Interop.swconst;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -61,7 +62,7 @@ namespace App.Windows
                 {
                     int num = 0;
                     int num2 = 0;
-                    swModel = ((ISldWorks)this.GetSldWorks()).OpenDoc6(dwgPath, 3, 1, string.Empty, ref num, ref num2);
+                    swModel = ((ISldWorks)this.GetSldWorks()).OpenDoc6(dwgPath, (int)swDocumentTypes_e.swDocDRAWING, (int)swOpenDocOptions_e.swOpenDocOptions_Silent, string.Empty, ref num, ref num2);
                 }
                 else
                 {
