@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 namespace App.Forms {
 	using SolidWorks.Interop.sldworks;
+using SolidWorks.Interop.swconst;
 	internal partial class BeltDriveForm : Form {
 		/// <summary>
 		/// Pushes the current plot's body sizes into the model, then rebuilds and recalculates the
@@ -15,19 +16,19 @@ namespace App.Forms {
 			Dimension dimension;
 			double thickness, width, height, halfGap, wideGap, sideThickness, sideHeight, currentGap, gussetHeight, halfWidth, centerOffset, currentHeight;
 			dimension = (Dimension)GetDimension(model, GetResourceString(50868));
-			SetDimensionSystemValue(dimension, ((PanelSpec.Body)GetPlotBody(CurrentPlot())).Length / 1000d, 1);
+			SetDimensionSystemValue(dimension, ((PanelSpec.Body)GetPlotBody(CurrentPlot())).Length / 1000d, (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration);
 			dimension = (Dimension)GetDimension(model, GetResourceString(50958));
-			SetDimensionSystemValue(dimension, ((PanelSpec.Body)GetPlotBody(CurrentPlot())).Thickness / 1000d, 1);
+			SetDimensionSystemValue(dimension, ((PanelSpec.Body)GetPlotBody(CurrentPlot())).Thickness / 1000d, (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration);
 			dimension = (Dimension)GetDimension(model, GetResourceString(52040));
-			SetDimensionSystemValue(dimension, ((PanelSpec.Body)GetPlotBody(CurrentPlot())).Width / 1000d, 1);
+			SetDimensionSystemValue(dimension, ((PanelSpec.Body)GetPlotBody(CurrentPlot())).Width / 1000d, (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration);
 			dimension = (Dimension)GetDimension(model, GetResourceString(52064));
-			SetDimensionSystemValue(dimension, ((PanelSpec.Body)GetPlotBody(CurrentPlot())).Depth / 1000d, 1);
+			SetDimensionSystemValue(dimension, ((PanelSpec.Body)GetPlotBody(CurrentPlot())).Depth / 1000d, (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration);
 			dimension = (Dimension)GetDimension(model, GetResourceString(52088));
-			SetDimensionSystemValue(dimension, ((PanelSpec.Body)GetPlotBody(CurrentPlot())).Offset / 1000d, 1);
+			SetDimensionSystemValue(dimension, ((PanelSpec.Body)GetPlotBody(CurrentPlot())).Offset / 1000d, (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration);
 			dimension = (Dimension)GetDimension(model, GetResourceString(52112));
-			SetDimensionSystemValue(dimension, ((PanelSpec.Body)GetPlotBody(CurrentPlot())).Height / 1000d, 1);
+			SetDimensionSystemValue(dimension, ((PanelSpec.Body)GetPlotBody(CurrentPlot())).Height / 1000d, (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration);
 			dimension = (Dimension)GetDimension(model, GetResourceString(52136));
-			SetDimensionSystemValue(dimension, ComputeBodyValue(GetPlotBody(CurrentPlot())) / 1000d, 1);
+			SetDimensionSystemValue(dimension, ComputeBodyValue(GetPlotBody(CurrentPlot())) / 1000d, (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration);
 			// The seven base dimensions must be applied and the model refreshed before the title
 			// checks, because the drift tests below read dimensions whose values depend on this
 			// update.

@@ -124,7 +124,7 @@ namespace App.Forms
             }
             // Only a nonzero status is reported to the user. The message shows the selector and
             // the value in metres.
-            int status = SetSystemValue(dimension, x, 1);
+            int status = SetSystemValue(dimension, x, (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration);
             if (status == 0)
             {
                 return true;
@@ -152,17 +152,17 @@ namespace App.Forms
             CustomPropertyManager cpm;
 
             mPos = (Dimension)GetParameter(c, GetResourceString(50868));
-            SetSystemValue(mPos, ((Body)GetBody(CurrentPlot())).Pitch / 1000d, 1);
+            SetSystemValue(mPos, ((Body)GetBody(CurrentPlot())).Pitch / 1000d, (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration);
             mPos = (Dimension)GetParameter(c, GetResourceString(50890));
-            SetSystemValue(mPos, d.ToothCount / 1000d, 1);
+            SetSystemValue(mPos, d.ToothCount / 1000d, (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration);
             mPos = (Dimension)GetParameter(c, GetResourceString(50912));
-            SetSystemValue(mPos, ((Body)GetBody(CurrentPlot())).RollerDiameter / 1000d, 1);
+            SetSystemValue(mPos, ((Body)GetBody(CurrentPlot())).RollerDiameter / 1000d, (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration);
             mPos = (Dimension)GetParameter(c, GetResourceString(50936));
-            SetSystemValue(mPos, ((Body)GetBody(CurrentPlot())).PlateHeight / 1000d, 1);
+            SetSystemValue(mPos, ((Body)GetBody(CurrentPlot())).PlateHeight / 1000d, (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration);
             mPos = (Dimension)GetParameter(c, GetResourceString(50958));
-            SetSystemValue(mPos, ((Body)GetBody(CurrentPlot())).InnerWidth / 1000d, 1);
+            SetSystemValue(mPos, ((Body)GetBody(CurrentPlot())).InnerWidth / 1000d, (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration);
             mPos = (Dimension)GetParameter(c, GetResourceString(50982));
-            SetSystemValue(mPos, ((Body)GetBody(CurrentPlot())).TransversePitch / 1000d, 1);
+            SetSystemValue(mPos, ((Body)GetBody(CurrentPlot())).TransversePitch / 1000d, (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration);
 
             // The bore is limited to 90% of the hub limit. It stays in millimetres until it is
             // written.
@@ -170,7 +170,7 @@ namespace App.Forms
             // Half the bore in metres is the bore radius. It is added to the curve value below.
             _mPos = _w * 0.5 / 1000d;
             mPos = (Dimension)GetParameter(c, GetResourceString(51892));
-            SetSystemValue(mPos, _w / 1000d, 1);
+            SetSystemValue(mPos, _w / 1000d, (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration);
 
             t = new BendCurveData();
             // The curve lookup takes the limited bore, not the requested one, so the keyway
@@ -179,10 +179,10 @@ namespace App.Forms
             _h = temp[0] / 1000d;
             h = temp[1] / 1000d;
             mPos = (Dimension)GetParameter(c, GetResourceString(51922));
-            SetSystemValue(mPos, _h, 1);
+            SetSystemValue(mPos, _h, (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration);
             mPos = (Dimension)GetParameter(c, GetResourceString(51950));
             // This depth is measured from the centre: the curve value plus the bore radius.
-            SetSystemValue(mPos, h + _mPos, 1);
+            SetSystemValue(mPos, h + _mPos, (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration);
 
             // The configuration is set from the chain number before properties are added. The
             // property manager is then taken from the active configuration.

@@ -1,6 +1,7 @@
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
+using SolidWorks.Interop.swconst;
 
 namespace App.Forms
 {
@@ -95,7 +96,7 @@ namespace App.Forms
             dimension = GetParameter(c, GetString(40536));
             // The dimension is created at a placeholder size and then driven to TopMargin. The
             // trailing 1 is the configuration option passed to the API.
-            SetSystemValue(dimension, TopMargin, 1);
+            SetSystemValue(dimension, TopMargin, (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration);
             ClearSelection(c, true);
             InsertSketch(GetSketchManager(c), true);
             // Reselects the first extrusion so the next sketch is opened relative to it. The
@@ -146,7 +147,7 @@ namespace App.Forms
             SelectByID2(GetExtension(c), GetString(40404), GetString(40416), 0d, 0d, 0d, false, 0, null, 0);
             AddDimension(c, -BottomMargin * radiusFactor - TopMargin, 0d, 0d);
             dimension = GetParameter(c, GetString(40552));
-            SetSystemValue(dimension, TopMargin, 1);
+            SetSystemValue(dimension, TopMargin, (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration);
             ClearSelection(c, true);
             InsertSketch(GetSketchManager(c), true);
 
@@ -183,7 +184,7 @@ namespace App.Forms
             dimension = GetParameter(c, GetString(40602));
             // This dimension is the one that stays bound to the variable and is driven again after
             // the sweep.
-            SetSystemValue(dimension, profileWidth * 0.5, 1);
+            SetSystemValue(dimension, profileWidth * 0.5, (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration);
             ClearSelection(c, true);
             // The second clear repeats the first and has no further effect on the selection.
             ClearSelection(c, true);
@@ -207,10 +208,10 @@ namespace App.Forms
             // The dimension is stepped in stages, with rebuilds between them. For example, with
             // profileWidth 0.02 it goes 0.02, then 0.03, then 0.04, so the final value is twice
             // the profile width.
-            SetSystemValue(dimension, profileWidth, 1);
+            SetSystemValue(dimension, profileWidth, (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration);
             Rebuild(c);
-            SetSystemValue(dimension, profileWidth * 1.5, 1);
-            SetSystemValue(dimension, profileWidth * 2d, 1);
+            SetSystemValue(dimension, profileWidth * 1.5, (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration);
+            SetSystemValue(dimension, profileWidth * 2d, (int)swSetValueInConfiguration_e.swSetValue_InThisConfiguration);
             Rebuild(c);
             FinishModel(c);
             ShowNamedView(c, GetString(39846), 7);
