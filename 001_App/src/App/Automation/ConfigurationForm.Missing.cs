@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using AppState;
 using Models;
 using SolidWorks.Interop.sldworks;
+using SolidWorks.Interop.swconst;
 using TreeInfo;
 
 namespace App.Automation
@@ -188,7 +189,7 @@ namespace App.Automation
         /// <summary>An active assembly gets the file as a new component at the origin; other documents are left.</summary>
         private void InsertFileLink(ModelDoc2 activeDoc, string path)
         {
-            if (GetModelDocType(activeDoc) != 2)
+            if (GetModelDocType(activeDoc) != (int)swDocumentTypes_e.swDocASSEMBLY)
             {
                 return;
             }
