@@ -102,7 +102,7 @@ namespace App.Forms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static double ReadHolderValue(object settings)
         {
-            return ((ProfileData.BendSettings)settings).d;
+            return ((ProfileData.BendSettings)settings).PitchDiameter;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -640,7 +640,7 @@ namespace App.Forms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static double GetMetricsHeight(object body)
         {
-            return ((PanelSpec.Body)body).h3;
+            return ((PanelSpec.Body)body).PlateHeight;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static double ArcSineValue(double value)

@@ -41,7 +41,6 @@ namespace PanelSpec
 
 		// Multi-strand chains take Mode strands; the factor the centre-distance formula scales by is the pitch.
 		internal double Factor => Pitch;
-		internal double h3 => PlateHeight;
 		internal double FirstDimension => Pitch;
 		internal double SecondDimension => RollerDiameter;
 		internal double ThirdDimension => InnerWidth;
@@ -76,13 +75,13 @@ namespace ProfileData
 		internal double HubLimit => Body.Pitch / Math.Tan(Math.PI / Teeth) - 1.04 * Body.PlateHeight - 0.76;
 		internal double Count => Teeth;
 		// Pitch diameter: pitch / sin(180° / teeth).
-		internal double d => Body.Pitch / Math.Sin(Math.PI / Teeth);
-		internal double BendDiameter => d;
-		internal double ResultValue => Math.Round(d, 2);
+		internal double PitchDiameter => Body.Pitch / Math.Sin(Math.PI / Teeth);
+		internal double BendDiameter => PitchDiameter;
+		internal double ResultValue => Math.Round(PitchDiameter, 2);
 		// Tip diameter: pitch · (0.54 + cot(180° / teeth)).
 		internal double GetScaledValue() => Body.Pitch * (0.54 + 1.0 / Math.Tan(Math.PI / Teeth));
 		// Root diameter: pitch diameter less the roller.
-		internal double GetBaseValue() => d - Body.RollerDiameter;
+		internal double GetBaseValue() => PitchDiameter - Body.RollerDiameter;
 		internal double GetTotal() => GetScaledValue() + Body.RollerDiameter;
 	}
 }
