@@ -1,4 +1,4 @@
-// R5-2: members of shared classes that the drawing tools (BatchDrawingTool) call and no file holds.
+// Members of shared classes that the drawing creation tools (BatchDrawingTool) call and no file holds.
 using System.Collections.Generic;
 
 namespace DebugChecker

@@ -1,4 +1,4 @@
-// Members that SheetRenaming.PanelLayoutForm (R4-A) calls and the first commit lacks, each written from its callers.
+// Members that SheetRenaming.PanelLayoutForm calls and the first commit lacks, each written from its callers.
 using System.Drawing;
 using System.IO;
 

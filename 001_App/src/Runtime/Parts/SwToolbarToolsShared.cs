@@ -1,4 +1,4 @@
-// Members that R5-4's folders (WindowPlacement) call and the first commit lacks, each written from its callers.
+// Members that the swtoolbar tools and WindowPlacement call and the first commit lacks, each written from its callers.
 namespace ValueComparison
 {
     internal partial class TextFileHelper
