@@ -9,7 +9,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
 using App.Drawings;
-using DXhIV0NSktAgf2U9wnb;
+using ModelDocumentHelpers;
 
 namespace BomExporter
 {

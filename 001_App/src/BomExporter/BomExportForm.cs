@@ -24,7 +24,7 @@ namespace BomExporter
     using ComponentSuppression;
     using DataGridTools;
     using DiagnosticsLogging;
-    using DXhIV0NSktAgf2U9wnb;
+    using ModelDocumentHelpers;
     using EmbeddedResources;
     using ExcelExport;
     using FileTools;

@@ -538,7 +538,7 @@ namespace DrawingSheetTools
             text57 = GetResourceObject(167422);
             // This must exist before InitializeComponent wires any handlers that may reach
             // InvokeSheetCreate.
-            sheetViewSelector = new DXhIV0NSktAgf2U9wnb.DocumentHelper();
+            sheetViewSelector = new ModelDocumentHelpers.DocumentHelper();
             InitializeComponent();
         }
 
@@ -1906,7 +1906,7 @@ namespace DrawingSheetTools
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object InvokeSheetCreate(object selector, object model, object drawing, object sheet)
         {
-            return ((DXhIV0NSktAgf2U9wnb.DocumentHelper)selector).SelectViewOnSheet((SolidWorks.Interop.sldworks.ModelDoc2)model, (SolidWorks.Interop.sldworks.DrawingDoc)drawing, (SolidWorks.Interop.sldworks.Sheet)sheet);
+            return ((ModelDocumentHelpers.DocumentHelper)selector).SelectViewOnSheet((SolidWorks.Interop.sldworks.ModelDoc2)model, (SolidWorks.Interop.sldworks.DrawingDoc)drawing, (SolidWorks.Interop.sldworks.Sheet)sheet);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -7,7 +7,7 @@ using SolidWorks.Interop.sldworks;
 namespace ModelTools
 {
     // The lookups the inspector's walks call (written from their callers: GetMatchingComponents, CollectComponentNames,
-    // ComputeComponentValue, DXhIV0NSktAgf2U9wnb.DocumentHelper.FindComponentByName).
+    // ComputeComponentValue, ModelDocumentHelpers.DocumentHelper.FindComponentByName).
     internal partial class AssemblyInspector
     {
         /// <summary>

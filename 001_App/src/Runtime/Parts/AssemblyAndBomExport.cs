@@ -137,7 +137,7 @@ namespace swtoolbar.Properties
 
 namespace Telemetry
 {
-    /// <summary>The sample a note clean-up is given (DXhIV0NSktAgf2U9wnb.DocumentHelper.RemoveOverlappingNotes); it reads nothing from it.</summary>
+    /// <summary>The sample a note clean-up is given (ModelDocumentHelpers.DocumentHelper.RemoveOverlappingNotes); it reads nothing from it.</summary>
     internal partial class SampleRecord
     {
     }
@@ -147,7 +147,7 @@ namespace SolidWorksNotes
 {
     internal partial class NoteItem
     {
-        /// <summary>A note left out of a listing that skips excluded notes (DXhIV0NSktAgf2U9wnb.DocumentHelper); none is by default.</summary>
+        /// <summary>A note left out of a listing that skips excluded notes (ModelDocumentHelpers.DocumentHelper); none is by default.</summary>
         internal bool IsExcluded;
     }
 }

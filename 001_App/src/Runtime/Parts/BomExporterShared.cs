@@ -40,10 +40,10 @@ namespace ImportModels
 
 namespace RuUqAEdu2EvRsse1ORD
 {
-    /// <summary>The components' suppression around a BOM export: DXhIV0NSktAgf2U9wnb.DocumentHelper's map and restore.</summary>
+    /// <summary>The components' suppression around a BOM export: ModelDocumentHelpers.DocumentHelper's map and restore.</summary>
     internal class ComponentCollector
     {
-        private readonly DXhIV0NSktAgf2U9wnb.DocumentHelper helper = new DXhIV0NSktAgf2U9wnb.DocumentHelper();
+        private readonly ModelDocumentHelpers.DocumentHelper helper = new ModelDocumentHelpers.DocumentHelper();
 
         internal Hashtable ffsQqNssRk(ModelDoc2 model, ref bool option) { return helper.MapComponentSuppression(model, ref option); }
 

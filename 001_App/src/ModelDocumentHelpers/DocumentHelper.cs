@@ -15,7 +15,7 @@ using SolidWorksNotes;
 using StringResources;
 using Telemetry;
 
-namespace DXhIV0NSktAgf2U9wnb
+namespace ModelDocumentHelpers
 {
     internal partial class DocumentHelper
     {
