@@ -15,7 +15,7 @@ namespace FileBrowser
         private Label label_version;
         private MenuStrip msMenu;
         private ToolStripMenuItem tool14_text_clear2;
-        private ImageList imageList1;
+        private ImageList nodeImages;
 
         protected override void Dispose(bool disposing)
         {

@@ -17,16 +17,16 @@ namespace FileBrowser
             label_version = new Label();
             msMenu = new MenuStrip();
             tool14_text_clear2 = new ToolStripMenuItem();
-            imageList1 = new ImageList(components);
+            nodeImages = new ImageList(components);
             SuspendLayout();
             msMenu.Items.Add(tool14_text_clear2);
             msMenu.Name = "msMenu";
             tool14_text_clear2.Name = "tool14_text_clear2";
             tool14_text_clear2.Text = stringValue1;
-            imageList1.ColorDepth = ColorDepth.Depth32Bit;
-            imageList1.ImageSize = new Size(16, 16);
+            nodeImages.ColorDepth = ColorDepth.Depth32Bit;
+            nodeImages.ImageSize = new Size(16, 16);
             treeView1.Dock = DockStyle.Fill;
-            treeView1.ImageList = imageList1;
+            treeView1.ImageList = nodeImages;
             treeView1.Name = "treeView1";
             treeView1.AfterExpand += treeView1_AfterExpand;
             treeView1.MouseDown += treeView1_MouseDown;
@@ -51,7 +51,7 @@ namespace FileBrowser
             MainMenuStrip = msMenu;
             Name = "DirectoryBrowserForm";
             Text = stringValue3;
-            Load += Form1_Load;
+            Load += DirectoryBrowserForm_Load;
             ResumeLayout(false);
             PerformLayout();
         }

@@ -32,13 +32,13 @@ namespace FileBrowser
                         // The name is cut at its first dot, so "a.b.png" gives "a". The extension
                         // check above means a dot is always present.
                         string dummy = file.Name.Remove(file.Name.IndexOf("."));
-                        imageList1.Images.Add(StringResources.StringTable.GetString(25578) + dummy.ToLower(), image);
+                        nodeImages.Images.Add(StringResources.StringTable.GetString(25578) + dummy.ToLower(), image);
                     }
                 }
             }
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void DirectoryBrowserForm_Load(object sender, EventArgs e)
         {
             loadXmlTester(new DirectoryInfo(root), treeView1, null);
         }
