@@ -113,12 +113,12 @@ namespace DrawingNotes
 					// be at least as long.
 					text = (string)this.BasePath + (string)GetResourceString(2712) + path.Substring(rootPath.Length);
 				}
-				text = (string)FileUtilities.FileTools.NormalizeDottedPath(text);
+				text = FileUtilities.FileTools.NormalizeDottedPath(text);
 			}
 			string[] array = (string[])FileUtilities.FileTools.ParseSearchPattern(text);
 			// ParseSearchPattern must return at least two parts. Only the second part is
 			// sanitized.
-			array[1] = (string)FileUtilities.FileTools.SanitizeFileName(array[1]);
+			array[1] = FileUtilities.FileTools.SanitizeFileName(array[1]);
 			text = array[0] + (string)GetResourceString(2712) + array[1] + (string)this.PathSuffix;
 			return (string)FileUtilities.FileTools.BuildPathSegments(text);
 		}

@@ -241,7 +241,7 @@ namespace DropFileLoader
 
 		private static string LookupString(int id)
 		{
-			return (string)ResourceLoader.NWl1XM4q3xZ(id);
+			return ResourceLoader.NWl1XM4q3xZ(id);
 		}
 	}
 }

@@ -10,7 +10,7 @@ namespace Encryption {
         private const byte MarkerY = 89;
 
         private static string GetResourceString(int id) {
-            return (string)StringTable.ResourceStrings.gO8JqODX9Q7(id);
+            return StringTable.ResourceStrings.gO8JqODX9Q7(id);
         }
 
         private static byte[] GetKeyBytes(string key) {

@@ -88,7 +88,7 @@ namespace ExcelExport {
             }
             e = (byte[])GetBytesFromInt(c);
             o = IntToChar(e[0] + d);
-            return (string)o.ToString();
+            return o.ToString();
         }
         /// <summary>
         /// Returns true only when the array has at least two rows and two columns, neither

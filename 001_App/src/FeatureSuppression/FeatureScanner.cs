@@ -114,7 +114,7 @@ namespace FeatureSuppression
 
     private static string LookupString(int id)
     {
-      return (string) StringResources.StringTable.GetString(id);
+      return StringResources.StringTable.GetString(id);
     }
   }
 }

@@ -57,7 +57,7 @@ namespace FeatureTreeScanner
             string text = "";
             while (child != null)
             {
-                text = text + child.Text + (string)StringResources.StringTable.GetString(9686);
+                text = text + child.Text + StringResources.StringTable.GetString(9686);
                 CollectTreeItemNames(child, ref names);
                 child = child.GetNext();
             }
@@ -80,7 +80,7 @@ namespace FeatureTreeScanner
                 string typeName = feature.GetTypeName2();
                 // The top-level type name is lowercased before comparing, but the sub-feature type
                 // names below are compared case-sensitively.
-                if (typeName.ToLower() == (string)StringResources.StringTable.GetString(24056))
+                if (typeName.ToLower() == StringResources.StringTable.GetString(24056))
                 {
                     BodyFolder bodyFolder = (BodyFolder)feature.GetSpecificFeature2();
                     // Automatic cut lists are switched on and refreshed before the children are
@@ -92,7 +92,7 @@ namespace FeatureTreeScanner
                     {
                         string subName = subFeature.Name;
                         string subTypeName = subFeature.GetTypeName2();
-                        if (subTypeName == (string)StringResources.StringTable.GetString(24090) || subTypeName == (string)StringResources.StringTable.GetString(24120)) { names.Add(subName); }
+                        if (subTypeName == StringResources.StringTable.GetString(24090) || subTypeName == StringResources.StringTable.GetString(24120)) { names.Add(subName); }
                         subFeature = (Feature)subFeature.GetNextSubFeature();
                     }
                     // Only the first matching folder is processed. Later folders of the same type
@@ -126,7 +126,7 @@ namespace FeatureTreeScanner
                     child = child.GetNext();
                 }
             }
-            catch (Exception ex) { WindowAutomator.hbvYahGMbe0((string)StringResources.StringTable.GetString(67236) + ex.Message); }
+            catch (Exception ex) { WindowAutomator.hbvYahGMbe0(StringResources.StringTable.GetString(67236) + ex.Message); }
         }
 
         internal Feature FindFeatureByTypeName(IModelDoc2 model, string typeName)

@@ -39,10 +39,10 @@ namespace FileDropForms
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal FileListForm(ref ListBox listBox, string filter)
 		{
-			resourceText1 = (string)StringResources.StringTable.GetString(434208);
-			resourceText2 = (string)StringResources.StringTable.GetString(365064);
-			resourceText3 = (string)StringResources.StringTable.GetString(14110);
-			resourceText4 = (string)StringResources.StringTable.GetString(14138);
+			resourceText1 = StringResources.StringTable.GetString(434208);
+			resourceText2 = StringResources.StringTable.GetString(365064);
+			resourceText3 = StringResources.StringTable.GetString(14110);
+			resourceText4 = StringResources.StringTable.GetString(14138);
 			extensionFilter = "";
 			InitializeComponent();
 			LoadSettings();
@@ -55,10 +55,10 @@ namespace FileDropForms
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal FileListForm(ref ComboBox comboBox, string filter)
 		{
-			resourceText1 = (string)StringResources.StringTable.GetString(434208);
-			resourceText2 = (string)StringResources.StringTable.GetString(365064);
-			resourceText3 = (string)StringResources.StringTable.GetString(14110);
-			resourceText4 = (string)StringResources.StringTable.GetString(14138);
+			resourceText1 = StringResources.StringTable.GetString(434208);
+			resourceText2 = StringResources.StringTable.GetString(365064);
+			resourceText3 = StringResources.StringTable.GetString(14110);
+			resourceText4 = StringResources.StringTable.GetString(14138);
 			extensionFilter = "";
 			InitializeComponent();
 			LoadSettings();
@@ -69,10 +69,10 @@ namespace FileDropForms
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal FileListForm(ref DataGridViewCell cell, string filter)
 		{
-			resourceText1 = (string)StringResources.StringTable.GetString(434208);
-			resourceText2 = (string)StringResources.StringTable.GetString(365064);
-			resourceText3 = (string)StringResources.StringTable.GetString(14110);
-			resourceText4 = (string)StringResources.StringTable.GetString(14138);
+			resourceText1 = StringResources.StringTable.GetString(434208);
+			resourceText2 = StringResources.StringTable.GetString(365064);
+			resourceText3 = StringResources.StringTable.GetString(14110);
+			resourceText4 = StringResources.StringTable.GetString(14138);
 			extensionFilter = "";
 			InitializeComponent();
 			LoadSettings();
@@ -83,10 +83,10 @@ namespace FileDropForms
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal FileListForm(ref TextBox textBox)
 		{
-			resourceText1 = (string)StringResources.StringTable.GetString(434208);
-			resourceText2 = (string)StringResources.StringTable.GetString(365064);
-			resourceText3 = (string)StringResources.StringTable.GetString(14110);
-			resourceText4 = (string)StringResources.StringTable.GetString(14138);
+			resourceText1 = StringResources.StringTable.GetString(434208);
+			resourceText2 = StringResources.StringTable.GetString(365064);
+			resourceText3 = StringResources.StringTable.GetString(14110);
+			resourceText4 = StringResources.StringTable.GetString(14138);
 			extensionFilter = "";
 			InitializeComponent();
 			LoadSettings();
@@ -115,7 +115,7 @@ namespace FileDropForms
 			RemoveNumbering();
 			// Filtering runs only when a filter is given and it does not contain the string at
 			// table entry 6812; otherwise every line is kept.
-			if (extensionFilter != null && extensionFilter.Length > 0 && extensionFilter.IndexOf((string)StringResources.StringTable.GetString(6812)) == -1)
+			if (extensionFilter != null && extensionFilter.Length > 0 && extensionFilter.IndexOf(StringResources.StringTable.GetString(6812)) == -1)
 			{
 				bool flag = false;
 				List<string> allowedExtensions = TextParsing.TagListParser.SplitLowercaseList(extensionFilter, ref flag);
@@ -154,7 +154,7 @@ namespace FileDropForms
 				{
 					// Every line, including the last, is followed by the separator, so the cell
 					// value ends with it.
-					value = value + cellLines[i] + (string)StringResources.StringTable.GetString(24050);
+					value = value + cellLines[i] + StringResources.StringTable.GetString(24050);
 				}
 				targetCell.Value = value;
 			}
@@ -190,8 +190,8 @@ namespace FileDropForms
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void AddNumbering()
 		{
-			string prefix = (string)StringResources.StringTable.GetString(41412);
-			string separator = (string)StringResources.StringTable.GetString(41418);
+			string prefix = StringResources.StringTable.GetString(41412);
+			string separator = StringResources.StringTable.GetString(41418);
 			int number = 1;
 			string text = "";
 			string[] lines = filePathBox.Lines;
@@ -222,8 +222,8 @@ namespace FileDropForms
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void RemoveNumbering()
 		{
-			string prefix = (string)StringResources.StringTable.GetString(41412);
-			string separator = (string)StringResources.StringTable.GetString(41418);
+			string prefix = StringResources.StringTable.GetString(41412);
+			string separator = StringResources.StringTable.GetString(41418);
 			string[] lines = filePathBox.Lines;
 			for (int i = 0; i < lines.Length; i++)
 			{

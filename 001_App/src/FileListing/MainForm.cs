@@ -234,7 +234,7 @@ namespace FileListing {
     }
 
     internal static string GetText(int id) {
-      return (string)ResourceLoader.NWl1XM4q3xZ(id);
+      return ResourceLoader.NWl1XM4q3xZ(id);
     }
   }
 }

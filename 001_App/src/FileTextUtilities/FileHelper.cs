@@ -557,14 +557,14 @@ namespace FileTextUtilities
 
 		internal static string FindFirstMatch(object c)
 		{
-			string text = (string)ResourceLoader.NWl1XM4q3xZ(316936);
+			string text = ResourceLoader.NWl1XM4q3xZ(316936);
 			Match match = (Match)MatchRegex(c, text, RegexOptions.IgnoreCase | RegexOptions.Multiline);
 			return (string)GetCaptureValue(match);
 		}
 
 		internal static string ReplaceRegexMatches(object c)
 		{
-			string text = (string)ResourceLoader.NWl1XM4q3xZ(316936);
+			string text = ResourceLoader.NWl1XM4q3xZ(316936);
 			Regex regex = new Regex(text);
 			return (string)ReplaceWithRegex(regex, c, "");
 		}

@@ -255,7 +255,7 @@ namespace FlatPatternExport
         /// </summary>
         private static string LookupText(int id)
         {
-            return (string)ResourceLookup.AKyLaFQkogw(id);
+            return ResourceLookup.AKyLaFQkogw(id);
         }
 
         internal void OnFormLoad(object sender, EventArgs e)
@@ -320,7 +320,7 @@ namespace FlatPatternExport
             {
                 collector.CollectControlPair(alternateLabel, alternateControl, 2);
             }
-            return (string)collector.GetCollectedText();
+            return collector.GetCollectedText();
         }
 
         /// <summary>
@@ -612,7 +612,7 @@ namespace FlatPatternExport
             // Both the metrics and the report text are replaced only when the dialog is confirmed.
             // Cancelling keeps the earlier values.
             layoutMetrics = reportForm.CollectLayouts();
-            reportTextBox.Text = (string)reportForm.GetGridText();
+            reportTextBox.Text = reportForm.GetGridText();
         }
     }
 }

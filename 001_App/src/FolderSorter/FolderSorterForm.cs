@@ -685,7 +685,7 @@ namespace FolderSorter
         /// </summary>
         private static string GetResourceString(int id)
         {
-            return (string)Localization.StringTable.GetString(id);
+            return Localization.StringTable.GetString(id);
         }
 
         #endregion

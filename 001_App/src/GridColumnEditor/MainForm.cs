@@ -195,7 +195,7 @@ namespace GridColumnEditor
     /// </summary>
     private static string GetLocalizedText(int id)
     {
-      return (string)Resources.ResourceLookup.AKyLaFQkogw(id);
+      return Resources.ResourceLookup.AKyLaFQkogw(id);
     }
 
     private void MainForm_Load(object sender, EventArgs e)

@@ -44,7 +44,7 @@ namespace GridDataForms
             _dgvTDX.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
             dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = SystemColors.Control;
-            dataGridViewCellStyle2.Font = new Font((string)StringResources.StringTable.GetString(11588), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
+            dataGridViewCellStyle2.Font = new Font(StringResources.StringTable.GetString(11588), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
             dataGridViewCellStyle2.ForeColor = SystemColors.WindowText;
             dataGridViewCellStyle2.Padding = new Padding(6, 0, 6, 0);
             dataGridViewCellStyle2.SelectionBackColor = SystemColors.Highlight;
@@ -57,7 +57,7 @@ namespace GridDataForms
             _dgvTDX.Cursor = Cursors.Default;
             dataGridViewCellStyle3.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = SystemColors.Window;
-            dataGridViewCellStyle3.Font = new Font((string)StringResources.StringTable.GetString(11588), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
+            dataGridViewCellStyle3.Font = new Font(StringResources.StringTable.GetString(11588), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
             dataGridViewCellStyle3.ForeColor = SystemColors.ControlText;
             dataGridViewCellStyle3.Padding = new Padding(6, 0, 6, 0);
             dataGridViewCellStyle3.SelectionBackColor = SystemColors.Highlight;
@@ -69,7 +69,7 @@ namespace GridDataForms
             _dgvTDX.Location = new Point(0, 0);
             _dgvTDX.Margin = new Padding(0);
             _dgvTDX.MultiSelect = false;
-            _dgvTDX.Name = (string)StringResources.StringTable.GetString(0);
+            _dgvTDX.Name = StringResources.StringTable.GetString(0);
             _dgvTDX.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
             _dgvTDX.RowHeadersVisible = false;
             _dgvTDX.RowHeadersWidth = 5;
@@ -84,16 +84,16 @@ namespace GridDataForms
             // col_strProductName
             // 
             col_strProductName.FillWeight = 200f;
-            col_strProductName.HeaderText = (string)StringResources.StringTable.GetString(176236);
-            col_strProductName.Name = (string)StringResources.StringTable.GetString(176246);
+            col_strProductName.HeaderText = StringResources.StringTable.GetString(176236);
+            col_strProductName.Name = StringResources.StringTable.GetString(176246);
             col_strProductName.Width = 200;
             // 
             // col_strShortDescription
             // 
             col_strShortDescription.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             col_strShortDescription.FillWeight = 300f;
-            col_strShortDescription.HeaderText = (string)StringResources.StringTable.GetString(176258);
-            col_strShortDescription.Name = (string)StringResources.StringTable.GetString(176266);
+            col_strShortDescription.HeaderText = StringResources.StringTable.GetString(176258);
+            col_strShortDescription.Name = StringResources.StringTable.GetString(176266);
             // 
             // GridForm
             // 
@@ -101,8 +101,8 @@ namespace GridDataForms
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(612, 299);
             Controls.Add(_dgvTDX);
-            Name = (string)StringResources.StringTable.GetString(176278);
-            Text = (string)StringResources.StringTable.GetString(176302);
+            Name = StringResources.StringTable.GetString(176278);
+            Text = StringResources.StringTable.GetString(176302);
             Load += new System.EventHandler(GridForm_Load);
             ((System.ComponentModel.ISupportInitialize)_dgvTDX).EndInit();
             ResumeLayout(false);

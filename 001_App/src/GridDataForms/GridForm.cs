@@ -28,13 +28,13 @@ namespace GridDataForms
             DataTable dtbData;
             DataRow dtrRow;
             {
-                strTDXCommand = (string)UserDataStore.GetExecutableFolder() + (string)StringResources.StringTable.GetString(176312);
+                strTDXCommand = (string)UserDataStore.GetExecutableFolder() + StringResources.StringTable.GetString(176312);
                 dtbData = (DataTable)TreeExportHelper.LoadTable(strTDXCommand, false);
                 if (dtbData == null || dtbData.Rows.Count == 0)
                 {
                     dtbData = new DataTable();
-                    dtbData.Columns.Add((string)StringResources.StringTable.GetString(176246), Type.GetType("System.String"));
-                    dtbData.Columns.Add((string)StringResources.StringTable.GetString(176266), Type.GetType("System.String"));
+                    dtbData.Columns.Add(StringResources.StringTable.GetString(176246), Type.GetType("System.String"));
+                    dtbData.Columns.Add(StringResources.StringTable.GetString(176266), Type.GetType("System.String"));
                     dtrRow = dtbData.NewRow();
                     dtrRow[0] = StringResources.StringTable.GetString(176348);
                     dtrRow[1] = "PID1Omschrijving";

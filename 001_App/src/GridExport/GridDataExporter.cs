@@ -99,7 +99,7 @@ namespace GridExport
         /// <returns>处理是否成功</returns>
         internal bool ExportUsingSavedPath(ref DataGridView c, bool d)
         {
-            string df = (string)FileHelper.ShowOpenFileDialogDefault("", GetResourceString(45314), "");
+            string df = FileHelper.ShowOpenFileDialogDefault("", GetResourceString(45314), "");
             if (df.Length <= 0) return false;
             return this.ImportTableFromFile(ref c, df, "", d);
         }
@@ -256,7 +256,7 @@ namespace GridExport
 				{
 					object @do = by.Cells[d].Value;
 					if (@do == null || @do.ToString().Length == 0) continue;
-					string s = (string)o.FormatDecimal(Convert.ToDouble(@do), e);
+					string s = o.FormatDecimal(Convert.ToDouble(@do), e);
 					try
 					{
 						by.Cells[d].Value = s;

@@ -389,7 +389,7 @@ namespace HardwareInfo
         }
         private static string LookupString(int id)
         {
-            return (string)StringResources.StringTable.GetString(id);
+            return StringResources.StringTable.GetString(id);
         }
         #endregion
         internal class NativeMethods

@@ -36,7 +36,7 @@ namespace ImageCatalog {
         internal System.Drawing.Image LookupImage(string c) {
             // The name is lowercased before matching, so every case label below must be lowercase
             // or it can never match.
-            string name = ((string)FileUtilities.FileTools.GetTrailingName(c)).ToLower();
+            string name = (FileUtilities.FileTools.GetTrailingName(c)).ToLower();
             switch (name) {
                 case "2500x1000 ai":
                     return SearchImage;
@@ -125,7 +125,7 @@ namespace ImageCatalog {
         }
 
         internal static string GetStringResource(int c) {
-            return (string)global::Resources.ResourceLookup.AKyLaFQkogw(c);
+            return global::Resources.ResourceLookup.AKyLaFQkogw(c);
         }
     }
 }

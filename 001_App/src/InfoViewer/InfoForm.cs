@@ -434,7 +434,7 @@ namespace InfoViewer
 			this.InitializeComponent();
 			// The base path comes from the connection provider plus a fixed suffix. Table file
 			// names are appended to it without a separator.
-			this.basePath = (string)DialogService.ConnectionProvider.HGSNNx8nkPv() + GetLocalizedString(58248);
+			this.basePath = DialogService.ConnectionProvider.HGSNNx8nkPv() + GetLocalizedString(58248);
 		}
 
 		/// <summary>
@@ -653,7 +653,7 @@ namespace InfoViewer
 
 		private static string GetLocalizedString(int id)
 		{
-			return (string)Resources.ResourceLookup.HvrN6Mt2Xay(id);
+			return Resources.ResourceLookup.HvrN6Mt2Xay(id);
 		}
 	}
 }
