@@ -306,8 +306,7 @@ namespace DrawingScaling
 		{
 			if (scaleList == null || scaleList.Count == 0)
 			{
-				double[] noMatch = new double[2] { -1d, -1d };
-				return noMatch;
+				return new double[2] { -1d, -1d };
 			}
 			double[,] entries = new double[scaleList.Count, 2];
 			for (int index = 0; index < scaleList.Count; index++)
@@ -354,12 +353,11 @@ namespace DrawingScaling
 					best[1] = entries[i, 1];
 				}
 			}
-			double[] result = new double[2]
+			return new double[2]
 			{
 				Convert.ToDouble(best[0]),
 				Convert.ToDouble(best[1])
 			};
-			return result;
 		}
 
 		static SheetScaleCalculator()

@@ -189,8 +189,7 @@ System.Windows.Forms.Control[] GetOptionControls()
         {
             // The order is fixed as first check box, second check box, radio button, then the
             // alternate option. Callers that index into this array depend on that order.
-            Control[] ctrls = new Control[4] { (Control)firstCheckBox, (Control)secondCheckBox, (Control)optionRadioButton, (Control)alternateOption };
-            return ctrls;
+            return new Control[4] { (Control)firstCheckBox, (Control)secondCheckBox, (Control)optionRadioButton, (Control)alternateOption };
         }
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 private void RunButton_Click(object sender, EventArgs args)

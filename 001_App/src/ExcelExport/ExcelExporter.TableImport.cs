@@ -146,8 +146,7 @@ namespace ExcelExport
                 string fileName = openFileDialog.FileName;
                 // Always reads the first sheet listed by the driver. A cancelled dialog returns
                 // null.
-                DataTable namedTable = this.LoadSheetByIndex(fileName, 0);
-                return namedTable;
+                return this.LoadSheetByIndex(fileName, 0);
             }
             return (DataTable) null;
         }

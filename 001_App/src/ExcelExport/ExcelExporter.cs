@@ -199,8 +199,7 @@ namespace ExcelExport
 			string endColumnName = NumberToColumnName(endColumn);
 			string startAddress = (string)ConcatStrings(startColumnName, startRow.ToString());
 			string endAddress = (string)ConcatStrings(endColumnName, endRow.ToString());
-			Excel.Range range = (Excel.Range)GetRange(sheet, startAddress, endAddress);
-			return range;
+			return (Excel.Range)GetRange(sheet, startAddress, endAddress);
 		}
 
 		internal Excel.Range GetRangeByAddress(Excel.Worksheet sheet, string address)
@@ -783,8 +782,7 @@ namespace ExcelExport
 			if (workbooks != null)
 			{
 				// xlWBATWorksheet creates a workbook holding a single worksheet.
-				Excel._Workbook workbook = (Excel._Workbook)AddWorkbook(workbooks, Excel.XlWBATemplate.xlWBATWorksheet);
-				return workbook;
+				return (Excel._Workbook)AddWorkbook(workbooks, Excel.XlWBATemplate.xlWBATWorksheet);
 			}
 			if (GetStringLength(errors) > 0)
 			{

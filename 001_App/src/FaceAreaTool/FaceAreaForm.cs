@@ -219,15 +219,13 @@ namespace FaceAreaTool
         /// </summary>
         internal static object GetResourceObject(int id)
         {
-            var result = StringResources.StringTable.GetString(
+            return StringResources.StringTable.GetString(
                                             id);
-            return result;
         }
 
         internal static bool CheckLicense()
         {
-            var result = PptAuthorTools.PresentationAddin.AreEmptyStringsEqual();
-            return result;
+            return PptAuthorTools.PresentationAddin.AreEmptyStringsEqual();
         }
 
         /// <summary>
@@ -241,20 +239,17 @@ namespace FaceAreaTool
 
         internal static bool AlwaysTrue()
         {
-            var result = true;
-            return result;
+            return true;
         }
 
         internal static bool AlwaysFalse()
         {
-            var result = false;
-            return result;
+            return false;
         }
 
         internal static object GetParentForm(object control)
         {
-            var result = ((Control)control).FindForm();
-            return result;
+            return ((Control)control).FindForm();
         }
 
         internal static void SetFormState(object form, bool value)
@@ -272,39 +267,33 @@ namespace FaceAreaTool
 
         internal static int GetStringLength(object text)
         {
-            var result = ((string)text).Length;
-            return result;
+            return ((string)text).Length;
         }
 
         internal static bool ConvertBoolean(bool value)
         {
-            var result = SolidWorksAutomation2.SolidWorksLauncher.IsApplicationReady(
+            return SolidWorksAutomation2.SolidWorksLauncher.IsApplicationReady(
                                           value);
-            return result;
         }
 
         internal static object GetSubdirectories(object directory)
         {
-            var result = ((DirectoryInfo)directory).GetDirectories();
-            return result;
+            return ((DirectoryInfo)directory).GetDirectories();
         }
 
         internal static object GetFilesByPattern(object directory, object pattern)
         {
-            var result = ((DirectoryInfo)directory).GetFiles((string)pattern);
-            return result;
+            return ((DirectoryInfo)directory).GetFiles((string)pattern);
         }
 
         internal static object GetFullName(object entry)
         {
-            var result = ((FileSystemInfo)entry).FullName;
-            return result;
+            return ((FileSystemInfo)entry).FullName;
         }
 
         internal static int GetListCount(object list)
         {
-            var result = ((System.Collections.Generic.List<string>)list).Count;
-            return result;
+            return ((System.Collections.Generic.List<string>)list).Count;
         }
 
         /// <summary>
@@ -312,33 +301,28 @@ namespace FaceAreaTool
         /// </summary>
         internal static object GetAsciiEncoding()
         {
-            var result = Encoding.ASCII;
-            return result;
+            return Encoding.ASCII;
         }
 
         internal static object TrimStartChars(object text, object chars)
         {
-            var result = ((string)text).TrimStart((char[])chars);
-            return result;
+            return ((string)text).TrimStart((char[])chars);
         }
 
         internal static object TrimEndChars(object text, object chars)
         {
-            var result = ((string)text).TrimEnd((char[])chars);
-            return result;
+            return ((string)text).TrimEnd((char[])chars);
         }
 
         internal static object ReplaceText(object text, object oldValue, object newValue)
         {
-            var result = ((string)text).Replace((string)oldValue,
+            return ((string)text).Replace((string)oldValue,
                                              (string)newValue);
-            return result;
         }
 
         internal static object SplitText(object text, object separators)
         {
-            var result = ((string)text).Split((char[])separators);
-            return result;
+            return ((string)text).Split((char[])separators);
         }
 
         /// <summary>
@@ -347,56 +331,48 @@ namespace FaceAreaTool
         /// </summary>
         internal static double ParseDouble(object text)
         {
-            double result = Convert.ToDouble((string)text, System.Globalization.CultureInfo.InvariantCulture);
-            return result;
+            return Convert.ToDouble((string)text, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         internal static object ToDoubleArray(object list)
         {
-            var result = ((System.Collections.Generic.List<double>)list).ToArray();
-            return result;
+            return ((System.Collections.Generic.List<double>)list).ToArray();
         }
 
         internal static Type GetTypeFromHandle(System.RuntimeTypeHandle handle)
         {
-            var result = Type.GetTypeFromHandle(handle);
-            return result;
+            return Type.GetTypeFromHandle(handle);
         }
 
         internal static object CreateConvertBinder(Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags flags, Type type, Type context)
         {
-            var result = Microsoft.CSharp.RuntimeBinder.Binder.Convert(
+            return Microsoft.CSharp.RuntimeBinder.Binder.Convert(
                                      flags,
                                      type,
                                      context);
-            return result;
         }
 
         internal static int GetFaceCount2(object body)
         {
             // Reads the face count through IBody2. The caller above does not use the result.
-            int result = ((IBody2)body).GetFaceCount();
-            return result;
+            return ((IBody2)body).GetFaceCount();
         }
 
         internal static double GetFaceArea(object face)
         {
-            double result = ((IFace2)face).GetArea();
-            return result;
+            return ((IFace2)face).GetArea();
         }
 
         internal static double MaxOfTwo(double first, double second)
         {
             // If either argument is NaN, Math.Max returns NaN, and it then stays NaN through every
             // later comparison.
-            double result = Math.Max(first, second);
-            return result;
+            return Math.Max(first, second);
         }
 
         internal static object GetExceptionMessage(object exception)
         {
-            var result = ((Exception)exception).Message;
-            return result;
+            return ((Exception)exception).Message;
         }
 
         /// <summary>
@@ -496,8 +472,7 @@ namespace FaceAreaTool
 
         internal static object GetControls(object control)
         {
-            var result = ((Control)control).Controls;
-            return result;
+            return ((Control)control).Controls;
         }
 
         /// <summary>

@@ -725,8 +725,7 @@ namespace FileTools
         {
             string[] parts = (string[])SplitDirectorySpec(path);
             // Only the new name is sanitised. The folder and the original extension are kept.
-            string result = (string)ConcatFour(parts[0], GetResourceString(20140), SanitizeName(name), parts[2]);
-            return result;
+            return (string)ConcatFour(parts[0], GetResourceString(20140), SanitizeName(name), parts[2]);
         }
 
         // 判断扩展名是否属于指定类型

@@ -252,7 +252,7 @@ namespace GaugeToolbar
         {
             get
             {
-                Control[] controls = new Control[]
+                return new Control[]
                 {
                     (Control)textBoxRadius,
                     (Control)textBoxWidth,
@@ -270,7 +270,6 @@ namespace GaugeToolbar
                     (Control)textBoxLength,
                     (Control)textBoxHeight
                 };
-                return controls;
             }
         }
 

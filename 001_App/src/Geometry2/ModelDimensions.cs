@@ -107,8 +107,7 @@ namespace Geometry2
             // Space diagonal of the box, built in two steps; squaring c again only undoes the
             // first root.
             double c = SquareRoot(Thickness * Thickness + Depth * Depth);
-            double d = SquareRoot(c * c + Length * Length);
-            return d;
+            return SquareRoot(c * c + Length * Length);
         }
         internal double ComputeSweep()
         {

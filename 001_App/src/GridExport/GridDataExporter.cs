@@ -496,8 +496,7 @@ namespace GridExport
 		/// <returns>矩形对象</returns>
 		internal Rectangle GetCellBounds(DataGridView c, int d, int e)
 		{
-			Rectangle o = c.GetCellDisplayRectangle(d, e, true);
-			return o;
+			return c.GetCellDisplayRectangle(d, e, true);
 		}
 
 		/// <summary>

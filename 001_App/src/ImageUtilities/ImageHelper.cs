@@ -32,8 +32,7 @@ namespace ImageUtilities
 
                 //新建一个图像并转换
                 System.Drawing.ImageConverter converter = new System.Drawing.ImageConverter();
-                System.Drawing.Image image = (System.Drawing.Image)ConvertFrom2(converter, buffer);
-                return image;
+                return (System.Drawing.Image)ConvertFrom2(converter, buffer);
             }
             catch (Exception)
             {
@@ -127,8 +126,7 @@ namespace ImageUtilities
                 {
                     converter = new System.Drawing.ImageConverter();
                 }
-                System.Drawing.Image image = (System.Drawing.Image)ConvertFrom2(converter, buffer);
-                return image;
+                return (System.Drawing.Image)ConvertFrom2(converter, buffer);
             }
             catch (Exception)
             {

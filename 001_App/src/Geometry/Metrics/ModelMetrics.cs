@@ -113,8 +113,7 @@ namespace Geometry.Metrics
         {
             double w1 = Math.Sqrt(PositionX * PositionX + PositionY * PositionY);
             // Equals the square root of X²+Y²+Z²; for 3, 4 and 12 it gives 13.
-            double h1 = Math.Sqrt(w1 * w1 + PositionZ * PositionZ);
-            return h1;
+            return Math.Sqrt(w1 * w1 + PositionZ * PositionZ);
         }
 
         internal double ComputeLateralTerm()
