@@ -36,7 +36,7 @@ namespace iqleqK5CEn3UaO82lJ0
     }
 }
 
-namespace P5Nm2PZ86pCCGFIY37f
+namespace WindowTextTransfer
 {
     // Sends the rows' text to the other window (ProcessAutomation.WindowAutomator.SendTextToWindow, as GridReporting does).
     internal partial class MenuItemLabelWriter

@@ -166,7 +166,7 @@ namespace GridMenuApp
             iqleqK5CEn3UaO82lJ0.GridRowReader reader = new iqleqK5CEn3UaO82lJ0.GridRowReader();
             // The rows are read from the grid as displayed, not from dataTable.
             rows = (string)reader.ReadShownRowsText(dataGridView);
-            P5Nm2PZ86pCCGFIY37f.MenuItemLabelWriter writer = new P5Nm2PZ86pCCGFIY37f.MenuItemLabelWriter();
+            WindowTextTransfer.MenuItemLabelWriter writer = new WindowTextTransfer.MenuItemLabelWriter();
             writer.SendTextToWindow(rows);
         }
     }
