@@ -2,10 +2,10 @@ namespace EventArgsHolder
 {
     internal partial class QrCodeBuilder
     {
-        internal static object ConcatThree(object c, object d, object e)
+        internal static object ConcatThree(object first, object second, object third)
         {
             // Like ConcatTwo: a null or non-string part adds nothing.
-            return (c as string) + (d as string) + (e as string);
+            return (first as string) + (second as string) + (third as string);
         }
     }
 }

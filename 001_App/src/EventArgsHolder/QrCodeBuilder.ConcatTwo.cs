@@ -2,10 +2,10 @@ namespace EventArgsHolder
 {
     internal partial class QrCodeBuilder
     {
-        internal static object ConcatTwo(object c, object d)
+        internal static object ConcatTwo(object first, object second)
         {
             // Non-strings become null, and null joins as empty: null + "ab" gives "ab".
-            return (c as string) + (d as string);
+            return (first as string) + (second as string);
         }
     }
 }

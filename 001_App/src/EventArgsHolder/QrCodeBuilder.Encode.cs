@@ -8,9 +8,9 @@ namespace EventArgsHolder
         /// <summary>
         /// Missing in the first commit: the step EncodeToImage hands on to. The builder's settings go onto a
         /// QRCodeEncoder; a text that does not fit the version is tried again with the next one, up to 40. When no
-        /// version takes it, the message goes to d and null comes back.
+        /// version takes it, the message goes to message and null comes back.
         /// </summary>
-        internal System.Drawing.Image EncodeFirstFittingVersion(string c, ref string d)
+        internal System.Drawing.Image EncodeFirstFittingVersion(string text, ref string message)
         {
             object encoder = new QRCodeEncoder();
             SetEncodeMode(encoder, this.EncodeMode);
@@ -21,13 +21,13 @@ namespace EventArgsHolder
                 SetVersion(encoder, version);
                 try
                 {
-                    return (System.Drawing.Image)EncodeText(encoder, c, this.TextEncoding);
+                    return (System.Drawing.Image)EncodeText(encoder, text, this.TextEncoding);
                 }
                 catch (Exception ex)
                 {
                     if (version >= 40)
                     {
-                        d = (string)GetExceptionMessage(ex);
+                        message = (string)GetExceptionMessage(ex);
                         return null;
                     }
                 }

@@ -4,10 +4,10 @@ namespace EventArgsHolder
 {
     internal partial class QrCodeBuilder
     {
-        internal static object EncodeText(object c, object d, object e)
+        internal static object EncodeText(object encoder, object text, object encoding)
         {
-            // c must be a QRCodeEncoder, d a string and e an Encoding, or the cast throws.
-            return ((ThoughtWorks.QRCode.Codec.QRCodeEncoder) c).Encode((string) d, (Encoding) e);
+            // encoder must be a QRCodeEncoder, text a string and encoding an Encoding, or the cast throws.
+            return ((ThoughtWorks.QRCode.Codec.QRCodeEncoder) encoder).Encode((string) text, (Encoding) encoding);
         }
     }
 }

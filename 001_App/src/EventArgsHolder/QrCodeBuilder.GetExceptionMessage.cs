@@ -4,10 +4,10 @@ namespace EventArgsHolder
 {
     internal partial class QrCodeBuilder
     {
-        internal static object GetExceptionMessage(object c)
+        internal static object GetExceptionMessage(object exception)
         {
             // Only the message is kept; the type and stack trace are dropped.
-            return ((Exception) c).Message;
+            return ((Exception) exception).Message;
         }
     }
 }

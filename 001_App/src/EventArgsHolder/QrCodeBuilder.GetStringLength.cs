@@ -5,9 +5,9 @@ namespace EventArgsHolder
         /// <summary>
         /// Throws on null; counts UTF-16 code units, not bytes.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]        internal static int GetStringLength(object c)
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]        internal static int GetStringLength(object text)
         {
-            return ((string) c).Length;
+            return ((string) text).Length;
         }
     }
 }

@@ -5,10 +5,10 @@ namespace EventArgsHolder
     internal partial class QrCodeBuilder
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object LookupString(int c)
+        internal static object LookupString(int id)
         {
             // Every key in this class goes through here; the key is passed unchanged.
-            return Resources.ResourceLookup.AKyLaFQkogw(c);
+            return Resources.ResourceLookup.AKyLaFQkogw(id);
         }
     }
 }

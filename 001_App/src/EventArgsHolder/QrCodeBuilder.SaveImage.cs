@@ -8,9 +8,9 @@ namespace EventArgsHolder
         /// <summary>
         /// Overwrites an existing file. A bad path or a GDI+ failure throws.
         /// </summary>
-        internal static void SaveImage(object c, object d, object e)
+        internal static void SaveImage(object image, object path, object format)
         {
-            ((Image) c).Save((string) d, (ImageFormat) e);
+            ((Image) image).Save((string) path, (ImageFormat) format);
         }
     }
 }

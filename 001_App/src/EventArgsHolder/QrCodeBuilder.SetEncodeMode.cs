@@ -5,11 +5,11 @@ namespace EventArgsHolder
     internal partial class QrCodeBuilder
     {
         /// <summary>
-        /// The cast throws InvalidCastException unless c is a QRCodeEncoder.
+        /// The cast throws InvalidCastException unless encoder is a QRCodeEncoder.
         /// </summary>
-        internal static void SetEncodeMode(object c, QRCodeEncoder.ENCODE_MODE d)
+        internal static void SetEncodeMode(object encoder, QRCodeEncoder.ENCODE_MODE mode)
         {
-            ((QRCodeEncoder) c).QRCodeEncodeMode = d;
+            ((QRCodeEncoder) encoder).QRCodeEncodeMode = mode;
         }
     }
 }

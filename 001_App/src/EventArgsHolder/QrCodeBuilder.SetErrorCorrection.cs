@@ -5,11 +5,11 @@ namespace EventArgsHolder
     internal partial class QrCodeBuilder
     {
         /// <summary>
-        /// Same cast rule as SetEncodeMode; the level is stored on c.
+        /// Same cast rule as SetEncodeMode; the level is stored on encoder.
         /// </summary>
-        internal static void SetErrorCorrection(object c, QRCodeEncoder.ERROR_CORRECTION d)
+        internal static void SetErrorCorrection(object encoder, QRCodeEncoder.ERROR_CORRECTION level)
         {
-            ((QRCodeEncoder) c).QRCodeErrorCorrect = d;
+            ((QRCodeEncoder) encoder).QRCodeErrorCorrect = level;
         }
     }
 }

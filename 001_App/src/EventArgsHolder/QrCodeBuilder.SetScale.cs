@@ -7,9 +7,9 @@ namespace EventArgsHolder
         /// <summary>
         /// Same cast rule as SetEncodeMode; the scale is passed through unchecked.
         /// </summary>
-        internal static void SetScale(object c, int d)
+        internal static void SetScale(object encoder, int scale)
         {
-            ((QRCodeEncoder) c).QRCodeScale = d;
+            ((QRCodeEncoder) encoder).QRCodeScale = scale;
         }
     }
 }

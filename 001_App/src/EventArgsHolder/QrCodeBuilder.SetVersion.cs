@@ -7,9 +7,9 @@ namespace EventArgsHolder
         /// <summary>
         /// Same cast rule as SetEncodeMode; the version is passed through unchecked.
         /// </summary>
-        internal static void SetVersion(object c, int d)
+        internal static void SetVersion(object encoder, int version)
         {
-            ((QRCodeEncoder) c).QRCodeVersion = d;
+            ((QRCodeEncoder) encoder).QRCodeVersion = version;
         }
     }
 }

@@ -5,11 +5,11 @@ namespace EventArgsHolder
     internal partial class QrCodeBuilder
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool StringEquals(object c, object d)
+        internal static bool StringEquals(object first, object second)
         {
             // Ordinal, case-sensitive compare. A non-string argument becomes null, so two
             // non-strings compare equal.
-            return ((c as string) == (d as string));
+            return ((first as string) == (second as string));
         }
     }
 }

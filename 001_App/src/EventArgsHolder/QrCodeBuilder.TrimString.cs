@@ -2,10 +2,10 @@ namespace EventArgsHolder
 {
     internal partial class QrCodeBuilder
     {
-        internal static object TrimString(object c)
+        internal static object TrimString(object text)
         {
             // Throws on null or a non-string; removes leading and trailing white space.
-            return ((string) c).Trim();
+            return ((string) text).Trim();
         }
     }
 }

@@ -46,12 +46,12 @@ namespace EventArgsHolder
             this.TextEncoding = GetUtf8Encoding();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]        internal System.Drawing.Image EncodeToImage(string c)
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]        internal System.Drawing.Image EncodeToImage(string text)
         {
             // The ref string starts empty; the callee may overwrite it, but its value is dropped
             // and only the image is returned.
-            string str = "";
-            return this.EncodeFirstFittingVersion(c, ref str);
+            string message = "";
+            return this.EncodeFirstFittingVersion(text, ref message);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]        internal Bitmap ToBitmap(short[] c, int d, int e)
@@ -62,66 +62,64 @@ namespace EventArgsHolder
         /// <summary>
         /// A name matching none of the three keys, or null, leaves EncodeMode as it was.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]        internal void DetectEncodeMode(string c)
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]        internal void DetectEncodeMode(string name)
         {
-            if (StringEquals(c, LookupString(0x240A4)))
+            if (StringEquals(name, LookupString(0x240A4)))
             {
                 this.EncodeMode = QRCodeEncoder.ENCODE_MODE.BYTE;
             }
-            else if (StringEquals(c, LookupString(0x240B0)))
+            else if (StringEquals(name, LookupString(0x240B0)))
             {
                 this.EncodeMode = QRCodeEncoder.ENCODE_MODE.ALPHA_NUMERIC;
             }
-            else if (StringEquals(c, LookupString(0x240CC)))
+            else if (StringEquals(name, LookupString(0x240CC)))
             {
                 this.EncodeMode = QRCodeEncoder.ENCODE_MODE.NUMERIC;
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]        internal void DetectErrorCorrection(string c)
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]        internal void DetectErrorCorrection(string name)
         {
             // Null or an unmatched name keeps the current level, Q unless changed earlier.
-            string str = c;
-            if (str != null)
+            if (name != null)
             {
-                if (StringEquals(str, LookupString(0x2412A)))
+                if (StringEquals(name, LookupString(0x2412A)))
                 {
                     this.ErrorCorrection = QRCodeEncoder.ERROR_CORRECTION.L;
                 }
-                else if (StringEquals(str, LookupString(0x1D0C6)))
+                else if (StringEquals(name, LookupString(0x1D0C6)))
                 {
                     this.ErrorCorrection = QRCodeEncoder.ERROR_CORRECTION.M;
                 }
-                else if (StringEquals(str, LookupString(0x24136)))
+                else if (StringEquals(name, LookupString(0x24136)))
                 {
                     this.ErrorCorrection = QRCodeEncoder.ERROR_CORRECTION.H;
                 }
-                else if (StringEquals(str, LookupString(0x24130)))
+                else if (StringEquals(name, LookupString(0x24130)))
                 {
                     this.ErrorCorrection = QRCodeEncoder.ERROR_CORRECTION.Q;
                 }
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]        internal void DetectTextEncoding(string c)
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]        internal void DetectTextEncoding(string name)
         {
             // A known name sets its encoding and returns. Any other name, null included, falls
             // through to a lookup by that raw name.
-            string str = c;
-            if (str != null)
+            if (name != null)
             {
-                if (StringEquals(str, LookupString(0x24054)))
+                if (StringEquals(name, LookupString(0x24054)))
                 {
                     this.TextEncoding = GetUtf8Encoding();
                     return;
                 }
                 // This name is both the key that is compared and the name passed to the lookup.
-                if (StringEquals(str, LookupString(0x22CC)))
+                if (StringEquals(name, LookupString(0x22CC)))
                 {
                     this.TextEncoding = GetEncodingByName(LookupString(0x22CC));
                     return;
                 }
-                if (StringEquals(str, LookupString(0x24062)))
+                if (StringEquals(name, LookupString(0x24062)))
                 {
                     this.TextEncoding = GetAsciiEncoding();
                     return;
@@ -129,7 +127,7 @@ namespace EventArgsHolder
             }
             // Encoding.GetEncoding throws ArgumentException for an unknown name and
             // ArgumentNullException for null.
-            this.TextEncoding = GetEncodingByName(c);
+            this.TextEncoding = GetEncodingByName(name);
         }
     }
 }
