@@ -8,12 +8,12 @@ namespace GridColumnTools
     // a path becomes one FileRenameRow, counted under its kind; a refresh reads the row again from its file.
     partial class GridStateLoader
     {
-        internal void AddPathRow(string c)
+        internal void AddPathRow(string path)
         {
-            if (FindRowByPath(c) != null)
+            if (FindRowByPath(path) != null)
                 return;
             DataGridView grid = (DataGridView)Grid;
-            FileRenameRow row = new FileRenameRow(grid.Rows[grid.Rows.Add()], c);
+            FileRenameRow row = new FileRenameRow(grid.Rows[grid.Rows.Add()], path);
             switch (row.Kind)
             {
                 case 1: PassOneCount++; break;
@@ -24,14 +24,14 @@ namespace GridColumnTools
             IsLoaded = true;
         }
 
-        internal void RefreshRow(DataGridViewRow c, bool d, string e)
+        internal void RefreshRow(DataGridViewRow gridRow, bool dirty, string remark)
         {
-            FileRenameRow row = new FileRenameRow(c);
+            FileRenameRow row = new FileRenameRow(gridRow);
             if (File.Exists(row.fullpath))
                 row.ParseRenameEntry(row.fullpath);
             else
-                row.Remark(e);
-            IsDirty = d;
+                row.Remark(remark);
+            IsDirty = dirty;
         }
     }
 }
