@@ -765,7 +765,7 @@ namespace GaugeToolbar
             try
             {
                 double value = ParseDouble(GetControlText(textBoxRotation));
-                ((HelicalGear)GetGearPair().FirstValue).HelixAngle = ((HelicalGear)GetGearPair().SecondValue).HelixAngle = value * 3.141592653589793 / 180d;
+                ((HelicalGear)GetGearPair().FirstValue).HelixAngle = ((HelicalGear)GetGearPair().SecondValue).HelixAngle = value * Math.PI / 180d;
             }
             catch (Exception ex)
             {
@@ -887,7 +887,7 @@ namespace GaugeToolbar
             try
             {
                 double value = ParseDouble(GetControlText(textBoxSweepAngle));
-                ((HelicalGear)GetGearPair().FirstValue).PressureAngle = ((HelicalGear)GetGearPair().SecondValue).PressureAngle = value * 3.141592653589793 / 180d;
+                ((HelicalGear)GetGearPair().FirstValue).PressureAngle = ((HelicalGear)GetGearPair().SecondValue).PressureAngle = value * Math.PI / 180d;
             }
             catch (Exception ex)
             {

@@ -142,12 +142,12 @@ namespace Gearing
             // Uses the rounded virtual tooth count; zero teeth make it zero and divide by zero.
             if (this.IsExternal)
             {
-                return this.Module * this.VirtualToothCount() * Math.Sin(3.141592653589793 / (2 * this.VirtualToothCount()) + 2 * this.AddendumCoefficient * Math.Tan(this.PressureAngle) / this.VirtualToothCount());
+                return this.Module * this.VirtualToothCount() * Math.Sin(Math.PI / (2 * this.VirtualToothCount()) + 2 * this.AddendumCoefficient * Math.Tan(this.PressureAngle) / this.VirtualToothCount());
             }
             else
             {
                 // Internal teeth flip the sign of the shift term.
-                return this.Module * this.VirtualToothCount() * Math.Sin(3.141592653589793 / (2 * this.VirtualToothCount()) - 2 * this.AddendumCoefficient * Math.Tan(this.PressureAngle) / this.VirtualToothCount());
+                return this.Module * this.VirtualToothCount() * Math.Sin(Math.PI / (2 * this.VirtualToothCount()) - 2 * this.AddendumCoefficient * Math.Tan(this.PressureAngle) / this.VirtualToothCount());
             }
         }
 
