@@ -15,10 +15,10 @@ namespace DrawingSheetForms
         private void InitializeComponent()
         {
             runButton = new Button();
-            control1 = new Panel();
+            hostPanel = new Panel();
             replacementGrid = new DataGridView();
-            control2 = new DataGridViewTextBoxColumn();
-            control3 = new DataGridViewTextBoxColumn();
+            findColumn = new DataGridViewTextBoxColumn();
+            replaceColumn = new DataGridViewTextBoxColumn();
             firstCheckBox = new CheckBox();
             secondCheckBox = new CheckBox();
             optionRadioButton = new RadioButton();
@@ -28,11 +28,11 @@ namespace DrawingSheetForms
             BeginInit4(replacementGrid);
             SuspendControlLayout(this);
 
-            SetAnchor(control1, AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
-            SetLocation(control1, new Point(0, 0));
-            SetSize(control1, new Size(460, 250));
-            SetName(control1, "hostPanel");
-            SetTabIndex(control1, 0);
+            SetAnchor(hostPanel, AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
+            SetLocation(hostPanel, new Point(0, 0));
+            SetSize(hostPanel, new Size(460, 250));
+            SetName(hostPanel, "hostPanel");
+            SetTabIndex(hostPanel, 0);
 
             SetAutoSize(control4, true);
             SetLocation(control4, new Point(8, 258));
@@ -40,13 +40,13 @@ namespace DrawingSheetForms
             SetAllowUserResizeRows(replacementGrid, false);
             SetBackgroundColor(replacementGrid, MakeColor(250, 250, 250));
             SetColumnHeadersHeightMode(replacementGrid, DataGridViewColumnHeadersHeightSizeMode.AutoSize);
-            SetHeaderText(control2, columnText1);
-            SetColumnName(control2, "findColumn");
-            SetAutoSizeMode(control2, DataGridViewAutoSizeColumnMode.Fill);
-            SetHeaderText(control3, columnText2);
-            SetColumnName(control3, "replaceColumn");
-            SetAutoSizeMode(control3, DataGridViewAutoSizeColumnMode.Fill);
-            AddColumns(GetColumns(replacementGrid), new DataGridViewColumn[] { (DataGridViewColumn)control2, (DataGridViewColumn)control3 });
+            SetHeaderText(findColumn, columnText1);
+            SetColumnName(findColumn, "findColumn");
+            SetAutoSizeMode(findColumn, DataGridViewAutoSizeColumnMode.Fill);
+            SetHeaderText(replaceColumn, columnText2);
+            SetColumnName(replaceColumn, "replaceColumn");
+            SetAutoSizeMode(replaceColumn, DataGridViewAutoSizeColumnMode.Fill);
+            AddColumns(GetColumns(replacementGrid), new DataGridViewColumn[] { (DataGridViewColumn)findColumn, (DataGridViewColumn)replaceColumn });
             SetRowHeadersVisible(replacementGrid, false);
             SetRowHeight(GetRowTemplate(replacementGrid), 20);
             SetAnchor(replacementGrid, AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
@@ -101,7 +101,7 @@ namespace DrawingSheetForms
             SetAutoScaleMode(this, AutoScaleMode.Font);
             SetClientSize(this, new Size(460, 476));
             object controls = GetControls(this);
-            AddControl(controls, control1);
+            AddControl(controls, hostPanel);
             AddControl(controls, control4);
             AddControl(controls, replacementGrid);
             AddControl(controls, control5);
@@ -128,7 +128,7 @@ namespace DrawingSheetForms
             // moved into the host panel: the active drawing, every open document, or a file list.
             CompareValues(GetOptionControls(), resourceText9);
             toolbarForm = new SwToolbarForms.ToolbarForm("123", (Form)FindParentForm(this));
-            SetControlParent(((SwToolbarForms.ToolbarForm)toolbarForm).PresentationHost, control1);
+            SetControlParent(((SwToolbarForms.ToolbarForm)toolbarForm).PresentationHost, hostPanel);
         }
 
         private void DrawingSheetForm_FormClosing(object sender, FormClosingEventArgs e)
