@@ -32,10 +32,10 @@ namespace FontColorPicker
         private object caption23;
         private object components;
         private object control01;
-        private object control02;
+        private object fontButton;
         private object countTextBox;
         private object secondaryValueTextBox;
-        private object control03;
+        private object colorButton;
         private object control04;
         private object control05;
         private object fontNameTextBox;
@@ -52,7 +52,7 @@ namespace FontColorPicker
         private object colorTextBox;
         private object control10;
         private object tagTextBox;
-        private object control11;
+        private object cancelButton;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal FontColorForm(int c)
