@@ -12,8 +12,8 @@ namespace DrawingStandards
             standardComboBox = new ComboBox();
             control1 = new GroupBox();
             setStandardCheckBox = new CheckBox();
-            control2 = new Button();
-            control3 = new Button();
+            saveButton = new Button();
+            closeButton = new Button();
             control4 = new GroupBox();
             setUnitsCheckBox = new CheckBox();
             unitOption1RadioButton = new RadioButton();
@@ -24,7 +24,7 @@ namespace DrawingStandards
             control5 = new GroupBox();
             loadStandardFileCheckBox = new CheckBox();
             standardFileTextBox = new TextBox();
-            control6 = new Button();
+            browseButton = new Button();
             SuspendControlLayout(this);
             SuspendChildLayout(control1);
             SuspendChildLayout(control4);
@@ -46,12 +46,12 @@ namespace DrawingStandards
             SetAllowDrop(standardFileTextBox, true);
             SetBorderStyle(standardFileTextBox, BorderStyle.FixedSingle);
             Place(standardFileTextBox, 10, 45, 210, 20, 1);
-            Place(control6, 225, 44, 25, 22, 2);
-            SetControlText(control6, text17);
-            AddClickHandler(control6, new EventHandler(BrowseButton_Click));
+            Place(browseButton, 225, 44, 25, 22, 2);
+            SetControlText(browseButton, text17);
+            AddClickHandler(browseButton, new EventHandler(BrowseButton_Click));
             AddControl(GetControls(control5), loadStandardFileCheckBox);
             AddControl(GetControls(control5), standardFileTextBox);
-            AddControl(GetControls(control5), control6);
+            AddControl(GetControls(control5), browseButton);
             Place(control5, 12, 93, 260, 75, 1);
             SetControlText(control5, text4);
 
@@ -71,14 +71,14 @@ namespace DrawingStandards
             Place(control4, 12, 174, 260, 160, 2);
             SetControlText(control4, text6);
 
-            Place(control2, 116, 342, 75, 25, 3);
-            SetControlText(control2, text13);
-            SetUseVisualStyle(control2, true);
-            AddClickHandler(control2, new EventHandler(SaveButton_Click));
-            Place(control3, 197, 342, 75, 25, 4);
-            SetControlText(control3, text14);
-            SetUseVisualStyle(control3, true);
-            AddClickHandler(control3, new EventHandler(CloseButton_Click));
+            Place(saveButton, 116, 342, 75, 25, 3);
+            SetControlText(saveButton, text13);
+            SetUseVisualStyle(saveButton, true);
+            AddClickHandler(saveButton, new EventHandler(SaveButton_Click));
+            Place(closeButton, 197, 342, 75, 25, 4);
+            SetControlText(closeButton, text14);
+            SetUseVisualStyle(closeButton, true);
+            AddClickHandler(closeButton, new EventHandler(CloseButton_Click));
 
             SetAutoScaleDimensions(this, new SizeF(6F, 13F));
             SetAutoScaleMode(this, AutoScaleMode.Font);
@@ -86,8 +86,8 @@ namespace DrawingStandards
             AddControl(GetChildControls(this), control1);
             AddControl(GetChildControls(this), control5);
             AddControl(GetChildControls(this), control4);
-            AddControl(GetChildControls(this), control2);
-            AddControl(GetChildControls(this), control3);
+            AddControl(GetChildControls(this), saveButton);
+            AddControl(GetChildControls(this), closeButton);
             SetMaximizeBox(this, false);
             SetFormName(this, "DraftingStandardForm");
             SetShowIcon(this, false);

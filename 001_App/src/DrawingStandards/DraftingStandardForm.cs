@@ -43,8 +43,8 @@ namespace DrawingStandards
       
       private object     control1;
       private object     setStandardCheckBox;
-      private object     control2;
-      private object     control3;
+      private object     saveButton;
+      private object     closeButton;
       private object     control4;
       private object     setUnitsCheckBox;
       private object     unitOption2RadioButton;
@@ -55,7 +55,7 @@ namespace DrawingStandards
       private object     control5;
       private object     loadStandardFileCheckBox;
       private object     standardFileTextBox;
-      private object     control6;
+      private object     browseButton;
 
       internal  DraftingStandardForm ()
         {
