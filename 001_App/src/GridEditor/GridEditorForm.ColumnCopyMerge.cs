@@ -14,7 +14,7 @@ namespace GridEditor
     /// Shifts the column of the first selected cell one place right, in both the grid and its
     /// DataTable.
     /// </summary>
-    private void ApplyCellValues(object sender, EventArgs e)
+    private void ShiftColumnRight(object sender, EventArgs e)
     {
       if (dataGrid.SelectedCells.Count <= 0)
       {

@@ -335,7 +335,7 @@ namespace GridEditor
             session.Name = GetLocalizedText(12948);
             session.Size = new System.Drawing.Size(184, 22);
             session.Text = GetLocalizedText(12978);
-            session.Click += new System.EventHandler(ApplyCellValues);
+            session.Click += new System.EventHandler(ShiftColumnRight);
 
             profile.Name = GetLocalizedText(6052);
             profile.Size = new System.Drawing.Size(181, 6);
@@ -360,7 +360,7 @@ namespace GridEditor
             searchText.Size = new System.Drawing.Size(23, 22);
             searchText.Text = GetLocalizedText(13134);
             searchText.ToolTipText = GetLocalizedText(13170);
-            searchText.Click += new System.EventHandler(MoveSelectionUp);
+            searchText.Click += new System.EventHandler(MoveColumnLeft);
 
             selectedItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             selectedItem.Image = GetSecondResource();
@@ -369,7 +369,7 @@ namespace GridEditor
             selectedItem.Size = new System.Drawing.Size(23, 22);
             selectedItem.Text = GetLocalizedText(13184);
             selectedItem.ToolTipText = GetLocalizedText(13220);
-            selectedItem.Click += new System.EventHandler(MoveSelectionDown);
+            selectedItem.Click += new System.EventHandler(MoveColumnRight);
 
             serializer.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             serializer.Image = (System.Drawing.Image)c.GetObject(GetLocalizedText(13234));

@@ -8,7 +8,7 @@ namespace GridEditor
 {
 	internal partial class GridEditorForm : Form
 	{
-		private void MoveSelectionUp(object sender, EventArgs e)
+		private void MoveColumnLeft(object sender, EventArgs e)
 		{
 			DataGridView grid = (DataGridView)dataGrid;
 			if (grid.SelectedCells.Count <= 0)
@@ -30,7 +30,7 @@ namespace GridEditor
 			grid.Rows[rowIndex].Cells[columnIndex - 1].Selected = true;
 		}
 
-		private void MoveSelectionDown(object sender, EventArgs e)
+		private void MoveColumnRight(object sender, EventArgs e)
 		{
 			DataGridView grid = (DataGridView)dataGrid;
 			if (grid.SelectedCells.Count <= 0)
