@@ -139,7 +139,7 @@ namespace GridEditor
             inputPath.Name = GetLocalizedText(11760);
             inputPath.Size = new System.Drawing.Size(56, 25);
             inputPath.Text = GetLocalizedText(11780);
-            inputPath.Click += new System.EventHandler(RemoveRowsFromTable);
+            inputPath.Click += new System.EventHandler(InsertBlankRow);
 
             retryCount.Name = GetLocalizedText(11790);
             retryCount.Size = new System.Drawing.Size(56, 25);
@@ -157,7 +157,7 @@ namespace GridEditor
             lastError.Name = GetLocalizedText(11866);
             lastError.Size = new System.Drawing.Size(136, 22);
             lastError.Text = GetLocalizedText(11888);
-            lastError.Click += new System.EventHandler(AddNewRecord);
+            lastError.Click += new System.EventHandler(InsertColumn);
 
             message.Name = GetLocalizedText(11900);
             message.Size = new System.Drawing.Size(136, 22);
@@ -181,22 +181,22 @@ namespace GridEditor
             toolStrip.Name = GetLocalizedText(12056);
             toolStrip.Size = new System.Drawing.Size(83, 22);
             toolStrip.Text = GetLocalizedText(1120);
-            toolStrip.Click += new System.EventHandler(UpdateSelectedRows);
+            toolStrip.Click += new System.EventHandler(FillColumnWithMenuText);
 
             statusBar.Name = GetLocalizedText(12070);
             statusBar.Size = new System.Drawing.Size(83, 22);
             statusBar.Text = GetLocalizedText(10582);
-            statusBar.Click += new System.EventHandler(UpdateSelectedRows);
+            statusBar.Click += new System.EventHandler(FillColumnWithMenuText);
 
             menuItems.Name = GetLocalizedText(12084);
             menuItems.Size = new System.Drawing.Size(83, 22);
             menuItems.Text = GetLocalizedText(12098);
-            menuItems.Click += new System.EventHandler(UpdateSelectedRows);
+            menuItems.Click += new System.EventHandler(FillColumnWithMenuText);
 
             progressBar.Name = GetLocalizedText(12104);
             progressBar.Size = new System.Drawing.Size(83, 22);
             progressBar.Text = GetLocalizedText(9220);
-            progressBar.Click += new System.EventHandler(UpdateSelectedRows);
+            progressBar.Click += new System.EventHandler(FillColumnWithMenuText);
 
             dialogResult.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { filterExpression, sortOrder, pageSize, pageIndex, rowCount, columnMap, exportFormat, reportTitle, footerText, headerText, logger, cancelToken });
             dialogResult.Name = GetLocalizedText(12120);
@@ -304,7 +304,7 @@ namespace GridEditor
             parser.Name = GetLocalizedText(12746);
             parser.Size = new System.Drawing.Size(184, 22);
             parser.Text = GetLocalizedText(12772);
-            parser.Click += new System.EventHandler(RefreshGridData);
+            parser.Click += new System.EventHandler(RemoveSelectedColumn);
 
             handler.Name = GetLocalizedText(12782);
             handler.Size = new System.Drawing.Size(184, 22);

@@ -36,13 +36,13 @@ namespace GridEditor
         private void LocaleItemClick(object sender, EventArgs e) { ApplyRowFilter(sender, e); }
 
         // The context menu's row and column items (the delete-row item has the toolbar's delete-row caption).
-        private void SaltItemClick(object sender, EventArgs e) { RemoveRowsFromTable(sender, e); }
+        private void SaltItemClick(object sender, EventArgs e) { InsertBlankRow(sender, e); }
 
         private void CursorItemClick(object sender, EventArgs e) { RemoveSelectedRows(sender, e); }
 
-        private void OffsetItemClick(object sender, EventArgs e) { AddNewRecord(sender, e); }
+        private void OffsetItemClick(object sender, EventArgs e) { InsertColumn(sender, e); }
 
-        private void LimitItemClick(object sender, EventArgs e) { RefreshGridData(sender, e); }
+        private void LimitItemClick(object sender, EventArgs e) { RemoveSelectedColumn(sender, e); }
 
         private void WeightItemClick(object sender, EventArgs e) { AddColumn(sender, e); }
 

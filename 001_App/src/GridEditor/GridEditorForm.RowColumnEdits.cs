@@ -19,7 +19,7 @@ namespace GridEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void RemoveRowsFromTable(object c, EventArgs d)
+		private void InsertBlankRow(object c, EventArgs d)
 		{
 			// With no selected row, the blank row goes before the last grid row. When the grid
 			// shows its new-row placeholder, that index equals the table's row count, so the row
@@ -37,7 +37,7 @@ namespace GridEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void RefreshGridData(object c, EventArgs d)
+		private void RemoveSelectedColumn(object c, EventArgs d)
 		{
 			if (dataGrid.SelectedCells.Count <= 0)
 			{
@@ -54,7 +54,7 @@ namespace GridEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void AddNewRecord(object c, EventArgs d)
+		private void InsertColumn(object c, EventArgs d)
 		{
 			if (dataGrid.SelectedCells.Count <= 0)
 			{
@@ -81,7 +81,7 @@ namespace GridEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void UpdateSelectedRows(object c, EventArgs d)
+		private void FillColumnWithMenuText(object c, EventArgs d)
 		{
 			string columnName = GetLocalizedText(14510);
 			DataTable dataTable = (DataTable)dataGrid.DataSource;
