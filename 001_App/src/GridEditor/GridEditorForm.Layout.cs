@@ -162,13 +162,13 @@ namespace GridEditor
             message.Name = GetLocalizedText(11900);
             message.Size = new System.Drawing.Size(136, 22);
             message.Text = GetLocalizedText(11942);
-            message.Click += new System.EventHandler(ApplyFilter);
+            message.Click += new System.EventHandler(AddColumnFromMenuItem);
 
             connectionString.Name = GetLocalizedText(11950);
             connectionString.Size = new System.Drawing.Size(136, 22);
             connectionString.Tag = GetLocalizedText(11978);
             connectionString.Text = GetLocalizedText(11986);
-            connectionString.Click += new System.EventHandler(ApplyFilter);
+            connectionString.Click += new System.EventHandler(AddColumnFromMenuItem);
 
             queryBuilder.Name = GetLocalizedText(12000);
             queryBuilder.Size = new System.Drawing.Size(133, 6);
@@ -206,32 +206,32 @@ namespace GridEditor
             filterExpression.Name = GetLocalizedText(12162);
             filterExpression.Size = new System.Drawing.Size(131, 22);
             filterExpression.Text = GetLocalizedText(12178);
-            filterExpression.Click += new System.EventHandler(ApplyFilter);
+            filterExpression.Click += new System.EventHandler(AddColumnFromMenuItem);
 
             sortOrder.Name = GetLocalizedText(12194);
             sortOrder.Size = new System.Drawing.Size(131, 22);
             sortOrder.Text = GetLocalizedText(12210);
-            sortOrder.Click += new System.EventHandler(ApplyFilter);
+            sortOrder.Click += new System.EventHandler(AddColumnFromMenuItem);
 
             pageSize.Name = GetLocalizedText(12230);
             pageSize.Size = new System.Drawing.Size(131, 22);
             pageSize.Text = GetLocalizedText(12246);
-            pageSize.Click += new System.EventHandler(ApplyFilter);
+            pageSize.Click += new System.EventHandler(AddColumnFromMenuItem);
 
             pageIndex.Name = GetLocalizedText(12262);
             pageIndex.Size = new System.Drawing.Size(131, 22);
             pageIndex.Text = GetLocalizedText(12278);
-            pageIndex.Click += new System.EventHandler(ApplyFilter);
+            pageIndex.Click += new System.EventHandler(AddColumnFromMenuItem);
 
             rowCount.Name = GetLocalizedText(12296);
             rowCount.Size = new System.Drawing.Size(131, 22);
             rowCount.Text = GetLocalizedText(12312);
-            rowCount.Click += new System.EventHandler(ApplyFilter);
+            rowCount.Click += new System.EventHandler(AddColumnFromMenuItem);
 
             columnMap.Name = GetLocalizedText(12330);
             columnMap.Size = new System.Drawing.Size(131, 22);
             columnMap.Text = GetLocalizedText(12346);
-            columnMap.Click += new System.EventHandler(ApplyFilter);
+            columnMap.Click += new System.EventHandler(AddColumnFromMenuItem);
 
             exportFormat.Name = GetLocalizedText(12366);
             exportFormat.Size = new System.Drawing.Size(128, 6);
@@ -239,12 +239,12 @@ namespace GridEditor
             reportTitle.Name = GetLocalizedText(12384);
             reportTitle.Size = new System.Drawing.Size(131, 22);
             reportTitle.Text = GetLocalizedText(12400);
-            reportTitle.Click += new System.EventHandler(ApplyFilter);
+            reportTitle.Click += new System.EventHandler(AddColumnFromMenuItem);
 
             footerText.Name = GetLocalizedText(12416);
             footerText.Size = new System.Drawing.Size(131, 22);
             footerText.Text = GetLocalizedText(12432);
-            footerText.Click += new System.EventHandler(ApplyFilter);
+            footerText.Click += new System.EventHandler(AddColumnFromMenuItem);
 
             headerText.Name = GetLocalizedText(12442);
             headerText.Size = new System.Drawing.Size(128, 6);
@@ -252,12 +252,12 @@ namespace GridEditor
             logger.Name = GetLocalizedText(12460);
             logger.Size = new System.Drawing.Size(131, 22);
             logger.Text = GetLocalizedText(1614);
-            logger.Click += new System.EventHandler(ApplyFilter);
+            logger.Click += new System.EventHandler(AddColumnFromMenuItem);
 
             cancelToken.Name = GetLocalizedText(12476);
             cancelToken.Size = new System.Drawing.Size(131, 22);
             cancelToken.Text = GetLocalizedText(12492);
-            cancelToken.Click += new System.EventHandler(ApplyFilter);
+            cancelToken.Click += new System.EventHandler(AddColumnFromMenuItem);
 
             watcher.Name = GetLocalizedText(12500);
             watcher.Size = new System.Drawing.Size(133, 6);
@@ -271,13 +271,13 @@ namespace GridEditor
             cache.Size = new System.Drawing.Size(103, 22);
             cache.Tag = GetLocalizedText(12570);
             cache.Text = GetLocalizedText(12588);
-            cache.Click += new System.EventHandler(ApplyFilter);
+            cache.Click += new System.EventHandler(AddColumnFromMenuItem);
 
             lookupTable.Name = GetLocalizedText(12600);
             lookupTable.Size = new System.Drawing.Size(103, 22);
             lookupTable.Tag = GetLocalizedText(12570);
             lookupTable.Text = GetLocalizedText(12618);
-            lookupTable.Click += new System.EventHandler(ApplyFilter);
+            lookupTable.Click += new System.EventHandler(AddColumnFromMenuItem);
 
             selectionModel.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { selectionModelItem, formatter });
             selectionModel.Name = GetLocalizedText(12632);
@@ -288,13 +288,13 @@ namespace GridEditor
             selectionModelItem.Size = new System.Drawing.Size(103, 22);
             selectionModelItem.Tag = GetLocalizedText(12682);
             selectionModelItem.Text = GetLocalizedText(12588);
-            selectionModelItem.Click += new System.EventHandler(ApplyFilter);
+            selectionModelItem.Click += new System.EventHandler(AddColumnFromMenuItem);
 
             formatter.Name = GetLocalizedText(12698);
             formatter.Size = new System.Drawing.Size(103, 22);
             formatter.Tag = GetLocalizedText(12682);
             formatter.Text = GetLocalizedText(12618);
-            formatter.Click += new System.EventHandler(ApplyFilter);
+            formatter.Click += new System.EventHandler(AddColumnFromMenuItem);
 
             converter.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { parser, handler, listener, buffer, queue, converterSeparator, writer, session, profile, account, notice, label });
             converter.Name = GetLocalizedText(12716);
@@ -309,7 +309,7 @@ namespace GridEditor
             handler.Name = GetLocalizedText(12782);
             handler.Size = new System.Drawing.Size(184, 22);
             handler.Text = GetLocalizedText(12804);
-            handler.Click += new System.EventHandler(AddColumn);
+            handler.Click += new System.EventHandler(RenameColumn);
 
             listener.Name = GetLocalizedText(12816);
             listener.Size = new System.Drawing.Size(181, 6);
@@ -317,12 +317,12 @@ namespace GridEditor
             buffer.Name = GetLocalizedText(12836);
             buffer.Size = new System.Drawing.Size(184, 22);
             buffer.Text = GetLocalizedText(12858);
-            buffer.Click += new System.EventHandler(RenameColumn);
+            buffer.Click += new System.EventHandler(ToggleColumnSuffix);
 
             queue.Name = GetLocalizedText(12872);
             queue.Size = new System.Drawing.Size(184, 22);
             queue.Text = GetLocalizedText(12894);
-            queue.Click += new System.EventHandler(ResetColumnNames);
+            queue.Click += new System.EventHandler(ToggleColumnPrefix);
 
             converterSeparator.Name = GetLocalizedText(5864);
             converterSeparator.Size = new System.Drawing.Size(181, 6);

@@ -44,7 +44,7 @@ namespace GridEditor
 
         private void LimitItemClick(object sender, EventArgs e) { RemoveSelectedColumn(sender, e); }
 
-        private void WeightItemClick(object sender, EventArgs e) { AddColumn(sender, e); }
+        private void WeightItemClick(object sender, EventArgs e) { RenameColumn(sender, e); }
 
         private void ThresholdItemClick(object sender, EventArgs e) { CopyColumnValues(sender, e); }
     }

@@ -102,7 +102,7 @@ namespace GridEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ApplyFilter(object c, EventArgs d)
+		private void AddColumnFromMenuItem(object c, EventArgs d)
 		{
 			ToolStripMenuItem menuItem = c as ToolStripMenuItem;
 			string columnName = menuItem.Text;
@@ -139,7 +139,7 @@ namespace GridEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void RenameColumn(object c, EventArgs d)
+		private void ToggleColumnSuffix(object c, EventArgs d)
 		{
 			if (dataGrid.SelectedCells.Count <= 0)
 			{
@@ -168,7 +168,7 @@ namespace GridEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ResetColumnNames(object c, EventArgs d)
+		private void ToggleColumnPrefix(object c, EventArgs d)
 		{
 			if (dataGrid.SelectedCells.Count <= 0)
 			{
@@ -195,7 +195,7 @@ namespace GridEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void AddColumn(object c, EventArgs d)
+		private void RenameColumn(object c, EventArgs d)
 		{
 			if (dataGrid.SelectedCells.Count <= 0)
 			{
