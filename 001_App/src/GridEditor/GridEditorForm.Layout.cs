@@ -330,7 +330,7 @@ namespace GridEditor
             writer.Name = GetLocalizedText(12908);
             writer.Size = new System.Drawing.Size(184, 22);
             writer.Text = GetLocalizedText(12936);
-            writer.Click += new System.EventHandler(ShiftRowUp);
+            writer.Click += new System.EventHandler(ShiftColumnLeft);
 
             session.Name = GetLocalizedText(12948);
             session.Size = new System.Drawing.Size(184, 22);
@@ -392,7 +392,7 @@ namespace GridEditor
             context.Name = GetLocalizedText(13388);
             context.Size = new System.Drawing.Size(204, 22);
             context.Text = GetLocalizedText(13412);
-            context.Click += new System.EventHandler(CollectColumnText);
+            context.Click += new System.EventHandler(MarkRepeatedValues);
 
             provider.Name = GetLocalizedText(13440);
             provider.Size = new System.Drawing.Size(201, 6);
@@ -400,7 +400,7 @@ namespace GridEditor
             resolver.Name = GetLocalizedText(13460);
             resolver.Size = new System.Drawing.Size(204, 22);
             resolver.Text = GetLocalizedText(13488);
-            resolver.Click += new System.EventHandler(PruneEmptyRows);
+            resolver.Click += new System.EventHandler(RemoveEmptyColumns);
 
             tooltip.Name = GetLocalizedText(13510);
             tooltip.Size = new System.Drawing.Size(201, 6);

@@ -146,7 +146,7 @@ namespace GridEditor
 			grid.DataSource = result;
 		}
 
-		private void CollectColumnText(object sender, EventArgs e)
+		private void MarkRepeatedValues(object sender, EventArgs e)
 		{
 			DataGridView grid = (DataGridView)dataGrid;
 			foreach (DataGridViewColumn column in grid.Columns)
@@ -180,7 +180,7 @@ namespace GridEditor
 			}
 		}
 
-		private void PruneEmptyRows(object sender, EventArgs e)
+		private void RemoveEmptyColumns(object sender, EventArgs e)
 		{
 			DataGridView grid = (DataGridView)dataGrid;
 			// Walks from the last column down so removing a column does not shift the indices
@@ -209,7 +209,7 @@ namespace GridEditor
 			}
 		}
 
-		private void ShiftRowUp(object sender, EventArgs e)
+		private void ShiftColumnLeft(object sender, EventArgs e)
 		{
 			DataGridView grid = (DataGridView)dataGrid;
 			if (grid.SelectedCells.Count <= 0)
