@@ -19,14 +19,14 @@ namespace GridEditor
             System.ComponentModel.ComponentResourceManager c = new System.ComponentModel.ComponentResourceManager(typeof(GridEditorForm));
             dataGrid = new System.Windows.Forms.DataGridView();
             headerToggle = new System.Windows.Forms.ToolStrip();
-            outputPath = new System.Windows.Forms.ToolStripButton();
+            openButton = new System.Windows.Forms.ToolStripButton();
             mapper = new System.Windows.Forms.ToolStripButton();
             sessionToken = new System.Windows.Forms.ToolStripSeparator();
-            inputPath = new System.Windows.Forms.ToolStripMenuItem();
-            retryCount = new System.Windows.Forms.ToolStripMenuItem();
+            insertRowItem = new System.Windows.Forms.ToolStripMenuItem();
+            removeRowItem = new System.Windows.Forms.ToolStripMenuItem();
             startTime = new System.Windows.Forms.ToolStripSeparator();
             endTime = new System.Windows.Forms.ToolStripMenuItem();
-            lastError = new System.Windows.Forms.ToolStripMenuItem();
+            insertColumnItem = new System.Windows.Forms.ToolStripMenuItem();
             message = new System.Windows.Forms.ToolStripMenuItem();
             connectionString = new System.Windows.Forms.ToolStripMenuItem();
             queryBuilder = new System.Windows.Forms.ToolStripSeparator();
@@ -56,20 +56,20 @@ namespace GridEditor
             selectionModelItem = new System.Windows.Forms.ToolStripMenuItem();
             formatter = new System.Windows.Forms.ToolStripMenuItem();
             converter = new System.Windows.Forms.ToolStripMenuItem();
-            parser = new System.Windows.Forms.ToolStripMenuItem();
-            handler = new System.Windows.Forms.ToolStripMenuItem();
+            removeColumnItem = new System.Windows.Forms.ToolStripMenuItem();
+            renameColumnItem = new System.Windows.Forms.ToolStripMenuItem();
             listener = new System.Windows.Forms.ToolStripSeparator();
-            buffer = new System.Windows.Forms.ToolStripMenuItem();
-            queue = new System.Windows.Forms.ToolStripMenuItem();
+            toggleSuffixItem = new System.Windows.Forms.ToolStripMenuItem();
+            togglePrefixItem = new System.Windows.Forms.ToolStripMenuItem();
             converterSeparator = new System.Windows.Forms.ToolStripSeparator();
-            writer = new System.Windows.Forms.ToolStripMenuItem();
-            session = new System.Windows.Forms.ToolStripMenuItem();
+            shiftLeftItem = new System.Windows.Forms.ToolStripMenuItem();
+            shiftRightItem = new System.Windows.Forms.ToolStripMenuItem();
             profile = new System.Windows.Forms.ToolStripSeparator();
-            account = new System.Windows.Forms.ToolStripMenuItem();
+            copyColumnItem = new System.Windows.Forms.ToolStripMenuItem();
             notice = new System.Windows.Forms.ToolStripSeparator();
             label = new System.Windows.Forms.ToolStripMenuItem();
-            searchText = new System.Windows.Forms.ToolStripButton();
-            selectedItem = new System.Windows.Forms.ToolStripButton();
+            moveLeftButton = new System.Windows.Forms.ToolStripButton();
+            moveRightButton = new System.Windows.Forms.ToolStripButton();
             serializer = new System.Windows.Forms.ToolStripButton();
             dataMemberName = new System.Windows.Forms.ContextMenuStrip(components);
             registry = new System.Windows.Forms.ToolStripMenuItem();
@@ -82,10 +82,10 @@ namespace GridEditor
             locale = new System.Windows.Forms.ToolStripMenuItem();
             textBuffer = new System.Windows.Forms.ToolStripTextBox();
             checksum = new System.Windows.Forms.ContextMenuStrip(components);
-            digest = new System.Windows.Forms.ToolStripMenuItem();
-            nonce = new System.Windows.Forms.ToolStripMenuItem();
+            openItem = new System.Windows.Forms.ToolStripMenuItem();
+            saveItem = new System.Windows.Forms.ToolStripMenuItem();
             salt = new System.Windows.Forms.ToolStripMenuItem();
-            cursor = new System.Windows.Forms.ToolStripMenuItem();
+            removeRowContextItem = new System.Windows.Forms.ToolStripMenuItem();
             offset = new System.Windows.Forms.ToolStripMenuItem();
             weight = new System.Windows.Forms.ToolStripMenuItem();
             limit = new System.Windows.Forms.ToolStripMenuItem();
@@ -112,18 +112,18 @@ namespace GridEditor
             dataGrid.Size = new System.Drawing.Size(609, 372);
             dataGrid.TabIndex = 0;
 
-            headerToggle.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { outputPath, mapper, sessionToken, inputPath, retryCount, startTime, endTime, converter, searchText, selectedItem, serializer });
+            headerToggle.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { openButton, mapper, sessionToken, insertRowItem, removeRowItem, startTime, endTime, converter, moveLeftButton, moveRightButton, serializer });
             headerToggle.Location = new System.Drawing.Point(0, 0);
             headerToggle.Name = GetLocalizedText(11602);
             headerToggle.Size = new System.Drawing.Size(609, 25);
             headerToggle.TabIndex = 8;
             headerToggle.Text = GetLocalizedText(11602);
 
-            outputPath.ImageTransparentColor = System.Drawing.Color.Magenta;
-            outputPath.Name = GetLocalizedText(11626);
-            outputPath.Size = new System.Drawing.Size(36, 22);
-            outputPath.Text = GetLocalizedText(11652);
-            outputPath.Click += new System.EventHandler(BrowseForFile);
+            openButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            openButton.Name = GetLocalizedText(11626);
+            openButton.Size = new System.Drawing.Size(36, 22);
+            openButton.Text = GetLocalizedText(11652);
+            openButton.Click += new System.EventHandler(BrowseForFile);
 
             mapper.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             mapper.Image = (System.Drawing.Image)c.GetObject(GetLocalizedText(11660));
@@ -136,28 +136,28 @@ namespace GridEditor
             sessionToken.Name = GetLocalizedText(11740);
             sessionToken.Size = new System.Drawing.Size(6, 25);
 
-            inputPath.Name = GetLocalizedText(11760);
-            inputPath.Size = new System.Drawing.Size(56, 25);
-            inputPath.Text = GetLocalizedText(11780);
-            inputPath.Click += new System.EventHandler(InsertBlankRow);
+            insertRowItem.Name = GetLocalizedText(11760);
+            insertRowItem.Size = new System.Drawing.Size(56, 25);
+            insertRowItem.Text = GetLocalizedText(11780);
+            insertRowItem.Click += new System.EventHandler(InsertBlankRow);
 
-            retryCount.Name = GetLocalizedText(11790);
-            retryCount.Size = new System.Drawing.Size(56, 25);
-            retryCount.Text = GetLocalizedText(11814);
-            retryCount.Click += new System.EventHandler(RemoveSelectedRows);
+            removeRowItem.Name = GetLocalizedText(11790);
+            removeRowItem.Size = new System.Drawing.Size(56, 25);
+            removeRowItem.Text = GetLocalizedText(11814);
+            removeRowItem.Click += new System.EventHandler(RemoveSelectedRows);
 
             startTime.Name = GetLocalizedText(11824);
             startTime.Size = new System.Drawing.Size(6, 25);
 
-            endTime.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { lastError, message, connectionString, queryBuilder, gridView, dialogResult, watcher, timer, selectionModel });
+            endTime.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { insertColumnItem, message, connectionString, queryBuilder, gridView, dialogResult, watcher, timer, selectionModel });
             endTime.Name = GetLocalizedText(11842);
             endTime.Size = new System.Drawing.Size(56, 25);
             endTime.Text = GetLocalizedText(11856);
 
-            lastError.Name = GetLocalizedText(11866);
-            lastError.Size = new System.Drawing.Size(136, 22);
-            lastError.Text = GetLocalizedText(11888);
-            lastError.Click += new System.EventHandler(InsertColumn);
+            insertColumnItem.Name = GetLocalizedText(11866);
+            insertColumnItem.Size = new System.Drawing.Size(136, 22);
+            insertColumnItem.Text = GetLocalizedText(11888);
+            insertColumnItem.Click += new System.EventHandler(InsertColumn);
 
             message.Name = GetLocalizedText(11900);
             message.Size = new System.Drawing.Size(136, 22);
@@ -296,54 +296,54 @@ namespace GridEditor
             formatter.Text = GetLocalizedText(12618);
             formatter.Click += new System.EventHandler(AddColumnFromMenuItem);
 
-            converter.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { parser, handler, listener, buffer, queue, converterSeparator, writer, session, profile, account, notice, label });
+            converter.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { removeColumnItem, renameColumnItem, listener, toggleSuffixItem, togglePrefixItem, converterSeparator, shiftLeftItem, shiftRightItem, profile, copyColumnItem, notice, label });
             converter.Name = GetLocalizedText(12716);
             converter.Size = new System.Drawing.Size(56, 25);
             converter.Text = GetLocalizedText(12736);
 
-            parser.Name = GetLocalizedText(12746);
-            parser.Size = new System.Drawing.Size(184, 22);
-            parser.Text = GetLocalizedText(12772);
-            parser.Click += new System.EventHandler(RemoveSelectedColumn);
+            removeColumnItem.Name = GetLocalizedText(12746);
+            removeColumnItem.Size = new System.Drawing.Size(184, 22);
+            removeColumnItem.Text = GetLocalizedText(12772);
+            removeColumnItem.Click += new System.EventHandler(RemoveSelectedColumn);
 
-            handler.Name = GetLocalizedText(12782);
-            handler.Size = new System.Drawing.Size(184, 22);
-            handler.Text = GetLocalizedText(12804);
-            handler.Click += new System.EventHandler(RenameColumn);
+            renameColumnItem.Name = GetLocalizedText(12782);
+            renameColumnItem.Size = new System.Drawing.Size(184, 22);
+            renameColumnItem.Text = GetLocalizedText(12804);
+            renameColumnItem.Click += new System.EventHandler(RenameColumn);
 
             listener.Name = GetLocalizedText(12816);
             listener.Size = new System.Drawing.Size(181, 6);
 
-            buffer.Name = GetLocalizedText(12836);
-            buffer.Size = new System.Drawing.Size(184, 22);
-            buffer.Text = GetLocalizedText(12858);
-            buffer.Click += new System.EventHandler(ToggleColumnSuffix);
+            toggleSuffixItem.Name = GetLocalizedText(12836);
+            toggleSuffixItem.Size = new System.Drawing.Size(184, 22);
+            toggleSuffixItem.Text = GetLocalizedText(12858);
+            toggleSuffixItem.Click += new System.EventHandler(ToggleColumnSuffix);
 
-            queue.Name = GetLocalizedText(12872);
-            queue.Size = new System.Drawing.Size(184, 22);
-            queue.Text = GetLocalizedText(12894);
-            queue.Click += new System.EventHandler(ToggleColumnPrefix);
+            togglePrefixItem.Name = GetLocalizedText(12872);
+            togglePrefixItem.Size = new System.Drawing.Size(184, 22);
+            togglePrefixItem.Text = GetLocalizedText(12894);
+            togglePrefixItem.Click += new System.EventHandler(ToggleColumnPrefix);
 
             converterSeparator.Name = GetLocalizedText(5864);
             converterSeparator.Size = new System.Drawing.Size(181, 6);
 
-            writer.Name = GetLocalizedText(12908);
-            writer.Size = new System.Drawing.Size(184, 22);
-            writer.Text = GetLocalizedText(12936);
-            writer.Click += new System.EventHandler(ShiftColumnLeft);
+            shiftLeftItem.Name = GetLocalizedText(12908);
+            shiftLeftItem.Size = new System.Drawing.Size(184, 22);
+            shiftLeftItem.Text = GetLocalizedText(12936);
+            shiftLeftItem.Click += new System.EventHandler(ShiftColumnLeft);
 
-            session.Name = GetLocalizedText(12948);
-            session.Size = new System.Drawing.Size(184, 22);
-            session.Text = GetLocalizedText(12978);
-            session.Click += new System.EventHandler(ShiftColumnRight);
+            shiftRightItem.Name = GetLocalizedText(12948);
+            shiftRightItem.Size = new System.Drawing.Size(184, 22);
+            shiftRightItem.Text = GetLocalizedText(12978);
+            shiftRightItem.Click += new System.EventHandler(ShiftColumnRight);
 
             profile.Name = GetLocalizedText(6052);
             profile.Size = new System.Drawing.Size(181, 6);
 
-            account.Name = GetLocalizedText(12990);
-            account.Size = new System.Drawing.Size(184, 22);
-            account.Text = GetLocalizedText(13040);
-            account.Click += new System.EventHandler(CopyColumnValues);
+            copyColumnItem.Name = GetLocalizedText(12990);
+            copyColumnItem.Size = new System.Drawing.Size(184, 22);
+            copyColumnItem.Text = GetLocalizedText(13040);
+            copyColumnItem.Click += new System.EventHandler(CopyColumnValues);
 
             notice.Name = GetLocalizedText(6250);
             notice.Size = new System.Drawing.Size(181, 6);
@@ -353,23 +353,23 @@ namespace GridEditor
             label.Text = GetLocalizedText(13112);
             label.Click += new System.EventHandler(SyncTableColumns);
 
-            searchText.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            searchText.Image = GetFirstResource();
-            searchText.ImageTransparentColor = System.Drawing.Color.Magenta;
-            searchText.Name = GetLocalizedText(13134);
-            searchText.Size = new System.Drawing.Size(23, 22);
-            searchText.Text = GetLocalizedText(13134);
-            searchText.ToolTipText = GetLocalizedText(13170);
-            searchText.Click += new System.EventHandler(MoveColumnLeft);
+            moveLeftButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            moveLeftButton.Image = GetFirstResource();
+            moveLeftButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            moveLeftButton.Name = GetLocalizedText(13134);
+            moveLeftButton.Size = new System.Drawing.Size(23, 22);
+            moveLeftButton.Text = GetLocalizedText(13134);
+            moveLeftButton.ToolTipText = GetLocalizedText(13170);
+            moveLeftButton.Click += new System.EventHandler(MoveColumnLeft);
 
-            selectedItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            selectedItem.Image = GetSecondResource();
-            selectedItem.ImageTransparentColor = System.Drawing.Color.Magenta;
-            selectedItem.Name = GetLocalizedText(13184);
-            selectedItem.Size = new System.Drawing.Size(23, 22);
-            selectedItem.Text = GetLocalizedText(13184);
-            selectedItem.ToolTipText = GetLocalizedText(13220);
-            selectedItem.Click += new System.EventHandler(MoveColumnRight);
+            moveRightButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            moveRightButton.Image = GetSecondResource();
+            moveRightButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            moveRightButton.Name = GetLocalizedText(13184);
+            moveRightButton.Size = new System.Drawing.Size(23, 22);
+            moveRightButton.Text = GetLocalizedText(13184);
+            moveRightButton.ToolTipText = GetLocalizedText(13220);
+            moveRightButton.Click += new System.EventHandler(MoveColumnRight);
 
             serializer.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             serializer.Image = (System.Drawing.Image)c.GetObject(GetLocalizedText(13234));
@@ -380,7 +380,7 @@ namespace GridEditor
             serializer.Visible = false;
             serializer.Click += new System.EventHandler(SerializerButtonClick);
 
-            dataMemberName.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { salt, cursor, anchor, offset, limit, weight, threshold, score, registry, context, provider, resolver, tooltip, icon });
+            dataMemberName.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { salt, removeRowContextItem, anchor, offset, limit, weight, threshold, score, registry, context, provider, resolver, tooltip, icon });
             dataMemberName.Name = GetLocalizedText(13306);
             dataMemberName.Size = new System.Drawing.Size(205, 270);
 
@@ -423,29 +423,29 @@ namespace GridEditor
             textBuffer.Name = GetLocalizedText(13730);
             textBuffer.Size = new System.Drawing.Size(100, 23);
 
-            checksum.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { digest, nonce });
+            checksum.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { openItem, saveItem });
             checksum.Name = GetLocalizedText(13768);
             checksum.Size = new System.Drawing.Size(101, 48);
 
-            digest.Name = GetLocalizedText(13792);
-            digest.Size = new System.Drawing.Size(100, 22);
-            digest.Text = GetLocalizedText(11652);
-            digest.Click += new System.EventHandler(BrowseForFile);
+            openItem.Name = GetLocalizedText(13792);
+            openItem.Size = new System.Drawing.Size(100, 22);
+            openItem.Text = GetLocalizedText(11652);
+            openItem.Click += new System.EventHandler(BrowseForFile);
 
-            nonce.Name = GetLocalizedText(13834);
-            nonce.Size = new System.Drawing.Size(100, 22);
-            nonce.Text = GetLocalizedText(11732);
-            nonce.Click += new System.EventHandler(SaveTablesToFile);
+            saveItem.Name = GetLocalizedText(13834);
+            saveItem.Size = new System.Drawing.Size(100, 22);
+            saveItem.Text = GetLocalizedText(11732);
+            saveItem.Click += new System.EventHandler(SaveTablesToFile);
 
             salt.Name = GetLocalizedText(13876);
             salt.Size = new System.Drawing.Size(204, 22);
             salt.Text = GetLocalizedText(13920);
             salt.Click += new System.EventHandler(SaltItemClick);
 
-            cursor.Name = GetLocalizedText(13930);
-            cursor.Size = new System.Drawing.Size(204, 22);
-            cursor.Text = GetLocalizedText(11814);
-            cursor.Click += new System.EventHandler(CursorItemClick);
+            removeRowContextItem.Name = GetLocalizedText(13930);
+            removeRowContextItem.Size = new System.Drawing.Size(204, 22);
+            removeRowContextItem.Text = GetLocalizedText(11814);
+            removeRowContextItem.Click += new System.EventHandler(CursorItemClick);
 
             offset.Name = GetLocalizedText(13974);
             offset.Size = new System.Drawing.Size(204, 22);
