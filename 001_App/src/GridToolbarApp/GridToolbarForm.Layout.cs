@@ -32,10 +32,10 @@ namespace GridToolbarApp
 
             element3 = MenuItem("element3", text5, GetIconResource(), ShowColumnNames);
             element4 = MenuItem("element4", text6, null, UseFirstRowAsHeaders);
-            element5 = MenuItem("element5", text7, null, SelectCurrentColumn);
-            element6 = MenuItem("element6", text8, null, WrapSelectedColumn);
-            element7 = MenuItem("element7", text9, null, AllowRowResize);
-            element8 = MenuItem("element8", text10, null, ToggleColumnResize);
+            selectColumnItem = MenuItem("element5", text7, null, SelectCurrentColumn);
+            wrapColumnItem = MenuItem("element6", text8, null, WrapSelectedColumn);
+            rowResizeItem = MenuItem("element7", text9, null, AllowRowResize);
+            columnResizeItem = MenuItem("element8", text10, null, ToggleColumnResize);
             hiddenItem = MenuItem("hiddenItem", text11, GetIconResource(), ShowReport);
             SetItemVisible(hiddenItem, false);
             tooltipProvider = MenuItem("tooltipProvider", text12, GetIconResource(), ShowColumnSettings);
@@ -47,22 +47,22 @@ namespace GridToolbarApp
             SetMaxDropDownItems(filter, 20);
             SetToolTipText(filter, text13);
             AddSelectionChangedHandler(filter, new EventHandler(EmptyHandler));
-            element10 = MenuItem("element10", text17, GetFilterIcon(), EmptyHandler);
-            AddToolStripItems(GetDropDownItems(element10), new ToolStripItem[] { filter });
+            filterItem = MenuItem("element10", text17, GetFilterIcon(), EmptyHandler);
+            AddToolStripItems(GetDropDownItems(filterItem), new ToolStripItem[] { filter });
 
-            element11 = MenuItem("element11", text18, GetOpenIcon(), EmptyHandler);
-            element12 = MenuItem("element12", text19, GetSaveIcon(), EmptyHandler);
-            element13 = MenuItem("element13", text20, GetExportIcon(), EmptyHandler);
-            element14 = MenuItem("element14", text21, GetRefreshIcon(), EmptyHandler);
+            openItem = MenuItem("element11", text18, GetOpenIcon(), EmptyHandler);
+            saveItem = MenuItem("element12", text19, GetSaveIcon(), EmptyHandler);
+            exportItem = MenuItem("element13", text20, GetExportIcon(), EmptyHandler);
+            refreshItem = MenuItem("element14", text21, GetRefreshIcon(), EmptyHandler);
             element15 = new ToolStripSeparator();
-            element16 = MenuItem("element16", text22, GetHelpIcon(), EmptyHandler);
-            element17 = MenuItem("element17", text23, GetCloseIcon(), EmptyHandler);
+            helpItem = MenuItem("element16", text22, GetHelpIcon(), EmptyHandler);
+            closeItem = MenuItem("element17", text23, GetCloseIcon(), EmptyHandler);
 
             AddToolStripItems(GetItems(menu), new ToolStripItem[] { (ToolStripItem)element1, (ToolStripItem)element3,
-                (ToolStripItem)element4, (ToolStripItem)element5, (ToolStripItem)element6, (ToolStripItem)element7,
-                (ToolStripItem)element8, (ToolStripItem)hiddenItem, (ToolStripItem)tooltipProvider, (ToolStripItem)element10,
-                (ToolStripItem)element11, (ToolStripItem)element12, (ToolStripItem)element13, (ToolStripItem)element14,
-                (ToolStripItem)element15, (ToolStripItem)element16, (ToolStripItem)element17 });
+                (ToolStripItem)element4, (ToolStripItem)selectColumnItem, (ToolStripItem)wrapColumnItem, (ToolStripItem)rowResizeItem,
+                (ToolStripItem)columnResizeItem, (ToolStripItem)hiddenItem, (ToolStripItem)tooltipProvider, (ToolStripItem)filterItem,
+                (ToolStripItem)openItem, (ToolStripItem)saveItem, (ToolStripItem)exportItem, (ToolStripItem)refreshItem,
+                (ToolStripItem)element15, (ToolStripItem)helpItem, (ToolStripItem)closeItem });
 
             SetAutoScaleDimensions(this, new SizeF(6F, 12F));
             SetAutoScaleMode(this, AutoScaleMode.Font);
