@@ -22,8 +22,8 @@ namespace GridReports2
             SetColumnHeadersHeightSizeMode(preview, DataGridViewColumnHeadersHeightSizeMode.AutoSize);
             AddCellValueChanged(preview, new DataGridViewCellEventHandler(this.OnGridCellValueChanged));
 
-            this.control4 = Link(this.text5, new Point(12, 8), this.OnRefreshLinkClicked);
-            this.control5 = Link(this.text6, new Point(540, 8), this.OnHelpLinkClicked);
+            this.refreshLink = Link(this.text5, new Point(12, 8), this.OnRefreshLinkClicked);
+            this.helpLink = Link(this.text6, new Point(540, 8), this.OnHelpLinkClicked);
 
             TabControl tabs = new TabControl { Location = new Point(12, 258), Size = new Size(600, 230) };
             this.optionsTabControl = tabs;
@@ -40,15 +40,15 @@ namespace GridReports2
             this.control6 = Caption(this.text10, new Point(8, 12), fillPage);
             this.patternComboBox = new ComboBox { Location = new Point(120, 8), Size = new Size(200, 21) };
             this.startNumberUpDown = new NumericUpDown { Location = new Point(330, 8), Size = new Size(70, 21), Maximum = 32767, Value = 1 };
-            this.control7 = Button(this.text11, new Point(410, 6), this.OnFillSequenceClick, null, fillPage);
+            this.fillSequenceButton = Button(this.text11, new Point(410, 6), this.OnFillSequenceClick, null, fillPage);
             this.control8 = Caption(this.text12, new Point(8, 44), fillPage);
             this.reportTitleBox = new TextBox { Location = new Point(120, 40), Size = new Size(280, 21) };
-            this.control9 = Button(this.text13, new Point(410, 38), this.OnFillTextClick, null, fillPage);
+            this.fillTextButton = Button(this.text13, new Point(410, 38), this.OnFillTextClick, null, fillPage);
             this.control10 = Caption(this.text14, new Point(8, 76), fillPage);
             this.prefixTextBox = new TextBox { Location = new Point(120, 72), Size = new Size(135, 21) };
             this.control11 = Caption(this.text15, new Point(8, 108), fillPage);
             this.suffixTextBox = new TextBox { Location = new Point(120, 104), Size = new Size(135, 21) };
-            this.control12 = Button(this.text16, new Point(410, 70), this.OnAddPrefixSuffixClick, null, fillPage);
+            this.addPrefixSuffixButton = Button(this.text16, new Point(410, 70), this.OnAddPrefixSuffixClick, null, fillPage);
             fillPage.Controls.AddRange(new[] { (Control)this.patternComboBox, (Control)this.startNumberUpDown,
                 (Control)this.reportTitleBox, (Control)this.prefixTextBox, (Control)this.suffixTextBox });
 
@@ -92,7 +92,7 @@ namespace GridReports2
             this.averageLabel = Caption("", new Point(120, 84), summaryPage);
             this.control31 = Button(this.text42, new Point(8, 112), this.OnUpdateSummary, null, summaryPage);
 
-            this.Controls.AddRange(new[] { preview, (Control)this.control4, (Control)this.control5, tabs });
+            this.Controls.AddRange(new[] { preview, (Control)this.refreshLink, (Control)this.helpLink, tabs });
             SetAutoScaleDimensions(this, new SizeF(6F, 12F));
             SetAutoScaleMode(this, AutoScaleMode.Font);
             SetClientSize(this, new Size(624, 500));
