@@ -34,14 +34,14 @@ namespace FileSync
         {
             SuspendLayout();
             folderPathTextBox = AddTextBox("folderPathTextBox", 12, 12, 340);
-            control01 = AddButton("browseFolderButton", resourceText01, 360, 10, BrowseFolderButton_Click);
+            browseFolderButton = AddButton("browseFolderButton", resourceText01, 360, 10, BrowseFolderButton_Click);
             oldExtensionTextBox = AddTextBox("oldExtensionTextBox", 12, 48, 80);
             newExtensionTextBox = AddTextBox("newExtensionTextBox", 100, 48, 80);
             control02 = AddButton("changeExtensionButton", resourceText02, 360, 46, ChangeExtensionButton_Click);
             searchTextBox = AddTextBox("searchTextBox", 12, 84, 160);
             replaceTextBox = AddTextBox("replaceTextBox", 180, 84, 172);
             control03 = AddButton("renameFilesButton", resourceText03, 360, 82, RenameFilesButton_Click);
-            control04 = AddButton("renameFoldersButton", resourceText04, 360, 112, RenameFoldersButton_Click);
+            renameFoldersButton = AddButton("renameFoldersButton", resourceText04, 360, 112, RenameFoldersButton_Click);
             control05 = AddButton("flattenFoldersButton", resourceText05, 360, 142, FlattenFoldersButton_Click);
             RadioButton exact = new RadioButton();
             exact.Name = "exactMatchRadioButton";

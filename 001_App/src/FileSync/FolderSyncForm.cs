@@ -31,10 +31,10 @@ namespace FileSync
         private object resourceText22;
         private object resourceText23;
         private object components;
-        private object control01;
+        private object browseFolderButton;
         private object control02;
         private object control03;
-        private object control04;
+        private object renameFoldersButton;
         private object control05;
         private object folderPathTextBox;
         private object control06;
