@@ -12,7 +12,7 @@ using Xunit;
 public class AppDialogsTests : IDisposable
 {
     // The key/value table file: the program folder (no trailing separator) + the hidden file name, here its placeholder.
-    private static readonly string TablePath = AddInHost.AppInstance.MZsmUINcdlB() + "S392298";
+    private static readonly string TablePath = AddInHost.AppInstance.GetExecutableFolder() + "S392298";
 
     public void Dispose()
     {
@@ -38,7 +38,7 @@ public class AppDialogsTests : IDisposable
         table.Columns.Add("Value");
         table.Rows.Add("Material", "S235");
         table.Rows.Add("Finish", "galvanized");
-        TableLoader.NfjoFbJ5kw(TablePath, table, false);
+        TableLoader.SaveTable(TablePath, table, false);
 
         Form form = (Form)AppMonitor.FindOrCreateForm(121, false);
         Application.DoEvents();
@@ -57,7 +57,7 @@ public class AppDialogsTests : IDisposable
         DataTable empty = new DataTable("Table");
         empty.Columns.Add("Key");
         empty.Columns.Add("Value");
-        TableLoader.NfjoFbJ5kw(TablePath, empty, false);
+        TableLoader.SaveTable(TablePath, empty, false);
         form = (Form)AppMonitor.FindOrCreateForm(121, false);
         Application.DoEvents();
         Assert.Equal(4, GridRows(form).Length);

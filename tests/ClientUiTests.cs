@@ -102,8 +102,8 @@ public class ClientUiTests : IDisposable
     public void ExportFolder_names_the_common_folder_of_the_listed_files_and_the_list_rules()
     {
         Assert.Equal(Path.Combine(dir, "a") + Path.DirectorySeparatorChar,
-            DrawingTables.CurveFileHelper.YCwHSnJ9vn9(new List<string> { Path.Combine(dir, "a", "x.sldprt"), Path.Combine(dir, "a", "b", "y.sldprt") }));
-        Assert.Equal("", DrawingTables.CurveFileHelper.YCwHSnJ9vn9(new List<string>()));
-        Assert.Equal(new[] { "A", "B" }, DrawingTables.CurveFileHelper.l3RHSjABMqg("A, B;;").ToArray());
+            DrawingTables.CurveFileHelper.GetCommonFolder(new List<string> { Path.Combine(dir, "a", "x.sldprt"), Path.Combine(dir, "a", "b", "y.sldprt") }));
+        Assert.Equal("", DrawingTables.CurveFileHelper.GetCommonFolder(new List<string>()));
+        Assert.Equal(new[] { "A", "B" }, DrawingTables.CurveFileHelper.SplitNames("A, B;;").ToArray());
     }
 }

@@ -57,7 +57,7 @@ public class DrawingBatchTests : IDisposable
             + "<property configuration='' name='Material' value='Steel' /><property configuration='' name='Mass' value='2' /></document>");
         string text = Write("notes.txt", "not a model");
         DataTable result = Run(form, part, text);
-        Dictionary<string, string> map = new Listing.ResourceMapLoader().P4r1uUlCucS(dir + "S297296");
+        Dictionary<string, string> map = new Listing.ResourceMapLoader().ReadMap(dir + "S297296");
         Assert.Equal("Steel", map["bracketS7114Material"]);
         Assert.Equal("2", map["bracketS7114Mass"]);
         Assert.Equal(2, result.Rows.Count);

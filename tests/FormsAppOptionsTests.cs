@@ -29,7 +29,7 @@ public class FormsAppOptionsTests : IDisposable
         Form form = (Form)AppMonitor.FindOrCreateForm(233, false);
         Application.DoEvents();
         // An empty folder box gets the default folder (the program folder) and its hidden suffix (placeholder).
-        Assert.Equal(AddInHost.AppInstance.MZsmUINcdlB() + "S229946", Field<TextBox>(form, "pathTextBox").Text);
+        Assert.Equal(AddInHost.AppInstance.GetExecutableFolder() + "S229946", Field<TextBox>(form, "pathTextBox").Text);
 
         Field<NumericUpDown>(form, "firstNumeric").Value = 30m;
         Field<NumericUpDown>(form, "multiplierNumeric").Value = 3000m;

@@ -222,7 +222,7 @@ public class GeometryAndGearsTests : IDisposable
         part.AddBody("Body1", new[] { 0, 0, 0, 0.04, 0.03, 0.01 });
         Geometry.Metrics.ModelMetrics metrics = new Geometry.Metrics.ModelMetrics(part);
         // The smallest span (Z, 0.01) is dropped: X and the middle span remain, each with a margin on both edges.
-        Assert.Equal(metrics.GetMinimumAxis(), Resources.ResourceLookup.AKyLaFQkogw(269460));
+        Assert.Equal(metrics.GetMinimumAxis(), Resources.ResourceLookup.GetString(269460));
         double margin = 2 * Caching.CacheEntry.ShortRate;
         Assert.Equal(new[] { 0.04 + margin, 0.03 + margin }, metrics.ComputeExtents().Select(v => Math.Round(v, 6)));
         Assert.Equal(Math.Sqrt(0.0026), metrics.GetMagnitude(), 9);

@@ -65,7 +65,7 @@ public class HelpersTests : IDisposable
             AuthorPanelTools.ProgressDialog dialog = new AuthorPanelTools.ProgressDialog("1", host);
             Button run = new Button();
             bool? wasSingle = null;
-            dialog.JNRQ5PTWvTB(null, run, (model, single) => { wasSingle = single; Assert.Equal(active, model.GetPathName()); return ""; }, null);
+            dialog.Run(null, run, (model, single) => { wasSingle = single; Assert.Equal(active, model.GetPathName()); return ""; }, null);
             run.PerformClick();
             Assert.True(wasSingle);
             Assert.Equal(new[] { "b.sldasm: done" }, dialog.OutputTextBox.Lines);

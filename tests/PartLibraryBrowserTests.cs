@@ -218,7 +218,7 @@ public class PartLibraryBrowserTests : IDisposable
 
         Menu(form, 13);
 
-        Assert.Single(Application.OpenForms.OfType<JIRT0oC4urY89uWhM6I.HelpDialog>());
+        Assert.Single(Application.OpenForms.OfType<HelpDialogs.HelpDialog>());
     }
 
     [Fact]

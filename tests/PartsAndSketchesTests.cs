@@ -80,7 +80,7 @@ public class PartsAndSketchesTests
             Field<Button>(form, "btnPartsOK").PerformClick();
             Assert.True(form.IsDisposed);
 
-            DataTable saved = (DataTable)xtWguNPh3r1IpWgajge.TableLoader.Is4oJRGnZn(partsFile, false);
+            DataTable saved = (DataTable)TableStorage.TableLoader.LoadTable(partsFile, false);
             Assert.Equal(9, saved.Rows.Count);  // the blank tenth sample row is not written
             Assert.Equal("Bracket", saved.Rows[0][0]);
 
@@ -93,7 +93,7 @@ public class PartsAndSketchesTests
                 grid.Rows[1].Cells[0].Value = "Changed";
                 Field<Button>(again, "btnPartsCancel").PerformClick();
             }
-            saved = (DataTable)xtWguNPh3r1IpWgajge.TableLoader.Is4oJRGnZn(partsFile, false);
+            saved = (DataTable)TableStorage.TableLoader.LoadTable(partsFile, false);
             Assert.Equal("Sample2", saved.Rows[1][0]);
         }
         finally { File.Delete(partsFile); }

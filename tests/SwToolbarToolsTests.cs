@@ -191,7 +191,7 @@ public class SwToolbarToolsTests : IDisposable
 
     // The hole check's cylinder model, shipped with the program: the program folder + a hidden name (placeholder
     // "S216296", no extension), opened in the session as a part.
-    private static readonly string CylinderPath = AddInHost.AppInstance.MZsmUINcdlB() + "S216296";
+    private static readonly string CylinderPath = AddInHost.AppInstance.GetExecutableFolder() + "S216296";
 
     private AssemblyDocument HoleAssembly()
     {

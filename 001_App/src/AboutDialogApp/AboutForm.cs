@@ -507,7 +507,7 @@ namespace AboutDialogApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetStringResource(int id)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(id);
+            return Resources.ResourceLookup.GetString(id);
         }
         /// <summary>
         /// string.Concat treats a null argument as an empty string, but the casts still require
@@ -774,7 +774,7 @@ namespace AboutDialogApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RunTypeInitializer()
         {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
         internal partial class ResourceEntry
         {
@@ -829,7 +829,7 @@ namespace AboutDialogApp
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static void RunNestedInitializer()
             {
-                Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+                Startup5.StaticInitializer.Initialize();
             }
         }
     }

@@ -227,7 +227,7 @@ namespace ActiveDocumentAccess
 
 		internal static void LogError(object error)
 		{
-			FileTools.FileHelper.KpUboa9NQpL(error);
+			FileTools.FileHelper.ReportSilently(error);
 		}
 
 		internal static object GetExceptionMessage(object exception)

@@ -194,7 +194,7 @@ namespace AngleConverter
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object LoadResource(int id)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(id);
+            return Resources.ResourceLookup.GetString(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -231,7 +231,7 @@ namespace AngleConverter
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetFormEnabled(object form, bool value)
         {
-            AppHelpers.ShellHelper.P43tJKOGHI(form, value);
+            AppHelpers.ShellHelper.SetTopMost(form, value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -468,7 +468,7 @@ namespace AngleConverter
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeConfiguration()
         {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
     }
 }

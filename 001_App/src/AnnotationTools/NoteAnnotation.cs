@@ -26,7 +26,7 @@ namespace AnnotationTools
 
         static NoteAnnotation()
         {
-            defaultText = ResourceStrings.QuGCqqDOBjj(218392);
+            defaultText = ResourceStrings.GetString(218392);
             Tolerance = 0;
             Offset = 0;
             context = null;
@@ -69,8 +69,8 @@ namespace AnnotationTools
             }
             // The same substring is stripped here and in FindMatch, so list and search comparisons
             // both ignore it.
-            IsListed = ((ArrayList)hAAoEMtpoU7()).Contains(((string)LinkedText).Replace(ResourceStrings.QuGCqqDOBjj(6740), ""));
-            if (((string)LinkedText).StartsWith(ResourceStrings.QuGCqqDOBjj(218384)))
+            IsListed = ((ArrayList)hAAoEMtpoU7()).Contains(((string)LinkedText).Replace(ResourceStrings.GetString(6740), ""));
+            if (((string)LinkedText).StartsWith(ResourceStrings.GetString(218384)))
             {
                 IsInvalid = true;
             }
@@ -90,7 +90,7 @@ namespace AnnotationTools
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static NoteAnnotation FindMatch(List<NoteAnnotation> notes, object text, bool listedOnly, bool unlistedOnly)
         {
-            text = ((string)text).Replace(ResourceStrings.QuGCqqDOBjj(6740), "");
+            text = ((string)text).Replace(ResourceStrings.GetString(6740), "");
             foreach (var note in notes)
             {
                 if (listedOnly && !note.IsListed)
@@ -103,7 +103,7 @@ namespace AnnotationTools
                 }
                 // The first match in list order wins. If listedOnly and unlistedOnly are both
                 // true, every note is skipped and null is returned.
-                if (((string)note.Text).Replace(ResourceStrings.QuGCqqDOBjj(6740), "") == (string)text || ((string)note.LinkedText).Replace(ResourceStrings.QuGCqqDOBjj(6740), "") == (string)text)
+                if (((string)note.Text).Replace(ResourceStrings.GetString(6740), "") == (string)text || ((string)note.LinkedText).Replace(ResourceStrings.GetString(6740), "") == (string)text)
                 {
                     return note;
                 }

@@ -155,7 +155,7 @@ namespace ApiBridge
 		{
 			// Runs the application's initializer directly, so any exception it throws reaches the
 			// caller of this method.
-			Bootstrap2.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			Bootstrap2.StaticInitializer.Initialize();
 		}
 	}
 }

@@ -92,8 +92,8 @@ namespace ApiBridge
         private static DialogResult ShowModal(Form form) { return form.ShowDialog(); }
         private static bool IsChecked(object box) { return ((CheckBox)box).Checked; }
         private static string GetLayoutSummary(DimensionLayoutForm form) { return form.GetLayoutSummary(); }
-        private static void ShowHelpTopic(int topic, bool online) { ExitService.HelpLauncher.fhu5B41UlS(topic); }
-        private static void WriteLog(object text) { ErrorReporting.ErrorLogger.Pkn9fAHDf7k(text); }
+        private static void ShowHelpTopic(int topic, bool online) { ExitService.HelpLauncher.ShowHelpTopic(topic); }
+        private static void WriteLog(object text) { ErrorReporting.ErrorLogger.ReportNoStack(text); }
         private static void PlaceItem(object provider, ModelDoc2 model, string text, double x, double y) { model.InsertNote(text); }
         private static bool ExportPartWithOptions(object part, object filePath, object modelName, int action, bool single, object alignment, bool flipX, bool flipY, int options, object views)
         {

@@ -260,7 +260,7 @@ namespace AppState
             }
             // The output file sits next to the document, with its name derived from the document's
             // path.
-            string outputPath = FileTools.ComposeFilePath(document.GetPathName(), ResourceLookup.AKyLaFQkogw(470980));
+            string outputPath = FileTools.ComposeFilePath(document.GetPathName(), ResourceLookup.GetString(470980));
             TextFileHelper.WriteTextWithEncoding(outputPath, content.ToString(), Encoding.UTF8);
         }
 
@@ -271,7 +271,7 @@ namespace AppState
 
         internal static object LookupString(int id)
         {
-            return ResourceLookup.AKyLaFQkogw(id);
+            return ResourceLookup.GetString(id);
         }
 
         internal static Color GetRedColor()
@@ -436,7 +436,7 @@ namespace AppState
 
         internal static void InitializeDependencies()
         {
-            StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            StaticInitializer.Initialize();
         }
     }
 }

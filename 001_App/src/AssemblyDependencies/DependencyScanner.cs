@@ -50,18 +50,18 @@ namespace AssemblyDependencies
 
         internal DependencyScanner()
         {
-            resourceText1 = ResourceLookup.AKyLaFQkogw(474338);
-            resourceText2 = ResourceLookup.AKyLaFQkogw(474406);
-            resourceText3 = ResourceLookup.AKyLaFQkogw(217328);
-            resourceText4 = ResourceLookup.AKyLaFQkogw(474434);
-            resourceText5 = ResourceLookup.AKyLaFQkogw(474462);
-            resourceText6 = ResourceLookup.AKyLaFQkogw(474578);
-            resourceText7 = ResourceLookup.AKyLaFQkogw(474646);
-            resourceText8 = ResourceLookup.AKyLaFQkogw(49952);
-            resourceText9 = ResourceLookup.AKyLaFQkogw(474714);
-            resourceText10 = ResourceLookup.AKyLaFQkogw(474974);
-            resourceText11 = ResourceLookup.AKyLaFQkogw(475026);
-            resourceText12 = ResourceLookup.AKyLaFQkogw(475078);
+            resourceText1 = ResourceLookup.GetString(474338);
+            resourceText2 = ResourceLookup.GetString(474406);
+            resourceText3 = ResourceLookup.GetString(217328);
+            resourceText4 = ResourceLookup.GetString(474434);
+            resourceText5 = ResourceLookup.GetString(474462);
+            resourceText6 = ResourceLookup.GetString(474578);
+            resourceText7 = ResourceLookup.GetString(474646);
+            resourceText8 = ResourceLookup.GetString(49952);
+            resourceText9 = ResourceLookup.GetString(474714);
+            resourceText10 = ResourceLookup.GetString(474974);
+            resourceText11 = ResourceLookup.GetString(475026);
+            resourceText12 = ResourceLookup.GetString(475078);
         }
 
         internal static string TrimConfigurationName(object name)
@@ -69,7 +69,7 @@ namespace AssemblyDependencies
             string text = (string)name;
             // The '<' suffix is kept when '<' is the first character, so the result is never empty
             // from this branch.
-            if (text.EndsWith(ResourceLookup.AKyLaFQkogw(416050)))
+            if (text.EndsWith(ResourceLookup.GetString(416050)))
             {
                 int index = text.LastIndexOf('<');
                 if (index >= 1)
@@ -77,7 +77,7 @@ namespace AssemblyDependencies
                     return text.Remove(index);
                 }
             }
-            if (text.IndexOf(ResourceLookup.AKyLaFQkogw(2652)) != -1)
+            if (text.IndexOf(ResourceLookup.GetString(2652)) != -1)
             {
                 return text.Remove(text.LastIndexOf('-'));
             }
@@ -116,7 +116,7 @@ namespace AssemblyDependencies
                 {
                     name = name.Substring(slash + 1);
                 }
-                if (name.ToLower().EndsWith(ResourceLookup.AKyLaFQkogw(19726)))
+                if (name.ToLower().EndsWith(ResourceLookup.GetString(19726)))
                 {
                     return name.Remove(name.LastIndexOf('.'));
                 }
@@ -127,7 +127,7 @@ namespace AssemblyDependencies
             }
             catch (Exception ex)
             {
-                ProcessLauncher.AppendReplacedTwice(ResourceLookup.AKyLaFQkogw(475192), name, ex.Message);
+                ProcessLauncher.AppendReplacedTwice(ResourceLookup.GetString(475192), name, ex.Message);
             }
 
             return name;
@@ -144,7 +144,7 @@ namespace AssemblyDependencies
             while (feature != null)
             {
                 string typeName = feature.GetTypeName2();
-                if (typeName == ResourceLookup.AKyLaFQkogw(346026) || typeName == ResourceLookup.AKyLaFQkogw(346048) || typeName == ResourceLookup.AKyLaFQkogw(346080))
+                if (typeName == ResourceLookup.GetString(346026) || typeName == ResourceLookup.GetString(346048) || typeName == ResourceLookup.GetString(346080))
                 {
                     result = feature.Name;
                     break;
@@ -188,7 +188,7 @@ namespace AssemblyDependencies
                 // text when searching forward.
                 if (index >= names.Count - 1)
                 {
-                    return ResourceLookup.AKyLaFQkogw(475228);
+                    return ResourceLookup.GetString(475228);
                 }
                 for (int i = index + 1; i < names.Count; i++)
                 {
@@ -207,7 +207,7 @@ namespace AssemblyDependencies
             // A name that is not found (index -1) skips the backward loop and returns "".
             if (index == 0)
             {
-                return ResourceLookup.AKyLaFQkogw(475244);
+                return ResourceLookup.GetString(475244);
             }
             for (int i = index - 1; i >= 0; i--)
             {
@@ -252,7 +252,7 @@ namespace AssemblyDependencies
                 while (feature != null)
                 {
                     string typeName = feature.GetTypeName2();
-                    if (typeName == ResourceLookup.AKyLaFQkogw(346026) || typeName == ResourceLookup.AKyLaFQkogw(346048) || typeName == ResourceLookup.AKyLaFQkogw(346080))
+                    if (typeName == ResourceLookup.GetString(346026) || typeName == ResourceLookup.GetString(346048) || typeName == ResourceLookup.GetString(346080))
                     {
                         names.Add(feature.Name);
                     }
@@ -267,7 +267,7 @@ namespace AssemblyDependencies
             }
             catch (Exception ex)
             {
-                ErrorLogger.VlV9fg7f1u3(string.Concat(ResourceLookup.AKyLaFQkogw(346116), ex.Message));
+                ErrorLogger.ReportOnce(string.Concat(ResourceLookup.GetString(346116), ex.Message));
             }
             return names;
 
@@ -396,7 +396,7 @@ namespace AssemblyDependencies
                 string key = path;
                 if (withConfiguration)
                 {
-                    key = string.Concat(key, ResourceLookup.AKyLaFQkogw(3960), component.ReferencedConfiguration, ResourceLookup.AKyLaFQkogw(3954));
+                    key = string.Concat(key, ResourceLookup.GetString(3960), component.ReferencedConfiguration, ResourceLookup.GetString(3954));
                 }
                 // The same file, or the same file and configuration when withConfiguration is set,
                 // is expanded only at its first occurrence.
@@ -406,7 +406,7 @@ namespace AssemblyDependencies
                 }
                 else
                 {
-                    if (path.ToLower().EndsWith(ResourceLookup.AKyLaFQkogw(19726)))
+                    if (path.ToLower().EndsWith(ResourceLookup.GetString(19726)))
                     {
                         expand = true;
                     }

@@ -234,7 +234,7 @@ namespace AuthorPptAddin
         /// </summary>
         private void HelpLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            v0wBRTYhWpNuPi7VGB1.ProgressArgs window = new v0wBRTYhWpNuPi7VGB1.ProgressArgs(2);
+            ColorPalettes.ProgressArgs window = new ColorPalettes.ProgressArgs(2);
             window.Show();
         }
 
@@ -301,7 +301,7 @@ namespace AuthorPptAddin
             palette.skipRandomColors = randomColorsRadio.Checked;
             palette.hasChanges = markChangesCheckBox.Checked;
             palette.applyChanges = applyChangesCheckBox.Checked;
-            v0wBRTYhWpNuPi7VGB1.ProgressArgs colorSource = new v0wBRTYhWpNuPi7VGB1.ProgressArgs(2);
+            ColorPalettes.ProgressArgs colorSource = new ColorPalettes.ProgressArgs(2);
             palette.colorPalette = colorSource.GetColorPalette();
         }
 

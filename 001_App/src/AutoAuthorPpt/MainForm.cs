@@ -196,9 +196,9 @@ namespace AutoAuthorPpt
 			allowFlag = ReadAllowFlag();
 			// The third value goes through ToString() and throws if it is null. The first two are
 			// kept as they are.
-			contextValue1 = AppContextLib.AppContext.Wwh9PO3w8BT;
-			contextValue2 = AppContextLib.AppContext.nQ09PCjQM9Z;
-			contextText3 = AppContextLib.AppContext.R7V9PvV1ImE.ToString();
+			contextValue1 = AppContextLib.AppContext.ProductName;
+			contextValue2 = AppContextLib.AppContext.ProductCode;
+			contextText3 = AppContextLib.AppContext.ProductVersion.ToString();
 			itemCountText = GetItemCount().ToString();
 			layoutValue1 = 10;
 			layoutValue2 = 20;
@@ -295,7 +295,7 @@ namespace AutoAuthorPpt
 		{
 			// All captions and messages in the constructor go through this one lookup, and each is
 			// stored as a plain object.
-			return Resources.ResourceLookup.AKyLaFQkogw(id);
+			return Resources.ResourceLookup.GetString(id);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -502,7 +502,7 @@ namespace AutoAuthorPpt
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ConfigureDialog(object dialog, object exporter, object button, object kind, object callback)
 		{
-			((AuthorPanelTools.ProgressDialog)dialog).JNRQ5PTWvTB((PptExport.SlideExporter)exporter, (Button)button, (AuthorPanelTools.ProgressDialog.ActionKind)kind, (AuthorPanelTools.ProgressDialog.ActionCallback)callback);
+			((AuthorPanelTools.ProgressDialog)dialog).Run((PptExport.SlideExporter)exporter, (Button)button, (AuthorPanelTools.ProgressDialog.ActionKind)kind, (AuthorPanelTools.ProgressDialog.ActionCallback)callback);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -817,7 +817,7 @@ namespace AutoAuthorPpt
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeStatics()
 		{
-			Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			Startup5.StaticInitializer.Initialize();
 		}
 	}
 }

@@ -256,7 +256,7 @@ namespace BalloonDrawing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int CompareObjects(object first, object second)
 		{
-			return AddInHost.AppInstance.VL2mUgasdeb(first, second);
+			return AddInHost.AppInstance.RestoreControlStates(first, second);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool IsCheckBoxChecked(object control)
@@ -271,7 +271,7 @@ namespace BalloonDrawing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool ObjectsMatch(object first, object second)
 		{
-			return AddInHost.AppInstance.J9qmUVEHYqQ(first, second);
+			return AddInHost.AppInstance.SaveControlStates(first, second);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void CloseForm(object form)

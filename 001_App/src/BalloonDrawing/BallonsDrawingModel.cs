@@ -118,7 +118,7 @@ namespace BalloonDrawing
 			double right = left + array[0];
 			double bottom = top + array[1];
 			int errors = 0;
-			((ISldWorks)ApplicationLocator.AppHost.RV8rUUKADe).ActivateDoc2((string)GetModelPathName(c.LGclK9lE88), true, ref errors);
+			((ISldWorks)ApplicationLocator.AppHost.SwApp).ActivateDoc2((string)GetModelPathName(c.LGclK9lE88), true, ref errors);
 			double centerX = left + array[0] * 0.5;
 			// centerY is measured back from bottom, so it equals top + height/2, the middle of the
 			// box.

@@ -4,7 +4,7 @@ namespace BatchDrawingTool {
 	using global::System.Collections.Generic;
 	internal partial class BatchDrawingForm : global::System.Windows.Forms.Form {
 		private bool hasPendingChanges;
-		private object pendingToken = StringTable.ResourceStrings.gO8JqODX9Q7(0xC9C0);
+		private object pendingToken = StringTable.ResourceStrings.GetString(0xC9C0);
 		private object searchText = "";
 		private object outputFolder = "";
 		private object lastSelection;
@@ -132,7 +132,7 @@ namespace BatchDrawingTool {
 		/// before the file list is added, because the list control exists only after that setup.
 		/// </summary>
 		internal BatchDrawingForm(List<String> fileList) {
-			pendingToken = StringTable.ResourceStrings.gO8JqODX9Q7(0xC9C0);
+			pendingToken = StringTable.ResourceStrings.GetString(0xC9C0);
 			searchText = "";
 			outputFolder = "";
 			subtitleText = "";

@@ -38,7 +38,7 @@ namespace BatchDrawingTool
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ConvertToObject(int index)
 		{
-			return StringTable.ResourceStrings.gO8JqODX9Q7(index);
+			return StringTable.ResourceStrings.GetString(index);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

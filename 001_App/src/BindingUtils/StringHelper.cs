@@ -124,7 +124,7 @@ namespace BindingUtils
         }
         internal static void RunStartup()
         {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
         static StringHelper()
         {

@@ -128,7 +128,7 @@ namespace BodyInspection
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object LookupString(int c)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(c);
+            return Resources.ResourceLookup.GetString(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -142,7 +142,7 @@ namespace BodyInspection
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeStatics()
         {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
 
         private static class CallSiteCache
@@ -158,7 +158,7 @@ namespace BodyInspection
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static void InitializeSites()
             {
-                Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+                Startup5.StaticInitializer.Initialize();
             }
         }
     }

@@ -253,7 +253,7 @@ namespace BodyMetrics
 
         internal static object LookupString(int id)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(id);
+            return Resources.ResourceLookup.GetString(id);
         }
 
         internal static object JoinParts(object parts)

@@ -468,7 +468,7 @@ namespace BomExport
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetResourceString(int id)
         {
-            return global::TextResources.ResourceStrings.QuGCqqDOBjj(id);
+            return global::TextResources.ResourceStrings.GetString(id);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -852,7 +852,7 @@ namespace BomExport
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ResetSettingsState()
         {
-            global::BinderInitializer.Initializer.h2behl3zpF03a();
+            global::BinderInitializer.Initializer.Initialize();
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -882,13 +882,13 @@ namespace BomExport
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ReportError(object message)
         {
-            global::Diagnostics2.ErrorReporter.XhPCLkUeaNA(message);
+            global::Diagnostics2.ErrorReporter.ReportSilently(message);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetStartupPath()
         {
-            return global::FlagServices.ApplicationHelper.ktWCIbHHYt6();
+            return global::FlagServices.ApplicationHelper.GetExecutableFolder();
         }
 
         /// <summary>
@@ -977,7 +977,7 @@ namespace BomExport
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlState(object control, bool value)
         {
-            global::AppHost.ControlStateOperations.WH1eX3SBQ2(control, value);
+            global::AppHost.ControlStateOperations.SetTopMost(control, value);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

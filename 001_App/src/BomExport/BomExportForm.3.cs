@@ -91,8 +91,8 @@ namespace BomExport
                 for (int index = 0; index < configurations.Length; index++)
                 {
                     string name = configurations[index];
-                    ProcessAutomation.WindowAutomator.hbvYahGMbe0(StringResources.StringTable.GetString(322436));
-                    ProcessAutomation.WindowAutomator.hbvYahGMbe0(StringResources.StringTable.GetString(322550) + name);
+                    ProcessAutomation.WindowAutomator.AddEntry(StringResources.StringTable.GetString(322436));
+                    ProcessAutomation.WindowAutomator.AddEntry(StringResources.StringTable.GetString(322550) + name);
                     this.SetTableTitle(modelDoc, annotation, name);
                 }
             }
@@ -121,8 +121,8 @@ namespace BomExport
             {
                 if (StringResources.StringTable.GetString(34664) == nextFeature.GetTypeName())
                 {
-                    ProcessAutomation.WindowAutomator.hbvYahGMbe0(StringResources.StringTable.GetString(322688));
-                    ProcessAutomation.WindowAutomator.hbvYahGMbe0(StringResources.StringTable.GetString(322752) + nextFeature.Name);
+                    ProcessAutomation.WindowAutomator.AddEntry(StringResources.StringTable.GetString(322688));
+                    ProcessAutomation.WindowAutomator.AddEntry(StringResources.StringTable.GetString(322752) + nextFeature.Name);
                     bomFeature = (SolidWorks.Interop.sldworks.BomFeature)nextFeature.GetSpecificFeature2();
                     this.ExportBomTables(modelDoc, bomFeature);
                 }

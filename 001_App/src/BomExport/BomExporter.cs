@@ -69,7 +69,7 @@ namespace BomExport
             // SolidWorks assembly document type.
             if (GetSwApp() == null)
                 return;
-            doc2BayNode = (ModelDoc2)GetActiveDoc(AppState.ControlFlagHelper.OqiJTHqa6mE);
+            doc2BayNode = (ModelDoc2)GetActiveDoc(AppState.ControlFlagHelper.SwApp);
             if (doc2BayNode == null || GetDocumentType(doc2BayNode) != (int)swDocumentTypes_e.swDocASSEMBLY)
             {
                 ShowMessage(GetResourceString(42962));
@@ -529,7 +529,7 @@ namespace BomExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeLibrary()
         {
-            Startup.AppStartup.ftStdYjzG6Vue();
+            Startup.AppStartup.Initialize();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -541,7 +541,7 @@ namespace BomExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetResourceString(int c)
         {
-            return ResourceAccess.ResourceStrings.pMBJH2YhqsT(c);
+            return ResourceAccess.ResourceStrings.GetString(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -619,7 +619,7 @@ namespace BomExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetWorkbook(object c)
         {
-            return ((ImportModels.ColumnIndexParser)c).RqDwc0JbBt();
+            return ((ImportModels.ColumnIndexParser)c).GetOrOpenWorkbook();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1153,7 +1153,7 @@ namespace BomExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RunStaticInitializer()
         {
-            Bootstrap.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Bootstrap.StaticInitializer.Initialize();
         }
     }
 }

@@ -465,7 +465,7 @@ namespace BomExport2
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void FlushOutput(object value)
             {
-            ProcessAutomation.WindowAutomator.hbvYahGMbe0(value);
+            ProcessAutomation.WindowAutomator.AddEntry(value);
             }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ConcatArray(object parts)

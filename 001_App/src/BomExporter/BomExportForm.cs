@@ -831,7 +831,7 @@ namespace BomExporter
 
         internal static void SetEnabledState(object form, bool value)
         {
-            AppMonitor.HYtNdrO7ZO3(form, value);
+            AppMonitor.SetTopMost(form, value);
         }
 
         internal static bool ContainsItem(object controls, object key)
@@ -846,7 +846,7 @@ namespace BomExporter
 
         internal static void OpenUrl(object path)
         {
-            ShellHelper.wEjbwu5qWnK(path);
+            ShellHelper.Release(path);
         }
 
         internal static void AddToCollection(object grid, object control)
@@ -991,7 +991,7 @@ namespace BomExporter
 
         internal static void LogError(int code, object message)
         {
-            DiagnosticLogger.LeajT2JPYU(code, message);
+            DiagnosticLogger.LogCode(code, message);
         }
 
         internal static bool IsCancellationPending(object worker)
@@ -1266,7 +1266,7 @@ namespace BomExporter
 
         internal static void LogException(object message)
         {
-            DiagnosticLogger.aXgjyfquN1(message);
+            DiagnosticLogger.ReportSilently(message);
         }
 
         internal static object GetTableColumns(object table)
@@ -1321,7 +1321,7 @@ namespace BomExporter
 
         internal static bool IsComponentFixed(object model)
         {
-            return PresentationAddin.mqDgW05mYRJ(model);
+            return PresentationAddin.IsAssembly(model);
         }
 
         internal static void SetSelectedImageIndex(object node, int value)

@@ -48,7 +48,7 @@ namespace BomTools
                 column = (string)SubstringRange(field, GetStringLength(prefix), GetStringLength(field) - GetStringLength(prefix) - GetStringLength(suffix));
                 if (IndexOfString(column, "[") > 0)
                 {
-                    range = Formatting2.NumberFormatter.zFeRG5uvuea(column);
+                    range = Formatting2.NumberFormatter.GetBracketArguments(column);
                     column = (string)RemoveFromIndex(column, IndexOfString(column, "["));
                 }
                 if (!ColumnsContainName(GetGridColumns(this.hostGrid), column))

@@ -268,7 +268,7 @@ namespace BomTools
         /// </summary>
         internal static object LookupString(int id)
         {
-            return ResourceProvider.StringTable.nlCm8hcSTor(id);
+            return ResourceProvider.StringTable.GetString(id);
         }
 
         /// <summary>
@@ -437,7 +437,7 @@ namespace BomTools
 
         internal static void SetControlEnabled(object control, bool enabled)
         {
-            ApplicationLocator.AppHost.m4Ig5XSyMJ(control, enabled);
+            ApplicationLocator.AppHost.SetTopMost(control, enabled);
         }
 
         internal static void SetPptInConfig(object settings, bool value)
@@ -545,7 +545,7 @@ namespace BomTools
 
         internal static void ReleaseResources()
         {
-            ComReleaseHelper.ComCleanup.RG6ETot2Fs4();
+            ComReleaseHelper.ComCleanup.StartReport();
         }
 
         /// <summary>
@@ -582,7 +582,7 @@ namespace BomTools
 
         internal static object UnwrapValue(object value)
         {
-            return Formatting2.NumberFormatter.FMyRrE1NAQ4(value);
+            return Formatting2.NumberFormatter.SplitPath(value);
         }
 
 
@@ -663,7 +663,7 @@ namespace BomTools
 
         internal static void SetSettingFlag(object target, bool value)
         {
-            ComReleaseHelper.ComCleanup.x2RETSGCYfr(target, value);
+            ComReleaseHelper.ComCleanup.EndReport(target, value);
         }
 
         /// <summary>
@@ -753,7 +753,7 @@ namespace BomTools
 
         internal static void ShowHelpTopic(int topic)
         {
-            ApplicationLocator.AppHost.igGgTESfdl(topic);
+            ApplicationLocator.AppHost.ShowHelpTopic(topic);
         }
 
         /// <summary>

@@ -422,7 +422,7 @@ namespace ButtonLayoutDemo
 			// Every control name, caption, form name and title comes from this lookup by integer
 			// key, and the setters cast the result to string; a key that yields a non-string
 			// throws.
-			return Resources.ResourceLookup.HvrN6Mt2Xay(c);
+			return Resources.ResourceLookup.GetString(c);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetControlName(object c, object d)
@@ -537,7 +537,7 @@ namespace ButtonLayoutDemo
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void RunStartupHook()
 		{
-			AppStartup.EnvironmentSetup.vq4GEFAz5UsGm();
+			AppStartup.EnvironmentSetup.Initialize();
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void CloseForm(object c)
@@ -547,7 +547,7 @@ namespace ButtonLayoutDemo
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeStatics()
 		{
-			AppLauncher.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			AppLauncher.StaticInitializer.Initialize();
 		}
 	}
 }

@@ -255,11 +255,11 @@ namespace C0tlEn9BwZqCmgULsLo {
 		}
 		
 		internal static string GetResourceString(int id) {
-			return (string)Localization.StringTable.OsqH5FwPhAd(id);
+			return (string)Localization.StringTable.GetString(id);
 		}
 		
 		internal static void ReportError(string message) {
-			DrawingTables.CurveFileHelper.BqTHSUPZ5Q3(message);
+			DrawingTables.CurveFileHelper.ReportSilently(message);
 		}
 		
 		internal class NativeMethods {

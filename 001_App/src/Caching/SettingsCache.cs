@@ -66,7 +66,7 @@ namespace Caching
 
         internal static void Initialize()
         {
-            BinderInitializer.Initializer.h2behl3zpF03a();
+            BinderInitializer.Initializer.Initialize();
         }
 
         internal static bool IsAlwaysTrue()
@@ -99,7 +99,7 @@ namespace Caching
 
         internal static void ResetDependencies()
         {
-            Bootstrap3.BootstrapLoader.kLjw4iIsCLsZtxc4lksN0j();
+            Bootstrap3.BootstrapLoader.Initialize();
         }
     }
 }

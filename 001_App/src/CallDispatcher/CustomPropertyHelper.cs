@@ -110,7 +110,7 @@ internal partial class CustomPropertyHelper
             if (activate)
             {
                 int errors = 0;
-                ((ISldWorks)ApplicationLocator.AppHost.RV8rUUKADe).ActivateDoc2((string)GetDocumentTitle(document), true, ref errors);
+                ((ISldWorks)ApplicationLocator.AppHost.SwApp).ActivateDoc2((string)GetDocumentTitle(document), true, ref errors);
             }
             SaveDocument(document);
             // CloseDocument casts its first argument to ISldWorks, so GetActiveDocument must
@@ -597,7 +597,7 @@ internal partial class CustomPropertyHelper
             && EndsWithText(TrimEndChars(propertyName, new char[0]), GetLocalizedString(7996))
             && IndexOfChar(propertyName, '[') != -1)
         {
-            List<string> arguments = NumberFormatter.zFeRG5uvuea(propertyName);
+            List<string> arguments = NumberFormatter.GetBracketArguments(propertyName);
             if (GetListCount(arguments) == 2)
             {
                 propertyName = RemoveFrom(propertyName, IndexOfChar(propertyName, '['));
@@ -682,7 +682,7 @@ internal partial class CustomPropertyHelper
         }
         catch (Exception ex)
         {
-            ComCleanup.vuiETL3EDiy(string.Concat(ResourceProvider.StringTable.nlCm8hcSTor(22484), ex.Message));
+            ComCleanup.Report(string.Concat(ResourceProvider.StringTable.GetString(22484), ex.Message));
         }
         return result;
     }
@@ -721,7 +721,7 @@ internal partial class CustomPropertyHelper
 
     internal static void InitializeServices()
     {
-        StartupHost.Bootstrapper.q34LCYkzhlCuw();
+        StartupHost.Bootstrapper.Initialize();
     }
 
     /// <summary>
@@ -749,7 +749,7 @@ internal partial class CustomPropertyHelper
 
     internal static object GetActiveDocument()
     {
-        return ApplicationLocator.AppHost.cU6GbrvgbT();
+        return ApplicationLocator.AppHost.GetSldWorks();
     }
 
     internal static void CloseDocument(object application, object title)
@@ -759,7 +759,7 @@ internal partial class CustomPropertyHelper
 
     internal static object GetLocalizedString(int id)
     {
-        return ResourceProvider.StringTable.nlCm8hcSTor(id);
+        return ResourceProvider.StringTable.GetString(id);
     }
 
     internal static object GetExceptionMessage(object exception)
@@ -774,7 +774,7 @@ internal partial class CustomPropertyHelper
 
     internal static void LogError(object message)
     {
-        ComCleanup.unMET45pH1V(message);
+        ComCleanup.AddReportLine(message);
     }
 
     internal static object ToUpperString(object text)
@@ -965,7 +965,7 @@ internal partial class CustomPropertyHelper
 
     internal static void LogExceptionMessage(object message)
     {
-        ComCleanup.vuiETL3EDiy(message);
+        ComCleanup.Report(message);
     }
 
     internal static object GetFeatureCustomPropertyManager(object feature)
@@ -1015,13 +1015,13 @@ internal partial class CustomPropertyHelper
 
     internal static object GetBoundObject(object value)
     {
-        return NumberFormatter.FMyRrE1NAQ4(value);
+        return NumberFormatter.SplitPath(value);
     }
 
 
     internal static void WriteLog(object first, object second)
     {
-        ComCleanup.fpkET774JRg(first, second);
+        ComCleanup.AddReportValue(first, second);
     }
 
 
@@ -1038,7 +1038,7 @@ internal partial class CustomPropertyHelper
 
     internal static int GetDiagnosticsCount()
     {
-        return AppInstance.BlemhNW3YNt();
+        return AppInstance.GetDecimals();
     }
 
     internal static double CalculateMassValue(object helper, object model, int decimals)
@@ -1139,7 +1139,7 @@ internal partial class CustomPropertyHelper
 
     internal static void CleanCache()
     {
-        StaticInitializer.Bootstrapper.kLjw4iIsCLsZtxc4lksN0j();
+        StaticInitializer.Bootstrapper.Initialize();
     }
 }
 }

@@ -18,7 +18,7 @@ namespace ClientUi
 {
     internal partial class MainForm : Form
     {
-        internal static object LookupByIndex(int c) { return Localization.StringTable.OsqH5FwPhAd(c); }
+        internal static object LookupByIndex(int c) { return Localization.StringTable.GetString(c); }
 
         internal static bool IsAvailable() { return true; }
         internal static bool IsDisabled() { return false; }
@@ -57,7 +57,7 @@ namespace ClientUi
 
         internal static object FindParentForm(object c) { return ((Control)c).FindForm(); }
 
-        internal static void ApplyFlag(object c, bool d) { Hosting.HostExtensions.CpwHXmLCYIj(c, d); }
+        internal static void ApplyFlag(object c, bool d) { Hosting.HostExtensions.SetTopMost(c, d); }
 
         internal static bool IsMenuChecked(object c) { return ((ToolStripMenuItem)c).Checked; }
 
@@ -71,10 +71,10 @@ namespace ClientUi
 
         internal static object GetExceptionMessage(object c) { return ((Exception)c).Message; }
 
-        internal static void LogError(object c) { DrawingTables.CurveFileHelper.BqTHSUPZ5Q3(c); }
+        internal static void LogError(object c) { DrawingTables.CurveFileHelper.ReportSilently(c); }
 
 
-        internal static object GetSelectionContext() { return Hosting.HostExtensions.VI0HXwLat0F(); }
+        internal static object GetSelectionContext() { return Hosting.HostExtensions.GetApplication(); }
 
         internal static object GetActiveDoc(object c) { return ((ISldWorks)c).ActiveDoc; }
 

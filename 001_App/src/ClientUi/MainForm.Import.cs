@@ -101,7 +101,7 @@ namespace ClientUi
                 pendingPaths.Add(item.ToString());
 
             if (((string)templatePath).Length > 0)
-                outputFolder = DrawingTables.CurveFileHelper.YCwHSnJ9vn9(pendingPaths);
+                outputFolder = DrawingTables.CurveFileHelper.GetCommonFolder(pendingPaths);
             else
                 outputFolder = "";
 
@@ -110,7 +110,7 @@ namespace ClientUi
             isEnabled = GetHostVersion() >= 22;
             dialogSource.Enabled = isEnabled;
             baseName = browseButton.Text;
-            fileNames = DrawingTables.CurveFileHelper.l3RHSjABMqg(browseButton.Text);
+            fileNames = DrawingTables.CurveFileHelper.SplitNames(browseButton.Text);
             hasChanges = ((CheckBox)changesSource).Checked;
             isEnabled2 = selectAllButton.Checked;
             canSave = lineSource.Checked;

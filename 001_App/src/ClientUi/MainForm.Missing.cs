@@ -27,9 +27,9 @@ namespace ClientUi
         /// <summary>Whether the form is still filling its controls (set while the saved states are read back).</summary>
         private bool IsRefreshing { get { return isRefreshing; } }
 
-        internal static object LookupString(int id) { return Localization.StringTable.OsqH5FwPhAd(id); }
+        internal static object LookupString(int id) { return Localization.StringTable.GetString(id); }
         internal static string GetString(int id) { return Localization.StringTable.GetString(id); }
-        internal static string LoadString(int id) { return Localization.StringTable.OsqH5FwPhAd(id); }
+        internal static string LoadString(int id) { return Localization.StringTable.GetString(id); }
 
         private static object Concat2(object a, object b) { return string.Concat(a, b); }
         private static object Concat3(object a, object b, object c) { return string.Concat(a, b, c); }
@@ -137,7 +137,7 @@ namespace ClientUi
         private static void LoadControlStates(Control[] controls, object key) { SettingsStore.SettingsManager.CountMatchingItems(controls, key); }
         private static void SaveControlStates(Control[] controls, object key) { SettingsStore.SettingsManager.MatchesControlValue(controls, key); }
         private static ListBox GetEntries(ListBox list) { return list; }
-        private static void AddEntry(ListBox list, object key) { Interop2.AppSettings.DkI1Wuyhu0d(list, key, false); }
+        private static void AddEntry(ListBox list, object key) { Interop2.AppSettings.RestoreListBoxItems(list, key, false); }
         private static Form GetStateTarget(Form form) { return form; }
         private static void ApplyState(Form form, bool value) { ProcessMonitor.Utilities.AppMonitor.SetEnabledState(form, value); }
         private static Cursor GetDropState() { return Cursors.Hand; }

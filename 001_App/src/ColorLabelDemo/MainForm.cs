@@ -22,12 +22,12 @@ namespace ColorLabelDemo
 
 		static MainForm()
 		{
-			Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			Startup5.StaticInitializer.Initialize();
 		}
 
 		internal static string GetLocalizedText(int id)
 		{
-			return Resources.ResourceLookup.AKyLaFQkogw(id);
+			return Resources.ResourceLookup.GetString(id);
 		}
 
 		internal void OnHeartbeat(object sender, EventArgs e)
@@ -158,7 +158,7 @@ namespace ColorLabelDemo
 		private string[] LookupValues(string tableName, string columnSuffix)
 		{
 			double code = Convert.ToDouble(codeTextBox.Text);
-			DataTable table = (DataTable)xtWguNPh3r1IpWgajge.TableLoader.Is4oJRGnZn(queryPrefix + tableName + GetLocalizedText(19666), false);
+			DataTable table = (DataTable)TableStorage.TableLoader.LoadTable(queryPrefix + tableName + GetLocalizedText(19666), false);
 			if (table == null)
 			{
 				return null;

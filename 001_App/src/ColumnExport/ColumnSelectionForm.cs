@@ -291,11 +291,11 @@ namespace ColumnExport
 		}
 		
 		internal static void ReloadSettings() {
-			StartupHost.Bootstrapper.q34LCYkzhlCuw();
+			StartupHost.Bootstrapper.Initialize();
 		}
 		
 		internal static object GetResourceString(int id) {
-			return ResourceProvider.StringTable.nlCm8hcSTor(id);
+			return ResourceProvider.StringTable.GetString(id);
 		}
 		
 		/// <summary>
@@ -347,7 +347,7 @@ namespace ColumnExport
 		}
 		
 		internal static int AppendSetting(object c, object d) {
-			return AddInHost.AppInstance.VL2mUgasdeb(c,d);
+			return AddInHost.AppInstance.RestoreControlStates(c,d);
 		}
 		
 		/// <summary>
@@ -370,11 +370,11 @@ namespace ColumnExport
 		}
 		
 		internal static void SetFormEnabled(object c, bool d) {
-			ApplicationLocator.AppHost.m4Ig5XSyMJ(c,d);
+			ApplicationLocator.AppHost.SetTopMost(c,d);
 		}
 		
 		internal static bool ConfirmDiscard(object c, object d) {
-			return AddInHost.AppInstance.J9qmUVEHYqQ(c,d);
+			return AddInHost.AppInstance.SaveControlStates(c,d);
 		}
 		
 		internal static void SaveSettingValue(object c, object d, bool e) {
@@ -586,11 +586,11 @@ namespace ColumnExport
 		}
 		
 		internal static object ComputeItemSize(object c, double d, int e) {
-			return ((Formatting2.NumberFormatter)c).I5LRGtelVSK(d,e);
+			return ((Formatting2.NumberFormatter)c).FormatWithDigits(d,e);
 		}
 		
 		internal static void ExitApplication(int c) {
-			ApplicationLocator.AppHost.igGgTESfdl(c);
+			ApplicationLocator.AppHost.ShowHelpTopic(c);
 		}
 		
 		/// <summary>
@@ -871,7 +871,7 @@ namespace ColumnExport
 		}
 		
 		internal static void InitializeLibrary() {
-			StaticInitializer.Bootstrapper.kLjw4iIsCLsZtxc4lksN0j();
+			StaticInitializer.Bootstrapper.Initialize();
 		}
 	}
 }

@@ -400,7 +400,7 @@ namespace Commands
 		{
 		  // Shown without an owner and modeless, so the settings form stays usable. Each click
 		  // opens another help window.
-		  var helpDialog = new JIRT0oC4urY89uWhM6I.HelpDialog();
+		  var helpDialog = new HelpDialogs.HelpDialog();
 		  helpDialog.Show();
 		}
 

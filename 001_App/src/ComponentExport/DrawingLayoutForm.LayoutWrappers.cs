@@ -217,7 +217,7 @@ namespace ComponentExport
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void RunBootstrap() {
-			global::Bootstrap2.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			global::Bootstrap2.StaticInitializer.Initialize();
 		}
 	}
 }

@@ -80,7 +80,7 @@ namespace ComponentExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object BoxInt(int c)
         {
-            return ResourceLoader.NWl1XM4q3xZ(c);
+            return ResourceLoader.GetString(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -244,7 +244,7 @@ namespace ComponentExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetEnabledState(object c, bool d)
         {
-            DocumentService.sSCwjcMK4Kd(c, d);
+            DocumentService.SetTopMost(c, d);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -256,7 +256,7 @@ namespace ComponentExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool AreEqual(object c, object d)
         {
-            return AppSettings.oQ21WnnAspc(c, d);
+            return AppSettings.SaveControlStates(c, d);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -409,7 +409,7 @@ namespace ComponentExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DeleteFile(object c)
         {
-            ObjectReleaser.QERbKFileEi(c);
+            ObjectReleaser.Release(c);
         }
 
         /// <summary>
@@ -628,7 +628,7 @@ namespace ComponentExport
         {
             // GetObjectValue gives the caller its own copy of a boxed value type. Changing the
             // result leaves the stored setting unchanged.
-            return RuntimeHelpers.GetObjectValue(AppSettings.vYI1WA4gFsj());
+            return RuntimeHelpers.GetObjectValue(AppSettings.GetExecutableFolder());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

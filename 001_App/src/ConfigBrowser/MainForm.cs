@@ -362,15 +362,15 @@ namespace ConfigBrowser
 		}
 		internal static void InitializeResources()
 		{
-			StartupHost.Bootstrapper.q34LCYkzhlCuw();
+			StartupHost.Bootstrapper.Initialize();
 		}
 		internal static object LookupString(int id)
 		{
-			return ResourceProvider.StringTable.nlCm8hcSTor(id);
+			return ResourceProvider.StringTable.GetString(id);
 		}
 		internal static object GetSessionState()
 		{
-			return AddInHost.AppInstance.MZsmUINcdlB();
+			return AddInHost.AppInstance.GetExecutableFolder();
 		}
 		internal static object ConcatStrings(object first, object second)
 		{
@@ -506,7 +506,7 @@ namespace ConfigBrowser
 		}
 		internal static object ConvertValue(object input)
 		{
-			return Formatting2.NumberFormatter.j7iRGYT4ihr(input);
+			return Formatting2.NumberFormatter.StripTrailingMarks(input);
 		}
 		internal static double ParseDouble(object text)
 		{
@@ -522,7 +522,7 @@ namespace ConfigBrowser
 		}
 		internal static int GetDefaultCount()
 		{
-			return AddInHost.AppInstance.BlemhNW3YNt();
+			return AddInHost.AppInstance.GetDecimals();
 		}
 		internal static double RoundValue(double number, int digits)
 		{
@@ -530,7 +530,7 @@ namespace ConfigBrowser
 		}
 		internal static object InvokeCalculation(object formatter, double number, int digits)
 		{
-			return ((Formatting2.NumberFormatter)formatter).I5LRGtelVSK(number, digits);
+			return ((Formatting2.NumberFormatter)formatter).FormatWithDigits(number, digits);
 		}
 		internal static object GetExceptionMessage(object exception)
 		{
@@ -538,7 +538,7 @@ namespace ConfigBrowser
 		}
 		internal static void LogException(object exception)
 		{
-			ComReleaseHelper.ComCleanup.vuiETL3EDiy(exception);
+			ComReleaseHelper.ComCleanup.Report(exception);
 		}
 		internal static object ConcatThreeStrings(object first, object second, object third)
 		{
@@ -546,7 +546,7 @@ namespace ConfigBrowser
 		}
 		internal static object QueryTable(object source, bool flag)
 		{
-			return DataAccess.DataLoader.T0m5NrWkKF(source, flag);
+			return DataAccess.DataLoader.LoadTable(source, flag);
 		}
 		internal static object GetRows(object table)
 		{
@@ -743,7 +743,7 @@ namespace ConfigBrowser
 		}
 		internal static void RunStaticInitializer()
 		{
-			StaticInitializer.Bootstrapper.kLjw4iIsCLsZtxc4lksN0j();
+			StaticInitializer.Bootstrapper.Initialize();
 		}
 	}
 }

@@ -41,7 +41,7 @@ namespace ConfigEditor
 		{
 			FitPanels.FitPanelLayout.ShowLimits(c, (Control)titleBox, (Control)pathBox, (Control)labelBox, (Control)captionBox, savedBackColor,
 				fit => GetRangeValues((string)ConcatStrings(GetNativeValue(ToUpperText(fit)), GetResourceString(71162)), (string)GetNativeValueAlt(fit)),
-				DialogService.ConnectionProvider.OgRNY27wL3k(), (string)GetResourceString(8932),
+				DialogService.ConnectionProvider.GetDecimals(), (string)GetResourceString(8932),
 				(value, digits) => (string)InvokeNativeMethod(new ValueComparison.TextFileHelper(), value, digits));
 		}
 	}

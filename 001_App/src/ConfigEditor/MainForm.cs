@@ -464,7 +464,7 @@ namespace ConfigEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetResourceString(int c)
 		{
-			return Resources.ResourceLookup.AKyLaFQkogw(c);
+			return Resources.ResourceLookup.GetString(c);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -476,7 +476,7 @@ namespace ConfigEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetSharedValue()
 		{
-			return Factories.SettingsStore2.pZTLcd51Usf();
+			return Factories.SettingsStore2.GetExecutableFolder();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -731,7 +731,7 @@ namespace ConfigEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ReleaseNativeObject(object c)
 		{
-			ErrorReporting.ErrorLogger.Muj9fWiKnO6(c);
+			ErrorReporting.ErrorLogger.Report(c);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -743,7 +743,7 @@ namespace ConfigEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object CallNativeTable(object c, bool d)
 		{
-			return xtWguNPh3r1IpWgajge.TableLoader.Is4oJRGnZn(c, d);
+			return TableStorage.TableLoader.LoadTable(c, d);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1026,7 +1026,7 @@ namespace ConfigEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeStaticData()
 		{
-			Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			Startup5.StaticInitializer.Initialize();
 		}
 	}
 }

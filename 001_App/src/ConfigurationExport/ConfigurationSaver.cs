@@ -202,7 +202,7 @@ namespace ConfigurationExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void LogError(int c, object d)
         {
-            global::DiagnosticsLogging.DiagnosticLogger.LeajT2JPYU(c, d);
+            global::DiagnosticsLogging.DiagnosticLogger.LogCode(c, d);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool HasRebuildSaveMark(object c)

@@ -198,7 +198,7 @@ namespace ControlTextExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetResourceString(int c)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(c);
+            return Resources.ResourceLookup.GetString(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

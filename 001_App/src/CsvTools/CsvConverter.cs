@@ -272,7 +272,7 @@ namespace CsvTools
 
         private static string LookupString(int id)
         {
-            return ResourceAccess.ResourceStrings.pMBJH2YhqsT(id);
+            return ResourceAccess.ResourceStrings.GetString(id);
         }
     }
 }

@@ -190,7 +190,7 @@ namespace CultureProvider
         }
         internal static object LoadResourceString(int c)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(c);
+            return Resources.ResourceLookup.GetString(c);
         }
         internal static short ToUnitCode(object c)
         {
@@ -226,7 +226,7 @@ namespace CultureProvider
         }
         internal static void ReportError(object c)
         {
-            ErrorReporting.ErrorLogger.Pkn9fAHDf7k(c);
+            ErrorReporting.ErrorLogger.ReportNoStack(c);
         }
         internal static object CreateObject(object c)
         {
@@ -242,7 +242,7 @@ namespace CultureProvider
         }
         internal static void WriteMessage(object c)
         {
-            ErrorReporting.ErrorLogger.VlV9fg7f1u3(c);
+            ErrorReporting.ErrorLogger.ReportOnce(c);
         }
         internal static object GetExceptionMessage(object c)
         {
@@ -250,7 +250,7 @@ namespace CultureProvider
         }
         internal static void RunStartupSequence()
         {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
     }
 }

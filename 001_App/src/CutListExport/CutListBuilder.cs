@@ -3,7 +3,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using SolidWorks.Interop.sldworks;
 using App.Units;
-using bC8bc3QgspOXC42gFsV;
+using CutListSettings;
 using BinderServices;
 using BodyInspection;
 using Calculator;
@@ -267,8 +267,8 @@ namespace CutListExport
                 return "";
             foreach (CacheEntry entry in entries)
             {
-                if ((string)entry.SX1LlM4myck == name)
-                    return (string)entry.wN8Llim5ydo;
+                if ((string)entry.Name == name)
+                    return (string)entry.Value;
             }
             return "";
         }
@@ -282,7 +282,7 @@ namespace CutListExport
                 return;
             CacheEntry entry = new CacheEntry(name);
             entry.mbSLl3qBTwQ *= -1;
-            entry.wN8Llim5ydo = value;
+            entry.Value = value;
             // Entries are appended, never replaced; with duplicate names FindValue returns the
             // earliest.
             Entries.Add(entry);
@@ -291,7 +291,7 @@ namespace CutListExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ResolveValue(int id)
         {
-            return ResourceLookup.AKyLaFQkogw(id);
+            return ResourceLookup.GetString(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

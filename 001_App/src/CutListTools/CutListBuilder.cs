@@ -138,7 +138,7 @@ namespace CutListTools
                         BodyFolder bodyFolder = (BodyFolder)feature.GetSpecificFeature2();
                         // With the option off, folders marked excluded from the cut list are kept
                         // as well.
-                        if (!bC8bc3QgspOXC42gFsV.CutListOptions.un9LswkXquo || !IsExcludedFromCutList(feature))
+                        if (!CutListSettings.CutListOptions.un9LswkXquo || !IsExcludedFromCutList(feature))
                         {
                             int bodyCount = GetBodyCount4(bodyFolder);
                             // Empty folders never become entries.
@@ -166,7 +166,7 @@ namespace CutListTools
                 if (list.SourceFeature != null)
                 {
                     CutListEntries.Add(list);
-                    if (!PatternFlags.FlagStore.IsInitialized && !bC8bc3QgspOXC42gFsV.CutListOptions.HRALsEebIIL)
+                    if (!PatternFlags.FlagStore.IsInitialized && !CutListSettings.CutListOptions.HRALsEebIIL)
                     {
                         // This break happens after the entry was added, so the stopping entry
                         // stays in the list.
@@ -297,7 +297,7 @@ namespace CutListTools
         }
         internal static object ResolveString(int key)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(key);
+            return Resources.ResourceLookup.GetString(key);
         }
         internal static bool StringEquals(object left, object right)
         {
@@ -332,7 +332,7 @@ namespace CutListTools
         }
         internal static void RunStaticInit()
         {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
     }
 }

@@ -41,7 +41,7 @@ namespace DataEntryApp
             {
                 FitPanels.FitPanelLayout.ShowLimits(sender, (Control)codeTextBox, (Control)nameTextBox, (Control)pathTextBox, (Control)titleTextBox, savedBackColor,
                     fit => FindRangeValues((string)ConcatStrings(ForwardToProxyA(ToUpperText(fit)), GetResourceString(71162)), (string)ForwardToProxyB(fit)),
-                    DialogService.ConnectionProvider.OgRNY27wL3k(), (string)GetResourceString(18348),
+                    DialogService.ConnectionProvider.GetDecimals(), (string)GetResourceString(18348),
                     (value, digits) => (string)CalculateRoundedValue(new TextFileTools.TextHelpers2(), value, digits));
             }
             catch (Exception exception)

@@ -635,7 +635,7 @@ namespace DataEntryApp
         }
         internal static object ForwardToProxyB(object value)
         {
-            return TextFileTools.TextHelpers2.iXOWEN0etP(value);
+            return TextFileTools.TextHelpers2.StripTrailingMarks(value);
         }
         /// <summary>
         /// Throws FormatException on text that is not a number and reads it using the current

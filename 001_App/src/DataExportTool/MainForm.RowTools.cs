@@ -77,10 +77,10 @@ namespace DataExportTool
 				{
 					foreach (DataGridViewRow row in dataGrid.SelectedRows)
 					{
-						string kind = row.Cells[ResourceAccess.ResourceStrings.pMBJH2YhqsT(66772)].Value.ToString();
-						if (!(kind == ResourceAccess.ResourceStrings.pMBJH2YhqsT(7234)) && !(kind == ResourceAccess.ResourceStrings.pMBJH2YhqsT(14024)))
+						string kind = row.Cells[ResourceAccess.ResourceStrings.GetString(66772)].Value.ToString();
+						if (!(kind == ResourceAccess.ResourceStrings.GetString(7234)) && !(kind == ResourceAccess.ResourceStrings.GetString(14024)))
 						{
-							if (kind == ResourceAccess.ResourceStrings.pMBJH2YhqsT(920))
+							if (kind == ResourceAccess.ResourceStrings.GetString(920))
 							{
 								// Rows of this kind go to the front so they are handled before
 								// every other row; the rest keep the grid's selection order.
@@ -103,10 +103,10 @@ namespace DataExportTool
 				{
 					if (visibleRow.Visible)
 					{
-						string visibleKind = visibleRow.Cells[ResourceAccess.ResourceStrings.pMBJH2YhqsT(66772)].Value.ToString();
-						if (!(visibleKind == ResourceAccess.ResourceStrings.pMBJH2YhqsT(7234)) && !(visibleKind == ResourceAccess.ResourceStrings.pMBJH2YhqsT(14024)))
+						string visibleKind = visibleRow.Cells[ResourceAccess.ResourceStrings.GetString(66772)].Value.ToString();
+						if (!(visibleKind == ResourceAccess.ResourceStrings.GetString(7234)) && !(visibleKind == ResourceAccess.ResourceStrings.GetString(14024)))
 						{
-							if (visibleKind == ResourceAccess.ResourceStrings.pMBJH2YhqsT(920))
+							if (visibleKind == ResourceAccess.ResourceStrings.GetString(920))
 							{
 								list.Insert(0, visibleRow.Index);
 							}

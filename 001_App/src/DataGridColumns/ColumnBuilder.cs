@@ -240,7 +240,7 @@ namespace DataGridColumns
         static ColumnBuilder() { InitializeResources(); }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ResolveResource(int id) { return Resources.ResourceLookup.AKyLaFQkogw(id); }
+        internal static object ResolveResource(int id) { return Resources.ResourceLookup.GetString(id); }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetColumns(object c) { return ((System.Windows.Forms.DataGridView)c).Columns; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -290,9 +290,9 @@ namespace DataGridColumns
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetExceptionMessage(object c) { return ((System.Exception)c).Message; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void LogError(object c) { ErrorReporting.ErrorLogger.OFq9f1JptAX(c); }
+        internal static void LogError(object c) { ErrorReporting.ErrorLogger.ReportIfEnabled(c); }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void LogWarning(object c) { ErrorReporting.ErrorLogger.Pkn9fAHDf7k(c); }
+        internal static void LogWarning(object c) { ErrorReporting.ErrorLogger.ReportNoStack(c); }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetRows(object c) { return ((System.Windows.Forms.DataGridView)c).Rows; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -306,6 +306,6 @@ namespace DataGridColumns
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetRowCellValue(object c, int d, object e) { App.GridHelpers.GridHelper.TrySetValueAt(c, d, e); }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void InitializeResources() { Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j(); } 
+        internal static void InitializeResources() { Startup5.StaticInitializer.Initialize(); } 
     }
 }

@@ -153,7 +153,7 @@ namespace DataGridViewer
 
         internal static void SetEnabledState(object c, bool d)
         {
-            ProcessMonitor.Utilities.AppMonitor.HYtNdrO7ZO3(c, d);
+            ProcessMonitor.Utilities.AppMonitor.SetTopMost(c, d);
         }
 
         internal static void InvokeSetting(object c, object d, bool e)

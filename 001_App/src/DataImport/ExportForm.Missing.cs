@@ -225,12 +225,12 @@ namespace DataImport
         }
     }
 
-    /// <summary>A grid's rows as a table (iqleqK5CEn3UaO82lJ0.GridRowReader's reading); the flag keeps the new-row line out.</summary>
+    /// <summary>A grid's rows as a table (GridRows.GridRowReader's reading); the flag keeps the new-row line out.</summary>
     internal class GridRowReader
     {
         internal object ReadTable(DataGridView grid, bool skipNewRow)
         {
-            return new iqleqK5CEn3UaO82lJ0.GridRowReader().OQCJHOKNviS(grid);
+            return new GridRows.GridRowReader().OQCJHOKNviS(grid);
         }
     }
 }

@@ -21,7 +21,7 @@ namespace DataImport
 
 		internal static void RunStartup()
 		{
-			Startup.AppStartup.ftStdYjzG6Vue();
+			Startup.AppStartup.Initialize();
 		}
 
 		/// <summary>
@@ -31,7 +31,7 @@ namespace DataImport
 		/// </summary>
 		internal static object LookupByIndex(int c)
 		{
-			return ResourceAccess.ResourceStrings.pMBJH2YhqsT(c);
+			return ResourceAccess.ResourceStrings.GetString(c);
 		}
 
 		internal static bool IsAlwaysTrue()
@@ -103,7 +103,7 @@ namespace DataImport
 
 		internal static void SetControlFlag(object c, bool d)
 		{
-			AppState.ControlFlagHelper.s19JWr2oBiN(c, d);
+			AppState.ControlFlagHelper.SetTopMost(c, d);
 		}
 
 

@@ -44,7 +44,7 @@ namespace DataLookupApp
             {
                 FitPanels.FitPanelLayout.ShowLimits(sender, (Control)nameTextBox, (Control)pathTextBox, (Control)valueTextBox, (Control)codeTextBox, savedBackColor,
                     fit => LookupRangeValues((string)ConcatStrings(WrapValue(ToUpperText(fit)), GetResourceString(71162)), (string)UnwrapValue(fit)),
-                    DialogService.ConnectionProvider.OgRNY27wL3k(), (string)GetResourceString(18348),
+                    DialogService.ConnectionProvider.GetDecimals(), (string)GetResourceString(18348),
                     (value, digits) => (string)CallCalculate(new TextFileTools.TextHelpers2(), value, digits));
             }
             catch (Exception exception)

@@ -759,7 +759,7 @@ namespace DataLookupApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object UnwrapValue(object c)
         {
-            return TextFileTools.TextHelpers2.iXOWEN0etP(c);
+            return TextFileTools.TextHelpers2.StripTrailingMarks(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static double ParseDouble(object c)
@@ -794,7 +794,7 @@ namespace DataLookupApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void LogError(object c)
         {
-            DiagnosticsLogging.DiagnosticLogger.aXgjyfquN1(c);
+            DiagnosticsLogging.DiagnosticLogger.ReportSilently(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ConcatThreeStrings(object c, object d, object e)

@@ -495,7 +495,7 @@ namespace DesignerLayout
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InvokeStartup()
         {
-            AppLauncher.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            AppLauncher.StaticInitializer.Initialize();
         }
     }
 }

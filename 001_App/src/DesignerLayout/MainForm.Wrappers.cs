@@ -31,7 +31,7 @@ namespace DesignerLayout
 
         internal static void InitializeApp()
         {
-            AppStartup.EnvironmentSetup.vq4GEFAz5UsGm();
+            AppStartup.EnvironmentSetup.Initialize();
         }
         internal static bool AlwaysTrue()
         {
@@ -93,7 +93,7 @@ namespace DesignerLayout
         }
         internal static object GetStoredData()
         {
-            return DialogService.ConnectionProvider.HGSNNx8nkPv();
+            return DialogService.ConnectionProvider.GetExecutableFolder();
         }
         internal static bool FileExists(object c)
         {
@@ -201,7 +201,7 @@ namespace DesignerLayout
         }
         internal static void ReleaseHandle(object c)
         {
-            ComHelpers.ComObjectReleaser.yR4NLzePLCy(c);
+            ComHelpers.ComObjectReleaser.Report(c);
         }
         internal static object GetItemTag(object c)
         {

@@ -379,7 +379,7 @@ namespace Dialogs
         internal static void ApplyEnabledState(object target, bool enabled)
         {
             // target and enabled are passed on unchanged.
-            ProcessMonitor.Utilities.AppMonitor.HYtNdrO7ZO3(target, enabled);
+            ProcessMonitor.Utilities.AppMonitor.SetTopMost(target, enabled);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -857,7 +857,7 @@ namespace DimensionEditor
 
 		internal static void SetFormState(object form, bool state)
 		{
-			ProcessMonitor.Utilities.AppMonitor.HYtNdrO7ZO3(form, state);
+			ProcessMonitor.Utilities.AppMonitor.SetTopMost(form, state);
 		}
 
 		internal static int FindKeyIndex(object source, object key)

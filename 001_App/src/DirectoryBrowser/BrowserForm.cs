@@ -66,7 +66,7 @@ namespace DirectoryBrowser
 
 		private static string LookupString(int id)
 		{
-			return Resources.ResourceLookup.AKyLaFQkogw(id);
+			return Resources.ResourceLookup.GetString(id);
 		}
 
 		private void BrowserForm_Load(object sender, EventArgs e)

@@ -60,7 +60,7 @@ namespace DocumentAccessors
             }
             catch (System.Exception ex)
             {
-                DiagnosticLogger.LeajT2JPYU(113, ex.Message);
+                DiagnosticLogger.LogCode(113, ex.Message);
             }
         }
 

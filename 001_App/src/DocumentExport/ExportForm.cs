@@ -751,13 +751,13 @@ namespace DocumentExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetSettingsStore()
         {
-            return Factories.SettingsStore2.pZTLcd51Usf();
+            return Factories.SettingsStore2.GetExecutableFolder();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object LookupString(int id)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(id);
+            return Resources.ResourceLookup.GetString(id);
         }
 
         /// <summary>
@@ -821,7 +821,7 @@ namespace DocumentExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetFormEnabled(object form, bool value)
         {
-            AppHelpers.ShellHelper.P43tJKOGHI(form, value);
+            AppHelpers.ShellHelper.SetTopMost(form, value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1075,7 +1075,7 @@ namespace DocumentExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void OpenUrl(object target)
         {
-            Toolkit.Reporting.Workspace2.VeEGhhFOev(target);
+            Toolkit.Reporting.Workspace2.Open(target);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1087,7 +1087,7 @@ namespace DocumentExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ReleaseResource(object value)
         {
-            ErrorReporting.ErrorLogger.Pkn9fAHDf7k(value);
+            ErrorReporting.ErrorLogger.ReportNoStack(value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1099,7 +1099,7 @@ namespace DocumentExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void WriteLogEntry(object first, object second)
         {
-            ErrorReporting.ErrorLogger.WOC9fimbr20(first, second);
+            ErrorReporting.ErrorLogger.ReportMessage(first, second);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1187,7 +1187,7 @@ namespace DocumentExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ReportError(object value)
         {
-            ErrorReporting.ErrorLogger.VlV9fg7f1u3(value);
+            ErrorReporting.ErrorLogger.ReportOnce(value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1608,7 +1608,7 @@ namespace DocumentExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void LaunchProcess(object value)
         {
-            ShellHelpers.ProcessLauncher.ah0QZN8vBkQ(value);
+            ShellHelpers.ProcessLauncher.AddEntry(value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1691,7 +1691,7 @@ namespace DocumentExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RunLauncher(object value)
         {
-            ShellHelpers.ProcessLauncher.w5UQx9EOWNS(value);
+            ShellHelpers.ProcessLauncher.AddEntry(value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -2301,7 +2301,7 @@ namespace DocumentExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeStaticData()
         {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
     }
 }

@@ -146,7 +146,7 @@ namespace DocumentNavigator
                 {
                     this.documentHandler = new DocumentManager.DocumentHandler();
                 }
-                this.ShowContent((string)GetNodeText(node), ((DocumentManager.DocumentHandler)this.documentHandler).zj1BhS3YdB);
+                this.ShowContent((string)GetNodeText(node), ((DocumentManager.DocumentHandler)this.documentHandler).View);
                 return;
             }
             if (IsStringEqual(GetNodeText(node), LookupString(60264)))
@@ -155,7 +155,7 @@ namespace DocumentNavigator
                 {
                     this.drawingHandler = new DrawingManager.DrawingHandler();
                 }
-                this.ShowContent((string)GetNodeText(node), ((DrawingManager.DrawingHandler)this.drawingHandler).PxtIkx0cSb);
+                this.ShowContent((string)GetNodeText(node), ((DrawingManager.DrawingHandler)this.drawingHandler).View);
                 return;
             }
             if (IsStringEqual(GetNodeText(node), LookupString(60276)))
@@ -361,7 +361,7 @@ namespace DocumentNavigator
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void StartSession()
         {
-            Startup.AppStartup.ftStdYjzG6Vue();
+            Startup.AppStartup.Initialize();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -433,7 +433,7 @@ namespace DocumentNavigator
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyFormFlag(object form, bool flag)
         {
-            AppState.ControlFlagHelper.s19JWr2oBiN(form, flag);
+            AppState.ControlFlagHelper.SetTopMost(form, flag);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -457,7 +457,7 @@ namespace DocumentNavigator
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object LookupString(int id)
         {
-            return ResourceAccess.ResourceStrings.pMBJH2YhqsT(id);
+            return ResourceAccess.ResourceStrings.GetString(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -511,31 +511,31 @@ namespace DocumentNavigator
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsDocumentReady(object handler)
         {
-            return ((DocumentManager.DocumentHandler)handler).Xsk0Fq4Kqw();
+            return ((DocumentManager.DocumentHandler)handler).Close();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void CloseDrawing(object handler)
         {
-            ((DrawingManager.DrawingHandler)handler).f6dILedY1j();
+            ((DrawingManager.DrawingHandler)handler).Close();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsAssemblyLoaded(object handler)
         {
-            return ((AssemblyManager.AssemblyHandler)handler).vYUZ79o6RI();
+            return ((AssemblyManager.AssemblyHandler)handler).Close();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void OpenDocument(object handler, bool flag, object model)
         {
-            ((DocumentManager.DocumentHandler)handler).JaB0RTLb9i(flag, (SolidWorks.Interop.sldworks.IModelDoc2)model);
+            ((DocumentManager.DocumentHandler)handler).Open(flag, (SolidWorks.Interop.sldworks.IModelDoc2)model);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ReleaseDrawing(object handler)
         {
-            ((DrawingManager.DrawingHandler)handler).NNDIywOJk8();
+            ((DrawingManager.DrawingHandler)handler).Open();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -871,7 +871,7 @@ namespace DocumentNavigator
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeStatics()
         {
-            Bootstrap.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Bootstrap.StaticInitializer.Initialize();
         }
     }
 }

@@ -155,7 +155,7 @@ namespace DocumentTools
 
         internal static object LookupString(int id)
         {
-            return Localization.StringTable.OsqH5FwPhAd(id);
+            return Localization.StringTable.GetString(id);
         }
 
         internal static bool StartsWithText(object text, object prefix)

@@ -182,7 +182,7 @@ namespace DrawingAnnotations
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ResolveResource(int id)
 		{
-			return TextResources.ResourceStrings.QuGCqqDOBjj(id);
+			return TextResources.ResourceStrings.GetString(id);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ToLowerText(object text)

@@ -1312,7 +1312,7 @@ namespace DrawingAutomation2
 
         internal static void ReportError(object error)
         {
-            ProcessAutomation.WindowAutomator.hbvYahGMbe0(error);
+            ProcessAutomation.WindowAutomator.AddEntry(error);
         }
 
         internal static int GetAnnotationType(object annotation)

@@ -164,7 +164,7 @@ namespace DrawingBatchTool
         }
 
         /// <summary>A record is valid while the file it names exists.</summary>
-        private static bool IsRecordValid(TfD3lQcanYPYUJVnWIn.odANMHcy2kEk5tReJvf record)
+        private static bool IsRecordValid(FileRecords.FileRecord record)
         {
             return record.FilePath.Length > 0 && File.Exists(record.FilePath);
         }

@@ -267,7 +267,7 @@ namespace DrawingBatchTool
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Option settings are written from SettingControls each time the window closes.
-            Interop2.AppSettings.oQ21WnnAspc(SettingControls, LookupString(297108));
+            Interop2.AppSettings.SaveControlStates(SettingControls, LookupString(297108));
         }
 
         /// <summary>
@@ -430,7 +430,7 @@ namespace DrawingBatchTool
                 return;
             }
 
-            foreach (object record in TfD3lQcanYPYUJVnWIn.odANMHcy2kEk5tReJvf.MGJD7teyaD.Values)
+            foreach (object record in FileRecords.FileRecord.Records.Values)
             {
                 // Null entries in the table are skipped, not treated as errors.
                 if (record == null)
@@ -439,7 +439,7 @@ namespace DrawingBatchTool
                 }
 
                 // The return value is not used here, so only the call's side effects matter.
-                IsRecordValid((TfD3lQcanYPYUJVnWIn.odANMHcy2kEk5tReJvf)record);
+                IsRecordValid((FileRecords.FileRecord)record);
             }
         }
 
@@ -465,7 +465,7 @@ namespace DrawingBatchTool
             }
 
             // The topic is always prefixed with "7". With no tag, only "7" is passed.
-            ExitService.HelpLauncher.ein5zJddFG("7" + topic);
+            ExitService.HelpLauncher.ShowHelpTopic("7" + topic);
         }
 
         private void ItemsLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -480,18 +480,18 @@ namespace DrawingBatchTool
             // the map file path, and the second part builds the key prefix.
             string[] pathParts = (string[])FileTextUtilities.FileHelper.SplitPathParts(model.GetPathName());
             string mapPath = string.Concat(pathParts[0], (string)LookupString(297296));
-            pjMNWPVD30UViebO3hZ.ResourceMapLoader resourceMap = new pjMNWPVD30UViebO3hZ.ResourceMapLoader(mapPath);
+            MapFiles.ResourceMapLoader resourceMap = new MapFiles.ResourceMapLoader(mapPath);
             // The second part is lowercased, so keys do not depend on the case of that part of the
             // path.
             string keyPrefix = string.Concat(pathParts[1].ToLower(), (string)LookupString(7114));
 
-            List<oaRhrF38t3gygaaYljh.dR8AXJ3iMnIQO82DVMj> properties = X3t1cYlxgEAx6TTMHy.ModelActionInvoker.m01pWPIF2F(propertyManager);
+            List<CustomPropertyRecords.PropertyEntry> properties = ModelActions.ModelActionInvoker.GetProperties(propertyManager);
 
-            foreach (oaRhrF38t3gygaaYljh.dR8AXJ3iMnIQO82DVMj property in properties)
+            foreach (CustomPropertyRecords.PropertyEntry property in properties)
             {
                 // Each property is stored under prefix plus property name, so properties from
                 // different files share one map without colliding.
-                resourceMap.kTH1uWcbBVX(string.Concat(keyPrefix, property.L29wYFwC7Dj), property.o6owYhqjYfq);
+                resourceMap.SetValue(string.Concat(keyPrefix, property.Name), property.Value);
             }
         }
 
@@ -525,7 +525,7 @@ namespace DrawingBatchTool
         /// </summary>
         internal static object LookupString(int id)
         {
-            return ResourceProvider.ResourceLoader.NWl1XM4q3xZ(id);
+            return ResourceProvider.ResourceLoader.GetString(id);
         }
     }
 }

@@ -153,7 +153,7 @@ internal partial class DimensionPositioner
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object LookupString(int c)
     {
-        return Resources.ResourceLookup.AKyLaFQkogw(c);
+        return Resources.ResourceLookup.GetString(c);
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -210,7 +210,7 @@ internal partial class DimensionPositioner
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void LogError(object c)
     {
-        ErrorReporting.ErrorLogger.Muj9fWiKnO6(c);
+        ErrorReporting.ErrorLogger.Report(c);
     }
 
     /// <summary>

@@ -119,9 +119,9 @@ namespace DrawingExport
         private bool countValue = GetCountValue();
         private bool titleOption = IsTitleOptionEnabled();
         private bool inDocument = IsInDocumentEnabled();
-        private object appContextData = AppContextLib.AppContext.Wwh9PO3w8BT;
-        private object appContextInfo = AppContextLib.AppContext.nQ09PCjQM9Z;
-        private object appContextText = AppContextLib.AppContext.R7V9PvV1ImE.ToString();
+        private object appContextData = AppContextLib.AppContext.ProductName;
+        private object appContextInfo = AppContextLib.AppContext.ProductCode;
+        private object appContextText = AppContextLib.AppContext.ProductVersion.ToString();
         private object pageCountText = GetPageCount().ToString();
         private int code10 = 10;
         private int code20 = 20;
@@ -598,7 +598,7 @@ namespace DrawingExport
 
         private void OnInfoLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            GridContext.SetFiles(false, ((ProgressDialog)progressDialog).kImQ5iFk8dt(false));
+            GridContext.SetFiles(false, ((ProgressDialog)progressDialog).GetItems(false));
             InfoForm infoForm = new InfoForm();
             // Shown modeless, so this form stays usable while the info window is open.
             infoForm.Show();
@@ -620,7 +620,7 @@ namespace DrawingExport
         /// </summary>
         internal static object LookupResource(int id)
         {
-            return ResourceLookup.AKyLaFQkogw(id);
+            return ResourceLookup.GetString(id);
         }
 
         internal static bool IsPartOptionEnabled()

@@ -212,7 +212,7 @@ namespace DrawingExport2
 		}
 		internal static void ReleaseComObject(object c)
 		{
-			Listing.ObjectReleaser.diZbKH7kQZK(c);
+			Listing.ObjectReleaser.Release(c);
 		}
 		internal static object AddBomTable(object c, bool d, double e, double o, int @as, int bd, object be, object bf)
 		{

@@ -579,7 +579,7 @@ namespace DrawingLayers
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetStringResource(int token)
 		{
-			return TextResources.ResourceStrings.QuGCqqDOBjj(token);
+			return TextResources.ResourceStrings.GetString(token);
 		}
 
 		/// <summary>
@@ -595,7 +595,7 @@ namespace DrawingLayers
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void StartupHook()
 		{
-			BinderInitializer.Initializer.h2behl3zpF03a();
+			BinderInitializer.Initializer.Initialize();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -607,7 +607,7 @@ namespace DrawingLayers
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetExportFolder()
 		{
-			return FlagServices.ApplicationHelper.ktWCIbHHYt6();
+			return FlagServices.ApplicationHelper.GetExecutableFolder();
 		}
 
 		/// <summary>
@@ -631,7 +631,7 @@ namespace DrawingLayers
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetStatusMessage(int message, object handle)
 		{
-			DisposeHost.DisposeRunner.o42C8EDfV8G(message, handle);
+			DisposeHost.DisposeRunner.OpenForm(message, handle);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -643,7 +643,7 @@ namespace DrawingLayers
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetControlLocked(object obj, bool value)
 		{
-			AppHost.ControlStateOperations.WH1eX3SBQ2(obj, value);
+			AppHost.ControlStateOperations.SetTopMost(obj, value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -662,7 +662,7 @@ namespace DrawingLayers
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int CompareValues(object obj0, object obj1)
 		{
-			return FlagServices.ApplicationHelper.m4VCInV9v9k(obj0, obj1);
+			return FlagServices.ApplicationHelper.RestoreControlStates(obj0, obj1);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -778,7 +778,7 @@ namespace DrawingLayers
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ReleaseComObject(object obj)
 		{
-			Diagnostics2.ErrorReporter.XhPCLkUeaNA(obj);
+			Diagnostics2.ErrorReporter.ReportSilently(obj);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -810,13 +810,13 @@ namespace DrawingLayers
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool AreEqualObjects(object obj0, object value)
 		{
-			return FlagServices.ApplicationHelper.PlSC2wmjOV8(obj0, value);
+			return FlagServices.ApplicationHelper.SaveControlStates(obj0, value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetSelectedPath()
 		{
-			return VCxsDAdMTD7GR8IQ8mb.M1yYmfdcUYd3epp5dVl.sZsCevp5yKt();
+			return FilePicking.FilePicker.PickFile();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -915,7 +915,7 @@ namespace DrawingLayers
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ResolvePath(object value)
 		{
-			return ObjectWrapper.LookupHelper.YWBocQGbWC5(value);
+			return ObjectWrapper.LookupHelper.SplitPath(value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

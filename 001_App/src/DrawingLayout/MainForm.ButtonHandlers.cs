@@ -345,7 +345,7 @@ namespace DrawingLayout
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetLocalizedText(int c)
 		{
-			return Resources.ResourceLookup.AKyLaFQkogw(c);
+			return Resources.ResourceLookup.GetString(c);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

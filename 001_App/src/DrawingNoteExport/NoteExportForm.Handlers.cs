@@ -13,7 +13,7 @@ namespace DrawingNoteExport
 
         private void NoteExportForm_Load(object sender, EventArgs e)
         {
-            DataTable table = (DataTable)TreeXmlExport.TreeExportHelper.LoadTable((string)GetAppContext() + Localization.StringTable.OsqH5FwPhAd(41310), false);
+            DataTable table = (DataTable)TreeXmlExport.TreeExportHelper.LoadTable((string)GetAppContext() + Localization.StringTable.GetString(41310), false);
             if (table == null)
             {
                 return;

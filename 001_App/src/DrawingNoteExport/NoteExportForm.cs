@@ -85,7 +85,7 @@ namespace DrawingNoteExport
             fileListBox.FormattingEnabled = true;
             fileListBox.ItemHeight = 12;
             fileListBox.Location = new Point(3, 28);
-            fileListBox.Name = StringTable.OsqH5FwPhAd(4266);
+            fileListBox.Name = StringTable.GetString(4266);
             fileListBox.SelectionMode = SelectionMode.MultiSimple;
             fileListBox.Size = new Size(573, 220);
             fileListBox.TabIndex = 1;
@@ -99,15 +99,15 @@ namespace DrawingNoteExport
             runButton.Image = swtoolbar.Properties.Resources.kcXHtrxHIoP();
             runButton.ImageAlign = ContentAlignment.MiddleLeft;
             runButton.Location = new Point(470, 412);
-            runButton.Name = StringTable.OsqH5FwPhAd(40698);
+            runButton.Name = StringTable.GetString(40698);
             runButton.Size = new Size(100, 26);
             runButton.TabIndex = 4;
-            runButton.Text = StringTable.OsqH5FwPhAd(40724);
+            runButton.Text = StringTable.GetString(40724);
             runButton.UseVisualStyleBackColor = false;
             runButton.Click += new EventHandler(runButton_Click);
             progressBar.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
             progressBar.Location = new Point(2, 253);
-            progressBar.Name = StringTable.OsqH5FwPhAd(4294);
+            progressBar.Name = StringTable.GetString(4294);
             progressBar.Size = new Size(574, 19);
             progressBar.TabIndex = 21;
             progressBar.Visible = false;
@@ -116,7 +116,7 @@ namespace DrawingNoteExport
             worker.DoWork += new DoWorkEventHandler(worker_DoWork);
             worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(worker_RunWorkerCompleted);
             worker.ProgressChanged += new ProgressChangedEventHandler(worker_ProgressChanged);
-            menuStrip.Font = new Font(StringTable.OsqH5FwPhAd(4322), 9f);
+            menuStrip.Font = new Font(StringTable.GetString(4322), 9f);
             menuStrip.GripMargin = new Padding(2, 4, 0, 4);
             menuStrip.Items.AddRange(new ToolStripItem[]
             {
@@ -127,66 +127,66 @@ namespace DrawingNoteExport
                 helpMenuItem
             });
             menuStrip.Location = new Point(0, 0);
-            menuStrip.Name = StringTable.OsqH5FwPhAd(4334);
+            menuStrip.Name = StringTable.GetString(4334);
             menuStrip.Size = new Size(580, 25);
             menuStrip.TabIndex = 23;
-            menuStrip.Text = StringTable.OsqH5FwPhAd(4334);
+            menuStrip.Text = StringTable.GetString(4334);
             selectFilesMenuItem.AutoToolTip = true;
             selectFilesMenuItem.DropDownItems.AddRange(new ToolStripItem[]
             {
                 selectFolderMenuItem
             });
             selectFilesMenuItem.Image = swtoolbar.Properties.Resources.PJxHtsO43Th();
-            selectFilesMenuItem.Name = StringTable.OsqH5FwPhAd(4358);
+            selectFilesMenuItem.Name = StringTable.GetString(4358);
             selectFilesMenuItem.Size = new Size(84, 21);
-            selectFilesMenuItem.Text = StringTable.OsqH5FwPhAd(4384);
-            selectFilesMenuItem.ToolTipText = StringTable.OsqH5FwPhAd(4396);
+            selectFilesMenuItem.Text = StringTable.GetString(4384);
+            selectFilesMenuItem.ToolTipText = StringTable.GetString(4396);
             selectFilesMenuItem.Click += new EventHandler(selectFilesMenuItem_Click);
             selectFolderMenuItem.Image = swtoolbar.Properties.Resources.CeiHt2yaat5();
-            selectFolderMenuItem.Name = StringTable.OsqH5FwPhAd(40736);
+            selectFolderMenuItem.Name = StringTable.GetString(40736);
             selectFolderMenuItem.Size = new Size(167, 22);
-            selectFolderMenuItem.Text = StringTable.OsqH5FwPhAd(40784);
+            selectFolderMenuItem.Text = StringTable.GetString(40784);
             selectFolderMenuItem.Click += new EventHandler(selectFolderMenuItem_Click);
             clearMenuItem.AutoToolTip = true;
-            clearMenuItem.Image = (Image)resources.GetObject(StringTable.OsqH5FwPhAd(22550));
-            clearMenuItem.Name = StringTable.OsqH5FwPhAd(22588);
+            clearMenuItem.Image = (Image)resources.GetObject(StringTable.GetString(22550));
+            clearMenuItem.Name = StringTable.GetString(22588);
             clearMenuItem.Size = new Size(84, 21);
-            clearMenuItem.Text = StringTable.OsqH5FwPhAd(22614);
-            clearMenuItem.ToolTipText = StringTable.OsqH5FwPhAd(22626);
+            clearMenuItem.Text = StringTable.GetString(22614);
+            clearMenuItem.ToolTipText = StringTable.GetString(22626);
             clearMenuItem.Click += new EventHandler(clearMenuItem_Click);
             removeMenuItem.AutoToolTip = true;
-            removeMenuItem.Image = (Image)resources.GetObject(StringTable.OsqH5FwPhAd(5014));
-            removeMenuItem.Name = StringTable.OsqH5FwPhAd(5058);
+            removeMenuItem.Image = (Image)resources.GetObject(StringTable.GetString(5014));
+            removeMenuItem.Name = StringTable.GetString(5058);
             removeMenuItem.Size = new Size(72, 21);
-            removeMenuItem.Text = StringTable.OsqH5FwPhAd(5090);
-            removeMenuItem.ToolTipText = StringTable.OsqH5FwPhAd(5100);
+            removeMenuItem.Text = StringTable.GetString(5090);
+            removeMenuItem.ToolTipText = StringTable.GetString(5100);
             removeMenuItem.Click += new EventHandler(removeMenuItem_Click);
             settingsMenuItem.Image = swtoolbar.Properties.Resources.mGZHOgPyTsU();
-            settingsMenuItem.Name = StringTable.OsqH5FwPhAd(5114);
+            settingsMenuItem.Name = StringTable.GetString(5114);
             settingsMenuItem.Size = new Size(72, 21);
-            settingsMenuItem.Text = StringTable.OsqH5FwPhAd(5146);
+            settingsMenuItem.Text = StringTable.GetString(5146);
             settingsMenuItem.Click += new EventHandler(settingsMenuItem_Click);
             helpMenuItem.Image = swtoolbar.Properties.Resources.yuiHO4aptOv();
-            helpMenuItem.Name = StringTable.OsqH5FwPhAd(5202);
+            helpMenuItem.Name = StringTable.GetString(5202);
             helpMenuItem.Size = new Size(84, 21);
-            helpMenuItem.Text = StringTable.OsqH5FwPhAd(5248);
+            helpMenuItem.Text = StringTable.GetString(5248);
             helpMenuItem.Click += new EventHandler(helpMenuItem_Click);
             infoLabel.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
             infoLabel.AutoSize = true;
-            infoLabel.Font = new Font(StringTable.OsqH5FwPhAd(490), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
+            infoLabel.Font = new Font(StringTable.GetString(490), 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
             infoLabel.Location = new Point(1, 257);
-            infoLabel.Name = StringTable.OsqH5FwPhAd(2080);
+            infoLabel.Name = StringTable.GetString(2080);
             infoLabel.Size = new Size(545, 12);
             infoLabel.TabIndex = 25;
-            infoLabel.Text = StringTable.OsqH5FwPhAd(40804);
+            infoLabel.Text = StringTable.GetString(40804);
             statusLabel.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
             statusLabel.AutoSize = true;
             statusLabel.ForeColor = Color.Blue;
             statusLabel.Location = new Point(500, 397);
-            statusLabel.Name = StringTable.OsqH5FwPhAd(5260);
+            statusLabel.Name = StringTable.GetString(5260);
             statusLabel.Size = new Size(41, 12);
             statusLabel.TabIndex = 48;
-            statusLabel.Text = StringTable.OsqH5FwPhAd(22686);
+            statusLabel.Text = StringTable.GetString(22686);
             statusLabel.Visible = false;
             replaceGrid.AllowUserToResizeRows = false;
             replaceGrid.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
@@ -198,53 +198,53 @@ namespace DrawingNoteExport
                 replaceColumn
             });
             replaceGrid.Location = new Point(3, 278);
-            replaceGrid.Name = StringTable.OsqH5FwPhAd(10160);
+            replaceGrid.Name = StringTable.GetString(10160);
             replaceGrid.RowHeadersVisible = false;
             replaceGrid.RowTemplate.Height = 28;
             replaceGrid.Size = new Size(453, 165);
             replaceGrid.TabIndex = 49;
             findColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            findColumn.HeaderText = StringTable.OsqH5FwPhAd(6120);
-            findColumn.Name = StringTable.OsqH5FwPhAd(40936);
+            findColumn.HeaderText = StringTable.GetString(6120);
+            findColumn.Name = StringTable.GetString(40936);
             replaceColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            replaceColumn.HeaderText = StringTable.OsqH5FwPhAd(6154);
-            replaceColumn.Name = StringTable.OsqH5FwPhAd(40992);
+            replaceColumn.HeaderText = StringTable.GetString(6154);
+            replaceColumn.Name = StringTable.GetString(40992);
             includeSheetCheckBox.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
             includeSheetCheckBox.AutoSize = true;
             includeSheetCheckBox.Checked = true;
             includeSheetCheckBox.CheckState = CheckState.Checked;
             includeSheetCheckBox.Location = new Point(483, 284);
-            includeSheetCheckBox.Name = StringTable.OsqH5FwPhAd(41048);
+            includeSheetCheckBox.Name = StringTable.GetString(41048);
             includeSheetCheckBox.Size = new Size(84, 16);
             includeSheetCheckBox.TabIndex = 50;
-            includeSheetCheckBox.Text = StringTable.OsqH5FwPhAd(41082);
+            includeSheetCheckBox.Text = StringTable.GetString(41082);
             includeSheetCheckBox.UseVisualStyleBackColor = true;
             includeTemplateCheckBox.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
             includeTemplateCheckBox.AutoSize = true;
             includeTemplateCheckBox.Checked = true;
             includeTemplateCheckBox.CheckState = CheckState.Checked;
             includeTemplateCheckBox.Location = new Point(483, 315);
-            includeTemplateCheckBox.Name = StringTable.OsqH5FwPhAd(41096);
+            includeTemplateCheckBox.Name = StringTable.GetString(41096);
             includeTemplateCheckBox.Size = new Size(84, 16);
             includeTemplateCheckBox.TabIndex = 51;
-            includeTemplateCheckBox.Text = StringTable.OsqH5FwPhAd(41132);
+            includeTemplateCheckBox.Text = StringTable.GetString(41132);
             includeTemplateCheckBox.UseVisualStyleBackColor = true;
             exactMatchRadioButton.AutoSize = true;
             exactMatchRadioButton.Location = new Point(483, 346);
-            exactMatchRadioButton.Name = StringTable.OsqH5FwPhAd(41146);
+            exactMatchRadioButton.Name = StringTable.GetString(41146);
             exactMatchRadioButton.Size = new Size(71, 16);
             exactMatchRadioButton.TabIndex = 52;
-            exactMatchRadioButton.Text = StringTable.OsqH5FwPhAd(41168);
+            exactMatchRadioButton.Text = StringTable.GetString(41168);
             exactMatchRadioButton.UseVisualStyleBackColor = true;
             exactMatchRadioButton.CheckedChanged += new EventHandler(exactMatchRadioButton_CheckedChanged);
             partialMatchRadioButton.AutoSize = true;
             partialMatchRadioButton.Checked = true;
             partialMatchRadioButton.Location = new Point(483, 377);
-            partialMatchRadioButton.Name = StringTable.OsqH5FwPhAd(41180);
+            partialMatchRadioButton.Name = StringTable.GetString(41180);
             partialMatchRadioButton.Size = new Size(71, 16);
             partialMatchRadioButton.TabIndex = 53;
             partialMatchRadioButton.TabStop = true;
-            partialMatchRadioButton.Text = StringTable.OsqH5FwPhAd(41202);
+            partialMatchRadioButton.Text = StringTable.GetString(41202);
             partialMatchRadioButton.UseVisualStyleBackColor = true;
             AllowDrop = true;
             AutoScaleDimensions = new SizeF(6f, 12f);
@@ -263,11 +263,11 @@ namespace DrawingNoteExport
             Controls.Add(fileListBox);
             Controls.Add(progressBar);
             KeyPreview = true;
-            Name = StringTable.OsqH5FwPhAd(41214);
+            Name = StringTable.GetString(41214);
             ShowIcon = false;
             StartPosition = FormStartPosition.CenterScreen;
-            Tag = StringTable.OsqH5FwPhAd(7796);
-            Text = StringTable.OsqH5FwPhAd(41248);
+            Tag = StringTable.GetString(7796);
+            Text = StringTable.GetString(41248);
             Load += new EventHandler(NoteExportForm_Load);
             FormClosing += new FormClosingEventHandler(NoteExportForm_FormClosing);
             menuStrip.ResumeLayout(false);
@@ -279,7 +279,7 @@ namespace DrawingNoteExport
 
         internal NoteExportForm(List<string> files)
         {
-            presetText = StringTable.OsqH5FwPhAd(41276);
+            presetText = StringTable.GetString(41276);
             replacements = new Dictionary<string, string>();
             includeSheetNotes = true;
             includeTemplateNotes = true;
@@ -307,7 +307,7 @@ namespace DrawingNoteExport
             try
             {
                 string settingsPath;
-                settingsPath = (string)GetAppContext() + StringTable.OsqH5FwPhAd(41310);
+                settingsPath = (string)GetAppContext() + StringTable.GetString(41310);
                 QueryCommand query;
                 query = new QueryCommand();
                 DataTable table;
@@ -362,15 +362,15 @@ namespace DrawingNoteExport
             }
             if (!CheckStatus())
             {
-                MessageBox.Show(StringTable.OsqH5FwPhAd(41544));
+                MessageBox.Show(StringTable.GetString(41544));
                 return;
             }
             // While a background run is active the button shows the alternate caption, so a second
             // click here requests cancellation instead of starting another run. The worker only
             // stops after the drawing it is currently processing.
-            if (runButton.Text == StringTable.OsqH5FwPhAd(3808) && !IsAppReady())
+            if (runButton.Text == StringTable.GetString(3808) && !IsAppReady())
             {
-                runButton.Text = StringTable.OsqH5FwPhAd(40724);
+                runButton.Text = StringTable.GetString(40724);
                 worker.CancelAsync();
                 progressBar.SendToBack();
                 progressBar.Visible = false;
@@ -382,7 +382,7 @@ namespace DrawingNoteExport
             }
             if (fileListBox.Items.Count == 0)
             {
-                MessageBox.Show(StringTable.OsqH5FwPhAd(3824), StringTable.OsqH5FwPhAd(2718), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(StringTable.GetString(3824), StringTable.GetString(2718), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             includeTemplateNotes = includeTemplateCheckBox.Checked;
@@ -426,12 +426,12 @@ namespace DrawingNoteExport
                 }
             }
             resultTable = new DataTable();
-            resultTable.Columns.Add(StringTable.OsqH5FwPhAd(3968), typeof(string));
-            resultTable.Columns.Add(StringTable.OsqH5FwPhAd(24138), typeof(string));
+            resultTable.Columns.Add(StringTable.GetString(3968), typeof(string));
+            resultTable.Columns.Add(StringTable.GetString(24138), typeof(string));
             foreach (string key in replacements.Keys)
             {
                 string columnName;
-                columnName = key.Replace(StringTable.OsqH5FwPhAd(18020), "").Replace(StringTable.OsqH5FwPhAd(9676), "");
+                columnName = key.Replace(StringTable.GetString(18020), "").Replace(StringTable.GetString(9676), "");
                 // Keys made only of characters stripped above get no report column; ProcessDrawing
                 // writes to a column built the same way, so such a key that matches would fail
                 // there and land in the error row.
@@ -457,7 +457,7 @@ namespace DrawingNoteExport
                 ProcessAllDrawings();
                 return;
             }
-            runButton.Text = StringTable.OsqH5FwPhAd(3808);
+            runButton.Text = StringTable.GetString(3808);
             progressBar.Visible = true;
             progressBar.BringToFront();
             progressBar.Minimum = 0;
@@ -494,7 +494,7 @@ namespace DrawingNoteExport
             }
             if (GetSolidWorksApp() == null)
             {
-                MessageBox.Show(StringTable.OsqH5FwPhAd(3978), StringTable.OsqH5FwPhAd(4066));
+                MessageBox.Show(StringTable.GetString(3978), StringTable.GetString(4066));
             }
             backgroundWorker.ReportProgress(done, total);
             e.Result = null;
@@ -522,7 +522,7 @@ namespace DrawingNoteExport
             {
                 DataRow cancelRow;
                 cancelRow = resultTable.NewRow();
-                cancelRow[0] = StringTable.OsqH5FwPhAd(24394);
+                cancelRow[0] = StringTable.GetString(24394);
                 resultTable.Rows.Add(cancelRow);
             }
             if (e.Error != null)
@@ -530,17 +530,17 @@ namespace DrawingNoteExport
                 resultTable.Rows.Add(resultTable.NewRow());
                 DataRow errorRow;
                 errorRow = resultTable.NewRow();
-                errorRow[0] = StringTable.OsqH5FwPhAd(4140) + e.Error.Message;
+                errorRow[0] = StringTable.GetString(4140) + e.Error.Message;
                 resultTable.Rows.Add(errorRow);
             }
-            runButton.Text = StringTable.OsqH5FwPhAd(40724);
+            runButton.Text = StringTable.GetString(40724);
             // Cancelling here clears any pending cancel request so the next run starts clean.
             worker.CancelAsync();
             progressBar.SendToBack();
             progressBar.Visible = false;
             SheetWriter report;
             report = new SheetWriter(resultTable, null);
-            report.Text = StringTable.OsqH5FwPhAd(41570);
+            report.Text = StringTable.GetString(41570);
             report.Show();
         }
 
@@ -553,7 +553,7 @@ namespace DrawingNoteExport
                 int warnings = 0;
                 SolidWorks.Interop.sldworks.ModelDoc2 model;
                 model = ((SolidWorks.Interop.sldworks.ISldWorks)GetSolidWorksApp()).OpenDoc6(path, (int)SolidWorks.Interop.swconst.swDocumentTypes_e.swDocDRAWING, (int)SolidWorks.Interop.swconst.swOpenDocOptions_e.swOpenDocOptions_Silent, string.Empty, ref errors, ref warnings);
-                model.ShowNamedView2(StringTable.OsqH5FwPhAd(24478), 0);
+                model.ShowNamedView2(StringTable.GetString(24478), 0);
                 SolidWorks.Interop.sldworks.DrawingDoc drawing;
                 drawing = (SolidWorks.Interop.sldworks.DrawingDoc)model;
                 string[] sheetNames;
@@ -659,8 +659,8 @@ namespace DrawingNoteExport
                             }
                             modified = true;
                             string columnName;
-                            columnName = key.Replace(StringTable.OsqH5FwPhAd(18020), "").Replace(StringTable.OsqH5FwPhAd(9676), "");
-                            row[columnName] = StringTable.OsqH5FwPhAd(25730);
+                            columnName = key.Replace(StringTable.GetString(18020), "").Replace(StringTable.GetString(9676), "");
+                            row[columnName] = StringTable.GetString(25730);
                         }
                     }
                     if (includeTemplateNotes)
@@ -681,7 +681,7 @@ namespace DrawingNoteExport
                 DataRow errorRow;
                 errorRow = resultTable.NewRow();
                 errorRow[0] = path;
-                errorRow[1] = StringTable.OsqH5FwPhAd(3656) + ex.Message;
+                errorRow[1] = StringTable.GetString(3656) + ex.Message;
                 resultTable.Rows.Add(errorRow);
             }
             return true;
@@ -693,7 +693,7 @@ namespace DrawingNoteExport
             done = 0;
             int total;
             total = drawingFiles.Count;
-            statusLabel.Text = StringTable.OsqH5FwPhAd(4206) + total + StringTable.OsqH5FwPhAd(4212);
+            statusLabel.Text = StringTable.GetString(4206) + total + StringTable.GetString(4212);
             statusLabel.Visible = true;
             foreach (string file in drawingFiles)
             {
@@ -701,14 +701,14 @@ namespace DrawingNoteExport
                 done++;
                 // The label and form are repainted after each drawing because this loop blocks the
                 // UI thread and no messages are pumped.
-                statusLabel.Text = StringTable.OsqH5FwPhAd(4206) + total + StringTable.OsqH5FwPhAd(4212) + done + StringTable.OsqH5FwPhAd(4218);
+                statusLabel.Text = StringTable.GetString(4206) + total + StringTable.GetString(4212) + done + StringTable.GetString(4218);
                 statusLabel.Refresh();
                 Refresh();
             }
             statusLabel.Visible = false;
             SheetWriter report;
             report = new SheetWriter(resultTable, null);
-            report.Text = StringTable.OsqH5FwPhAd(41606);
+            report.Text = StringTable.GetString(41606);
             report.Show();
         }
 
@@ -716,7 +716,7 @@ namespace DrawingNoteExport
         {
             if (exactMatchRadioButton.Checked)
             {
-                MessageBox.Show(StringTable.OsqH5FwPhAd(41642));
+                MessageBox.Show(StringTable.GetString(41642));
             }
         }
 
@@ -727,12 +727,12 @@ namespace DrawingNoteExport
 
         internal static object GetSolidWorksApp()
         {
-            return HostExtensions.VI0HXwLat0F();
+            return HostExtensions.GetApplication();
         }
 
         internal static bool IsAppReady()
         {
-            return AppSettings.kq4eEI93m07p0XkyIdY.X7fHlYIM2wl();
+            return AppSettings.kq4eEI93m07p0XkyIdY.IsDebugMode();
         }
 
         internal static bool CheckAccess()
@@ -752,17 +752,17 @@ namespace DrawingNoteExport
 
         internal static object GetAppContext()
         {
-            return AppSettings.kq4eEI93m07p0XkyIdY.sOeHlOVpx8N();
+            return AppSettings.kq4eEI93m07p0XkyIdY.GetExecutableFolder();
         }
 
         internal static void ShowError(string message)
         {
-            DrawingTables.CurveFileHelper.BqTHSUPZ5Q3(message);
+            DrawingTables.CurveFileHelper.ReportSilently(message);
         }
 
         internal static void ShowErrorCode(int code)
         {
-            HostExtensions.oEYHX25usTq(code);
+            HostExtensions.OpenForm(code);
         }
     }
 }

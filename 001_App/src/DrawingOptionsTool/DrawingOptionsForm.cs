@@ -17,73 +17,73 @@ namespace DrawingOptionsTool
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal DrawingOptionsForm(string path)
 		{
-			this.text01 = ResourceLookup.AKyLaFQkogw(390052);
-			this.text02 = ResourceLookup.AKyLaFQkogw(390208);
-			this.text03 = ResourceLookup.AKyLaFQkogw(390260);
-			this.text04 = ResourceLookup.AKyLaFQkogw(108414);
-			this.text05 = ResourceLookup.AKyLaFQkogw(362902);
-			this.text06 = ResourceLookup.AKyLaFQkogw(390416);
-			this.text07 = ResourceLookup.AKyLaFQkogw(390532);
-			this.text08 = ResourceLookup.AKyLaFQkogw(390600);
-			this.text09 = ResourceLookup.AKyLaFQkogw(390692);
+			this.text01 = ResourceLookup.GetString(390052);
+			this.text02 = ResourceLookup.GetString(390208);
+			this.text03 = ResourceLookup.GetString(390260);
+			this.text04 = ResourceLookup.GetString(108414);
+			this.text05 = ResourceLookup.GetString(362902);
+			this.text06 = ResourceLookup.GetString(390416);
+			this.text07 = ResourceLookup.GetString(390532);
+			this.text08 = ResourceLookup.GetString(390600);
+			this.text09 = ResourceLookup.GetString(390692);
 			this.sourcePath = "";
 			this.imageProcessor = new ImageProcessor();
 			this.settingsStore = new RegistryTools.RegistryAccess();
 			this.resultText = "";
 			this.valueA = 1;
 			this.valueF = 66;
-			this.text10 = ResourceLookup.AKyLaFQkogw(390848);
-			this.text11 = ResourceLookup.AKyLaFQkogw(390916);
-			this.text12 = ResourceLookup.AKyLaFQkogw(390968);
-			this.text13 = ResourceLookup.AKyLaFQkogw(391036);
-			this.text14 = ResourceLookup.AKyLaFQkogw(391152);
-			this.text15 = ResourceLookup.AKyLaFQkogw(391204);
-			this.text16 = ResourceLookup.AKyLaFQkogw(391256);
-			this.text17 = ResourceLookup.AKyLaFQkogw(261188);
-			this.text18 = ResourceLookup.AKyLaFQkogw(96548);
-			this.text19 = ResourceLookup.AKyLaFQkogw(96600);
-			this.text20 = ResourceLookup.AKyLaFQkogw(96704);
-			this.text21 = ResourceLookup.AKyLaFQkogw(96652);
-			this.text22 = ResourceLookup.AKyLaFQkogw(96756);
-			this.text23 = ResourceLookup.AKyLaFQkogw(96808);
-			this.text24 = ResourceLookup.AKyLaFQkogw(96360);
-			this.text25 = ResourceLookup.AKyLaFQkogw(96428);
-			this.text26 = ResourceLookup.AKyLaFQkogw(96496);
-			this.text27 = ResourceLookup.AKyLaFQkogw(109972);
-			this.text28 = ResourceLookup.AKyLaFQkogw(391388);
-			this.text29 = ResourceLookup.AKyLaFQkogw(391456);
-			this.text30 = ResourceLookup.AKyLaFQkogw(391524);
-			this.text31 = ResourceLookup.AKyLaFQkogw(391592);
-			this.text32 = ResourceLookup.AKyLaFQkogw(391660);
-			this.text33 = ResourceLookup.AKyLaFQkogw(109920);
-			this.text34 = ResourceLookup.AKyLaFQkogw(109868);
-			this.text35 = ResourceLookup.AKyLaFQkogw(391712);
-			this.text36 = ResourceLookup.AKyLaFQkogw(391764);
-			this.text37 = ResourceLookup.AKyLaFQkogw(391816);
-			this.text38 = ResourceLookup.AKyLaFQkogw(109440);
-			this.text39 = ResourceLookup.AKyLaFQkogw(109492);
-			this.text40 = ResourceLookup.AKyLaFQkogw(109560);
-			this.text41 = ResourceLookup.AKyLaFQkogw(109628);
-			this.text42 = ResourceLookup.AKyLaFQkogw(109680);
-			this.text43 = ResourceLookup.AKyLaFQkogw(22928);
-			this.text44 = ResourceLookup.AKyLaFQkogw(110160);
-			this.text45 = ResourceLookup.AKyLaFQkogw(391868);
-			this.text46 = ResourceLookup.AKyLaFQkogw(192874);
-			this.text47 = ResourceLookup.AKyLaFQkogw(391936);
-			this.text48 = ResourceLookup.AKyLaFQkogw(108996);
-			this.text49 = ResourceLookup.AKyLaFQkogw(109024);
-			this.text50 = ResourceLookup.AKyLaFQkogw(109052);
-			this.text51 = ResourceLookup.AKyLaFQkogw(109080);
-			this.text52 = ResourceLookup.AKyLaFQkogw(109108);
-			this.text53 = ResourceLookup.AKyLaFQkogw(109136);
-			this.text54 = ResourceLookup.AKyLaFQkogw(109164);
-			this.text55 = ResourceLookup.AKyLaFQkogw(392052);
-			this.text56 = ResourceLookup.AKyLaFQkogw(392104);
-			this.text57 = ResourceLookup.AKyLaFQkogw(109232);
-			this.text58 = ResourceLookup.AKyLaFQkogw(109284);
-			this.text59 = ResourceLookup.AKyLaFQkogw(109336);
-			this.text60 = ResourceLookup.AKyLaFQkogw(392156);
-			this.text61 = ResourceLookup.AKyLaFQkogw(392208);
+			this.text10 = ResourceLookup.GetString(390848);
+			this.text11 = ResourceLookup.GetString(390916);
+			this.text12 = ResourceLookup.GetString(390968);
+			this.text13 = ResourceLookup.GetString(391036);
+			this.text14 = ResourceLookup.GetString(391152);
+			this.text15 = ResourceLookup.GetString(391204);
+			this.text16 = ResourceLookup.GetString(391256);
+			this.text17 = ResourceLookup.GetString(261188);
+			this.text18 = ResourceLookup.GetString(96548);
+			this.text19 = ResourceLookup.GetString(96600);
+			this.text20 = ResourceLookup.GetString(96704);
+			this.text21 = ResourceLookup.GetString(96652);
+			this.text22 = ResourceLookup.GetString(96756);
+			this.text23 = ResourceLookup.GetString(96808);
+			this.text24 = ResourceLookup.GetString(96360);
+			this.text25 = ResourceLookup.GetString(96428);
+			this.text26 = ResourceLookup.GetString(96496);
+			this.text27 = ResourceLookup.GetString(109972);
+			this.text28 = ResourceLookup.GetString(391388);
+			this.text29 = ResourceLookup.GetString(391456);
+			this.text30 = ResourceLookup.GetString(391524);
+			this.text31 = ResourceLookup.GetString(391592);
+			this.text32 = ResourceLookup.GetString(391660);
+			this.text33 = ResourceLookup.GetString(109920);
+			this.text34 = ResourceLookup.GetString(109868);
+			this.text35 = ResourceLookup.GetString(391712);
+			this.text36 = ResourceLookup.GetString(391764);
+			this.text37 = ResourceLookup.GetString(391816);
+			this.text38 = ResourceLookup.GetString(109440);
+			this.text39 = ResourceLookup.GetString(109492);
+			this.text40 = ResourceLookup.GetString(109560);
+			this.text41 = ResourceLookup.GetString(109628);
+			this.text42 = ResourceLookup.GetString(109680);
+			this.text43 = ResourceLookup.GetString(22928);
+			this.text44 = ResourceLookup.GetString(110160);
+			this.text45 = ResourceLookup.GetString(391868);
+			this.text46 = ResourceLookup.GetString(192874);
+			this.text47 = ResourceLookup.GetString(391936);
+			this.text48 = ResourceLookup.GetString(108996);
+			this.text49 = ResourceLookup.GetString(109024);
+			this.text50 = ResourceLookup.GetString(109052);
+			this.text51 = ResourceLookup.GetString(109080);
+			this.text52 = ResourceLookup.GetString(109108);
+			this.text53 = ResourceLookup.GetString(109136);
+			this.text54 = ResourceLookup.GetString(109164);
+			this.text55 = ResourceLookup.GetString(392052);
+			this.text56 = ResourceLookup.GetString(392104);
+			this.text57 = ResourceLookup.GetString(109232);
+			this.text58 = ResourceLookup.GetString(109284);
+			this.text59 = ResourceLookup.GetString(109336);
+			this.text60 = ResourceLookup.GetString(392156);
+			this.text61 = ResourceLookup.GetString(392208);
 			this.InitializeComponent();
 			// The path is assigned only after initialisation, so the calls above still see an
 			// empty sourcePath.
@@ -146,12 +146,12 @@ namespace DrawingOptionsTool
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void LoadControlSetting(System.Windows.Forms.Control control)
 		{
-			string key = ResourceLookup.AKyLaFQkogw(392260) + control.Name;
+			string key = ResourceLookup.GetString(392260) + control.Name;
 			string value = (string)((RegistryTools.RegistryAccess)this.settingsStore).ReadRegistryValue("", key);
 			if (control.GetType() == typeof(ComboBox) || control.GetType() == typeof(TextBox))
 			{
 				// An empty value, or the one ignored string, leaves the designer's text in place.
-				if (value.Length > 0 && value.ToLower() != ResourceLookup.AKyLaFQkogw(392286))
+				if (value.Length > 0 && value.ToLower() != ResourceLookup.GetString(392286))
 				{
 					control.Text = value;
 				}
@@ -164,11 +164,11 @@ namespace DrawingOptionsTool
 				// designer default.
 				if (checkBox.Checked)
 				{
-					checkBox.Checked = value != ResourceLookup.AKyLaFQkogw(132002);
+					checkBox.Checked = value != ResourceLookup.GetString(132002);
 				}
 				else
 				{
-					checkBox.Checked = value == ResourceLookup.AKyLaFQkogw(121796);
+					checkBox.Checked = value == ResourceLookup.GetString(121796);
 				}
 				return;
 			}
@@ -177,15 +177,15 @@ namespace DrawingOptionsTool
 				RadioButton radioButton = control as RadioButton;
 				if (radioButton.Checked)
 				{
-					radioButton.Checked = value != ResourceLookup.AKyLaFQkogw(132002);
+					radioButton.Checked = value != ResourceLookup.GetString(132002);
 				}
 				else
 				{
-					radioButton.Checked = value == ResourceLookup.AKyLaFQkogw(121796);
+					radioButton.Checked = value == ResourceLookup.GetString(121796);
 				}
 				return;
 			}
-			if (control.GetType() == typeof(TextBox) && value.Length > 0 && value.ToLower() != ResourceLookup.AKyLaFQkogw(392286))
+			if (control.GetType() == typeof(TextBox) && value.Length > 0 && value.ToLower() != ResourceLookup.GetString(392286))
 			{
 				(control as TextBox).Text = value;
 			}
@@ -198,7 +198,7 @@ namespace DrawingOptionsTool
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void SaveControlSetting(System.Windows.Forms.Control control)
 		{
-			string key = ResourceLookup.AKyLaFQkogw(392260) + control.Name;
+			string key = ResourceLookup.GetString(392260) + control.Name;
 			string value = "";
 			if (control.GetType() == typeof(ComboBox) || control.GetType() == typeof(TextBox))
 			{
@@ -347,7 +347,7 @@ namespace DrawingOptionsTool
 				{
 					// Clearing first ensures the rotation acts only on the second view.
 					model.ClearSelection2(true);
-					model.Extension.SelectByID2(views[1].Name, ResourceLookup.AKyLaFQkogw(69320), 0.0, 0.0, 0.0, false, 0, null, 0);
+					model.Extension.SelectByID2(views[1].Name, ResourceLookup.GetString(69320), 0.0, 0.0, 0.0, false, 0, null, 0);
 					drawing.DrawingViewRotate(1.5707963267948966);
 					// After a quarter turn the view's width is its old height. If that is wider
 					// than the first view, it shifts right by half the excess. For example, height
@@ -404,7 +404,7 @@ namespace DrawingOptionsTool
 						{
 							'@'
 						});
-						string key = parts[0] + ResourceLookup.AKyLaFQkogw(59486) + parts[1];
+						string key = parts[0] + ResourceLookup.GetString(59486) + parts[1];
 						if (result.Contains(key))
 						{
 							displayDimension.MarkedForDrawing = true;

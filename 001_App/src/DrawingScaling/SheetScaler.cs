@@ -31,7 +31,7 @@ namespace DrawingScaling
 
         internal static double TotalExtent = 0.0;
 
-        private object resourceValue = Resources.ResourceLookup.AKyLaFQkogw(89272);
+        private object resourceValue = Resources.ResourceLookup.GetString(89272);
 
 		internal List<View> sheetViews;
 

@@ -362,7 +362,7 @@ namespace DrawingSheetScaling
 
         internal static object ResolveHandle(int handle)
         {
-            return ResourceProvider.ResourceLoader.NWl1XM4q3xZ(handle);
+            return ResourceProvider.ResourceLoader.GetString(handle);
         }
 
         internal static object GetCurrentSheet4(object drawing)
@@ -432,7 +432,7 @@ namespace DrawingSheetScaling
 
         internal static void RunExternalSetup()
         {
-            Bootstrap2.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Bootstrap2.StaticInitializer.Initialize();
         }
     }
 }

@@ -244,13 +244,13 @@ namespace DrawingSheetTool
 				return;
 			}
 			string text = "";
-			PdKgCq6CZoAVjpiXsF6.SheetFormat format = ((ReflectionServices.DocumentHelper)this.sheetInfoProvider).iKlNMiu5jNr("", (ModelDoc2)this.activeModel, false, false, ref text);
+			SheetFormats.SheetFormat format = ((ReflectionServices.DocumentHelper)this.sheetInfoProvider).GetSheetFormat("", (ModelDoc2)this.activeModel, false, false, ref text);
 			SetVisible(this.scaleLabel, true);
 			object[] array = new object[4];
 			array[0] = GetResourceString(33356);
-			array[1] = format.nw6NmWTTAuL;
+			array[1] = format.ScaleNumerator;
 			array[2] = GetResourceString(9676);
-			array[3] = format.qulNm1iVpmp;
+			array[3] = format.ScaleDenominator;
 			// Label reads prefix, first scale part, separator, second scale part.
 			SetText(this.scaleLabel, ConcatObjects(array));
 		}
@@ -270,12 +270,12 @@ namespace DrawingSheetTool
 			Sheet sheet = (Sheet)GetCurrentSheet2(this.drawingDoc);
 			string templateName = (string)GetSheetTemplateName(sheet);
 			string text = "";
-			PdKgCq6CZoAVjpiXsF6.SheetFormat format = ((ReflectionServices.DocumentHelper)this.sheetInfoProvider).iKlNMiu5jNr("", (ModelDoc2)this.activeModel, false, false, ref text);
+			SheetFormats.SheetFormat format = ((ReflectionServices.DocumentHelper)this.sheetInfoProvider).GetSheetFormat("", (ModelDoc2)this.activeModel, false, false, ref text);
 			bool flag = false;
 			// Zero (reset) and exactly 1.0 both set the sheet to 1:1 rather than scaling.
 			if (factor == 0.0 || factor == 1.0)
 			{
-				flag = SetupSheet(this.drawingDoc, GetSheetName(sheet), format.MS5Nm6BUJXi, format.TR5NmrNYKpx, 1.0, 1.0, format.D2VNmQUSsXh, templateName, format.EjlNmB1Mqdv, format.KTiNmwt04rX, GetResourceString(33370), false);
+				flag = SetupSheet(this.drawingDoc, GetSheetName(sheet), format.PaperSize, format.Template, 1.0, 1.0, format.FirstAngle, templateName, format.Width, format.Height, GetResourceString(33370), false);
 				SetVisible(this.scaleLabel, true);
 				SetText(this.scaleLabel, GetResourceString(33378));
 			}
@@ -283,7 +283,7 @@ namespace DrawingSheetTool
 			{
 				// Current scale as a ratio, e.g. 1 and 2 give 0.5; it assumes the second scale
 				// part is non-zero.
-				double ratio = format.nw6NmWTTAuL / format.qulNm1iVpmp;
+				double ratio = format.ScaleNumerator / format.ScaleDenominator;
 				// Mode 2 is passed when enlarging and 0 when reducing, so the scale array is built
 				// in the direction of the click.
 				int mode = (factor > 1.0) ? 2 : 0;
@@ -293,11 +293,11 @@ namespace DrawingSheetTool
 				// 1.1 asks for 1.1:1.818...
 				if (array[0] < 1.0)
 				{
-					array = (double[])CreateSizeArray(format.nw6NmWTTAuL * factor, format.qulNm1iVpmp / factor);
+					array = (double[])CreateSizeArray(format.ScaleNumerator * factor, format.ScaleDenominator / factor);
 					// If the size array comes back equal to the current scale, the factor is
 					// applied squared until the result differs; should it never differ, the loop
 					// stops and the current scale is kept.
-					while (array[0] == format.nw6NmWTTAuL && array[1] == format.qulNm1iVpmp)
+					while (array[0] == format.ScaleNumerator && array[1] == format.ScaleDenominator)
 					{
 						double[] next = (double[])CreateSizeArray(array[0] * factor * factor, array[1] / factor / factor);
 						if (next[0] == array[0] && next[1] == array[1])
@@ -307,7 +307,7 @@ namespace DrawingSheetTool
 						array = next;
 					}
 				}
-				flag = SetupSheet(this.drawingDoc, GetSheetName(sheet), format.MS5Nm6BUJXi, format.TR5NmrNYKpx, array[0], array[1], format.D2VNmQUSsXh, templateName, format.EjlNmB1Mqdv, format.KTiNmwt04rX, GetResourceString(33370), false);
+				flag = SetupSheet(this.drawingDoc, GetSheetName(sheet), format.PaperSize, format.Template, array[0], array[1], format.FirstAngle, templateName, format.Width, format.Height, GetResourceString(33370), false);
 				SetVisible(this.scaleLabel, true);
 				SetText(this.scaleLabel, JoinParts(GetResourceString(33356), array[0].ToString(), GetResourceString(9676), array[1].ToString()));
 			}
@@ -370,7 +370,7 @@ namespace DrawingSheetTool
 
 		internal static object GetResourceString(int A_0)
 		{
-			return Resources.ResourceLookup.HvrN6Mt2Xay(A_0);
+			return Resources.ResourceLookup.GetString(A_0);
 		}
 
 		internal static void SetControlName(object A_0, object A_1)
@@ -500,7 +500,7 @@ namespace DrawingSheetTool
 
 		internal static void InitializeInterop()
 		{
-			AppStartup.EnvironmentSetup.vq4GEFAz5UsGm();
+			AppStartup.EnvironmentSetup.Initialize();
 		}
 
 		internal static int GetStringLength(object A_0)
@@ -540,12 +540,12 @@ namespace DrawingSheetTool
 
 		internal static object GetActiveApp()
 		{
-			return CoreUtilities.ControlEnabler.rqaNVoSBiYX();
+			return CoreUtilities.ControlEnabler.GetSldWorks();
 		}
 
 		internal static object GetSolidWorksApp()
 		{
-			return CoreUtilities.ControlEnabler.pZtNVxk1PuM();
+			return CoreUtilities.ControlEnabler.GetSldWorks();
 		}
 
 		internal static object GetActiveDoc(object A_0)
@@ -590,12 +590,12 @@ namespace DrawingSheetTool
 
 		internal static object CreateScaleArray(double A_0, int A_1)
 		{
-			return WeqCwjPILt2NAlUAQh7.ArrayFactory.EsZ0DAAM9v(A_0, A_1);
+			return SheetScales.ArrayFactory.EsZ0DAAM9v(A_0, A_1);
 		}
 
 		internal static object CreateSizeArray(double A_0, double A_1)
 		{
-			return WeqCwjPILt2NAlUAQh7.ArrayFactory.kjE0cdgyEu(A_0, A_1);
+			return SheetScales.ArrayFactory.FindScaleCandidates(A_0, A_1);
 		}
 
 		internal static object JoinParts(object A_0, object A_1, object A_2, object A_3)
@@ -610,7 +610,7 @@ namespace DrawingSheetTool
 
 		internal static void InitializeRuntime()
 		{
-			AppLauncher.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			AppLauncher.StaticInitializer.Initialize();
 		}
 
 		private object components;

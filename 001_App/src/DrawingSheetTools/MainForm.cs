@@ -1694,7 +1694,7 @@ namespace DrawingSheetTools
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ReleaseComObject(object value)
         {
-            ProcessAutomation.WindowAutomator.hbvYahGMbe0(value);
+            ProcessAutomation.WindowAutomator.AddEntry(value);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -15,33 +15,33 @@ namespace DrawingSteps
 	{
 		public DrawingStepRunner()
 		{
-			this.text01 = Resources.ResourceLookup.AKyLaFQkogw(81374);
-			this.text02 = Resources.ResourceLookup.AKyLaFQkogw(81506);
-			this.text03 = Resources.ResourceLookup.AKyLaFQkogw(30630);
-			this.text04 = Resources.ResourceLookup.AKyLaFQkogw(28234);
-			this.text05 = Resources.ResourceLookup.AKyLaFQkogw(81638);
-			this.text06 = Resources.ResourceLookup.AKyLaFQkogw(81666);
-			this.text07 = Resources.ResourceLookup.AKyLaFQkogw(28262);
-			this.text08 = Resources.ResourceLookup.AKyLaFQkogw(28178);
-			this.text09 = Resources.ResourceLookup.AKyLaFQkogw(81694);
-			this.text10 = Resources.ResourceLookup.AKyLaFQkogw(81978);
-			this.text11 = Resources.ResourceLookup.AKyLaFQkogw(82094);
-			this.text12 = Resources.ResourceLookup.AKyLaFQkogw(82402);
-			this.text13 = Resources.ResourceLookup.AKyLaFQkogw(82470);
-			this.text14 = Resources.ResourceLookup.AKyLaFQkogw(82562);
-			this.text15 = Resources.ResourceLookup.AKyLaFQkogw(82614);
-			this.text16 = Resources.ResourceLookup.AKyLaFQkogw(82666);
-			this.text17 = Resources.ResourceLookup.AKyLaFQkogw(82718);
-			this.text18 = Resources.ResourceLookup.AKyLaFQkogw(76426);
-			this.text19 = Resources.ResourceLookup.AKyLaFQkogw(82770);
-			this.text20 = Resources.ResourceLookup.AKyLaFQkogw(82822);
-			this.text21 = Resources.ResourceLookup.AKyLaFQkogw(82850);
-			this.text22 = Resources.ResourceLookup.AKyLaFQkogw(83198);
-			this.text23 = Resources.ResourceLookup.AKyLaFQkogw(83354);
-			this.text24 = Resources.ResourceLookup.AKyLaFQkogw(83446);
-			this.text25 = Resources.ResourceLookup.AKyLaFQkogw(83578);
-			this.text26 = Resources.ResourceLookup.AKyLaFQkogw(83822);
-			this.text27 = Resources.ResourceLookup.AKyLaFQkogw(83978);
+			this.text01 = Resources.ResourceLookup.GetString(81374);
+			this.text02 = Resources.ResourceLookup.GetString(81506);
+			this.text03 = Resources.ResourceLookup.GetString(30630);
+			this.text04 = Resources.ResourceLookup.GetString(28234);
+			this.text05 = Resources.ResourceLookup.GetString(81638);
+			this.text06 = Resources.ResourceLookup.GetString(81666);
+			this.text07 = Resources.ResourceLookup.GetString(28262);
+			this.text08 = Resources.ResourceLookup.GetString(28178);
+			this.text09 = Resources.ResourceLookup.GetString(81694);
+			this.text10 = Resources.ResourceLookup.GetString(81978);
+			this.text11 = Resources.ResourceLookup.GetString(82094);
+			this.text12 = Resources.ResourceLookup.GetString(82402);
+			this.text13 = Resources.ResourceLookup.GetString(82470);
+			this.text14 = Resources.ResourceLookup.GetString(82562);
+			this.text15 = Resources.ResourceLookup.GetString(82614);
+			this.text16 = Resources.ResourceLookup.GetString(82666);
+			this.text17 = Resources.ResourceLookup.GetString(82718);
+			this.text18 = Resources.ResourceLookup.GetString(76426);
+			this.text19 = Resources.ResourceLookup.GetString(82770);
+			this.text20 = Resources.ResourceLookup.GetString(82822);
+			this.text21 = Resources.ResourceLookup.GetString(82850);
+			this.text22 = Resources.ResourceLookup.GetString(83198);
+			this.text23 = Resources.ResourceLookup.GetString(83354);
+			this.text24 = Resources.ResourceLookup.GetString(83446);
+			this.text25 = Resources.ResourceLookup.GetString(83578);
+			this.text26 = Resources.ResourceLookup.GetString(83822);
+			this.text27 = Resources.ResourceLookup.GetString(83978);
 			// Starting values, and callers may change these internal fields later.
 			this.ProgressStep = 4;
 			this.RetryCount = 1;
@@ -82,13 +82,13 @@ namespace DrawingSteps
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object LoadDefaultValue()
 		{
-			return Factories.SettingsStore2.pZTLcd51Usf();
+			return Factories.SettingsStore2.GetExecutableFolder();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object FetchValue(int value)
 		{
-			return Resources.ResourceLookup.AKyLaFQkogw(value);
+			return Resources.ResourceLookup.GetString(value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -202,7 +202,7 @@ namespace DrawingSteps
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SendToLog(object value)
 		{
-			ErrorReporting.ErrorLogger.Muj9fWiKnO6(value);
+			ErrorReporting.ErrorLogger.Report(value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -234,7 +234,7 @@ namespace DrawingSteps
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ReleaseObject(object value)
 		{
-			ErrorReporting.ErrorLogger.Pkn9fAHDf7k(value);
+			ErrorReporting.ErrorLogger.ReportNoStack(value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

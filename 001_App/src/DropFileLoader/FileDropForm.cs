@@ -94,7 +94,7 @@ namespace DropFileLoader
 		{
 			// Saves the numbering checkbox state under a fixed key when the dialog closes,
 			// whichever button closed it.
-			AppSettings.oQ21WnnAspc(GetSavedControls(), LookupString(419738));
+			AppSettings.SaveControlStates(GetSavedControls(), LookupString(419738));
 		}
 
 		private void OkButton_Click(object sender, EventArgs e)
@@ -241,7 +241,7 @@ namespace DropFileLoader
 
 		private static string LookupString(int id)
 		{
-			return ResourceLoader.NWl1XM4q3xZ(id);
+			return ResourceLoader.GetString(id);
 		}
 	}
 }

@@ -10,7 +10,7 @@ namespace Encryption {
         private const byte MarkerY = 89;
 
         private static string GetResourceString(int id) {
-            return StringTable.ResourceStrings.gO8JqODX9Q7(id);
+            return StringTable.ResourceStrings.GetString(id);
         }
 
         private static byte[] GetKeyBytes(string key) {
@@ -180,7 +180,7 @@ namespace Encryption {
             byte[] iv = keyBytes;
             byte[] trailer = CreateTrailer(keyBytes);
             ErrorReporter.ErrorReporter reporter = new ErrorReporter.ErrorReporter();
-            byte[] content = (byte[])reporter.UohJaYqm5Xf(sourcePath);
+            byte[] content = (byte[])reporter.ReadAllBytes(sourcePath);
             if (content.Length < 10) {
                 return GetResourceString(133008);
             }
@@ -200,7 +200,7 @@ namespace Encryption {
             byte[] output = new byte[encrypted.Length + TrailerLength];
             encrypted.CopyTo(output, 0);
             trailer.CopyTo(output, output.Length - TrailerLength);
-            bool written = reporter.Dr2JaFW0sbi(tempPath, output);
+            bool written = reporter.SaveBytes(tempPath, output);
             if (written) {
                 result = GetResourceString(26982);
                 if (File.Exists(targetPath)) {
@@ -230,7 +230,7 @@ namespace Encryption {
             byte[] iv = keyBytes;
             byte[] expectedTrailer = CreateTrailer(keyBytes);
             ErrorReporter.ErrorReporter reporter = new ErrorReporter.ErrorReporter();
-            byte[] content = (byte[])reporter.UohJaYqm5Xf(sourcePath);
+            byte[] content = (byte[])reporter.ReadAllBytes(sourcePath);
             if (content.Length < TrailerLength) {
                 return GetResourceString(133008);
             }
@@ -249,7 +249,7 @@ namespace Encryption {
             CryptoStream cryptoStream = new CryptoStream(memoryStream, des.CreateDecryptor(keyBytes, iv), CryptoStreamMode.Write);
             cryptoStream.Write(content, 0, content.Length - TrailerLength);
             cryptoStream.FlushFinalBlock();
-            bool written = reporter.Dr2JaFW0sbi(tempPath, memoryStream.ToArray());
+            bool written = reporter.SaveBytes(tempPath, memoryStream.ToArray());
             if (written) {
                 result = GetResourceString(26982);
                 if (File.Exists(targetPath)) {

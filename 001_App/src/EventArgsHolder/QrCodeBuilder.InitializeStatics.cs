@@ -8,7 +8,7 @@ namespace EventArgsHolder
         internal static void InitializeStatics()
         {
             // The only work the static constructor does.
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
     }
 }

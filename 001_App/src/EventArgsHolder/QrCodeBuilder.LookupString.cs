@@ -8,7 +8,7 @@ namespace EventArgsHolder
         internal static object LookupString(int id)
         {
             // Every key in this class goes through here; the key is passed unchanged.
-            return Resources.ResourceLookup.AKyLaFQkogw(id);
+            return Resources.ResourceLookup.GetString(id);
         }
     }
 }

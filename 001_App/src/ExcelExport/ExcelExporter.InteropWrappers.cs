@@ -681,7 +681,7 @@ namespace ExcelExport
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ReleaseComObject3(object comObject)
         {
-            DrawingTables.CurveFileHelper.BqTHSUPZ5Q3(comObject);
+            DrawingTables.CurveFileHelper.ReportSilently(comObject);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -209,7 +209,7 @@ namespace ExcelExport
 
         internal static object GetResourceString(int id)
         {
-            return Localization.StringTable.OsqH5FwPhAd(id);
+            return Localization.StringTable.GetString(id);
         }
 
         internal static int IndexOfText(object text, object value)

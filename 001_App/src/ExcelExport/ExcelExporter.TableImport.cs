@@ -49,7 +49,7 @@ namespace ExcelExport
             {
                 range = (Range) worksheet.Range[worksheet.Cells[1, 1], worksheet.Cells[num1 + 1, num2]];
                 range.Select();
-                range.Font.Name = Localization.StringTable.OsqH5FwPhAd(490);
+                range.Font.Name = Localization.StringTable.GetString(490);
                 range.Font.Size = (object) 10;
                 range.RowHeight = (object) 18;
                 range.Borders.LineStyle = XlLineStyle.xlContinuous;

@@ -1024,7 +1024,7 @@ namespace ExcelExport
 
 		internal static object LookupString(int id)
 		{
-			return Resources.ResourceLookup.AKyLaFQkogw(id);
+			return Resources.ResourceLookup.GetString(id);
 		}
 
 		internal static object ConcatStrings(object first, object second)
@@ -1034,7 +1034,7 @@ namespace ExcelExport
 
 		internal static void ShowMessage(object message)
 		{
-			ErrorReporting.ErrorLogger.Pkn9fAHDf7k(message);
+			ErrorReporting.ErrorLogger.ReportNoStack(message);
 		}
 
 		internal static object ToByteArray(int value)
@@ -1085,7 +1085,7 @@ namespace ExcelExport
 
 		internal static void LogError(object message)
 		{
-			ErrorReporting.ErrorLogger.OFq9f1JptAX(message);
+			ErrorReporting.ErrorLogger.ReportIfEnabled(message);
 		}
 
 		internal static object GetWorksheets(object workbook)
@@ -1435,7 +1435,7 @@ namespace ExcelExport
 
 		internal static void DisplayError(object message)
 		{
-			ErrorReporting.ErrorLogger.Muj9fWiKnO6(message);
+			ErrorReporting.ErrorLogger.Report(message);
 		}
 
 		/// <summary>
@@ -1598,7 +1598,7 @@ namespace ExcelExport
 
 		internal static void InitializeStatics()
 		{
-			Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			Startup5.StaticInitializer.Initialize();
 		}
 	}
 }

@@ -35,7 +35,7 @@ namespace ExcelReportTool
             reportModelPath = reportModelPath ?? path;
             foreach (ComboNamespace.CacheEntry entry in SolidWorksPropertyTools.PropertyHelper.ReadProperties(manager, false, null))
             {
-                reportTable.Rows.Add(path, entry.SX1LlM4myck, entry.wN8Llim5ydo);
+                reportTable.Rows.Add(path, entry.Name, entry.Value);
             }
             return "";
         }

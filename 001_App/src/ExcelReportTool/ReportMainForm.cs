@@ -399,7 +399,7 @@ namespace ExcelReportTool
             // result is ignored.
             foreach (global::ComboNamespace.CacheEntry entry in entries)
             {
-                iniFile.SetValue(keyPrefix + (string)entry.SX1LlM4myck, (string)entry.wN8Llim5ydo);
+                iniFile.SetValue(keyPrefix + (string)entry.Name, (string)entry.Value);
             }
         }
 

@@ -40,7 +40,7 @@ namespace ExcelReportTools
 
         static WorksheetProcessor()
         {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
 
         internal void TryReadInt(string key, ref int value)
@@ -215,13 +215,13 @@ namespace ExcelReportTools
             }
             catch (Exception ex)
             {
-                ErrorReporting.ErrorLogger.muA9fPSNr40(9981, ex.Message);
+                ErrorReporting.ErrorLogger.LogWithCode(9981, ex.Message);
             }
         }
 
         internal static object LookupText(int id)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(id);
+            return Resources.ResourceLookup.GetString(id);
         }
     }
 }

@@ -47,7 +47,7 @@ namespace ExpressionEngine
           try
           {
             string number = token.ToString();
-            if (number.StartsWith(Resources.ResourceLookup.AKyLaFQkogw(2652)))
+            if (number.StartsWith(Resources.ResourceLookup.GetString(2652)))
             {
               operands.Push(-Convert.ToDouble(number.Substring(1, number.Length - 1).Replace(',', '.'), CultureInfo.InvariantCulture));
             }

@@ -254,7 +254,7 @@ namespace FaceAreaTool
 
         internal static void SetFormState(object form, bool value)
         {
-            ProcessMonitor.Utilities.AppMonitor.HYtNdrO7ZO3(
+            ProcessMonitor.Utilities.AppMonitor.SetTopMost(
                                                          form,
                                                          value);
         }
@@ -380,7 +380,7 @@ namespace FaceAreaTool
         /// </summary>
         internal static void LogError(object message)
         {
-            DiagnosticsLogging.DiagnosticLogger.aXgjyfquN1(
+            DiagnosticsLogging.DiagnosticLogger.ReportSilently(
                                                      message);
         }
 

@@ -115,10 +115,10 @@ namespace FeatureCleanup
             LoadControlState(optionsControl, settingsKey, true);
             // The settings object is built from the resolved name, false and settingsSize (13f).
             // Only its Panel is used here, and it moves into hostPanel.
-            controlSettings = new vAi6Q3QS0uUv6I1C0LT.ControlSettings((string)settingsName, false, settingsSize);
+            controlSettings = new SettingsPanels.ControlSettings((string)settingsName, false, settingsSize);
             // Setting Parent adds the panel to hostPanel's Controls, so hostPanel lays it out and
             // disposes it.
-            SetParentControl(((vAi6Q3QS0uUv6I1C0LT.ControlSettings)controlSettings).Panel, hostPanel);
+            SetParentControl(((SettingsPanels.ControlSettings)controlSettings).Panel, hostPanel);
             // FindForm called on a Form returns that form itself, so this enables the dialog.
             SetControlEnabled(GetParentForm(this), true);
             isLoading = false;

@@ -1,7 +1,7 @@
 // The member of FeatureReport.ModelReport that ModelExportApp.ModelExportForm calls and no file holds, written from its
 // caller (document, text, flag, number). ModelReport is the model inspector under another name (SolidWorksFeatures.
 // ModelInspector: the same SetFilePaths, FormatMass, FormatVolume, FormatSurfaceArea), and ApplyEquation sits where the
-// model wizard and the sketch generator call the inspector's value push (ApplyCommand, FmobqlBCg96), with the same
+// model wizard and the sketch generator call the inspector's value push (ApplyCommand, ApplyCommand), with the same
 // arguments: it forwards there.
 using SolidWorks.Interop.sldworks;
 

@@ -972,7 +972,7 @@ namespace FeatureSuppression2
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetFeatureObject(object value)
         {
-            return TextHelpers2.iXOWEN0etP(value);
+            return TextHelpers2.StripTrailingMarks(value);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsFeatureSuppressed(object feature)

@@ -106,12 +106,12 @@ namespace FeatureTools
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void PrepareEnvironment()
         {
-            StartupHost.Bootstrapper.q34LCYkzhlCuw();
+            StartupHost.Bootstrapper.Initialize();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object LookupSetting(int c)
         {
-            return ResourceProvider.StringTable.nlCm8hcSTor(c);
+            return ResourceProvider.StringTable.GetString(c);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool IsAlwaysTrue()
@@ -151,7 +151,7 @@ namespace FeatureTools
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ResolveHandle(object c)
         {
-            return Formatting2.NumberFormatter.j7iRGYT4ihr(c);
+            return Formatting2.NumberFormatter.StripTrailingMarks(c);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetNextFeature4(object c)
@@ -206,7 +206,7 @@ namespace FeatureTools
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void InitializeStatics()
         {
-            StaticInitializer.Bootstrapper.kLjw4iIsCLsZtxc4lksN0j();
+            StaticInitializer.Bootstrapper.Initialize();
         }
     }
 }

@@ -126,7 +126,7 @@ namespace FeatureTreeScanner
                     child = child.GetNext();
                 }
             }
-            catch (Exception ex) { WindowAutomator.hbvYahGMbe0(StringResources.StringTable.GetString(67236) + ex.Message); }
+            catch (Exception ex) { WindowAutomator.AddEntry(StringResources.StringTable.GetString(67236) + ex.Message); }
         }
 
         internal Feature FindFeatureByTypeName(IModelDoc2 model, string typeName)

@@ -211,7 +211,7 @@ namespace FileDownloader {
         }
 
         internal static object GetResourceString(int id) {
-            return Resources.ResourceLookup.AKyLaFQkogw(id);
+            return Resources.ResourceLookup.GetString(id);
         }
 
         internal static void ClickButton(object button) {
@@ -223,7 +223,7 @@ namespace FileDownloader {
         }
 
         internal static void SetFormActive(object form, bool active) {
-            AppHelpers.ShellHelper.P43tJKOGHI(form, active);
+            AppHelpers.ShellHelper.SetTopMost(form, active);
         }
 
         internal static bool IsWorkerBusy(object worker) {
@@ -486,7 +486,7 @@ namespace FileDownloader {
         }
 
         internal static void ReleaseResource(object value) {
-            ErrorReporting.ErrorLogger.Pkn9fAHDf7k(value);
+            ErrorReporting.ErrorLogger.ReportNoStack(value);
         }
 
         internal static void DisposeObject(object value) {

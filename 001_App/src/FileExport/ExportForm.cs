@@ -109,7 +109,7 @@ namespace FileExport {
         internal static System.Object GetResourceString(System.Int32 id) {
             // Resource text is looked up by a numeric id. The result is returned as object, and
             // callers cast it to string.
-            return ResourceProvider.ResourceLoader.NWl1XM4q3xZ(id); 
+            return ResourceProvider.ResourceLoader.GetString(id); 
         }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace FileExport {
         /// <returns>System.Object</returns>
         internal static System.Object GetBaseDirectory() {
             // This value is used as the folder prefix for the bundled file's path.
-            return Interop2.AppSettings.vYI1WA4gFsj(); 
+            return Interop2.AppSettings.GetExecutableFolder(); 
         }
 
         /// <summary>
@@ -201,7 +201,7 @@ namespace FileExport {
         /// <returns>System.Object</returns>
         internal static System.Object GetWebsiteUrl() {
             // This returns the website root that download page paths are appended to.
-            return fW47GwVMFavyToeifKg.UrlProvider.HXC1M5VUMug(); 
+            return PageAddresses.UrlProvider.GetBaseAddress(); 
         }
 
         /// <summary>
@@ -398,7 +398,7 @@ namespace FileExport {
         /// </summary>
         internal static void InitializeStatics() {
             // InitializeStatics is called only from the static constructor shown here.
-            Bootstrap2.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j(); 
+            Bootstrap2.StaticInitializer.Initialize(); 
         }
     }
 }

@@ -290,12 +290,12 @@ namespace FileListEditor
 
         internal static void InitializeResources()
         {
-            global::BinderInitializer.Initializer.h2behl3zpF03a();
+            global::BinderInitializer.Initializer.Initialize();
         }
 
         internal static object GetResourceString(int id)
         {
-            return global::TextResources.ResourceStrings.QuGCqqDOBjj(id);
+            return global::TextResources.ResourceStrings.GetString(id);
         }
 
         internal static bool AlwaysTrue()
@@ -310,12 +310,12 @@ namespace FileListEditor
 
         internal static bool AreEqual(object first, object second)
         {
-            return global::FlagServices.ApplicationHelper.PlSC2wmjOV8(first, second);
+            return global::FlagServices.ApplicationHelper.SaveControlStates(first, second);
         }
 
         internal static int CompareObjects(object first, object second)
         {
-            return global::FlagServices.ApplicationHelper.m4VCInV9v9k(first, second);
+            return global::FlagServices.ApplicationHelper.RestoreControlStates(first, second);
         }
 
         internal static object GetListBoxItems(object listBox)
@@ -694,7 +694,7 @@ namespace FileListEditor
 
         internal static void InitializeStatics()
         {
-            global::Bootstrap3.BootstrapLoader.kLjw4iIsCLsZtxc4lksN0j();
+            global::Bootstrap3.BootstrapLoader.Initialize();
         }
     }
 }

@@ -97,14 +97,14 @@ namespace FileListing {
     }
 
     internal void MainForm_Load(object sender, EventArgs e) {
-      AppSettings.DkI1Wuyhu0d(fileListBox, GetText(214560), true);
-      DocumentService.sSCwjcMK4Kd(FindForm(), true);
+      AppSettings.RestoreListBoxItems(fileListBox, GetText(214560), true);
+      DocumentService.SetTopMost(FindForm(), true);
     }
 
     private void MainForm_FormClosing(object sender, FormClosingEventArgs e) {
       // Saves the list under the same key that MainForm_Load reads, so both calls must keep the
       // same text id.
-      AppSettings.spl1Ws8LA0K(fileListBox, GetText(214560));
+      AppSettings.SaveListBoxItems(fileListBox, GetText(214560));
     }
 
     private void MainForm_KeyDown(object sender, KeyEventArgs e) {
@@ -223,7 +223,7 @@ namespace FileListing {
     }
 
     private void helpButton_Click(object sender, EventArgs e) {
-      HelpLauncher.fhu5B41UlS(16);
+      HelpLauncher.ShowHelpTopic(16);
     }
 
     protected override void Dispose(bool disposing) {
@@ -234,7 +234,7 @@ namespace FileListing {
     }
 
     internal static string GetText(int id) {
-      return ResourceLoader.NWl1XM4q3xZ(id);
+      return ResourceLoader.GetString(id);
     }
   }
 }

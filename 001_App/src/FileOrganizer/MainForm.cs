@@ -447,7 +447,7 @@ namespace FileOrganizer
 
         internal static object GetResourceString(int id)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(id);
+            return Resources.ResourceLookup.GetString(id);
         }
 
         internal static void SetControlText(object control, object text)

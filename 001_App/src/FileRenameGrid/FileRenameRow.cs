@@ -219,7 +219,7 @@ namespace FileRenameGrid
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object LookupText(int c)
 		{
-			return Resources.ResourceLookup.AKyLaFQkogw(c);
+			return Resources.ResourceLookup.GetString(c);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -299,7 +299,7 @@ namespace FileRenameGrid
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeDependencies()
 		{
-			Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			Startup5.StaticInitializer.Initialize();
 		}
 
 		private object resourceValue;

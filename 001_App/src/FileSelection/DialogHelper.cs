@@ -235,7 +235,7 @@ namespace FileSelection
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static object LookupTerm(int c) {
-        return TextResources.ResourceStrings.QuGCqqDOBjj(c);
+        return TextResources.ResourceStrings.GetString(c);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static bool StartsWithText(object c, object d) {
@@ -311,11 +311,11 @@ namespace FileSelection
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void ReportErrorMessage(object c) {
-        Diagnostics2.ErrorReporter.XhPCLkUeaNA(c);
+        Diagnostics2.ErrorReporter.ReportSilently(c);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void ReportFailureMessage(object c) {
-        IseWMZ69o2DfgWnkeYF.ComponentValidator.TsfCllIXJxH(c);
+        ComponentValidation.ComponentValidator.TsfCllIXJxH(c);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static double ParseDouble(object c) {

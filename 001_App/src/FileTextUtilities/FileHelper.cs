@@ -527,7 +527,7 @@ namespace FileTextUtilities
 
 		internal static string StripPattern(object c)
 		{
-			return (string)ReplaceRegexPattern(c, ResourceLoader.NWl1XM4q3xZ(174726), "");
+			return (string)ReplaceRegexPattern(c, ResourceLoader.GetString(174726), "");
 		}
 
 		internal static string GetTrailingDigits(object c)
@@ -552,19 +552,19 @@ namespace FileTextUtilities
 
 		internal static string RemoveInvalidChars(object c)
 		{
-			return (string)ReplaceRegexPattern(c, ResourceLoader.NWl1XM4q3xZ(174734), "");
+			return (string)ReplaceRegexPattern(c, ResourceLoader.GetString(174734), "");
 		}
 
 		internal static string FindFirstMatch(object c)
 		{
-			string text = ResourceLoader.NWl1XM4q3xZ(316936);
+			string text = ResourceLoader.GetString(316936);
 			Match match = (Match)MatchRegex(c, text, RegexOptions.IgnoreCase | RegexOptions.Multiline);
 			return (string)GetCaptureValue(match);
 		}
 
 		internal static string ReplaceRegexMatches(object c)
 		{
-			string text = ResourceLoader.NWl1XM4q3xZ(316936);
+			string text = ResourceLoader.GetString(316936);
 			Regex regex = new Regex(text);
 			return (string)ReplaceWithRegex(regex, c, "");
 		}
@@ -861,7 +861,7 @@ namespace FileTextUtilities
 			if (pageTable == null)
 			{
 				ResourceMapLoader resourceMapLoader = new ResourceMapLoader();
-				pageTable = resourceMapLoader.P4r1uUlCucS((string)ConcatStrings(GetRuntimeText(), LookupString(317144)));
+				pageTable = resourceMapLoader.ReadMap((string)ConcatStrings(GetRuntimeText(), LookupString(317144)));
 			}
 			foreach (string text in array)
 			{
@@ -1054,7 +1054,7 @@ namespace FileTextUtilities
 		{
 			if (c == null)
 			{
-				ObjectReleaser.diZbKH7kQZK(ResourceLoader.NWl1XM4q3xZ(317346));
+				ObjectReleaser.Release(ResourceLoader.GetString(317346));
 				return "";
 			}
 			char[] array = new char[] { '\\' };
@@ -1075,9 +1075,9 @@ namespace FileTextUtilities
 						while (text.IndexOf('\\') != -1)
 						{
 							text = text.Remove(text.LastIndexOf('\\'));
-							if (text2.StartsWith(text + ResourceLoader.NWl1XM4q3xZ(7340)))
+							if (text2.StartsWith(text + ResourceLoader.GetString(7340)))
 							{
-								text += ResourceLoader.NWl1XM4q3xZ(7340);
+								text += ResourceLoader.GetString(7340);
 								break;
 							}
 						}
@@ -1086,7 +1086,7 @@ namespace FileTextUtilities
 			}
 			catch (Exception ex)
 			{
-				ObjectReleaser.wTmbKpeSNLL(ResourceLoader.NWl1XM4q3xZ(317416) + ex.Message);
+				ObjectReleaser.wTmbKpeSNLL(ResourceLoader.GetString(317416) + ex.Message);
 			}
 			if (text.Length <= 2)
 			{
@@ -1294,7 +1294,7 @@ namespace FileTextUtilities
 
 		internal static object LookupString(int c)
 		{
-			return ResourceLoader.NWl1XM4q3xZ(c);
+			return ResourceLoader.GetString(c);
 		}
 
 		internal static object GetExceptionMessage(object c)
@@ -1439,7 +1439,7 @@ namespace FileTextUtilities
 
 		internal static object GetRuntimeText()
 		{
-			return AppSettings.vYI1WA4gFsj();
+			return AppSettings.GetExecutableFolder();
 		}
 
 		internal static object ProcessStrippedText(object c)
@@ -1465,7 +1465,7 @@ namespace FileTextUtilities
 
 		internal static void LogMessage(object c)
 		{
-			ObjectReleaser.QERbKFileEi(c);
+			ObjectReleaser.Release(c);
 		}
 
 

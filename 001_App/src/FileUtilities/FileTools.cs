@@ -57,7 +57,7 @@ namespace FileUtilities
             // throws.
             if ((string)pattern == "")
             {
-                pattern = Resources.ResourceLookup.AKyLaFQkogw(19698);
+                pattern = Resources.ResourceLookup.GetString(19698);
             }
             string name;
             foreach (System.IO.FileInfo file in folder.GetFiles((string)pattern, option))
@@ -65,7 +65,7 @@ namespace FileUtilities
                 name = file.Name;
                 // Names starting with the key 95686 text are skipped whatever the extension filter
                 // says.
-                if (!name.StartsWith(Resources.ResourceLookup.AKyLaFQkogw(95686)))
+                if (!name.StartsWith(Resources.ResourceLookup.GetString(95686)))
                 {
                     // FileInfo.Extension includes the dot and is lower-cased here, so filter
                     // entries match only in that form, e.g. ".txt".
@@ -128,11 +128,11 @@ namespace FileUtilities
             {
                 return (string)path;
             }
-            if (EndsWithText(path, Resources.ResourceLookup.AKyLaFQkogw(2712)))
+            if (EndsWithText(path, Resources.ResourceLookup.GetString(2712)))
             {
                 return (string)path;
             }
-            return (string)ConcatStrings(path, Resources.ResourceLookup.AKyLaFQkogw(2712));
+            return (string)ConcatStrings(path, Resources.ResourceLookup.GetString(2712));
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static string TrimTrailingBackslash(object path)
@@ -141,7 +141,7 @@ namespace FileUtilities
             {
                 return (string)path;
             }
-            if (EndsWithText(path, Resources.ResourceLookup.AKyLaFQkogw(2712)))
+            if (EndsWithText(path, Resources.ResourceLookup.GetString(2712)))
             {
                 // TrimEnd removes every trailing backslash, not just one. "C:\a\\" becomes "C:\a",
                 // and "C:\" becomes "C:".
@@ -394,7 +394,7 @@ namespace FileUtilities
         internal static string JoinSearchParts(object path)
         {
             string[] parts = (string[])ParseSearchSpec(path);
-            return (string)ConcatThree(parts[0], Resources.ResourceLookup.AKyLaFQkogw(2712), parts[1]);
+            return (string)ConcatThree(parts[0], Resources.ResourceLookup.GetString(2712), parts[1]);
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static string JoinSecondAndThird(object path)
@@ -619,7 +619,7 @@ namespace FileUtilities
         internal static string ComposeFilePath(object path, object extension)
         {
             string[] parts = (string[])ParseSearchSpec(path);
-            return (string)ConcatFour(parts[0], Resources.ResourceLookup.AKyLaFQkogw(2712), parts[1], extension);
+            return (string)ConcatFour(parts[0], Resources.ResourceLookup.GetString(2712), parts[1], extension);
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static List<string> ComposeExistingFilePaths(List<string> paths, object extension, bool onlyExisting)
@@ -650,7 +650,7 @@ namespace FileUtilities
         internal static string ComposePathWithSuffix(object path, object name)
         {
             string[] parts = (string[])ParseSearchSpec(path);
-			return (string)ConcatFour(parts[0], Resources.ResourceLookup.AKyLaFQkogw(2712), SanitizeFileNameValue(name), parts[2]);
+			return (string)ConcatFour(parts[0], Resources.ResourceLookup.GetString(2712), SanitizeFileNameValue(name), parts[2]);
         }
 		/// <summary>
 		/// True only when the lower-cased text from the last dot exactly matches one of six
@@ -695,7 +695,7 @@ namespace FileUtilities
         {
             if (GetLength(path) > 0)
             {
-                StartProcess(Resources.ResourceLookup.AKyLaFQkogw(469452), ConcatStrings(Resources.ResourceLookup.AKyLaFQkogw(469480), path));
+                StartProcess(Resources.ResourceLookup.GetString(469452), ConcatStrings(Resources.ResourceLookup.GetString(469480), path));
             }
         }
 		/// <summary>
@@ -945,9 +945,9 @@ namespace FileUtilities
             {
                 string ownExtension = parts[2].ToLower();
                 string extension;
-                foreach (System.IO.FileInfo file in folder.GetFiles(parts[1] + Resources.ResourceLookup.AKyLaFQkogw(443794), System.IO.SearchOption.TopDirectoryOnly))
+                foreach (System.IO.FileInfo file in folder.GetFiles(parts[1] + Resources.ResourceLookup.GetString(443794), System.IO.SearchOption.TopDirectoryOnly))
                 {
-                    if (!file.Name.StartsWith(Resources.ResourceLookup.AKyLaFQkogw(95686)))
+                    if (!file.Name.StartsWith(Resources.ResourceLookup.GetString(95686)))
                     {
                         extension = file.Extension.ToLower();
                         // When no extension was split off, ownExtension is "". It then equals the
@@ -957,7 +957,7 @@ namespace FileUtilities
                         {
                             // Files with the key 32024 extension are left out unless includeMarked
                             // is true. The two flags act independently.
-                            if (!(extension == Resources.ResourceLookup.AKyLaFQkogw(32024)) || includeMarked)
+                            if (!(extension == Resources.ResourceLookup.GetString(32024)) || includeMarked)
                             {
                                 files.Add(file.FullName);
                             }
@@ -1014,7 +1014,7 @@ namespace FileUtilities
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static object LookupString(int key)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(key);
+            return Resources.ResourceLookup.GetString(key);
         }
 		/// <summary>
 		/// StartsWith, EndsWith and IndexOf with a string argument compare by culture, unlike the
@@ -1119,7 +1119,7 @@ namespace FileUtilities
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ForwardToLogger(object message)
         {
-            ErrorReporting.ErrorLogger.tKy9fEIa9Cd(message);
+            ErrorReporting.ErrorLogger.ReportError(message);
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static int LastIndexOfChar(object text, char value)
@@ -1249,7 +1249,7 @@ namespace FileUtilities
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static void LogException(object message)
         {
-            ErrorReporting.ErrorLogger.Muj9fWiKnO6(message);
+            ErrorReporting.ErrorLogger.Report(message);
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool FileExists(object path)
@@ -1474,7 +1474,7 @@ namespace FileUtilities
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ShowError(object message)
         {
-            ErrorReporting.ErrorLogger.VRp9fBYvyLV(message);
+            ErrorReporting.ErrorLogger.ReportSilently(message);
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static object OpenWithFlag(object path, bool flag)
@@ -1529,7 +1529,7 @@ namespace FileUtilities
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ReleaseResources()
         {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
     }
 }

@@ -169,9 +169,9 @@ namespace FlatPatternExport
         private bool optionF = SettingsStore2.h0eLcxJpru2();
         private bool optionG = SettingsStore2.KgkLDM1kh90();
         private bool optionH = SettingsStore2.RMbLDVtBaFc();
-        private object contextValueA = AppContextLib.AppContext.Wwh9PO3w8BT;
-        private object contextValueB = AppContextLib.AppContext.nQ09PCjQM9Z;
-        private string contextValueCText = AppContextLib.AppContext.R7V9PvV1ImE.ToString();
+        private object contextValueA = AppContextLib.AppContext.ProductName;
+        private object contextValueB = AppContextLib.AppContext.ProductCode;
+        private string contextValueCText = AppContextLib.AppContext.ProductVersion.ToString();
         private string contextValueDText = AppContextLib.AppContext.Wjb9by36Vcl().ToString();
         private int columnA = 10;
         private int columnB = 20;
@@ -255,7 +255,7 @@ namespace FlatPatternExport
         /// </summary>
         private static string LookupText(int id)
         {
-            return ResourceLookup.AKyLaFQkogw(id);
+            return ResourceLookup.GetString(id);
         }
 
         internal void OnFormLoad(object sender, EventArgs e)
@@ -564,7 +564,7 @@ namespace FlatPatternExport
         private void TemplateLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             FileBrowserForm browser = new FileBrowserForm();
-            bendHelper.Label = (string)browser.CI4F7ycc61();
+            bendHelper.Label = (string)browser.PickPath();
             // An empty path from the browser ends here. The empty value is still stored in
             // bendHelper.Label.
             if (((string)bendHelper.Label).Length == 0)
@@ -578,7 +578,7 @@ namespace FlatPatternExport
                 return;
             }
             string folder = Path.GetDirectoryName((string)bendHelper.Label);
-            Workspace2.VeEGhhFOev(folder);
+            Workspace2.Open(folder);
         }
 
         private void WeldmentLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -587,7 +587,7 @@ namespace FolderCleanup
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetResourceString(int c)
         {
-            return TextResources.ResourceStrings.QuGCqqDOBjj(c);
+            return TextResources.ResourceStrings.GetString(c);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

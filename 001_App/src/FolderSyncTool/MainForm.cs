@@ -513,7 +513,7 @@ namespace FolderSyncTool
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ResolveStringToken(int token)
 		{
-			return global::Resources.ResourceLookup.AKyLaFQkogw(token);
+			return global::Resources.ResourceLookup.GetString(token);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1137,7 +1137,7 @@ namespace FolderSyncTool
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeStaticState()
 		{
-			global::Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			global::Startup5.StaticInitializer.Initialize();
 		}
 	}
 }

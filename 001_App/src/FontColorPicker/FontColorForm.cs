@@ -308,7 +308,7 @@ namespace FontColorPicker
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetControlVisible(object c, bool d)
         {
-            ProcessMonitor.Utilities.AppMonitor.HYtNdrO7ZO3(c, d);
+            ProcessMonitor.Utilities.AppMonitor.SetTopMost(c, d);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetText(object c)

@@ -7,7 +7,7 @@ namespace FormsApp2
         /// </summary>
         internal static object GetString(int id)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(id);
+            return Resources.ResourceLookup.GetString(id);
         }
     }
 }

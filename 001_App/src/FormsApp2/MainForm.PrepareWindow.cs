@@ -3,11 +3,11 @@ namespace FormsApp2
     partial class MainForm
     {
         /// <summary>
-        /// Forwards the form and flag unchanged to ShellHelper.P43tJKOGHI.
+        /// Forwards the form and flag unchanged to ShellHelper.SetTopMost.
         /// </summary>
         internal static void PrepareWindow(object form, bool value)
         {
-            AppHelpers.ShellHelper.P43tJKOGHI(form, value);
+            AppHelpers.ShellHelper.SetTopMost(form, value);
         }
     }
 }

@@ -297,7 +297,7 @@ namespace FormsApp2
 
         internal static object GetDefaultFolder()
         {
-            return AppHelpers.ShellHelper.s3Itp9VVbB();
+            return AppHelpers.ShellHelper.GetExecutableFolder();
         }
 
         /// <summary>
@@ -359,7 +359,7 @@ namespace FormsApp2
 
         internal static void RunStaticInitializer()
         {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
     }
 }

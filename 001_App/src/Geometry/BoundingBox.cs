@@ -152,7 +152,7 @@ namespace Geometry
     }
     internal static void LogMessage(int c, object d)
     {
-      ErrorReporting.ErrorLogger.muA9fPSNr40(c, d);
+      ErrorReporting.ErrorLogger.LogWithCode(c, d);
     }
     internal static float ToSingle(double c)
     {
@@ -172,7 +172,7 @@ namespace Geometry
     }
     internal static object CreateNewValue()
     {
-      return Factories.SettingsStore2.q0XLDDHuU6j();
+      return Factories.SettingsStore2.GetSpanSeparator();
     }
     internal static object JoinStrings(object c)
     {

@@ -109,7 +109,7 @@ namespace Geometry
 
         private static string LookupText(int id)
         {
-            return StringTable.ResourceStrings.gO8JqODX9Q7(id);
+            return StringTable.ResourceStrings.GetString(id);
         }
 
         /// <summary>

@@ -195,7 +195,7 @@ namespace GridColumnEditor
     /// </summary>
     private static string GetLocalizedText(int id)
     {
-      return Resources.ResourceLookup.AKyLaFQkogw(id);
+      return Resources.ResourceLookup.GetString(id);
     }
 
     private void MainForm_Load(object sender, EventArgs e)
@@ -221,7 +221,7 @@ namespace GridColumnEditor
           column.SortMode = DataGridViewColumnSortMode.NotSortable;
         }
       }
-      ShellHelper.P43tJKOGHI(FindForm(), true);
+      ShellHelper.SetTopMost(FindForm(), true);
     }
 
     private void MainForm_FormClosing(object sender, FormClosingEventArgs e)

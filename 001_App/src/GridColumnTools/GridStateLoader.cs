@@ -111,7 +111,7 @@ namespace GridColumnTools
         }
 
         internal static object LookupConstant(int c) {
-            return ResourceLookup.AKyLaFQkogw(c);
+            return ResourceLookup.GetString(c);
         }
 	}
 }

@@ -19,7 +19,7 @@ namespace GridDataForms
         private void GridForm_Load(object s, EventArgs e)
         {
             FillProductGrid();
-            AppMonitor.HYtNdrO7ZO3(FindForm(), true);
+            AppMonitor.SetTopMost(FindForm(), true);
         }
 
         internal DataTable CreateDataTable()

@@ -246,7 +246,7 @@ namespace GridEditor
     /// </summary>
     internal static string GetLocalizedText(int id)
     {
-      return StringTable.ResourceStrings.gO8JqODX9Q7(id);
+      return StringTable.ResourceStrings.GetString(id);
     }
 
     internal static void SetControlName(object control, object name)

@@ -23,7 +23,7 @@ namespace GridEditor
 
         private static object GetFormItem(Control control) { return control.FindForm(); }
 
-        private static void EnableFormItem(object form, bool value) { AppHelpers.ShellHelper.P43tJKOGHI(form, value); }
+        private static void EnableFormItem(object form, bool value) { AppHelpers.ShellHelper.SetTopMost(form, value); }
 
         private static string GetItemText(ToolStripItem item) { return item.Text; }
 

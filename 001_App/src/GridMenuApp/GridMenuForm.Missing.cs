@@ -24,7 +24,7 @@ namespace ImportModels
     }
 }
 
-namespace iqleqK5CEn3UaO82lJ0
+namespace GridRows
 {
     internal partial class GridRowReader
     {

@@ -23,7 +23,7 @@ namespace GridMenuApp
 
         static GridMenuForm()
         {
-            Bootstrap.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Bootstrap.StaticInitializer.Initialize();
         }
 
         protected override void Dispose(bool disposing)
@@ -37,7 +37,7 @@ namespace GridMenuApp
 
         internal static object GetResourceString(int id)
         {
-            return ResourceAccess.ResourceStrings.pMBJH2YhqsT(id);
+            return ResourceAccess.ResourceStrings.GetString(id);
         }
 
         private void InitializeComponent()
@@ -117,7 +117,7 @@ namespace GridMenuApp
 
         internal GridMenuForm(DataTable table, List<int> cells)
         {
-            Startup.AppStartup.ftStdYjzG6Vue();
+            Startup.AppStartup.Initialize();
             // The cell list and table are only stored here; nothing is bound or coloured until the
             // Load event.
             InitializeComponent();
@@ -151,7 +151,7 @@ namespace GridMenuApp
                     dataGridView.Rows[row].Cells[column].Style = highlightStyle;
                 }
             }
-            AppState.ControlFlagHelper.s19JWr2oBiN(FindForm(), true);
+            AppState.ControlFlagHelper.SetTopMost(FindForm(), true);
         }
 
         private void ProcessMenuItem_Click(object sender, EventArgs e)
@@ -163,7 +163,7 @@ namespace GridMenuApp
         private void LabelMenuItem_Click(object sender, EventArgs e)
         {
             string rows = null;
-            iqleqK5CEn3UaO82lJ0.GridRowReader reader = new iqleqK5CEn3UaO82lJ0.GridRowReader();
+            GridRows.GridRowReader reader = new GridRows.GridRowReader();
             // The rows are read from the grid as displayed, not from dataTable.
             rows = (string)reader.ReadShownRowsText(dataGridView);
             WindowTextTransfer.MenuItemLabelWriter writer = new WindowTextTransfer.MenuItemLabelWriter();

@@ -383,7 +383,7 @@ namespace GridReporting
 
 		internal static void SetReadOnly(object form, bool value)
 		{
-			AppMonitor.HYtNdrO7ZO3(form, value);
+			AppMonitor.SetTopMost(form, value);
 		}
 
 		internal static bool IsChecked(object checkBox)

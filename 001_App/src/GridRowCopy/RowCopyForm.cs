@@ -66,7 +66,7 @@ namespace GridRowCopy
         private void RowCopyForm_Load(object sender, EventArgs e)
         {
             SettingsManager.RestoreWindowPosition(FindForm(), StringResources.StringTable.GetString(176072));
-            AppMonitor.HYtNdrO7ZO3(FindForm(), true);
+            AppMonitor.SetTopMost(FindForm(), true);
         }
 
         private void button2_Click(object sender, EventArgs e)

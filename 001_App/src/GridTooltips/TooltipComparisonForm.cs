@@ -39,12 +39,12 @@ namespace GridTooltips
 		internal TooltipComparisonForm(List<int> list, ref DataGridView dgv2Filter, string col_name)
 		{
             Startup3.StartupHelper.wyRleUtzVsyjD();
-            this.uiControl1 = ResourceProvider.ResourceLoader.NWl1XM4q3xZ(179202);
-			this.uiControl2 = ResourceProvider.ResourceLoader.NWl1XM4q3xZ(17394);
-			this.uiControl3 = ResourceProvider.ResourceLoader.NWl1XM4q3xZ(17366);
-			this.uiControl4 = ResourceProvider.ResourceLoader.NWl1XM4q3xZ(179254);
-			this.uiControl5 = ResourceProvider.ResourceLoader.NWl1XM4q3xZ(169560);
-			this.uiControl6 = ResourceProvider.ResourceLoader.NWl1XM4q3xZ(179322);
+            this.uiControl1 = ResourceProvider.ResourceLoader.GetString(179202);
+			this.uiControl2 = ResourceProvider.ResourceLoader.GetString(17394);
+			this.uiControl3 = ResourceProvider.ResourceLoader.GetString(17366);
+			this.uiControl4 = ResourceProvider.ResourceLoader.GetString(179254);
+			this.uiControl5 = ResourceProvider.ResourceLoader.GetString(169560);
+			this.uiControl6 = ResourceProvider.ResourceLoader.GetString(179322);
 			// The field is cleared before InitializeComponent and only set from col_name after it.
 			this.columnName = "";
 			// InitializeComponent must run before targetGrid is used below, since it creates the
@@ -58,9 +58,9 @@ namespace GridTooltips
             // Both header texts are built from the designer-set caption plus the source column's
             // header, so the column named by col_name must exist before InitializeComponent has
             // run its course and this line executes.
-            firstColumn.HeaderText = string.Concat(firstColumn.HeaderText, ResourceProvider.ResourceLoader.NWl1XM4q3xZ(70364), ((DataGridView)sourceGrid).Columns[col_name].HeaderText, ResourceProvider.ResourceLoader.NWl1XM4q3xZ(58986));
+            firstColumn.HeaderText = string.Concat(firstColumn.HeaderText, ResourceProvider.ResourceLoader.GetString(70364), ((DataGridView)sourceGrid).Columns[col_name].HeaderText, ResourceProvider.ResourceLoader.GetString(58986));
             DataGridViewColumn secondColumn = ((DataGridView)targetGrid).Columns[1];
-            secondColumn.HeaderText = string.Concat(secondColumn.HeaderText, ResourceProvider.ResourceLoader.NWl1XM4q3xZ(70364), ((DataGridView)sourceGrid).Columns[col_name].HeaderText, ResourceProvider.ResourceLoader.NWl1XM4q3xZ(58986));
+            secondColumn.HeaderText = string.Concat(secondColumn.HeaderText, ResourceProvider.ResourceLoader.GetString(70364), ((DataGridView)sourceGrid).Columns[col_name].HeaderText, ResourceProvider.ResourceLoader.GetString(58986));
             // differenceStyle is an instance field that is null on every new form, so this always
             // creates the style once per dialog before the loop uses it.
             if (differenceStyle == null)
@@ -86,16 +86,16 @@ namespace GridTooltips
 				string text = cell.ToolTipText;
 				// A tooltip without the marker has no recorded history, so the second column keeps
 				// the copy of the current value and the row can never be flagged as different.
-				if(text.IndexOf(ResourceProvider.ResourceLoader.NWl1XM4q3xZ(174522)) != -1)
+				if(text.IndexOf(ResourceProvider.ResourceLoader.GetString(174522)) != -1)
 				{
 					// Keeps only the text from the last occurrence of the marker onward, so with
 					// several recorded entries only the most recent one is shown. Example: with
 					// the marker appearing at index 5 and again at 20 in a 30-character tooltip,
 					// the substring is the last 10 characters, still starting with the marker.
-					text = text.Substring(text.LastIndexOf(ResourceProvider.ResourceLoader.NWl1XM4q3xZ(174522)));
+					text = text.Substring(text.LastIndexOf(ResourceProvider.ResourceLoader.GetString(174522)));
 					// Strips the marker itself, leaving just the recorded value; Replace removes
 					// every occurrence, though after the Substring only the leading one remains.
-					text = text.Replace(ResourceProvider.ResourceLoader.NWl1XM4q3xZ(174522), "");
+					text = text.Replace(ResourceProvider.ResourceLoader.GetString(174522), "");
 					((DataGridView)targetGrid).Rows[row2].Cells[1].Value = text;
 				}
 				object value = ((DataGridView)targetGrid).Rows[row2].Cells[0].Value;
@@ -223,7 +223,7 @@ namespace GridTooltips
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetText(int c) {
-            return ResourceProvider.ResourceLoader.NWl1XM4q3xZ(c);
+            return ResourceProvider.ResourceLoader.GetString(c);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -368,12 +368,12 @@ namespace GridTooltips
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ApplyFormSetting(object c, object d) {
-            Interop2.AppSettings.C0P1WMsd23p(c, d);
+            Interop2.AppSettings.RestoreWindowLocation(c, d);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetFormEnabled(object c, bool d) {
-            AppHost.DocumentService.sSCwjcMK4Kd(c, d);
+            AppHost.DocumentService.SetTopMost(c, d);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -456,11 +456,11 @@ namespace GridTooltips
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlPropertyValue(object c, object d, bool e) {
-            Interop2.AppSettings.vLr1Wt3EQ7U(c, d, e);
+            Interop2.AppSettings.SaveFormState(c, d, e);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void InitializeStatics() {
-            Bootstrap2.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Bootstrap2.StaticInitializer.Initialize();
         }
     }
 }

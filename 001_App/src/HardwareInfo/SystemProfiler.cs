@@ -242,7 +242,7 @@ namespace HardwareInfo
             }
             catch (Exception ex)
             {
-                DiagnosticLogger.aXgjyfquN1(LookupString(423092) + ex.Message);
+                DiagnosticLogger.ReportSilently(LookupString(423092) + ex.Message);
             }
             return hashtable;
         }
@@ -272,7 +272,7 @@ namespace HardwareInfo
                     // starts at character 11 of the whole MOF text.
                     text = text.Substring(num + 12);
                     text = text.Remove(text.IndexOf(';'));
-                    text = (string)TextHelpers2.iXOWEN0etP(text);
+                    text = (string)TextHelpers2.StripTrailingMarks(text);
                     // This keeps 12 characters starting at index 2, so the converted text must be
                     // at least 14 characters long. A shorter value throws, the empty catch
                     // swallows it, and systemUuid stays empty.
@@ -383,7 +383,7 @@ namespace HardwareInfo
             }
             catch (Exception ex)
             {
-                DiagnosticLogger.aXgjyfquN1(LookupString(423410) + ex.Message);
+                DiagnosticLogger.ReportSilently(LookupString(423410) + ex.Message);
             }
             return hashtable;
         }

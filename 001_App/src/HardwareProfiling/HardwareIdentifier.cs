@@ -449,7 +449,7 @@ namespace HardwareProfiling
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object LookupString(int id)
 		{
-			return Resources.ResourceLookup.AKyLaFQkogw(id);
+			return Resources.ResourceLookup.GetString(id);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -605,7 +605,7 @@ namespace HardwareProfiling
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void LogError(object message)
 		{
-			ErrorReporting.ErrorLogger.Muj9fWiKnO6(message);
+			ErrorReporting.ErrorLogger.Report(message);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -719,7 +719,7 @@ namespace HardwareProfiling
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeNativeBridge()
 		{
-			Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			Startup5.StaticInitializer.Initialize();
 		}
 
 		internal partial class NativeMethods
@@ -766,7 +766,7 @@ namespace HardwareProfiling
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static void InitializeBridge()
 			{
-				Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+				Startup5.StaticInitializer.Initialize();
 			}
 		}
 	}

@@ -22,11 +22,11 @@ namespace HoleWizardExport
 
         internal object Label = "";
 
-        internal List<BmMPKKSQtf0WUJ0tkF7.PathPoint> RevolvedPoints;
+        internal List<SketchPoints.PathPoint> RevolvedPoints;
 
-        internal List<BmMPKKSQtf0WUJ0tkF7.PathPoint> MergedPoints;
+        internal List<SketchPoints.PathPoint> MergedPoints;
 
-        internal List<BmMPKKSQtf0WUJ0tkF7.PathPoint> CylinderPoints;
+        internal List<SketchPoints.PathPoint> CylinderPoints;
 
         internal int ThreadEndCondition = -1;
 
@@ -61,17 +61,17 @@ namespace HoleWizardExport
             int pointIndex;
             SolidWorks.Interop.sldworks.SketchPoint sketchPoint;
             double[] coordinates;
-            BmMPKKSQtf0WUJ0tkF7.PathPoint point;
+            SketchPoints.PathPoint point;
             object[] faces;
             bool stopAfterRevolved;
             int faceIndex;
             SolidWorks.Interop.sldworks.Face2 face;
             SolidWorks.Interop.sldworks.Surface surface;
             double[] coneParams;
-            BmMPKKSQtf0WUJ0tkF7.PathPoint conePoint;
+            SketchPoints.PathPoint conePoint;
 
-            this.CylinderPoints = new List<BmMPKKSQtf0WUJ0tkF7.PathPoint>();
-            this.RevolvedPoints = new List<BmMPKKSQtf0WUJ0tkF7.PathPoint>();
+            this.CylinderPoints = new List<SketchPoints.PathPoint>();
+            this.RevolvedPoints = new List<SketchPoints.PathPoint>();
             this.TypeName = feature.GetTypeName2();
             this.FeatureName = feature.Name;
             holeData = ((SolidWorks.Interop.sldworks.WizardHoleFeatureData2)(feature.GetDefinition()));
@@ -88,7 +88,7 @@ namespace HoleWizardExport
 
             // A hole counts as threaded if its name contains the resource text, it has a thread
             // end condition of zero or more, or its thread depth is positive.
-            threaded = (((string)(this.FeatureName)).IndexOf((string)(Resources.ResourceLookup.AKyLaFQkogw(439304))) != -1)
+            threaded = (((string)(this.FeatureName)).IndexOf((string)(Resources.ResourceLookup.GetString(439304))) != -1)
                         || (this.ThreadEndCondition >= 0)
                         || (threadDepth > 0);
             // Each kind of hole (threaded, counterbored or countersunk, plain) goes on only if its
@@ -151,11 +151,11 @@ namespace HoleWizardExport
                 {
                     sketchPoint = ((SolidWorks.Interop.sldworks.SketchPoint)(sketchPoints[pointIndex]));
                     coordinates = ((double[])(SketchGeometry.SketchPointMath.GetSketchPointCoordinates(sketchPoint)));
-                    point = default(BmMPKKSQtf0WUJ0tkF7.PathPoint);
-                    point.lIOL4P2nUbK = coordinates[0];
-                    point.HGJL41LpMuu = coordinates[1];
-                    point.iF7L4Wxa741 = coordinates[2];
-                    point.xmyL4sX5HKC = 100;
+                    point = default(SketchPoints.PathPoint);
+                    point.X = coordinates[0];
+                    point.Y = coordinates[1];
+                    point.Z = coordinates[2];
+                    point.MatchIndex = 100;
                     CylinderPoints.Add(point);
                     pointIndex++;
                 }
@@ -202,10 +202,10 @@ namespace HoleWizardExport
                             && surface.IsCone())
                 {
                     coneParams = ((double[])(surface.ConeParams2));
-                    conePoint = default(BmMPKKSQtf0WUJ0tkF7.PathPoint);
-                    conePoint.lIOL4P2nUbK = coneParams[0];
-                    conePoint.HGJL41LpMuu = coneParams[1];
-                    conePoint.iF7L4Wxa741 = coneParams[2];
+                    conePoint = default(SketchPoints.PathPoint);
+                    conePoint.X = coneParams[0];
+                    conePoint.Y = coneParams[1];
+                    conePoint.Z = coneParams[2];
                     AssignNearestIndex(ref conePoint);
                     RevolvedPoints.Add(conePoint);
                 }
@@ -228,7 +228,7 @@ namespace HoleWizardExport
             SolidWorks.Interop.sldworks.Edge edge;
             SolidWorks.Interop.sldworks.Curve curve;
             double[] circleParams;
-            BmMPKKSQtf0WUJ0tkF7.PathPoint point;
+            SketchPoints.PathPoint point;
             double diameter;
             edges = ((object[])(face.GetEdges()));
             edgeIndex = 0;
@@ -242,10 +242,10 @@ namespace HoleWizardExport
                     // Index 6 holds the radius, so a radius of 0.003 gives a diameter of 0.006.
                     diameter = (circleParams[6] * 2);
                     this.MaxDepth = System.Math.Max(this.MaxDepth, diameter);
-                    point = default(BmMPKKSQtf0WUJ0tkF7.PathPoint);
-                    point.lIOL4P2nUbK = circleParams[0];
-                    point.HGJL41LpMuu = circleParams[1];
-                    point.iF7L4Wxa741 = circleParams[2];
+                    point = default(SketchPoints.PathPoint);
+                    point.X = circleParams[0];
+                    point.Y = circleParams[1];
+                    point.Z = circleParams[2];
                     AssignNearestIndex(ref point);
                     RevolvedPoints.Add(point);
                 }
@@ -259,12 +259,12 @@ namespace HoleWizardExport
         /// Stores the index of the nearest sketch point, or -1 if no sketch point lies closer than
         /// 10000. With one sketch point or fewer, the field is left untouched.
         /// </summary>
-        private void AssignNearestIndex(ref BmMPKKSQtf0WUJ0tkF7.PathPoint point)
+        private void AssignNearestIndex(ref SketchPoints.PathPoint point)
         {
             double nearestDistance;
             int nearestIndex;
             int index;
-            BmMPKKSQtf0WUJ0tkF7.PathPoint candidate;
+            SketchPoints.PathPoint candidate;
             double distance;
             if (this.SketchPointCount <= 1)
             {
@@ -277,7 +277,7 @@ namespace HoleWizardExport
             while ((index < this.CylinderPoints.Count))
             {
                 candidate = this.CylinderPoints[index];
-                distance = SketchGeometry.SketchPointMath.PointDistance(candidate.lIOL4P2nUbK, candidate.HGJL41LpMuu, candidate.iF7L4Wxa741, point.lIOL4P2nUbK, point.HGJL41LpMuu, point.iF7L4Wxa741);
+                distance = SketchGeometry.SketchPointMath.PointDistance(candidate.X, candidate.Y, candidate.Z, point.X, point.Y, point.Z);
                 if ((distance < nearestDistance))
                 {
                     nearestDistance = distance;
@@ -287,7 +287,7 @@ namespace HoleWizardExport
                 index = (index + 1);
             }
 
-            point.xmyL4sX5HKC = nearestIndex;
+            point.MatchIndex = nearestIndex;
         }
     }
 }

@@ -1049,7 +1049,7 @@ namespace ImageBatchResizer
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetResourceString(int id)
 		{
-			return Resources.ResourceLookup.AKyLaFQkogw(id);
+			return Resources.ResourceLookup.GetString(id);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1517,7 +1517,7 @@ namespace ImageBatchResizer
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool ObjectsEqual(object c, object d)
 		{
-			return CheckHost.CheckProvider.Ipo13WlLu5(c, d);
+			return CheckHost.CheckProvider.AreEqual(c, d);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1703,7 +1703,7 @@ namespace ImageBatchResizer
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeStatics()
 		{
-			Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			Startup5.StaticInitializer.Initialize();
 		}
 	}
 }

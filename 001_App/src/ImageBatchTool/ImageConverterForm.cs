@@ -1237,7 +1237,7 @@ namespace ImageBatchTool
 
         internal static bool ObjectsEqual(object first, object second)
         {
-            return StartupDialogs.DialogHelper.OMixDC5bcT(first, second);
+            return StartupDialogs.DialogHelper.AreEqual(first, second);
         }
 
         internal static object GetDirectoryName(object path)

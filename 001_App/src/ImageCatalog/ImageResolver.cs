@@ -125,7 +125,7 @@ namespace ImageCatalog {
         }
 
         internal static string GetStringResource(int c) {
-            return global::Resources.ResourceLookup.AKyLaFQkogw(c);
+            return global::Resources.ResourceLookup.GetString(c);
         }
     }
 }

@@ -448,7 +448,7 @@ namespace ImageProcessing
             {
                 // Every failure in this method ends here, including a bad path or an unreadable
                 // image, and nothing is rethrown.
-                global::ErrorReporting.ErrorLogger.OFq9f1JptAX((string)GetResourceString(119420) + ex.Message);
+                global::ErrorReporting.ErrorLogger.ReportIfEnabled((string)GetResourceString(119420) + ex.Message);
             }
             finally
             {
@@ -597,7 +597,7 @@ namespace ImageProcessing
         /// </summary>
         static ImageProcessor()
         {
-            global::Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            global::Startup5.StaticInitializer.Initialize();
         }
 
         [DllImport("gdi32.dll")]
@@ -605,7 +605,7 @@ namespace ImageProcessing
 
         private static object GetResourceString(int id)
         {
-            return global::Resources.ResourceLookup.AKyLaFQkogw(id);
+            return global::Resources.ResourceLookup.GetString(id);
         }
     }
 }

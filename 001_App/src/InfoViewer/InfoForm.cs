@@ -434,7 +434,7 @@ namespace InfoViewer
 			this.InitializeComponent();
 			// The base path comes from the connection provider plus a fixed suffix. Table file
 			// names are appended to it without a separator.
-			this.basePath = DialogService.ConnectionProvider.HGSNNx8nkPv() + GetLocalizedString(58248);
+			this.basePath = DialogService.ConnectionProvider.GetExecutableFolder() + GetLocalizedString(58248);
 		}
 
 		/// <summary>
@@ -534,7 +534,7 @@ namespace InfoViewer
 			}
 			catch (Exception ex)
 			{
-				ComHelpers.ComObjectReleaser.yR4NLzePLCy(ex.Message);
+				ComHelpers.ComObjectReleaser.Report(ex.Message);
 			}
 		}
 
@@ -590,7 +590,7 @@ namespace InfoViewer
 				result /= 1000.0;
 				if (result != 0.0)
 				{
-					this.resultTextBox.Text = (string)this.formatter.GXrNLtlqei4(result, DialogService.ConnectionProvider.OgRNY27wL3k());
+					this.resultTextBox.Text = (string)this.formatter.FormatRounded(result, DialogService.ConnectionProvider.GetDecimals());
 				}
 				else
 				{
@@ -599,7 +599,7 @@ namespace InfoViewer
 			}
 			catch (Exception ex)
 			{
-				ComHelpers.ComObjectReleaser.yR4NLzePLCy(GetLocalizedString(108824) + ex.Message);
+				ComHelpers.ComObjectReleaser.Report(GetLocalizedString(108824) + ex.Message);
 				this.resultTextBox.Text = "";
 			}
 		}
@@ -612,7 +612,7 @@ namespace InfoViewer
 		private string[] LookupValues(string tableFile, string level)
 		{
 			double value = Convert.ToDouble(this.valueTextBox.Text);
-			DataTable table = (DataTable)xtWguNPh3r1IpWgajge.TableLoader.Is4oJRGnZn(this.basePath + tableFile + GetLocalizedString(40986), false);
+			DataTable table = (DataTable)TableStorage.TableLoader.LoadTable(this.basePath + tableFile + GetLocalizedString(40986), false);
 			if (table == null)
 			{
 				return null;
@@ -653,7 +653,7 @@ namespace InfoViewer
 
 		private static string GetLocalizedString(int id)
 		{
-			return Resources.ResourceLookup.HvrN6Mt2Xay(id);
+			return Resources.ResourceLookup.GetString(id);
 		}
 	}
 }

@@ -8,7 +8,7 @@ namespace IniFiles
 {
     internal class IniFile
     {
-        internal object FilePath = Resources.ResourceLookup.AKyLaFQkogw(456318);
+        internal object FilePath = Resources.ResourceLookup.GetString(456318);
 
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -41,7 +41,7 @@ namespace IniFiles
             // a backslash is used relative to the working directory.
             if (path.IndexOf('\\') == -1 && path.Length < 20)
             {
-                path = Factories.SettingsStore2.pZTLcd51Usf() + Resources.ResourceLookup.AKyLaFQkogw(2712) + path;
+                path = Factories.SettingsStore2.GetExecutableFolder() + Resources.ResourceLookup.GetString(2712) + path;
             }
 
             return path;
@@ -54,9 +54,9 @@ namespace IniFiles
         {
             string value = ReadValueFromFile(key, (string)FilePath);
             value = value.ToLower();
-            if (value == Resources.ResourceLookup.AKyLaFQkogw(121796))
+            if (value == Resources.ResourceLookup.GetString(121796))
                 return true;
-            if (value == Resources.ResourceLookup.AKyLaFQkogw(2684))
+            if (value == Resources.ResourceLookup.GetString(2684))
                 return true;
             return false;
         }
@@ -92,7 +92,7 @@ namespace IniFiles
                 // Lines starting with the looked-up prefix are skipped even when they contain '='.
                 // The name is everything before the first '=' and is matched exactly, with case
                 // and spaces kept, so "a=b=c" gives name "a" and value "b=c".
-                if (index >= 0 && !text.StartsWith(Resources.ResourceLookup.AKyLaFQkogw(8978)))
+                if (index >= 0 && !text.StartsWith(Resources.ResourceLookup.GetString(8978)))
                 {
                     string name = text.Remove(index);
                     string value = text.Substring(index + 1);
@@ -131,7 +131,7 @@ namespace IniFiles
             foreach (string line in lines)
             {
                 int index = line.IndexOf('=');
-                if (index != -1 && !line.StartsWith(Resources.ResourceLookup.AKyLaFQkogw(8978)))
+                if (index != -1 && !line.StartsWith(Resources.ResourceLookup.GetString(8978)))
                 {
                     string name = line.Remove(index);
                     string value = line.Substring(index + 1);
@@ -157,11 +157,11 @@ namespace IniFiles
             if (settings.ContainsKey(key))
             {
                 string value = settings[key].ToLower();
-                if (value == Resources.ResourceLookup.AKyLaFQkogw(121796) || value == Resources.ResourceLookup.AKyLaFQkogw(2684))
+                if (value == Resources.ResourceLookup.GetString(121796) || value == Resources.ResourceLookup.GetString(2684))
                 {
                     result = true;
                 }
-                if (value == Resources.ResourceLookup.AKyLaFQkogw(132002) || value == Resources.ResourceLookup.AKyLaFQkogw(8932))
+                if (value == Resources.ResourceLookup.GetString(132002) || value == Resources.ResourceLookup.GetString(8932))
                 {
                     result = false;
                 }
@@ -218,7 +218,7 @@ namespace IniFiles
                 // prefixed lines, so every line with this exact name is rewritten.
                 if (index != -1 && key == line.Remove(index))
                 {
-                    line = key + Resources.ResourceLookup.AKyLaFQkogw(4318) + value;
+                    line = key + Resources.ResourceLookup.GetString(4318) + value;
                     found = true;
                 }
                 // The whole file is buffered and rebuilt line by line, so any original line
@@ -229,7 +229,7 @@ namespace IniFiles
             // A new key is appended at the end of the file.
             if (!found)
             {
-                text = text + key + Resources.ResourceLookup.AKyLaFQkogw(4318) + value + Environment.NewLine;
+                text = text + key + Resources.ResourceLookup.GetString(4318) + value + Environment.NewLine;
             }
             reader.Close();
             reader.Dispose();
@@ -273,7 +273,7 @@ namespace IniFiles
             {
                 // Leading whitespace is ignored here, unlike in the other methods. The separator
                 // must follow the key, so key "a" removes "a=1" but not "ab=1".
-                if (!line.TrimStart().StartsWith(key + Resources.ResourceLookup.AKyLaFQkogw(4318)))
+                if (!line.TrimStart().StartsWith(key + Resources.ResourceLookup.GetString(4318)))
                 {
                     text = text + line + Environment.NewLine;
                 }
@@ -323,7 +323,7 @@ namespace IniFiles
                     if (values.ContainsKey(name))
                     {
                         // A null value in the table throws here, after the file has been opened.
-                        line = name + Resources.ResourceLookup.AKyLaFQkogw(4318) + values[name].ToString();
+                        line = name + Resources.ResourceLookup.GetString(4318) + values[name].ToString();
                         // Removing the key means only its first line is updated, and later
                         // duplicates are left as they are. It also changes the caller's Hashtable:
                         // after the call it holds only the keys that were appended.
@@ -339,7 +339,7 @@ namespace IniFiles
                 // not insertion order.
                 foreach (object key in values.Keys)
                 {
-                    text = text + key.ToString() + Resources.ResourceLookup.AKyLaFQkogw(4318) +
+                    text = text + key.ToString() + Resources.ResourceLookup.GetString(4318) +
                            values[key].ToString() + Environment.NewLine;
                 }
             }
@@ -411,7 +411,7 @@ namespace IniFiles
             string result = "";
             foreach (object item in items)
             {
-                result = result + item.ToString() + Resources.ResourceLookup.AKyLaFQkogw(4176);
+                result = result + item.ToString() + Resources.ResourceLookup.GetString(4176);
             }
             // This drops the last character left by the loop. An empty item list gives "".
             if (result.Length > 0)

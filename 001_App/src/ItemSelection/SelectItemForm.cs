@@ -81,7 +81,7 @@ namespace ItemSelection
                 optionsPanel.Controls.Add(radioButton);
                 y += step;
             }
-            AppState.ControlFlagHelper.s19JWr2oBiN(FindForm(), true);
+            AppState.ControlFlagHelper.SetTopMost(FindForm(), true);
         }
 
         private void OkButton_Click(object sender, EventArgs e)
@@ -124,7 +124,7 @@ namespace ItemSelection
 
         private static string GetLocalizedString(int id)
         {
-            return ResourceAccess.ResourceStrings.pMBJH2YhqsT(id);
+            return ResourceAccess.ResourceStrings.GetString(id);
         }
 
         private void InitializeComponent()

@@ -160,7 +160,7 @@ namespace Kinematics
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object
           ToColumnKey(int c) {
-            return Resources.ResourceLookup.AKyLaFQkogw(c);
+            return Resources.ResourceLookup.GetString(c);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object 
@@ -193,7 +193,7 @@ namespace Kinematics
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void 
           Refresh() { 
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
     }
 }

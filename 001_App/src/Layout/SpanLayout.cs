@@ -7,8 +7,8 @@ namespace Layout{internal class SpanLayout{private object resource1;private obje
 /// origin (10,5) gives span (90,45).
 /// </summary>
 internal void UpdateSpan(double width,double height){switch(Mode){case 1:SpanX=OriginX;SpanY=height-OriginY;break;case 2:SpanX=OriginX;SpanY=OriginY;break;case 3:SpanX=width-OriginX;SpanY=height-OriginY;break;case 4:SpanX=width-OriginX;SpanY=OriginY;break;case 6:SpanX=width*0.5;SpanY=OriginY;break;default:SpanX=width*0.5;SpanY=height*0.5;break;}}
-static SpanLayout(){StartServices();}internal static void InitializeRuntime(){StartupHost.Bootstrapper.q34LCYkzhlCuw();}internal static object LookupValue(int c){return ResourceProvider.StringTable.nlCm8hcSTor(c);}internal static bool IsReady(){return true;}internal static bool IsDisabled(){return false;}internal static bool AreStringsEqual(object c,object d){return(string)c==(string)d;}
-internal static void StartServices(){StaticInitializer.Bootstrapper.kLjw4iIsCLsZtxc4lksN0j();}
+static SpanLayout(){StartServices();}internal static void InitializeRuntime(){StartupHost.Bootstrapper.Initialize();}internal static object LookupValue(int c){return ResourceProvider.StringTable.GetString(c);}internal static bool IsReady(){return true;}internal static bool IsDisabled(){return false;}internal static bool AreStringsEqual(object c,object d){return(string)c==(string)d;}
+internal static void StartServices(){StaticInitializer.Bootstrapper.Initialize();}
 /// <summary>
  /// 构造函数
  /// </summary>

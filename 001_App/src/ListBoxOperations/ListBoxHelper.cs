@@ -497,7 +497,7 @@ namespace ListBoxOperations {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object LookupString(int id) {
-            return Resources.ResourceLookup.AKyLaFQkogw(id);
+            return Resources.ResourceLookup.GetString(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

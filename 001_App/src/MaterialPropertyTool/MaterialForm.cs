@@ -10,7 +10,7 @@ using MaterialAppearance;
 using PptExport;
 using SettingsStore;
 using SolidWorks.Interop.sldworks;
-using v0wBRTYhWpNuPi7VGB1;
+using ColorPalettes;
 using ActiveDocHost;
 
 namespace MaterialPropertyTool

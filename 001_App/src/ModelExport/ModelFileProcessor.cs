@@ -59,10 +59,10 @@ namespace ModelExport
         static internal int GetLength(object text) { return ((string)(text)).Length; }
         static internal bool CheckCondition(object document, bool flag) { return SolidWorksDocumentTasks.SolidWorksDocumentHelper.SaveAndCloseDocument(document, flag); }
         static internal object OpenDocument(object path) { return SolidWorksDocumentTasks.SolidWorksDocumentHelper.GetDocument(path); }
-        static internal void FreeComObject(object value) { ErrorReporting.ErrorLogger.VRp9fBYvyLV(value); }
+        static internal void FreeComObject(object value) { ErrorReporting.ErrorLogger.ReportSilently(value); }
         static internal object JoinStrings(object first, object second) { return  ((string)(first)) + ((string)(second)); }
         static internal object UnwrapValue(object value) { return FileUtilities.FileTools.ParseSearchPattern(value); }
-        static internal object LookupResource(int id) { return Resources.ResourceLookup.AKyLaFQkogw(id); }
+        static internal object LookupResource(int id) { return Resources.ResourceLookup.GetString(id); }
         static internal object ConcatFourStrings(object first, object second, object third, object fourth) { return (((string)(first)) + ((string)(second))) + ((string)(third)) + ((string)(fourth)); }
         /// <summary>
         /// Lower-casing uses the current culture, so results can differ between machines.
@@ -73,7 +73,7 @@ namespace ModelExport
         /// that ignores case.
         /// </summary>
         static internal bool AreStringsEqual(object first, object second) { return  ((string)(first)) == ((string)(second)); }
-        static internal void RenameObject(object target, object name) { ErrorReporting.ErrorLogger.eZx9fcMCGbE(target, name); }
+        static internal void RenameObject(object target, object name) { ErrorReporting.ErrorLogger.ReportDetailed(target, name); }
         /// <summary>
         /// Returns false rather than throwing for a null, empty or invalid path, or for a path the
         /// process may not read.
@@ -88,7 +88,7 @@ namespace ModelExport
         /// Without an overwrite flag, this throws IOException when the destination already exists.
         /// </summary>
         static internal void CopyFile(object source, object destination) { System.IO.File.Copy(((string)(source)), ((string)(destination))); }
-        static internal void ReleaseDocument(object document) { ErrorReporting.ErrorLogger.tKy9fEIa9Cd(document); }
+        static internal void ReleaseDocument(object document) { ErrorReporting.ErrorLogger.ReportError(document); }
         static internal object GetErrorMessage(object error) { return ((System.Exception)(error)).Message; }
         static internal object AppendValue(object path, object value) { return FileUtilities.FileTools.ComposeFilePath(path, value); }
         static internal object GetActiveInstance() { return BinderServices.SolidWorksSessionManager.s5ck040Qxm2(); }
@@ -117,6 +117,6 @@ namespace ModelExport
         static internal int GetListCount(object list) { return  ((System.Collections.Generic.List<string>)(list)).Count; }
         static internal object ConcatThreeStrings(object first, object second, object third) { return ((string)(first)) + ((string)(second)) + ((string)(third)); }
         static internal object GetNativeValue(object path) { return FileUtilities.FileTools.GetTrailingName(path); }
-        static internal void InitializeBindings() { Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j(); }
+        static internal void InitializeBindings() { Startup5.StaticInitializer.Initialize(); }
     }
 }

@@ -309,7 +309,7 @@ namespace ModelExportApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object LookupResourceString(int id)
         {
-            return ResourceLookup.AKyLaFQkogw(id);
+            return ResourceLookup.GetString(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -857,7 +857,7 @@ namespace ModelExportApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetActiveModelDocument()
         {
-            return SettingsStore2.pZTLcd51Usf();
+            return SettingsStore2.GetExecutableFolder();
         }
 
         /// <summary>

@@ -1070,7 +1070,7 @@ namespace NodeEditor
 
 		internal static object GetLocalizedText(int id)
 		{
-			return ResourceProvider.ResourceLoader.NWl1XM4q3xZ(id);
+			return ResourceProvider.ResourceLoader.GetString(id);
 		}
 
 		internal static bool FileExists(object path)
@@ -1110,12 +1110,12 @@ namespace NodeEditor
 
 		internal static bool HasItem(object controls, object key)
 		{
-			return Interop2.AppSettings.oQ21WnnAspc(controls, key);
+			return Interop2.AppSettings.SaveControlStates(controls, key);
 		}
 
 		internal static object GetSettingsData()
 		{
-			return Interop2.AppSettings.vYI1WA4gFsj();
+			return Interop2.AppSettings.GetExecutableFolder();
 		}
 
 		internal static object ConcatStrings(object first, object second)
@@ -1130,7 +1130,7 @@ namespace NodeEditor
 
 		internal static void SetFormVisible(object form, bool visible)
 		{
-			AppHost.DocumentService.sSCwjcMK4Kd(form, visible);
+			AppHost.DocumentService.SetTopMost(form, visible);
 		}
 
 		internal static object GetControlText(object control)
@@ -1438,7 +1438,7 @@ namespace NodeEditor
 
 		internal static void LaunchHelp(int topic)
 		{
-			ExitService.HelpLauncher.fhu5B41UlS(topic);
+			ExitService.HelpLauncher.ShowHelpTopic(topic);
 		}
 
 		internal static void SetAutoSize(object control, bool value)
@@ -2208,7 +2208,7 @@ namespace NodeEditor
 
 		internal static void InitializeStaticData()
 		{
-			Bootstrap2.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			Bootstrap2.StaticInitializer.Initialize();
 		}
 	}
 }

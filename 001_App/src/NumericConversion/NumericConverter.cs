@@ -125,7 +125,7 @@ namespace NumericConversion
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object BoxInteger(int value)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(value);
+            return Resources.ResourceLookup.GetString(value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

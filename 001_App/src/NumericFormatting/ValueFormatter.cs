@@ -150,7 +150,7 @@ namespace NumericFormatting
 
         internal static object GetResourceString(int id)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(id);
+            return Resources.ResourceLookup.GetString(id);
         }
 
         internal static short GetTypeCode(object value)
@@ -210,7 +210,7 @@ namespace NumericFormatting
 
         internal static void Report(object value)
         {
-            ErrorReporting.ErrorLogger.VlV9fg7f1u3(value);
+            ErrorReporting.ErrorLogger.ReportOnce(value);
         }
 
         internal static object Unwrap(object value)
@@ -226,7 +226,7 @@ namespace NumericFormatting
 
         internal static void Notify(object value)
         {
-            ErrorReporting.ErrorLogger.Pkn9fAHDf7k(value);
+            ErrorReporting.ErrorLogger.ReportNoStack(value);
         }
 
         internal static object GetExceptionMessage(object exception)
@@ -241,7 +241,7 @@ namespace NumericFormatting
 
         internal static void Reset()
         {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
     }
 }

@@ -36,13 +36,13 @@ namespace OptionDialog
 		internal OptionDialogForm(List<string> options, string prefix)
 		{
 			Bootstrap4.EntryStub.DoNothing();
-			this.resourceText1 = Resources.ResourceLookup.AKyLaFQkogw(126938);
-			this.resourceText2 = Resources.ResourceLookup.AKyLaFQkogw(127094);
-			this.resourceText3 = Resources.ResourceLookup.AKyLaFQkogw(127210);
-			this.resourceText4 = Resources.ResourceLookup.AKyLaFQkogw(127278);
-			this.resourceText5 = Resources.ResourceLookup.AKyLaFQkogw(127410);
-			this.resourceText6 = Resources.ResourceLookup.AKyLaFQkogw(127462);
-			this.resourceText7 = Resources.ResourceLookup.AKyLaFQkogw(127514);
+			this.resourceText1 = Resources.ResourceLookup.GetString(126938);
+			this.resourceText2 = Resources.ResourceLookup.GetString(127094);
+			this.resourceText3 = Resources.ResourceLookup.GetString(127210);
+			this.resourceText4 = Resources.ResourceLookup.GetString(127278);
+			this.resourceText5 = Resources.ResourceLookup.GetString(127410);
+			this.resourceText6 = Resources.ResourceLookup.GetString(127462);
+			this.resourceText7 = Resources.ResourceLookup.GetString(127514);
 			this.prefix = "";
 			// Stays "" until OK is clicked, so a caller reading it after Cancel sees an empty
 			// string.
@@ -214,7 +214,7 @@ namespace OptionDialog
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object LookupResource(int c)
 		{
-			return Resources.ResourceLookup.AKyLaFQkogw(c);
+			return Resources.ResourceLookup.GetString(c);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -430,7 +430,7 @@ namespace OptionDialog
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetFormVisibility(object c, bool d)
 		{
-			AppHelpers.ShellHelper.P43tJKOGHI(c, d);
+			AppHelpers.ShellHelper.SetTopMost(c, d);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -472,7 +472,7 @@ namespace OptionDialog
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeLicensing()
 		{
-			Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			Startup5.StaticInitializer.Initialize();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -120,7 +120,7 @@ namespace Options
         /// </summary>
         private static string LookupText(int id)
         {
-            return ResourceProvider.ResourceLoader.NWl1XM4q3xZ(id);
+            return ResourceProvider.ResourceLoader.GetString(id);
         }
 
         #region

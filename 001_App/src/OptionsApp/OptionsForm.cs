@@ -307,7 +307,7 @@ namespace OptionsApp {
 		/// through. The form uses 195010 for both its Name and its Text.
 		/// </summary>
 		internal static string GetLocalizedText(int id) {
-			return Resources.ResourceLookup.AKyLaFQkogw(id);
+			return Resources.ResourceLookup.GetString(id);
 		}
 		internal static void SetName(object target, object value) {
 			((Control)(target)).Name = (string)(value);
@@ -386,7 +386,7 @@ namespace OptionsApp {
 			Bootstrap4.EntryStub.DoNothing();
 		}
 		internal static void InitializeStatics() {
-			Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			Startup5.StaticInitializer.Initialize();
 		}
 	}
 }

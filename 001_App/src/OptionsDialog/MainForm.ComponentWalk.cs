@@ -299,7 +299,7 @@ namespace OptionsDialog
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetString(int id)
         {
-            return Resources.ResourceLookup.HvrN6Mt2Xay(id);
+            return Resources.ResourceLookup.GetString(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

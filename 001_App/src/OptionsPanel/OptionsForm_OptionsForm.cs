@@ -99,7 +99,7 @@ namespace OptionsPanel
         /// </summary>
         private static string ResolveText(int id)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(id);
+            return Resources.ResourceLookup.GetString(id);
         }
 
         /// <summary>

@@ -422,13 +422,13 @@ namespace OrbitSolver
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeDependencies()
 		{
-			AppStartup.EnvironmentSetup.vq4GEFAz5UsGm();
+			AppStartup.EnvironmentSetup.Initialize();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeStatics()
 		{
-			AppLauncher.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			AppLauncher.StaticInitializer.Initialize();
 		}
 	}
 }

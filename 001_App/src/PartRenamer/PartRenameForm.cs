@@ -1058,7 +1058,7 @@ namespace PartRenamer
 
 		internal static object GetStringResource(int id)
 		{
-			return global::Resources.ResourceLookup.AKyLaFQkogw(id);
+			return global::Resources.ResourceLookup.GetString(id);
 		}
 
 		internal static bool AlwaysTrue()
@@ -1118,7 +1118,7 @@ namespace PartRenamer
 
 		internal static void ApplyShellOption(object form, bool value)
 		{
-			ShellHelper.P43tJKOGHI(form, value);
+			ShellHelper.SetTopMost(form, value);
 		}
 
 		internal static void SaveBounds(object form, object key, bool value)
@@ -1408,7 +1408,7 @@ namespace PartRenamer
 
 		internal static void ReleaseComObject(object value)
 		{
-			ErrorLogger.Pkn9fAHDf7k(value);
+			ErrorLogger.ReportNoStack(value);
 		}
 
 		internal static object GetActiveControl(object container)
@@ -1530,7 +1530,7 @@ namespace PartRenamer
 
 		internal static void ReleaseComObjectAlt(object value)
 		{
-			ErrorLogger.tKy9fEIa9Cd(value);
+			ErrorLogger.ReportError(value);
 		}
 
 		internal static void SetItemFullPath(object item, object path)
@@ -1555,7 +1555,7 @@ namespace PartRenamer
 
 		internal static void ReleaseDocument(object value)
 		{
-			ErrorLogger.VRp9fBYvyLV(value);
+			ErrorLogger.ReportSilently(value);
 		}
 
 		internal static void SetDialogValue(object dialog, object value)
@@ -2248,7 +2248,7 @@ namespace PartRenamer
 
 		internal static void RunStaticInitializer()
 		{
-			Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			Startup5.StaticInitializer.Initialize();
 		}
 	}
 }

@@ -260,7 +260,7 @@ namespace PartsManagement
 
             // The data file name is appended directly to the returned folder string, so that
             // string must already end with a path separator.
-            dataFilePath = string.Concat(DialogService.ConnectionProvider.HGSNNx8nkPv(), "PartsInCfg.dat");
+            dataFilePath = string.Concat(DialogService.ConnectionProvider.GetExecutableFolder(), "PartsInCfg.dat");
         }
 
         #endregion
@@ -276,7 +276,7 @@ namespace PartsManagement
 
             // The file path is built once in the constructor, so loading and saving always use the
             // same file.
-            isCfgdata = (DataTable)TableLoader.Is4oJRGnZn(dataFilePath, false);
+            isCfgdata = (DataTable)TableLoader.LoadTable(dataFilePath, false);
             // A stored table with no rows counts as missing, so an empty saved file brings back
             // the sample rows below instead of an empty grid.
             if (isCfgdata != null && isCfgdata.Rows.Count != 0)
@@ -409,11 +409,11 @@ namespace PartsManagement
             // The grid contents, including unsaved cell edits, are read back into a table and
             // passed through the row processor before being written over the same file the form
             // loaded.
-            dt = (DataTable)Allower.OVeNxFLernN(PartDataGridView);
-            dt = (DataTable)TableTwist.R8udUiBr9w(dt);
+            dt = (DataTable)Allower.GridToTable(PartDataGridView);
+            dt = (DataTable)TableTwist.TrimRows(dt);
             // The file is written before settings are saved, and the write sits outside the try,
             // so an exception here propagates and the form stays open.
-            TableLoader.NfjoFbJ5kw(dataFilePath, dt, false);
+            TableLoader.SaveTable(dataFilePath, dt, false);
 
             // A failure to store the user settings is ignored, so OK still closes the dialog after
             // the grid has been saved.

@@ -58,7 +58,7 @@ namespace PdfReading
 
         internal static void LogError(object c)
         {
-            DiagnosticsLogging.DiagnosticLogger.aXgjyfquN1(c);
+            DiagnosticsLogging.DiagnosticLogger.ReportSilently(c);
         }
 
         internal static void Pause(int c)

@@ -62,9 +62,9 @@ namespace PptExport
         private bool reviewFlag = GetReviewFlag();
         private bool showCaptionFlag = GetShowCaptionFlag();
         private bool showDateFlag = GetShowDateFlag();
-        private object contextValue = AppContextLib.AppContext.Wwh9PO3w8BT;
-        private object contextSetting = AppContextLib.AppContext.nQ09PCjQM9Z;
-        private object contextText = AppContextLib.AppContext.R7V9PvV1ImE.ToString();
+        private object contextValue = AppContextLib.AppContext.ProductName;
+        private object contextSetting = AppContextLib.AppContext.ProductCode;
+        private object contextText = AppContextLib.AppContext.ProductVersion.ToString();
         private object languageIndexText = GetLanguageIndex().ToString();
         private int stageCode1 = 10;
         private int stageCode2 = 20;
@@ -384,7 +384,7 @@ namespace PptExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ResolveResource(int c)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(c);
+            return Resources.ResourceLookup.GetString(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -662,7 +662,7 @@ namespace PptExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ReleaseComObject(object c)
         {
-            ErrorReporting.ErrorLogger.Pkn9fAHDf7k(c);
+            ErrorReporting.ErrorLogger.ReportNoStack(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -710,7 +710,7 @@ namespace PptExport
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeModule()
         {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
     }
 }

@@ -203,7 +203,7 @@ namespace PptNameSelector
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object LookupString(int id)
         {
-            return Localization.StringTable.OsqH5FwPhAd(id); 
+            return Localization.StringTable.GetString(id); 
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -481,7 +481,7 @@ namespace PptNameSelector
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetFormEnabled(object target, bool value)
         {
-            Hosting.HostExtensions.CpwHXmLCYIj((System.Windows.Forms.Control)target, value);
+            Hosting.HostExtensions.SetTopMost((System.Windows.Forms.Control)target, value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -517,7 +517,7 @@ namespace PptNameSelector
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeStatics()
         {
-            Diagnostics2.Bootstrapper.kLjw4iIsCLsZtxc4lksN0j();
+            Diagnostics2.Bootstrapper.Initialize();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

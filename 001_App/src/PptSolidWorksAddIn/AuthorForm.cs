@@ -104,9 +104,9 @@ namespace PptSolidWorksAddIn
 			this.visibleFlag = GetVisibleFlag();
 			// These three are read from AppContext once, at construction; the third is kept only
 			// as its ToString text.
-			this.contextObject1 = AppContextLib.AppContext.Wwh9PO3w8BT;
-			this.contextObject2 = AppContextLib.AppContext.nQ09PCjQM9Z;
-			this.contextText = AppContextLib.AppContext.R7V9PvV1ImE.ToString();
+			this.contextObject1 = AppContextLib.AppContext.ProductName;
+			this.contextObject2 = AppContextLib.AppContext.ProductCode;
+			this.contextText = AppContextLib.AppContext.ProductVersion.ToString();
 			this.pageCountText = GetPageCount().ToString();
 			this.layoutValue01 = 10;
 			this.layoutValue02 = 20;
@@ -209,9 +209,9 @@ namespace PptSolidWorksAddIn
 			this.hasLinkFlag = GetHasLinkFlag();
 			this.selectionFlag = GetSelectionFlag();
 			this.visibleFlag = GetVisibleFlag();
-			this.contextObject1 = AppContextLib.AppContext.Wwh9PO3w8BT;
-			this.contextObject2 = AppContextLib.AppContext.nQ09PCjQM9Z;
-			this.contextText = AppContextLib.AppContext.R7V9PvV1ImE.ToString();
+			this.contextObject1 = AppContextLib.AppContext.ProductName;
+			this.contextObject2 = AppContextLib.AppContext.ProductCode;
+			this.contextText = AppContextLib.AppContext.ProductVersion.ToString();
 			this.pageCountText = GetPageCount().ToString();
 			this.layoutValue01 = 10;
 			this.layoutValue02 = 20;
@@ -326,16 +326,16 @@ namespace PptSolidWorksAddIn
 				ComboNamespace.CacheEntry cacheEntry;
 				// Resource string 59486 is the same one ApplyAuthorProperty places between the
 				// name and the file name of a linked value. When the shown text contains it and
-				// the control carries a tag, the tag's cached wN8Llim5ydo text is selected instead
+				// the control carries a tag, the tag's cached Value text is selected instead
 				// of the shown text.
 				if (IndexOfText(text, GetResourceString(59486)) != -1 && GetControlTag(control) != null)
 				{
-					// If the tag is not a CacheEntry, or its wN8Llim5ydo is not a string, the cast
+					// If the tag is not a CacheEntry, or its Value is not a string, the cast
 					// throws. The exception is swallowed and the shown text is kept.
 					try
 					{
 						cacheEntry = (ComboNamespace.CacheEntry)GetControlTag(control);
-						text = (string)cacheEntry.wN8Llim5ydo;
+						text = (string)cacheEntry.Value;
 					}
 					catch
 					{
@@ -574,7 +574,7 @@ namespace PptSolidWorksAddIn
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetResourceString(int id)
 		{
-			return Resources.ResourceLookup.AKyLaFQkogw(id);
+			return Resources.ResourceLookup.GetString(id);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1152,7 +1152,7 @@ namespace PptSolidWorksAddIn
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ShowErrorMessage(object message)
 		{
-			ErrorReporting.ErrorLogger.Muj9fWiKnO6(message);
+			ErrorReporting.ErrorLogger.Report(message);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1203,7 +1203,7 @@ namespace PptSolidWorksAddIn
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ReleaseDocument(object document)
 		{
-			ErrorReporting.ErrorLogger.Pkn9fAHDf7k(document);
+			ErrorReporting.ErrorLogger.ReportNoStack(document);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1255,7 +1255,7 @@ namespace PptSolidWorksAddIn
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void RunProgressDialog(object dialog, object exporter, object button, object kind, object callback)
 		{
-			((AuthorPanelTools.ProgressDialog)dialog).JNRQ5PTWvTB((PptExport.SlideExporter)exporter, (Button)button, (AuthorPanelTools.ProgressDialog.ActionKind)kind, (AuthorPanelTools.ProgressDialog.ActionCallback)callback);
+			((AuthorPanelTools.ProgressDialog)dialog).Run((PptExport.SlideExporter)exporter, (Button)button, (AuthorPanelTools.ProgressDialog.ActionKind)kind, (AuthorPanelTools.ProgressDialog.ActionCallback)callback);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1398,7 +1398,7 @@ namespace PptSolidWorksAddIn
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void RunStaticInitializer()
 		{
-			Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			Startup5.StaticInitializer.Initialize();
 		}
 
 		private object textKey01;

@@ -41,7 +41,7 @@ namespace PptToolbarConfig
 
         private static string LookupText(int id)
         {
-            return ResourceAccess.ResourceStrings.pMBJH2YhqsT(id);
+            return ResourceAccess.ResourceStrings.GetString(id);
         }
 
         private static string GetUserFolderPath()
@@ -67,7 +67,7 @@ namespace PptToolbarConfig
                 TextFileUtilities.FileTextHelpers.ShowDebugMessage(ex.Message);
             }
             RefreshButtonState(btnFindPPT);
-            global::AppState.ControlFlagHelper.s19JWr2oBiN(FindForm(), true);
+            global::AppState.ControlFlagHelper.SetTopMost(FindForm(), true);
         }
 
         private void ToolbarConfigForm_FormClosing(object sender, FormClosingEventArgs e)
@@ -91,13 +91,13 @@ namespace PptToolbarConfig
         {
             try
             {
-                iqleqK5CEn3UaO82lJ0.GridRowReader reader = new iqleqK5CEn3UaO82lJ0.GridRowReader();
+                GridRows.GridRowReader reader = new GridRows.GridRowReader();
                 DDv8MCPl2GObcSYZQw.TableRowWriter writer = new DDv8MCPl2GObcSYZQw.TableRowWriter();
                 // The grid is read into a table and passed through the writer before storing, and
                 // the store writes to whichever file the mode selected in the constructor.
                 DataTable table = (DataTable)reader.OQCJHOKNviS(dgvList);
                 table = (DataTable)writer.WOsYL2BLN7(table);
-                mfg5w8d5Zcow7m3QgtV.TableStore.l67SgCMb7t(dataFilePath, table, false);
+                TableStores.TableStore.SaveTable(dataFilePath, table, false);
                 // Moving the form by five pixels is the only visible sign of a save; errors are
                 // shown as a message instead.
                 Left = Left + 5;
@@ -166,7 +166,7 @@ namespace PptToolbarConfig
         {
             // An empty table is treated like a missing one, so saving zero rows brings the
             // built-in list back on the next load.
-            DataTable table = (DataTable)mfg5w8d5Zcow7m3QgtV.TableStore.jkxSxK6sNq(dataFilePath, false);
+            DataTable table = (DataTable)TableStores.TableStore.LoadTable(dataFilePath, false);
             if (table != null && table.Rows.Count != 0)
             {
                 return table;

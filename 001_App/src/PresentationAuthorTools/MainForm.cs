@@ -318,9 +318,9 @@ namespace PresentationAuthorTools
             showSlideNumbers = ShouldShowSlideNumbers();
             templateApplied = IsTemplateApplied();
             hasSelectedSlides = HasSelectedSlides();
-            contextValue1 = AppContextLib.AppContext.Wwh9PO3w8BT;
-            contextValue2 = AppContextLib.AppContext.nQ09PCjQM9Z;
-            contextValue3 = AppContextLib.AppContext.R7V9PvV1ImE.ToString();
+            contextValue1 = AppContextLib.AppContext.ProductName;
+            contextValue2 = AppContextLib.AppContext.ProductCode;
+            contextValue3 = AppContextLib.AppContext.ProductVersion.ToString();
             // An int count becomes its decimal text, e.g. 7 becomes "7".
             slideCountText = GetSlideCount().ToString();
             layoutValue1 = 10;
@@ -485,7 +485,7 @@ namespace PresentationAuthorTools
 
         internal static object GetLocalizedText(int id)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(id);
+            return Resources.ResourceLookup.GetString(id);
         }
 
         internal static void SetControlName(object control, object name)
@@ -882,7 +882,7 @@ namespace PresentationAuthorTools
 
         internal static void ConfigureWizardStep(object dialog, object exporter, object button, object kind, object callback)
         {
-            ((AuthorPanelTools.ProgressDialog)dialog).JNRQ5PTWvTB((PptExport.SlideExporter)exporter, (Button)button, (AuthorPanelTools.ProgressDialog.ActionKind)kind, (AuthorPanelTools.ProgressDialog.ActionCallback)callback);
+            ((AuthorPanelTools.ProgressDialog)dialog).Run((PptExport.SlideExporter)exporter, (Button)button, (AuthorPanelTools.ProgressDialog.ActionKind)kind, (AuthorPanelTools.ProgressDialog.ActionCallback)callback);
         }
 
         internal static void SetStepTitle(object exporter, object text)
@@ -1054,7 +1054,7 @@ namespace PresentationAuthorTools
 
         internal static void InitializeStaticData()
         {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
     }
 }

@@ -831,7 +831,7 @@ namespace PrintSetupTools
 
 		internal static void ReleaseComObject(object value)
 		{
-			DiagnosticsLogging.DiagnosticLogger.aXgjyfquN1(value);
+			DiagnosticsLogging.DiagnosticLogger.ReportSilently(value);
 		}
 
 		internal static object GetGridRows(object grid)
@@ -1089,7 +1089,7 @@ namespace PrintSetupTools
 
 		internal static object ConvertText(object text)
 		{
-			return TextFileTools.TextHelpers2.iXOWEN0etP(text);
+			return TextFileTools.TextHelpers2.StripTrailingMarks(text);
 		}
 
 		/// <summary>

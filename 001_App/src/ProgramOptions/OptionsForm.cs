@@ -319,7 +319,7 @@ namespace ProgramOptions
         internal static object GetString(int id)
         {
             // Every text on this form goes through this lookup by numeric id.
-            return global::Resources.ResourceLookup.AKyLaFQkogw(id);
+            return global::Resources.ResourceLookup.GetString(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -415,7 +415,7 @@ namespace ProgramOptions
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void LogError(object error)
         {
-            ErrorReporting.ErrorLogger.Muj9fWiKnO6(error);
+            ErrorReporting.ErrorLogger.Report(error);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -427,7 +427,7 @@ namespace ProgramOptions
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyShellOption(object target, bool value)
         {
-            AppHelpers.ShellHelper.P43tJKOGHI(target, value);
+            AppHelpers.ShellHelper.SetTopMost(target, value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -497,7 +497,7 @@ namespace ProgramOptions
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void OpenPath(object path)
         {
-            Toolkit.Reporting.Workspace2.VeEGhhFOev(path);
+            Toolkit.Reporting.Workspace2.Open(path);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -596,7 +596,7 @@ namespace ProgramOptions
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetShellValue()
         {
-            return AppHelpers.ShellHelper.s3Itp9VVbB();
+            return AppHelpers.ShellHelper.GetExecutableFolder();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -29,7 +29,7 @@ namespace PropertySync
         {
             List<PageEntry> entries = new List<PageEntry>();
             if (cached == null) return entries;
-            foreach (ComboNamespace.CacheEntry entry in cached) entries.Add(new PageEntry((string)entry.SX1LlM4myck, entry.wN8Llim5ydo as string));
+            foreach (ComboNamespace.CacheEntry entry in cached) entries.Add(new PageEntry((string)entry.Name, entry.Value as string));
             return entries;
         }
     }

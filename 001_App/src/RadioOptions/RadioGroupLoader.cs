@@ -212,7 +212,7 @@ namespace RadioOptions
         }
         internal static void ReleaseResource(object c)
         {
-            Authoring.ShellHelper.wEjbwu5qWnK(c);
+            Authoring.ShellHelper.Release(c);
         }
         internal static object GetLines(object c)
         {

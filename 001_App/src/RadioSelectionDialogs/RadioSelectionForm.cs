@@ -217,12 +217,12 @@ namespace RadioSelectionDialogs
 		
 		internal static void ConfigureLibrary()
 		{
-			StartupHost.Bootstrapper.q34LCYkzhlCuw();
+			StartupHost.Bootstrapper.Initialize();
 		}
 		
 		internal static object LoadResourceString(int id)
 		{
-			return ResourceProvider.StringTable.nlCm8hcSTor(id);
+			return ResourceProvider.StringTable.GetString(id);
 		}
 		
 		internal static object GetComboItems(object target)
@@ -437,7 +437,7 @@ namespace RadioSelectionDialogs
 		
 		internal static void InitializeStaticResources()
 		{
-			StaticInitializer.Bootstrapper.kLjw4iIsCLsZtxc4lksN0j();
+			StaticInitializer.Bootstrapper.Initialize();
 		}
 	}
 }

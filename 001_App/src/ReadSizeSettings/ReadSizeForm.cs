@@ -45,22 +45,22 @@ namespace ReadSizeSettings
 
         internal ReadSizeForm(List<string> paths)
         {
-            uiText1 = ResourceLoader.NWl1XM4q3xZ(126146);
-            uiText2 = ResourceLoader.NWl1XM4q3xZ(126198);
-            uiText3 = ResourceLoader.NWl1XM4q3xZ(126250);
-            uiText4 = ResourceLoader.NWl1XM4q3xZ(39252);
-            uiText5 = ResourceLoader.NWl1XM4q3xZ(126302);
-            uiText6 = ResourceLoader.NWl1XM4q3xZ(126394);
-            uiText7 = ResourceLoader.NWl1XM4q3xZ(39476);
-            uiText8 = ResourceLoader.NWl1XM4q3xZ(126702);
-            uiText9 = ResourceLoader.NWl1XM4q3xZ(126858);
-            uiText10 = ResourceLoader.NWl1XM4q3xZ(37584);
-            uiText11 = ResourceLoader.NWl1XM4q3xZ(126910);
-            uiText12 = ResourceLoader.NWl1XM4q3xZ(126962);
-            uiText13 = ResourceLoader.NWl1XM4q3xZ(127054);
-            uiText14 = ResourceLoader.NWl1XM4q3xZ(127170);
-            uiText15 = ResourceLoader.NWl1XM4q3xZ(127222);
-            uiText16 = ResourceLoader.NWl1XM4q3xZ(127314);
+            uiText1 = ResourceLoader.GetString(126146);
+            uiText2 = ResourceLoader.GetString(126198);
+            uiText3 = ResourceLoader.GetString(126250);
+            uiText4 = ResourceLoader.GetString(39252);
+            uiText5 = ResourceLoader.GetString(126302);
+            uiText6 = ResourceLoader.GetString(126394);
+            uiText7 = ResourceLoader.GetString(39476);
+            uiText8 = ResourceLoader.GetString(126702);
+            uiText9 = ResourceLoader.GetString(126858);
+            uiText10 = ResourceLoader.GetString(37584);
+            uiText11 = ResourceLoader.GetString(126910);
+            uiText12 = ResourceLoader.GetString(126962);
+            uiText13 = ResourceLoader.GetString(127054);
+            uiText14 = ResourceLoader.GetString(127170);
+            uiText15 = ResourceLoader.GetString(127222);
+            uiText16 = ResourceLoader.GetString(127314);
             InitializeComponent();
             documentPaths = paths;
 
@@ -73,7 +73,7 @@ namespace ReadSizeSettings
         /// </summary>
         private void ReadSizeForm_Load(object sender, System.EventArgs args)
         {
-            DocumentService.sSCwjcMK4Kd(FindForm(), true);
+            DocumentService.SetTopMost(FindForm(), true);
             try
             {
                 {
@@ -132,10 +132,10 @@ namespace ReadSizeSettings
 
                     // The separator comes from the resource table. The load handler splits on a
                     // literal comma, so both must agree for the values to round-trip.
-                    value += ResourceLoader.NWl1XM4q3xZ(3634) + option2RadioButton.Checked.ToString();
-                    value += ResourceLoader.NWl1XM4q3xZ(3634) + option3RadioButton.Checked.ToString();
-                    value += ResourceLoader.NWl1XM4q3xZ(3634) + option4RadioButton.Checked.ToString();
-                    value += ResourceLoader.NWl1XM4q3xZ(3634) + valueControl.Text;
+                    value += ResourceLoader.GetString(3634) + option2RadioButton.Checked.ToString();
+                    value += ResourceLoader.GetString(3634) + option3RadioButton.Checked.ToString();
+                    value += ResourceLoader.GetString(3634) + option4RadioButton.Checked.ToString();
+                    value += ResourceLoader.GetString(3634) + valueControl.Text;
 
                     global::swtoolbar.Properties.Settings.Default.Convert_ReadSizeToPPT = value;
                     // Persists immediately, so the choices survive even if the add-in host ends

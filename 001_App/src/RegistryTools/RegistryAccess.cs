@@ -319,7 +319,7 @@ namespace RegistryTools
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetResourceString(int c)
         {
-            return ResourceAccess.ResourceStrings.pMBJH2YhqsT(c);
+            return ResourceAccess.ResourceStrings.GetString(c);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -591,7 +591,7 @@ namespace ReportViewer
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ReportException(object exception)
 		{
-			DiagnosticsLogging.DiagnosticLogger.aXgjyfquN1(exception);
+			DiagnosticsLogging.DiagnosticLogger.ReportSilently(exception);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -621,7 +621,7 @@ namespace ReportViewer
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetEnabledState(object form, bool value)
 		{
-			ProcessMonitor.Utilities.AppMonitor.HYtNdrO7ZO3(form, value);
+			ProcessMonitor.Utilities.AppMonitor.SetTopMost(form, value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -260,7 +260,7 @@ namespace ReportingApp
             // The label copies the combo's visibility once, here. A later change to the combo is
             // not followed.
             comboLabel.Visible = TargetComboBox.Visible;
-            ShellHelper.P43tJKOGHI(FindForm(), true);
+            ShellHelper.SetTopMost(FindForm(), true);
             // This runs last in Load, after the settings calls, so nothing else in Load sets these
             // controls afterwards.
             UpdateFeatureAvailability();
@@ -353,7 +353,7 @@ namespace ReportingApp
             {
                 builder.AppendLine((string)LookupText(17002) + item + (string)LookupText(17008));
             }
-            ErrorLogger.Pkn9fAHDf7k(builder.ToString());
+            ErrorLogger.ReportNoStack(builder.ToString());
         }
 
         /// <summary>
@@ -423,7 +423,7 @@ namespace ReportingApp
 
         internal static object LookupText(int id)
         {
-            return ResourceLookup.AKyLaFQkogw(id);
+            return ResourceLookup.GetString(id);
         }
 
         internal static void SetControlName(object control, object name)
@@ -831,7 +831,7 @@ namespace ReportingApp
 
         internal static void SetWaitState(object form, bool value)
         {
-            ShellHelper.P43tJKOGHI(form, value);
+            ShellHelper.SetTopMost(form, value);
         }
 
         internal static bool HasStoredValue(object controls, object key)
@@ -1047,7 +1047,7 @@ namespace ReportingApp
 
         internal static void WriteLog(object text)
         {
-            ErrorLogger.Pkn9fAHDf7k(text);
+            ErrorLogger.ReportNoStack(text);
         }
 
         internal static bool IsReportable(object value)
@@ -1165,7 +1165,7 @@ namespace ReportingApp
 
         internal static void InitializeLibrary()
         {
-            StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            StaticInitializer.Initialize();
         }
     }
 }

@@ -122,7 +122,7 @@ namespace Resolvers
     }
     internal static void LogMessage(int c, object d)
     {
-      ErrorReporting.ErrorLogger.muA9fPSNr40(c, d);
+      ErrorReporting.ErrorLogger.LogWithCode(c, d);
     }
   }
 }

@@ -38,11 +38,11 @@ namespace Formatting2
     /// <summary>The same text helpers as ValueComparison.TextFileHelper and TextFileTools.TextHelpers2, under other names.</summary>
     internal partial class NumberFormatter
     {
-        internal string I5LRGtelVSK(double value, int digits) { return new ValueComparison.TextFileHelper().FormatWithDigits(value, digits); }
+        internal string FormatWithDigits(double value, int digits) { return new ValueComparison.TextFileHelper().FormatWithDigits(value, digits); }
         internal static string IAURGlntRCK(object text) { return ValueComparison.TextFileHelper.StripNonDigits(text); }
-        internal static string j7iRGYT4ihr(object text) { return ValueComparison.TextFileHelper.StripTrailingMarks(text); }
+        internal static string StripTrailingMarks(object text) { return ValueComparison.TextFileHelper.StripTrailingMarks(text); }
 
-        internal static List<string> KloRG1ns7LN(object path, object encoding, bool keepEmpty)
+        internal static List<string> ReadAllLines(object path, object encoding, bool keepEmpty)
         {
             return TextFileTools.TextHelpers2.ReadAllLines(path, (Encoding)encoding, keepEmpty);
         }
@@ -55,7 +55,7 @@ namespace AddInHost
     {
         /// <summary>The program folder. Its callers append a hidden name that starts with the separator; as a placeholder
         /// that name has none, so the folder keeps its own and the file stays in the program folder.</summary>
-        internal static string MZsmUINcdlB() { return AppStorage.UserDataStore.GetExecutableFolder(); }
+        internal static string GetExecutableFolder() { return AppStorage.UserDataStore.GetExecutableFolder(); }
     }
 }
 
@@ -85,10 +85,10 @@ namespace DialogService
     internal static partial class ConnectionProvider
     {
         /// <summary>The program folder, with a trailing separator.</summary>
-        internal static string HGSNNx8nkPv() { return AppStorage.UserDataStore.GetExecutableFolder(); }
+        internal static string GetExecutableFolder() { return AppStorage.UserDataStore.GetExecutableFolder(); }
 
         /// <summary>The number of decimals results are shown with.</summary>
-        internal static int OgRNY27wL3k() { return swtoolbar.Properties.Settings.Default.KY_iDecimals; }
+        internal static int GetDecimals() { return swtoolbar.Properties.Settings.Default.KY_iDecimals; }
     }
 }
 
@@ -97,17 +97,17 @@ namespace ComHelpers
     internal partial class ComObjectReleaser
     {
         /// <summary>Formats a number with the given count of decimals.</summary>
-        internal object GXrNLtlqei4(double value, int decimals) { return Math.Round(value, decimals).ToString(); }
+        internal object FormatRounded(double value, int decimals) { return Math.Round(value, decimals).ToString(); }
     }
 }
 
-namespace xtWguNPh3r1IpWgajge
+namespace TableStorage
 {
     /// <summary>Loads and saves a table file: a DataTable written as XML with its schema.</summary>
     internal static class TableLoader
     {
         /// <summary>The table in the file, or null when the file is missing or unreadable.</summary>
-        internal static object Is4oJRGnZn(object path, bool flag)
+        internal static object LoadTable(object path, bool flag)
         {
             if (!File.Exists((string)path))
             {
@@ -126,7 +126,7 @@ namespace xtWguNPh3r1IpWgajge
             }
         }
 
-        internal static bool NfjoFbJ5kw(object path, object table, bool flag)
+        internal static bool SaveTable(object path, object table, bool flag)
         {
             DataTable data = (DataTable)table;
             if (string.IsNullOrEmpty(data.TableName))
@@ -141,8 +141,8 @@ namespace xtWguNPh3r1IpWgajge
 
 internal static class TableLoader
 {
-    internal static object Is4oJRGnZn(object path, bool flag) { return xtWguNPh3r1IpWgajge.TableLoader.Is4oJRGnZn(path, flag); }
-    internal static bool NfjoFbJ5kw(object path, object table, bool flag) { return xtWguNPh3r1IpWgajge.TableLoader.NfjoFbJ5kw(path, table, flag); }
+    internal static object LoadTable(object path, bool flag) { return TableStorage.TableLoader.LoadTable(path, flag); }
+    internal static bool SaveTable(object path, object table, bool flag) { return TableStorage.TableLoader.SaveTable(path, table, flag); }
 }
 
 namespace DiagnosticsLogging

@@ -41,7 +41,7 @@ namespace ComHelpers
 
     internal partial class ComObjectReleaser
     {
-        internal static void yR4NLzePLCy(object message) { DiagnosticsLogging.DiagnosticLogger.Report(message); }
+        internal static void Report(object message) { DiagnosticsLogging.DiagnosticLogger.Report(message); }
     }
 }
 
@@ -49,12 +49,11 @@ namespace ErrorReporting
 {
     internal static partial class ErrorLogger
     {
-        internal static void Pkn9fAHDf7k(object message) { DiagnosticsLogging.DiagnosticLogger.ReportNoStack(message); }
-        internal static void Muj9fWiKnO6(object message) { DiagnosticsLogging.DiagnosticLogger.Report(message); }
-        internal static void tKy9fEIa9Cd(object message) { DiagnosticsLogging.DiagnosticLogger.ReportError(message); }
-        internal static void VRp9fBYvyLV(object message) { DiagnosticsLogging.DiagnosticLogger.ReportSilently(message); }
-        internal static void VlV9fg7f1u3(object message) { DiagnosticsLogging.DiagnosticLogger.ClearIfMissing(message); }
-        internal static void WOC9fimbr20(object message, object arg) { DiagnosticsLogging.DiagnosticLogger.ReportMessage(message, arg); }
+        internal static void ReportNoStack(object message) { DiagnosticsLogging.DiagnosticLogger.ReportNoStack(message); }
+        internal static void Report(object message) { DiagnosticsLogging.DiagnosticLogger.Report(message); }
+        internal static void ReportSilently(object message) { DiagnosticsLogging.DiagnosticLogger.ReportSilently(message); }
+        internal static void ReportOnce(object message) { DiagnosticsLogging.DiagnosticLogger.ClearIfMissing(message); }
+        internal static void ReportMessage(object message, object arg) { DiagnosticsLogging.DiagnosticLogger.ReportMessage(message, arg); }
         internal static void Log(object message) { DiagnosticsLogging.DiagnosticLogger.ReportSilently(message); }
         internal static void LogQuietly(object message) { DiagnosticsLogging.DiagnosticLogger.ReportSilently(message); }
         internal static void WriteLog(object message) { DiagnosticsLogging.DiagnosticLogger.ReportSilently(message); }

@@ -5,32 +5,27 @@ namespace StringResources
     internal static class StringTable
     {
         internal static string GetString(int id) { return "S" + id; }
-        internal static string nlCm8hcSTor(int id) { return GetString(id); }
     }
 }
 namespace Resources
 {
     internal static class ResourceLookup
     {
-        internal static string AKyLaFQkogw(int id) { return StringResources.StringTable.GetString(id); }
         internal static string GetString(int id) { return StringResources.StringTable.GetString(id); }
         internal static object GetValue(int id) { return StringResources.StringTable.GetString(id); }
         internal static object Lookup(int id) { return StringResources.StringTable.GetString(id); }
         internal static object GetObject(int id) { return StringResources.StringTable.GetString(id); }
         internal static object GetResourceObject(int id) { return StringResources.StringTable.GetString(id); }
-        internal static string HvrN6Mt2Xay(int id) { return StringResources.StringTable.GetString(id); }
     }
 }
 namespace ResourceProvider
 {
     internal static class StringTable
     {
-        internal static string nlCm8hcSTor(int id) { return StringResources.StringTable.GetString(id); }
         internal static string GetString(int id) { return StringResources.StringTable.GetString(id); }
     }
     internal static class ResourceLoader
     {
-        internal static string NWl1XM4q3xZ(int id) { return StringResources.StringTable.GetString(id); }
         internal static string GetString(int id) { return StringResources.StringTable.GetString(id); }
         internal static object GetItem(int id) { return StringResources.StringTable.GetString(id); }
     }
@@ -39,7 +34,6 @@ namespace TextResources
 {
     internal static class ResourceStrings
     {
-        internal static string QuGCqqDOBjj(int id) { return StringResources.StringTable.GetString(id); }
         internal static string GetString(int id) { return StringResources.StringTable.GetString(id); }
     }
 }
@@ -48,7 +42,6 @@ namespace Localization
     internal static class StringTable
     {
         internal static string GetString(int id) { return StringResources.StringTable.GetString(id); }
-        internal static string OsqH5FwPhAd(int id) { return StringResources.StringTable.GetString(id); }
         internal static object GetObject(int id) { return StringResources.StringTable.GetString(id); }
     }
 }
@@ -56,7 +49,6 @@ namespace ResourceAccess
 {
     internal static class ResourceStrings
     {
-        internal static string pMBJH2YhqsT(int id) { return StringResources.StringTable.GetString(id); }
         internal static string GetString(int id) { return StringResources.StringTable.GetString(id); }
     }
 }
@@ -64,7 +56,6 @@ namespace StringTable
 {
     internal static class ResourceStrings
     {
-        internal static string gO8JqODX9Q7(int id) { return StringResources.StringTable.GetString(id); }
         internal static string GetString(int id) { return StringResources.StringTable.GetString(id); }
         internal static object GetValue(int id) { return StringResources.StringTable.GetString(id); }
         internal static string Get(int id) { return StringResources.StringTable.GetString(id); }

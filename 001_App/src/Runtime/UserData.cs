@@ -108,7 +108,7 @@ namespace Factories
         internal static bool IsWorkPending() { return false; }
         // The 14-member block that form constructors read, in the same order as under UserDataStore.
         // Its callers build file paths on it (logo, translation source, settings pages): the program folder.
-        internal static string pZTLcd51Usf() { return AppStorage.UserDataStore.GetExecutableFolder(); }
+        internal static string GetExecutableFolder() { return AppStorage.UserDataStore.GetExecutableFolder(); }
         internal static bool RMbLDVtBaFc() { return AppStorage.UserDataStore.GetFlag5(); }
         internal static bool uXJLDOn0FUW() { return AppStorage.UserDataStore.ReadFlag("uXJLDOn0FUW"); }
         internal static bool YUYLDRlrYPr() { return AppStorage.UserDataStore.ReadBoolValue(); }

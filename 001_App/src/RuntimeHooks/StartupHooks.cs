@@ -48,7 +48,7 @@ namespace RuntimeHooks {
         /// </summary>
         internal static void RunStartup() {
             // RunStartup is called only from the static constructor shown here.
-            Bootstrap2.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j(); 
+            Bootstrap2.StaticInitializer.Initialize(); 
         }
     }
 }

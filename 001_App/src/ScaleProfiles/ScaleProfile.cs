@@ -42,7 +42,7 @@ namespace ScaleProfiles
 
         internal static object GetResourceString(int id)
         {
-            return Localization.StringTable.OsqH5FwPhAd(id);
+            return Localization.StringTable.GetString(id);
         }
 
         /// <summary>

@@ -252,7 +252,7 @@ namespace SecureCodec
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetEncodedString(int c)
 		{
-			return Resources.ResourceLookup.AKyLaFQkogw(c);
+			return Resources.ResourceLookup.GetString(c);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -390,7 +390,7 @@ namespace SecureCodec
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void LogError(object c)
 		{
-			ErrorReporting.ErrorLogger.Muj9fWiKnO6(c);
+			ErrorReporting.ErrorLogger.Report(c);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -492,7 +492,7 @@ namespace SecureCodec
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeSession()
 		{
-			Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			Startup5.StaticInitializer.Initialize();
 		}
 	}
 }

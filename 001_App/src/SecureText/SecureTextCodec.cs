@@ -362,7 +362,7 @@ namespace SecureText
 
 		internal static void LogException(object c)
 		{
-			DiagnosticsLogging.DiagnosticLogger.aXgjyfquN1(c);
+			DiagnosticsLogging.DiagnosticLogger.ReportSilently(c);
 		}
 
 		internal static void CopyBytes(object c, object d, int e)

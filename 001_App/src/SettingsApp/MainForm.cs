@@ -220,12 +220,12 @@ namespace SettingsApp
 
         internal static void RunStartupTasks()
         {
-            StartupHost.Bootstrapper.q34LCYkzhlCuw();
+            StartupHost.Bootstrapper.Initialize();
         }
 
         internal static object GetResourceString(int id)
         {
-            return ResourceProvider.StringTable.nlCm8hcSTor(id);
+            return ResourceProvider.StringTable.GetString(id);
         }
 
         internal static object GetSettings()
@@ -343,7 +343,7 @@ namespace SettingsApp
 
         internal static object GetAppDataPath()
         {
-            return AddInHost.AppInstance.MZsmUINcdlB();
+            return AddInHost.AppInstance.GetExecutableFolder();
         }
 
         internal static bool IsLicensed()
@@ -353,7 +353,7 @@ namespace SettingsApp
 
         internal static object GetActiveDocument()
         {
-            return ApplicationLocator.AppHost.zXUGms1lh9();
+            return ApplicationLocator.AppHost.GetActiveDocument();
         }
 
         /// <summary>
@@ -377,7 +377,7 @@ namespace SettingsApp
 
         internal static void ShowHelpTopic(int topic)
         {
-            ApplicationLocator.AppHost.igGgTESfdl(topic);
+            ApplicationLocator.AppHost.ShowHelpTopic(topic);
         }
 
         internal static bool FileExists(object path)
@@ -616,7 +616,7 @@ namespace SettingsApp
 
         internal static void ReleaseResources()
         {
-            StaticInitializer.Bootstrapper.kLjw4iIsCLsZtxc4lksN0j();
+            StaticInitializer.Bootstrapper.Initialize();
         }
     }
 }

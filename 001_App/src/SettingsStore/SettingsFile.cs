@@ -14,7 +14,7 @@ namespace SettingsStore
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal SettingsFile()
 		{
-			StoredValue = ResourceProvider.StringTable.nlCm8hcSTor(427384);
+			StoredValue = ResourceProvider.StringTable.GetString(427384);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -37,7 +37,7 @@ namespace SettingsStore
 			// full path.
 			if (path.IndexOf('\\') == -1 && path.Length < 20)
 			{
-				path = string.Concat(AddInHost.AppInstance.MZsmUINcdlB(), ResourceProvider.StringTable.nlCm8hcSTor(7498), path);
+				path = string.Concat(AddInHost.AppInstance.GetExecutableFolder(), ResourceProvider.StringTable.GetString(7498), path);
 			}
 
 			return path;
@@ -98,7 +98,7 @@ namespace SettingsStore
 			Dictionary<string, string> pairs = new Dictionary<string, string>();
 			path = ResolvePath(path);
 			if (File.Exists(path) == false) return pairs;
-			List<string> lines = Formatting2.NumberFormatter.KloRG1ns7LN(path, Encoding.UTF8, false);
+			List<string> lines = Formatting2.NumberFormatter.ReadAllLines(path, Encoding.UTF8, false);
 			int index;
 			string key, value;
 			foreach(string line in lines)

@@ -23,7 +23,7 @@ namespace SettingsUi
 
 		private static string GetResourceString(int id)
 		{
-			return global::Resources.ResourceLookup.AKyLaFQkogw(id);
+			return global::Resources.ResourceLookup.GetString(id);
 		}
 
 		/// <summary>

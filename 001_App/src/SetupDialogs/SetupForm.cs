@@ -110,7 +110,7 @@ namespace SetupDialogs
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static global::System.Object GetResource(global::System.Int32 id)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(id);
+            return Resources.ResourceLookup.GetString(id);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool ReadSettingFlag()
@@ -160,7 +160,7 @@ namespace SetupDialogs
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static global::System.Object LoadSavedValue()
         {
-            return Factories.SettingsStore2.pZTLcd51Usf();
+            return Factories.SettingsStore2.GetExecutableFolder();
         }
         /// <summary>
         /// Both arguments are cast to string, and a null operand counts as empty, so "ab" + null
@@ -188,7 +188,7 @@ namespace SetupDialogs
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void TrackComponent(global::System.Object component)
         {
-            ErrorReporting.ErrorLogger.Pkn9fAHDf7k(component);
+            ErrorReporting.ErrorLogger.ReportNoStack(component);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DisposeComponent(global::System.Object component)
@@ -352,7 +352,7 @@ namespace SetupDialogs
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeStatics()
         {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
     }
 }

@@ -214,7 +214,7 @@ namespace SheetEditor
 					column.SortMode = DataGridViewColumnSortMode.NotSortable;
 				}
 			}
-			AppMonitor.HYtNdrO7ZO3(FindForm(), true);
+			AppMonitor.SetTopMost(FindForm(), true);
 		}
 
 		private void SheetEditorForm_FormClosing(object sender, FormClosingEventArgs e)

@@ -745,7 +745,7 @@ namespace SheetExporter
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetResourceString(int id)
         {
-            return ResourceProvider.StringTable.nlCm8hcSTor(id);
+            return ResourceProvider.StringTable.GetString(id);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1057,7 +1057,7 @@ namespace SheetExporter
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int FindIndexOf(object controls, object key)
         {
-            return AddInHost.AppInstance.VL2mUgasdeb(controls, key);
+            return AddInHost.AppInstance.RestoreControlStates(controls, key);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1075,13 +1075,13 @@ namespace SheetExporter
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetFormEnabled(object form, bool enabled)
         {
-            ApplicationLocator.AppHost.m4Ig5XSyMJ(form, enabled);
+            ApplicationLocator.AppHost.SetTopMost(form, enabled);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool ContainsControl(object controls, object key)
         {
-            return AddInHost.AppInstance.J9qmUVEHYqQ(controls, key);
+            return AddInHost.AppInstance.SaveControlStates(controls, key);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1099,7 +1099,7 @@ namespace SheetExporter
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetBasePath()
         {
-            return AddInHost.AppInstance.MZsmUINcdlB();
+            return AddInHost.AppInstance.GetExecutableFolder();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1179,7 +1179,7 @@ namespace SheetExporter
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ReadLines(object path)
         {
-            return Formatting2.NumberFormatter.FMyRrE1NAQ4(path);
+            return Formatting2.NumberFormatter.SplitPath(path);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1278,7 +1278,7 @@ namespace SheetExporter
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ReleaseComObject(object target)
         {
-            ComReleaseHelper.ComCleanup.orqETBpP3tg(target);
+            ComReleaseHelper.ComCleanup.CopyToClipboard(target);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1452,7 +1452,7 @@ namespace SheetExporter
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void QuitExcel()
         {
-            ComReleaseHelper.ComCleanup.RG6ETot2Fs4();
+            ComReleaseHelper.ComCleanup.StartReport();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1508,7 +1508,7 @@ namespace SheetExporter
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetExcelFlag(object target, bool value)
         {
-            ComReleaseHelper.ComCleanup.x2RETSGCYfr(target, value);
+            ComReleaseHelper.ComCleanup.EndReport(target, value);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1777,7 +1777,7 @@ namespace SheetExporter
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ReleaseObject(object target)
         {
-            ComReleaseHelper.ComCleanup.unMET45pH1V(target);
+            ComReleaseHelper.ComCleanup.AddReportLine(target);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -2104,7 +2104,7 @@ namespace SheetExporter
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void FreeComObject(object target)
         {
-            ComReleaseHelper.ComCleanup.vuiETL3EDiy(target);
+            ComReleaseHelper.ComCleanup.Report(target);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -2140,7 +2140,7 @@ namespace SheetExporter
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ReadPageData(object source)
         {
-            return Formatting2.NumberFormatter.j7iRGYT4ihr(source);
+            return Formatting2.NumberFormatter.StripTrailingMarks(source);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -2152,7 +2152,7 @@ namespace SheetExporter
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetActiveDocument()
         {
-            return ApplicationLocator.AppHost.zXUGms1lh9();
+            return ApplicationLocator.AppHost.GetActiveDocument();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -9,7 +9,7 @@ namespace SheetFoil
     internal class CurveFileHelper : TextFileUtilities.FileTextHelpers
     {
         internal List<string> SortFileNames(List<string> paths) => SortByFileName(paths);
-        internal static void LogError(object message) => DrawingTables.CurveFileHelper.BqTHSUPZ5Q3(message);
+        internal static void LogError(object message) => DrawingTables.CurveFileHelper.ReportSilently(message);
     }
 
     /// <summary>Checks and mass values of the part the form cuts.</summary>

@@ -268,7 +268,7 @@ namespace SheetMetalAutomation
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetDynamicSlot(int c, object d)
         {
-            ErrorReporting.ErrorLogger.muA9fPSNr40(c, d);
+            ErrorReporting.ErrorLogger.LogWithCode(c, d);
         }
 
         /// <summary>
@@ -366,7 +366,7 @@ namespace SheetMetalAutomation
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object LoadConstantObject(int c)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(c);
+            return Resources.ResourceLookup.GetString(c);
         }
 
         /// <summary>
@@ -476,7 +476,7 @@ namespace SheetMetalAutomation
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeInteropBindings()
         {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
     }
 }

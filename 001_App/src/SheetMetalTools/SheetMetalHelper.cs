@@ -320,7 +320,7 @@ namespace SheetMetalTools
 
 		internal static void WriteLogEntry(int c, object d)
 		{
-			DiagnosticsLogging.DiagnosticLogger.LeajT2JPYU(c, d);
+			DiagnosticsLogging.DiagnosticLogger.LogCode(c, d);
 		}
 
 		internal static int GetStringLength(object c)
@@ -506,7 +506,7 @@ namespace SheetMetalTools
 
 		internal static void ReleaseHandle(object c)
 		{
-			DiagnosticsLogging.DiagnosticLogger.aXgjyfquN1(c);
+			DiagnosticsLogging.DiagnosticLogger.ReportSilently(c);
 		}
 
 		internal static int GetFeatureListCount(object c)
@@ -556,7 +556,7 @@ namespace SheetMetalTools
 
 		internal static void DisposeHandle(object c)
 		{
-			ProcessAutomation.WindowAutomator.hbvYahGMbe0(c);
+			ProcessAutomation.WindowAutomator.AddEntry(c);
 		}
 
 		internal static int CountFlatPatterns(object c)

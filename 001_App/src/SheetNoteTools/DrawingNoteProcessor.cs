@@ -22,14 +22,14 @@ namespace SheetNoteTools {
         }
 
         internal static void RunStaticInitializer() {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
 
         internal DrawingNoteProcessor() {
-            firstResourceText = Resources.ResourceLookup.AKyLaFQkogw(315026);
-            secondResourceText = Resources.ResourceLookup.AKyLaFQkogw(315078);
-            thirdResourceText = Resources.ResourceLookup.AKyLaFQkogw(315130);
-            fourthResourceText = Resources.ResourceLookup.AKyLaFQkogw(315326);
+            firstResourceText = Resources.ResourceLookup.GetString(315026);
+            secondResourceText = Resources.ResourceLookup.GetString(315078);
+            thirdResourceText = Resources.ResourceLookup.GetString(315130);
+            fourthResourceText = Resources.ResourceLookup.GetString(315326);
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace SheetNoteTools {
         /// selected and activated before its views are read.
         /// </summary>
         internal SolidWorks.Interop.sldworks.View FindFirstUnlinkedView(SolidWorks.Interop.sldworks.ModelDoc2 model, SolidWorks.Interop.sldworks.DrawingDoc drawing, SolidWorks.Interop.sldworks.Sheet sheet) {
-            model.Extension.SelectByID2(sheet.GetName(), Resources.ResourceLookup.AKyLaFQkogw(146974), 0d, 0d, 0d, false, 0, null, 0);
+            model.Extension.SelectByID2(sheet.GetName(), Resources.ResourceLookup.GetString(146974), 0d, 0d, 0d, false, 0, null, 0);
             object views = sheet.GetViews();
             if (views == null)
             return null;
@@ -126,7 +126,7 @@ namespace SheetNoteTools {
                         include = false;
                     }
                     if (skipMarked) {
-                        if (annotation.hrX9degi8tD)
+                        if (annotation.IsExcluded)
                         include = false;
                     }
                     if (include)
@@ -159,14 +159,14 @@ namespace SheetNoteTools {
                     NoteAnnotation annotation = new NoteAnnotation(note);
                     // Marked notes are never added to resolvedNotes, so a marked note cannot match
                     // itself in the duplicate pass below.
-                    if (noteText.EndsWith(Resources.ResourceLookup.AKyLaFQkogw(315378))) {
+                    if (noteText.EndsWith(Resources.ResourceLookup.GetString(315378))) {
                         // The last five characters of the linked text are dropped. The shortened
                         // text is both the key for finding the stored note and the text written
                         // back to the note, so the note keeps no trailing marker.
                         string linked = ((string)annotation.linkedText).Remove(((string)annotation.linkedText).Length - 5);
                         annotation.linkedText = linked;
-                        if (((string)annotation.text).EndsWith(Resources.ResourceLookup.AKyLaFQkogw(315378)))
-                        annotation.text = ((string)annotation.text).Replace(Resources.ResourceLookup.AKyLaFQkogw(315378), "");
+                        if (((string)annotation.text).EndsWith(Resources.ResourceLookup.GetString(315378)))
+                        annotation.text = ((string)annotation.text).Replace(Resources.ResourceLookup.GetString(315378), "");
                         markedNotes.Add(annotation);
                         NoteAnnotation stored = NoteAnnotation.FindByText(storedNotes, linked, false, true);
                         if (stored != null) {
@@ -176,7 +176,7 @@ namespace SheetNoteTools {
                             annotation.positionX = stored.positionX;
                             annotation.positionY = stored.positionY;
                         } else {
-                            System.Windows.Forms.MessageBox.Show(Resources.ResourceLookup.AKyLaFQkogw(315392));
+                            System.Windows.Forms.MessageBox.Show(Resources.ResourceLookup.GetString(315392));
                         }
                     } else {
                         // Only resolved, unmarked notes are candidates for the duplicate
@@ -203,7 +203,7 @@ namespace SheetNoteTools {
                         // selected on the next line. If that selection fails, nothing is selected,
                         // the delete removes nothing and the note still counts as remaining.
                         model.ClearSelection2(true);
-                        bool selected = model.Extension.SelectByID2((string)marked.noteName + Resources.ResourceLookup.AKyLaFQkogw(59486) + sheet.GetName(), Resources.ResourceLookup.AKyLaFQkogw(292038), 0d, 0d, 0d, false, 0, null, 0);
+                        bool selected = model.Extension.SelectByID2((string)marked.noteName + Resources.ResourceLookup.GetString(59486) + sheet.GetName(), Resources.ResourceLookup.GetString(292038), 0d, 0d, 0d, false, 0, null, 0);
                         model.EditDelete();
                         if (selected)
                         remaining--;
@@ -254,7 +254,7 @@ namespace SheetNoteTools {
                 // A failed resolve is reported with the root name and the error code, but the
                 // entry stays in the map, so restore still sets it back.
                 if (result != (int)swSuppressionError_e.swSuppressionChangeOk)
-                System.Windows.Forms.MessageBox.Show(root.Name2 + Resources.ResourceLookup.AKyLaFQkogw(315474) + result.ToString());
+                System.Windows.Forms.MessageBox.Show(root.Name2 + Resources.ResourceLookup.GetString(315474) + result.ToString());
             }
             return states;
         }
@@ -286,7 +286,7 @@ namespace SheetNoteTools {
                 states.Add(component.Name2, state);
                 int result = component.SetSuppression2((int)swComponentSuppressionState_e.swComponentFullyResolved);
                 if (result != (int)swSuppressionError_e.swSuppressionChangeOk)
-                System.Windows.Forms.MessageBox.Show(root.Name2 + Resources.ResourceLookup.AKyLaFQkogw(315474) + result.ToString());
+                System.Windows.Forms.MessageBox.Show(root.Name2 + Resources.ResourceLookup.GetString(315474) + result.ToString());
             }
             return states;
         }
@@ -311,7 +311,7 @@ namespace SheetNoteTools {
                     }
                 }
             } catch (Exception ex) {
-                ErrorReporting.ErrorLogger.Muj9fWiKnO6(Resources.ResourceLookup.AKyLaFQkogw(315534) + ex.Message);
+                ErrorReporting.ErrorLogger.Report(Resources.ResourceLookup.GetString(315534) + ex.Message);
             }
         }
 
@@ -338,7 +338,7 @@ namespace SheetNoteTools {
             string names = "";
             SolidWorks.Interop.sldworks.Feature feature = (SolidWorks.Interop.sldworks.Feature)model.FirstFeature();
             while (feature != null) {
-                names = names + feature.Name + Resources.ResourceLookup.AKyLaFQkogw(4176);
+                names = names + feature.Name + Resources.ResourceLookup.GetString(4176);
                 if (feature.GetFirstSubFeature() != null)
                 names = names + BuildSubFeatureNames(feature);
                 feature = (SolidWorks.Interop.sldworks.Feature)feature.GetNextFeature();
@@ -352,7 +352,7 @@ namespace SheetNoteTools {
             string names = "";
             SolidWorks.Interop.sldworks.Feature feature = (SolidWorks.Interop.sldworks.Feature)parent.GetFirstSubFeature();
             while (feature != null) {
-                names = names + feature.Name + Resources.ResourceLookup.AKyLaFQkogw(4176);
+                names = names + feature.Name + Resources.ResourceLookup.GetString(4176);
                 if (feature.GetFirstSubFeature() != null)
                 names = names + BuildSubFeatureNames(feature);
                 feature = (SolidWorks.Interop.sldworks.Feature)feature.GetNextSubFeature();
@@ -386,11 +386,11 @@ namespace SheetNoteTools {
                 // suffix to the text built so far.
                 string[] parts = new string[6];
                 parts[0] = result;
-                parts[1] = Resources.ResourceLookup.AKyLaFQkogw(3960);
+                parts[1] = Resources.ResourceLookup.GetString(3960);
                 parts[2] = name;
-                parts[3] = Resources.ResourceLookup.AKyLaFQkogw(4318);
+                parts[3] = Resources.ResourceLookup.GetString(4318);
                 parts[4] = value;
-                parts[5] = Resources.ResourceLookup.AKyLaFQkogw(3954);
+                parts[5] = Resources.ResourceLookup.GetString(3954);
                 result = string.Concat(parts);
             }
             return result;

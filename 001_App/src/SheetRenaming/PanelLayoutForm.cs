@@ -640,7 +640,7 @@ namespace SheetRenaming
 
         internal static bool IsValidComponent(object value)
         {
-            return IseWMZ69o2DfgWnkeYF.ComponentValidator.IsValid(value);
+            return ComponentValidation.ComponentValidator.IsValid(value);
         }
 
         internal static int GetLeftEdge(object control)

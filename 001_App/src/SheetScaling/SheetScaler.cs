@@ -357,7 +357,7 @@ namespace SheetScaling
 		}
 		internal static void InitializeHost()
 		{
-			BinderInitializer.Initializer.h2behl3zpF03a();
+			BinderInitializer.Initializer.Initialize();
 		}
         static SheetScaler()
         {
@@ -375,7 +375,7 @@ namespace SheetScaling
         }
 		internal static object ResolveObject(int token)
 		{
-            return TextResources.ResourceStrings.QuGCqqDOBjj(token);
+            return TextResources.ResourceStrings.GetString(token);
 		}
 		internal static RuntimeTypeHandle ResolveTypeHandle(int token)
 		{
@@ -435,7 +435,7 @@ namespace SheetScaling
 		}
 		internal static void InitializeRuntime()
 		{
-			Bootstrap3.BootstrapLoader.kLjw4iIsCLsZtxc4lksN0j();
+			Bootstrap3.BootstrapLoader.Initialize();
 		}
         private static double HeightWithoutMargins()
         {

@@ -150,20 +150,20 @@ namespace SiteCache
                 // The settings table is read once per process, on first use, and never reloaded. A
                 // null or empty result leaves an empty but non-null cache, so the table is not
                 // queried again and every cached lookup returns the default.
-                System.Data.DataTable table = GetDatabase().GetDataTable(string.Concat(Resources.ResourceLookup.AKyLaFQkogw(195900), (string)tableSuffix, Resources.ResourceLookup.AKyLaFQkogw(431928)));
+                System.Data.DataTable table = GetDatabase().GetDataTable(string.Concat(Resources.ResourceLookup.GetString(195900), (string)tableSuffix, Resources.ResourceLookup.GetString(431928)));
                 if (table != null && table.Rows.Count > 0)
                 {
                     string key;
                     foreach (System.Data.DataRow row in table.Rows)
                     {
-                        key = row[Resources.ResourceLookup.AKyLaFQkogw(2488)].ToString();
+                        key = row[Resources.ResourceLookup.GetString(2488)].ToString();
                         // When the table holds the same key in several rows, the first row read
                         // wins and later rows are ignored.
                         if (!settingsCache.ContainsKey(key))
                         {
                             // ToString turns a DBNull value into an empty string, so a null column
                             // reads as an unset setting.
-                            settingsCache.Add(key, row[Resources.ResourceLookup.AKyLaFQkogw(2476)].ToString());
+                            settingsCache.Add(key, row[Resources.ResourceLookup.GetString(2476)].ToString());
                         }
                     }
                 }
@@ -349,13 +349,13 @@ namespace SiteCache
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetBasePath()
         {
-            return Factories.SettingsStore2.pZTLcd51Usf();
+            return Factories.SettingsStore2.GetExecutableFolder();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object LookupString(int id)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(id);
+            return Resources.ResourceLookup.GetString(id);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -403,7 +403,7 @@ namespace SiteCache
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void WriteLog(object first, object second)
         {
-            ErrorReporting.ErrorLogger.WOC9fimbr20(first, second);
+            ErrorReporting.ErrorLogger.ReportMessage(first, second);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -415,7 +415,7 @@ namespace SiteCache
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void LogException(object exception)
         {
-            ErrorReporting.ErrorLogger.Pkn9fAHDf7k(exception);
+            ErrorReporting.ErrorLogger.ReportNoStack(exception);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -636,7 +636,7 @@ namespace SiteCache
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void InitializeSettings()
         {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
     }
 }

@@ -1013,7 +1013,7 @@ namespace SketchAutomation
 
       internal static bool InspectModel(object inspector, object model, object name, bool flag, int mode)
       {
-         return ((SolidWorksFeatures.ModelInspector)inspector).FmobqlBCg96((IModelDoc2)model, (string)name, flag, mode);
+         return ((SolidWorksFeatures.ModelInspector)inspector).ApplyCommand((IModelDoc2)model, (string)name, flag, mode);
       }
 
 

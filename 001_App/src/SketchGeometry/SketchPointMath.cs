@@ -99,16 +99,16 @@ double[] result;
 
         /// <summary>
         /// Applies transform to the three coordinates of point. Only the coordinates are carried
-        /// into the result, so its xmyL4sX5HKC is left at its default.
+        /// into the result, so its MatchIndex is left at its default.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
- internal static  BmMPKKSQtf0WUJ0tkF7.PathPoint TransformPoint(BmMPKKSQtf0WUJ0tkF7.PathPoint point,object transform)
+ internal static  SketchPoints.PathPoint TransformPoint(SketchPoints.PathPoint point,object transform)
 {
 double[] coordinates;
 object pointData;
 MathPoint mathPoint;
 double[] transformed;
-BmMPKKSQtf0WUJ0tkF7.PathPoint result;
+SketchPoints.PathPoint result;
 
         if(transform == null)
         {
@@ -116,9 +116,9 @@ BmMPKKSQtf0WUJ0tkF7.PathPoint result;
         }
 
         coordinates =new double[3];
-        coordinates[0] = point.lIOL4P2nUbK;
-        coordinates[1] = point.HGJL41LpMuu;
-        coordinates[2] = point.iF7L4Wxa741;
+        coordinates[0] = point.X;
+        coordinates[1] = point.Y;
+        coordinates[2] = point.Z;
         pointData=coordinates;
 
         if(SketchPointMath.PointCallSites.CreatePointCallSite == null)
@@ -138,10 +138,10 @@ BmMPKKSQtf0WUJ0tkF7.PathPoint result;
             SketchPointMath.PointCallSites.ArrayDataSite = System.Runtime.CompilerServices.CallSite<System.Func<System.Runtime.CompilerServices.CallSite, object, double[]>>.Create(Microsoft.CSharp.RuntimeBinder.Binder.Convert(Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags.ConvertExplicit, typeof(double[]), typeof(SketchPointMath)));
         }
         transformed=SketchPointMath.PointCallSites.ArrayDataSite.Target(SketchPointMath.PointCallSites.ArrayDataSite, mathPoint.ArrayData );
-        result = default(BmMPKKSQtf0WUJ0tkF7.PathPoint);
-        result.lIOL4P2nUbK=transformed[0];
-        result.HGJL41LpMuu=transformed[1];
-        result.iF7L4Wxa741=transformed[2];
+        result = default(SketchPoints.PathPoint);
+        result.X=transformed[0];
+        result.Y=transformed[1];
+        result.Z=transformed[2];
         return result;
     }
 
@@ -153,15 +153,15 @@ public SketchPointMath()
         /// <summary>
         /// For each source point this returns the candidate farthest from it, not the nearest. The
         /// result has one entry per source point, in source order, and each entry copies the chosen
-        /// candidate's xmyL4sX5HKC.
+        /// candidate's MatchIndex.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
- internal static  System.Collections.Generic.List<BmMPKKSQtf0WUJ0tkF7.PathPoint>FindNearestPoints(ref System.Collections.Generic.List<BmMPKKSQtf0WUJ0tkF7.PathPoint>sourcePoints,ref System.Collections.Generic.List<BmMPKKSQtf0WUJ0tkF7.PathPoint>candidatePoints,bool matchIndex)
+ internal static  System.Collections.Generic.List<SketchPoints.PathPoint>FindNearestPoints(ref System.Collections.Generic.List<SketchPoints.PathPoint>sourcePoints,ref System.Collections.Generic.List<SketchPoints.PathPoint>candidatePoints,bool matchIndex)
     {
-        System.Collections.Generic.List<BmMPKKSQtf0WUJ0tkF7.PathPoint> result =new System.Collections.Generic.List<BmMPKKSQtf0WUJ0tkF7.PathPoint>();
+        System.Collections.Generic.List<SketchPoints.PathPoint> result =new System.Collections.Generic.List<SketchPoints.PathPoint>();
         for(int sourceIndex = 0; sourceIndex < sourcePoints.Count; sourceIndex ++ )
         {
-            BmMPKKSQtf0WUJ0tkF7.PathPoint source =sourcePoints [sourceIndex],
+            SketchPoints.PathPoint source =sourcePoints [sourceIndex],
                     candidate;
             // bestIndex stays -1 unless some candidate lies at a distance greater than zero, and
             // reading candidatePoints[-1] then throws ArgumentOutOfRangeException. So every source
@@ -172,16 +172,16 @@ public SketchPointMath()
                 for(candidateIndex = 0; candidateIndex < candidatePoints.Count; candidateIndex ++ )
                 {
             candidate = candidatePoints[candidateIndex];
-            // With matchIndex set, only candidates whose xmyL4sX5HKC equals the position of the
+            // With matchIndex set, only candidates whose MatchIndex equals the position of the
             // source point in sourcePoints are compared; otherwise every candidate is.
-            if (matchIndex == false || candidate.xmyL4sX5HKC == sourceIndex) {
+            if (matchIndex == false || candidate.MatchIndex == sourceIndex) {
                     distance = PointDistance(
-                        source.lIOL4P2nUbK,
-                        source.HGJL41LpMuu,
-                        source.iF7L4Wxa741,
-                        candidate.lIOL4P2nUbK,
-                        candidate.HGJL41LpMuu,
-                        candidate.iF7L4Wxa741 )
+                        source.X,
+                        source.Y,
+                        source.Z,
+                        candidate.X,
+                        candidate.Y,
+                        candidate.Z )
                         ;
                     // The comparison is strictly greater, so on equal distances the earliest
                     // candidate is kept. Candidates at distance zero, or where PointDistance fell
@@ -193,13 +193,13 @@ public SketchPointMath()
             }
                 }
 
-            BmMPKKSQtf0WUJ0tkF7.PathPoint match;
+            SketchPoints.PathPoint match;
 
-            match = default(BmMPKKSQtf0WUJ0tkF7.PathPoint);
-            match.lIOL4P2nUbK = candidatePoints[bestIndex].lIOL4P2nUbK;
-            match.HGJL41LpMuu = candidatePoints[bestIndex].HGJL41LpMuu;
-            match.iF7L4Wxa741 = candidatePoints[bestIndex].iF7L4Wxa741;
-            match.xmyL4sX5HKC = candidatePoints[bestIndex].xmyL4sX5HKC;
+            match = default(SketchPoints.PathPoint);
+            match.X = candidatePoints[bestIndex].X;
+            match.Y = candidatePoints[bestIndex].Y;
+            match.Z = candidatePoints[bestIndex].Z;
+            match.MatchIndex = candidatePoints[bestIndex].MatchIndex;
 
             result.Add(match);
         }
@@ -211,10 +211,10 @@ public SketchPointMath()
         /// negative extension moves back toward start, and an extension of minus the length gives
         /// start itself. Example: start (0,0,0), end (3,4,0) and extension 5 give length 5, factor
         /// 2 and the point (6,8,0). When start equals end, length is 0 and every result coordinate
-        /// is NaN. The result's xmyL4sX5HKC is left at its default.
+        /// is NaN. The result's MatchIndex is left at its default.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
- internal static  BmMPKKSQtf0WUJ0tkF7.PathPoint InterpolatePoint(BmMPKKSQtf0WUJ0tkF7.PathPoint start,BmMPKKSQtf0WUJ0tkF7.PathPoint end,double extension)
+ internal static  SketchPoints.PathPoint InterpolatePoint(SketchPoints.PathPoint start,SketchPoints.PathPoint end,double extension)
     {
     double deltaX,
         deltaY,
@@ -222,18 +222,18 @@ public SketchPointMath()
         planarLength,
         length,
         factor;
-        deltaX = end.lIOL4P2nUbK - start.lIOL4P2nUbK;
-        deltaY = end.HGJL41LpMuu - start.HGJL41LpMuu;
-        deltaZ = end.iF7L4Wxa741 - start.iF7L4Wxa741;
+        deltaX = end.X - start.X;
+        deltaY = end.Y - start.Y;
+        deltaZ = end.Z - start.Z;
         planarLength = SquareRoot(deltaX* deltaX + deltaY* deltaY);
         length = SquareRoot(planarLength* planarLength + deltaZ* deltaZ);
         factor = (length + extension) / length;
 
-        BmMPKKSQtf0WUJ0tkF7.PathPoint result = default (BmMPKKSQtf0WUJ0tkF7.PathPoint);
+        SketchPoints.PathPoint result = default (SketchPoints.PathPoint);
 
-        result.lIOL4P2nUbK = start.lIOL4P2nUbK + deltaX* factor;
-        result.HGJL41LpMuu = start.HGJL41LpMuu + deltaY* factor;
-        result.iF7L4Wxa741 = start.iF7L4Wxa741 + deltaZ* factor;
+        result.X = start.X + deltaX* factor;
+        result.Y = start.Y + deltaY* factor;
+        result.Z = start.Z + deltaZ* factor;
         return result;
     }
 
@@ -242,7 +242,7 @@ public SketchPointMath()
         /// each side of the segment. A negative offset swaps the two sides.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
- internal static  double[] ComputeSegmentCoordinates(BmMPKKSQtf0WUJ0tkF7.PathPoint start,BmMPKKSQtf0WUJ0tkF7.PathPoint end,double offset)
+ internal static  double[] ComputeSegmentCoordinates(SketchPoints.PathPoint start,SketchPoints.PathPoint end,double offset)
     {
     double[] result;
     double deltaX,
@@ -257,33 +257,33 @@ public SketchPointMath()
         secondX,
         secondY;
         result =new double[6];
-        deltaX = end.lIOL4P2nUbK - start.lIOL4P2nUbK;
-        deltaY = end.HGJL41LpMuu - start.HGJL41LpMuu;
-        deltaZ = end.iF7L4Wxa741 - start.iF7L4Wxa741;
+        deltaX = end.X - start.X;
+        deltaY = end.Y - start.Y;
+        deltaZ = end.Z - start.Z;
 
         // Segments along the Z axis, segments along the X axis, and zero-length segments take this
         // branch, shifting end by offset along Y. The order of the tests matters: a zero-length
         // segment also passes the next test, which would shift along X instead.
         if ((deltaX == 0 && deltaY == 0) || (deltaY == 0 && deltaZ == 0))
         {
-            result[0] = end.lIOL4P2nUbK;
-            result[1] = end.HGJL41LpMuu + offset;
-            result[2] = end.iF7L4Wxa741;
-            result[3] = end.lIOL4P2nUbK;
-            result[4] = end.HGJL41LpMuu - offset;
-            result[5] = end.iF7L4Wxa741;
+            result[0] = end.X;
+            result[1] = end.Y + offset;
+            result[2] = end.Z;
+            result[3] = end.X;
+            result[4] = end.Y - offset;
+            result[5] = end.Z;
             return result;
         }
 
         // Segments along the Y axis get the offset along X instead.
         if (deltaX == 0 && deltaZ == 0)
         {
-            result[0] = end.lIOL4P2nUbK + offset;
-            result[1] = end.HGJL41LpMuu;
-            result[2] = end.iF7L4Wxa741;
-            result[3] = end.lIOL4P2nUbK - offset;
-            result[4] = end.HGJL41LpMuu;
-            result[5] = end.iF7L4Wxa741;
+            result[0] = end.X + offset;
+            result[1] = end.Y;
+            result[2] = end.Z;
+            result[3] = end.X - offset;
+            result[4] = end.Y;
+            result[5] = end.Z;
             return result;
         }
 
@@ -310,12 +310,12 @@ public SketchPointMath()
         firstY = Sine(angle - offsetAngle) * radius;
         secondX = Cosine(angle + offsetAngle) * radius;
         secondY = Sine(angle + offsetAngle) * radius;
-        result[0] = start.lIOL4P2nUbK + firstX;
-        result[1] = start.HGJL41LpMuu + firstY;
-        result[2] = end.iF7L4Wxa741;
-        result[3] = start.lIOL4P2nUbK + secondX;
-        result[4] = start.HGJL41LpMuu + secondY;
-        result[5] = end.iF7L4Wxa741;
+        result[0] = start.X + firstX;
+        result[1] = start.Y + firstY;
+        result[2] = end.Z;
+        result[3] = start.X + secondX;
+        result[4] = start.Y + secondY;
+        result[5] = end.Z;
         return result;
     }
 
@@ -359,7 +359,7 @@ internal static   object GetSolidWorksApp()
 }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static   object BoxInt(int value)
-{return Resources.ResourceLookup.AKyLaFQkogw(value);
+{return Resources.ResourceLookup.GetString(value);
 }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static   void ReportError(object message)

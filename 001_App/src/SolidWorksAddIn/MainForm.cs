@@ -7,7 +7,7 @@ namespace SolidWorksAddIn
     using Factories;
     using Geometry;
     using HoleGeometry;
-    using BmMPKKSQtf0WUJ0tkF7;
+    using SketchPoints;
     using HoleWizardExport;
     using SettingsApp;
     using SettingsStore;
@@ -190,7 +190,7 @@ namespace SolidWorksAddIn
                 // The clearance is added to each hole's own radius, so larger holes push the point
                 // further away. With clearance 2 and radius 3, a distance of 4.9 is rejected and a
                 // distance of exactly 5 passes, because the test is strict less-than.
-                double distance = ComputeDistance(point.lIOL4P2nUbK, point.HGJL41LpMuu, point.iF7L4Wxa741, hole.X, hole.Y, hole.Z);
+                double distance = ComputeDistance(point.X, point.Y, point.Z, hole.X, hole.Y, hole.Z);
                 if (distance < clearance + hole.Radius)
                 {
                     return false;

@@ -171,7 +171,7 @@ namespace SolidWorksAssemblyTools
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetResourceObject(int id)
 		{
-			return ResourceProvider.ResourceLoader.NWl1XM4q3xZ(id);
+			return ResourceProvider.ResourceLoader.GetString(id);
 		}
 
 		/// <summary>
@@ -199,19 +199,19 @@ namespace SolidWorksAssemblyTools
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetFormState(object form, bool state)
 		{
-			AppHost.DocumentService.sSCwjcMK4Kd(form, state);
+			AppHost.DocumentService.SetTopMost(form, state);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool ShowConfirmation(int messageId, int kind, object owner, object argument)
 		{
-			return T1PBvl7kcamQTo6YiN0.MessageBoxService.WZg1V2MBKBq(messageId, kind, owner, argument);
+			return MessageBoxes.MessageBoxService.WZg1V2MBKBq(messageId, kind, owner, argument);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetActiveModelDoc()
 		{
-			return AppHost.DocumentService.C8TwjBgPBSl();
+			return AppHost.DocumentService.GetActiveDocument();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -224,7 +224,7 @@ namespace SolidWorksAssemblyTools
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void CloseDocument(object document)
 		{
-			Listing.ObjectReleaser.QERbKFileEi(document);
+			Listing.ObjectReleaser.Release(document);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -374,7 +374,7 @@ namespace SolidWorksAssemblyTools
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ShowHelpTopic(int topic)
 		{
-			ExitService.HelpLauncher.fhu5B41UlS(topic);
+			ExitService.HelpLauncher.ShowHelpTopic(topic);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -588,7 +588,7 @@ namespace SolidWorksAssemblyTools
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeStaticData()
 		{
-			Bootstrap2.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			Bootstrap2.StaticInitializer.Initialize();
 		}
 	}
 }

@@ -527,12 +527,12 @@ namespace SolidWorksAutomation
 
 		internal static object GetResourceValue(int id)
 		{
-			return (Resources.ResourceLookup.AKyLaFQkogw(id));
+			return (Resources.ResourceLookup.GetString(id));
 		}
 
 		internal static object GetBaseLocation()
 		{
-			return (Factories.SettingsStore2.pZTLcd51Usf());
+			return (Factories.SettingsStore2.GetExecutableFolder());
 		}
 
 		/// <summary>
@@ -1340,7 +1340,7 @@ namespace SolidWorksAutomation
 
 		internal static void InitializeHelpers()
 		{
-			Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			Startup5.StaticInitializer.Initialize();
 		}
 	}
 }

@@ -548,7 +548,7 @@ namespace SolidWorksAutomation
         /// </summary>
         internal static object ResolveString(int id)
         {
-            return ResourceProvider.StringTable.nlCm8hcSTor(id);
+            return ResourceProvider.StringTable.GetString(id);
         }
 
         internal static void SetName(object control, object value)
@@ -988,12 +988,12 @@ namespace SolidWorksAutomation
 
         internal static void RunStartup()
         {
-            StartupHost.Bootstrapper.q34LCYkzhlCuw();
+            StartupHost.Bootstrapper.Initialize();
         }
 
         internal static object GetCurrentSession()
         {
-            return AddInHost.AppInstance.MZsmUINcdlB();
+            return AddInHost.AppInstance.GetExecutableFolder();
         }
 
         /// <summary>
@@ -1027,7 +1027,7 @@ namespace SolidWorksAutomation
 
         internal static object LoadDataTable(object path, bool flag)
         {
-            return DataAccess.DataLoader.T0m5NrWkKF(path, flag);
+            return DataAccess.DataLoader.LoadTable(path, flag);
         }
 
 
@@ -1139,7 +1139,7 @@ namespace SolidWorksAutomation
 
         internal static object GetActiveDocument()
         {
-            return ApplicationLocator.AppHost.cU6GbrvgbT();
+            return ApplicationLocator.AppHost.GetSldWorks();
         }
 
         internal static object GetModelExtension(object model)
@@ -1154,7 +1154,7 @@ namespace SolidWorksAutomation
 
         internal static object GetHandledRows(object reader, object grid)
         {
-            return ((GridFormatting.CellReader)reader).EhJE9yllqSh((DataGridView)grid);
+            return ((GridFormatting.CellReader)reader).FormatGridAsText((DataGridView)grid);
         }
 
         internal static bool ReadTextFile(object formatter, object path, object text, object encoding)
@@ -1393,7 +1393,7 @@ namespace SolidWorksAutomation
 
         internal static void InitializeLibraries()
         {
-            StaticInitializer.Bootstrapper.kLjw4iIsCLsZtxc4lksN0j();
+            StaticInitializer.Bootstrapper.Initialize();
         }
     }
 }

@@ -290,7 +290,7 @@ namespace SolidWorksAutomation3
 
         internal static void ReleaseComObject(object c)
         {
-            DiagnosticsLogging.DiagnosticLogger.aXgjyfquN1(c);
+            DiagnosticsLogging.DiagnosticLogger.ReportSilently(c);
         }
 
         internal static bool CheckSessionFlag()
@@ -342,7 +342,7 @@ namespace SolidWorksAutomation3
 
         internal static void InvokeMethod(object c, object d)
         {
-            StartupDialogs.DialogHelper.U5ZxmPMajw(c, d);
+            StartupDialogs.DialogHelper.ShowMessageWithDetail(c, d);
         }
 
         internal static void UnregisterHandler(object c)

@@ -22,7 +22,7 @@ namespace SolidWorksComponents
         }
         internal static object LoadStringResource(int c)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(c);
+            return Resources.ResourceLookup.GetString(c);
         }
         /// <summary>
         /// c must be an assembly document, otherwise the cast throws.
@@ -33,11 +33,11 @@ namespace SolidWorksComponents
         }
         internal static bool AreObjectsEqual(object c, object d)
         {
-            return CheckHost.CheckProvider.EHF1YQIWiG(c, d);
+            return CheckHost.CheckProvider.AreEqual(c, d);
         }
         internal static void RunComponentStartup()
         {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
     }
 }

@@ -92,7 +92,7 @@ namespace SolidWorksDependencies
         }
         internal static void LogError(object message)
         {
-            DiagnosticsLogging.DiagnosticLogger.aXgjyfquN1(message);
+            DiagnosticsLogging.DiagnosticLogger.ReportSilently(message);
         }
     }
 }

@@ -425,7 +425,7 @@ namespace SolidWorksDocumentTools
 
 		internal static object GetResourceString(int id)
 		{
-			return ResourceLookup.AKyLaFQkogw(id);
+			return ResourceLookup.GetString(id);
 		}
 
 		internal static int GetObjectType(object document)
@@ -510,7 +510,7 @@ namespace SolidWorksDocumentTools
 
 		internal static void LogException(object message)
 		{
-			ProcessLauncher.ah0QZN8vBkQ(message);
+			ProcessLauncher.AddEntry(message);
 		}
 
 		internal static void MarkDocumentDirty(object document)
@@ -545,7 +545,7 @@ namespace SolidWorksDocumentTools
 
 		internal static void ReportError(object message)
 		{
-			ErrorLogger.VRp9fBYvyLV(message);
+			ErrorLogger.ReportSilently(message);
 		}
 
 		internal static object TrimString(object text)
@@ -565,7 +565,7 @@ namespace SolidWorksDocumentTools
 
 		internal static void ReleaseObject(object value)
 		{
-			Workspace2.VeEGhhFOev(value);
+			Workspace2.Open(value);
 		}
 
 		internal static object GetMemberValue(object value, bool flag)
@@ -595,7 +595,7 @@ namespace SolidWorksDocumentTools
 
 		internal static void SetObjectValue(object first, object second)
 		{
-			ErrorLogger.eZx9fcMCGbE(first, second);
+			ErrorLogger.ReportDetailed(first, second);
 		}
 	}
 }

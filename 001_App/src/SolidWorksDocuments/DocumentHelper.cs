@@ -278,13 +278,13 @@ namespace SolidWorksDocuments
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void PrepareSession()
         {
-            BinderInitializer.Initializer.h2behl3zpF03a();
+            BinderInitializer.Initializer.Initialize();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetResourceString(int id)
         {
-            return TextResources.ResourceStrings.QuGCqqDOBjj(id);
+            return TextResources.ResourceStrings.GetString(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -423,7 +423,7 @@ namespace SolidWorksDocuments
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeInterop()
         {
-            Bootstrap3.BootstrapLoader.kLjw4iIsCLsZtxc4lksN0j();
+            Bootstrap3.BootstrapLoader.Initialize();
         }
     }
 }

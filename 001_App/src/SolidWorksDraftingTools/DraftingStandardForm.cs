@@ -27,7 +27,7 @@ namespace SolidWorksDraftingTools
         {
             // Runs on every Load with the same list and key as the constructor call, so each
             // opening of the form works on the same controls.
-            FlagServices.ApplicationHelper.PlSC2wmjOV8(this.PersistedControls, LookupResourceString(29768));
+            FlagServices.ApplicationHelper.SaveControlStates(this.PersistedControls, LookupResourceString(29768));
         }
 
         private void CloseButton_Click(object sender, EventArgs e)
@@ -223,7 +223,7 @@ namespace SolidWorksDraftingTools
             this.isLoading = true;
             // Both calls receive the same control list and the same resource key. Keep the key
             // identical here and in the Load handler so both address the same stored set.
-            FlagServices.ApplicationHelper.m4VCInV9v9k(this.PersistedControls, LookupResourceString(29768));
+            FlagServices.ApplicationHelper.RestoreControlStates(this.PersistedControls, LookupResourceString(29768));
             this.isLoading = false;
         }
 
@@ -262,7 +262,7 @@ namespace SolidWorksDraftingTools
         /// </summary>
         internal static object LookupResourceString(int id)
         {
-            return TextResources.ResourceStrings.QuGCqqDOBjj(id);
+            return TextResources.ResourceStrings.GetString(id);
         }
 
         internal static void AddComboItems(object items, object values)
@@ -442,17 +442,17 @@ namespace SolidWorksDraftingTools
 
         internal static void InitializeHostServices()
         {
-            BinderInitializer.Initializer.h2behl3zpF03a();
+            BinderInitializer.Initializer.Initialize();
         }
 
         internal static int RunHostCommand(object controls, object key)
         {
-            return FlagServices.ApplicationHelper.m4VCInV9v9k(controls, key);
+            return FlagServices.ApplicationHelper.RestoreControlStates(controls, key);
         }
 
         internal static bool TryRunHostQuery(object controls, object key)
         {
-            return FlagServices.ApplicationHelper.PlSC2wmjOV8(controls, key);
+            return FlagServices.ApplicationHelper.SaveControlStates(controls, key);
         }
 
         internal static void CloseForm(object form)
@@ -555,7 +555,7 @@ namespace SolidWorksDraftingTools
 
         internal static void ReportError(object message)
         {
-            Diagnostics2.ErrorReporter.XhPCLkUeaNA(message);
+            Diagnostics2.ErrorReporter.ReportSilently(message);
         }
 
         internal static bool FileExists(object path)
@@ -570,7 +570,7 @@ namespace SolidWorksDraftingTools
 
         internal static void InitializeStaticData()
         {
-            Bootstrap3.BootstrapLoader.kLjw4iIsCLsZtxc4lksN0j();
+            Bootstrap3.BootstrapLoader.Initialize();
         }
 
         private object textResource1;

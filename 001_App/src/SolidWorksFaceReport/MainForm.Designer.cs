@@ -10,7 +10,7 @@ namespace SolidWorksFaceReport
     {
         static internal object GetResourceString(int id)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(id);
+            return Resources.ResourceLookup.GetString(id);
         }
         #region Stupid Calls
         internal static bool CheckLicense()
@@ -28,7 +28,7 @@ namespace SolidWorksFaceReport
         #region Common methods
         internal static void ReportObject(object value)
         {
-            ErrorReporting.ErrorLogger.Pkn9fAHDf7k(value);
+            ErrorReporting.ErrorLogger.ReportNoStack(value);
         }
         internal static int GetStringLength(object text)
         {
@@ -48,7 +48,7 @@ namespace SolidWorksFaceReport
 
         internal static void ApplyFormState(object form, bool state)
         {
-            AppHelpers.ShellHelper.P43tJKOGHI(form, state);
+            AppHelpers.ShellHelper.SetTopMost(form, state);
         }
 
         internal static object GetSubdirectories(object directory)
@@ -132,7 +132,7 @@ namespace SolidWorksFaceReport
         }
         internal static void LogError(object message)
         {
-            ErrorReporting.ErrorLogger.Muj9fWiKnO6(message);
+            ErrorReporting.ErrorLogger.Report(message);
         }
         internal static void DisposeObject(object disposable)
         {

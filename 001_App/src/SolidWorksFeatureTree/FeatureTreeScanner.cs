@@ -174,7 +174,7 @@ namespace SolidWorksFeatureTree
             catch (Exception _error)
             {
                 // Names added before the error stay in the list.
-                ShellHelpers.ProcessLauncher.ah0QZN8vBkQ("CollectItemsUnder: " + _error.Message);
+                ShellHelpers.ProcessLauncher.AddEntry("CollectItemsUnder: " + _error.Message);
             }
         }
         internal SolidWorks.Interop.sldworks.Feature FindFeatureByName(SolidWorks.Interop.sldworks.IModelDoc2 doc, string typeName)

@@ -307,7 +307,7 @@ namespace SolidWorksFileBrowser
 
         internal static Object LoadResource(int parm1)
         {
-            return global::Resources.ResourceLookup.AKyLaFQkogw(parm1);
+            return global::Resources.ResourceLookup.GetString(parm1);
         }
 
         internal static void SetControlName(object parm1, object parm2)
@@ -517,7 +517,7 @@ namespace SolidWorksFileBrowser
 
         internal static object GetCurrentSelection()
         {
-            return AppHelpers.ShellHelper.s3Itp9VVbB();
+            return AppHelpers.ShellHelper.GetExecutableFolder();
         }
 
         internal static object GetSldWorksApp()
@@ -670,7 +670,7 @@ namespace SolidWorksFileBrowser
 
         internal static void ReleaseObject(object parm1)
         {
-            ErrorReporting.ErrorLogger.Pkn9fAHDf7k(parm1);
+            ErrorReporting.ErrorLogger.ReportNoStack(parm1);
         }
 
         internal static void SetDialogTitle(object parm1, object parm2)
@@ -705,7 +705,7 @@ namespace SolidWorksFileBrowser
 
         internal static void InitializeStatics()
         {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
     }
 }

@@ -58,9 +58,9 @@ namespace SolidWorksFormTools
 			this.dirtyFlag = global::Factories.SettingsStore2.h0eLcxJpru2();
 			this.enabledFlag = global::Factories.SettingsStore2.KgkLDM1kh90();
 			this.readyFlag = global::Factories.SettingsStore2.RMbLDVtBaFc();
-			this.contextValue1 = global::AppContextLib.AppContext.Wwh9PO3w8BT;
-			this.contextValue2 = global::AppContextLib.AppContext.nQ09PCjQM9Z;
-			this.contextValue3 = global::AppContextLib.AppContext.R7V9PvV1ImE.ToString();
+			this.contextValue1 = global::AppContextLib.AppContext.ProductName;
+			this.contextValue2 = global::AppContextLib.AppContext.ProductCode;
+			this.contextValue3 = global::AppContextLib.AppContext.ProductVersion.ToString();
 			this.pageCountText = global::AppContextLib.AppContext.Wjb9by36Vcl().ToString();
 			this.value01 = 10;
 			this.value02 = 20;

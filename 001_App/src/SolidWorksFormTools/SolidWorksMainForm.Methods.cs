@@ -30,7 +30,7 @@ namespace SolidWorksFormTools
 
         private static object LoadResource(int id)
         {
-            return global::Resources.ResourceLookup.AKyLaFQkogw(id);
+            return global::Resources.ResourceLookup.GetString(id);
         }
     }
 }

@@ -762,7 +762,7 @@ namespace SolidWorksPropertyTools
             {
                 // On an exception the entries gathered so far are still returned. Only the
                 // missing-model case returns null.
-                ErrorReporting.ErrorLogger.Muj9fWiKnO6(string.Concat(Resources.ResourceLookup.AKyLaFQkogw(457972), ex.Message));
+                ErrorReporting.ErrorLogger.Report(string.Concat(Resources.ResourceLookup.GetString(457972), ex.Message));
             }
 
             return rlt;
@@ -858,7 +858,7 @@ namespace SolidWorksPropertyTools
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ResolveStringLiteral(int id)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(id);
+            return Resources.ResourceLookup.GetString(id);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1024,7 +1024,7 @@ namespace SolidWorksPropertyTools
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void LogMessage(object message)
         {
-            ErrorReporting.ErrorLogger.Muj9fWiKnO6(message);
+            ErrorReporting.ErrorLogger.Report(message);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1048,7 +1048,7 @@ namespace SolidWorksPropertyTools
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void LogError(int code, object message)
         {
-            ErrorReporting.ErrorLogger.muA9fPSNr40(code, message);
+            ErrorReporting.ErrorLogger.LogWithCode(code, message);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1213,7 +1213,7 @@ namespace SolidWorksPropertyTools
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void InitializeRuntimeBindings()
         {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
 
         #endregion

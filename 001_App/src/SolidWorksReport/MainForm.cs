@@ -112,9 +112,9 @@ namespace SolidWorksReport
             enabledFlag = IsEnabledFlag2();
             selectionValid = IsSelectionValid2();
             documentOpen = HasDocumentOpen();
-            contextValue1 = AppContextLib.AppContext.Wwh9PO3w8BT;
-            contextValue2 = AppContextLib.AppContext.nQ09PCjQM9Z;
-            contextText = AppContextLib.AppContext.R7V9PvV1ImE.ToString();
+            contextValue1 = AppContextLib.AppContext.ProductName;
+            contextValue2 = AppContextLib.AppContext.ProductCode;
+            contextText = AppContextLib.AppContext.ProductVersion.ToString();
             slideCountText = GetSlideCount().ToString();
             number01 = 10;
             number02 = 20;
@@ -329,7 +329,7 @@ namespace SolidWorksReport
 
         internal static object GetResourceByToken(int token)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(token);
+            return Resources.ResourceLookup.GetString(token);
         }
 
         internal static void SetControlName(object control, object value)
@@ -646,7 +646,7 @@ namespace SolidWorksReport
 
         internal static void RegisterButtonEntry(object dialog, object exporter, object button, object kind, object callback)
         {
-            ((AuthorPanelTools.ProgressDialog)dialog).JNRQ5PTWvTB((PptExport.SlideExporter)exporter, (Button)button, (AuthorPanelTools.ProgressDialog.ActionKind)kind, (AuthorPanelTools.ProgressDialog.ActionCallback)callback);
+            ((AuthorPanelTools.ProgressDialog)dialog).Run((PptExport.SlideExporter)exporter, (Button)button, (AuthorPanelTools.ProgressDialog.ActionKind)kind, (AuthorPanelTools.ProgressDialog.ActionCallback)callback);
         }
 
         internal static void SetEntryTitle(object exporter, object value)
@@ -733,7 +733,7 @@ namespace SolidWorksReport
 
         internal static void InitializeTypeData()
         {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
 
         #region Private members

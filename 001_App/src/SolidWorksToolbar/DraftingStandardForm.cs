@@ -168,11 +168,11 @@ namespace SolidWorksToolbar
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetResourceString(int c) {return ResourceProvider.ResourceLoader.NWl1XM4q3xZ(c);}
+		internal static object GetResourceString(int c) {return ResourceProvider.ResourceLoader.GetString(c);}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int CompareValues(object c, object d) {return Interop2.AppSettings.VN91WZc4Mun(c, d);}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool ResetControlState(object c, object d) {return Interop2.AppSettings.oQ21WnnAspc(c, d);}
+		internal static bool ResetControlState(object c, object d) {return Interop2.AppSettings.SaveControlStates(c, d);}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void CloseForm(object c) {((System.Windows.Forms.Form)c).Close();}
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -307,6 +307,6 @@ namespace SolidWorksToolbar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ResumePanelLayout(object c, bool d) {((System.Windows.Forms.Control)c).ResumeLayout((bool)d);}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void InitializeLibraries() {Bootstrap2.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();}
+		internal static void InitializeLibraries() {Bootstrap2.StaticInitializer.Initialize();}
 	}
 }

@@ -185,9 +185,9 @@ namespace SolidWorksToolbar2
 
             // These are read once at construction, so later changes in AppContext are not
             // reflected in this form.
-            contextValue1 = AppContextLib.AppContext.Wwh9PO3w8BT;
-            contextValue2 = AppContextLib.AppContext.nQ09PCjQM9Z;
-            contextValue3Text = AppContextLib.AppContext.R7V9PvV1ImE.ToString();
+            contextValue1 = AppContextLib.AppContext.ProductName;
+            contextValue2 = AppContextLib.AppContext.ProductCode;
+            contextValue3Text = AppContextLib.AppContext.ProductVersion.ToString();
             tabCountText = GetTabCount().ToString();
 
             layoutValue1 = 10;
@@ -229,7 +229,7 @@ namespace SolidWorksToolbar2
             // Setting Parent removes the dialog's control from its old container and shows it
             // inside progressHost.
             SetParentControl(((ProgressDialog)progressDialog).xHZQTHtkcua, progressHost);
-            SetVisible(((ProgressDialog)progressDialog).jcbQTn8WHV6, false);
+            SetVisible(((ProgressDialog)progressDialog).RightPanel, false);
             isLoading = false;
         }
 
@@ -439,7 +439,7 @@ namespace SolidWorksToolbar2
 
         internal static object GetResourceObject(int id)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(id);
+            return Resources.ResourceLookup.GetString(id);
         }
 
         internal static void SetControlName(object control, object name)
@@ -770,7 +770,7 @@ namespace SolidWorksToolbar2
 
         internal static void RunProgressAction(object dialog, object exporter, object button, object kind, object callback)
         {
-            ((ProgressDialog)dialog).JNRQ5PTWvTB((SlideExporter)exporter, (Button)button, (ProgressDialog.ActionKind)kind, (ProgressDialog.ActionCallback)callback);
+            ((ProgressDialog)dialog).Run((SlideExporter)exporter, (Button)button, (ProgressDialog.ActionKind)kind, (ProgressDialog.ActionCallback)callback);
         }
 
         internal static void AppendExporterRow(object exporter, object text)
@@ -1009,7 +1009,7 @@ namespace SolidWorksToolbar2
 
         internal static void InitializeStaticData()
         {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
     }
 }

@@ -60,18 +60,18 @@ namespace SolidWorksToolbar2
         }
 
         /// <summary>The open document of that name (null when none is open).</summary>
-        internal static object GetOpenDocument(string modelName) { return ((ISldWorks)Hosting.HostExtensions.VI0HXwLat0F()).GetOpenDocument(modelName); }
+        internal static object GetOpenDocument(string modelName) { return ((ISldWorks)Hosting.HostExtensions.GetApplication()).GetOpenDocument(modelName); }
 
         /// <summary>Keeps the model the table is made for.</summary>
         internal void SetModel(ModelDoc2 model) { this.model = model; }
 
         /// <summary>The width of the drawing's current sheet (metres).</summary>
-        internal QCn9bS0BxLZvnf7Ajgu.lvw6xb0DSBH26wCrmyB GetSheetSize(string name, ModelDoc2 doc, bool a, bool b, ref string message)
+        internal SheetSizes.SheetSize GetSheetSize(string name, ModelDoc2 doc, bool a, bool b, ref string message)
         {
-            QCn9bS0BxLZvnf7Ajgu.lvw6xb0DSBH26wCrmyB size = new QCn9bS0BxLZvnf7Ajgu.lvw6xb0DSBH26wCrmyB();
+            SheetSizes.SheetSize size = new SheetSizes.SheetSize();
             double width = 0, height = 0;
             ((Sheet)((DrawingDoc)doc).GetCurrentSheet()).GetSize(ref width, ref height);
-            size.jOsHUEKtm2T = width;
+            size.Width = width;
             return size;
         }
     }

@@ -349,7 +349,7 @@ namespace SolidWorksToolbar2
 		private void ToolbarForm_Load(object sender, EventArgs e)
 		{
 			statusLabel.Text = "ErrorMsg";
-			if(Hosting.HostExtensions.AnMHXrOH9hy() && Hosting.HostExtensions.VI0HXwLat0F() != null && ((ISldWorks)Hosting.HostExtensions.VI0HXwLat0F()).ActiveDoc != null)
+			if(Hosting.HostExtensions.IsSessionRunning() && Hosting.HostExtensions.GetApplication() != null && ((ISldWorks)Hosting.HostExtensions.GetApplication()).ActiveDoc != null)
 			{
 				ModelDoc2 doc = (ModelDoc2)(((ISldWorks)Hosting.HostExtensions.FrontPlane).ActiveDoc);
 				statusLabel.Text = statusLabel.Text + doc.GetTitle();
@@ -457,14 +457,14 @@ namespace SolidWorksToolbar2
 					settings.Show();
 				}
 			}
-			if(Hosting.HostExtensions.VI0HXwLat0F() == null)
+			if(Hosting.HostExtensions.GetApplication() == null)
 			{
 				ShowMessage(LookupText(112564));
 				return false;
 			}
 			// Preference 29 holds the template locations as one semicolon-separated string, and
 			// both methods rewrite it as a whole.
-			string locations = ((ISldWorks)Hosting.HostExtensions.VI0HXwLat0F()).GetUserPreferenceStringValue(29);
+			string locations = ((ISldWorks)Hosting.HostExtensions.GetApplication()).GetUserPreferenceStringValue(29);
 			bool result = false;
 			if(locations.ToLower().IndexOf(LookupText(112432) + folderName) != -1)
 			{
@@ -488,13 +488,13 @@ namespace SolidWorksToolbar2
 				// Trailing semicolons are stripped, including any produced by empty entries at the
 				// end of the original list.
 				updated = updated.TrimEnd(';');
-				result = ((ISldWorks)Hosting.HostExtensions.VI0HXwLat0F()).SetUserPreferenceStringValue(29, updated);
+				result = ((ISldWorks)Hosting.HostExtensions.GetApplication()).SetUserPreferenceStringValue(29, updated);
 			}
 			else
 			{
 				// A folder that is not yet listed is appended after the existing entries.
 				folderPath = locations + LookupText(66404) + folderPath;
-				result = ((ISldWorks)Hosting.HostExtensions.VI0HXwLat0F()).SetUserPreferenceStringValue(29, folderPath);
+				result = ((ISldWorks)Hosting.HostExtensions.GetApplication()).SetUserPreferenceStringValue(29, folderPath);
 			}
 			if(result)
 			{
@@ -516,7 +516,7 @@ namespace SolidWorksToolbar2
 				return true;
 			}
 			string folderPath = GetBasePath() + LookupText(112432) + folderName;
-			if(Hosting.HostExtensions.VI0HXwLat0F() == null)
+			if(Hosting.HostExtensions.GetApplication() == null)
 			{
 				ShowMessage(LookupText(112564));
 				return false;
@@ -531,7 +531,7 @@ namespace SolidWorksToolbar2
 			catch
 			{
 			}
-			string locations = ((ISldWorks)Hosting.HostExtensions.VI0HXwLat0F()).GetUserPreferenceStringValue(29);
+			string locations = ((ISldWorks)Hosting.HostExtensions.GetApplication()).GetUserPreferenceStringValue(29);
 			// A folder that is not listed returns true without any message.
 			if(locations.ToLower().IndexOf(LookupText(112432) + folderName) == -1)
 			{
@@ -548,7 +548,7 @@ namespace SolidWorksToolbar2
 				}
 			}
 			updated = updated.TrimEnd(';');
-			if(((ISldWorks)Hosting.HostExtensions.VI0HXwLat0F()).SetUserPreferenceStringValue(29, updated))
+			if(((ISldWorks)Hosting.HostExtensions.GetApplication()).SetUserPreferenceStringValue(29, updated))
 			{
 				ShowInfoMessage(LookupText(112728), "情報");
 			}
@@ -565,7 +565,7 @@ namespace SolidWorksToolbar2
 			ModelDoc2 doc;
 			DrawingOptions options;
 			statusLabel.Text = "ErrorMsg";
-			if(Hosting.HostExtensions.AnMHXrOH9hy() && Hosting.HostExtensions.VI0HXwLat0F() != null && ((ISldWorks)Hosting.HostExtensions.VI0HXwLat0F()).ActiveDoc != null)
+			if(Hosting.HostExtensions.IsSessionRunning() && Hosting.HostExtensions.GetApplication() != null && ((ISldWorks)Hosting.HostExtensions.GetApplication()).ActiveDoc != null)
  			{
 				doc = (ModelDoc2)(((ISldWorks)Hosting.HostExtensions.FrontPlane).ActiveDoc);
 				statusLabel.Text = statusLabel.Text + doc.GetTitle();
@@ -603,14 +603,14 @@ namespace SolidWorksToolbar2
 				return;
 			}
 			statusLabel.Text = "ErrorMsg";
-			if(!Hosting.HostExtensions.AnMHXrOH9hy() || Hosting.HostExtensions.VI0HXwLat0F() == null || ((ISldWorks)Hosting.HostExtensions.VI0HXwLat0F()).ActiveDoc == null)
+			if(!Hosting.HostExtensions.IsSessionRunning() || Hosting.HostExtensions.GetApplication() == null || ((ISldWorks)Hosting.HostExtensions.GetApplication()).ActiveDoc == null)
  			{
 				statusLabel.Text = statusLabel.Text + "Solidworks: ＊＊＊";
 				ShowMessage("Solidworksが起動していません。");
 				return;
 			}
 			// An older host version only gets a notice here. Execution continues.
-			if(Hosting.HostExtensions.YqsHXb40GhP() < 22)
+			if(Hosting.HostExtensions.GetMajorVersion() < 22)
 			{
 				ShowInfoMessage("SolidWorks 2012 以降をご利用ください" + "\r\n" + "【＊＊申し訳ございません＊＊】", "情報");					
 			}
@@ -700,12 +700,12 @@ namespace SolidWorksToolbar2
 			ModelDoc2 model;
 			ExportHelper helper;
 			string message;
-			QCn9bS0BxLZvnf7Ajgu.lvw6xb0DSBH26wCrmyB layout;
+			SheetSizes.SheetSize layout;
 			double x;
 			double y;
 			WeldmentCutListAnnotation cutList = null;
 			TableAnnotation table;
-			doc = (ModelDoc2)(((ISldWorks)Hosting.HostExtensions.VI0HXwLat0F()).ActiveDoc);
+			doc = (ModelDoc2)(((ISldWorks)Hosting.HostExtensions.GetApplication()).ActiveDoc);
 			if(doc == null || doc.GetType() != (int)swDocumentTypes_e.swDocDRAWING)
 			{
 				ShowInfoMessage("サンプルを出力するには、図面ファイルを表示した状態で実行してください。", "エラー");
@@ -771,7 +771,7 @@ namespace SolidWorksToolbar2
 			layout = helper.GetSheetSize("", doc, false, false, ref message);
 			// The table is placed 0.01 left of the layout value at a fixed height of 0.066. The
 			// API uses metres, so a value of 0.40 gives x = 0.39.
-			x = layout.jOsHUEKtm2T - 0.01;
+			x = layout.Width - 0.01;
 			y = 0.066;
 			cutList = (WeldmentCutListAnnotation)(view.InsertWeldmentTable(true, x, y, 4, configuration, templatePath));
 			if(cutList == null)
@@ -857,13 +857,13 @@ namespace SolidWorksToolbar2
 
 		private void HelpLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			JIRT0oC4urY89uWhM6I.HelpDialog dialog = new JIRT0oC4urY89uWhM6I.HelpDialog();
+			HelpDialogs.HelpDialog dialog = new HelpDialogs.HelpDialog();
     		dialog.ShowDialog();
 		}
 
 		private void SettingsLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			Hosting.HostExtensions.oEYHX25usTq(43);
+			Hosting.HostExtensions.OpenForm(43);
 		}
 
 		private void ConvertButton_Click(object sender, EventArgs e)
@@ -877,7 +877,7 @@ namespace SolidWorksToolbar2
 			{
 				return;
 			}
-			doc = (ModelDoc2)Hosting.HostExtensions.XVcHX3g76mN();
+			doc = (ModelDoc2)Hosting.HostExtensions.GetActiveDocument();
 			if(doc == null)
 			{
 				return;
@@ -904,7 +904,7 @@ namespace SolidWorksToolbar2
 			DrawingDoc drawing;
 			SheetExporter exporter;
 			double count;
-			doc = (ModelDoc2)Hosting.HostExtensions.XVcHX3g76mN();
+			doc = (ModelDoc2)Hosting.HostExtensions.GetActiveDocument();
 			if(doc == null)
 			{
 				return;
@@ -929,7 +929,7 @@ namespace SolidWorksToolbar2
 
 		private static string LookupText(int id)
 		{
-			return Localization.StringTable.OsqH5FwPhAd(id);
+			return Localization.StringTable.GetString(id);
 		}
 
 		private static bool IsSessionReady()
@@ -939,7 +939,7 @@ namespace SolidWorksToolbar2
 
 		private static string GetBasePath()
 		{
-			return (string)RXgV1bC6KsQItIw2IK5.AppSettings.kq4eEI93m07p0XkyIdY.sOeHlOVpx8N();
+			return (string)RXgV1bC6KsQItIw2IK5.AppSettings.kq4eEI93m07p0XkyIdY.GetExecutableFolder();
 		}
 
 		private static DialogResult ShowMessage(string text)

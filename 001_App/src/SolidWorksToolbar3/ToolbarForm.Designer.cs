@@ -291,7 +291,7 @@ namespace SolidWorksToolbar3
 
         internal static void SetFormVisibility(object form, bool value)
         {
-            ProcessMonitor.Utilities.AppMonitor.HYtNdrO7ZO3(form, value);
+            ProcessMonitor.Utilities.AppMonitor.SetTopMost(form, value);
         }
 
         internal static bool CanSaveTo(object controls, object key)

@@ -243,62 +243,62 @@ namespace SwToolbarApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal MainForm(List<string> c)
         {
-            StartupHost.Bootstrapper.q34LCYkzhlCuw();
-            this.uiText01 = StringTable.nlCm8hcSTor(38210);
-            this.uiText02 = StringTable.nlCm8hcSTor(379238);
-            this.uiText03 = StringTable.nlCm8hcSTor(379330);
-            this.uiText04 = StringTable.nlCm8hcSTor(147634);
-            this.uiText05 = StringTable.nlCm8hcSTor(379526);
-            this.uiText06 = StringTable.nlCm8hcSTor(379746);
-            this.uiText07 = StringTable.nlCm8hcSTor(380006);
-            this.uiText08 = StringTable.nlCm8hcSTor(380226);
-            this.uiText09 = StringTable.nlCm8hcSTor(380278);
-            this.uiText10 = StringTable.nlCm8hcSTor(380330);
-            this.uiText11 = StringTable.nlCm8hcSTor(380382);
-            this.uiText12 = StringTable.nlCm8hcSTor(380434);
-            this.uiText13 = StringTable.nlCm8hcSTor(380486);
-            this.uiText14 = StringTable.nlCm8hcSTor(380538);
+            StartupHost.Bootstrapper.Initialize();
+            this.uiText01 = StringTable.GetString(38210);
+            this.uiText02 = StringTable.GetString(379238);
+            this.uiText03 = StringTable.GetString(379330);
+            this.uiText04 = StringTable.GetString(147634);
+            this.uiText05 = StringTable.GetString(379526);
+            this.uiText06 = StringTable.GetString(379746);
+            this.uiText07 = StringTable.GetString(380006);
+            this.uiText08 = StringTable.GetString(380226);
+            this.uiText09 = StringTable.GetString(380278);
+            this.uiText10 = StringTable.GetString(380330);
+            this.uiText11 = StringTable.GetString(380382);
+            this.uiText12 = StringTable.GetString(380434);
+            this.uiText13 = StringTable.GetString(380486);
+            this.uiText14 = StringTable.GetString(380538);
             // Slots 23 and 26 both hold control23, so any loop over this array visits that control
             // twice; the array length stays fixed at 30 regardless.
-            this.uiText15 = StringTable.nlCm8hcSTor(380606);
-            this.uiText16 = StringTable.nlCm8hcSTor(297476);
-            this.uiText17 = StringTable.nlCm8hcSTor(57924);
-            this.uiText18 = StringTable.nlCm8hcSTor(380698);
-            this.uiText19 = StringTable.nlCm8hcSTor(380750);
-            this.uiText20 = StringTable.nlCm8hcSTor(380802);
-            this.uiText21 = StringTable.nlCm8hcSTor(380854);
-            this.uiText22 = StringTable.nlCm8hcSTor(38870);
-            this.uiText23 = StringTable.nlCm8hcSTor(380970);
-            this.uiText24 = StringTable.nlCm8hcSTor(381038);
-            this.uiText25 = StringTable.nlCm8hcSTor(381154);
-            this.uiText26 = StringTable.nlCm8hcSTor(39078);
-            this.uiText27 = StringTable.nlCm8hcSTor(39234);
-            this.uiText28 = StringTable.nlCm8hcSTor(39326);
-            this.uiText29 = StringTable.nlCm8hcSTor(39378);
-            this.uiText30 = StringTable.nlCm8hcSTor(342960);
-            this.uiText31 = StringTable.nlCm8hcSTor(381270);
-            this.uiText32 = StringTable.nlCm8hcSTor(381322);
-            this.uiText33 = StringTable.nlCm8hcSTor(381374);
-            this.uiText34 = StringTable.nlCm8hcSTor(381490);
-            this.uiText35 = StringTable.nlCm8hcSTor(189506);
-            this.uiText36 = StringTable.nlCm8hcSTor(39726);
-            this.uiText37 = StringTable.nlCm8hcSTor(39778);
-            this.uiText38 = StringTable.nlCm8hcSTor(131996);
-            this.uiText39 = StringTable.nlCm8hcSTor(14692);
-            this.uiText40 = StringTable.nlCm8hcSTor(93734);
-            this.uiText41 = StringTable.nlCm8hcSTor(12980);
-            this.uiText42 = StringTable.nlCm8hcSTor(39830);
-            this.uiText43 = StringTable.nlCm8hcSTor(381542);
-            this.uiText44 = StringTable.nlCm8hcSTor(39974);
-            this.uiText45 = StringTable.nlCm8hcSTor(61672);
-            this.uiText46 = StringTable.nlCm8hcSTor(155848);
-            this.uiText47 = StringTable.nlCm8hcSTor(343660);
-            this.uiText48 = StringTable.nlCm8hcSTor(96938);
-            this.uiText49 = StringTable.nlCm8hcSTor(336484);
-            this.uiText50 = StringTable.nlCm8hcSTor(97054);
-            this.uiText51 = StringTable.nlCm8hcSTor(97210);
-            this.uiText52 = StringTable.nlCm8hcSTor(61420);
-            this.drawingExtension = StringTable.nlCm8hcSTor(7180);
+            this.uiText15 = StringTable.GetString(380606);
+            this.uiText16 = StringTable.GetString(297476);
+            this.uiText17 = StringTable.GetString(57924);
+            this.uiText18 = StringTable.GetString(380698);
+            this.uiText19 = StringTable.GetString(380750);
+            this.uiText20 = StringTable.GetString(380802);
+            this.uiText21 = StringTable.GetString(380854);
+            this.uiText22 = StringTable.GetString(38870);
+            this.uiText23 = StringTable.GetString(380970);
+            this.uiText24 = StringTable.GetString(381038);
+            this.uiText25 = StringTable.GetString(381154);
+            this.uiText26 = StringTable.GetString(39078);
+            this.uiText27 = StringTable.GetString(39234);
+            this.uiText28 = StringTable.GetString(39326);
+            this.uiText29 = StringTable.GetString(39378);
+            this.uiText30 = StringTable.GetString(342960);
+            this.uiText31 = StringTable.GetString(381270);
+            this.uiText32 = StringTable.GetString(381322);
+            this.uiText33 = StringTable.GetString(381374);
+            this.uiText34 = StringTable.GetString(381490);
+            this.uiText35 = StringTable.GetString(189506);
+            this.uiText36 = StringTable.GetString(39726);
+            this.uiText37 = StringTable.GetString(39778);
+            this.uiText38 = StringTable.GetString(131996);
+            this.uiText39 = StringTable.GetString(14692);
+            this.uiText40 = StringTable.GetString(93734);
+            this.uiText41 = StringTable.GetString(12980);
+            this.uiText42 = StringTable.GetString(39830);
+            this.uiText43 = StringTable.GetString(381542);
+            this.uiText44 = StringTable.GetString(39974);
+            this.uiText45 = StringTable.GetString(61672);
+            this.uiText46 = StringTable.GetString(155848);
+            this.uiText47 = StringTable.GetString(343660);
+            this.uiText48 = StringTable.GetString(96938);
+            this.uiText49 = StringTable.GetString(336484);
+            this.uiText50 = StringTable.GetString(97054);
+            this.uiText51 = StringTable.GetString(97210);
+            this.uiText52 = StringTable.GetString(61420);
+            this.drawingExtension = StringTable.GetString(7180);
             this.stringValue1 = "";
             this.stringValue2 = "";
             this.flag2 = true;
@@ -311,65 +311,65 @@ namespace SwToolbarApp
             this.intValue3 = 1;
             this.flag5 = true;
             this.stringValue3 = "";
-            this.uiText53 = StringTable.nlCm8hcSTor(381594);
-            this.uiText54 = StringTable.nlCm8hcSTor(381686);
-            this.uiText55 = StringTable.nlCm8hcSTor(381778);
-            this.uiText56 = StringTable.nlCm8hcSTor(381830);
-            this.uiText57 = StringTable.nlCm8hcSTor(381882);
-            this.uiText58 = StringTable.nlCm8hcSTor(381934);
-            this.uiText59 = StringTable.nlCm8hcSTor(381986);
-            this.uiText60 = StringTable.nlCm8hcSTor(382038);
-            this.uiText61 = StringTable.nlCm8hcSTor(382090);
-            this.uiText62 = StringTable.nlCm8hcSTor(382158);
-            this.uiText63 = StringTable.nlCm8hcSTor(382250);
-            this.uiText64 = StringTable.nlCm8hcSTor(382318);
-            this.uiText65 = StringTable.nlCm8hcSTor(382370);
-            this.uiText66 = StringTable.nlCm8hcSTor(382438);
-            this.uiText67 = StringTable.nlCm8hcSTor(17192);
-            this.uiText68 = StringTable.nlCm8hcSTor(382490);
-            this.uiText69 = StringTable.nlCm8hcSTor(82060);
-            this.uiText70 = StringTable.nlCm8hcSTor(382670);
-            this.uiText71 = StringTable.nlCm8hcSTor(382802);
-            this.uiText72 = StringTable.nlCm8hcSTor(382918);
-            this.uiText73 = StringTable.nlCm8hcSTor(382970);
-            this.uiText74 = StringTable.nlCm8hcSTor(81940);
-            this.uiText75 = StringTable.nlCm8hcSTor(383022);
-            this.uiText76 = StringTable.nlCm8hcSTor(383114);
-            this.uiText77 = StringTable.nlCm8hcSTor(383166);
-            this.uiText78 = StringTable.nlCm8hcSTor(383218);
-            this.uiText79 = StringTable.nlCm8hcSTor(383310);
-            this.uiText80 = StringTable.nlCm8hcSTor(383402);
-            this.uiText81 = StringTable.nlCm8hcSTor(383470);
-            this.uiText82 = StringTable.nlCm8hcSTor(383538);
-            this.uiText83 = StringTable.nlCm8hcSTor(383606);
-            this.uiText84 = StringTable.nlCm8hcSTor(383698);
-            this.uiText85 = StringTable.nlCm8hcSTor(309622);
-            this.uiText86 = StringTable.nlCm8hcSTor(383750);
-            this.uiText87 = StringTable.nlCm8hcSTor(383778);
-            this.uiText88 = StringTable.nlCm8hcSTor(383830);
-            this.uiText89 = StringTable.nlCm8hcSTor(383882);
-            this.uiText90 = StringTable.nlCm8hcSTor(383950);
-            this.uiText91 = StringTable.nlCm8hcSTor(384018);
-            this.uiText92 = StringTable.nlCm8hcSTor(384110);
-            this.uiText93 = StringTable.nlCm8hcSTor(384178);
-            this.uiText94 = StringTable.nlCm8hcSTor(384230);
-            this.uiText95 = StringTable.nlCm8hcSTor(384282);
-            this.uiText96 = StringTable.nlCm8hcSTor(37202);
-            this.uiText97 = StringTable.nlCm8hcSTor(37254);
-            this.uiText98 = StringTable.nlCm8hcSTor(37306);
-            this.uiText99 = StringTable.nlCm8hcSTor(37358);
-            this.uiText100 = StringTable.nlCm8hcSTor(37410);
-            this.uiText101 = StringTable.nlCm8hcSTor(37462);
-            this.uiText102 = StringTable.nlCm8hcSTor(37578);
-            this.uiText103 = StringTable.nlCm8hcSTor(227698);
-            this.uiText104 = StringTable.nlCm8hcSTor(227750);
-            this.uiText105 = StringTable.nlCm8hcSTor(37630);
-            this.uiText106 = StringTable.nlCm8hcSTor(37698);
-            this.uiText107 = StringTable.nlCm8hcSTor(37814);
-            this.uiText108 = StringTable.nlCm8hcSTor(37882);
-            this.uiText109 = StringTable.nlCm8hcSTor(38042);
-            this.uiText110 = StringTable.nlCm8hcSTor(38158);
-            this.uiText111 = StringTable.nlCm8hcSTor(1670);
+            this.uiText53 = StringTable.GetString(381594);
+            this.uiText54 = StringTable.GetString(381686);
+            this.uiText55 = StringTable.GetString(381778);
+            this.uiText56 = StringTable.GetString(381830);
+            this.uiText57 = StringTable.GetString(381882);
+            this.uiText58 = StringTable.GetString(381934);
+            this.uiText59 = StringTable.GetString(381986);
+            this.uiText60 = StringTable.GetString(382038);
+            this.uiText61 = StringTable.GetString(382090);
+            this.uiText62 = StringTable.GetString(382158);
+            this.uiText63 = StringTable.GetString(382250);
+            this.uiText64 = StringTable.GetString(382318);
+            this.uiText65 = StringTable.GetString(382370);
+            this.uiText66 = StringTable.GetString(382438);
+            this.uiText67 = StringTable.GetString(17192);
+            this.uiText68 = StringTable.GetString(382490);
+            this.uiText69 = StringTable.GetString(82060);
+            this.uiText70 = StringTable.GetString(382670);
+            this.uiText71 = StringTable.GetString(382802);
+            this.uiText72 = StringTable.GetString(382918);
+            this.uiText73 = StringTable.GetString(382970);
+            this.uiText74 = StringTable.GetString(81940);
+            this.uiText75 = StringTable.GetString(383022);
+            this.uiText76 = StringTable.GetString(383114);
+            this.uiText77 = StringTable.GetString(383166);
+            this.uiText78 = StringTable.GetString(383218);
+            this.uiText79 = StringTable.GetString(383310);
+            this.uiText80 = StringTable.GetString(383402);
+            this.uiText81 = StringTable.GetString(383470);
+            this.uiText82 = StringTable.GetString(383538);
+            this.uiText83 = StringTable.GetString(383606);
+            this.uiText84 = StringTable.GetString(383698);
+            this.uiText85 = StringTable.GetString(309622);
+            this.uiText86 = StringTable.GetString(383750);
+            this.uiText87 = StringTable.GetString(383778);
+            this.uiText88 = StringTable.GetString(383830);
+            this.uiText89 = StringTable.GetString(383882);
+            this.uiText90 = StringTable.GetString(383950);
+            this.uiText91 = StringTable.GetString(384018);
+            this.uiText92 = StringTable.GetString(384110);
+            this.uiText93 = StringTable.GetString(384178);
+            this.uiText94 = StringTable.GetString(384230);
+            this.uiText95 = StringTable.GetString(384282);
+            this.uiText96 = StringTable.GetString(37202);
+            this.uiText97 = StringTable.GetString(37254);
+            this.uiText98 = StringTable.GetString(37306);
+            this.uiText99 = StringTable.GetString(37358);
+            this.uiText100 = StringTable.GetString(37410);
+            this.uiText101 = StringTable.GetString(37462);
+            this.uiText102 = StringTable.GetString(37578);
+            this.uiText103 = StringTable.GetString(227698);
+            this.uiText104 = StringTable.GetString(227750);
+            this.uiText105 = StringTable.GetString(37630);
+            this.uiText106 = StringTable.GetString(37698);
+            this.uiText107 = StringTable.GetString(37814);
+            this.uiText108 = StringTable.GetString(37882);
+            this.uiText109 = StringTable.GetString(38042);
+            this.uiText110 = StringTable.GetString(38158);
+            this.uiText111 = StringTable.GetString(1670);
             this.InitializeComponent();
             if(c != null) {
                 foreach(string i in c) {
@@ -377,7 +377,7 @@ namespace SwToolbarApp
                     // lowercased first, so a file with an upper-case extension still matches.
                     // Entries from the caller are not checked for existence or duplicates, unlike
                     // files added later through the add-file button.
-                    if(i.ToLower().EndsWith(StringTable.nlCm8hcSTor(7180))) {
+                    if(i.ToLower().EndsWith(StringTable.GetString(7180))) {
                         this.filesListBox.Items.Add((object)i);
                     }
                 }
@@ -400,7 +400,7 @@ namespace SwToolbarApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         static MainForm()
         {
-            StaticInitializer.Bootstrapper.kLjw4iIsCLsZtxc4lksN0j();
+            StaticInitializer.Bootstrapper.Initialize();
         }
         #endregion
 
@@ -452,7 +452,7 @@ namespace SwToolbarApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void PagePreview_Click(object c, EventArgs d)
         {
-            AppHost.igGgTESfdl(49);
+            AppHost.ShowHelpTopic(49);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -473,7 +473,7 @@ namespace SwToolbarApp
                 this.selectPrinterButton.Tag = null;
             } else {
                 printDialog.UseEXDialog = true;
-                this.selectPrinterButton.Tag = StringTable.nlCm8hcSTor(7746);
+                this.selectPrinterButton.Tag = StringTable.GetString(7746);
             }
             // The chosen printer name is written into the combo box text even if that name is not
             // one of its items. A cancelled dialog leaves the previous text unchanged.
@@ -506,7 +506,7 @@ namespace SwToolbarApp
             if(file.Length > 0 && File.Exists(file)) {
                 // The extension test is case-insensitive because the path is lowercased. A file
                 // with any other extension is ignored without a message.
-                if(!file.ToLower().EndsWith(StringTable.nlCm8hcSTor(7180))) {
+                if(!file.ToLower().EndsWith(StringTable.GetString(7180))) {
                     return;
                 }
                 // Contains compares the exact path string, so the same file typed with different
@@ -551,13 +551,13 @@ namespace SwToolbarApp
                 // The first row with a given key wins, and later duplicate rows are skipped
                 // entirely. The check runs after the key is remapped, so a row with the remapped
                 // name and a row that maps onto it count as duplicates.
-                if(key == StringTable.nlCm8hcSTor(384434)) {
-                    key = StringTable.nlCm8hcSTor(7438);
+                if(key == StringTable.GetString(384434)) {
+                    key = StringTable.GetString(7438);
                 }
                 if(this.columnOneTable.ContainsKey(key)) { continue; }
                 // Column one always gets a value for every accepted key, falling back to a default
                 // when the cell is null or empty.
-                string value = StringTable.nlCm8hcSTor(7388);
+                string value = StringTable.GetString(7388);
                 if(row.Cells[1].Value != null && row.Cells[1].Value.ToString().Length > 0) {
                     value = row.Cells[1].Value.ToString();
                 }
@@ -662,7 +662,7 @@ namespace SwToolbarApp
                 this.fontLinkLabel.Font = fontDialog.Font;
                 // The label shows the font name and size joined by a separator string, for example
                 // a name followed by 9.75, using Font.Size in the font's own unit.
-                this.fontLinkLabel.Text = fontDialog.Font.Name + StringTable.nlCm8hcSTor(116362) + fontDialog.Font.Size.ToString();
+                this.fontLinkLabel.Text = fontDialog.Font.Name + StringTable.GetString(116362) + fontDialog.Font.Size.ToString();
                 return;
             }
             // Cancelling the dialog clears both the stored font and the label text. The header and

@@ -152,7 +152,7 @@ namespace TabbedWindow
         {
             // Entries come back as object; SetText, SetControlName and SetFormName cast them to
             // string, so a non-string entry throws InvalidCastException there.
-            return Resources.ResourceLookup.AKyLaFQkogw(c);
+            return Resources.ResourceLookup.GetString(c);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -286,7 +286,7 @@ namespace TabbedWindow
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void RunStaticInit()
         {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
     }
 }

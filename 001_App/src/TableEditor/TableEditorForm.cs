@@ -880,7 +880,7 @@ namespace TableEditor
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object LoadResource(int c)
         {
-            return TextResources.ResourceStrings.QuGCqqDOBjj(c);
+            return TextResources.ResourceStrings.GetString(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

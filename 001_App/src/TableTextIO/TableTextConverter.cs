@@ -131,7 +131,7 @@ namespace TableTextIO
             }
             catch (Exception err)
             {
-                ComHelpers.ComObjectReleaser.yR4NLzePLCy("No Path - " + "," + err.Message);
+                ComHelpers.ComObjectReleaser.Report("No Path - " + "," + err.Message);
             }
             return table;
         }

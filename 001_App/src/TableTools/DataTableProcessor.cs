@@ -82,7 +82,7 @@ table.Columns.RemoveAt(i);
 }
 catch (Exception ex)
 {
-ErrorReporting.ErrorLogger.Muj9fWiKnO6(Resources.ResourceLookup.AKyLaFQkogw(189824) + ex.Message);
+ErrorReporting.ErrorLogger.Report(Resources.ResourceLookup.GetString(189824) + ex.Message);
 }
 return table;
 }
@@ -145,8 +145,8 @@ internal DataTable SortByNumericColumns(DataTable table, List<string> columnName
 string text = "";
 foreach (string current in columnNames)
 {
-table.Columns.Add(current + Resources.ResourceLookup.AKyLaFQkogw(189842), typeof(double));
-text = text + current + Resources.ResourceLookup.AKyLaFQkogw(189856);
+table.Columns.Add(current + Resources.ResourceLookup.GetString(189842), typeof(double));
+text = text + current + Resources.ResourceLookup.GetString(189856);
 foreach (DataRow dataRow in table.Rows)
 {
 string text2 = dataRow[current].ToString();
@@ -161,11 +161,11 @@ text3 += text2[i].ToString();
 double num;
 if (double.TryParse(text3, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out num))
 {
-dataRow[current + Resources.ResourceLookup.AKyLaFQkogw(189842)] = num;
+dataRow[current + Resources.ResourceLookup.GetString(189842)] = num;
 }
 else
 {
-dataRow[current + Resources.ResourceLookup.AKyLaFQkogw(189842)] = DBNull.Value;
+dataRow[current + Resources.ResourceLookup.GetString(189842)] = DBNull.Value;
 }
 }
 }
@@ -181,8 +181,8 @@ foreach (string current2 in columnNames)
 {
 // The helper columns come off both tables, so the caller's table keeps its own columns, though its
 // DefaultView keeps this sort.
-table.Columns.Remove(current2 + Resources.ResourceLookup.AKyLaFQkogw(189842));
-dataTable.Columns.Remove(current2 + Resources.ResourceLookup.AKyLaFQkogw(189842));
+table.Columns.Remove(current2 + Resources.ResourceLookup.GetString(189842));
+dataTable.Columns.Remove(current2 + Resources.ResourceLookup.GetString(189842));
 }
 return dataTable;
 }
@@ -339,7 +339,7 @@ result.Add(dataRow[num].ToString());
 }
 catch (Exception ex)
 {
-ErrorReporting.ErrorLogger.tKy9fEIa9Cd(Resources.ResourceLookup.AKyLaFQkogw(189880) + ex.Message);
+ErrorReporting.ErrorLogger.ReportError(Resources.ResourceLookup.GetString(189880) + ex.Message);
 }
 return result;
 }
@@ -347,10 +347,10 @@ return result;
 [MethodImpl(MethodImplOptions.NoInlining)]
 public DataTableProcessor()
 {
-_textA = Resources.ResourceLookup.AKyLaFQkogw(189910);
-_textB = Resources.ResourceLookup.AKyLaFQkogw(189978);
-_textC = Resources.ResourceLookup.AKyLaFQkogw(190046);
-_textD = Resources.ResourceLookup.AKyLaFQkogw(190074);
+_textA = Resources.ResourceLookup.GetString(189910);
+_textB = Resources.ResourceLookup.GetString(189978);
+_textC = Resources.ResourceLookup.GetString(190046);
+_textD = Resources.ResourceLookup.GetString(190074);
 }
 }
 }

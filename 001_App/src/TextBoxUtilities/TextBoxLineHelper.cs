@@ -137,7 +137,7 @@ namespace TextBoxUtilities
             }
             catch (Exception ex)
             {
-                DiagnosticLogger.aXgjyfquN1(StringResources.StringTable.GetString(108648) + ex.Message);
+                DiagnosticLogger.ReportSilently(StringResources.StringTable.GetString(108648) + ex.Message);
             }
         }
 
@@ -157,7 +157,7 @@ namespace TextBoxUtilities
             }
             catch (Exception ex)
             {
-                DiagnosticLogger.aXgjyfquN1(StringResources.StringTable.GetString(108686) + ex.Message);
+                DiagnosticLogger.ReportSilently(StringResources.StringTable.GetString(108686) + ex.Message);
             }
         }
 
@@ -254,7 +254,7 @@ namespace TextBoxUtilities
             }
             catch (Exception ex)
             {
-                DiagnosticLogger.aXgjyfquN1(StringResources.StringTable.GetString(108730) + ex.Message);
+                DiagnosticLogger.ReportSilently(StringResources.StringTable.GetString(108730) + ex.Message);
             }
         }
 

@@ -65,14 +65,14 @@ namespace TextDialogs
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeRuntime()
 		{
-			StartupHost.Bootstrapper.q34LCYkzhlCuw();
+			StartupHost.Bootstrapper.Initialize();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetResourceObject(int id)
 		{
 			// Returns object. Callers cast it to the type they expect.
-			return ResourceProvider.StringTable.nlCm8hcSTor(id);
+			return ResourceProvider.StringTable.GetString(id);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -106,7 +106,7 @@ namespace TextDialogs
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetFormActive(object form, bool value)
 		{
-			ApplicationLocator.AppHost.m4Ig5XSyMJ(form, value);
+			ApplicationLocator.AppHost.SetTopMost(form, value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -321,7 +321,7 @@ namespace TextDialogs
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeStaticState()
 		{
-			StaticInitializer.Bootstrapper.kLjw4iIsCLsZtxc4lksN0j();
+			StaticInitializer.Bootstrapper.Initialize();
 		}
 
 		private object title;

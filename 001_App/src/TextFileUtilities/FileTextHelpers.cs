@@ -11,12 +11,12 @@ namespace TextFileUtilities {
         private static object templateValues;
 
         internal FileTextHelpers() {
-            Startup.AppStartup.ftStdYjzG6Vue();
+            Startup.AppStartup.Initialize();
         }
 
         static FileTextHelpers() {
-            Bootstrap.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
-            Startup.AppStartup.ftStdYjzG6Vue();
+            Bootstrap.StaticInitializer.Initialize();
+            Startup.AppStartup.Initialize();
         }
 
         internal bool TryWriteBytes(string path, byte[] data) {
@@ -134,7 +134,7 @@ namespace TextFileUtilities {
                 return lines;
             }
             if (encoding == null) {
-                encoding = Encoding.GetEncoding(ResourceAccess.ResourceStrings.pMBJH2YhqsT(17716));
+                encoding = Encoding.GetEncoding(ResourceAccess.ResourceStrings.GetString(17716));
             }
             FileStream stream = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             TextReader reader = new StreamReader(stream, encoding);
@@ -236,16 +236,16 @@ namespace TextFileUtilities {
             // decimal separator.
             int dotIndex = text.IndexOf('.');
             if (dotIndex < 0) {
-                text += ResourceAccess.ResourceStrings.pMBJH2YhqsT(19866);
+                text += ResourceAccess.ResourceStrings.GetString(19866);
                 for (int i = 0; i < decimals; i++) {
-                    text += ResourceAccess.ResourceStrings.pMBJH2YhqsT(1770);
+                    text += ResourceAccess.ResourceStrings.GetString(1770);
                 }
             } else {
                 string fraction = text.Substring(dotIndex + 1);
                 // Pads up to the requested number of fractional characters but never shortens a
                 // longer fraction.
                 for (int count = fraction.Length; count < decimals; count++) {
-                    text += ResourceAccess.ResourceStrings.pMBJH2YhqsT(1770);
+                    text += ResourceAccess.ResourceStrings.GetString(1770);
                 }
             }
             return text;
@@ -303,7 +303,7 @@ namespace TextFileUtilities {
                 // width 5, four narrow characters followed by one wide character give a line of
                 // width 6.
                 if (lineWidth >= width) {
-                    result += ResourceAccess.ResourceStrings.pMBJH2YhqsT(1764);
+                    result += ResourceAccess.ResourceStrings.GetString(1764);
                     lineWidth = 0;
                 }
             }
@@ -355,7 +355,7 @@ namespace TextFileUtilities {
         }
 
         internal static string StripMatchedPattern(object text) {
-            return Regex.Replace((string)text, ResourceAccess.ResourceStrings.pMBJH2YhqsT(83954), "");
+            return Regex.Replace((string)text, ResourceAccess.ResourceStrings.GetString(83954), "");
         }
 
         internal static string GetTrailingDigits(object text) {
@@ -373,24 +373,24 @@ namespace TextFileUtilities {
         }
 
         internal static string RemovePatternMatches(object text) {
-            return Regex.Replace((string)text, ResourceAccess.ResourceStrings.pMBJH2YhqsT(83962), "");
+            return Regex.Replace((string)text, ResourceAccess.ResourceStrings.GetString(83962), "");
         }
 
         internal static string FirstRegexMatch(object text) {
-            string pattern = ResourceAccess.ResourceStrings.pMBJH2YhqsT(83978);
+            string pattern = ResourceAccess.ResourceStrings.GetString(83978);
             Match match = Regex.Match((string)text, pattern, RegexOptions.IgnoreCase | RegexOptions.Multiline);
             return match.Value;
         }
 
         internal static string RemoveAllMatches(object text) {
-            string pattern = ResourceAccess.ResourceStrings.pMBJH2YhqsT(83978);
+            string pattern = ResourceAccess.ResourceStrings.GetString(83978);
             Regex regex = new Regex(pattern);
             return regex.Replace((string)text, "");
         }
 
         internal static bool ValidateWithRegex(object text, bool perCharacter) {
             string value = (string)text;
-            string pattern = ResourceAccess.ResourceStrings.pMBJH2YhqsT(84014);
+            string pattern = ResourceAccess.ResourceStrings.GetString(84014);
             if (!perCharacter) {
                 return Regex.IsMatch(value, pattern);
             }
@@ -408,7 +408,7 @@ namespace TextFileUtilities {
         internal static int CountMatches(object text) {
             string value = (string)text;
             int count = 0;
-            string pattern = ResourceAccess.ResourceStrings.pMBJH2YhqsT(84014);
+            string pattern = ResourceAccess.ResourceStrings.GetString(84014);
             for (int i = 0; i < value.Length; i++) {
                 string character = value.Substring(i, 1);
                 if (Regex.IsMatch(character, pattern)) {
@@ -442,7 +442,7 @@ namespace TextFileUtilities {
                 // Keys shorter than ten characters are left-padded to ten. Without this, shorter
                 // keys would not line up with longer ones when compared.
                 while (key.Length < 10) {
-                    key = ResourceAccess.ResourceStrings.pMBJH2YhqsT(1770) + key;
+                    key = ResourceAccess.ResourceStrings.GetString(1770) + key;
                 }
                 // Paths whose file names reduce to the same key share one entry and keep their
                 // input order.
@@ -486,14 +486,14 @@ namespace TextFileUtilities {
         }
 
         internal static bool IsMatchPattern(object text) {
-            return Regex.IsMatch((string)text, ResourceAccess.ResourceStrings.pMBJH2YhqsT(84048));
+            return Regex.IsMatch((string)text, ResourceAccess.ResourceStrings.GetString(84048));
         }
 
         internal static List<string> ExtractBracketTokens(object text) {
             string[] parts = ((string)text).Split(new char[] { '[', ']' });
             List<string> tokens = new List<string>();
             foreach (string part in parts) {
-                string wrapped = string.Concat(ResourceAccess.ResourceStrings.pMBJH2YhqsT(14594), part, ResourceAccess.ResourceStrings.pMBJH2YhqsT(9040));
+                string wrapped = string.Concat(ResourceAccess.ResourceStrings.GetString(14594), part, ResourceAccess.ResourceStrings.GetString(9040));
                 // A piece is kept only if the original text holds it wrapped by the two marker
                 // strings, so text outside any pair is dropped.
                 if (((string)text).IndexOf(wrapped) != -1) {
@@ -507,7 +507,7 @@ namespace TextFileUtilities {
             string[] parts = ((string)text).Split(new char[] { '{', '}' });
             List<string> tokens = new List<string>();
             foreach (string part in parts) {
-                string wrapped = string.Concat(ResourceAccess.ResourceStrings.pMBJH2YhqsT(2118), part, ResourceAccess.ResourceStrings.pMBJH2YhqsT(2124));
+                string wrapped = string.Concat(ResourceAccess.ResourceStrings.GetString(2118), part, ResourceAccess.ResourceStrings.GetString(2124));
                 if (((string)text).IndexOf(wrapped) != -1) {
                     tokens.Add(part);
                 }
@@ -523,10 +523,10 @@ namespace TextFileUtilities {
             // The store is read once and cached in a static field. Later changes to the stored
             // values are not seen until the process restarts.
             if (templateValues == null) {
-                wv1iIBZJSsNc4tAIlI9.KeyValueStore store = new wv1iIBZJSsNc4tAIlI9.KeyValueStore();
-                templateValues = store.RGvJB2QEgSI(DOaGNsxwvtWEcqWXSv0.AppState.iokAswUSdn() + ResourceAccess.ResourceStrings.pMBJH2YhqsT(84186));
+                KeyValueStores.KeyValueStore store = new KeyValueStores.KeyValueStore();
+                templateValues = store.LoadTable(DOaGNsxwvtWEcqWXSv0.AppState.iokAswUSdn() + ResourceAccess.ResourceStrings.GetString(84186));
             }
-            string marker = ResourceAccess.ResourceStrings.pMBJH2YhqsT(84228);
+            string marker = ResourceAccess.ResourceStrings.GetString(84228);
             foreach (string token in tokens) {
                 string key = StripMatchedPattern(token);
                 if (key.IndexOf(marker) != -1) {
@@ -551,8 +551,8 @@ namespace TextFileUtilities {
         internal static void ShowDebugMessage(object message) {
             // The message box is shown only while the application state flag is on. Otherwise the
             // call does nothing.
-            if (DOaGNsxwvtWEcqWXSv0.AppState.O6AAHmY88s()) {
-                MessageBox.Show(ResourceAccess.ResourceStrings.pMBJH2YhqsT(84236) + (string)message);
+            if (DOaGNsxwvtWEcqWXSv0.AppState.IsDebugMode()) {
+                MessageBox.Show(ResourceAccess.ResourceStrings.GetString(84236) + (string)message);
             }
         }
 
@@ -560,7 +560,7 @@ namespace TextFileUtilities {
             string filePath = (string)path;
             // An empty path falls back to a fixed file under the application path.
             if (filePath.Length == 0) {
-                filePath = DOaGNsxwvtWEcqWXSv0.AppState.iokAswUSdn() + ResourceAccess.ResourceStrings.pMBJH2YhqsT(84258);
+                filePath = DOaGNsxwvtWEcqWXSv0.AppState.iokAswUSdn() + ResourceAccess.ResourceStrings.GetString(84258);
             }
             FileMode mode = FileMode.Append;
             if (!File.Exists(filePath)) {
@@ -591,8 +591,8 @@ namespace TextFileUtilities {
             if (value.Length == 0) {
                 return value;
             }
-            int openIndex = value.IndexOf(ResourceAccess.ResourceStrings.pMBJH2YhqsT(2118));
-            int closeIndex = value.IndexOf(ResourceAccess.ResourceStrings.pMBJH2YhqsT(2124));
+            int openIndex = value.IndexOf(ResourceAccess.ResourceStrings.GetString(2118));
+            int closeIndex = value.IndexOf(ResourceAccess.ResourceStrings.GetString(2124));
             // Only a value with exactly one opening and one closing marker, which splits into
             // three parts, has just its middle part raised, by a recursive call. Any other shape
             // falls through to the plain trailing-number rule below.
@@ -602,9 +602,9 @@ namespace TextFileUtilities {
                     parts[1] = IncrementTrailingNumber(parts[1], step);
                     return string.Concat(new string[] {
                         parts[0],
-                        ResourceAccess.ResourceStrings.pMBJH2YhqsT(2118),
+                        ResourceAccess.ResourceStrings.GetString(2118),
                         parts[1],
-                        ResourceAccess.ResourceStrings.pMBJH2YhqsT(2124),
+                        ResourceAccess.ResourceStrings.GetString(2124),
                         parts[2]
                     });
                 }
@@ -634,7 +634,7 @@ namespace TextFileUtilities {
             int number = Convert.ToInt32(digits) + step;
             string numberText = number.ToString();
             while (numberText.Length < digits.Length) {
-                numberText = ResourceAccess.ResourceStrings.pMBJH2YhqsT(1770) + numberText;
+                numberText = ResourceAccess.ResourceStrings.GetString(1770) + numberText;
             }
             return prefix + numberText;
         }
@@ -654,8 +654,8 @@ namespace TextFileUtilities {
 
         internal static string NormalizePathPrefix(object path) {
             string value = (string)path;
-            string separator = ResourceAccess.ResourceStrings.pMBJH2YhqsT(2002);
-            string doubled = ResourceAccess.ResourceStrings.pMBJH2YhqsT(71686);
+            string separator = ResourceAccess.ResourceStrings.GetString(2002);
+            string doubled = ResourceAccess.ResourceStrings.GetString(71686);
             if (value.StartsWith(separator)) {
                 // The first two characters are kept as they are, and only the rest has the doubled
                 // sequence collapsed, so a leading double separator survives.
@@ -707,8 +707,8 @@ namespace TextFileUtilities {
                     // with it. If none matches, the loop runs until no backslash is left.
                     while (common.IndexOf('\\') != -1) {
                         common = common.Remove(common.LastIndexOf('\\'));
-                        if (path.StartsWith(common + ResourceAccess.ResourceStrings.pMBJH2YhqsT(2002))) {
-                            common += ResourceAccess.ResourceStrings.pMBJH2YhqsT(2002);
+                        if (path.StartsWith(common + ResourceAccess.ResourceStrings.GetString(2002))) {
+                            common += ResourceAccess.ResourceStrings.GetString(2002);
                             break;
                         }
                     }
@@ -728,11 +728,11 @@ namespace TextFileUtilities {
             for (int index = 2; index < 20; index++) {
                 string candidate = string.Concat(new string[] {
                     parts[0],
-                    ResourceAccess.ResourceStrings.pMBJH2YhqsT(2002),
+                    ResourceAccess.ResourceStrings.GetString(2002),
                     parts[1],
-                    ResourceAccess.ResourceStrings.pMBJH2YhqsT(3876),
+                    ResourceAccess.ResourceStrings.GetString(3876),
                     index.ToString(),
-                    ResourceAccess.ResourceStrings.pMBJH2YhqsT(3888),
+                    ResourceAccess.ResourceStrings.GetString(3888),
                     parts[2]
                 });
                 if (!File.Exists(candidate)) {
@@ -755,10 +755,10 @@ namespace TextFileUtilities {
                     // Tails starting after the dot are rebuilt with a prefix and one pad string
                     // per skipped fractional place, so they keep their original place value.
                     if (dotIndex >= 0 && start > dotIndex) {
-                        string prefix = ResourceAccess.ResourceStrings.pMBJH2YhqsT(84328);
+                        string prefix = ResourceAccess.ResourceStrings.GetString(84328);
                         int zeroCount = start - dotIndex - 1;
                         for (int i = 0; i < zeroCount; i++) {
-                            prefix += ResourceAccess.ResourceStrings.pMBJH2YhqsT(1770);
+                            prefix += ResourceAccess.ResourceStrings.GetString(1770);
                         }
                         tail = prefix + tail;
                     }

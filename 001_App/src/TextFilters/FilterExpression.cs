@@ -413,7 +413,7 @@ namespace TextFilters
 
 		internal static object GetResourceString(int c)
 		{
-			return Resources.ResourceLookup.AKyLaFQkogw(c);
+			return Resources.ResourceLookup.GetString(c);
 		}
 
 		internal static object TrimEndChars(object c, object d)
@@ -488,7 +488,7 @@ namespace TextFilters
 
 		internal static void WriteOutput(object c)
 		{
-			ErrorReporting.ErrorLogger.VlV9fg7f1u3(c);
+			ErrorReporting.ErrorLogger.ReportOnce(c);
 		}
 
 		internal static object DecodeValue(object c)
@@ -581,7 +581,7 @@ namespace TextFilters
 
 		internal static void InitializeTables()
 		{
-			Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			Startup5.StaticInitializer.Initialize();
 		}
 	}
 }

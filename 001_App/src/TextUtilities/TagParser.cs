@@ -61,7 +61,7 @@ namespace TextUtilities
             }
             // Always assigned, even when the input is empty. Either of the two lookup entries sets
             // it, and it only counts when it matches a whole lowered tag exactly.
-            hasMarker = tags.Contains(Resources.ResourceLookup.AKyLaFQkogw(19698)) || tags.Contains(Resources.ResourceLookup.AKyLaFQkogw(443794));
+            hasMarker = tags.Contains(Resources.ResourceLookup.GetString(19698)) || tags.Contains(Resources.ResourceLookup.GetString(443794));
             return tags;
 
         }
@@ -195,7 +195,7 @@ namespace TextUtilities
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object LookupString(int id)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(id);
+            return Resources.ResourceLookup.GetString(id);
         }
 
 
@@ -300,7 +300,7 @@ namespace TextUtilities
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void RunCleanup()
         {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
         #endregion 自动调用函数
         #endregion 自动类

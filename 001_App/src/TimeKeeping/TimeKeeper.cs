@@ -69,7 +69,7 @@ internal partial class TimeKeeper
 
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object LookupValue(int key) => Resources.ResourceLookup.AKyLaFQkogw(key);
+		internal static object LookupValue(int key) => Resources.ResourceLookup.GetString(key);
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static DateTime GetNow() => DateTime.Now;
@@ -95,6 +95,6 @@ internal partial class TimeKeeper
 		internal static void InitializeRuntime() => Bootstrap4.EntryStub.DoNothing();
 
 				[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void InitializeStatics() => Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+		internal static void InitializeStatics() => Startup5.StaticInitializer.Initialize();
 	}
 }

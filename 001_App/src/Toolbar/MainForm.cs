@@ -731,7 +731,7 @@ namespace Toolbar
         internal static void ReleaseResource(object c)
         {
             {
-                global::Authoring.ShellHelper.wEjbwu5qWnK(c);
+                global::Authoring.ShellHelper.Release(c);
             }
         }
 

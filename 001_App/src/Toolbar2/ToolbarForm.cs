@@ -88,7 +88,7 @@ namespace Toolbar2
         private static string GetResourceString(int id)
         {
             // The cast throws InvalidCastException if the lookup returns a non-string for an id.
-            return global::Resources.ResourceLookup.AKyLaFQkogw(id);
+            return global::Resources.ResourceLookup.GetString(id);
         }
 
         /// <summary>

@@ -148,13 +148,13 @@ namespace ToolbarApp
 			isLoading = true;
 			// Both load and save use the same key and the same two-control array, so the order in
 			// SavedControls must stay matched between them.
-			AddInHost.AppInstance.VL2mUgasdeb(SavedControls, LookupResource(419128));
+			AddInHost.AppInstance.RestoreControlStates(SavedControls, LookupResource(419128));
 			isLoading = false;
 		}
 
 		private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			AddInHost.AppInstance.J9qmUVEHYqQ(SavedControls, LookupResource(419128));
+			AddInHost.AppInstance.SaveControlStates(SavedControls, LookupResource(419128));
 		}
 
 		private void TransferItems()
@@ -176,7 +176,7 @@ namespace ToolbarApp
 						text = text + item + Environment.NewLine;
 					}
 				}
-				ComReleaseHelper.ComCleanup.orqETBpP3tg(text);
+				ComReleaseHelper.ComCleanup.CopyToClipboard(text);
 			}
 			else
 			{
@@ -209,7 +209,7 @@ namespace ToolbarApp
 				{
 					continue;
 				}
-				string[] parts = Formatting2.NumberFormatter.FMyRrE1NAQ4(item);
+				string[] parts = Formatting2.NumberFormatter.SplitPath(item);
 				string suffix = parts[2];
 				// The case of the third part picks the extension: an all-uppercase suffix (or one
 				// with no letters) takes the first resource string, any lowercase letter takes the
@@ -242,7 +242,7 @@ namespace ToolbarApp
 			// which passes an empty string too.
 			if (text.Length > 0)
 			{
-				ComReleaseHelper.ComCleanup.orqETBpP3tg(text);
+				ComReleaseHelper.ComCleanup.CopyToClipboard(text);
 			}
 			pendingItemsList.Items.Clear();
 		}
@@ -259,7 +259,7 @@ namespace ToolbarApp
 
 		internal static object LookupResource(int id)
 		{
-			return ResourceProvider.StringTable.nlCm8hcSTor(id);
+			return ResourceProvider.StringTable.GetString(id);
 		}
 	}
 }

@@ -56,13 +56,13 @@ namespace ToolbarApp
 
         private static string LookupText(int id)
         {
-            return ResourceAccess.ResourceStrings.pMBJH2YhqsT(id);
+            return ResourceAccess.ResourceStrings.GetString(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void MainForm_Load(object sender, EventArgs e)
         {
-            AppHelpers.ShellHelper.P43tJKOGHI(this.FindForm(), true);
+            AppHelpers.ShellHelper.SetTopMost(this.FindForm(), true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

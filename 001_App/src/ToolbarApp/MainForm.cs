@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Runtime;
 using PatternFlags;
 using PptAuthorAddin;
-using bC8bc3QgspOXC42gFsV;
+using CutListSettings;
 
 namespace ToolbarApp
 {
@@ -932,7 +932,7 @@ namespace ToolbarApp
 
 		internal static object GetResourceString(int id)
 		{
-			return global::Resources.ResourceLookup.AKyLaFQkogw(id);
+			return global::Resources.ResourceLookup.GetString(id);
 		}
 
 		internal static object ConcatStrings(object first, object second)
@@ -1105,7 +1105,7 @@ namespace ToolbarApp
 
 		internal static void SetFormEnabled(object form, bool value)
 		{
-			AppHelpers.ShellHelper.P43tJKOGHI(form, value);
+			AppHelpers.ShellHelper.SetTopMost(form, value);
 		}
 
 		/// <summary>
@@ -1118,7 +1118,7 @@ namespace ToolbarApp
 
 		internal static void DisposeObject(object value)
 		{
-			ErrorReporting.ErrorLogger.Pkn9fAHDf7k(value);
+			ErrorReporting.ErrorLogger.ReportNoStack(value);
 		}
 
 
@@ -1526,7 +1526,7 @@ namespace ToolbarApp
 
 		internal static void InitializeStatics()
 		{
-			Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			Startup5.StaticInitializer.Initialize();
 		}
 	}
 }

@@ -386,7 +386,7 @@ namespace ToolbarApp
             {
                 // A failure reading the stored setting is only reported. The grid still loads
                 // below.
-                global::ComHelpers.ComObjectReleaser.yR4NLzePLCy(ex.Message);
+                global::ComHelpers.ComObjectReleaser.Report(ex.Message);
             }
 
             // Load always starts from the load button, whichever file the constructor selected.
@@ -458,11 +458,11 @@ namespace ToolbarApp
             {
                 global::DataGridHelper gridHelper = new global::DataGridHelper();
                 global::PartRowProcessor rowProcessor = new global::PartRowProcessor();
-                System.Data.DataTable table = (System.Data.DataTable)gridHelper.OVeNxFLernN(this.settingsGrid);
-                table = (System.Data.DataTable)rowProcessor.R8udUiBr9w(table);
+                System.Data.DataTable table = (System.Data.DataTable)gridHelper.GridToTable(this.settingsGrid);
+                table = (System.Data.DataTable)rowProcessor.TrimRows(table);
                 // Writes to whichever file the constructor selected. This can be the default file
                 // itself, not a copy of it.
-                bool saved = global::TableLoader.NfjoFbJ5kw(settingsFilePath, table, false);
+                bool saved = global::TableLoader.SaveTable(settingsFilePath, table, false);
 
                 // Moves the form 5 pixels right and 5 down after each save attempt, even when the
                 // save fails.
@@ -556,7 +556,7 @@ namespace ToolbarApp
         /// </summary>
         internal System.Data.DataTable BuildDataTable()
         {
-            System.Data.DataTable table = (System.Data.DataTable)global::TableLoader.Is4oJRGnZn(settingsFilePath, false);
+            System.Data.DataTable table = (System.Data.DataTable)global::TableLoader.LoadTable(settingsFilePath, false);
 
             if (table != null && table.Rows.Count != 0)
             {
@@ -689,7 +689,7 @@ namespace ToolbarApp
 
         private static string GetResourceString(int id)
         {
-            return (string)global::ResourceLookup.ResourceLookup.HvrN6Mt2Xay(id);
+            return (string)global::ResourceLookup.ResourceLookup.GetString(id);
         }
 
         private static System.RuntimeTypeHandle GetTypeHandle(int token)
@@ -699,7 +699,7 @@ namespace ToolbarApp
 
         private static string GetAppDataPath()
         {
-            return (string)global::DialogService.ConnectionProvider.HGSNNx8nkPv();
+            return (string)global::DialogService.ConnectionProvider.GetExecutableFolder();
         }
     }
 }

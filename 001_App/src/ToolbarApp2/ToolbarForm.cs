@@ -227,7 +227,7 @@ namespace ToolbarApp2
 
 		private static object LookupText(int id)
 		{
-			return global::Resources.ResourceLookup.AKyLaFQkogw(id);
+			return global::Resources.ResourceLookup.GetString(id);
 		}
 
 		private void ToolbarForm_FormClosing(object sender, FormClosingEventArgs e)
@@ -432,8 +432,8 @@ namespace ToolbarApp2
 					results = string.Concat(results, FileUtilities.FileTools.CheckFileEmpty(file, targetFolder));
 				}
 			}
-			Workspace2.VeEGhhFOev(targetFolder);
-			ErrorLogger.Pkn9fAHDf7k(results);
+			Workspace2.Open(targetFolder);
+			ErrorLogger.ReportNoStack(results);
 		}
 	}
 }

@@ -86,12 +86,12 @@ namespace ToolbarHost
 		{
 			InitializeComponent();
 			// The data folder is set only after the form has been built.
-			dataFolder = AppInstance.MZsmUINcdlB() + LookupString(106852);
+			dataFolder = AppInstance.GetExecutableFolder() + LookupString(106852);
 		}
 
 		internal static string LookupString(int id)
 		{
-			return ResourceProvider.StringTable.nlCm8hcSTor(id);
+			return ResourceProvider.StringTable.GetString(id);
 		}
 
 		internal void RefreshCountLabel(object sender, EventArgs e)
@@ -144,7 +144,7 @@ namespace ToolbarHost
 			}
 			catch (Exception ex)
 			{
-				ComCleanup.vuiETL3EDiy(ex.Message);
+				ComCleanup.Report(ex.Message);
 			}
 		}
 
@@ -217,12 +217,12 @@ namespace ToolbarHost
 				}
 				else
 				{
-					outputBox.Text = numberFormatter.I5LRGtelVSK(num, AppInstance.BlemhNW3YNt());
+					outputBox.Text = numberFormatter.FormatWithDigits(num, AppInstance.GetDecimals());
 				}
 			}
 			catch (Exception ex)
 			{
-				ComCleanup.vuiETL3EDiy("参数查询出错:" + ex.Message);
+				ComCleanup.Report("参数查询出错:" + ex.Message);
 				outputBox.Text = "";
 			}
 		}
@@ -235,7 +235,7 @@ namespace ToolbarHost
 
 			// The file name is the table name plus ".xls", placed in the data folder set in the
 			// constructor.
-			DataTable dataTable = (DataTable)DataLoader.T0m5NrWkKF(dataFolder + tableName + ".xls", false);
+			DataTable dataTable = (DataTable)DataLoader.LoadTable(dataFolder + tableName + ".xls", false);
 
 			// A null return from here makes the caller's indexing throw, which its catch turns
 			// into a message and an empty output.

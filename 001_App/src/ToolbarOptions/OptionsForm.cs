@@ -329,7 +329,7 @@ namespace ToolbarOptions
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object LookupText(int id)
 		{
-			return ResourceProvider.StringTable.nlCm8hcSTor(id);
+			return ResourceProvider.StringTable.GetString(id);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -492,13 +492,13 @@ namespace ToolbarOptions
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void RunExternalStartup()
 		{
-			StartupHost.Bootstrapper.q34LCYkzhlCuw();
+			StartupHost.Bootstrapper.Initialize();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeResources()
 		{
-			StaticInitializer.Bootstrapper.kLjw4iIsCLsZtxc4lksN0j();
+			StaticInitializer.Bootstrapper.Initialize();
 		}
 	}
 }

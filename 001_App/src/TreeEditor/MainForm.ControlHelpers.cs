@@ -295,7 +295,7 @@ namespace TreeEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int LookupIndex(object map, object part)
 		{
-			return ((ComHelpers.ComObjectReleaser)map).XAZNL3nelMM((string)part);
+			return ((ComHelpers.ComObjectReleaser)map).GetDisplayWidth((string)part);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -27,7 +27,7 @@ namespace TreeEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void RunStartup()
 		{
-			AppStartup.EnvironmentSetup.vq4GEFAz5UsGm();
+			AppStartup.EnvironmentSetup.Initialize();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -71,7 +71,7 @@ namespace TreeEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object BoxInt(int c)
 		{
-			return Resources.ResourceLookup.HvrN6Mt2Xay(c);
+			return Resources.ResourceLookup.GetString(c);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -92,7 +92,7 @@ namespace TreeEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetDefaultValue()
 		{
-			return DialogService.ConnectionProvider.HGSNNx8nkPv();
+			return DialogService.ConnectionProvider.GetExecutableFolder();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -698,7 +698,7 @@ namespace TreeEditor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object LoadDefaultSettings()
 		{
-			return CoreUtilities.ControlEnabler.pZtNVxk1PuM();
+			return CoreUtilities.ControlEnabler.GetSldWorks();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

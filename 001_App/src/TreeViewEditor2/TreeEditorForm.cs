@@ -201,7 +201,7 @@ namespace TreeViewEditor2
                 catch (Exception ex)
                 {
                     treeLoadFailed = true;
-                    DiagnosticLogger.aXgjyfquN1(ex.Message);
+                    DiagnosticLogger.ReportSilently(ex.Message);
                     MessageBox.Show(ex.Message);
                 }
             }
@@ -225,7 +225,7 @@ namespace TreeViewEditor2
                 }
                 catch (Exception ex)
                 {
-                    DiagnosticLogger.aXgjyfquN1(ex.Message);
+                    DiagnosticLogger.ReportSilently(ex.Message);
                     MessageBox.Show(ex.Message);
                 }
             }
@@ -254,7 +254,7 @@ namespace TreeViewEditor2
 
         internal void TreeEditorForm_Load(object sender, EventArgs e)
         {
-            AppMonitor.HYtNdrO7ZO3(FindForm(), true);
+            AppMonitor.SetTopMost(FindForm(), true);
             if (OutputTextBox.Text.Length == 0 && templateTextBox.Text.Length > 0)
             {
                 OutputTextBox.Text = templateTextBox.Text;
@@ -275,7 +275,7 @@ namespace TreeViewEditor2
             bool written = TextHelpers2.WriteTextWithEncoding(path, text, Encoding.UTF8);
             if (written)
             {
-                ShellHelper.wEjbwu5qWnK(path);
+                ShellHelper.Release(path);
             }
         }
 
@@ -400,7 +400,7 @@ namespace TreeViewEditor2
                 }
                 catch (Exception ex)
                 {
-                    DiagnosticLogger.aXgjyfquN1(StringTable.GetString(369270) + ex.Message);
+                    DiagnosticLogger.ReportSilently(StringTable.GetString(369270) + ex.Message);
                 }
             }
             OutputTextBox.Lines = lines;

@@ -38,7 +38,7 @@ namespace TreeViewOrdering
             }
             catch (Exception ex)
             {
-                DiagnosticsLogging.DiagnosticLogger.aXgjyfquN1("CHANGE_ROLE_ERROR:" + ex.Message);
+                DiagnosticsLogging.DiagnosticLogger.ReportSilently("CHANGE_ROLE_ERROR:" + ex.Message);
             }
         }
     }

@@ -477,7 +477,7 @@ namespace TreeXmlExport
 
         internal static void FinalizeObject(object value)
         {
-            DiagnosticsLogging.DiagnosticLogger.aXgjyfquN1(value);
+            DiagnosticsLogging.DiagnosticLogger.ReportSilently(value);
         }
 
         internal static int GetStringLength(object text)

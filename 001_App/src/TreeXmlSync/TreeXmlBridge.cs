@@ -226,7 +226,7 @@ namespace TreeXmlSync
 
 		internal static string LookupStringById(int id)
 		{
-			return Resources.ResourceLookup.AKyLaFQkogw(id);
+			return Resources.ResourceLookup.GetString(id);
 		}
 	}
 }

@@ -304,24 +304,24 @@ namespace UpdateDownload
         internal static void LoadXmlFile(object document, object path) { ((System.Xml.XmlDocument)document).Load((string)path); }
         internal static void SleepMilliseconds(int milliseconds) { System.Threading.Thread.Sleep(milliseconds); }
         internal static object GetDocumentElement(object document) { return ((System.Xml.XmlDocument)document).DocumentElement; }
-        internal static object GetStringResource(int id) { return ResourceProvider.StringTable.nlCm8hcSTor(id); }
+        internal static object GetStringResource(int id) { return ResourceProvider.StringTable.GetString(id); }
         internal static object GetXmlAttribute(object element, object name) { return ((System.Xml.XmlElement)element).GetAttribute((string)name); }
         internal static int GetStringLength(object text) { return ((string)text).Length; }
         internal static float ParseVersion(object text) { return System.Convert.ToSingle((string)text, System.Globalization.CultureInfo.InvariantCulture); }
         internal static object GetInnerXml(object node) { return ((System.Xml.XmlNode)node).InnerXml; }
         internal static object GetExceptionMessage(object exception) { return ((System.Exception)exception).Message; }
         internal static object ConcatStrings(object first, object second) { return string.Concat((string)first, (string)second); }
-        internal static void ReportError(object message) { ComReleaseHelper.ComCleanup.vuiETL3EDiy(message); }
+        internal static void ReportError(object message) { ComReleaseHelper.ComCleanup.Report(message); }
         internal static bool AlwaysTrue() { return true; }
         internal static bool AlwaysFalse() { return false; }
         internal static int FindLastIndexOfChar(object text, char value) { return ((string)text).LastIndexOf(value); }
         internal static object RemoveFromIndex(object text, int index) { return ((string)text).Remove(index); }
-        internal static void FlushErrorLog() { StartupHost.Bootstrapper.q34LCYkzhlCuw(); }
+        internal static void FlushErrorLog() { StartupHost.Bootstrapper.Initialize(); }
         internal static void LoadXmlText(object document, object xml) { ((System.Xml.XmlDocument)document).LoadXml((string)xml); }
         internal static System.Windows.Forms.DialogResult ShowMessage(object text) { return System.Windows.Forms.MessageBox.Show((string)text); }
         internal static object ToLowerText(object text) { return ((string)text).ToLower(); }
         internal static bool AreStringsEqual(object first, object second) { return (string)first == (string)second; }
-        internal static object GetAppState() { return AddInHost.AppInstance.MZsmUINcdlB(); }
+        internal static object GetAppState() { return AddInHost.AppInstance.GetExecutableFolder(); }
         internal static bool TryDownloadFile(object store, object first, object second) { return ((Formatting2.NumberFormatter)store).ntwRGKJMZ3w((string)first, (string)second); }
         internal static object SelectSingleNode2(object node, object xpath) { return ((System.Xml.XmlNode)node).SelectSingleNode((string)xpath); }
         internal static object GetInnerText(object node) { return ((System.Xml.XmlNode)node).InnerText; }
@@ -346,7 +346,7 @@ namespace UpdateDownload
         internal static object GetControlText(object control) { return ((System.Windows.Forms.Control)control).Text; }
         internal static object GetConfigItemValue(object item) { return ((vghduHuDKVRbcWrq5R9.ConfigItemSource)item).s36mOpkvlXl(); }
         internal static object FindParentForm(object control) { return ((System.Windows.Forms.Control)control).FindForm(); }
-        internal static void SetFormEnabled(object form, bool value) { ApplicationLocator.AppHost.m4Ig5XSyMJ(form, value); }
+        internal static void SetFormEnabled(object form, bool value) { ApplicationLocator.AppHost.SetTopMost(form, value); }
         internal static void CancelWorker(object worker) { ((System.ComponentModel.BackgroundWorker)worker).CancelAsync(); }
         internal static void CloseForm(object form) { ((System.Windows.Forms.Form)form).Close(); }
         internal static void CopyFolder(object source, object target, object filter, bool first, bool second) { GZlgfwqtjpvotU2FXKT.gABYCTqfDcGoeaCFEuK.rogmkcubVU9(source, target, filter, first, second); }
@@ -400,7 +400,7 @@ namespace UpdateDownload
         internal static object GetModuleFileName(object module) { return ((System.Diagnostics.ProcessModule)module).FileName; }
         internal static object GetActiveDoc(object app) { return ((SolidWorks.Interop.sldworks.ISldWorks)app).ActiveDoc; }
         internal static System.Windows.Forms.DialogResult ShowMessageBox(object text, object caption) { return System.Windows.Forms.MessageBox.Show((string)text, (string)caption); }
-        internal static object GetHostInstance() { return ApplicationLocator.AppHost.cU6GbrvgbT(); }
+        internal static object GetHostInstance() { return ApplicationLocator.AppHost.GetSldWorks(); }
         internal static void CopyFile(object source, object target) { System.IO.File.Copy((string)source, (string)target); }
         internal static object OpenFile(object path, System.IO.FileMode mode, System.IO.FileAccess access, System.IO.FileShare share) { return System.IO.File.Open((string)path, mode, access, share); }
         internal static object GetDefaultEncoding() { return System.Text.Encoding.Default; }
@@ -439,6 +439,6 @@ namespace UpdateDownload
         internal static void AddFormClosingHandler(object form, object handler) { ((System.Windows.Forms.Form)form).FormClosing += (System.Windows.Forms.FormClosingEventHandler)handler; }
         internal static void ResumeControlLayout(object control, bool performLayout) { ((System.Windows.Forms.Control)control).ResumeLayout(performLayout); }
         internal static void PerformControlLayout(object control) { ((System.Windows.Forms.Control)control).PerformLayout(); }
-        internal static void InitializeLibrary() { StaticInitializer.Bootstrapper.kLjw4iIsCLsZtxc4lksN0j(); }
+        internal static void InitializeLibrary() { StaticInitializer.Bootstrapper.Initialize(); }
     }
 }

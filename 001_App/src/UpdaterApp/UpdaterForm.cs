@@ -78,20 +78,20 @@ namespace UpdaterApp
                 catch
                 {
                 }
-                float difference = remoteVersion - AppContextLib.AppContext.R7V9PvV1ImE;
-                if (remoteVersion > AppContextLib.AppContext.R7V9PvV1ImE)
+                float difference = remoteVersion - AppContextLib.AppContext.ProductVersion;
+                if (remoteVersion > AppContextLib.AppContext.ProductVersion)
                 {
                     if (StatusHost.VUgCYQaXaENlg3EGJ7u.cvGQkINN3Qd || difference >= 0.01)
                     {
                         return (string)GetInnerXml(document);
                     }
-                    if (minimumVersion > AppContextLib.AppContext.R7V9PvV1ImE)
+                    if (minimumVersion > AppContextLib.AppContext.ProductVersion)
                     {
                         return (string)GetLocalizedText(120156);
                     }
                     return (string)GetLocalizedText(120176);
                 }
-                if (minimumVersion > AppContextLib.AppContext.R7V9PvV1ImE)
+                if (minimumVersion > AppContextLib.AppContext.ProductVersion)
                 {
                     return (string)GetLocalizedText(120156);
                 }
@@ -276,7 +276,7 @@ namespace UpdaterApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetLocalizedText(int c)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(c);
+            return Resources.ResourceLookup.GetString(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetControlName(object c, object d)
@@ -451,7 +451,7 @@ namespace UpdaterApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void LogError(object c)
         {
-            ErrorReporting.ErrorLogger.Muj9fWiKnO6(c);
+            ErrorReporting.ErrorLogger.Report(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int LastIndexOfChar(object c, char d)
@@ -486,7 +486,7 @@ namespace UpdaterApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetActiveContext()
         {
-            return Factories.SettingsStore2.pZTLcd51Usf();
+            return Factories.SettingsStore2.GetExecutableFolder();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool AreObjectsEqual(object c, object d)
@@ -606,7 +606,7 @@ namespace UpdaterApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetFormFlag(object c, bool d)
         {
-            AppHelpers.ShellHelper.P43tJKOGHI(c, d);
+            AppHelpers.ShellHelper.SetTopMost(c, d);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void CancelWorker(object c)
@@ -926,7 +926,7 @@ namespace UpdaterApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ReleaseComObject(object c)
         {
-            Toolkit.Reporting.Workspace2.VeEGhhFOev(c);
+            Toolkit.Reporting.Workspace2.Open(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ExitSolidWorksApp(object c)

@@ -1411,8 +1411,8 @@ namespace ValueComparison
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         internal static List<string> ExpandNumberRange(object text, int step, int count)
         {
-            int openIndex = ((string)text).IndexOf(Resources.ResourceLookup.AKyLaFQkogw(17002));
-            int closeIndex = ((string)text).IndexOf(Resources.ResourceLookup.AKyLaFQkogw(17008));
+            int openIndex = ((string)text).IndexOf(Resources.ResourceLookup.GetString(17002));
+            int closeIndex = ((string)text).IndexOf(Resources.ResourceLookup.GetString(17008));
             if (openIndex >= 0 && closeIndex > 0 && closeIndex > openIndex)
             {
                 char[] braces = new char[2];
@@ -1483,7 +1483,7 @@ namespace ValueComparison
                 // A run that starts with the looked-up string and has at least two characters goes
                 // through PadNumberText, which keeps its width. Other runs are parsed as a plain
                 // long. Example: "A9B" with step 1 and count 2 gives "A9B", "A10B", "A11B".
-                if (number.StartsWith(Resources.ResourceLookup.AKyLaFQkogw(8932)) && number.Length >= 2)
+                if (number.StartsWith(Resources.ResourceLookup.GetString(8932)) && number.Length >= 2)
                 {
                     for (int i = 0; i < count; i++)
                     {
@@ -1962,7 +1962,7 @@ namespace ValueComparison
 
         internal static object LookupString(int id)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(id);
+            return Resources.ResourceLookup.GetString(id);
         }
 
         internal static object ReplaceText(object text, object oldValue, object newValue)
@@ -1997,7 +1997,7 @@ namespace ValueComparison
 
         internal static void LogException(object message)
         {
-            ErrorReporting.ErrorLogger.Pkn9fAHDf7k(message);
+            ErrorReporting.ErrorLogger.ReportNoStack(message);
         }
 
         internal static int GetLength(object text)
@@ -2057,7 +2057,7 @@ namespace ValueComparison
 
         internal static void RecordMessage(object first, object second)
         {
-            ErrorReporting.ErrorLogger.WOC9fimbr20(first, second);
+            ErrorReporting.ErrorLogger.ReportMessage(first, second);
         }
 
         internal static object ConcatFour(object first, object second, object third, object fourth)
@@ -2210,7 +2210,7 @@ namespace ValueComparison
 
         internal static object LoadTranslationSource()
         {
-            return Factories.SettingsStore2.pZTLcd51Usf();
+            return Factories.SettingsStore2.GetExecutableFolder();
         }
 
         internal static object GetLookupString(object text)
@@ -2235,7 +2235,7 @@ namespace ValueComparison
 
         internal static void LogInfo(object message)
         {
-            ErrorReporting.ErrorLogger.VlV9fg7f1u3(message);
+            ErrorReporting.ErrorLogger.ReportOnce(message);
         }
 
         internal static object SubstringFromIndex(object text, int index)
@@ -2265,7 +2265,7 @@ namespace ValueComparison
 
         internal static void LogWarning(object message)
         {
-            ErrorReporting.ErrorLogger.Muj9fWiKnO6(message);
+            ErrorReporting.ErrorLogger.Report(message);
         }
 
         internal static object CreateEncoder(object value)
@@ -2373,7 +2373,7 @@ namespace ValueComparison
 
         internal static void InitializeExternal()
         {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
     }
 }

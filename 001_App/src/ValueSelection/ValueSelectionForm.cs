@@ -235,13 +235,13 @@ namespace ValueSelection
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeSharedState()
         {
-            BinderInitializer.Initializer.h2behl3zpF03a();
+            BinderInitializer.Initializer.Initialize();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object LookupString(int id)
         {
-            return TextResources.ResourceStrings.QuGCqqDOBjj(id);
+            return TextResources.ResourceStrings.GetString(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -253,7 +253,7 @@ namespace ValueSelection
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int AddToCollection(object controls, object key)
         {
-            return FlagServices.ApplicationHelper.m4VCInV9v9k(controls, key);
+            return FlagServices.ApplicationHelper.RestoreControlStates(controls, key);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -272,7 +272,7 @@ namespace ValueSelection
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool TryRestoreState(object controls, object key)
         {
-            return FlagServices.ApplicationHelper.PlSC2wmjOV8(controls, key);
+            return FlagServices.ApplicationHelper.SaveControlStates(controls, key);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -383,7 +383,7 @@ namespace ValueSelection
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object SplitText(object text)
         {
-            return ObjectWrapper.LookupHelper.YWBocQGbWC5(text);
+            return ObjectWrapper.LookupHelper.SplitPath(text);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -905,7 +905,7 @@ namespace ValueSelection
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeStatics()
         {
-            Bootstrap3.BootstrapLoader.kLjw4iIsCLsZtxc4lksN0j();
+            Bootstrap3.BootstrapLoader.Initialize();
         }
     }
 }

@@ -74,7 +74,7 @@ namespace VersionParsing
 
         internal static string LookupString(int c)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(c);
+            return Resources.ResourceLookup.GetString(c);
         }
     }
 }

@@ -288,7 +288,7 @@ namespace WebServiceInvoker
 		}
 		internal static object LookupString(int id)
 		{
-			return TextResources.ResourceStrings.QuGCqqDOBjj(id);
+			return TextResources.ResourceStrings.GetString(id);
 		}
 		internal static int ParseInt(object value)
 		{
@@ -300,7 +300,7 @@ namespace WebServiceInvoker
 		}
 		internal static void LogError(object message)
 		{
-			Diagnostics2.ErrorReporter.XhPCLkUeaNA(message);
+			Diagnostics2.ErrorReporter.ReportSilently(message);
 		}
 		internal static object GetDefaultSettings()
 		{
@@ -464,11 +464,11 @@ namespace WebServiceInvoker
 		}
 		internal static void ClearSession()
 		{
-			BinderInitializer.Initializer.h2behl3zpF03a();
+			BinderInitializer.Initializer.Initialize();
 		}
 		internal static void ShutdownSession()
 		{
-			Bootstrap3.BootstrapLoader.kLjw4iIsCLsZtxc4lksN0j();
+			Bootstrap3.BootstrapLoader.Initialize();
 		}
 	}
 }

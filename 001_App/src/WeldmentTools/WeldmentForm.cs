@@ -313,7 +313,7 @@ namespace WeldmentTools
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetResourceString(int id)
 		{
-			return Resources.ResourceLookup.AKyLaFQkogw(id);
+			return Resources.ResourceLookup.GetString(id);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -631,7 +631,7 @@ namespace WeldmentTools
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetConfigPath()
 		{
-			return Factories.SettingsStore2.pZTLcd51Usf();
+			return Factories.SettingsStore2.GetExecutableFolder();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -679,7 +679,7 @@ namespace WeldmentTools
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ReleaseComObject(object value)
 		{
-			ShellHelpers.ProcessLauncher.ah0QZN8vBkQ(value);
+			ShellHelpers.ProcessLauncher.AddEntry(value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

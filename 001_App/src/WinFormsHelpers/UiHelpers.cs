@@ -190,31 +190,31 @@ namespace WinFormsHelpers
                 _ScreenWidth = _Workingscreen.Width;
                 _ScreenHeight = _Workingscreen.Height;
 
-                // Side placement is tried only when gpkJAgg4FZ is not negative; a negative value
+                // Side placement is tried only when Left is not negative; a negative value
                 // goes straight to the clamp at the end.
-                if (fCYoEVcRS0vqYSiYgXb.LayoutMetrics.gpkJAgg4FZ >= 0)
+                if (PopupPlacement.LayoutMetrics.Left >= 0)
                 {
-                    _LeftSpace = fCYoEVcRS0vqYSiYgXb.LayoutMetrics.gpkJAgg4FZ;
-                    // Space right of the region is screen width minus gpkJAgg4FZ minus XHY2ibCr7m.
+                    _LeftSpace = PopupPlacement.LayoutMetrics.Left;
+                    // Space right of the region is screen width minus Left minus Width.
                     // With width 1920, 300 and 400 this gives 1220, against a left space of 300.
-                    _RightSpace = _ScreenWidth - fCYoEVcRS0vqYSiYgXb.LayoutMetrics.gpkJAgg4FZ - fCYoEVcRS0vqYSiYgXb.LayoutMetrics.XHY2ibCr7m;
+                    _RightSpace = _ScreenWidth - PopupPlacement.LayoutMetrics.Left - PopupPlacement.LayoutMetrics.Width;
 
                     //右侧空间较大且足够则放在右侧
                     if (_RightSpace >= _LeftSpace && _RightSpace >= vOBJ.Width)
                     {
-                        vOBJ.Top = fCYoEVcRS0vqYSiYgXb.LayoutMetrics.yfwJzyEt1o;
+                        vOBJ.Top = PopupPlacement.LayoutMetrics.Top;
                         // A 3 pixel gap is left between the region and the placed control.
-                        vOBJ.Left = fCYoEVcRS0vqYSiYgXb.LayoutMetrics.gpkJAgg4FZ + fCYoEVcRS0vqYSiYgXb.LayoutMetrics.XHY2ibCr7m + 3;
+                        vOBJ.Left = PopupPlacement.LayoutMetrics.Left + PopupPlacement.LayoutMetrics.Width + 3;
                         return;
                     }
 
                     //左侧空间较大且足够则放在左侧
                     if (_LeftSpace >= _RightSpace && _LeftSpace >= vOBJ.Width)
                     {
-                        vOBJ.Top = fCYoEVcRS0vqYSiYgXb.LayoutMetrics.yfwJzyEt1o;
-                        // The right edge of the control meets gpkJAgg4FZ exactly, with no gap on
+                        vOBJ.Top = PopupPlacement.LayoutMetrics.Top;
+                        // The right edge of the control meets Left exactly, with no gap on
                         // this side.
-                        vOBJ.Left = fCYoEVcRS0vqYSiYgXb.LayoutMetrics.gpkJAgg4FZ - vOBJ.Width;
+                        vOBJ.Left = PopupPlacement.LayoutMetrics.Left - vOBJ.Width;
                         return;
                     }
                 }
@@ -299,7 +299,7 @@ namespace WinFormsHelpers
 
             catch (Exception ex)
             {
-                FileTextUtilities.FileHelper.EeywYBQnU9V("组件垂直对齐出错:" + ex.Message);
+                FileTextUtilities.FileHelper.ReportSilently("组件垂直对齐出错:" + ex.Message);
             }
         }
         #endregion

@@ -173,7 +173,7 @@ namespace ZipArchiving
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetDirectorySeparator(int index)
 		{
-			return Resources.ResourceLookup.AKyLaFQkogw(index);
+			return Resources.ResourceLookup.GetString(index);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -99,7 +99,7 @@ namespace swtoolbar
 
 		internal static object GetLocalizedString(int c)
 		{
-			return ResourceProvider.ResourceLoader.NWl1XM4q3xZ(c);
+			return ResourceProvider.ResourceLoader.GetString(c);
 		}
 
 		/// <summary>
@@ -168,7 +168,7 @@ namespace swtoolbar
 
 		internal static void InitializeStatics()
 		{
-			Bootstrap2.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			Bootstrap2.StaticInitializer.Initialize();
 		}
 	}
 }

@@ -270,7 +270,7 @@ namespace swtoolbar
 
 		private static string GetResourceString(int id)
 		{
-			return StringResources.StringTable.nlCm8hcSTor(id);
+			return StringResources.StringTable.GetString(id);
 		}
 
 		private void btndrill_Click(object sender, EventArgs e)

@@ -322,7 +322,7 @@ namespace swtoolbar
         {
             if (swModel == null)
             {
-                swModel = (ModelDoc2)ApplicationLocator.AppHost.zXUGms1lh9();
+                swModel = (ModelDoc2)ApplicationLocator.AppHost.GetActiveDocument();
                 if (swModel == null)
                 {
                     MessageBox.Show(nothingSelected);
@@ -364,7 +364,7 @@ namespace swtoolbar
 
         private void checkButton_Click(object sender, EventArgs e)
         {
-            swModel = (ModelDoc2)ApplicationLocator.AppHost.zXUGms1lh9();
+            swModel = (ModelDoc2)ApplicationLocator.AppHost.GetActiveDocument();
 
             if (swModel == null)
             {
@@ -373,7 +373,7 @@ namespace swtoolbar
             }
 
             swMdlExt = (ModelDocExtension)swModel.Extension;
-            swMathUtility = (MathUtility)((ISldWorks)ApplicationLocator.AppHost.RV8rUUKADe).GetMathUtility();
+            swMathUtility = (MathUtility)((ISldWorks)ApplicationLocator.AppHost.SwApp).GetMathUtility();
             swSelMgr = (SelectionMgr)swModel.SelectionManager;
 
             // Hole traversal and insertion need an assembly. Other document types are rejected
@@ -393,8 +393,8 @@ namespace swtoolbar
             swConfig = (Configuration)swConfigMgr.ActiveConfiguration;
             swComp = (Component2)swConfig.GetRootComponent();
 
-            ComReleaseHelper.ComCleanup.RG6ETot2Fs4();
-            ComReleaseHelper.ComCleanup.unMET45pH1V(modelPathLabel + swModel.GetPathName());
+            ComReleaseHelper.ComCleanup.StartReport();
+            ComReleaseHelper.ComCleanup.AddReportLine(modelPathLabel + swModel.GetPathName());
 
             // The assembly's own features are walked first, with no component, and each child
             // component's features after them. All results go into one fresh cylinders list per
@@ -407,7 +407,7 @@ namespace swtoolbar
 
             TraverseComponent(swComp, 1);//Traversing the assembly
             CheckInterference();
-            ComReleaseHelper.ComCleanup.x2RETSGCYfr(checkFinishedMessage, true);
+            ComReleaseHelper.ComCleanup.EndReport(checkFinishedMessage, true);
         }
 
         /// <summary>
@@ -495,7 +495,7 @@ namespace swtoolbar
 
         private void CheckInterference()
         {
-            ComReleaseHelper.ComCleanup.fpkET774JRg(holeCountLabel, cylinders.Count.ToString());
+            ComReleaseHelper.ComCleanup.AddReportValue(holeCountLabel, cylinders.Count.ToString());
 
             foreach (var cylinder in cylinders)
             {
@@ -537,7 +537,7 @@ namespace swtoolbar
 
             if (bodyInterferences == null)
             {
-                ComReleaseHelper.ComCleanup.unMET45pH1V(noInterferenceMessage);
+                ComReleaseHelper.ComCleanup.AddReportLine(noInterferenceMessage);
                 return;
             }
 
@@ -559,7 +559,7 @@ namespace swtoolbar
             }
         }
 
-        private string GetCylinderModelPath() => AddInHost.AppInstance.MZsmUINcdlB() + LookupString(216296);
+        private string GetCylinderModelPath() => AddInHost.AppInstance.GetExecutableFolder() + LookupString(216296);
 
         private Component2 InsertCylinder(ComponentFeaturePair c)
         {
@@ -626,7 +626,7 @@ namespace swtoolbar
 
         private static string LookupString(int id)
         {
-            return ResourceProvider.StringTable.nlCm8hcSTor(id);
+            return ResourceProvider.StringTable.GetString(id);
         }
     }
 

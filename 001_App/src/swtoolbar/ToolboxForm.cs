@@ -131,7 +131,7 @@ namespace SwToolbar
             // The designer title is saved once on load, and every page title is added to it rather
             // than to the current text.
             baseTitle = this.Text;
-            AppMonitor.HYtNdrO7ZO3(this.FindForm(), true);
+            AppMonitor.SetTopMost(this.FindForm(), true);
             new ButtonContextMenu(StringTable.GetString(528), this.contextMenuButton);
             this.menuBuilderForm = new MenuBuilderForm();
         }

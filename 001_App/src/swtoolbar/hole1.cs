@@ -507,7 +507,7 @@ namespace swtoolbar
 				
 				int circleNumber = 1;
 				bool firstCircleDone = false;
-				((ISldWorks)ApplicationLocator.AppHost.cU6GbrvgbT()).SetUserPreferenceToggle(10, false);
+				((ISldWorks)ApplicationLocator.AppHost.GetSldWorks()).SetUserPreferenceToggle(10, false);
 				SketchSegment firstCircle = null;
 				// The zoom is set to the circle's size, so newly created circles at the origin
 				// stay visible and selectable.
@@ -593,7 +593,7 @@ namespace swtoolbar
 				model.ClearSelection2(true);
 				bool componentSelected = false;
 				
-				ISldWorks swApp = (ISldWorks)ApplicationLocator.AppHost.RV8rUUKADe;
+				ISldWorks swApp = (ISldWorks)ApplicationLocator.AppHost.SwApp;
 				swApp.RunCommand(10, "");
 				swApp.RunCommand(-1, "");
 				
@@ -662,7 +662,7 @@ namespace swtoolbar
 				// set.
 				if (assembly != null)
 				{
-					((ISldWorks)ApplicationLocator.AppHost.RV8rUUKADe).SetUserPreferenceToggle(10, true);
+					((ISldWorks)ApplicationLocator.AppHost.SwApp).SetUserPreferenceToggle(10, true);
 				}
 			}
 			catch
@@ -752,7 +752,7 @@ namespace swtoolbar
 		
 		private static string LookupString(int id)
 		{
-			return ResourceProvider.StringTable.nlCm8hcSTor(id);
+			return ResourceProvider.StringTable.GetString(id);
 		}
 		
 		private static string ResolveText(ref string text)

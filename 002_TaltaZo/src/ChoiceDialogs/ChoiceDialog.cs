@@ -24,7 +24,7 @@ namespace ChoiceDialogs
 		{
 			// These two calls run before InitializeComponent, so controls are created only after
 			// them.
-			StartupHelper.StartupHelper.vL8urG2zjduyD();
+			StartupHelper.StartupHelper.Initialize();
 			InitializeComponent();
 			// Exactly one radio button is checked from the stored setting, overriding the designer
 			// default that checks the first one.
@@ -243,7 +243,7 @@ namespace ChoiceDialogs
 
 	    private static string LookupText(int id)
 	    {
-	        return Localization.ResourceLookup.px0R6JUSeF(id);
+	        return Localization.ResourceLookup.GetString(id);
 	    }
 	}
 }

@@ -114,7 +114,7 @@ namespace DocumentSaver
 
         private static string LookupString(int index)
         {
-            return ResourceHost.StringTable.ERdu4BqACX(index);
+            return ResourceHost.StringTable.GetString(index);
         }
 
         private void AskForm_Load(object sender, EventArgs e)

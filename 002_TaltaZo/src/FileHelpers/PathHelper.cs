@@ -73,12 +73,12 @@ namespace FileHelpers
             // ArgumentNullException.
             if (((string) pattern) == "")
             {
-                pattern = ResourceHost.StringTable.ERdu4BqACX(7012);
+                pattern = ResourceHost.StringTable.GetString(7012);
             }
             foreach (FileInfo info in directory.GetFiles((string) pattern, option))
             {
                 string name = info.Name;
-                if (!name.StartsWith(ResourceHost.StringTable.ERdu4BqACX(7022)))
+                if (!name.StartsWith(ResourceHost.StringTable.GetString(7022)))
                 {
                     // FileInfo.Extension includes the dot and is lowercased here, so ".TXT" is
                     // looked up as ".txt". List entries must have that same form to match.
@@ -789,7 +789,7 @@ namespace FileHelpers
             dialog.Multiselect = true;
             if (((string) title).Length == 0)
             {
-                title = string.Concat(ResourceHost.StringTable.ERdu4BqACX(7286), TextProcessing.TextListProcessor.NormalizeKeyword(extensions));
+                title = string.Concat(ResourceHost.StringTable.GetString(7286), TextProcessing.TextListProcessor.NormalizeKeyword(extensions));
             }
             dialog.Title = (string) title;
             try
@@ -825,7 +825,7 @@ namespace FileHelpers
                 List<string> files = new List<string>();
                 foreach (string fileName in dialog.FileNames)
                 {
-                    if (!fileName.StartsWith(ResourceHost.StringTable.ERdu4BqACX(7022)))
+                    if (!fileName.StartsWith(ResourceHost.StringTable.GetString(7022)))
                     {
                         string extension = (fileName.LastIndexOf('.') == -1) ? "" : fileName.Substring(fileName.LastIndexOf('.')).ToLower();
                         if (allAllowed || list.Contains(extension))
@@ -1354,9 +1354,9 @@ namespace FileHelpers
 
             string mainExtension = parts[2].ToLower();
 
-            foreach (FileInfo fi in dir.GetFiles(parts[1] + ResourceHost.StringTable.ERdu4BqACX(7698), SearchOption.TopDirectoryOnly))
+            foreach (FileInfo fi in dir.GetFiles(parts[1] + ResourceHost.StringTable.GetString(7698), SearchOption.TopDirectoryOnly))
             {
-                if (fi.Name.StartsWith(ResourceHost.StringTable.ERdu4BqACX(7022)))
+                if (fi.Name.StartsWith(ResourceHost.StringTable.GetString(7022)))
                     continue;
 
                 string ext = fi.Extension.ToLower();
@@ -1366,7 +1366,7 @@ namespace FileHelpers
                 if (ext == mainExtension && !includeMain) continue;
                 // Files with the extension in text 52 are left out unless includeSecondary is set.
                 // All other extensions are always kept.
-                if (ext == ResourceHost.StringTable.ERdu4BqACX(52) && !includeSecondary) continue;
+                if (ext == ResourceHost.StringTable.GetString(52) && !includeSecondary) continue;
 
                 list.Add(fi.FullName);
             }
@@ -1434,7 +1434,7 @@ namespace FileHelpers
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetText(int id)
         {
-            return ResourceHost.StringTable.ERdu4BqACX(id);
+            return ResourceHost.StringTable.GetString(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1543,7 +1543,7 @@ namespace FileHelpers
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void LogError(object message)
         {
-            BimcDAJhs6lBlNox2C.LogWriter.LogPlain(message);
+            TraceLogging.LogWriter.LogPlain(message);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1699,7 +1699,7 @@ namespace FileHelpers
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void LogException(object message)
         {
-            BimcDAJhs6lBlNox2C.LogWriter.LogIfEnabled(message);
+            TraceLogging.LogWriter.LogIfEnabled(message);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1964,7 +1964,7 @@ namespace FileHelpers
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void LogMessage(object message)
         {
-            BimcDAJhs6lBlNox2C.LogWriter.LogAfterReset(message);
+            TraceLogging.LogWriter.LogAfterReset(message);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -297,7 +297,7 @@ internal static bool WriteTextFile(object path,object data,object encoding)
 	            fileStream.Close();
 	            fileStream.Dispose();
 		    }catch(Exception ex){
-				BimcDAJhs6lBlNox2C.LogWriter.LogPlain(ResourceHost.StringTable.ERdu4BqACX(4718) + ex.Message + ResourceHost.StringTable.ERdu4BqACX(106) + path);
+				TraceLogging.LogWriter.LogPlain(ResourceHost.StringTable.GetString(4718) + ex.Message + ResourceHost.StringTable.GetString(106) + path);
 	            return false;
 			}
 			return true;
@@ -331,7 +331,7 @@ internal static bool AppendTextFile(object path,object data,object encoding)
 				fileStream.Close();
 				fileStream.Dispose();
 			}catch(Exception ex){
-				BimcDAJhs6lBlNox2C.LogWriter.LogPlain(ResourceHost.StringTable.ERdu4BqACX(4736)+ex.Message + ResourceHost.StringTable.ERdu4BqACX(106) +path);
+				TraceLogging.LogWriter.LogPlain(ResourceHost.StringTable.GetString(4736)+ex.Message + ResourceHost.StringTable.GetString(106) +path);
 				return false;
 			}
 			return true;
@@ -364,7 +364,7 @@ internal void WriteTextMode(string path,string data,bool isAppend,System.Text.En
 				fileStream.Close();
 				fileStream.Dispose();
 			}catch(Exception ex){
-				BimcDAJhs6lBlNox2C.LogWriter.LogPlain(ResourceHost.StringTable.ERdu4BqACX(4736)+ex.Message + ResourceHost.StringTable.ERdu4BqACX(106) +path);
+				TraceLogging.LogWriter.LogPlain(ResourceHost.StringTable.GetString(4736)+ex.Message + ResourceHost.StringTable.GetString(106) +path);
 			}
 }
 
@@ -376,9 +376,9 @@ internal void WriteTextMode(string path,string data,bool isAppend,System.Text.En
 internal string ReencodeText(string code){
 			// Both code pages are named by the string table, and this method and
 			// ReencodeTextVariant use them in opposite directions.
-			System.Text.Encoding fromCodePage = System.Text.Encoding.GetEncoding(ResourceHost.StringTable.ERdu4BqACX(4782));
+			System.Text.Encoding fromCodePage = System.Text.Encoding.GetEncoding(ResourceHost.StringTable.GetString(4782));
 			byte[] sourceBytes = fromCodePage.GetBytes(code);
-			System.Text.Encoding toCodePage = System.Text.Encoding.GetEncoding(ResourceHost.StringTable.ERdu4BqACX(4798));
+			System.Text.Encoding toCodePage = System.Text.Encoding.GetEncoding(ResourceHost.StringTable.GetString(4798));
 			byte[] buffer = System.Text.Encoding.Convert(fromCodePage, toCodePage, sourceBytes);
 			return toCodePage.GetString(buffer);
 		}
@@ -389,9 +389,9 @@ internal string ReencodeText(string code){
 		/// <param name="code">字符内容</param>
 		/// <returns>转码后的字符串</returns>
 internal string ReencodeTextVariant(string code){
-			System.Text.Encoding fromCodePage = System.Text.Encoding.GetEncoding(ResourceHost.StringTable.ERdu4BqACX(4798));
+			System.Text.Encoding fromCodePage = System.Text.Encoding.GetEncoding(ResourceHost.StringTable.GetString(4798));
 			byte[] sourceBytes = fromCodePage.GetBytes(code);
-			System.Text.Encoding toCodePage = System.Text.Encoding.GetEncoding(ResourceHost.StringTable.ERdu4BqACX(4782));
+			System.Text.Encoding toCodePage = System.Text.Encoding.GetEncoding(ResourceHost.StringTable.GetString(4782));
 			byte[] buffer = System.Text.Encoding.Convert(fromCodePage, toCodePage, sourceBytes);
 			return toCodePage.GetString(buffer);
 		}
@@ -844,7 +844,7 @@ internal System.Collections.Generic.List<string> SortByFileName(System.Collectio
              // Keys are left-padded to at least ten characters, so names of different length
              // compare position by position. Names of ten or more characters are not padded. Only
              // '\' is treated as a folder separator.
-             for (; key.Length < 10; key = ResourceHost.StringTable.ERdu4BqACX(596) + key)
+             for (; key.Length < 10; key = ResourceHost.StringTable.GetString(596) + key)
              {
              }
              // A key already taken gets a space appended so each path keeps its own entry.
@@ -1316,8 +1316,8 @@ internal static string IncrementNumericString(object source,int increment)
         /// <returns>起始字符串及生成的序列</returns>
 internal static List<string> ExpandBraceRange(object source,int increment,int count)
 		{
-			int openIndex = ((string)source).IndexOf(ResourceHost.StringTable.ERdu4BqACX(5216));
-			int closeIndex = ((string)source).IndexOf(ResourceHost.StringTable.ERdu4BqACX(1596));
+			int openIndex = ((string)source).IndexOf(ResourceHost.StringTable.GetString(5216));
+			int closeIndex = ((string)source).IndexOf(ResourceHost.StringTable.GetString(1596));
 			if(openIndex >= 0 && closeIndex > 0 && closeIndex > openIndex){
 				string[] parts = ((string)source).Split(new char[]{'{','}'});
 				if(parts.Length == 3){
@@ -1370,7 +1370,7 @@ internal static List<string> ExpandBraceRange(object source,int increment,int co
 				// A run that starts with the text at id 596 and has at least two characters keeps
 				// its width through IncrementNumericString. Any other run is counted as a plain
 				// long, so its width may grow.
-				if(number.StartsWith(ResourceHost.StringTable.ERdu4BqACX(596)) && number.Length >= 2){
+				if(number.StartsWith(ResourceHost.StringTable.GetString(596)) && number.Length >= 2){
 					for(int i=0;i<count;i++){
 						number = IncrementNumericString(number,increment);
 						values[i] = string.Concat(head,number,tail);
@@ -1661,7 +1661,7 @@ internal static string ReplaceTemplateTokens(object che,object fence,object logi
 		}
 
 		internal static void InitializeDependencies() {
-			StartupHelpers.AppStarter.XsrO8Swz3vtAp();
+			StartupHelpers.AppStarter.Initialize();
 		}
 
 		internal static object OpenFile(object path, FileMode mode, FileAccess access, FileShare share) {
@@ -1769,7 +1769,7 @@ internal static string ReplaceTemplateTokens(object che,object fence,object logi
 		}
 
 		internal static object LookupStringById(int id) {
-			return ResourceHost.StringTable.ERdu4BqACX(id);
+			return ResourceHost.StringTable.GetString(id);
 		}
 
 		internal static object GetExceptionMessage(object exception) {
@@ -1781,7 +1781,7 @@ internal static string ReplaceTemplateTokens(object che,object fence,object logi
 		}
 
 		internal static void LogError(object message) {
-			BimcDAJhs6lBlNox2C.LogWriter.LogPlain(message);
+			TraceLogging.LogWriter.LogPlain(message);
 		}
 
 		internal static object GetEncodingByName(object name) {
@@ -1949,7 +1949,7 @@ internal static string ReplaceTemplateTokens(object che,object fence,object logi
 		}
 
 		internal static void LogMessage(object message) {
-			BimcDAJhs6lBlNox2C.LogWriter.LogIfEnabled(message);
+			TraceLogging.LogWriter.LogIfEnabled(message);
 		}
 
 		internal static decimal DoubleToDecimal(double value) {

@@ -1049,7 +1049,7 @@ namespace FormStateStorage
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object LookupString(int id)
 		{
-			return ResourceHost.StringTable.ERdu4BqACX(id);
+			return ResourceHost.StringTable.GetString(id);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1193,7 +1193,7 @@ namespace FormStateStorage
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void LogError(object message)
 		{
-			global::BimcDAJhs6lBlNox2C.LogWriter.LogIfEnabled(message);
+			global::TraceLogging.LogWriter.LogIfEnabled(message);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1224,7 +1224,7 @@ namespace FormStateStorage
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void LogWarning(object message)
 		{
-			global::BimcDAJhs6lBlNox2C.LogWriter.LogWarning(message);
+			global::TraceLogging.LogWriter.LogWarning(message);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1612,7 +1612,7 @@ namespace FormStateStorage
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeResources()
 		{
-			StartupHelpers.AppStarter.XsrO8Swz3vtAp();
+			StartupHelpers.AppStarter.Initialize();
 		}
 
 		/// <summary>

@@ -74,7 +74,7 @@ namespace LoginApp
 
 		internal LoginForm()
 		{
-			global::StartupHelper.StartupHelper.vL8urG2zjduyD();
+			global::StartupHelper.StartupHelper.Initialize();
 			InitializeComponent();
 		}
 
@@ -115,7 +115,7 @@ namespace LoginApp
 
 		internal static string GetResourceString(int id)
 		{
-			return (string)global::Localization.ResourceLookup.px0R6JUSeF(id);
+			return (string)global::Localization.ResourceLookup.GetString(id);
 		}
 	}
 }

@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 
-namespace BimcDAJhs6lBlNox2C
+namespace TraceLogging
 {
     internal static class LogWriter
     {
@@ -19,7 +19,7 @@ namespace LogOutput
 {
     internal static class LogWriter
     {
-        internal static void LogWarning(object message) { BimcDAJhs6lBlNox2C.LogWriter.LogWarning(message); }
+        internal static void LogWarning(object message) { TraceLogging.LogWriter.LogWarning(message); }
     }
 }
 
@@ -27,7 +27,7 @@ namespace Logging
 {
     internal static class WindowLogger
     {
-        internal static void LogMessage(object message) { BimcDAJhs6lBlNox2C.LogWriter.LogPlain(message); }
+        internal static void LogMessage(object message) { TraceLogging.LogWriter.LogPlain(message); }
     }
 }
 

@@ -228,7 +228,7 @@ namespace SolidWorksPropertyTools
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetPooledString(int o)
 		{
-			return StringTable.BPpwNmKNm8(o);
+			return StringTable.GetString(o);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool ApplyCustomProperty(object o, object t, object z)

@@ -362,7 +362,7 @@ namespace TaltaZo
 
         private static string GetResourceString(int id)
         {
-            return (string)ResourceHost.StringTable.ERdu4BqACX(id);
+            return (string)ResourceHost.StringTable.GetString(id);
         }
     }
 }

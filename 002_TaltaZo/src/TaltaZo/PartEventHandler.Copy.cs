@@ -272,7 +272,7 @@ namespace TaltaZo
 
 		internal static object BoxValue(int id)
 		{
-			return ResourceHost.StringTable.ERdu4BqACX(id);
+			return ResourceHost.StringTable.GetString(id);
 		}
 	}
 }

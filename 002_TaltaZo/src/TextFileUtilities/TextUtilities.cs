@@ -178,7 +178,7 @@ namespace TextFileUtilities
             //如果文件不存在 则返回空列表
             if (!file.Exists) { return list; }
             //如果enc为null，则使用默认编码读取
-            if (enc == null) { enc = System.Text.Encoding.GetEncoding(ResourceLookup.px0R6JUSeF(2772)); }
+            if (enc == null) { enc = System.Text.Encoding.GetEncoding(ResourceLookup.GetString(2772)); }
             //打开文件
             FileStream fs = System.IO.File.Open((string)path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             //获取reader对象
@@ -297,7 +297,7 @@ namespace TextFileUtilities
             }
             catch (Exception ex)
             {
-                WindowHelper.ShowMessage(string.Concat(ResourceLookup.px0R6JUSeF(2788), ex.Message, ResourceLookup.px0R6JUSeF(2820), (string)path));
+                WindowHelper.ShowMessage(string.Concat(ResourceLookup.GetString(2788), ex.Message, ResourceLookup.GetString(2820), (string)path));
             }
             return true;
         }
@@ -326,8 +326,8 @@ namespace TextFileUtilities
         {
             // The two lookups are used in opposite order in ReencodeStringChecked, so the two
             // methods convert in opposite directions.
-            Encoding srcEnc = Encoding.GetEncoding(ResourceLookup.px0R6JUSeF(2830));
-            Encoding desEnc = Encoding.GetEncoding(ResourceLookup.px0R6JUSeF(2846));
+            Encoding srcEnc = Encoding.GetEncoding(ResourceLookup.GetString(2830));
+            Encoding desEnc = Encoding.GetEncoding(ResourceLookup.GetString(2846));
             byte[] bytes = srcEnc.GetBytes(str);
             bytes = Encoding.Convert(srcEnc, desEnc, bytes);
             return desEnc.GetString(bytes);
@@ -337,8 +337,8 @@ namespace TextFileUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal string ReencodeStringChecked(string str)
         {
-            Encoding srcEnc = Encoding.GetEncoding(ResourceLookup.px0R6JUSeF(2846));
-            Encoding desEnc = Encoding.GetEncoding(ResourceLookup.px0R6JUSeF(2830));
+            Encoding srcEnc = Encoding.GetEncoding(ResourceLookup.GetString(2846));
+            Encoding desEnc = Encoding.GetEncoding(ResourceLookup.GetString(2830));
             byte[] bytes = srcEnc.GetBytes(str);
             bytes = Encoding.Convert(srcEnc, desEnc, bytes);
             return desEnc.GetString(bytes);
@@ -381,10 +381,10 @@ namespace TextFileUtilities
             int pos = str.IndexOf('.');
             if (pos < 0)
             {
-                str += ResourceLookup.px0R6JUSeF(2866);
+                str += ResourceLookup.GetString(2866);
                 for (int j = 0; j < id; j++)
                 {
-                    str += ResourceLookup.px0R6JUSeF(2860);
+                    str += ResourceLookup.GetString(2860);
                 }
             }
             else
@@ -392,7 +392,7 @@ namespace TextFileUtilities
                 string temp = str.Substring(pos + 1);
                 for (int j = temp.Length; j < id; j++)
                 {
-                    str += ResourceLookup.px0R6JUSeF(2860);
+                    str += ResourceLookup.GetString(2860);
                 }
             }
             return str;
@@ -463,7 +463,7 @@ namespace TextFileUtilities
                 substr += strchar[i].ToString();
                 if (len >= length)
                 {
-                    substr += ResourceLookup.px0R6JUSeF(2872);
+                    substr += ResourceLookup.GetString(2872);
                     len = 0;
                 }
             }
@@ -547,7 +547,7 @@ namespace TextFileUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string RemoveSeparators(object msg)
         {
-            return Regex.Replace((string)msg, ResourceLookup.px0R6JUSeF(2878), "");
+            return Regex.Replace((string)msg, ResourceLookup.GetString(2878), "");
         }
 
         //获取字符串末尾的数字
@@ -573,13 +573,13 @@ namespace TextFileUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string RemoveIllegalChars(object value)
         {
-            return Regex.Replace((string)value, ResourceLookup.px0R6JUSeF(2886), "");
+            return Regex.Replace((string)value, ResourceLookup.GetString(2886), "");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string MatchFirstValue(object input)
         {
-            string pattern = ResourceLookup.px0R6JUSeF(2902);
+            string pattern = ResourceLookup.GetString(2902);
             Match m = Regex.Match((string)input, pattern, RegexOptions.IgnoreCase | RegexOptions.Multiline);
             return m.Value;
         }
@@ -587,7 +587,7 @@ namespace TextFileUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string ReplaceByPattern(object input)
         {
-            string pattern = ResourceLookup.px0R6JUSeF(2902);
+            string pattern = ResourceLookup.GetString(2902);
             Regex r = new Regex(pattern);
             return r.Replace((string)input, "");
         }
@@ -617,7 +617,7 @@ namespace TextFileUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool CheckPassword(object pwd, bool checkEasyKey)
         {
-            string check = ResourceLookup.px0R6JUSeF(2938);
+            string check = ResourceLookup.GetString(2938);
             if (!checkEasyKey)
             {
                 return Regex.IsMatch((string)pwd, check);
@@ -644,7 +644,7 @@ namespace TextFileUtilities
         internal static int CountMatches(object pwd)
         {
             int check_num = 0;
-            string check = ResourceLookup.px0R6JUSeF(2938);
+            string check = ResourceLookup.GetString(2938);
             for (int i = 0; i < ((string)pwd).Length; i++)
             {
                 string c = ((string)pwd).Substring(i, 1);
@@ -696,7 +696,7 @@ namespace TextFileUtilities
                 // first.
                 while (value.Length < 10)
                 {
-                    value = ResourceLookup.px0R6JUSeF(2860) + value;
+                    value = ResourceLookup.GetString(2860) + value;
                 }
                 // A key already taken gets a space appended so each path keeps its own entry.
                 while (table.ContainsKey(value))
@@ -754,7 +754,7 @@ namespace TextFileUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool MatchesDefaultPattern(object str)
         {
-            return Regex.IsMatch((string)str, ResourceLookup.px0R6JUSeF(2972));
+            return Regex.IsMatch((string)str, ResourceLookup.GetString(2972));
         }
 
 
@@ -771,7 +771,7 @@ namespace TextFileUtilities
             var list = new List<string>();
             foreach (var item in texts)
             {
-                var newitem = string.Concat(ResourceLookup.px0R6JUSeF(3110), item, ResourceLookup.px0R6JUSeF(3116));
+                var newitem = string.Concat(ResourceLookup.GetString(3110), item, ResourceLookup.GetString(3116));
                 if (((string)str).IndexOf(newitem) != -1)
                 {
                     list.Add(item);
@@ -788,7 +788,7 @@ namespace TextFileUtilities
             var list = new List<string>();
             foreach (var item in texts)
             {
-                var newitem = string.Concat(ResourceLookup.px0R6JUSeF(3122), item, ResourceLookup.px0R6JUSeF(3128));
+                var newitem = string.Concat(ResourceLookup.GetString(3122), item, ResourceLookup.GetString(3128));
                 if (((string)str).IndexOf(newitem) != -1)
                 {
                     list.Add(item);
@@ -805,7 +805,7 @@ namespace TextFileUtilities
             var list = new List<string>();
             foreach (var item in texts)
             {
-                var newitem = string.Concat(ResourceLookup.px0R6JUSeF(3134), item, ResourceLookup.px0R6JUSeF(3140));
+                var newitem = string.Concat(ResourceLookup.GetString(3134), item, ResourceLookup.GetString(3140));
                 if (((string)str).IndexOf(newitem) != -1)
                 {
                     list.Add(item);
@@ -822,7 +822,7 @@ namespace TextFileUtilities
             var list = new List<string>();
             foreach (var item in texts)
             {
-                var newitem = string.Concat(ResourceLookup.px0R6JUSeF(3146), item, ResourceLookup.px0R6JUSeF(3152));
+                var newitem = string.Concat(ResourceLookup.GetString(3146), item, ResourceLookup.GetString(3152));
                 if (((string)str).IndexOf(newitem) != -1)
                 {
                     list.Add(item);
@@ -877,7 +877,7 @@ namespace TextFileUtilities
             // character alone is used to split.
             if (((string)input).Length > 1 && ((string)str).IndexOf('∴') == -1)
             {
-                str = ((string)str).Replace((string)input, ResourceLookup.px0R6JUSeF(2872));
+                str = ((string)str).Replace((string)input, ResourceLookup.GetString(2872));
                 splitChars[0] = '∴';
             }
             string[] parts = ((string)str).Split(splitChars);
@@ -922,7 +922,7 @@ namespace TextFileUtilities
             // Shown only when debug mode is on in the settings.
             if (WindowLayoutTools.SettingsStore.GetDebugEnabled())
             {
-                MessageBox.Show(ResourceLookup.px0R6JUSeF(3158) + (string)str);
+                MessageBox.Show(ResourceLookup.GetString(3158) + (string)str);
             }
         }
 
@@ -934,7 +934,7 @@ namespace TextFileUtilities
             // lookup.
             if (((string)path).Length == 0)
             {
-                path = WindowLayoutTools.SettingsStore.GetExecutableDirectory() + ResourceLookup.px0R6JUSeF(3180);
+                path = WindowLayoutTools.SettingsStore.GetExecutableDirectory() + ResourceLookup.GetString(3180);
             }
             FileMode fileMode = FileMode.Append;
             if (!File.Exists((string)path))
@@ -995,13 +995,13 @@ namespace TextFileUtilities
             {
                 if (text.IndexOf('｛') != -1 || text.IndexOf('｝') != -1)
                 {
-                    WindowHelper.LogTimestamp(ResourceLookup.px0R6JUSeF(3204));
+                    WindowHelper.LogTimestamp(ResourceLookup.GetString(3204));
                 }
                 braceNoticeShown = true;
             }
 
-            int num_left = text.IndexOf(ResourceLookup.px0R6JUSeF(3134));
-            int num_right = text.IndexOf(ResourceLookup.px0R6JUSeF(3140));
+            int num_left = text.IndexOf(ResourceLookup.GetString(3134));
+            int num_right = text.IndexOf(ResourceLookup.GetString(3140));
             // A brace pair is handled only when an opening brace comes before a closing one.
             if (num_left >= 0 && num_right > 0 && num_right > num_left)
             {
@@ -1017,9 +1017,9 @@ namespace TextFileUtilities
                     texts[1] = FormatWithPlaceholders(texts[1], level);
                     string[] array = new string[5];
                     array[0] = texts[0];
-                    array[1] = ResourceLookup.px0R6JUSeF(3134);
+                    array[1] = ResourceLookup.GetString(3134);
                     array[2] = texts[1];
-                    array[3] = ResourceLookup.px0R6JUSeF(3140);
+                    array[3] = ResourceLookup.GetString(3140);
                     array[4] = texts[2];
                     return string.Concat(array);
                 }
@@ -1032,10 +1032,10 @@ namespace TextFileUtilities
                 // When hasPrefix is set, a prefix is added before parsing and the first two
                 // characters of the formatted sum are cut off afterwards.
                 bool hasPrefix = false;
-                if (digits.StartsWith(ResourceLookup.px0R6JUSeF(2860)))
+                if (digits.StartsWith(ResourceLookup.GetString(2860)))
                 {
                     hasPrefix = true;
-                    digits = ResourceLookup.px0R6JUSeF(3312) + digits;
+                    digits = ResourceLookup.GetString(3312) + digits;
                 }
                 // The digit string plus level must fit in a long. Otherwise, or if no digits are
                 // left, the catch shows the error and returns the text unchanged.
@@ -1076,11 +1076,11 @@ namespace TextFileUtilities
             catch (Exception e)
             {
                 string[] array = new string[6];
-                array[0] = ResourceLookup.px0R6JUSeF(3320);
+                array[0] = ResourceLookup.GetString(3320);
                 array[1] = text;
-                array[2] = ResourceLookup.px0R6JUSeF(36);
+                array[2] = ResourceLookup.GetString(36);
                 array[3] = level.ToString();
-                array[4] = ResourceLookup.px0R6JUSeF(3340);
+                array[4] = ResourceLookup.GetString(3340);
                 array[5] = e.Message;
                 WindowHelper.ShowMessage(string.Concat(array));
                 result = text;
@@ -1094,7 +1094,7 @@ namespace TextFileUtilities
             // Pads on the left with a looked-up character until the length reaches level.
             while (((string)insideStr).Length < level)
             {
-                insideStr = ResourceLookup.px0R6JUSeF(2860) + (string)insideStr;
+                insideStr = ResourceLookup.GetString(2860) + (string)insideStr;
             }
             return (string)insideStr;
         }
@@ -1146,17 +1146,17 @@ namespace TextFileUtilities
         {
             string text = (string)str;
             // The first two characters are kept and only the rest gets the replacement.
-            if (text.StartsWith(ResourceLookup.px0R6JUSeF(18)))
+            if (text.StartsWith(ResourceLookup.GetString(18)))
             {
-                return text.Substring(0, 2) + text.Substring(2).Replace(ResourceLookup.px0R6JUSeF(3356), ResourceLookup.px0R6JUSeF(18));
+                return text.Substring(0, 2) + text.Substring(2).Replace(ResourceLookup.GetString(3356), ResourceLookup.GetString(18));
             }
-            if (!text.TrimEnd(new char[0]).EndsWith(ResourceLookup.px0R6JUSeF(3116)))
+            if (!text.TrimEnd(new char[0]).EndsWith(ResourceLookup.GetString(3116)))
             {
-                return text.Replace(ResourceLookup.px0R6JUSeF(3356), ResourceLookup.px0R6JUSeF(18));
+                return text.Replace(ResourceLookup.GetString(3356), ResourceLookup.GetString(18));
             }
             // A trailing bracket group is cut off from the last '[' only when the text ends with
             // the closing string and has a bracketed part.
-            if (text.IndexOf(ResourceLookup.px0R6JUSeF(3110)) != -1)
+            if (text.IndexOf(ResourceLookup.GetString(3110)) != -1)
             {
                 List<string> texts = ExtractSquareBracketed(text);
                 if (texts.Count > 0)
@@ -1189,7 +1189,7 @@ namespace TextFileUtilities
                     string[] texts = str.Split(new char[] { '.' });
                     string fileex = texts[texts.Length - 1];
                     // A bracket group after the extension is removed for this test only.
-                    if (fileex.EndsWith(ResourceLookup.px0R6JUSeF(3116)) && fileex.IndexOf('[') != -1)
+                    if (fileex.EndsWith(ResourceLookup.GetString(3116)) && fileex.IndexOf('[') != -1)
                     {
                         fileex = fileex.Remove(fileex.IndexOf('['));
                     }
@@ -1223,7 +1223,7 @@ namespace TextFileUtilities
             catch (Exception ee)
             {
                 // Errors are shown, not thrown.
-                WindowHelper.ShowMessage(ResourceLookup.px0R6JUSeF(3364) + ee.Message);
+                WindowHelper.ShowMessage(ResourceLookup.GetString(3364) + ee.Message);
             }
         }
 
@@ -1232,7 +1232,7 @@ namespace TextFileUtilities
         {
             if (files == null)
             {
-                WindowHelper.AddLine(ResourceLookup.px0R6JUSeF(3382));
+                WindowHelper.AddLine(ResourceLookup.GetString(3382));
                 return "";
             }
             else
@@ -1258,9 +1258,9 @@ namespace TextFileUtilities
                                 while (directory.IndexOf('\\') != -1)
                                 {
                                     directory = directory.Remove(directory.LastIndexOf('\\'));
-                                    if (item.StartsWith(directory + ResourceLookup.px0R6JUSeF(18)))
+                                    if (item.StartsWith(directory + ResourceLookup.GetString(18)))
                                     {
-                                        directory = directory + ResourceLookup.px0R6JUSeF(18);
+                                        directory = directory + ResourceLookup.GetString(18);
                                         break;
                                     }
 
@@ -1271,7 +1271,7 @@ namespace TextFileUtilities
                 }
                 catch (Exception ee)
                 {
-                    WindowHelper.ShowMessage(ResourceLookup.px0R6JUSeF(3452) + ee.Message);
+                    WindowHelper.ShowMessage(ResourceLookup.GetString(3452) + ee.Message);
                 }
                 // Results of two characters or fewer are treated as having no shared folder.
                 if (directory.Length <= 2)
@@ -1304,11 +1304,11 @@ namespace TextFileUtilities
             {
                 string[] array = new string[7];
                 array[0] = parts[0];
-                array[1] = ResourceLookup.px0R6JUSeF(18);
+                array[1] = ResourceLookup.GetString(18);
                 array[2] = parts[1];
-                array[3] = ResourceLookup.px0R6JUSeF(3498);
+                array[3] = ResourceLookup.GetString(3498);
                 array[4] = index.ToString();
-                array[5] = ResourceLookup.px0R6JUSeF(3504);
+                array[5] = ResourceLookup.GetString(3504);
                 array[6] = parts[2];
                 string newPath = string.Concat(array);
                 if (!File.Exists(newPath))
@@ -1337,11 +1337,11 @@ namespace TextFileUtilities
                     // zeroCount zeros, so it is parsed as a fraction of the same magnitude.
                     if (pointIndex >= 0 && i > pointIndex)
                     {
-                        string prefix = ResourceLookup.px0R6JUSeF(3510);
+                        string prefix = ResourceLookup.GetString(3510);
                         int zeroCount = i - pointIndex - 1;
                         for (int j = 0; j < zeroCount; j++)
                         {
-                            prefix = prefix + ResourceLookup.px0R6JUSeF(2860);
+                            prefix = prefix + ResourceLookup.GetString(2860);
                         }
                         tail = prefix + tail;
                     }

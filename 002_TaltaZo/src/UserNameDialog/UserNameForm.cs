@@ -81,7 +81,7 @@ namespace UserNameDialog
             // An empty char array makes TrimStart and TrimEnd strip whitespace, the same as
             // Trim().
             string userName = Environment.UserName.TrimStart(new char[0]).TrimEnd(new char[0]);
-            this.userLabel.Text = StringTable.BPpwNmKNm8(4032) + userName;
+            this.userLabel.Text = StringTable.GetString(4032) + userName;
             return userName;
         }
 
@@ -101,7 +101,7 @@ namespace UserNameDialog
                     this.userNameTextBox.Text = savedName;
                     if (showSavedName)
                     {
-                        MessageBox.Show(StringTable.BPpwNmKNm8(4056) + savedName);
+                        MessageBox.Show(StringTable.GetString(4056) + savedName);
                     }
                 }
                 catch

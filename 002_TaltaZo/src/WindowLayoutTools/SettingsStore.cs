@@ -624,7 +624,7 @@ namespace WindowLayoutTools
 
 		internal static object GetLocalizedText(int id)
 		{
-			return Localization.ResourceLookup.px0R6JUSeF(id);
+			return Localization.ResourceLookup.GetString(id);
 		}
 
 		internal static object GetCurrentAssembly()

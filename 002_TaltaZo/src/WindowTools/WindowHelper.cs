@@ -266,7 +266,7 @@ namespace WindowTools
 
 		internal static object GetResourceString(int o)
 		{
-			return Localization.ResourceLookup.px0R6JUSeF(o);
+			return Localization.ResourceLookup.GetString(o);
 		}
 
 		internal static object ConcatThree(object o, object t, object x)
@@ -391,7 +391,7 @@ namespace WindowTools
 
 		internal static void InitializeFields()
 		{
-			StartupHelper.StartupHelper.vL8urG2zjduyD();
+			StartupHelper.StartupHelper.Initialize();
 		}
 	}
 }

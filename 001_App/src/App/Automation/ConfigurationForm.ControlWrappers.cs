@@ -369,7 +369,7 @@ namespace App.Automation
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ProcessCollectionItems(object c)
         {
-            Workspace2.VeEGhhFOev(c);
+            Workspace2.Open(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -611,7 +611,7 @@ namespace App.Automation
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ReleaseResource(object c)
         {
-            ErrorReporting.ErrorLogger.Muj9fWiKnO6(c);
+            ErrorReporting.ErrorLogger.Report(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -407,7 +407,7 @@ namespace App.Automation
 
         internal static void ApplyLayoutFlag(object target, bool flag)
         {
-            ShellHelper.P43tJKOGHI(target, flag);
+            ShellHelper.SetTopMost(target, flag);
         }
 
         internal static void SetTreeImageList(object tree, object imageList)
@@ -448,7 +448,7 @@ namespace App.Automation
 
         internal static void DispatchToHelper(object value)
         {
-            ErrorReporting.ErrorLogger.Pkn9fAHDf7k(value);
+            ErrorReporting.ErrorLogger.ReportNoStack(value);
         }
 
         internal static object GetTreeNodes(object tree)

@@ -1,6 +1,6 @@
 using Commands;
 using hwnVxFamNx2RvByOLxp;
-using JIRT0oC4urY89uWhM6I;
+using HelpDialogs;
 using Models;
 using SolidWorks.Interop.sldworks;
 using System;

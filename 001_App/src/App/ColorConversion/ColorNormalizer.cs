@@ -61,7 +61,7 @@ namespace App.ColorConversion
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void DisposeObject(object target)
 		{
-			ErrorReporting.ErrorLogger.Pkn9fAHDf7k(target);
+			ErrorReporting.ErrorLogger.ReportNoStack(target);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -79,7 +79,7 @@ namespace App.ColorConversion
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ResolveValue(int token)
 		{
-			return global::Resources.ResourceLookup.AKyLaFQkogw(token);
+			return global::Resources.ResourceLookup.GetString(token);
 		}
 	}
 }

@@ -36,7 +36,7 @@ namespace App.ConfigEditor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool IsTrackedItem(object item)
         {
-            return PptAuthorTools.PresentationAddin.mqDgW05mYRJ(item);
+            return PptAuthorTools.PresentationAddin.IsAssembly(item);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetParentFolder(object path)
@@ -142,7 +142,7 @@ namespace App.ConfigEditor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ReleaseHandle(object value)
         {
-            DiagnosticsLogging.DiagnosticLogger.aXgjyfquN1(value);
+            DiagnosticsLogging.DiagnosticLogger.ReportSilently(value);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetRowValue(object row, int index)
@@ -446,7 +446,7 @@ namespace App.ConfigEditor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ReleaseObject(object value)
         {
-            FileTools.FileHelper.KpUboa9NQpL(value);
+            FileTools.FileHelper.ReportSilently(value);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ReadFlagValue(object document, bool flag)
@@ -563,7 +563,7 @@ namespace App.ConfigEditor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetNormalizedValue(object text)
         {
-            return TextFileTools.TextHelpers2.iXOWEN0etP(text);
+            return TextFileTools.TextHelpers2.StripTrailingMarks(text);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetDisplayValue(object text)

@@ -64,7 +64,7 @@ namespace App.DocumentTools
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ResolveConstant(int token)
 		{
-			return global::Resources.ResourceLookup.AKyLaFQkogw(token);
+			return global::Resources.ResourceLookup.GetString(token);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -239,7 +239,7 @@ namespace App.DocumentTools
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ReleaseObject(object target)
 		{
-			ShellHelpers.ProcessLauncher.ah0QZN8vBkQ(target);
+			ShellHelpers.ProcessLauncher.AddEntry(target);
 		}
 	}
 }

@@ -107,7 +107,7 @@ namespace App.FolderGrid
 
         private void CloseButton_Click(object sender, EventArgs e)
         {
-            ShellHelper.P43tJKOGHI(FindForm(), true);
+            ShellHelper.SetTopMost(FindForm(), true);
         }
 
         private void ApplySetupState()
@@ -261,7 +261,7 @@ namespace App.FolderGrid
         {
             // A result that is not a string throws InvalidCastException; a null result is returned
             // as null.
-            return ResourceLookup.AKyLaFQkogw(id);
+            return ResourceLookup.GetString(id);
         }
     }
 }

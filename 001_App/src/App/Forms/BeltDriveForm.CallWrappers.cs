@@ -126,7 +126,7 @@ namespace App.Forms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool IsSessionActive()
         {
-            return LxFCPgxy2rJAkFSL60c.ClipboardReader.HasActiveSession();
+            return ClipboardTools.ClipboardReader.HasActiveSession();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SendHostSignal(int signal)

@@ -478,7 +478,7 @@ namespace App.Forms
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void RunStartupSequence()
 		{
-			NativeHost.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			NativeHost.StaticInitializer.Initialize();
 		}
 	}
 }

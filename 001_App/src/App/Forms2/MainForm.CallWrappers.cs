@@ -30,7 +30,7 @@ namespace App.Forms2
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DisposeHandle(object target)
         {
-            ErrorReporting.ErrorLogger.tKy9fEIa9Cd(target);
+            ErrorReporting.ErrorLogger.ReportError(target);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -239,9 +239,9 @@ namespace App.Forms3
 			option5 = ReadOption5();
 			option6 = ReadOption6();
 			option7 = ReadOption7();
-			appValue1 = global::AppContextLib.AppContext.Wwh9PO3w8BT;
-			appValue2 = global::AppContextLib.AppContext.nQ09PCjQM9Z;
-			appValue3Text = global::AppContextLib.AppContext.R7V9PvV1ImE.ToString();
+			appValue1 = global::AppContextLib.AppContext.ProductName;
+			appValue2 = global::AppContextLib.AppContext.ProductCode;
+			appValue3Text = global::AppContextLib.AppContext.ProductVersion.ToString();
 			// The int becomes decimal text, for example 42 gives "42".
 			appValue4Text = GetAppContextValue().ToString();
 			layoutValue1 = 10;
@@ -372,7 +372,7 @@ namespace App.Forms3
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetTextLines(object c) { return ((TextBoxBase)c).Lines; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void RunProgressAction(object c, object d, object e, object o, object @as) { ((global::AuthorPanelTools.ProgressDialog)c).JNRQ5PTWvTB((global::PptExport.SlideExporter)d, (System.Windows.Forms.Button)e, (global::AuthorPanelTools.ProgressDialog.ActionKind)o, (global::AuthorPanelTools.ProgressDialog.ActionCallback)@as); }
+		internal static void RunProgressAction(object c, object d, object e, object o, object @as) { ((global::AuthorPanelTools.ProgressDialog)c).Run((global::PptExport.SlideExporter)d, (System.Windows.Forms.Button)e, (global::AuthorPanelTools.ProgressDialog.ActionKind)o, (global::AuthorPanelTools.ProgressDialog.ActionCallback)@as); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void AddSlideRow(object c, object d) { ((global::PptExport.SlideExporter)c).AppendNewRow((string)d); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -457,7 +457,7 @@ namespace App.Forms3
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object FormatTextWith(object c, object d, object e) { return global::ValueComparison.TextFileHelper.FormatTextThree(c, d, e); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetResourceString(int c) { return global::Resources.ResourceLookup.AKyLaFQkogw(c); }
+		internal static object GetResourceString(int c) { return global::Resources.ResourceLookup.GetString(c); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SuspendControlLayout(object c) { ((Control)c).SuspendLayout(); }
 		[MethodImpl(MethodImplOptions.NoInlining)]

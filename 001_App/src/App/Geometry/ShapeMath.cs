@@ -247,7 +247,7 @@ namespace App.Geometry {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetPrecision() {
-            return FlagServices.ApplicationHelper.qsqCSD6PcmX();
+            return FlagServices.ApplicationHelper.GetDecimals();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -342,12 +342,12 @@ namespace App.Geometry {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime() {
-            RuntimeSetup.RuntimeInitializer.h2behl3zpF03a();
+            RuntimeSetup.RuntimeInitializer.Initialize();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ResetState() {
-            StateHost.StateReset.kLjw4iIsCLsZtxc4lksN0j();
+            StateHost.StateReset.Initialize();
         }
     }
 }

@@ -36,13 +36,13 @@ namespace App.Grid
         {
             FillGrid();
 
-            ApplicationLocator.AppHost.m4Ig5XSyMJ(this.FindForm(), true);
+            ApplicationLocator.AppHost.SetTopMost(this.FindForm(), true);
         }
 
         internal DataTable BuildTable()
         {
-            string path = AppInstance.MZsmUINcdlB() + GetString(392298);
-            DataTable table = (DataTable)DataLoader.T0m5NrWkKF(path, false);
+            string path = AppInstance.GetExecutableFolder() + GetString(392298);
+            DataTable table = (DataTable)DataLoader.LoadTable(path, false);
             if (table != null && table.Rows.Count != 0)
             {
                 return table;
@@ -172,7 +172,7 @@ namespace App.Grid
 
         private static string GetString(int id)
         {
-            return ResourceProvider.StringTable.nlCm8hcSTor(id);
+            return ResourceProvider.StringTable.GetString(id);
         }
 
         #endregion

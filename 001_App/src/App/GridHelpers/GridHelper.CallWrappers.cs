@@ -22,7 +22,7 @@ namespace App.GridHelpers {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ProcessItem(object item) {
-            Toolkit.Reporting.Workspace2.VeEGhhFOev(item);
+            Toolkit.Reporting.Workspace2.Open(item);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -180,7 +180,7 @@ namespace App.GridHelpers {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void PersistItem(object item) {
-            ErrorReporting.ErrorLogger.Pkn9fAHDf7k(item);
+            ErrorReporting.ErrorLogger.ReportNoStack(item);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -250,7 +250,7 @@ namespace App.GridHelpers {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DisposeItem(object item) {
-            ShellHelpers.ProcessLauncher.ah0QZN8vBkQ(item);
+            ShellHelpers.ProcessLauncher.AddEntry(item);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -283,7 +283,7 @@ namespace App.GridHelpers {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void Register(int code, object value) {
-            ErrorReporting.ErrorLogger.muA9fPSNr40(code, value);
+            ErrorReporting.ErrorLogger.LogWithCode(code, value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -404,7 +404,7 @@ namespace App.GridHelpers {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object CreateSession() {
-            return Factories.SettingsStore2.pZTLcd51Usf();
+            return Factories.SettingsStore2.GetExecutableFolder();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -420,7 +420,7 @@ namespace App.GridHelpers {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ReportItem(object item) {
-            ErrorReporting.ErrorLogger.tKy9fEIa9Cd(item);
+            ErrorReporting.ErrorLogger.ReportError(item);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -453,7 +453,7 @@ namespace App.GridHelpers {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RunStartup() {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
     }
 }

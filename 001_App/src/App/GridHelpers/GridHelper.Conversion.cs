@@ -163,7 +163,7 @@ namespace App.GridHelpers {
                 {
                     // Errors are logged rather than rethrown, so the caller may get a table
                     // holding only the rows added before the failure.
-                    ErrorReporting.ErrorLogger.muA9fPSNr40(1093, ex.Message); 
+                    ErrorReporting.ErrorLogger.LogWithCode(1093, ex.Message); 
                 }
                 return table;
             }

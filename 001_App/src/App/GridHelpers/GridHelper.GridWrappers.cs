@@ -326,7 +326,7 @@ namespace App.GridHelpers
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ForwardError(object error)
         {
-            ErrorReporting.ErrorLogger.Muj9fWiKnO6(error);
+            ErrorReporting.ErrorLogger.Report(error);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -639,7 +639,7 @@ namespace App.Reporting {
         }
 
         internal static void ApplyMonitorState(object c, bool d) {
-            ProcessMonitor.Utilities.AppMonitor.HYtNdrO7ZO3(c, d);
+            ProcessMonitor.Utilities.AppMonitor.SetTopMost(c, d);
         }
 
         internal static bool MatchesControlText(object c, object d) {
@@ -803,7 +803,7 @@ namespace App.Reporting {
         }
 
         internal static void OpenLink(object c) {
-            Authoring.ShellHelper.wEjbwu5qWnK(c);
+            Authoring.ShellHelper.Release(c);
         }
 
         internal static object ConcatThree(object c, object d, object e) {
@@ -839,7 +839,7 @@ namespace App.Reporting {
         }
 
         internal static object TransformText(object c) {
-            return TextFileTools.TextHelpers2.iXOWEN0etP(c);
+            return TextFileTools.TextHelpers2.StripTrailingMarks(c);
         }
 
         internal static object LoadDocX(object c) {
@@ -1173,7 +1173,7 @@ namespace App.Reporting {
         }
 
         internal static void RunWindowAutomation(object c) {
-            ProcessAutomation.WindowAutomator.hbvYahGMbe0(c);
+            ProcessAutomation.WindowAutomator.AddEntry(c);
         }
 
         internal static object GetRangeValues(object c, object d) {

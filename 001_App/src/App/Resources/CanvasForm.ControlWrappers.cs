@@ -59,7 +59,7 @@ namespace App.Resources
         }
         internal static object GetLocalizedText(int c)
         {
-            return Localization.StringTable.OsqH5FwPhAd(c);
+            return Localization.StringTable.GetString(c);
         }
         /// <summary>
         /// String equality is ordinal and case-sensitive, and two nulls compare equal.
@@ -270,7 +270,7 @@ namespace App.Resources
         }
         internal static object GetSolidWorksApp()
         {
-            return HostExtensions.VI0HXwLat0F();
+            return HostExtensions.GetApplication();
         }
         internal static object ConcatFour(object c, object d, object e, object o)
         {
@@ -448,7 +448,7 @@ namespace App.Resources
         }
         internal static void ReleaseObject(object c)
         {
-            CurveFileHelper.BqTHSUPZ5Q3(c);
+            CurveFileHelper.ReportSilently(c);
         }
         /// <summary>
         /// This sets an application-wide SolidWorks toggle, so the value stays in effect after this

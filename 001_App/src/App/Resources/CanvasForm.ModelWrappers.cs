@@ -295,7 +295,7 @@ namespace App.Resources
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetMode(int mode)
         {
-            Hosting.HostExtensions.oEYHX25usTq(mode);
+            Hosting.HostExtensions.OpenForm(mode);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void DisposeObject(object value)

@@ -464,7 +464,7 @@ namespace App.Settings
             // Every caption, control name and font family is looked up here by numeric id, so two
             // controls given the same id show the same text. The cast throws if the table returns
             // a non-string value.
-            return Localization.StringTable.OsqH5FwPhAd(id);
+            return Localization.StringTable.GetString(id);
         }
     }
 }

@@ -384,7 +384,7 @@ namespace App.Shell
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeServices()
 		{
-			NativeHost.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			NativeHost.StaticInitializer.Initialize();
 		}
 	}
 }

@@ -50,7 +50,7 @@ namespace App.Startup
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime() => Bootstrap4.EntryStub.DoNothing();
 [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetResourceText(int c) => global::Resources.ResourceLookup.AKyLaFQkogw(c);
+        internal static object GetResourceText(int c) => global::Resources.ResourceLookup.GetString(c);
 [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsEnabled() => true;
 [MethodImpl(MethodImplOptions.NoInlining)]
@@ -67,7 +67,7 @@ namespace App.Startup
 [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetStringLength(object c) => ((string)c).Length;
 [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ReleaseValue(object c) => ErrorReporting.ErrorLogger.Pkn9fAHDf7k(c);
+        internal static void ReleaseValue(object c) => ErrorReporting.ErrorLogger.ReportNoStack(c);
 [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int ConvertToCount(object c) => SolidWorksDocumentTasks.SolidWorksDocumentHelper.TryClassifyDocument(c);
 [MethodImpl(MethodImplOptions.NoInlining)]
@@ -78,6 +78,6 @@ namespace App.Startup
 [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ConcatStrings(object c, object d) => (string)c + (string)d;
 [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RunBootstrap() => Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+        internal static void RunBootstrap() => Startup5.StaticInitializer.Initialize();
     }
 }

@@ -131,7 +131,7 @@ namespace App.Theme
         /// </summary>
         internal static Object ResolveResourceString(int c)
         {
-            return global::Resources.ResourceLookup.AKyLaFQkogw(c);
+            return global::Resources.ResourceLookup.GetString(c);
         }
 
         /// <summary>
@@ -153,7 +153,7 @@ namespace App.Theme
 
         internal static void ClearCacheState()
         {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
 
     }

@@ -214,7 +214,7 @@ namespace App.Units
             labelText = LookupText(31888);
         }
 [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object LookupText(int c) => global::Resources.ResourceLookup.AKyLaFQkogw(c);
+        internal static object LookupText(int c) => global::Resources.ResourceLookup.GetString(c);
 [MethodImpl(MethodImplOptions.NoInlining)]
         internal static short ParseUnitCode(object c) => Microsoft.VisualBasic.CompilerServices.Conversions.ToShort(c);
 [MethodImpl(MethodImplOptions.NoInlining)]
@@ -237,12 +237,12 @@ namespace App.Units
 [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool AreStringsEqual(object c, object d) => (string)c == (string)d;
 [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ReleaseValue(object c) => ErrorReporting.ErrorLogger.Pkn9fAHDf7k(c);
+        internal static void ReleaseValue(object c) => ErrorReporting.ErrorLogger.ReportNoStack(c);
 [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetExceptionMessage(object c) => ((System.Exception)c).Message;
 [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RunRuntimeInit() => Bootstrap4.EntryStub.DoNothing();
 [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RunBootstrap() => Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+        internal static void RunBootstrap() => Startup5.StaticInitializer.Initialize();
     }
 }

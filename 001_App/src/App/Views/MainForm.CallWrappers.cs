@@ -130,7 +130,7 @@ namespace App.Views
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetParentForm(object control) { return ((Control)control).FindForm(); }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ApplyControlFlag(object target, bool flag) { ProcessMonitor.Utilities.AppMonitor.HYtNdrO7ZO3(target, flag); }
+        internal static void ApplyControlFlag(object target, bool flag) { ProcessMonitor.Utilities.AppMonitor.SetTopMost(target, flag); }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyBinding(object target, object source) { SettingsPersistence.SettingsManager.ApplyWindowBounds(target, source); }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -203,7 +203,7 @@ namespace App.Views
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetCurrentOptions() { return ActiveDocumentAccess.SolidWorksDocumentHelper.q5iXvtJd6g(); }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool IsRecognizedValue(object value) { return PptAuthorTools.PresentationAddin.mqDgW05mYRJ(value); }
+        internal static bool IsRecognizedValue(object value) { return PptAuthorTools.PresentationAddin.IsAssembly(value); }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void WriteCell(int row, int column, object value) { ComHelpers.ComHelper.BF0bJV2jHfH(row, column, value); }
         /// <summary>

@@ -42,7 +42,7 @@ namespace App.Windows
         /// </summary>
         internal static object GetDataObjectData(object c, object d) => ((IDataObject)c).GetData((string)d);
 
-        internal static object GetHostSession() => CoreUtilities.ControlEnabler.pZtNVxk1PuM();
+        internal static object GetHostSession() => CoreUtilities.ControlEnabler.GetSldWorks();
 
         internal static bool IsHostReady() => HostStatus.CheckProvider.IsFlagSet();
 
@@ -85,7 +85,7 @@ namespace App.Windows
 
         internal static int GetListItemCount(object c) => ((ListBox.ObjectCollection)c).Count;
 
-        internal static object GetHostDocument() => CoreUtilities.ControlEnabler.rqaNVoSBiYX();
+        internal static object GetHostDocument() => CoreUtilities.ControlEnabler.GetSldWorks();
 
         /// <summary>
         /// The cast picks the SolidWorks document-type method, not object.GetType.
@@ -275,7 +275,7 @@ namespace App.Windows
 
         internal static bool FileExists(object c) => File.Exists((string)c);
 
-        internal static object GetHostActiveItem() => DialogService.ConnectionProvider.HGSNNx8nkPv();
+        internal static object GetHostActiveItem() => DialogService.ConnectionProvider.GetExecutableFolder();
 
         internal static object ConcatFourStrings(object c, object d, object e, object o) => (string)c + (string)d + (string)e + (string)o;
 

@@ -105,7 +105,7 @@ namespace App.Windows
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object BoxInt(int value)
 		{
-			return global::Resources.ResourceLookup.HvrN6Mt2Xay(value);
+			return global::Resources.ResourceLookup.GetString(value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -125,6 +125,6 @@ internal static void ResumeFormLayout(object c, bool d) {((Control)c).ResumeLayo
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static void PerformFormLayout(object c) {((Control)c).PerformLayout();}
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static void RunStartupTask() {StaticInitializer.Bootstrapper.kLjw4iIsCLsZtxc4lksN0j();}
+internal static void RunStartupTask() {StaticInitializer.Bootstrapper.Initialize();}
     }
 }

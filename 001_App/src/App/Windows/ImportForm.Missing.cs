@@ -14,7 +14,7 @@ namespace App.Windows
         private TextBox CurrentItemSource;
         private ProgressBar DrawingProgressBar;
 
-        private static object GetResourceString(int id) { return StringTable.ResourceStrings.gO8JqODX9Q7(id); }
+        private static object GetResourceString(int id) { return StringTable.ResourceStrings.GetString(id); }
 
         /// <summary>A path split into its folder plus file name without extension, and that name: [0] the path without
         /// its extension, [1] the file name without extension (callers build "[0]" or "prefix\[1]" + the PDF extension).</summary>
@@ -48,7 +48,7 @@ namespace App.Windows
         private void RestoreOptionStates() { CompareObjects(BuildValueArray(), GetResourceString(71250)); }
         private void OnFormClosing(object c, FormClosingEventArgs d) { CheckSameValue(BuildValueArray(), GetResourceString(71250)); }
         /// <summary>The help button: opens the help topic of the given number (the shared help-topic call).</summary>
-        private void ShowHelpTopic(int topic) { ApplicationLocator.AppHost.igGgTESfdl(topic); }
+        private void ShowHelpTopic(int topic) { ApplicationLocator.AppHost.ShowHelpTopic(topic); }
         /// <summary>Removes the selected files from the list.</summary>
         private void RemoveSelectedFiles(object c, EventArgs d)
         {

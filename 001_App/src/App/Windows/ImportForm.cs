@@ -144,7 +144,7 @@ namespace App.Windows
 		/// </summary>
 		internal ImportForm(List<string> c)
 		{
-			fileExtension = ResourceStrings.gO8JqODX9Q7(16724);
+			fileExtension = ResourceStrings.GetString(16724);
 			RowLimit = "";
 			LastRecord = "";
 			IsReady = true;
@@ -166,7 +166,7 @@ namespace App.Windows
 			{
 				foreach (string choice in c)
 				{
-					if (choice.ToLower().EndsWith(ResourceStrings.gO8JqODX9Q7(16724)))
+					if (choice.ToLower().EndsWith(ResourceStrings.GetString(16724)))
 					{
 						((System.Windows.Forms.ListBox)Queue).Items.Add(choice);
 					}

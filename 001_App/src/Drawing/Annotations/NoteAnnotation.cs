@@ -37,7 +37,7 @@ namespace Drawing.Annotations
         {
             // The same lookup string is removed from both sides before comparing, so its presence
             // never decides a match.
-            searchText = ((string)searchText).Replace(ResourceLookup.AKyLaFQkogw(50), "");
+            searchText = ((string)searchText).Replace(ResourceLookup.GetString(50), "");
             // The first match in list order wins, and null is returned when none match. With both
             // flags set, no note can pass.
             foreach (NoteAnnotation note in notes)
@@ -53,7 +53,7 @@ namespace Drawing.Annotations
                 }
 
                 // A note matches on either its text or its linked text.
-                if (((string)note.text).Replace(ResourceLookup.AKyLaFQkogw(50), "") == (string)searchText || ((string)note.linkedText).Replace(ResourceLookup.AKyLaFQkogw(50), "") == (string)searchText)
+                if (((string)note.text).Replace(ResourceLookup.GetString(50), "") == (string)searchText || ((string)note.linkedText).Replace(ResourceLookup.GetString(50), "") == (string)searchText)
                 {
                     return note;
                 }
@@ -151,7 +151,7 @@ namespace Drawing.Annotations
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object LookupString(int id)
         {
-            return ResourceLookup.AKyLaFQkogw(id);
+            return ResourceLookup.GetString(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

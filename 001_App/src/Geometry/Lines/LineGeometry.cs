@@ -211,7 +211,7 @@ namespace Geometry.Lines
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object LookupMessage(int id)
 		{
-			return Resources.ResourceLookup.AKyLaFQkogw(id);
+			return Resources.ResourceLookup.GetString(id);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -235,7 +235,7 @@ namespace Geometry.Lines
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeStatics()
 		{
-			Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+			Startup5.StaticInitializer.Initialize();
 		}
 	}
 }

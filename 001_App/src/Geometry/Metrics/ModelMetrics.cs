@@ -176,7 +176,7 @@ namespace Geometry.Metrics
 
         internal static object LookupString(int id)
         {
-            return Resources.ResourceLookup.AKyLaFQkogw(id);
+            return Resources.ResourceLookup.GetString(id);
         }
     }
 }

@@ -3,7 +3,7 @@
 using System.IO;
 using System.Windows.Forms;
 
-namespace JIRT0oC4urY89uWhM6I
+namespace HelpDialogs
 {
     /// <summary>
     /// The help window, shown modeless. It shows the program's help page (help.html in the program folder, the name

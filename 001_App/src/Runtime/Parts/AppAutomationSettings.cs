@@ -23,9 +23,9 @@ namespace AppContextLib
 {
     internal static partial class AppContext
     {
-        internal static string PrimarySetting { get { return Wwh9PO3w8BT; } }
-        internal static string SecondarySetting { get { return nQ09PCjQM9Z; } }
-        internal static float VersionCode { get { return R7V9PvV1ImE; } }
+        internal static string PrimarySetting { get { return ProductName; } }
+        internal static string SecondarySetting { get { return ProductCode; } }
+        internal static float VersionCode { get { return ProductVersion; } }
         internal static int GetDisplayMode() { return Wjb9by36Vcl(); }
     }
 }

@@ -42,9 +42,9 @@ namespace AppContextLib
 {
     internal static partial class AppContext
     {
-        internal static string SharedState { get { return Wwh9PO3w8BT; } }
-        internal static string SharedOptions { get { return nQ09PCjQM9Z; } }
-        internal static float CurrentMode { get { return R7V9PvV1ImE; } }
+        internal static string SharedState { get { return ProductName; } }
+        internal static string SharedOptions { get { return ProductCode; } }
+        internal static float CurrentMode { get { return ProductVersion; } }
         internal static int GetCurrentIndex() { return Wjb9by36Vcl(); }
     }
 }

@@ -22,6 +22,6 @@ namespace AppHelpers
 {
     internal static partial class ShellHelper
     {
-        internal static void P43tJKOGHI(object form, bool value) { ProcessMonitor.Utilities.AppMonitor.SetEnabledState(form, value); }
+        internal static void SetTopMost(object form, bool value) { ProcessMonitor.Utilities.AppMonitor.SetEnabledState(form, value); }
     }
 }

@@ -118,7 +118,7 @@ namespace PptAuthorTools
     internal static partial class PresentationAddin
     {
         /// <summary>Whether the model is an assembly document (type 2), the only one whose root component the BOM walk can read.</summary>
-        internal static bool mqDgW05mYRJ(object model)
+        internal static bool IsAssembly(object model)
         {
             SolidWorks.Interop.sldworks.IModelDoc2 document = model as SolidWorks.Interop.sldworks.IModelDoc2;
             return document != null && document.GetType() == 2;

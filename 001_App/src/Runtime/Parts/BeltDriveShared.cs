@@ -27,7 +27,7 @@ namespace ehWV07ZjgmLuY0h58gp
     }
 }
 
-namespace LxFCPgxy2rJAkFSL60c
+namespace ClipboardTools
 {
     internal static class ClipboardReader
     {

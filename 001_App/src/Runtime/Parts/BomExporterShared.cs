@@ -28,7 +28,7 @@ namespace ImportModels
     internal partial class ColumnIndexParser
     {
         /// <summary>A new workbook in Excel (null, after a message, when Excel can't be had).</summary>
-        internal Microsoft.Office.Interop.Excel._Workbook RqDwc0JbBt() { return new ExcelExport.ExcelExporter().GetOrOpenWorkbook(); }
+        internal Microsoft.Office.Interop.Excel._Workbook GetOrOpenWorkbook() { return new ExcelExport.ExcelExporter().GetOrOpenWorkbook(); }
 
         /// <summary>A sheet of the workbook filled with the table.</summary>
         internal Microsoft.Office.Interop.Excel._Worksheet GPVwbfCyWC(System.Data.DataTable table, Microsoft.Office.Interop.Excel._Workbook workbook)
@@ -58,6 +58,5 @@ namespace AppState
         /// <summary>The session's SolidWorks application (null when none runs).</summary>
         internal static ISldWorks zvWJTsdyFGH() { return Session.GetSldWorksInstance(); }
 
-        internal static ISldWorks OqiJTHqa6mE => Session.GetSldWorksInstance();
     }
 }

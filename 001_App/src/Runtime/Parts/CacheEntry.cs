@@ -5,22 +5,22 @@ namespace ComboNamespace
     internal class CacheEntry
     {
         /// <summary>The property name.</summary>
-        internal object SX1LlM4myck;
+        internal object Name;
         /// <summary>The property value.</summary>
-        internal object wN8Llim5ydo;
+        internal object Value;
         /// <summary>A sign flag the callers flip (CutListBuilder.SetValue negates it).</summary>
         internal int mbSLl3qBTwQ = 1;
 
         internal CacheEntry(string name)
         {
-            SX1LlM4myck = name;
-            wN8Llim5ydo = "";
+            Name = name;
+            Value = "";
         }
 
         internal CacheEntry(string name, string value)
         {
-            SX1LlM4myck = name;
-            wN8Llim5ydo = value;
+            Name = name;
+            Value = value;
         }
     }
 }

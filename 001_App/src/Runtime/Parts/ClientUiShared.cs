@@ -27,7 +27,7 @@ namespace DrawingTables
     internal static partial class CurveFileHelper
     {
         /// <summary>The folder all the paths share (with its trailing separator; "" when they share none).</summary>
-        internal static string YCwHSnJ9vn9(List<string> paths)
+        internal static string GetCommonFolder(List<string> paths)
         {
             if (paths == null || paths.Count == 0) return "";
             string common = Path.GetDirectoryName(paths[0]) ?? "";
@@ -42,7 +42,7 @@ namespace DrawingTables
         }
 
         /// <summary>The names listed in a text, split at commas, semicolons and line breaks (empty ones dropped).</summary>
-        internal static List<string> l3RHSjABMqg(string text)
+        internal static List<string> SplitNames(string text)
         {
             List<string> list = new List<string>();
             foreach (string part in (text ?? "").Split(new char[] { ',', ';', '，', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))

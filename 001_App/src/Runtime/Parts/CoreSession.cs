@@ -7,12 +7,10 @@ namespace ApplicationLocator
 {
     internal static partial class AppHost
     {
-        internal static ISldWorks RV8rUUKADe => Session.GetSldWorksInstance();
         internal static ISldWorks SwApp => Session.GetSldWorksInstance();
-        internal static ISldWorks cU6GbrvgbT() { return Session.GetSldWorksInstance(); }
         internal static ISldWorks GetSldWorks() { return Session.GetSldWorksInstance(); }
         internal static ISldWorks GetApplication() { return Session.GetSldWorksInstance(); }
-        internal static ModelDoc2 zXUGms1lh9() { return Session.GetActiveDocument(); }
+        internal static ModelDoc2 GetActiveDocument() { return Session.GetActiveDocument(); }
         /// <summary>The major revision of the running SolidWorks, -1 when unknown.</summary>
         internal static int CBFGXOJUSn() { return Session.GetMajorVersion(); }
         internal static bool YxkgsNviwa(bool showMessage) { return Session.Connect(showMessage); }

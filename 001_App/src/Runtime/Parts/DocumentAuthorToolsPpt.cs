@@ -26,8 +26,8 @@ namespace AppContextLib
     internal static partial class AppContext
     {
         // The two context names AuthorPptForm reads (the same pair PptSolidWorksAddIn.AuthorForm reads by their other names).
-        internal static string PrimaryName { get { return Wwh9PO3w8BT; } }
-        internal static string SecondaryName { get { return nQ09PCjQM9Z; } }
+        internal static string PrimaryName { get { return ProductName; } }
+        internal static string SecondaryName { get { return ProductCode; } }
     }
 }
 
@@ -41,7 +41,7 @@ namespace MaterialAppearance
     }
 }
 
-namespace v0wBRTYhWpNuPi7VGB1
+namespace ColorPalettes
 {
     /// <summary>
     /// The custom colour list window (kind 2: layer colours): the colours stored in the user-data settings under

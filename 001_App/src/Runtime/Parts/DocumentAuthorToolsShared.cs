@@ -33,9 +33,9 @@ namespace AppContextLib
     // The form reads the same four context values as PptExport.SlideExporter, under these names.
     internal static partial class AppContext
     {
-        internal static string ConfigPath { get { return Wwh9PO3w8BT; } }
-        internal static string AppPath { get { return nQ09PCjQM9Z; } }
-        internal static float Version { get { return R7V9PvV1ImE; } }
+        internal static string ConfigPath { get { return ProductName; } }
+        internal static string AppPath { get { return ProductCode; } }
+        internal static float Version { get { return ProductVersion; } }
         internal static int CountSelections() { return Wjb9by36Vcl(); }
     }
 }

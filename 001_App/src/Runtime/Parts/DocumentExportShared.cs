@@ -26,8 +26,8 @@ namespace AppContextLib
     internal static partial class AppContext
     {
         // The context values ReportMainForm captures (the same four other forms read under other names).
-        internal static string CurrentObject { get { return Wwh9PO3w8BT; } }
-        internal static string CurrentSession { get { return nQ09PCjQM9Z; } }
+        internal static string CurrentObject { get { return ProductName; } }
+        internal static string CurrentSession { get { return ProductCode; } }
         internal static int GetDocumentCount() { return Wjb9by36Vcl(); }
     }
 }

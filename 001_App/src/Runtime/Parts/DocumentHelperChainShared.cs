@@ -5,7 +5,7 @@ namespace FileTools
     internal partial class FileHelper
     {
         /// <summary>Logs an error text (no dialog).</summary>
-        internal static void KpUboa9NQpL(object error) { DiagnosticsLogging.DiagnosticLogger.ReportSilently(error); }
+        internal static void ReportSilently(object error) { DiagnosticsLogging.DiagnosticLogger.ReportSilently(error); }
     }
 }
 
@@ -14,7 +14,6 @@ namespace DiagnosticsLogging
     internal partial class DiagnosticLogger
     {
         /// <summary>Logs a message under its code.</summary>
-        internal static void LeajT2JPYU(int code, object message) { LogCode(code, message); }
     }
 }
 

@@ -12,71 +12,71 @@ namespace ExitService
     internal static partial class HelpLauncher
     {
         /// <summary>Opens the page of a help topic given as text (a number; other text opens nothing).</summary>
-        internal static void ein5zJddFG(string topic) { int id; if (int.TryParse(topic, out id)) fhu5B41UlS(id); }
+        internal static void ShowHelpTopic(string topic) { int id; if (int.TryParse(topic, out id)) ShowHelpTopic(id); }
     }
 }
 
-namespace pjMNWPVD30UViebO3hZ
+namespace MapFiles
 {
-    /// <summary>A map file bound to its path (Listing.ResourceMapLoader reads it): kTH1uWcbBVX stores one key/value pair.</summary>
+    /// <summary>A map file bound to its path (Listing.ResourceMapLoader reads it): SetValue stores one key/value pair.</summary>
     internal class ResourceMapLoader : Listing.ResourceMapLoader
     {
         private readonly string path;
         internal ResourceMapLoader(string path) { this.path = path; }
-        internal void kTH1uWcbBVX(string key, string value)
+        internal void SetValue(string key, string value)
         {
-            Dictionary<string, string> map = P4r1uUlCucS(path);
+            Dictionary<string, string> map = ReadMap(path);
             map[key] = value;
             File.WriteAllLines(path, map.Select(pair => pair.Key + "=" + pair.Value).ToArray());
         }
     }
 }
 
-namespace oaRhrF38t3gygaaYljh
+namespace CustomPropertyRecords
 {
     /// <summary>One custom property: name and value.</summary>
-    internal class dR8AXJ3iMnIQO82DVMj
+    internal class PropertyEntry
     {
-        internal string L29wYFwC7Dj = ""; internal string o6owYhqjYfq = "";
+        internal string Name = ""; internal string Value = "";
     }
 }
 
-namespace X3t1cYlxgEAx6TTMHy
+namespace ModelActions
 {
     internal static class ModelActionInvoker
     {
         /// <summary>The custom properties of the manager, in its order.</summary>
-        internal static List<oaRhrF38t3gygaaYljh.dR8AXJ3iMnIQO82DVMj> m01pWPIF2F(CustomPropertyManager manager)
+        internal static List<CustomPropertyRecords.PropertyEntry> GetProperties(CustomPropertyManager manager)
         {
-            List<oaRhrF38t3gygaaYljh.dR8AXJ3iMnIQO82DVMj> list = new List<oaRhrF38t3gygaaYljh.dR8AXJ3iMnIQO82DVMj>();
+            List<CustomPropertyRecords.PropertyEntry> list = new List<CustomPropertyRecords.PropertyEntry>();
             foreach (string name in (string[])manager.GetNames() ?? new string[0])
             {
-                list.Add(new oaRhrF38t3gygaaYljh.dR8AXJ3iMnIQO82DVMj { L29wYFwC7Dj = name, o6owYhqjYfq = manager.Get(name) });
+                list.Add(new CustomPropertyRecords.PropertyEntry { Name = name, Value = manager.Get(name) });
             }
             return list;
         }
     }
 }
 
-namespace TfD3lQcanYPYUJVnWIn
+namespace FileRecords
 {
-    /// <summary>A file record; MGJD7teyaD is the table of records by key.</summary>
-    internal class odANMHcy2kEk5tReJvf
+    /// <summary>A file record; Records is the table of records by key.</summary>
+    internal class FileRecord
     {
-        internal static Hashtable MGJD7teyaD = new Hashtable();
+        internal static Hashtable Records = new Hashtable();
         internal string FilePath = "";
     }
 }
 
 namespace s6DAPfc6clp3JsHgJK9
 {
-    /// <summary>The item list window: the records of TfD3lQcanYPYUJVnWIn.odANMHcy2kEk5tReJvf.MGJD7teyaD.</summary>
+    /// <summary>The item list window: the records of FileRecords.FileRecord.Records.</summary>
     internal class ItemProvider : Form
     {
         internal ItemProvider(int mode)
         {
             ListBox list = new ListBox { Dock = DockStyle.Fill };
-            foreach (DictionaryEntry entry in TfD3lQcanYPYUJVnWIn.odANMHcy2kEk5tReJvf.MGJD7teyaD) list.Items.Add(entry.Key);
+            foreach (DictionaryEntry entry in FileRecords.FileRecord.Records) list.Items.Add(entry.Key);
             Controls.Add(list);
         }
     }
@@ -96,6 +96,6 @@ namespace SolidWorksFileBrowser
     partial class FileBrowserForm
     {
         /// <summary>Shows the browser and answers the path it accepted (empty when cancelled); FlatPatternExportForm's template pick.</summary>
-        internal object CI4F7ycc61() { return ShowDialog() == DialogResult.OK ? selectedPath : ""; }
+        internal object PickPath() { return ShowDialog() == DialogResult.OK ? selectedPath : ""; }
     }
 }

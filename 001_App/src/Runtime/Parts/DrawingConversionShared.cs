@@ -2,12 +2,12 @@
 // written from its calls.
 using System.IO;
 
-namespace QCn9bS0BxLZvnf7Ajgu
+namespace SheetSizes
 {
     /// <summary>A sheet's size: its width (metres).</summary>
-    internal class lvw6xb0DSBH26wCrmyB
+    internal class SheetSize
     {
-        internal double jOsHUEKtm2T;
+        internal double Width;
     }
 }
 
@@ -25,11 +25,10 @@ namespace Hosting
     internal static partial class HostExtensions
     {
         /// <summary>True when a SolidWorks session runs.</summary>
-        internal static bool AnMHXrOH9hy() { return GetApplication() != null; }
+        internal static bool IsSessionRunning() { return GetApplication() != null; }
         /// <summary>The major revision of the running SolidWorks, -1 when unknown.</summary>
-        internal static int YqsHXb40GhP() { return BinderServices.SolidWorksSessionManager.GetMajorVersion(); }
+        internal static int GetMajorVersion() { return BinderServices.SolidWorksSessionManager.GetMajorVersion(); }
         /// <summary>The active document, or null.</summary>
-        internal static object XVcHX3g76mN() { return GetActiveDocument(); }
     }
 }
 

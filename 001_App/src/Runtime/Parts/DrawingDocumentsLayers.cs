@@ -10,7 +10,7 @@ namespace FlagServices
         /// <summary>The user's data folder (with a trailing separator), where the batch layer tool keeps its settings file.</summary>
         internal static object YZtCITbOVMg() { return Path.GetDirectoryName(AppStorage.UserDataStore.GetDataFilePath()) + Path.DirectorySeparatorChar; }
         /// <summary>The program's folder (with a trailing separator), where installed templates lie.</summary>
-        internal static object ktWCIbHHYt6() { return System.AppDomain.CurrentDomain.BaseDirectory; }
+        internal static object GetExecutableFolder() { return System.AppDomain.CurrentDomain.BaseDirectory; }
         /// <summary>True when the product is activated (no licence is stored, so false).</summary>
         internal static bool HxfCIsaxg9B() { return PKaLKM6UcGibrsXgoRI.LicenseChecker.j3DjLxD2Ur(); }
     }
@@ -30,7 +30,7 @@ namespace DisposeHost
     internal static partial class DisposeRunner
     {
         /// <summary>Opens the tool form of the id (inferred: the id's form from the launcher's table, null when it has none).</summary>
-        internal static object o42C8EDfV8G(int id, object owner) { return ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(id, false); }
+        internal static object OpenForm(int id, object owner) { return ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(id, false); }
     }
 }
 
@@ -39,16 +39,16 @@ namespace AppHost
     internal static partial class ControlStateOperations
     {
         /// <summary>The window-host flag of a tool form (ProcessMonitor.Utilities.AppMonitor.SetEnabledState).</summary>
-        internal static void WH1eX3SBQ2(object form, bool value) { ProcessMonitor.Utilities.AppMonitor.SetEnabledState(form, value); }
+        internal static void SetTopMost(object form, bool value) { ProcessMonitor.Utilities.AppMonitor.SetEnabledState(form, value); }
     }
 }
 
-namespace VCxsDAdMTD7GR8IQ8mb
+namespace FilePicking
 {
-    internal static class M1yYmfdcUYd3epp5dVl
+    internal static class FilePicker
     {
         /// <summary>The file the user picks in an open-file dialog ("" when cancelled).</summary>
-        internal static object sZsCevp5yKt()
+        internal static object PickFile()
         {
             using (OpenFileDialog dialog = new OpenFileDialog())
             {
@@ -63,7 +63,7 @@ namespace ObjectWrapper
     internal static class LookupHelper
     {
         /// <summary>A path split into its folder, its file name without extension and its extension.</summary>
-        internal static object YWBocQGbWC5(object path)
+        internal static object SplitPath(object path)
         {
             string text = (string)path ?? "";
             return new[] { Path.GetDirectoryName(text), Path.GetFileNameWithoutExtension(text), Path.GetExtension(text) };

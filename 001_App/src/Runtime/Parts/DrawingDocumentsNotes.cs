@@ -50,10 +50,10 @@ namespace RXgV1bC6KsQItIw2IK5
         internal static class kq4eEI93m07p0XkyIdY
         {
             /// <summary>Runs go in the foreground (no worker) in the program's debug mode.</summary>
-            internal static bool X7fHlYIM2wl() { return ProcessMonitor.Utilities.AppMonitor.IsDebugMode; }
+            internal static bool IsDebugMode() { return ProcessMonitor.Utilities.AppMonitor.IsDebugMode; }
 
             /// <summary>The program folder, with a trailing separator.</summary>
-            internal static object sOeHlOVpx8N() { return AppStorage.UserDataStore.GetExecutableFolder(); }
+            internal static object GetExecutableFolder() { return AppStorage.UserDataStore.GetExecutableFolder(); }
         }
     }
 }
@@ -81,13 +81,12 @@ namespace Hosting
     internal static partial class HostExtensions
     {
         /// <summary>The SolidWorks session, or null when none runs.</summary>
-        internal static object VI0HXwLat0F() { return BinderServices.SolidWorksSessionManager.GetSldWorksInstance(); }
 
         /// <summary>The session check before a run: only a session with a loaded licence passes (none is loaded).</summary>
         internal static bool QX7HXqoIWA8(bool showMessage) { return Loader.StartupLoader.IsInitialized(); }
 
         /// <summary>Opens the tool of that id, as the launcher does.</summary>
-        internal static void oEYHX25usTq(int id) { ProcessMonitor.Utilities.AppMonitor.GetFormById(id); }
+        internal static void OpenForm(int id) { ProcessMonitor.Utilities.AppMonitor.GetFormById(id); }
     }
 }
 

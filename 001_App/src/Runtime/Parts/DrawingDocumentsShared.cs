@@ -55,9 +55,8 @@ namespace CoreUtilities
         internal static void nbTNVEEGNCa(object control, bool enabled) { ((System.Windows.Forms.Control)control).Enabled = enabled; }
 
         /// <summary>The running SolidWorks (null when there is none).</summary>
-        internal static object rqaNVoSBiYX() { return BinderServices.SolidWorksSessionManager.GetSldWorksInstance(); }
+        internal static object GetSldWorks() { return BinderServices.SolidWorksSessionManager.GetSldWorksInstance(); }
 
-        internal static object pZtNVxk1PuM() { return BinderServices.SolidWorksSessionManager.GetSldWorksInstance(); }
     }
 }
 
@@ -74,18 +73,18 @@ namespace hfnJghPqspNCSrQGFGy
     }
 }
 
-namespace PdKgCq6CZoAVjpiXsF6
+namespace SheetFormats
 {
     /// <summary>A drawing sheet's format: paper, template, scale, projection and size (Sheet.GetProperties).</summary>
     internal class SheetFormat
     {
-        internal int MS5Nm6BUJXi;
-        internal int TR5NmrNYKpx;
-        internal double nw6NmWTTAuL;
-        internal double qulNm1iVpmp;
-        internal bool D2VNmQUSsXh;
-        internal double EjlNmB1Mqdv;
-        internal double KTiNmwt04rX;
+        internal int PaperSize;
+        internal int Template;
+        internal double ScaleNumerator;
+        internal double ScaleDenominator;
+        internal bool FirstAngle;
+        internal double Width;
+        internal double Height;
     }
 }
 
@@ -97,7 +96,7 @@ namespace ReflectionServices
         /// The format of the drawing's sheet of that name (the current sheet for an empty name); the sheet's name is
         /// handed back in text.
         /// </summary>
-        internal PdKgCq6CZoAVjpiXsF6.SheetFormat iKlNMiu5jNr(string sheetName, SolidWorks.Interop.sldworks.ModelDoc2 model, bool first, bool second, ref string text)
+        internal SheetFormats.SheetFormat GetSheetFormat(string sheetName, SolidWorks.Interop.sldworks.ModelDoc2 model, bool first, bool second, ref string text)
         {
             SolidWorks.Interop.sldworks.IDrawingDoc drawing = (SolidWorks.Interop.sldworks.IDrawingDoc)model;
             if (sheetName.Length > 0)
@@ -107,21 +106,21 @@ namespace ReflectionServices
             SolidWorks.Interop.sldworks.ISheet sheet = (SolidWorks.Interop.sldworks.ISheet)drawing.GetCurrentSheet();
             double[] properties = (double[])sheet.GetProperties();
             text = sheet.GetName();
-            return new PdKgCq6CZoAVjpiXsF6.SheetFormat
+            return new SheetFormats.SheetFormat
             {
-                MS5Nm6BUJXi = (int)properties[0],
-                TR5NmrNYKpx = (int)properties[1],
-                nw6NmWTTAuL = properties[2],
-                qulNm1iVpmp = properties[3],
-                D2VNmQUSsXh = properties[4] != 0,
-                EjlNmB1Mqdv = properties[5],
-                KTiNmwt04rX = properties[6]
+                PaperSize = (int)properties[0],
+                Template = (int)properties[1],
+                ScaleNumerator = properties[2],
+                ScaleDenominator = properties[3],
+                FirstAngle = properties[4] != 0,
+                Width = properties[5],
+                Height = properties[6]
             };
         }
     }
 }
 
-namespace WeqCwjPILt2NAlUAQh7
+namespace SheetScales
 {
     /// <summary>The scale pairs of DrawingSheetTool, from the sheet-scale calculator of DrawingScaling.</summary>
     internal static class ArrayFactory
@@ -130,6 +129,6 @@ namespace WeqCwjPILt2NAlUAQh7
         internal static double[] EsZ0DAAM9v(double ratio, int mode) { return DrawingScaling.SheetScaler.FindStandardScale(ratio, mode); }
 
         /// <summary>The pair reduced to a plain scale (1:1 within 10%, n:1 or 1:n, else rounded).</summary>
-        internal static double[] kjE0cdgyEu(double numerator, double denominator) { return DrawingScaling.SheetScaler.FindScaleCandidates(numerator, denominator); }
+        internal static double[] FindScaleCandidates(double numerator, double denominator) { return DrawingScaling.SheetScaler.FindScaleCandidates(numerator, denominator); }
     }
 }

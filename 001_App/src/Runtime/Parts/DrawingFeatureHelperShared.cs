@@ -86,7 +86,7 @@ namespace Formatting2
         internal static string CleanName(string name) { return (name ?? "").TrimEnd('0', '1', '2', '3', '4', '5', '6', '7', '8', '9'); }
 
         /// <summary>The two arguments of a property name "Name[a,b]": the texts between '[' and ']' split at ','.</summary>
-        internal static List<string> zFeRG5uvuea(object propertyName)
+        internal static List<string> GetBracketArguments(object propertyName)
         {
             string text = (string)propertyName;
             int open = text.IndexOf('['), close = text.LastIndexOf(']');
@@ -133,7 +133,7 @@ namespace AddInHost
         internal static object GetSharedInstance() { return SolidWorksAutomation2.SolidWorksLauncher.GetSharedInstance(); }
 
         /// <summary>Decimal digits of measured lengths: the shown-value setting.</summary>
-        internal static int GetInstanceCount() { return BlemhNW3YNt(); }
+        internal static int GetInstanceCount() { return GetDecimals(); }
 
         /// <summary>The licence gate of the licensed feature step: the activation check.</summary>
         internal static bool CheckLicenseState() { return Licensing.LicenseChecker.eu1m1BcoC0P(); }

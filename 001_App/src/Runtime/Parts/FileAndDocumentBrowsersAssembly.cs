@@ -1,7 +1,7 @@
 // Members that SolidWorksAssemblyTools.ComponentSelectionForm calls and no file holds, written from its callers.
 using System.Windows.Forms;
 
-namespace T1PBvl7kcamQTo6YiN0
+namespace MessageBoxes
 {
     internal static class MessageBoxService
     {
@@ -18,6 +18,6 @@ namespace AppHost
     internal static partial class DocumentService
     {
         /// <summary>The active document (ComponentSelectionForm.GetActiveModelDoc).</summary>
-        internal static object C8TwjBgPBSl() { return ControlStateOperations.GetActiveDocument(); }
+        internal static object GetActiveDocument() { return ControlStateOperations.GetActiveDocument(); }
     }
 }

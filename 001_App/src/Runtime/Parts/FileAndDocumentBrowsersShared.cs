@@ -28,6 +28,6 @@ namespace ErrorReporting
     internal static partial class ErrorLogger
     {
         /// <summary>Logs a message with its detail (DocumentHelper.SetObjectValue, ModelExport's RenameObject).</summary>
-        internal static void eZx9fcMCGbE(object message, object arg) { DiagnosticsLogging.DiagnosticLogger.ReportDetailed(message, arg); }
+        internal static void ReportDetailed(object message, object arg) { DiagnosticsLogging.DiagnosticLogger.ReportDetailed(message, arg); }
     }
 }

@@ -4,7 +4,7 @@ using System.IO;
 
 namespace DialogModels
 {
-    internal class HelpDialog : JIRT0oC4urY89uWhM6I.HelpDialog
+    internal class HelpDialog : HelpDialogs.HelpDialog
     {
         internal HelpDialog(string path)
         {

@@ -14,8 +14,7 @@ namespace Listing
         internal static void wTmbKpeSNLL(object message) { DiagnosticsLogging.DiagnosticLogger.ReportSilently(message); }
 
         /// <summary>Releases a COM object; any other value is a message, logged.</summary>
-        internal static void diZbKH7kQZK(object value) { ReleaseOrLog(value); }
-        internal static void QERbKFileEi(object value) { ReleaseOrLog(value); }
+        internal static void Release(object value) { ReleaseOrLog(value); }
 
         private static void ReleaseOrLog(object value)
         {
@@ -33,7 +32,7 @@ namespace Listing
     /// <summary>Reads a map file: one "key=value" pair a line (lines without '=' are skipped).</summary>
     internal class ResourceMapLoader
     {
-        internal Dictionary<string, string> P4r1uUlCucS(string path)
+        internal Dictionary<string, string> ReadMap(string path)
         {
             Dictionary<string, string> map = new Dictionary<string, string>();
             if (!File.Exists(path))
@@ -58,7 +57,7 @@ namespace ExitService
     internal static partial class HelpLauncher
     {
         /// <summary>Opens the page of a help topic.</summary>
-        internal static void fhu5B41UlS(int topic) { Toolkit.Reporting.Workspace2.LogId(topic); }
+        internal static void ShowHelpTopic(int topic) { Toolkit.Reporting.Workspace2.LogId(topic); }
     }
 }
 
@@ -67,19 +66,19 @@ namespace Interop2
     internal static partial class AppSettings
     {
         /// <summary>The program folder, with a trailing separator.</summary>
-        internal static string vYI1WA4gFsj() { return AppStorage.UserDataStore.GetExecutableFolder(); }
+        internal static string GetExecutableFolder() { return AppStorage.UserDataStore.GetExecutableFolder(); }
 
         /// <summary>Saves the controls' values under the key (SettingsStore.SettingsManager.MatchesControlValue).</summary>
-        internal static bool oQ21WnnAspc(object controls, object key) { return SettingsStore.SettingsManager.MatchesControlValue(controls, key); }
+        internal static bool SaveControlStates(object controls, object key) { return SettingsStore.SettingsManager.MatchesControlValue(controls, key); }
 
         /// <summary>Fills the list box with the items saved under the key, clearing it first when asked.</summary>
-        internal static int DkI1Wuyhu0d(object listBox, object key, bool clear)
+        internal static int RestoreListBoxItems(object listBox, object key, bool clear)
         {
             return SettingsStore.SettingsManager.SetListBoxItems(listBox, key, clear);
         }
 
         /// <summary>Saves the list box's items under the key.</summary>
-        internal static bool spl1Ws8LA0K(object listBox, object key) { return SettingsStore.SettingsManager.BuildListBoxText(listBox, key); }
+        internal static bool SaveListBoxItems(object listBox, object key) { return SettingsStore.SettingsManager.BuildListBoxText(listBox, key); }
     }
 }
 
@@ -88,16 +87,16 @@ namespace AppHost
     internal static partial class DocumentService
     {
         /// <summary>The window-host flag of a tool form (ProcessMonitor.Utilities.AppMonitor.SetEnabledState).</summary>
-        internal static void sSCwjcMK4Kd(object form, bool value) { ProcessMonitor.Utilities.AppMonitor.SetEnabledState(form, value); }
+        internal static void SetTopMost(object form, bool value) { ProcessMonitor.Utilities.AppMonitor.SetEnabledState(form, value); }
     }
 }
 
-namespace fW47GwVMFavyToeifKg
+namespace PageAddresses
 {
     internal static class UrlProvider
     {
         /// <summary>The root the program's pages are read from (HostBridge.DefaultValues.GetBaseAddress).</summary>
-        internal static string HXC1M5VUMug() { return HostBridge.DefaultValues.GetBaseAddress(); }
+        internal static string GetBaseAddress() { return HostBridge.DefaultValues.GetBaseAddress(); }
     }
 }
 

@@ -15,7 +15,6 @@ namespace ErrorReporting
     internal static partial class ErrorLogger
     {
         /// <summary>Logs a message under its code (the same as DiagnosticLogger.LogCode).</summary>
-        internal static void muA9fPSNr40(int code, object message) { DiagnosticsLogging.DiagnosticLogger.LogCode(code, message); }
     }
 }
 
@@ -24,7 +23,7 @@ namespace Factories
     internal static partial class SettingsStore2
     {
         /// <summary>The separator put between the span texts of a box (the copy in DocumentAccessors reads the same value).</summary>
-        internal static string q0XLDDHuU6j() { return AppStorage.UserDataStore.ReadNonEmptyValue(); }
+        internal static string GetSpanSeparator() { return AppStorage.UserDataStore.ReadNonEmptyValue(); }
     }
 }
 

@@ -5,9 +5,9 @@ namespace Interop2
     internal static partial class AppSettings
     {
         /// <summary>Puts the form where it was saved under the key (SettingsStore.SettingsManager.RestoreWindowLocation).</summary>
-        internal static void C0P1WMsd23p(object form, object key) { SettingsStore.SettingsManager.RestoreWindowLocation(form, key); }
+        internal static void RestoreWindowLocation(object form, object key) { SettingsStore.SettingsManager.RestoreWindowLocation(form, key); }
 
         /// <summary>Saves the form's place under the key (SettingsStore.SettingsManager.SaveFormState).</summary>
-        internal static void vLr1Wt3EQ7U(object form, object key, bool save) { SettingsStore.SettingsManager.SaveFormState(form, key, save); }
+        internal static void SaveFormState(object form, object key, bool save) { SettingsStore.SettingsManager.SaveFormState(form, key, save); }
     }
 }

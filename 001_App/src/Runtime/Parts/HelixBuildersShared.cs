@@ -78,7 +78,7 @@ namespace GridFormatting
 {
     internal partial class CellReader
     {
-        internal string EhJE9yllqSh(System.Windows.Forms.DataGridView grid) => new App.GridHelpers.GridHelper().FormatGridAsText(grid);
+        internal string FormatGridAsText(System.Windows.Forms.DataGridView grid) => new App.GridHelpers.GridHelper().FormatGridAsText(grid);
     }
 }
 

@@ -318,11 +318,11 @@ namespace AuthorPanelTools
         internal Control ContentPanel => panel;
         internal Control xHZQTHtkcua => panel;
         internal Control HostPanel => panel;
-        internal Control jcbQTn8WHV6 => panel.RightPanel;
+        internal Control RightPanel => panel.RightPanel;
         internal Button StopButton => panel.StopButton;
         internal TextBox OutputTextBox => panel.OutputTextBox;
 
-        internal List<string> kImQ5iFk8dt(bool selectedOnly) { return panel.GetItems(selectedOnly); }
+        internal List<string> GetItems(bool selectedOnly) { return panel.GetItems(selectedOnly); }
 
         internal void AddFiles(IEnumerable<string> paths) { panel.AddFiles(paths); }
 
@@ -334,7 +334,6 @@ namespace AuthorPanelTools
 
         internal void RunWithOptions(object exporter, Button button, ActionKind action, ActionCallback callback, bool save, bool close) { Run(exporter, button, action, callback, save, close); }
         internal void Run(object exporter, Button button, ActionKind action, ActionCallback callback) { Run(exporter, button, action, callback, false, true); }
-        internal void JNRQ5PTWvTB(object exporter, Button button, ActionKind action, ActionCallback callback) { Run(exporter, button, action, callback); }
         internal void ShowPanel(object exporter, Button button, ActionKind action, ActionCallback callback) { Run(exporter, button, action, callback); }
         internal void Start(object exporter, Button button, ActionKind action, ActionCallback callback) { Run(exporter, button, action, callback); }
         internal void RunAction(object exporter, Button button, ActionKind action, ActionCallback callback) { Run(exporter, button, action, callback); }

@@ -23,7 +23,6 @@ namespace ProcessAutomation
         internal static void Reset(object value) { ResetEntries(); }
 
         internal static void AddEntry(object entry) { Entries.Add(Convert.ToString(entry)); }
-        internal static void hbvYahGMbe0(object entry) { AddEntry(entry); }
         internal static void WriteMessage(object entry) { AddEntry(entry); }
         internal static void ReportError(object entry) { AddEntry(entry); }
 
@@ -94,8 +93,7 @@ namespace ShellHelpers
     {
         internal static void UpdateStatus() { ProcessAutomation.WindowAutomator.ResetEntries(); }
         internal static void Reset(object value) { ProcessAutomation.WindowAutomator.ResetEntries(); }
-        internal static void ah0QZN8vBkQ(object entry) { ProcessAutomation.WindowAutomator.AddEntry(entry); }
-        internal static void w5UQx9EOWNS(object entry) { ProcessAutomation.WindowAutomator.AddEntry(entry); }
+        internal static void AddEntry(object entry) { ProcessAutomation.WindowAutomator.AddEntry(entry); }
         internal static void RunSimple(object entry) { ProcessAutomation.WindowAutomator.AddEntry(entry); }
         internal static void AppendReplaced(object text, object value) { ProcessAutomation.WindowAutomator.ApplyReplacement(text, value); }
         internal static void AddReplacedLine(object text, object value) { ProcessAutomation.WindowAutomator.ApplyReplacement(text, value); }
@@ -123,7 +121,6 @@ namespace Toolkit.Reporting
         internal static void LogId(int id) { LogEntry(HelpTopicPath(id)); }
 
         /// <summary>Opens a folder (or file) in the shell.</summary>
-        internal static void VeEGhhFOev(object path) { LogEntry(path); }
         internal static void Open(object path) { LogEntry(path); }
 
         internal static void LogCodeWithMessage(int code, object message) { DiagnosticsLogging.DiagnosticLogger.LogCode(code, message); }
@@ -154,7 +151,6 @@ namespace Authoring
         internal static void WriteIntegerLine(int topic) { Toolkit.Reporting.Workspace2.LogId(topic); }
         internal static void LogFloat(float value, object detail) { Toolkit.Reporting.Workspace2.LogValueWithDetail(value, detail); }
         internal static void Release(object value) { ProcessAutomation.WindowAutomator.ReleaseComObject(value); }
-        internal static void wEjbwu5qWnK(object value) { ProcessAutomation.WindowAutomator.ReleaseComObject(value); }
     }
 }
 
@@ -173,10 +169,10 @@ namespace StartupDialogs
             return string.Compare(Convert.ToString(first), Convert.ToString(second), Convert.ToBoolean(ignoreCase)) == 0;
         }
 
-        internal static bool OMixDC5bcT(object first, object second) { return Equals(first, second); }
+        internal static bool AreEqual(object first, object second) { return Equals(first, second); }
 
         /// <summary>Shows the message with its detail.</summary>
-        internal static void U5ZxmPMajw(object message, object detail) { ShowMessage(Convert.ToString(message) + Convert.ToString(detail)); }
+        internal static void ShowMessageWithDetail(object message, object detail) { ShowMessage(Convert.ToString(message) + Convert.ToString(detail)); }
     }
 }
 

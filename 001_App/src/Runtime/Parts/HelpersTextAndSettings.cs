@@ -63,15 +63,15 @@ namespace DOaGNsxwvtWEcqWXSv0
         internal static string iokAswUSdn() { return AppStorage.UserDataStore.GetExecutableFolder(); }
 
         /// <summary>True while the program runs in debug mode.</summary>
-        internal static bool O6AAHmY88s() { return ProcessMonitor.Utilities.AppMonitor.IsDebugMode; }
+        internal static bool IsDebugMode() { return ProcessMonitor.Utilities.AppMonitor.IsDebugMode; }
     }
 }
 
-namespace wv1iIBZJSsNc4tAIlI9
+namespace KeyValueStores
 {
     /// <summary>Reads a settings file into a table of its values (SettingsStore.SettingsManager.LoadTable).</summary>
     internal class KeyValueStore
     {
-        internal object RGvJB2QEgSI(object path) { return SettingsStore.SettingsManager.LoadTable(path); }
+        internal object LoadTable(object path) { return SettingsStore.SettingsManager.LoadTable(path); }
     }
 }

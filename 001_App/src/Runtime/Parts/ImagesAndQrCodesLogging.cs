@@ -4,6 +4,6 @@ namespace ErrorReporting
 {
     internal static partial class ErrorLogger
     {
-        internal static void OFq9f1JptAX(object message) { DiagnosticsLogging.DiagnosticLogger.ReportIfEnabled(message); }
+        internal static void ReportIfEnabled(object message) { DiagnosticsLogging.DiagnosticLogger.ReportIfEnabled(message); }
     }
 }

@@ -19,6 +19,5 @@ namespace CheckHost
 {
     internal static partial class CheckProvider
     {
-        internal static bool Ipo13WlLu5(object first, object second) { return EHF1YQIWiG(first, second); }
     }
 }

@@ -7,7 +7,6 @@ namespace DiagnosticsLogging
     internal partial class DiagnosticLogger
     {
         /// <summary>Logs a caught error's message (the callers call it from their catch blocks), with no dialog.</summary>
-        internal static void aXgjyfquN1(object message) { ReportSilently(message); }
     }
 }
 
@@ -19,7 +18,7 @@ namespace TextFileTools
         /// The machine-id cleaning of HardwareProfiling.HardwareIdentifier at the same place:
         /// ValueComparison.TextFileHelper.StripTrailingMarks.
         /// </summary>
-        internal static object iXOWEN0etP(object text) { return ValueComparison.TextFileHelper.StripTrailingMarks(text); }
+        internal static object StripTrailingMarks(object text) { return ValueComparison.TextFileHelper.StripTrailingMarks(text); }
     }
 }
 
@@ -34,10 +33,10 @@ namespace ErrorReporter
         internal static void SXVJljulRxE(object message) { DiagnosticsLogging.DiagnosticLogger.ReportSilently(message); }
 
         /// <summary>The file's bytes; null for a missing file.</summary>
-        internal object UohJaYqm5Xf(object path) { return new ValueComparison.TextFileHelper().ReadAllBytes((string)path); }
+        internal object ReadAllBytes(object path) { return new ValueComparison.TextFileHelper().ReadAllBytes((string)path); }
 
         /// <summary>Writes the bytes over the file; false when it can't be written.</summary>
-        internal bool Dr2JaFW0sbi(object path, object data) { return new ValueComparison.TextFileHelper().SaveBytes((string)path, (byte[])data); }
+        internal bool SaveBytes(object path, object data) { return new ValueComparison.TextFileHelper().SaveBytes((string)path, (byte[])data); }
     }
 }
 

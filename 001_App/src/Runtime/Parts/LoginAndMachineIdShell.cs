@@ -12,7 +12,7 @@ namespace AppHelpers
         internal static int StartupStage;
 
         /// <summary>The default folder of the options dialog and the file browser's first root: the program folder.</summary>
-        internal static string s3Itp9VVbB() { return AddInHost.AppInstance.MZsmUINcdlB(); }
+        internal static string GetExecutableFolder() { return AddInHost.AppInstance.GetExecutableFolder(); }
     }
 }
 

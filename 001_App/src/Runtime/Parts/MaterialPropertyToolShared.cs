@@ -24,9 +24,9 @@ namespace AppContextLib
     // The four context values SlideExporter reads, in its order, under the names MaterialForm reads them by.
     internal static partial class AppContext
     {
-        internal static string ApplicationName { get { return Wwh9PO3w8BT; } }
-        internal static string ApplicationPath { get { return nQ09PCjQM9Z; } }
-        internal static float LanguageId { get { return R7V9PvV1ImE; } }
+        internal static string ApplicationName { get { return ProductName; } }
+        internal static string ApplicationPath { get { return ProductCode; } }
+        internal static float LanguageId { get { return ProductVersion; } }
         internal static int GetVersion() { return Wjb9by36Vcl(); }
     }
 }

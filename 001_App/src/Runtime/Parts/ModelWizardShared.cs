@@ -1,5 +1,5 @@
 // Members the model wizard (ModelWizard.MainForm) and the sketch generator (SketchAutomation.MainForm) call and no file
-// holds, written from their callers: the model inspector's value push (ApplyCommand, FmobqlBCg96: document, equation text,
+// holds, written from their callers: the model inspector's value push (ApplyCommand, ApplyCommand: document, equation text,
 // solve flag, index, as IEquationMgr.Add2 takes them) and the launcher's active-document wrap (WrapObject).
 using SolidWorks.Interop.sldworks;
 
@@ -22,7 +22,6 @@ namespace SolidWorksFeatures
             return equations.Add2(index, equation, solve) >= 0;
         }
 
-        internal bool FmobqlBCg96(IModelDoc2 model, string equation, bool solve, int index) { return ApplyCommand(model, equation, solve, index); }
     }
 }
 

@@ -36,7 +36,7 @@ namespace AppHost
     }
 }
 
-namespace vAi6Q3QS0uUv6I1C0LT
+namespace SettingsPanels
 {
     /// <summary>The settings panel a tool form docks into its host panel: a titled panel at the given font size.</summary>
     internal class ControlSettings

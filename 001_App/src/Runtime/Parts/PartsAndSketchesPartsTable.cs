@@ -11,7 +11,7 @@ namespace DataGridTools
     {
         /// <summary>The grid's rows as a table, one text column per grid column (named as the column), pending edits included;
         /// the grid's new-row line is not a row.</summary>
-        internal object OVeNxFLernN(DataGridView grid)
+        internal object GridToTable(DataGridView grid)
         {
             grid.EndEdit();
             DataTable table = new DataTable();
@@ -42,7 +42,7 @@ namespace DataGridTools
 internal partial class PartRowProcessor
 {
     /// <summary>Trims every text cell and drops the rows that are left with no text at all.</summary>
-    internal object R8udUiBr9w(DataTable table)
+    internal object TrimRows(DataTable table)
     {
         for (int r = table.Rows.Count - 1; r >= 0; r--)
         {

@@ -73,7 +73,7 @@ namespace Diagnostics2
     /// <summary>The error reporter its callers name: hands the message to the program's diagnostic log.</summary>
     internal partial class ErrorReporter
     {
-        internal static void XhPCLkUeaNA(object message) { DiagnosticsLogging.DiagnosticLogger.ReportSilently(message); }
+        internal static void ReportSilently(object message) { DiagnosticsLogging.DiagnosticLogger.ReportSilently(message); }
     }
 }
 
@@ -83,13 +83,13 @@ namespace FlagServices
     internal static partial class ApplicationHelper
     {
         /// <summary>Restores the controls' states from the text stored under the key; returns how many took a value.</summary>
-        internal static int m4VCInV9v9k(object controls, object key) { return AddInHost.AppInstance.Compare(controls, key); }
+        internal static int RestoreControlStates(object controls, object key) { return AddInHost.AppInstance.Compare(controls, key); }
         /// <summary>Saves the controls' states as one text under the key.</summary>
-        internal static bool PlSC2wmjOV8(object controls, object key) { return AddInHost.AppInstance.Matches(controls, key); }
+        internal static bool SaveControlStates(object controls, object key) { return AddInHost.AppInstance.Matches(controls, key); }
         /// <summary>The "show fit" display option (Settings.GC_ShowGCD).</summary>
         internal static bool AmDCSmDxYcH() { return Factories.SettingsStore2.aUpLDKqb1Xc(); }
         /// <summary>The number of decimals shown (Settings.KY_iDecimals).</summary>
-        internal static int qsqCSD6PcmX() { return swtoolbar.Properties.Settings.Default.KY_iDecimals; }
+        internal static int GetDecimals() { return swtoolbar.Properties.Settings.Default.KY_iDecimals; }
     }
 }
 
@@ -98,7 +98,7 @@ namespace Hosting
     internal static partial class HostExtensions
     {
         /// <summary>The window-host flag of a tool form (ProcessMonitor.Utilities.AppMonitor.SetEnabledState).</summary>
-        internal static void CpwHXmLCYIj(object form, bool value) { ProcessMonitor.Utilities.AppMonitor.SetEnabledState(form, value); }
+        internal static void SetTopMost(object form, bool value) { ProcessMonitor.Utilities.AppMonitor.SetEnabledState(form, value); }
     }
 }
 
@@ -116,6 +116,6 @@ namespace ApplicationLocator
     internal static partial class AppHost
     {
         /// <summary>Opens help topic n (the same as Authoring.ShellHelper.WriteIntegerLine).</summary>
-        internal static void igGgTESfdl(int topic) { Authoring.ShellHelper.WriteIntegerLine(topic); }
+        internal static void ShowHelpTopic(int topic) { Authoring.ShellHelper.WriteIntegerLine(topic); }
     }
 }

@@ -5,7 +5,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-namespace iqleqK5CEn3UaO82lJ0
+namespace GridRows
 {
     internal partial class GridRowReader
     {
@@ -66,18 +66,18 @@ namespace DDv8MCPl2GObcSYZQw
     }
 }
 
-namespace mfg5w8d5Zcow7m3QgtV
+namespace TableStores
 {
     internal static partial class TableStore
     {
         /// <summary>The first table of the file, or null when the file is missing or unreadable.</summary>
-        internal static object jkxSxK6sNq(object path, bool interactive)
+        internal static object LoadTable(object path, bool interactive)
         {
             return TreeXmlExport.TreeExportHelper.LoadTable(path, interactive);
         }
 
         /// <summary>Writes the table alone into the file; false when nothing was written.</summary>
-        internal static bool l67SgCMb7t(object path, object table, bool interactive)
+        internal static bool SaveTable(object path, object table, bool interactive)
         {
             return TreeXmlExport.TreeExportHelper.SaveTable(path, table, interactive);
         }

@@ -2,7 +2,7 @@
 using System.Drawing;
 using System.IO;
 
-namespace IseWMZ69o2DfgWnkeYF
+namespace ComponentValidation
 {
     internal static class ComponentValidator
     {

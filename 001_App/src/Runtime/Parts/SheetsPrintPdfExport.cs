@@ -22,9 +22,9 @@ namespace AppContextLib
 {
     internal static partial class AppContext
     {
-        internal static string HomePath { get { return Wwh9PO3w8BT; } }
-        internal static string DataPath { get { return nQ09PCjQM9Z; } }
-        internal static float Edition { get { return R7V9PvV1ImE; } }
+        internal static string HomePath { get { return ProductName; } }
+        internal static string DataPath { get { return ProductCode; } }
+        internal static float Edition { get { return ProductVersion; } }
         internal static int GetViewCount() { return Wjb9by36Vcl(); }
     }
 }

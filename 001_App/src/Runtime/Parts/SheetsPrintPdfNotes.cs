@@ -4,6 +4,6 @@ namespace Drawing.Annotations
     internal partial class NoteAnnotation
     {
         /// <summary>True for a note marked to be left out of a reconcile run; false until set.</summary>
-        internal bool hrX9degi8tD;
+        internal bool IsExcluded;
     }
 }

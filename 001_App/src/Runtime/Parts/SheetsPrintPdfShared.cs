@@ -24,11 +24,11 @@ namespace AppContextLib
     /// <summary>The program's product values: name, code and version from the executable, and the language index setting.</summary>
     internal static partial class AppContext
     {
-        internal static string Wwh9PO3w8BT { get { return Application.ProductName; } }
-        internal static string nQ09PCjQM9Z { get { return Assembly.GetEntryAssembly()?.GetName().Name ?? Application.ProductName; } }
+        internal static string ProductName { get { return Application.ProductName; } }
+        internal static string ProductCode { get { return Assembly.GetEntryAssembly()?.GetName().Name ?? Application.ProductName; } }
 
         /// <summary>Major.minor of the program version as a number, as the update check compares it.</summary>
-        internal static float R7V9PvV1ImE
+        internal static float ProductVersion
         {
             get
             {

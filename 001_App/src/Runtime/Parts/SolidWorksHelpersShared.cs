@@ -17,6 +17,6 @@ namespace CheckHost
     internal static partial class CheckProvider
     {
         /// <summary>True when both are the same object (or equal values).</summary>
-        internal static bool EHF1YQIWiG(object first, object second) { return object.Equals(first, second); }
+        internal static bool AreEqual(object first, object second) { return object.Equals(first, second); }
     }
 }

@@ -42,10 +42,10 @@ namespace DocumentManager
     internal class DocumentHandler
     {
         private readonly DocumentView view = new DocumentView(1);
-        internal Control zj1BhS3YdB => view.View;
+        internal Control View => view.View;
         internal IModelDoc2 Model => view.Model;
-        internal void JaB0RTLb9i(bool flag, IModelDoc2 model) { view.Open(model); }
-        internal bool Xsk0Fq4Kqw() { return view.Close(); }
+        internal void Open(bool flag, IModelDoc2 model) { view.Open(model); }
+        internal bool Close() { return view.Close(); }
     }
 }
 
@@ -54,10 +54,10 @@ namespace DrawingManager
     internal class DrawingHandler
     {
         private readonly DocumentManager.DocumentView view = new DocumentManager.DocumentView(3);
-        internal Control PxtIkx0cSb => view.View;
+        internal Control View => view.View;
         internal IModelDoc2 Model => view.Model;
-        internal void NNDIywOJk8() { view.Open(null); }
-        internal void f6dILedY1j() { view.Close(); }
+        internal void Open() { view.Open(null); }
+        internal void Close() { view.Close(); }
     }
 }
 
@@ -69,7 +69,7 @@ namespace AssemblyManager
         internal Control PrAiNoacNs => view.View;
         internal IModelDoc2 Model => view.Model;
         internal void BIXZkIEVoa(bool flag, IModelDoc2 model) { view.Open(model); }
-        internal bool vYUZ79o6RI() { return view.Close(); }
+        internal bool Close() { return view.Close(); }
     }
 }
 

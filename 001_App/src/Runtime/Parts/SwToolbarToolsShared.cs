@@ -31,19 +31,19 @@ namespace ComReleaseHelper
         internal static readonly System.Collections.Generic.List<string> ReportLines = new System.Collections.Generic.List<string>();
 
         /// <summary>Starts a new report.</summary>
-        internal static void RG6ETot2Fs4() { ReportLines.Clear(); }
+        internal static void StartReport() { ReportLines.Clear(); }
 
         /// <summary>Adds a line.</summary>
-        internal static void unMET45pH1V(object line) { ReportLines.Add(System.Convert.ToString(line)); }
+        internal static void AddReportLine(object line) { ReportLines.Add(System.Convert.ToString(line)); }
 
         /// <summary>Adds a warning line (an interference found).</summary>
         internal static void BuwETWFdQLE(object line) { ReportLines.Add(System.Convert.ToString(line)); }
 
         /// <summary>Adds a label and its value on one line.</summary>
-        internal static void fpkET774JRg(object label, object value) { ReportLines.Add(System.Convert.ToString(label) + System.Convert.ToString(value)); }
+        internal static void AddReportValue(object label, object value) { ReportLines.Add(System.Convert.ToString(label) + System.Convert.ToString(value)); }
 
         /// <summary>Adds the closing line and, when asked, shows the whole report.</summary>
-        internal static void x2RETSGCYfr(object line, bool show)
+        internal static void EndReport(object line, bool show)
         {
             ReportLines.Add(System.Convert.ToString(line));
             if (show)
@@ -62,7 +62,7 @@ namespace ApplicationLocator
         internal static void Bu1GjDuhI8(object model)
         {
             int errors = 0;
-            ((SolidWorks.Interop.sldworks.SldWorks)RV8rUUKADe).ActivateDoc3(((SolidWorks.Interop.sldworks.ModelDoc2)model).GetPathName(), false, 0, ref errors);
+            ((SolidWorks.Interop.sldworks.SldWorks)SwApp).ActivateDoc3(((SolidWorks.Interop.sldworks.ModelDoc2)model).GetPathName(), false, 0, ref errors);
         }
     }
 }
@@ -103,9 +103,6 @@ namespace AppContextLib
     /// <summary>The product values under the names swtoolbar.SettingsForm reads.</summary>
     internal static partial class AppContext
     {
-        internal static string ProductName { get { return Wwh9PO3w8BT; } }
-        internal static string ProductCode { get { return nQ09PCjQM9Z; } }
-        internal static float ProductVersion { get { return R7V9PvV1ImE; } }
         internal static int GetLanguageIndex() { return Wjb9by36Vcl(); }
     }
 }

@@ -7,7 +7,7 @@ namespace ProcessMonitor.Utilities
     internal static partial class AppMonitor
     {
         /// <summary>The same as SetEnabledState (keeps the tool window above the others), under its callers' names.</summary>
-        internal static void HYtNdrO7ZO3(object form, bool value) { SetEnabledState(form, value); }
+        internal static void SetTopMost(object form, bool value) { SetEnabledState(form, value); }
         internal static void ApplyFormState(object form, bool value) { SetEnabledState(form, value); }
     }
 }
@@ -16,7 +16,7 @@ namespace AppHelpers
 {
     internal static partial class ShellHelper
     {
-        internal static void SetMoveable(object form, bool value) { P43tJKOGHI(form, value); }
+        internal static void SetMoveable(object form, bool value) { SetTopMost(form, value); }
     }
 }
 

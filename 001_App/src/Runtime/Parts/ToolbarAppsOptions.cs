@@ -36,7 +36,7 @@ namespace PatternFlags
     }
 }
 
-namespace bC8bc3QgspOXC42gFsV
+namespace CutListSettings
 {
     /// <summary>The cut-list switches written by the toolbar options (ToolbarApp.MainForm.SaveCutListOptions).</summary>
     internal static partial class CutListOptions

@@ -44,8 +44,8 @@ namespace AppState
     internal static partial class ControlFlagHelper
     {
         // Called with a control's form after the form has been filled (SelectItemForm, GridMenuForm, ToolbarConfigForm):
-        // the same form-state call as ApplicationLocator.AppHost.m4Ig5XSyMJ.
-        internal static void s19JWr2oBiN(object form, bool flag)
+        // the same form-state call as ApplicationLocator.AppHost.SetTopMost.
+        internal static void SetTopMost(object form, bool flag)
         {
             ProcessMonitor.Utilities.AppMonitor.SetEnabledState(form, flag);
         }
@@ -84,7 +84,7 @@ namespace ComReleaseHelper
     internal static partial class ComCleanup
     {
         /// <summary>Error report of ToolbarHost.MainForm (and other tools): the shared error report.</summary>
-        internal static void vuiETL3EDiy(object message) { DiagnosticsLogging.DiagnosticLogger.Report(message); }
+        internal static void Report(object message) { DiagnosticsLogging.DiagnosticLogger.Report(message); }
     }
 }
 
@@ -93,7 +93,7 @@ namespace AddInHost
     internal static partial class AppInstance
     {
         /// <summary>Decimal digits of shown values (ToolbarHost, ConfigBrowser, CallDispatcher): the unit converter's setting.</summary>
-        internal static int BlemhNW3YNt() { return Conversion.UnitConverter.DefaultDigits; }
+        internal static int GetDecimals() { return Conversion.UnitConverter.DefaultDigits; }
     }
 }
 
@@ -103,10 +103,10 @@ namespace AddInHost
     {
         /// <summary>Restores the saved states of the controls under the key (ToolbarApp's drawing collector on Load;
         /// SheetExporter, ColumnExport, BallonsDrawingModel): the settings manager's restore, the count of states applied.</summary>
-        internal static int VL2mUgasdeb(object controls, object key) { return SettingsStore.SettingsManager.CountMatchingItems(controls, key); }
+        internal static int RestoreControlStates(object controls, object key) { return SettingsStore.SettingsManager.CountMatchingItems(controls, key); }
 
         /// <summary>Saves the states of the controls under the key (the same callers, on closing).</summary>
-        internal static bool J9qmUVEHYqQ(object controls, object key) { return SettingsStore.SettingsManager.MatchesControlValue(controls, key); }
+        internal static bool SaveControlStates(object controls, object key) { return SettingsStore.SettingsManager.MatchesControlValue(controls, key); }
     }
 }
 
@@ -116,7 +116,7 @@ namespace Formatting2
     {
         /// <summary>A path split into its folder, its file name without extension and its extension (ToolbarApp's drawing
         /// collector builds the drawing beside a model from the three; SheetExporter finds a tile's image by the first two).</summary>
-        internal static string[] FMyRrE1NAQ4(object path)
+        internal static string[] SplitPath(object path)
         {
             string text = (string)path;
             return new string[] { System.IO.Path.GetDirectoryName(text), System.IO.Path.GetFileNameWithoutExtension(text), System.IO.Path.GetExtension(text) };
@@ -130,6 +130,6 @@ namespace ComReleaseHelper
     {
         /// <summary>Hands a collected text on through the clipboard (ToolbarApp's drawing collector, which passes only a
         /// non-empty text when it has no list to fill).</summary>
-        internal static void orqETBpP3tg(object text) { System.Windows.Forms.Clipboard.SetText((string)text); }
+        internal static void CopyToClipboard(object text) { System.Windows.Forms.Clipboard.SetText((string)text); }
     }
 }

@@ -19,6 +19,6 @@ namespace ComHelpers
         internal List<string> ReadAllLines(string path, Encoding encoding, bool keepEmptyLines) { return TextFileTools.TextHelpers2.ReadAllLines(path, encoding, keepEmptyLines); }
         internal bool WriteAllText(string path, string text, Encoding encoding) { return TextFileTools.TextHelpers2.WriteTextWithEncoding(path, text, encoding); }
         /// <summary>The text's width in character cells (a wide character counts 2).</summary>
-        internal int XAZNL3nelMM(string text) { return TextFileTools.TextHelpers2.GetDisplayWidth(text); }
+        internal int GetDisplayWidth(string text) { return TextFileTools.TextHelpers2.GetDisplayWidth(text); }
     }
 }

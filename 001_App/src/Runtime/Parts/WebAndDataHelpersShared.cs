@@ -5,7 +5,7 @@ namespace DrawingTables
     internal static partial class CurveFileHelper
     {
         /// <summary>Logs an error text without showing it (MachineId.ReportError and the tools' LogError wrappers).</summary>
-        internal static void BqTHSUPZ5Q3(object message) { ErrorReporting.ErrorLogger.Log(message); }
+        internal static void ReportSilently(object message) { ErrorReporting.ErrorLogger.Log(message); }
     }
 }
 
@@ -26,15 +26,15 @@ namespace WwXkqSRIcu4ZUV1VnvZ
     }
 }
 
-namespace fCYoEVcRS0vqYSiYgXb
+namespace PopupPlacement
 {
     /// <summary>The reference region a pop-up is placed beside (WinFormsHelpers.UiHelpers.PositionFormOnScreen): its left
     /// edge, width and top on the screen. A negative left edge means no region is set.</summary>
     internal static class LayoutMetrics
     {
-        internal static int gpkJAgg4FZ = -1;
-        internal static int XHY2ibCr7m;
-        internal static int yfwJzyEt1o;
+        internal static int Left = -1;
+        internal static int Width;
+        internal static int Top;
     }
 }
 
@@ -43,6 +43,6 @@ namespace FileTextUtilities
     internal partial class FileHelper
     {
         /// <summary>Logs an error text without showing it (WinFormsHelpers.UiHelpers' catch blocks).</summary>
-        internal static void EeywYBQnU9V(object message) { ErrorReporting.ErrorLogger.Log(message); }
+        internal static void ReportSilently(object message) { ErrorReporting.ErrorLogger.Log(message); }
     }
 }

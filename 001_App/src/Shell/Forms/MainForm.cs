@@ -188,7 +188,7 @@ namespace Shell.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetResourceObject(int c)
         {
-            return TextResources.ResourceStrings.QuGCqqDOBjj(c);
+            return TextResources.ResourceStrings.GetString(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -368,13 +368,13 @@ namespace Shell.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeLibrary()
         {
-            BinderInitializer.Initializer.h2behl3zpF03a();
+            BinderInitializer.Initializer.Initialize();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int InvokeMember(object c, object d)
         {
-            return FlagServices.ApplicationHelper.m4VCInV9v9k(c, d);
+            return FlagServices.ApplicationHelper.RestoreControlStates(c, d);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -392,7 +392,7 @@ namespace Shell.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetStateValue()
         {
-            return FlagServices.ApplicationHelper.qsqCSD6PcmX();
+            return FlagServices.ApplicationHelper.GetDecimals();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -416,13 +416,13 @@ namespace Shell.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ReportError(object c)
         {
-            Diagnostics2.ErrorReporter.XhPCLkUeaNA(c);
+            Diagnostics2.ErrorReporter.ReportSilently(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool ValuesEqual(object c, object d)
         {
-            return FlagServices.ApplicationHelper.PlSC2wmjOV8(c, d);
+            return FlagServices.ApplicationHelper.SaveControlStates(c, d);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -475,7 +475,7 @@ namespace Shell.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeStatics()
         {
-            Bootstrap3.BootstrapLoader.kLjw4iIsCLsZtxc4lksN0j();
+            Bootstrap3.BootstrapLoader.Initialize();
         }
     }
 }

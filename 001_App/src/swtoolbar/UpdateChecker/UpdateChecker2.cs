@@ -160,7 +160,7 @@ namespace SwToolbar.UpdateChecker
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeApplication()
         {
-            Startup.AppStartup.ftStdYjzG6Vue();
+            Startup.AppStartup.Initialize();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -228,7 +228,7 @@ namespace SwToolbar.UpdateChecker
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetResourceString(int c)
         {
-            return ResourceAccess.ResourceStrings.pMBJH2YhqsT(c);
+            return ResourceAccess.ResourceStrings.GetString(c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -324,7 +324,7 @@ namespace SwToolbar.UpdateChecker
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void LoadComponents()
         {
-            Bootstrap.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Bootstrap.StaticInitializer.Initialize();
         }
     }
 }

@@ -386,13 +386,13 @@ namespace App.Configuration
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void Initialize()
         {
-            StartupHelpers.AppStarter.XsrO8Swz3vtAp();
+            StartupHelpers.AppStarter.Initialize();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object LookupString(int id)
         {
-            return ResourceHost.StringTable.ERdu4BqACX(id);
+            return ResourceHost.StringTable.GetString(id);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

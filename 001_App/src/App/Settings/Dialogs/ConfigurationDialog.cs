@@ -553,7 +553,7 @@ namespace App.Settings.Dialogs
 
         internal static object GetResourceString(int c)
         {
-            return global::Resources.ResourceLookup.AKyLaFQkogw(c);
+            return global::Resources.ResourceLookup.GetString(c);
         }
 
         internal static void SetControlName(object c, object d)
@@ -903,7 +903,7 @@ namespace App.Settings.Dialogs
 
         internal static void ReleaseComObject(object c)
         {
-            ErrorReporting.ErrorLogger.tKy9fEIa9Cd(c);
+            ErrorReporting.ErrorLogger.ReportError(c);
         }
 
         internal static void SetDocumentProperty(object c, object d)
@@ -979,7 +979,7 @@ namespace App.Settings.Dialogs
 
         internal static void InitializeExternalModules()
         {
-            Startup5.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
+            Startup5.StaticInitializer.Initialize();
         }
     }
 }
