@@ -7,7 +7,7 @@ namespace PropertySync
 	using global::SolidWorks.Interop.sldworks;
 
 	/// <summary>
-	/// The layout and the run handler of the batch property edit (written for round 5 from the form's fields, its
+	/// The layout and the run handler of the batch property edit (written from the form's fields, its
 	/// options and its steps): two tab pages, "replace" (values by the mapping grid, or text in names/values) and
 	/// "add/delete" (the grid rows as property sets, or delete keeping listed/unlisted ones); the option panel moves to
 	/// the selected page. The run works on the active document, for the configuration names the options give, and

@@ -1,4 +1,4 @@
-// SWLIB leftovers: members and small classes that DrawingFeatureHelper (and CallDispatcher, BomTools) call and no file
+// Members and small classes that DrawingFeatureHelper (and CallDispatcher, BomTools) call and no file
 // holds, each written from its callers.
 using System.Collections.Generic;
 using SolidWorks.Interop.sldworks;

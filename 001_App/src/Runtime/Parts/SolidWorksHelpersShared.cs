@@ -1,4 +1,4 @@
-// Shared members that the SWLIB folders call and their classes lack, written from their callers.
+// Shared members that the SolidWorks helper folders call and their classes lack, written from their callers.
 namespace FileTools
 {
     internal partial class FileHelper

@@ -1,4 +1,4 @@
-// SWLIB (swlibjobs): members SolidWorksTableExport.DrawingTableExporter calls and no file holds.
+// Members SolidWorksTableExport.DrawingTableExporter calls and no file holds.
 using System.Collections.Generic;
 using SolidWorks.Interop.sldworks;
 
