@@ -100,7 +100,7 @@ namespace AuthorPptTools
 			InitializeComponent ();
 		}
 
-		private void MainForm_Load (object c, System.EventArgs d)
+		private void MainForm_Load (object sender, System.EventArgs e)
 		{
 			// isLoading is true only while the stored values are applied and the toolbar is
 			// created and hosted.
@@ -115,7 +115,7 @@ namespace AuthorPptTools
 			isLoading = false;
 		}
 
-		private void MainForm_FormClosing (object c, System.Windows.Forms.FormClosingEventArgs d)
+		private void MainForm_FormClosing (object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			// This runs on every closing attempt, so the state is saved even if the close is later
 			// cancelled.

@@ -369,7 +369,7 @@ namespace ButtonLayoutDemo
 			InitializeComponent();
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void closeButton_Click(object c, EventArgs d)
+		private void closeButton_Click(object sender, EventArgs e)
 		{
 			// Close on a modal dialog hides it and returns from ShowDialog; on a modeless form it
 			// also disposes the form.

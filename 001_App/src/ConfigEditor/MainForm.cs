@@ -231,7 +231,7 @@ namespace ConfigEditor
 		private object control98;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void HandleLoad(object c, EventArgs d)
+		internal void HandleLoad(object sender, EventArgs e)
 		{
 		}
 
@@ -260,9 +260,9 @@ namespace ConfigEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void HandleLabelMouseEnter(object c, EventArgs d)
+		private void HandleLabelMouseEnter(object sender, EventArgs e)
 		{
-			Label label = (Label)c;
+			Label label = (Label)sender;
 			// One field holds the colour for every label. MouseLeave restores whatever the last
 			// MouseEnter stored, so restoring relies on each enter being followed by its own
 			// leave.
@@ -275,18 +275,18 @@ namespace ConfigEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void HandleLabelMouseLeave(object c, EventArgs d)
+		private void HandleLabelMouseLeave(object sender, EventArgs e)
 		{
-			Label label = (Label)c;
+			Label label = (Label)sender;
 			SetBackColor(label, savedBackColor);
 			// The fore colour is reset to black, not to the colour the label had before the hover.
 			SetForeColor(label, GetBlackColor());
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void HandlePrefixTextChanged(object c, EventArgs d)
+		private void HandlePrefixTextChanged(object sender, EventArgs e)
 		{
-			TextBox textBox = (TextBox)c;
+			TextBox textBox = (TextBox)sender;
 			// An empty box is left empty and gets no prefix.
 			if (AreStringsEqual(GetText(textBox), ""))
 			{
@@ -322,7 +322,7 @@ namespace ConfigEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void HandleButtonClick(object c, EventArgs d)
+		private void HandleButtonClick(object sender, EventArgs e)
 		{
 			omS9Po4XRuZ(null, null);
 		}
@@ -388,7 +388,7 @@ namespace ConfigEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void HandleApplyPathClick(object c, EventArgs d)
+		private void HandleApplyPathClick(object sender, EventArgs e)
 		{
 			// Buttons are searched in the form that contains ownerControl, not in this dialog.
 			// Controls holds only direct children, so buttons inside panels or group boxes are not

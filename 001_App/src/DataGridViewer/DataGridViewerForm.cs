@@ -37,7 +37,7 @@ namespace DataGridViewer
             LoadComponents();
         }
 
-        private void DataGridViewerForm_Load(object c, EventArgs d)
+        private void DataGridViewerForm_Load(object sender, EventArgs e)
         {
             // Turning autosizing off before the data source is set keeps the grid from measuring
             // every cell as each column is generated during binding. AllCells is switched on only
@@ -60,7 +60,7 @@ namespace DataGridViewer
             SetEnabledState(FindParentForm(this), true);
         }
 
-        private void DataGridViewerForm_FormClosing(object c, FormClosingEventArgs d)
+        private void DataGridViewerForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The key must match the one passed to BindValue in Load. The third argument is false
             // here, while InvokeSetting lets a caller choose it.

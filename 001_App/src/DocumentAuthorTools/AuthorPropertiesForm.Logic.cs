@@ -177,7 +177,7 @@ namespace DocumentAuthorTools {
     /// therefore depend on this having run; before it, progressDialog is null.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal void OnFormShown(object c, System.EventArgs d) {
+    internal void OnFormShown(object sender, System.EventArgs e) {
       this.isInitializing = true;
       // FindForm on a Form returns the form itself, so the saved window bounds are applied to this
       // form under settingsSection.
@@ -224,7 +224,7 @@ namespace DocumentAuthorTools {
     /// cancelled.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    private void OnFormClosing(object c, System.Windows.Forms.FormClosingEventArgs d) {
+    private void OnFormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e) {
       CanCloseForm(this.GetOptionControls(), this.settingsSection);
       SaveBounds(GetParentForm(this), this.settingsSection, true);
     }
@@ -246,21 +246,21 @@ namespace DocumentAuthorTools {
     /// showing its default error dialog.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    private void OnGridDataError(object c, System.Windows.Forms.DataGridViewDataErrorEventArgs d) {
+    private void OnGridDataError(object sender, System.Windows.Forms.DataGridViewDataErrorEventArgs e) {
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    private void OnRefreshClick(object c, System.EventArgs d) {
+    private void OnRefreshClick(object sender, System.EventArgs e) {
       this.RefreshView();
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    private void OnSaveLocationLinkClicked(object c, System.Windows.Forms.LinkLabelLinkClickedEventArgs d) {
+    private void OnSaveLocationLinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e) {
       // The link's Tag must hold a non-null path, because ToString throws on null. The folder of
       // that path is opened, so a Tag of a\b\deck.pptx opens a\b. A root path makes
       // GetDirectoryName return null.
       OpenInBrowser(GetDirectoryOfPath(GetControlTag(this.saveLocationLink).ToString()));
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    private void OnWeldmentLinkClicked(object c, System.Windows.Forms.LinkLabelLinkClickedEventArgs d) {
+    private void OnWeldmentLinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e) {
       // resultLabel changes only when this dialog returns OK. After that, weldmentForm is set to a
       // new instance, not the one just shown.
       WeldmentTools.WeldmentForm functionReturnValue = new WeldmentTools.WeldmentForm(2);
@@ -271,7 +271,7 @@ namespace DocumentAuthorTools {
       this.weldmentForm = new WeldmentTools.WeldmentForm(2);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    private void OnActionButtonClick(object c, System.EventArgs d) {
+    private void OnActionButtonClick(object sender, System.EventArgs e) {
       // Each click creates a new exporter. Both the dialog run below and later add clicks use the
       // one from the latest action click.
       this.slideExporter = new PptExport.SlideExporter();
@@ -310,7 +310,7 @@ namespace DocumentAuthorTools {
       // One handler serves two buttons and picks the action by comparing the sender's text with
       // actionButton's text. A sender that is not a Button gives null here, and GetControlText
       // then throws. Two buttons showing the same text would both run UpdateAction.
-      var @as = c as System.Windows.Forms.Button;
+      var @as = sender as System.Windows.Forms.Button;
       if (AreStringsEqual(GetControlText(@as), GetControlText(this.actionButton))) {
         ShowAuthorDialog(progressDialog, slideExporter, @as, new AuthorPanelTools.ProgressDialog.ActionKind(UpdateAction), null);
       } else {
@@ -321,13 +321,13 @@ namespace DocumentAuthorTools {
     /// slideExporter is whatever the last action click created, or null if there has been none.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    private void OnAddAuthorClick(object c, System.EventArgs d) {
+    private void OnAddAuthorClick(object sender, System.EventArgs e) {
       if (this.ConfirmAdd()) {
         ShowAuthorDialog(progressDialog, slideExporter, addButton, new AuthorPanelTools.ProgressDialog.ActionKind(AddAction), null);
       }
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    private void OnApplyClick(object c, System.EventArgs d) {
+    private void OnApplyClick(object sender, System.EventArgs e) {
       this.ApplyChanges();
     }
     /// <summary>
@@ -354,11 +354,11 @@ namespace DocumentAuthorTools {
       return functionReturnValue;
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    private void OnDrawingStepClick(object c, System.EventArgs d) {
+    private void OnDrawingStepClick(object sender, System.EventArgs e) {
       // The target folder is updated first. The step argument joins, with no separators, the user
       // name, a localized text, the sender's Tag and a second localized text. A null Tag throws.
       UpdateTargetFolder();
-      string methodArgument2 = (string)ConcatFourStrings(GetCurrentUserName(), GetLocalizedText(409492), GetControlTag(c as System.Windows.Forms.Control).ToString(), GetLocalizedText(409544));
+      string methodArgument2 = (string)ConcatFourStrings(GetCurrentUserName(), GetLocalizedText(409492), GetControlTag(sender as System.Windows.Forms.Control).ToString(), GetLocalizedText(409544));
       DrawingSteps.DrawingStepRunner methodArgument1 = new DrawingSteps.DrawingStepRunner();
       RunDrawingStep(methodArgument1, methodArgument2);
     }
@@ -370,24 +370,24 @@ namespace DocumentAuthorTools {
       ShowControl(e);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    private void OnHelpLinkClicked(object c, System.Windows.Forms.LinkLabelLinkClickedEventArgs d) {
+    private void OnHelpLinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e) {
       // The link target is the user name followed directly by a localized text.
       OpenInBrowser(ConcatStrings(GetCurrentUserName(), GetLocalizedText(409568)));
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    private void OnLogLinkClicked(object c, System.Windows.Forms.LinkLabelLinkClickedEventArgs d) {
+    private void OnLogLinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e) {
       WriteLogEntry(GetLocalizedText(409602));
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    private void OnOpenFolderClick(object c, System.EventArgs d) {
+    private void OnOpenFolderClick(object sender, System.EventArgs e) {
       this.OpenTargetFolder();
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    private void OnResetClick(object c, System.EventArgs d) {
+    private void OnResetClick(object sender, System.EventArgs e) {
       this.ResetOptions();
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    private void OnCreateFolderClick(object c, System.EventArgs d) {
+    private void OnCreateFolderClick(object sender, System.EventArgs e) {
       // Resolves only while targetFolder is empty, so once set it is kept for the life of the
       // form. If resolution finds nothing, it stays empty and the click does nothing.
       if (AreStringsEqual(targetFolder, ""))
@@ -406,16 +406,16 @@ namespace DocumentAuthorTools {
       OpenPath(ConcatThreeStrings(targetFolder, this.GetFolderName(), GetLocalizedText(77722)), false);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    private void OnFolderLinkMouseDown(object c, System.Windows.Forms.MouseEventArgs d) {
+    private void OnFolderLinkMouseDown(object sender, System.Windows.Forms.MouseEventArgs e) {
       string linkText = "";
       // The suffix is built from the last character of the link text. Text ending in 3 gives the
       // localized text plus "3". Empty text makes the start index -1, and Substring throws.
-      linkText = (string)GetControlText(c as System.Windows.Forms.Control);
+      linkText = (string)GetControlText(sender as System.Windows.Forms.Control);
       this.folderSuffix = ConcatStrings(GetLocalizedText(409614), SubstringFrom(linkText, GetStringLength(linkText) - 1));
 
       // The suffix updates for any mouse button, but the folder opens only on a left press. A
       // later create-folder click uses the last link pressed with any button.
-      if (GetMouseButton(d) == System.Windows.Forms.MouseButtons.Left)
+      if (GetMouseButton(e) == System.Windows.Forms.MouseButtons.Left)
       {
         OpenTargetFolder();
       }

@@ -130,25 +130,25 @@ namespace DrawingLayout
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnSelectFolderClick(object c, EventArgs d)
+		private void OnSelectFolderClick(object sender, EventArgs e)
 		{
 			BoxInteger(46);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnCancelClick(object c, EventArgs d)
+		private void OnCancelClick(object sender, EventArgs e)
 		{
 			BoxInteger(46);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnHelpClick(object c, EventArgs d)
+		private void OnHelpClick(object sender, EventArgs e)
 		{
 			BoxInteger(51);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnProgressTick(object c, EventArgs d)
+		private void OnProgressTick(object sender, EventArgs e)
 		{
 			// Any failure while laying out the margin panels is swallowed, leaving the controls
 			// where they were.
@@ -177,7 +177,7 @@ namespace DrawingLayout
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnPdfOptionChanged(object c, EventArgs d)
+		private void OnPdfOptionChanged(object sender, EventArgs e)
 		{
 			// The two options are mutually exclusive: turning on Spare211 clears Spare232, and
 			// OnRefreshOptions does the reverse. Spare061 suppresses this exclusion.
@@ -195,7 +195,7 @@ namespace DrawingLayout
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnRefreshOptions(object c, EventArgs d)
+		private void OnRefreshOptions(object sender, EventArgs e)
 		{
 			SetControlEnabled(this.L4fR3QULU0, GetCheckBoxState(this.Spare232));
 			if (this.Spare061)
@@ -209,19 +209,19 @@ namespace DrawingLayout
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnHeightSourceChanged(object c, EventArgs d)
+		private void OnHeightSourceChanged(object sender, EventArgs e)
 		{
 			SetControlEnabled(this.zCURV8Ujoy, GetCheckBoxState(this.Spare210));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnScaleSourceChanged(object c, EventArgs d)
+		private void OnScaleSourceChanged(object sender, EventArgs e)
 		{
 			SetControlEnabled(this.Spare215, GetCheckBoxState(this.Spare209));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnSourceToggled(object c, EventArgs d)
+		private void OnSourceToggled(object sender, EventArgs e)
 		{
 			bool enabled = GetCheckBoxState(this.Spare237);
 			SetControlEnabled(this.Spare208, enabled);
@@ -229,7 +229,7 @@ namespace DrawingLayout
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnTargetToggled(object c, EventArgs d)
+		private void OnTargetToggled(object sender, EventArgs e)
 		{
 			bool enabled = GetCheckBoxState(this.Spare236);
 			SetControlEnabled(this.Spare235, enabled);
@@ -237,7 +237,7 @@ namespace DrawingLayout
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnLoadDefaultMargins(object c, EventArgs d)
+		private void OnLoadDefaultMargins(object sender, EventArgs e)
 		{
 			// Default margins; at the ×1000 scale used for layout these are 25, 5 and 56 units.
 			SetNumericValue(this.Spare228, DoubleToDecimal(0.025));
@@ -246,7 +246,7 @@ namespace DrawingLayout
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnHelpLinkClicked(object c, LinkLabelLinkClickedEventArgs d)
+		private void OnHelpLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			DrawingDimensionForm drawingDimensionForm = new DrawingDimensionForm(2);
 			if (ShowModalForm(drawingDimensionForm) != DialogResult.OK)
@@ -259,14 +259,14 @@ namespace DrawingLayout
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnAboutClick(object c, EventArgs d)
+		private void OnAboutClick(object sender, EventArgs e)
 		{
 			AboutForm aboutForm = new AboutForm();
 			ShowModalForm(aboutForm);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnWebsiteLinkClicked(object c, LinkLabelLinkClickedEventArgs d)
+		private void OnWebsiteLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			BoxInteger(46);
 		}

@@ -87,7 +87,7 @@ namespace DrawingStandards
 
         }
 
-      private void SaveButton_Click(object c, EventArgs d)
+      private void SaveButton_Click(object sender, EventArgs e)
         {
 				// Saves the current control values under the same key the constructor loads from,
 				// so the next opening of the dialog shows these choices.
@@ -95,7 +95,7 @@ namespace DrawingStandards
 
 			}
 
-      private void CloseButton_Click(object c, EventArgs d)
+      private void CloseButton_Click(object sender, EventArgs e)
         {
 				CloseForm(this);
 			}
@@ -120,7 +120,7 @@ namespace DrawingStandards
 				return  c;
 			}
 
-      private void Ignore_Click(object c, EventArgs d)
+      private void Ignore_Click(object sender, EventArgs e)
         {
         }
 

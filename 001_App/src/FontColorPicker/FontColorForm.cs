@@ -105,7 +105,7 @@ namespace FontColorPicker
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnFormLoad(object c, EventArgs d)
+        private void OnFormLoad(object sender, EventArgs e)
         {
             // This runs the colour parser once with null arguments, which the handler ignores, so
             // the preview and text colour match any colour text restored in the constructor before
@@ -118,7 +118,7 @@ namespace FontColorPicker
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnSaveClick(object c, EventArgs d)
+        private void OnSaveClick(object sender, EventArgs e)
         {
             TrySaveSettings(SettingsControls, SettingsKey);
         }
@@ -162,7 +162,7 @@ namespace FontColorPicker
         /// reacting to them.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void IgnoreEvent(object c, EventArgs d)
+        private void IgnoreEvent(object sender, EventArgs e)
         {
         }
 
@@ -217,7 +217,7 @@ namespace FontColorPicker
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnColorTextChanged(object c, EventArgs d)
+        private void OnColorTextChanged(object sender, EventArgs e)
         {
             try
             {

@@ -50,7 +50,7 @@ namespace Geometry
         /// </summary>
         /// <param name="c">object 的 Source 事件。</param>
         /// <param name="d">事件数据。</param>
-        private void MainForm_Load(object c, EventArgs d)
+        private void MainForm_Load(object sender, EventArgs e)
         {
             //加载参数
             labelVolume.Text = string.Concat(new object[] { sample.SampleName, LookupText(50744), ((Shape)sample.GetShape()).Factor, LookupText(50762), sample.GetCount().ToString() });

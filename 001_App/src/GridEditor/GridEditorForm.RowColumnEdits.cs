@@ -8,7 +8,7 @@ namespace GridEditor
 	internal partial class GridEditorForm : Form
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void RemoveSelectedRows(object c, EventArgs d)
+		private void RemoveSelectedRows(object sender, EventArgs e)
 		{
 			if (dataGrid.SelectedRows.Count > 0)
 			{
@@ -19,7 +19,7 @@ namespace GridEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void InsertBlankRow(object c, EventArgs d)
+		private void InsertBlankRow(object sender, EventArgs e)
 		{
 			// With no selected row, the blank row goes before the last grid row. When the grid
 			// shows its new-row placeholder, that index equals the table's row count, so the row
@@ -37,7 +37,7 @@ namespace GridEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void RemoveSelectedColumn(object c, EventArgs d)
+		private void RemoveSelectedColumn(object sender, EventArgs e)
 		{
 			if (dataGrid.SelectedCells.Count <= 0)
 			{
@@ -54,7 +54,7 @@ namespace GridEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void InsertColumn(object c, EventArgs d)
+		private void InsertColumn(object sender, EventArgs e)
 		{
 			if (dataGrid.SelectedCells.Count <= 0)
 			{
@@ -81,7 +81,7 @@ namespace GridEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void FillColumnWithMenuText(object c, EventArgs d)
+		private void FillColumnWithMenuText(object sender, EventArgs e)
 		{
 			string columnName = GetLocalizedText(14510);
 			DataTable dataTable = (DataTable)dataGrid.DataSource;
@@ -89,7 +89,7 @@ namespace GridEditor
 			{
 				dataTable.Columns.Add(columnName, typeof(string));
 			}
-			ToolStripMenuItem menuItem = c as ToolStripMenuItem;
+			ToolStripMenuItem menuItem = sender as ToolStripMenuItem;
 			string value = menuItem.Text;
 			foreach (DataRow row in dataTable.Rows)
 			{
@@ -102,9 +102,9 @@ namespace GridEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void AddColumnFromMenuItem(object c, EventArgs d)
+		private void AddColumnFromMenuItem(object sender, EventArgs e)
 		{
-			ToolStripMenuItem menuItem = c as ToolStripMenuItem;
+			ToolStripMenuItem menuItem = sender as ToolStripMenuItem;
 			string columnName = menuItem.Text;
 			DataTable dataTable = (DataTable)dataGrid.DataSource;
 			if (!dataTable.Columns.Contains(menuItem.Tag != null ? menuItem.Tag.ToString() : columnName))
@@ -139,7 +139,7 @@ namespace GridEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ToggleColumnSuffix(object c, EventArgs d)
+		private void ToggleColumnSuffix(object sender, EventArgs e)
 		{
 			if (dataGrid.SelectedCells.Count <= 0)
 			{
@@ -168,7 +168,7 @@ namespace GridEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ToggleColumnPrefix(object c, EventArgs d)
+		private void ToggleColumnPrefix(object sender, EventArgs e)
 		{
 			if (dataGrid.SelectedCells.Count <= 0)
 			{
@@ -195,7 +195,7 @@ namespace GridEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void RenameColumn(object c, EventArgs d)
+		private void RenameColumn(object sender, EventArgs e)
 		{
 			if (dataGrid.SelectedCells.Count <= 0)
 			{

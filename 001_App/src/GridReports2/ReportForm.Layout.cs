@@ -223,9 +223,9 @@ namespace GridReports2
             ((DataGridView)this.previewGrid).CellValueChanged -= this.OnPreviewCellChanged;
         }
 
-        private void OnPreviewCellChanged(object c, DataGridViewCellEventArgs d)
+        private void OnPreviewCellChanged(object sender, DataGridViewCellEventArgs e)
         {
-            this.OnUpdateSummary(c, d);
+            this.OnUpdateSummary(sender, e);
         }
     }
 }

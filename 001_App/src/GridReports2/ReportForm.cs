@@ -197,7 +197,7 @@ namespace GridReports2
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnFormLoad(object c, EventArgs d)
+        private void OnFormLoad(object sender, EventArgs e)
         {
             CompareObjects(this.GetPersistedControls(), this.settingsSection);
             AddOwnedObject(GetParentForm(this), this.settingsSection);
@@ -210,7 +210,7 @@ namespace GridReports2
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnFormClosing(object c, FormClosingEventArgs d)
+        private void OnFormClosing(object sender, FormClosingEventArgs e)
         {
             ContainsEntry(this.GetPersistedControls(), this.settingsSection);
             SetOwnerValue(GetParentForm(this), this.settingsSection, false);
@@ -225,7 +225,7 @@ namespace GridReports2
             new object[] { this.optionsTabControl, this.patternComboBox, this.startNumberUpDown, this.reportTitleBox, this.suffixTextBox, this.prefixTextBox, this.decimalPlacesUpDown, this.persistedControl1, this.exactMatchRadioButton, this.trimCharsTextBox, this.persistedControl2 };
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnOptionsTabChanged(object c, EventArgs d)
+        private void OnOptionsTabChanged(object sender, EventArgs e)
         {
             if (GetSelectedTabIndex(this.optionsTabControl) == 2)
             {
@@ -237,7 +237,7 @@ namespace GridReports2
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnGridCellValueChanged(object c, DataGridViewCellEventArgs d)
+        private void OnGridCellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             if (!this.suppressChangeTracking)
             {
@@ -294,7 +294,7 @@ namespace GridReports2
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnRefreshLinkClicked(object c, LinkLabelLinkClickedEventArgs d)
+        private void OnRefreshLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             this.RefreshGrid();
         }
@@ -372,7 +372,7 @@ namespace GridReports2
         /// of keys.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnFillSequenceClick(object c, EventArgs d)
+        private void OnFillSequenceClick(object sender, EventArgs e)
         {
             // Convert.ToInt16 throws if the up-down value is outside the Int16 range.
             int r = ToShort(GetNumericValue(this.startNumberUpDown));
@@ -386,7 +386,7 @@ namespace GridReports2
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnFillTextClick(object c, EventArgs d)
+        private void OnFillTextClick(object sender, EventArgs e)
         {
             string str2 = (string) GetControlText(this.reportTitleBox);
             for (int i = 0; i < GetFloatCount(this.selectedCellKeys); i++)
@@ -398,11 +398,11 @@ namespace GridReports2
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnOperationButtonClick(object c, EventArgs d)
+        private void OnOperationButtonClick(object sender, EventArgs e)
         {
             // The button's Tag holds the operation code; Convert.ToInt16 throws if the Tag is
             // missing a numeric value or exceeds the Int16 range.
-            this.ApplyOperation(ToShortValue(GetControlTag(c as Button)));
+            this.ApplyOperation(ToShortValue(GetControlTag(sender as Button)));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -534,7 +534,7 @@ namespace GridReports2
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnAddPrefixSuffixClick(object c, EventArgs d)
+        private void OnAddPrefixSuffixClick(object sender, EventArgs e)
         {
             string prefix = (string) GetControlText(this.prefixTextBox);
             string suffix = (string) GetControlText(this.suffixTextBox);
@@ -580,13 +580,13 @@ namespace GridReports2
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnHelpLinkClicked(object c, LinkLabelLinkClickedEventArgs d)
+        private void OnHelpLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             ExitApplication(1003);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnUpdateSummary(object c, EventArgs d)
+        private void OnUpdateSummary(object sender, EventArgs e)
         {
             SetControlText(this.maxLabel, "");
             SetControlText(this.averageLabel, "");

@@ -94,7 +94,7 @@ namespace ImagePreview {
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void ImagePreviewForm_Load(object c, System.EventArgs d) {
+        private void ImagePreviewForm_Load(object sender, System.EventArgs e) {
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ImagePreviewForm_SizeChanged(object c, System.EventArgs d) {
@@ -109,11 +109,11 @@ namespace ImagePreview {
             SetLocation(pictureBox, new System.Drawing.Point(20, 12));
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void pictureBox_DoubleClick(object c, System.EventArgs d) {
+        private void pictureBox_DoubleClick(object sender, System.EventArgs e) {
             CloseForm(this);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void closeButton_Click(object c, System.EventArgs d) {
+        private void closeButton_Click(object sender, System.EventArgs e) {
             CloseForm(this);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

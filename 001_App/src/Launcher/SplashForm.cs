@@ -96,7 +96,7 @@ namespace Launcher
 			}
 		}
 
-		private void closeButton_Click(object c, System.EventArgs d)
+		private void closeButton_Click(object sender, System.EventArgs e)
 		{
 			this.Close();
 		}
@@ -105,7 +105,7 @@ namespace Launcher
 		/// Fits the form to the picture with fixed margins. For example, a 400×300 picture at Top
 		/// 20 gives a form of 460×400.
 		/// </summary>
-		private void logoPictureBox_SizeChanged(object c, System.EventArgs d)
+		private void logoPictureBox_SizeChanged(object sender, System.EventArgs e)
 		{
 			this.Width = (this.logoPictureBox.Width + 60);
 			this.Height = (this.logoPictureBox.Top + this.logoPictureBox.Height + 80);
@@ -116,12 +116,12 @@ namespace Launcher
 			this.Refresh();
 		}
 
-		private void linkLabel_LinkClicked(object c, System.Windows.Forms.LinkLabelLinkClickedEventArgs d)
+		private void linkLabel_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			Workspace2.LogEntry(ResourceLookup.GetString(81192));
 		}
 
-		private void openFileButton_Click(object c, System.EventArgs d)
+		private void openFileButton_Click(object sender, System.EventArgs e)
 		{
 			ErrorLogger.OpenFile(this.filePath);
 		}

@@ -17,7 +17,7 @@ namespace LinkLauncher
 			InitializeComponent();
 		}
 
-		private void MainForm_Load(object c, EventArgs d)
+		private void MainForm_Load(object sender, EventArgs e)
 		{
 			InvokeAttach(this, settingKey);
 			SetText(textBox, SettingsPersistence.SettingsManager.GetSettingValue(settingKey));

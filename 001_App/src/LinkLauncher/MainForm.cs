@@ -24,12 +24,12 @@ namespace LinkLauncher
 		/// state is passed along even when the user cancels. FindForm on a form returns the form
 		/// itself.
 		/// </summary>
-		private void MainForm_FormClosing(object c, FormClosingEventArgs d)
+		private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			InvokeClose(GetParentForm(this), settingKey, false);
 		}
 
-		private void LinkLabel_LinkClicked(object c, LinkLabelLinkClickedEventArgs d)
+		private void LinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			ShowHelpTopic(1005);
 		}
@@ -39,7 +39,7 @@ namespace LinkLauncher
 		/// list is then reset. Close comes last because it triggers FormClosing and disposes the
 		/// controls.
 		/// </summary>
-		private void Button_Click(object c, EventArgs d)
+		private void Button_Click(object sender, EventArgs e)
 		{
 			RequestClose(settingKey, GetControlText(textBox), true);
 			// Passing null resets the model file list after a new value is confirmed.

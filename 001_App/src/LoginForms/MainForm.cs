@@ -207,7 +207,7 @@ namespace LoginForms
             PerformLayout();
         }
 
-        private void closeButton_Click(object c, EventArgs d)
+        private void closeButton_Click(object sender, EventArgs e)
         {
             Close();
         }

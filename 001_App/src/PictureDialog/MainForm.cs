@@ -88,12 +88,12 @@ namespace PictureDialog
             InitializeComponent();
         }
 
-        private void MainForm_Load(object c, EventArgs d)
+        private void MainForm_Load(object sender, EventArgs e)
         {
             MessageBox.Show("dd");
         }
 
-        private void btnVerify_Click(object c, EventArgs d)
+        private void btnVerify_Click(object sender, EventArgs e)
         {
             Delegate[] handlers = GetEventHandlers(this, "dd", typeof(Control));
             if (handlers == null)
@@ -104,7 +104,7 @@ namespace PictureDialog
             {
                 // DynamicInvoke throws if a handler's signature does not accept (object,
                 // EventArgs).
-                handler.DynamicInvoke(new object[] { c, d });
+                handler.DynamicInvoke(new object[] { sender, e });
             }
         }
 
@@ -142,7 +142,7 @@ namespace PictureDialog
             return handler.GetInvocationList();
         }
 
-        private void ShowVerifyMessage(object c, EventArgs d)
+        private void ShowVerifyMessage(object sender, EventArgs e)
         {
             MessageBox.Show("sd");
         }

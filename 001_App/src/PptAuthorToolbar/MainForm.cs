@@ -355,7 +355,7 @@ namespace PptAuthorToolbar
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void MainForm_Load(object c, EventArgs d)
+        private void MainForm_Load(object sender, EventArgs e)
         {
             // FindForm called on a Form returns that form itself, so the dialog gets this window.
             // Being in Load, it runs after the constructor has built the controls, so dialogHost
@@ -367,7 +367,7 @@ namespace PptAuthorToolbar
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void MainForm_FormClosing(object c, FormClosingEventArgs d)
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Pairs with the call at the end of the constructor: the same control list and the
             // same section go to the settings manager whatever the close reason. The result is
@@ -433,31 +433,31 @@ namespace PptAuthorToolbar
         /// Each action button passes its own fixed number, 1 to 5, to SelectAction.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ActionTwoButton_Click(object c, EventArgs d)
+        private void ActionTwoButton_Click(object sender, EventArgs e)
         {
             SelectAction(2);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ActionFiveButton_Click(object c, EventArgs d)
+        private void ActionFiveButton_Click(object sender, EventArgs e)
         {
             SelectAction(5);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ActionFourButton_Click(object c, EventArgs d)
+        private void ActionFourButton_Click(object sender, EventArgs e)
         {
             SelectAction(4);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ActionOneButton_Click(object c, EventArgs d)
+        private void ActionOneButton_Click(object sender, EventArgs e)
         {
             SelectAction(1);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ActionThreeButton_Click(object c, EventArgs d)
+        private void ActionThreeButton_Click(object sender, EventArgs e)
         {
             SelectAction(3);
         }

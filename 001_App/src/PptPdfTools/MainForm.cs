@@ -182,7 +182,7 @@ namespace PptPdfTools
 			InitializeServiceLayer();
 		}
 
-		private void MainForm_Load(object c, System.EventArgs d)
+		private void MainForm_Load(object sender, System.EventArgs e)
 		{
 			// The toolbar is created on Load rather than in the constructor because FindParentForm
 			// needs the control to be in place; toolbarTitle must be set by then or ToString
@@ -196,7 +196,7 @@ namespace PptPdfTools
 		}
 		
 
-		private void MainForm_FormClosing(object c, System.Windows.Forms.FormClosingEventArgs d)
+		private void MainForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
             // Saves the five option controls under the same key used to restore them, so the array
             // order in GetSettingsControls must stay the same for both calls.

@@ -8,7 +8,7 @@ namespace App.Automation
 {
     partial class ConfigurationForm : Form
     {
-        private void OnOpenMainFormClick(object c, EventArgs d)
+        private void OnOpenMainFormClick(object sender, EventArgs e)
         {
             // Throws InvalidCastException unless documentSource is a FolderNodeLoader and its
             // FilePath is a string or null.
@@ -16,7 +16,7 @@ namespace App.Automation
             ShowControl(mainForm);
         }
 
-        private void OnRefreshClick2(object c, EventArgs d)
+        private void OnRefreshClick2(object sender, EventArgs e)
         {
             string file = (string)((Models.FolderNodeLoader)this.documentSource).FilePath;
             // Only a path that exists on disk is handed to OpenFile. A missing file is skipped
@@ -30,7 +30,7 @@ namespace App.Automation
             }
         }
 
-        private void OnOpenDocumentClick(object c, EventArgs d)
+        private void OnOpenDocumentClick(object sender, EventArgs e)
         {
             // A result that is not a ModelDoc2 throws InvalidCastException here. A null result
             // passes the cast, and the check below then skips the insert.
@@ -43,12 +43,12 @@ namespace App.Automation
             }
         }
 
-        private void OnRadioChecked(object c, EventArgs d)
+        private void OnRadioChecked(object sender, EventArgs e)
         {
             // Both radio buttons raise CheckedChanged on a switch, the one being cleared as well
             // as the one being set. Acting only on the checked sender gives one refresh per
             // switch, and nothing reacts while isLoading2 is set.
-            if (!this.isLoading2 && IsChecked(c as RadioButton))
+            if (!this.isLoading2 && IsChecked(sender as RadioButton))
             {
                 // Set the shared flag before refreshing so the rebuild reads the new choice. It is
                 // taken from selectedRadio, not from the sender.

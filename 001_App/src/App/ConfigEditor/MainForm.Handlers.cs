@@ -122,7 +122,7 @@ namespace App.ConfigEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnCopyFilesClick(object c, EventArgs d)
+		private void OnCopyFilesClick(object sender, EventArgs e)
 		{
 			TreeNode treeNode = this.GetCurrentNode();
 			treeNode.Remove();
@@ -148,12 +148,12 @@ namespace App.ConfigEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnNoOpClick(object c, EventArgs d)
+		private void OnNoOpClick(object sender, EventArgs e)
 		{
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnTreeSelectionChanged(object c, EventArgs d)
+		private void OnTreeSelectionChanged(object sender, EventArgs e)
 		{
 			TreeNode treeNode = configTree.SelectedNode;
 			// The root node is never put into label edit.
@@ -172,7 +172,7 @@ namespace App.ConfigEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnRemoveNodeClick(object c, EventArgs d)
+		private void OnRemoveNodeClick(object sender, EventArgs e)
 		{
 			if (this.GetCurrentNode() != null)
 			{
@@ -181,7 +181,7 @@ namespace App.ConfigEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnCollapseNodeClick(object c, EventArgs d)
+		private void OnCollapseNodeClick(object sender, EventArgs e)
 		{
 			if (this.GetCurrentNode() != null)
 			{
@@ -190,7 +190,7 @@ namespace App.ConfigEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnNewItemClick(object c, EventArgs d)
+		private void OnNewItemClick(object sender, EventArgs e)
 		{
 			activeDialog = null;
 			IItemState itemState = new IItemState();
@@ -198,7 +198,7 @@ namespace App.ConfigEditor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnDrawingAutomationClick(object c, EventArgs d)
+		private void OnDrawingAutomationClick(object sender, EventArgs e)
 		{
 			DrawingAutomationForm drawingAutomationForm = new DrawingAutomationForm((string)GetSettingValue(appSettings));
 			// Leaving the dialog by any means other than OK opens nothing.

@@ -108,7 +108,7 @@ namespace App.ConfigEditor
 		/// Runs only after the automation dialog returns OK; the selected node is prepared first
 		/// either way.
 		/// </summary>
-		private void OnBrowseClick(object c, EventArgs d)
+		private void OnBrowseClick(object sender, EventArgs e)
 		{
 			TreeNode o = GetSelectedTreeNode();
 			PrepareNode(o);
@@ -139,7 +139,7 @@ namespace App.ConfigEditor
 		{
 		}
 
-		private void OnIdleHandler(object c, EventArgs d)
+		private void OnIdleHandler(object sender, EventArgs e)
 		{
 		}
 

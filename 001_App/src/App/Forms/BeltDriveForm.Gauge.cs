@@ -202,13 +202,13 @@ namespace App.Forms
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void HandleFirstValueChanged(object c, EventArgs d)
+        private void HandleFirstValueChanged(object sender, EventArgs e)
         {
             ApplyDimensions((ProfileData.BendSettings)CurrentPlot().First);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void HandleSecondValueChanged(object c, EventArgs d)
+        private void HandleSecondValueChanged(object sender, EventArgs e)
         {
             ApplyDimensions((ProfileData.BendSettings)CurrentPlot().Second);
         }

@@ -201,7 +201,7 @@ namespace App.Forms
             SetText(ComponentSlot26, z.ToString());
         }
 
-        private void OnRefreshDisplay(object c, EventArgs d)
+        private void OnRefreshDisplay(object sender, EventArgs e)
         {
 			if (TextLength(TrimString(GetControlText(ComponentSlot26))) == 0)
 			{
@@ -260,7 +260,7 @@ namespace App.Forms
 			MessageBox.Show(e, GetResourceString(50592));
 		}
 
-		private void OnCanvasPaint(object c, PaintEventArgs d)
+		private void OnCanvasPaint(object sender, PaintEventArgs e)
 		{
 			PaintGauge();
 		}

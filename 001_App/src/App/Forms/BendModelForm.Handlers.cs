@@ -37,25 +37,25 @@ namespace App.Forms
             mapper.ShowDialog();
         }
 
-        private void OnUseSelectionChanged(object c, EventArgs d)
+        private void OnUseSelectionChanged(object sender, EventArgs e)
         {
             // The two panels are always in opposite enabled states.
             activePanel.Enabled = printerBox.Checked;
             inactivePanel.Enabled = !printerBox.Checked;
         }
 
-        private void OnCancelClick(object c, EventArgs d)
+        private void OnCancelClick(object sender, EventArgs e)
         {
             // Cancel goes through the action button's click so one handler serves both.
             actionButton.PerformClick();
         }
 
-        private void OnHoverEnd(object c, MouseEventArgs d)
+        private void OnHoverEnd(object sender, MouseEventArgs e)
         {
             Recalculate(false);
         }
 
-        private void RefreshStatus(object c, EventArgs d)
+        private void RefreshStatus(object sender, EventArgs e)
         {
             // The first focused control wins. If none is focused, the status text stays as it was.
             if (cancelButton.Focused)

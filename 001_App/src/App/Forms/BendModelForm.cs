@@ -157,7 +157,7 @@ namespace App.Forms
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void HandleFormLoad(object c, EventArgs d)
+        private void HandleFormLoad(object sender, EventArgs e)
         {
         }
 
@@ -238,7 +238,7 @@ namespace App.Forms
         /// recomputes both panels on every change, so it can be wired to either check box.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void HandleCheckChanged(object c, EventArgs d)
+        private void HandleCheckChanged(object sender, EventArgs e)
         {
             SetEnabled(this.detailsPanel, IsChecked(this.showGridCheckBox));
             SetEnabled(this.gridOptionsPanel, IsChecked(this.exponentBox));

@@ -287,7 +287,7 @@ namespace App.Reporting
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void HandleFormLoad(object c, EventArgs d)
+		internal void HandleFormLoad(object sender, EventArgs e)
 		{
 		}
 
@@ -348,9 +348,9 @@ namespace App.Reporting
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void HandleLabelMouseEnter(object c, EventArgs d)
+		private void HandleLabelMouseEnter(object sender, EventArgs e)
 		{
-			Label label = (Label)c;
+			Label label = (Label)sender;
 			// One field holds the colour for whichever label the pointer is over. Leave and a
 			// later label click both read it back.
 			this.savedBackColor = label.BackColor;
@@ -361,17 +361,17 @@ namespace App.Reporting
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void HandleLabelMouseLeave(object c, EventArgs d)
+		private void HandleLabelMouseLeave(object sender, EventArgs e)
 		{
-			Label label = (Label)c;
+			Label label = (Label)sender;
 			label.BackColor = this.savedBackColor;
 			label.ForeColor = Color.Black;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void HandleCodeTextChanged(object c, EventArgs d)
+		private void HandleCodeTextChanged(object sender, EventArgs e)
 		{
-			TextBox textBox = (TextBox)c;
+			TextBox textBox = (TextBox)sender;
 			if (textBox.Text == "")
 			{
 				return;
@@ -401,19 +401,19 @@ namespace App.Reporting
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void HandleRecalculate(object c, EventArgs d)
+		private void HandleRecalculate(object sender, EventArgs e)
 		{
 			this.ShowRangeForLabel(null, null);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ShowRangeForLabel(object c, EventArgs d)
+		private void ShowRangeForLabel(object sender, EventArgs e)
 		{
 			// The argument is null when called from HandleRecalculate. The current status text and
 			// colour are then kept.
-			if (c != null)
+			if (sender != null)
 			{
-				Label label = (Label)c;
+				Label label = (Label)sender;
 				this.statusBox.Text = label.Text;
 				this.statusBox.BackColor = this.savedBackColor;
 			}
@@ -509,7 +509,7 @@ namespace App.Reporting
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ClickAllButtons(object c, EventArgs d)
+		private void ClickAllButtons(object sender, EventArgs e)
 		{
 			Form form = this.anchorControl.FindForm();
 			// Only direct children of the form are visited. Buttons inside panels or group boxes

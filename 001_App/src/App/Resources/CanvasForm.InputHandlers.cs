@@ -8,11 +8,11 @@ namespace App.Resources
 	internal partial class CanvasForm : Form
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void HandleModeChanged(object c, EventArgs d)
+		private void HandleModeChanged(object sender, EventArgs e)
 		{
 			// Radio buttons raise this event on the one being cleared as well, so only a sender
 			// that passes this test goes on.
-			if (!IsOptionChecked(c as RadioButton))
+			if (!IsOptionChecked(sender as RadioButton))
 			{
 				return;
 			}
@@ -32,7 +32,7 @@ namespace App.Resources
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void HandleSpeedChanged(object c, EventArgs d)
+		private void HandleSpeedChanged(object sender, EventArgs e)
 		{
 			try
 			{
@@ -52,7 +52,7 @@ namespace App.Resources
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void HandleHeadingChanged(object c, EventArgs d)
+		private void HandleHeadingChanged(object sender, EventArgs e)
 		{
 			try
 			{
@@ -71,7 +71,7 @@ namespace App.Resources
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void HandleAltitudeChanged(object c, EventArgs d)
+		private void HandleAltitudeChanged(object sender, EventArgs e)
 		{
 			try
 			{
@@ -89,7 +89,7 @@ namespace App.Resources
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void HandleOffsetChanged(object c, EventArgs d)
+		private void HandleOffsetChanged(object sender, EventArgs e)
 		{
 			try
 			{
@@ -107,14 +107,14 @@ namespace App.Resources
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void HandleResetRequested(object c, EventArgs d)
+		private void HandleResetRequested(object sender, EventArgs e)
 		{
 			// Reset rebuilds from the Primary geometry, not the Secondary one.
 			BuildCoilModel((SectionGeometry)BuildSnapshot().Primary);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void HandleBuildRequested(object c, EventArgs d)
+		private void HandleBuildRequested(object sender, EventArgs e)
 		{
 			// When the gate box fails this test, the model is built; otherwise only dimension
 			// styling is applied.

@@ -26,7 +26,7 @@ namespace App.Shell
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void OnFormShown(object c, EventArgs d)
+        internal void OnFormShown(object sender, EventArgs e)
         {
             // The same key is used here and on closing, so control states saved on close are
             // restored the next time the form is shown.
@@ -35,7 +35,7 @@ namespace App.Shell
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnFormClosing(object c, FormClosingEventArgs d)
+        private void OnFormClosing(object sender, FormClosingEventArgs e)
         {
             AreEquivalentItems(this.GetAllControls(), GetString(36536));
         }
@@ -69,9 +69,9 @@ namespace App.Shell
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnDeleteKeyPressed(object c, KeyEventArgs d)
+        private void OnDeleteKeyPressed(object sender, KeyEventArgs e)
         {
-            if (d.KeyCode == Keys.Delete)
+            if (e.KeyCode == Keys.Delete)
             {
                 // Pressing Delete has the same effect as the remove command, which is called
                 // without a sender or event args.
@@ -80,19 +80,19 @@ namespace App.Shell
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnFileDragDrop(object c, DragEventArgs d)
+        private void OnFileDragDrop(object sender, DragEventArgs e)
         {
-            if (d.Data.GetDataPresent(DataFormats.FileDrop, false))
+            if (e.Data.GetDataPresent(DataFormats.FileDrop, false))
             {
                 // The drop effect and style are set only when the payload carries file paths, and
                 // other data is left alone.
-                d.Effect = DragDropEffects.All;
+                e.Effect = DragDropEffects.All;
                 SetControlCursor(this, GetHandCursor());
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void RunImport(object c, EventArgs d)
+        private void RunImport(object sender, EventArgs e)
         {
             // Each of these checks ends the run quietly before any control or list is changed.
             if (LoadExternalSettings() == null)
@@ -185,9 +185,9 @@ namespace App.Shell
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ProcessRows(object c, DoWorkEventArgs d)
+        private void ProcessRows(object sender, DoWorkEventArgs e)
         {
-            var worker = c as BackgroundWorker;
+            var worker = sender as BackgroundWorker;
             int progress = 0;
             int total = this.fileNames.Count;
             // The first report passes the total as user state so the progress handler resets
@@ -202,7 +202,7 @@ namespace App.Shell
                 // always processed completely and is included in the progress count.
                 if (worker.CancellationPending)
                 {
-                    d.Cancel = true;
+                    e.Cancel = true;
                     worker.ReportProgress(progress, total);
                     break;
                 }
@@ -217,38 +217,38 @@ namespace App.Shell
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnImportProgress(object c, ProgressChangedEventArgs d)
+        private void OnImportProgress(object sender, ProgressChangedEventArgs e)
         {
             ProgressBar pb = (ProgressBar)this.progressBar;
             // Without a total in the user state, only the value changes and the current range is
             // kept.
-            if (d.UserState == null)
+            if (e.UserState == null)
             {
-                pb.Value = d.ProgressPercentage;
+                pb.Value = e.ProgressPercentage;
                 return;
             }
             pb.Minimum = 0;
-            pb.Maximum = Convert.ToInt32(d.UserState);
-            pb.Value = d.ProgressPercentage;
+            pb.Maximum = Convert.ToInt32(e.UserState);
+            pb.Value = e.ProgressPercentage;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnImportCompleted(object c, RunWorkerCompletedEventArgs d)
+        private void OnImportCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             DataTable dt = (DataTable)this.dataTable;
             // Blank rows separate the run's output from the cancel and error lines that follow.
             dt.Rows.Add(dt.NewRow());
-            if (d.Cancelled)
+            if (e.Cancelled)
             {
                 DataRow cancelRow = dt.NewRow();
                 cancelRow[0] = GetString(36674);
                 dt.Rows.Add(cancelRow);
             }
             dt.Rows.Add(dt.NewRow());
-            if (d.Error != null)
+            if (e.Error != null)
             {
                 DataRow errorRow = dt.NewRow();
-                errorRow[0] = GetString(5464) + d.Error.Message;
+                errorRow[0] = GetString(5464) + e.Error.Message;
                 dt.Rows.Add(errorRow);
             }
 

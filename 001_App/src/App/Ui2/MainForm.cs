@@ -63,7 +63,7 @@ namespace App.Ui2
             this.InitializeComponent();
         }
 
-        private void MainForm_Load(object c, EventArgs d)
+        private void MainForm_Load(object sender, EventArgs e)
         {
         }
     }

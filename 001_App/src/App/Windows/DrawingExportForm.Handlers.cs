@@ -45,35 +45,35 @@ namespace App.Windows
                 };
         }
 
-        private void UpdateControlStates(object c, System.EventArgs d)
+        private void UpdateControlStates(object sender, System.EventArgs e)
         {
             this.HorizontalScroll.Visible = false;
             ((ToolStripMenuItem)this.colorLabel).Checked = false;
         }
 
-        private void HandleFormClosing(object c, System.Windows.Forms.FormClosingEventArgs d)
+        private void HandleFormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             ArgumentFactory.PathProvider.AreEquivalent(CollectControls(), global::Resources.ResourceLookup.GetString(20206));
         }
 
-        private void HandleListKeyPress(object c, System.Windows.Forms.KeyEventArgs d)
+        private void HandleListKeyPress(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            if (d.KeyCode == System.Windows.Forms.Keys.Delete)
+            if (e.KeyCode == System.Windows.Forms.Keys.Delete)
             {
                 RemoveSelectedItem(null, null);
             }
         }
 
-        private void HandleFileDrop(object c, System.Windows.Forms.DragEventArgs d)
+        private void HandleFileDrop(object sender, System.Windows.Forms.DragEventArgs e)
         {
-            if (d.Data.GetDataPresent(System.Windows.Forms.DataFormats.FileDrop, false))
+            if (e.Data.GetDataPresent(System.Windows.Forms.DataFormats.FileDrop, false))
             {
-                d.Effect = DragDropEffects.All;
+                e.Effect = DragDropEffects.All;
                 this.Cursor = Cursors.Default;
             }
         }
 
-        private void CollectDrawingData(object c, System.EventArgs d)
+        private void CollectDrawingData(object sender, System.EventArgs e)
         {
             if (SwApp == null)
             {
@@ -206,9 +206,9 @@ namespace App.Windows
         /// Runs on the worker thread. Cancellation is checked only after each drawing finishes, so
         /// the drawing in progress is always completed before the loop stops.
         /// </summary>
-        private void RunExportInBackground(object c, System.ComponentModel.DoWorkEventArgs d)
+        private void RunExportInBackground(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            BackgroundWorker worker = c as BackgroundWorker;
+            BackgroundWorker worker = sender as BackgroundWorker;
             int done = 0;
             int count = this.inputSegments.Count;
             // Passing the total as user state lets the progress handler reset the bar's maximum,
@@ -221,7 +221,7 @@ namespace App.Windows
                 done++;
                 if (worker.CancellationPending)
                 {
-                    d.Cancel = true;
+                    e.Cancel = true;
                     worker.ReportProgress(done, count);
                     break;
                 }
@@ -235,32 +235,32 @@ namespace App.Windows
             // A final report after the loop, including after a cancel, leaves the bar on the last
             // processed count.
             worker.ReportProgress(done, count);
-            d.Result = null;
+            e.Result = null;
         }
 
-        private void ReportExportProgress(object c, System.ComponentModel.ProgressChangedEventArgs d)
+        private void ReportExportProgress(object sender, System.ComponentModel.ProgressChangedEventArgs e)
         {
             ProgressBar progress = (ProgressBar)logoImage;
             // Reports without a total only move the value; reports with one also reset the range
             // first so Value never exceeds Maximum.
-            if (d.UserState == null)
+            if (e.UserState == null)
             {
-                progress.Value = d.ProgressPercentage;
+                progress.Value = e.ProgressPercentage;
                 return;
             }
             progress.Minimum = 0;
-            progress.Maximum = Convert.ToInt32(d.UserState);
-            progress.Value = d.ProgressPercentage;
+            progress.Maximum = Convert.ToInt32(e.UserState);
+            progress.Value = e.ProgressPercentage;
         }
 
-        private void OnExportCompleted(object c, System.ComponentModel.RunWorkerCompletedEventArgs d)
+        private void OnExportCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             DataTable table = (DataTable)this.exportTable;
             // A blank row separates the per-drawing results from the cancel and error notes added
             // after it.
             table.Rows.Add(table.NewRow());
 
-            if (d.Cancelled)
+            if (e.Cancelled)
             {
                 DataRow cancelRow = table.NewRow();
                 cancelRow[0] = global::Resources.ResourceLookup.GetString(20664);
@@ -269,11 +269,11 @@ namespace App.Windows
 
             // An exception thrown inside the worker arrives here rather than propagating, so it is
             // logged as a row instead of crashing the form.
-            if (d.Error != null)
+            if (e.Error != null)
             {
                 table.Rows.Add(table.NewRow());
                 DataRow errorRow = table.NewRow();
-                errorRow[0] = string.Format(global::Resources.ResourceLookup.GetString(4140), d.Error.Message);
+                errorRow[0] = string.Format(global::Resources.ResourceLookup.GetString(4140), e.Error.Message);
                 table.Rows.Add(errorRow);
             }
 

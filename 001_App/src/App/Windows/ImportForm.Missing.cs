@@ -46,11 +46,11 @@ namespace App.Windows
         // The form's own handlers its layout names.
         /// <summary>Load: restores the saved states of the option controls.</summary>
         private void RestoreOptionStates() { CompareObjects(BuildValueArray(), GetResourceString(71250)); }
-        private void OnFormClosing(object c, FormClosingEventArgs d) { CheckSameValue(BuildValueArray(), GetResourceString(71250)); }
+        private void OnFormClosing(object sender, FormClosingEventArgs e) { CheckSameValue(BuildValueArray(), GetResourceString(71250)); }
         /// <summary>The help button: opens the help topic of the given number (the shared help-topic call).</summary>
         private void ShowHelpTopic(int topic) { ApplicationLocator.AppHost.ShowHelpTopic(topic); }
         /// <summary>Removes the selected files from the list.</summary>
-        private void RemoveSelectedFiles(object c, EventArgs d)
+        private void RemoveSelectedFiles(object sender, EventArgs e)
         {
             for (int i = Queue.SelectedIndices.Count - 1; i >= 0; i--)
             {
@@ -78,10 +78,10 @@ namespace App.Windows
             return name;
         }
         /// <summary>Drop: adds each dropped drawing that is not yet listed.</summary>
-        private void OnFilesDropped(object c, DragEventArgs d)
+        private void OnFilesDropped(object sender, DragEventArgs e)
         {
             SetControlCursor(this, GetDefaultCursor());
-            object files = GetDataByFormat(GetDragData(d), DataFormats.FileDrop);
+            object files = GetDataByFormat(GetDragData(e), DataFormats.FileDrop);
             if (files == null) return;
             System.Collections.IEnumerator items = (System.Collections.IEnumerator)GetItemEnumerator(files);
             while (MoveNextItem(items))

@@ -191,7 +191,7 @@ namespace App.Windows
 			}
 		}
 
-		private void OnLoadClicked(object c, System.EventArgs d)
+		private void OnLoadClicked(object sender, System.EventArgs e)
 		{
 			RestoreOptionStates();
 			LoadPrinterList(null, null);
@@ -232,12 +232,12 @@ namespace App.Windows
 			return o;
 		}
 
-		private void OnCloseClicked(object c, System.EventArgs d)
+		private void OnCloseClicked(object sender, System.EventArgs e)
 		{
 			ShowHelpTopic(49);
 		}
 		
-        private void OnPrintClicked(object c, System.EventArgs d)
+        private void OnPrintClicked(object sender, System.EventArgs e)
         {
             new PrinterEnumeration.PrinterCatalog();
 
@@ -271,7 +271,7 @@ namespace App.Windows
             }
         }
 
-		private void OnCellContentClick(object c, System.Windows.Forms.DataGridViewCellEventArgs d)
+		private void OnCellContentClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
 		{
 			// While the flag is set, cell clicks are ignored.
 			if (isFontDialogShown)
@@ -282,9 +282,9 @@ namespace App.Windows
 			SetControlTag2(dataGridSource, (object)1);
 		}
 
-		private void OnMenuItemClicked(object c, System.EventArgs d) { ShowDropDownItem(c as System.Windows.Forms.ToolStripMenuItem); }
+		private void OnMenuItemClicked(object sender, System.EventArgs e) { ShowDropDownItem(sender as System.Windows.Forms.ToolStripMenuItem); }
 
-		private void OnBrowseClicked(object c, System.EventArgs d)
+		private void OnBrowseClicked(object sender, System.EventArgs e)
 		{
 			string choice = string.Empty;
 			choice = (string)BrowseForDrawings();
@@ -305,21 +305,21 @@ namespace App.Windows
 			}
 		}
 		
-		private void OnKeyDown(object c, System.Windows.Forms.KeyEventArgs d)
+		private void OnKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if (GetKeyCode(d) == System.Windows.Forms.Keys.Delete)
+			if (GetKeyCode(e) == System.Windows.Forms.Keys.Delete)
 			{
 				RemoveSelectedFiles(null, null);
 			}
 		}
 
-		private void OnFileDragDrop(object c, System.Windows.Forms.DragEventArgs d)
+		private void OnFileDragDrop(object sender, System.Windows.Forms.DragEventArgs e)
 		{
 			// Only file-list drops are handled. The last argument is false, so converted formats
 			// are not accepted.
-			if (HasDataPresent(GetDragData(d), System.Windows.Forms.DataFormats.FileDrop, false))
+			if (HasDataPresent(GetDragData(e), System.Windows.Forms.DataFormats.FileDrop, false))
 			{
-				SetDragEffect(d, System.Windows.Forms.DragDropEffects.All);
+				SetDragEffect(e, System.Windows.Forms.DragDropEffects.All);
 				SetControlCursor(this, GetHandCursor());
 			}
 		}
@@ -411,7 +411,7 @@ namespace App.Windows
 			}
 		}
 
-		private void OnExitClicked(object c, System.EventArgs d)
+		private void OnExitClicked(object sender, System.EventArgs e)
 		{
 			ImportFiles();
 		}

@@ -240,7 +240,7 @@ namespace App.Settings.Dialogs
         /// The mode number written here (0, 1 or 2) must use the same numbering that
         /// ConfigurationDialog_Load turns back into a radio button.
         /// </summary>
-        private void okButton_Click(object c, System.EventArgs d)
+        private void okButton_Click(object sender, System.EventArgs e)
         {
             int mode = 0;
             if (IsRadioButtonChecked(secondModeRadioButton))
@@ -269,7 +269,7 @@ namespace App.Settings.Dialogs
         /// <summary>
         /// The window bounds are restored on the parent form before any radio button is set.
         /// </summary>
-        private void ConfigurationDialog_Load(object c, System.EventArgs d)
+        private void ConfigurationDialog_Load(object sender, System.EventArgs e)
         {
             ConfigureExportTarget(GetParentForm(this), settingsSection);
             // Values other than 0, 1 and 2 check none of the mode buttons, leaving them as the
@@ -292,12 +292,12 @@ namespace App.Settings.Dialogs
             option_CheckedChanged(null, null);
         }
 
-        private void ConfigurationDialog_FormClosing(object c, System.Windows.Forms.FormClosingEventArgs d)
+        private void ConfigurationDialog_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             SaveDocumentState(GetParentForm(this), settingsSection, true);
         }
 
-        private void helpLinkLabel_LinkClicked(object c, System.Windows.Forms.LinkLabelLinkClickedEventArgs d)
+        private void helpLinkLabel_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
             ShowHelpTopic(1004);
         }
@@ -306,7 +306,7 @@ namespace App.Settings.Dialogs
         /// One handler serves every tab radio button and option check box; each call recomputes all
         /// enabled states from scratch.
         /// </summary>
-        private void option_CheckedChanged(object c, System.EventArgs d)
+        private void option_CheckedChanged(object sender, System.EventArgs e)
         {
             // When noTabRadioButton is checked, neither branch runs, so the selected tab stays
             // where it was and the tab control is only disabled.
