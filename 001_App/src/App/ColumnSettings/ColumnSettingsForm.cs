@@ -376,7 +376,7 @@ namespace App.ColumnSettings
         /// </summary>
         private void columnComboBox_TextChanged(object sender, EventArgs e)
         {
-            SelectColumn((string)((Control)columnComboBox).Text);
+            SelectColumn(((Control)columnComboBox).Text);
         }
 
         /// <summary>
@@ -403,7 +403,7 @@ namespace App.ColumnSettings
         /// </summary>
         private string StripBrackets(string text)
         {
-            return text.Replace((string)StringTable.GetString(25890), "").Replace((string)StringTable.GetString(25896), "");
+            return text.Replace(StringTable.GetString(25890), "").Replace(StringTable.GetString(25896), "");
         }
 
         private void helpLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -421,7 +421,7 @@ namespace App.ColumnSettings
             // The cast to string holds because Load adds only column names to the drop-down.
             foreach (string name in ((ComboBox)columnComboBox).Items)
             {
-                sb.AppendLine((string)StringTable.GetString(25890) + name + (string)StringTable.GetString(25896));
+                sb.AppendLine(StringTable.GetString(25890) + name + StringTable.GetString(25896));
             }
             DiagnosticLogger.ReportNoStack(sb.ToString());
         }

@@ -44,7 +44,7 @@ namespace App.ConfigEditor
 			{
 				return;
 			}
-			ModelDoc2 openedDoc = (ModelDoc2)((ISldWorks)GetSharedInstance()).OpenDoc((string)((TreeNodeInfo)currentSelection).label, docType);
+			ModelDoc2 openedDoc = (ModelDoc2)((ISldWorks)GetSharedInstance()).OpenDoc(((TreeNodeInfo)currentSelection).label, docType);
 		}
 
 		private void OnSetDefaultPathClick(object sender, EventArgs e)
@@ -56,19 +56,19 @@ namespace App.ConfigEditor
 
 		private void OnShowReportClick(object sender, EventArgs e)
 		{
-			SheetEditorForm obj = new SheetEditorForm((string)((TreeNodeInfo)currentSelection).description, false, true, false, false, (DataSet)activeSheet, GetText(1516));
+			SheetEditorForm obj = new SheetEditorForm(((TreeNodeInfo)currentSelection).description, false, true, false, false, (DataSet)activeSheet, GetText(1516));
 			ShowForm(obj);
 		}
 
 		private void OnShowSummaryClick(object sender, EventArgs e)
 		{
-			SheetEditorForm obj = new SheetEditorForm((string)((TreeNodeInfo)currentSelection).description, false, true, false, false, (DataSet)activeSheet, GetText(66426));
+			SheetEditorForm obj = new SheetEditorForm(((TreeNodeInfo)currentSelection).description, false, true, false, false, (DataSet)activeSheet, GetText(66426));
 			ShowForm(obj);
 		}
 
 		private void OnShowDetailsClick(object sender, EventArgs e)
 		{
-			SheetEditorForm obj = new SheetEditorForm((string)((TreeNodeInfo)currentSelection).description, false, true, false, false);
+			SheetEditorForm obj = new SheetEditorForm(((TreeNodeInfo)currentSelection).description, false, true, false, false);
 			ShowForm(obj);
 		}
 
@@ -183,7 +183,7 @@ namespace App.ConfigEditor
 			// string.
 			try
 			{
-				doc = (ModelDoc2)((ISldWorks)GetSharedInstance()).OpenDoc((string)((TreeNodeInfo)currentSelection).label, docType);
+				doc = (ModelDoc2)((ISldWorks)GetSharedInstance()).OpenDoc(((TreeNodeInfo)currentSelection).label, docType);
 			}
 			catch
 			{

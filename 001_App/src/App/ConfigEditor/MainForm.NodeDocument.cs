@@ -76,11 +76,11 @@ namespace App.ConfigEditor
 			}
 			else if (nodeType == 2)
 			{
-				r = (ModelDoc2)((ISldWorks)GetSharedInstance()).OpenDoc((string)((TreeNodeInfo)currentSelection).label, 2);
+				r = (ModelDoc2)((ISldWorks)GetSharedInstance()).OpenDoc(((TreeNodeInfo)currentSelection).label, 2);
 			}
 			else if (nodeType == 3)
 			{
-				r = (ModelDoc2)((ISldWorks)GetSharedInstance()).OpenDoc((string)((TreeNodeInfo)currentSelection).label, 1);
+				r = (ModelDoc2)((ISldWorks)GetSharedInstance()).OpenDoc(((TreeNodeInfo)currentSelection).label, 1);
 			}
 			// Unknown node types, an empty grid, or a failed OpenDoc all leave r null and add
 			// nothing to e.

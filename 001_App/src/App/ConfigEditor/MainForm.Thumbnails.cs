@@ -11,8 +11,8 @@ namespace App.ConfigEditor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void BuildThumbnailGrid(TreeNode node)
         {
-            TreeView tree = (TreeView)configTree;
-            ScrollableControl gallery = (ScrollableControl)rootNodeCache;
+            TreeView tree = configTree;
+            ScrollableControl gallery = rootNodeCache;
             TreeNodeCollection nodes;
 
             // While isLocked is false, the node passed in is ignored and the grid shows the root
@@ -152,7 +152,7 @@ namespace App.ConfigEditor
                 return;
             if (GetSelectedNode().Parent == null)
                 return;
-            ((TreeView)configTree).SelectedNode = GetSelectedNode().Parent;
+            configTree.SelectedNode = GetSelectedNode().Parent;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -164,16 +164,16 @@ namespace App.ConfigEditor
                 // reloading every image on each resize step.
                 if (GetSelectedNode() == null || GetSelectedNode().ImageIndex == 0)
                 {
-                    int columns = Convert.ToInt32(((Control)rootNodeCache).Width / (counterB + counterD) - 0.49);
+                    int columns = Convert.ToInt32(rootNodeCache.Width / (counterB + counterD) - 0.49);
                     if (columns != columnsPerRow)
                         BuildThumbnailGrid(GetSelectedNode());
                 }
-                Rectangle area = ((Control)configTree).DisplayRectangle;
+                Rectangle area = configTree.DisplayRectangle;
                 int width = area.Width - 70;
                 // The toolstrip item follows the tree's width minus 70 pixels, but never goes
                 // below 100.
-                Size size = new Size(Math.Max(100, width), ((ToolStripItem)pathBox).Height);
-                ((ToolStripItem)pathBox).Size = size;
+                Size size = new Size(Math.Max(100, width), pathBox.Height);
+                pathBox.Size = size;
                 ((Control)pendingWork).Refresh();
             }
             catch (Exception ex)
@@ -185,7 +185,7 @@ namespace App.ConfigEditor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnImageLoaded(object sender, AsyncCompletedEventArgs e)
         {
-            PictureBox preview = (PictureBox)directoryNodeCache;
+            PictureBox preview = directoryNodeCache;
             // AutoSize means the user chose actual size, so a finished load keeps that choice.
             if (preview.SizeMode == PictureBoxSizeMode.AutoSize)
                 return;
@@ -202,7 +202,7 @@ namespace App.ConfigEditor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnZoomToggle(object sender, EventArgs e)
         {
-            PictureBox preview = (PictureBox)directoryNodeCache;
+            PictureBox preview = directoryNodeCache;
             // This switches between Zoom and AutoSize. Any other mode counts as not zoomed and
             // goes to Zoom.
             if (preview.SizeMode != PictureBoxSizeMode.Zoom)
@@ -220,13 +220,13 @@ namespace App.ConfigEditor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnParentResizeRefresh(object sender, EventArgs e)
         {
-            ((Control)rootNodeCache).Focus();
+            rootNodeCache.Focus();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void FocusGallery(object sender, EventArgs e)
         {
-            ((Control)rootNodeCache).Focus();
+            rootNodeCache.Focus();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -240,7 +240,7 @@ namespace App.ConfigEditor
                 return;
             }
             int index = Convert.ToInt32(thumbnail.Tag);
-            TreeView tree = (TreeView)configTree;
+            TreeView tree = configTree;
             // With no selected node the grid shows root nodes, so the index refers to tree.Nodes.
             if (GetSelectedNode() == null)
             {

@@ -63,7 +63,7 @@ namespace App.ConfigEditor
       {
         // Open failures are swallowed and treated like a null result, so one bad file does not
         // stop the tree walk.
-        model = (ModelDoc2) ((ISldWorks) GetSharedInstance()).OpenDoc((string) ((TreeNodeInfo) currentSelection).label, openType);
+        model = (ModelDoc2) ((ISldWorks) GetSharedInstance()).OpenDoc(((TreeNodeInfo) currentSelection).label, openType);
       }
       catch
       {
@@ -280,7 +280,7 @@ namespace App.ConfigEditor
       // cleared together with each named configuration.
       configurations.Add("");
       string[] configurationNames = (string[]) c.GetConfigurationNames();
-      configurations.AddRange((IEnumerable<string>) configurationNames);
+      configurations.AddRange(configurationNames);
       foreach (string configuration in configurations)
       {
         CustomPropertyManager propertyManager = c.Extension.get_CustomPropertyManager(configuration);

@@ -803,7 +803,7 @@ namespace App.Dimensions
         internal static bool FileExists(object path) => File.Exists((string) path);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ConcatThreeStrings(object first, object second, object third) => (object) string.Concat((string) first, (string) second, (string) third);
+        internal static object ConcatThreeStrings(object first, object second, object third) => string.Concat((string) first, (string) second, (string) third);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void LogError(object error) => global::ErrorReporting.ErrorLogger.Log(error);
@@ -813,13 +813,13 @@ namespace App.Dimensions
         internal static object GetSettingsDirectory() => global::Factories.SettingsStore2.GetDirectory();
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ConcatTwoStrings(object first, object second) => (object) string.Concat((string) first, (string) second);
+        internal static object ConcatTwoStrings(object first, object second) => string.Concat((string) first, (string) second);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetText(object control) => ((global::System.Windows.Forms.Control) control).Text;
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object TrimText(object text) => (object) ((string) text).Trim();
+        internal static object TrimText(object text) => ((string) text).Trim();
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static double ParseDouble(object text) => Convert.ToDouble((string) text);
@@ -831,10 +831,10 @@ namespace App.Dimensions
         internal static bool StringEquals(object first, object second) => (string) first == (string) second;
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ReplaceText(object text, object oldValue, object newValue) => (object) ((string) text).Replace((string) oldValue, (string) newValue);
+        internal static object ReplaceText(object text, object oldValue, object newValue) => ((string) text).Replace((string) oldValue, (string) newValue);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object FindParentForm(object control) => (object) ((global::System.Windows.Forms.Control) control).FindForm();
+        internal static object FindParentForm(object control) => ((global::System.Windows.Forms.Control) control).FindForm();
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetFormShown(object form, bool shown) => global::AppHelpers.ShellHelper.SetShown(form, shown);
@@ -853,10 +853,10 @@ namespace App.Dimensions
         internal static Type TypeFromHandle(RuntimeTypeHandle handle) => Type.GetTypeFromHandle(handle);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object AddDataColumn(object columns, object name, Type type) => (object) ((DataColumnCollection) columns).Add((string) name, type);
+        internal static object AddDataColumn(object columns, object name, Type type) => ((DataColumnCollection) columns).Add((string) name, type);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object NewDataRow(object table) => (object) ((DataTable) table).NewRow();
+        internal static object NewDataRow(object table) => ((DataTable) table).NewRow();
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetDataRows(object table) => ((DataTable) table).Rows;
@@ -871,7 +871,7 @@ namespace App.Dimensions
         internal static void SetDataRowValue(object row, int index, object value) => ((DataRow) row)[index] = value;
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSettings(object solver) => (object) ((OrbitSolver) solver).GetPrimaryBody();
+        internal static object GetSettings(object solver) => ((OrbitSolver) solver).GetPrimaryBody();
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static double GetLengthValue(object solver) => ((OrbitSolver) solver).Duration;
@@ -934,7 +934,7 @@ namespace App.Dimensions
         internal static global::System.Windows.Forms.DialogResult ShowDialog2(object form) => ((global::System.Windows.Forms.Form) form).ShowDialog();
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetNewLine() => (object) Environment.NewLine;
+        internal static object GetNewLine() => Environment.NewLine;
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static global::System.Windows.Forms.DialogResult ShowMessage(object text, object caption) => MessageBox.Show((string) text, (string) caption);
@@ -949,7 +949,7 @@ namespace App.Dimensions
         internal static float MinFloat(float first, float second) => Math.Min(first, second);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object CreateGraphics2(object control) => (object) ((global::System.Windows.Forms.Control) control).CreateGraphics();
+        internal static object CreateGraphics2(object control) => ((global::System.Windows.Forms.Control) control).CreateGraphics();
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ClearGraphics(object graphics, global::System.Drawing.Color color) => ((Graphics) graphics).Clear(color);
@@ -973,7 +973,7 @@ namespace App.Dimensions
         internal static void DrawArc2(object graphics, object pen, RectangleF bounds, float startAngle, float sweepAngle) => ((Graphics) graphics).DrawArc((Pen) pen, bounds, startAngle, sweepAngle);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetFont(object control) => (object) ((global::System.Windows.Forms.Control) control).Font;
+        internal static object GetFont(object control) => ((global::System.Windows.Forms.Control) control).Font;
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void DrawText(
@@ -1027,7 +1027,7 @@ namespace App.Dimensions
 
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ConcatStrings(object values) => (object) string.Concat((string[]) values);
+        internal static object ConcatStrings(object values) => string.Concat((string[]) values);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object CreateConvertBinder(Microsoft.CSharp.RuntimeBinder.CSharpBinderFlags flags, Type type, Type context) => Microsoft.CSharp.RuntimeBinder.Binder.Convert(flags, type, context);
@@ -1093,7 +1093,7 @@ namespace App.Dimensions
 
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetExceptionMessage(object exception) => (object) ((Exception) exception).Message;
+        internal static object GetExceptionMessage(object exception) => ((Exception) exception).Message;
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetDescription(object dialog, object description) => ((FolderBrowserDialog) dialog).Description = (string) description;
@@ -1102,7 +1102,7 @@ namespace App.Dimensions
         internal static global::System.Windows.Forms.DialogResult ShowCommonDialog(object dialog) => ((CommonDialog) dialog).ShowDialog();
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSelectedPath(object dialog) => (object) ((FolderBrowserDialog) dialog).SelectedPath;
+        internal static object GetSelectedPath(object dialog) => ((FolderBrowserDialog) dialog).SelectedPath;
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void DisposeComponent(object component) => ((Component) component).Dispose();
@@ -1120,7 +1120,7 @@ namespace App.Dimensions
         internal static void ZoomIn(object model) => ((IModelDoc2) model).ViewZoomin();
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object CalculateCurve(object geometry, object first, object second) => (object) ((global::Geometry.Lines.LineGeometry) geometry).FormatCoordinates((double[]) first, (double[]) second);
+        internal static object CalculateCurve(object geometry, object first, object second) => ((global::Geometry.Lines.LineGeometry) geometry).FormatCoordinates((double[]) first, (double[]) second);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static double ArcCosine(double value) => Math.Acos(value);

@@ -178,9 +178,9 @@ namespace App.Export
             progressDialog.ContentPanel.Parent = progressHost;
             gridForm = new GridToolbarApp.GridToolbarForm();
             // All three grids share one context menu taken from a single GridForm instance.
-            firstGrid.ContextMenuStrip = (ContextMenuStrip)gridForm.contextMenu;
-            secondGrid.ContextMenuStrip = (ContextMenuStrip)gridForm.contextMenu;
-            thirdGrid.ContextMenuStrip = (ContextMenuStrip)gridForm.contextMenu;
+            firstGrid.ContextMenuStrip = gridForm.contextMenu;
+            secondGrid.ContextMenuStrip = gridForm.contextMenu;
+            thirdGrid.ContextMenuStrip = gridForm.contextMenu;
             // The handlers ignore sender and e, so null arguments are fine. Calling them here
             // makes visibility match the checkbox states the form opens with, because
             // CheckedChanged does not fire for a state set before the handler runs.

@@ -15,8 +15,8 @@ namespace App.Forms
             double totalLength = CurrentPlot().CenterDistance + GetOuterDiameter(CurrentPlot().First) * 0.5 + GetOuterDiameter(CurrentPlot().Second) * 0.5;
             double maxDiameter = Math.Max(GetOuterDiameter(CurrentPlot().First), GetOuterDiameter(CurrentPlot().Second));
 
-            int usableWidth = ((Control)ComponentSlot17).Width - 15;
-            int usableHeight = ((Control)ComponentSlot17).Height - 15;
+            int usableWidth = ComponentSlot17.Width - 15;
+            int usableHeight = ComponentSlot17.Height - 15;
 
             // One factor for both axes keeps circles round. The smaller ratio wins, so the pair
             // fits the panel's width and the larger part fits its height. Example: a 615x415 panel
@@ -32,14 +32,14 @@ namespace App.Forms
             float margin = 10f;
             float firstRadius = (float)GetOuterDiameter(CurrentPlot().First) * 0.5f * scale;
             float secondRadius = (float)GetOuterDiameter(CurrentPlot().Second) * 0.5f * scale;
-            float centerY = (float)(((Control)ComponentSlot17).Height / 2d);
+            float centerY = (float)(ComponentSlot17.Height / 2d);
             // This places the first part's left edge 10 px from the panel's left side.
             float firstX = firstRadius + margin;
             // The second center is offset by the scaled center distance, so the gap between
             // centers is to scale.
             float secondX = firstX + (float)CurrentPlot().CenterDistance * scale;
 
-            Graphics graphics = ((Control)ComponentSlot17).CreateGraphics();
+            Graphics graphics = ComponentSlot17.CreateGraphics();
             graphics.Clear(Color.White);
 
             // The centerline is drawn before the circles, so the outlines are painted over it.
@@ -65,7 +65,7 @@ namespace App.Forms
             {
                 // The arc pen depends on that control's background. White selects one pen and any
                 // other color selects the alternative.
-                Pen firstArcPen = ((Control)ComponentSlot11).BackColor == Color.White ? (Pen)ComponentSlot31 : (Pen)ComponentSlot33;
+                Pen firstArcPen = ComponentSlot11.BackColor == Color.White ? (Pen)ComponentSlot31 : (Pen)ComponentSlot33;
                 // A 360 degree sweep draws the whole circle, and the pie's radial edge sits at 170
                 // degrees.
                 graphics.DrawPie(firstArcPen, new RectangleF(firstX - firstArc, centerY - firstArc, firstArc * 2f, firstArc * 2f), 170f, 360f);
@@ -73,7 +73,7 @@ namespace App.Forms
 
             if (secondArc > 0f)
             {
-                Pen secondArcPen = ((Control)ComponentSlot13).BackColor == Color.White ? (Pen)ComponentSlot31 : (Pen)ComponentSlot33;
+                Pen secondArcPen = ComponentSlot13.BackColor == Color.White ? (Pen)ComponentSlot31 : (Pen)ComponentSlot33;
                 graphics.DrawPie(secondArcPen, new RectangleF(secondX - secondArc, centerY - secondArc, secondArc * 2f, secondArc * 2f), 170f, 360f);
             }
 
@@ -128,7 +128,7 @@ namespace App.Forms
             // drawing units. Example: step 0.1 gives ticks every 1000 units.
             int tickStep = Convert.ToInt32(step * 10000d);
 
-            graphics.DrawLine((Pen)ComponentSlot32, 0, 0, ((Control)ComponentSlot17).Width, 0);
+            graphics.DrawLine((Pen)ComponentSlot32, 0, 0, ComponentSlot17.Width, 0);
 
             // At most 49 ticks are drawn. The loop stops early once a tick would fall past the
             // panel's width.
@@ -136,7 +136,7 @@ namespace App.Forms
             {
                 int label = i * tickStep;
                 int x = Convert.ToInt32(tickStep * i * scale);
-                if (x > ((Control)ComponentSlot17).Width)
+                if (x > ComponentSlot17.Width)
                 {
                     break;
                 }
@@ -145,12 +145,12 @@ namespace App.Forms
                 graphics.DrawString(label.ToString(), Font, (Brush)ComponentSlot34, Convert.ToSingle(x - 4), 4f);
             }
 
-            graphics.DrawLine((Pen)ComponentSlot32, 0, 0, 0, ((Control)ComponentSlot17).Height);
+            graphics.DrawLine((Pen)ComponentSlot32, 0, 0, 0, ComponentSlot17.Height);
 
             for (int i = 1; i < 50; i++)
             {
                 int y = Convert.ToInt32(tickStep * i * scale);
-                if (y > ((Control)ComponentSlot17).Height)
+                if (y > ComponentSlot17.Height)
                 {
                     // The vertical ruler is the last thing drawn, so leaving here ends the method.
                     return;

@@ -304,7 +304,7 @@ namespace App.GridHelpers
                 number = RoundDouble(number, digits);
                 try
                 {
-                    SetCellValue(cell, (object)number);
+                    SetCellValue(cell, number);
                     return;
                 }
                 catch

@@ -92,7 +92,7 @@ namespace App.GridViewer
     private void OpenButton_Click(object sender, EventArgs e)
     {
       string filter = TagListParser.BuildQueryString(StringResources.StringTable.GetString(391264), true, false, false);
-      string path = (string)FileHelper.ShowOpenFileDialogDefault("", "", filter);
+      string path = FileHelper.ShowOpenFileDialogDefault("", "", filter);
       // A cancelled file dialog gives a path that does not exist, so nothing is loaded and the
       // current grids are kept.
       if (File.Exists(path))
@@ -104,7 +104,7 @@ namespace App.GridViewer
     private void LoadFile(string path)
     {
       OfficeExporter exporter = new OfficeExporter();
-      DataTable table = (DataTable)exporter.ReadTableFromWorkbook(path);
+      DataTable table = exporter.ReadTableFromWorkbook(path);
       // Autosizing is switched off while the table is bound and back on after, so the cells are
       // measured once for the new data rather than during the bind.
       dataGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;

@@ -344,7 +344,7 @@ namespace App.Layout2
 		/// </summary>
 		internal static string LookupString(int id)
 		{
-			return (string)global::Resources.ResourceLookup.GetString(id);
+			return global::Resources.ResourceLookup.GetString(id);
 		}
 	}
 }

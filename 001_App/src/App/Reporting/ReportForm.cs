@@ -454,7 +454,7 @@ namespace App.Reporting
 			}
 			// The value column is a fixed name plus the suffix taken from the status text. A table
 			// without it gives no result, and both outputs are cleared.
-			string column = (string)global::Resources.ResourceLookup.GetString(71168) + d;
+			string column = global::Resources.ResourceLookup.GetString(71168) + d;
 			if (!dataTable.Columns.Contains(column))
 			{
 				return null;
@@ -463,8 +463,8 @@ namespace App.Reporting
 			for (int i = 0; i < dataTable.Rows.Count; i++)
 			{
 				DataRow row = dataTable.Rows[i];
-				double lower = Convert.ToDouble(row[(string)global::Resources.ResourceLookup.GetString(71174)]);
-				double upper = Convert.ToDouble(row[(string)global::Resources.ResourceLookup.GetString(71180)]);
+				double lower = Convert.ToDouble(row[global::Resources.ResourceLookup.GetString(71174)]);
+				double upper = Convert.ToDouble(row[global::Resources.ResourceLookup.GetString(71180)]);
 				// The lower limit is exclusive and the upper limit inclusive. An amount of 100
 				// falls in the row (50, 100], not in (100, 200]. When several rows of the same
 				// kind match, the last one wins.
@@ -473,11 +473,11 @@ namespace App.Reporting
 					// The first column is trimmed and upper-cased before it is compared, so case
 					// and padding in the file do not matter.
 					string kind = row[0].ToString().Trim().ToUpper();
-					if (kind == (string)global::Resources.ResourceLookup.GetString(19528))
+					if (kind == global::Resources.ResourceLookup.GetString(19528))
 					{
 						array[0] = row[column].ToString();
 					}
-					else if (kind == (string)global::Resources.ResourceLookup.GetString(71174))
+					else if (kind == global::Resources.ResourceLookup.GetString(71174))
 					{
 						array[1] = row[column].ToString();
 					}
@@ -493,8 +493,8 @@ namespace App.Reporting
 			// rounding to the default precision.
 			high = Math.Round(high / 1000.0, CultureProvider.UnitFormatter.DefaultPrecision);
 			low = Math.Round(low / 1000.0, CultureProvider.UnitFormatter.DefaultPrecision);
-			array[0] = (string)this.textHelper.FormatWithDigits(high, CultureProvider.UnitFormatter.DefaultPrecision);
-			array[1] = (string)this.textHelper.FormatWithDigits(low, CultureProvider.UnitFormatter.DefaultPrecision);
+			array[0] = this.textHelper.FormatWithDigits(high, CultureProvider.UnitFormatter.DefaultPrecision);
+			array[1] = this.textHelper.FormatWithDigits(low, CultureProvider.UnitFormatter.DefaultPrecision);
 			// The zero test runs after rounding, so a figure too small to show at this precision
 			// also gets the fixed text.
 			if (high == 0.0)

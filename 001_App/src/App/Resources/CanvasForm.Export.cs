@@ -56,7 +56,7 @@ namespace App.Resources
             setValue(TextOf(DateText));
             // The status row is written only when the angle is positive, so the rows below shift
             // up by one when it is not.
-            if (((SectionGeometry)BuildSnapshot().PrimarySection).Angle > 0d)
+            if (BuildSnapshot().PrimarySection.Angle > 0d)
             {
                 addLabel(DecodeString(117228));
                 setValue(TextOf(StatusText));
@@ -80,10 +80,10 @@ namespace App.Resources
             setValue(TextOf(DateText));
             // This second block mirrors the first but reads SecondarySection for its sizes; the
             // status row is still gated on PrimarySection's angle.
-            if (((SectionGeometry)BuildSnapshot().PrimarySection).Angle > 0d)
+            if (BuildSnapshot().PrimarySection.Angle > 0d)
             {
                 addLabel(DecodeString(117228));
-                setValue(((SectionGeometry)BuildSnapshot().PrimarySection).IsOpen ? DecodeString(38964) : DecodeString(38938));
+                setValue(BuildSnapshot().PrimarySection.IsOpen ? DecodeString(38964) : DecodeString(38938));
             }
             addLabel(DecodeString(54504));
             setValue((FirstDimensionOf(BuildSnapshot().SecondarySection) * 1000d).ToString());

@@ -16,11 +16,11 @@ namespace App.Resources
 			{
 				return;
 			}
-			bool checkState = IsOptionChecked((RadioButton)ModeSource);
+			bool checkState = IsOptionChecked(ModeSource);
 			// The chained assignment keeps both geometries' mirroring in step with the mode
 			// source.
-			BuildSnapshot().IsExternal = ((SectionGeometry)BuildSnapshot().Secondary).Mirrored = checkState;
-			if (!IsOptionChecked((RadioButton)GateSource))
+			BuildSnapshot().IsExternal = BuildSnapshot().Secondary.Mirrored = checkState;
+			if (!IsOptionChecked(GateSource))
 			{
 				SetTextOf(spareSlotL, GetString(116242));
 			}
@@ -38,8 +38,8 @@ namespace App.Resources
 			{
 				// The value is divided by 1000 before it is stored, so an entry of 2500 becomes a
 				// Width of 2.5.
-				double num = ParseNumber(GetText((Control)SpeedSource));
-				((SectionGeometry)BuildSnapshot().Primary).Width = (((SectionGeometry)BuildSnapshot().Secondary).Width = num / 1000.0);
+				double num = ParseNumber(GetText(SpeedSource));
+				BuildSnapshot().Primary.Width = (BuildSnapshot().Secondary.Width = num / 1000.0);
 			}
 			catch (Exception ex)
 			{
@@ -57,8 +57,8 @@ namespace App.Resources
 			try
 			{
 				// Degrees are converted to radians, so 90 becomes a Pitch of about 1.5708.
-				double num = ParseNumber(GetText((Control)DualToleranceText));
-				((SectionGeometry)BuildSnapshot().Primary).Pitch = (((SectionGeometry)BuildSnapshot().Secondary).Pitch = num * Math.PI / 180.0);
+				double num = ParseNumber(GetText(DualToleranceText));
+				BuildSnapshot().Primary.Pitch = (BuildSnapshot().Secondary.Pitch = num * Math.PI / 180.0);
 			}
 			catch (Exception ex)
 			{
@@ -75,8 +75,8 @@ namespace App.Resources
 		{
 			try
 			{
-				double num = ParseNumber(GetText((Control)AltitudeSource));
-				((SectionGeometry)BuildSnapshot().Primary).Height = (((SectionGeometry)BuildSnapshot().Secondary).Height = num);
+				double num = ParseNumber(GetText(AltitudeSource));
+				BuildSnapshot().Primary.Height = (BuildSnapshot().Secondary.Height = num);
 			}
 			catch (Exception ex)
 			{
@@ -93,8 +93,8 @@ namespace App.Resources
 		{
 			try
 			{
-				double num = ParseNumber(GetText((Control)CustomerName));
-				((SectionGeometry)BuildSnapshot().Primary).Spacing = (((SectionGeometry)BuildSnapshot().Secondary).Spacing = num);
+				double num = ParseNumber(GetText(CustomerName));
+				BuildSnapshot().Primary.Spacing = (BuildSnapshot().Secondary.Spacing = num);
 			}
 			catch (Exception ex)
 			{
@@ -110,7 +110,7 @@ namespace App.Resources
 		private void HandleResetRequested(object sender, EventArgs e)
 		{
 			// Reset rebuilds from the Primary geometry, not the Secondary one.
-			BuildCoilModel((SectionGeometry)BuildSnapshot().Primary);
+			BuildCoilModel(BuildSnapshot().Primary);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -118,9 +118,9 @@ namespace App.Resources
 		{
 			// When the gate box fails this test, the model is built; otherwise only dimension
 			// styling is applied.
-			if (!IsOptionChecked((RadioButton)GateSource))
+			if (!IsOptionChecked(GateSource))
 			{
-				BuildCoilModel((SectionGeometry)BuildSnapshot().Secondary);
+				BuildCoilModel(BuildSnapshot().Secondary);
 				return;
 			}
 			ApplyDimensionStyle();

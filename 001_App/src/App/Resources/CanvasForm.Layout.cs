@@ -318,7 +318,7 @@ namespace App.Resources
             // 
             // drawPanel
             // 
-            drawPanel.BackColor = (System.Drawing.Color)GetCanvasColor();
+            drawPanel.BackColor = GetCanvasColor();
             drawPanel.Controls.Add(spareSlotJ);
             drawPanel.Controls.Add(spareSlotL);
             drawPanel.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -422,7 +422,7 @@ namespace App.Resources
             // 
             // spareSlotS
             // 
-            spareSlotS.Image = (System.Drawing.Image)GetResource();
+            spareSlotS.Image = GetResource();
             spareSlotS.Name = GetString(118668);
             spareSlotS.Size = new System.Drawing.Size(96, 21);
             spareSlotS.Text = GetString(118716);

@@ -13,8 +13,8 @@ namespace App.Resources
 		{
 			// BuildSnapshot is called again for each value, so every extent here comes from the
 			// section state at the moment of the call.
-			double secondClearance = ((SectionGeometry)this.BuildSnapshot().Secondary).Clearance * 0.3;
-			double secondHeight = this.PitchOf(this.BuildSnapshot().Secondary) * ((SectionGeometry)this.BuildSnapshot().Secondary).Length;
+			double secondClearance = this.BuildSnapshot().Secondary.Clearance * 0.3;
+			double secondHeight = this.PitchOf(this.BuildSnapshot().Secondary) * this.BuildSnapshot().Secondary.Length;
 			double totalWidth = this.OuterRadiusOf(this.BuildSnapshot().Primary) + secondClearance;
 			double totalHeight = this.CombineExtents(this.OuterRadiusOf(this.BuildSnapshot().Primary), secondHeight);
 			// Extents are scaled by 1000 to drawing units before fitting. Circle radii below use
@@ -223,7 +223,7 @@ namespace App.Resources
 			// logErrors is set. The gauges are redrawn either way.
 			try
 			{
-				((SectionGeometry)this.BuildSnapshot().Primary).Length = ParseInt(this.GetText(this.ProductCode));
+				this.BuildSnapshot().Primary.Length = ParseInt(this.GetText(this.ProductCode));
 			}
 			catch (Exception ex)
 			{
@@ -240,7 +240,7 @@ namespace App.Resources
 		{
 			try
 			{
-				((SectionGeometry)this.BuildSnapshot().Secondary).Length = ParseInt(this.GetText(this.SecondCountSource));
+				this.BuildSnapshot().Secondary.Length = ParseInt(this.GetText(this.SecondCountSource));
 			}
 			catch (Exception ex)
 			{
@@ -260,7 +260,7 @@ namespace App.Resources
 				// The angle is typed in degrees and stored in radians, with the same value on both
 				// sections. No redraw follows.
 				double num = ParseDouble(this.GetText(this.DateText));
-				((SectionGeometry)this.BuildSnapshot().Primary).Angle = ((SectionGeometry)this.BuildSnapshot().Secondary).Angle = num * 3.141592653589793 / 180.0;
+				this.BuildSnapshot().Primary.Angle = this.BuildSnapshot().Secondary.Angle = num * 3.141592653589793 / 180.0;
 			}
 			catch (Exception ex)
 			{
@@ -282,8 +282,8 @@ namespace App.Resources
 			// Exactly one section is open at a time: the secondary always gets the opposite of the
 			// primary.
 			bool isOpen = this.TextEquals(this.GetText(this.StatusText), this.GetString(38964));
-			((SectionGeometry)this.BuildSnapshot().Primary).IsOpen = isOpen;
-			((SectionGeometry)this.BuildSnapshot().Secondary).IsOpen = !isOpen;
+			this.BuildSnapshot().Primary.IsOpen = isOpen;
+			this.BuildSnapshot().Secondary.IsOpen = !isOpen;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -294,7 +294,7 @@ namespace App.Resources
 				// The typed clearance is divided by 1000 before storing. DrawScene multiplies it
 				// back by 1000.
 				double num = ParseDouble(this.GetText(this.CompanyName));
-				((SectionGeometry)this.BuildSnapshot().Primary).Clearance = num / 1000.0;
+				this.BuildSnapshot().Primary.Clearance = num / 1000.0;
 			}
 			catch (Exception ex)
 			{
@@ -311,7 +311,7 @@ namespace App.Resources
 			try
 			{
 				double num = ParseDouble(this.GetText(this.EmailAddress));
-				((SectionGeometry)this.BuildSnapshot().Secondary).Clearance = num / 1000.0;
+				this.BuildSnapshot().Secondary.Clearance = num / 1000.0;
 			}
 			catch (Exception ex)
 			{
@@ -327,7 +327,7 @@ namespace App.Resources
 		{
 			try
 			{
-				((SectionGeometry)this.BuildSnapshot().Primary).Offset = ParseDouble(this.GetText(this.PhoneNumber));
+				this.BuildSnapshot().Primary.Offset = ParseDouble(this.GetText(this.PhoneNumber));
 			}
 			catch (Exception ex)
 			{
@@ -344,7 +344,7 @@ namespace App.Resources
 		{
 			try
 			{
-				((SectionGeometry)this.BuildSnapshot().Secondary).Offset = ParseDouble(this.GetText(this.AddressLine));
+				this.BuildSnapshot().Secondary.Offset = ParseDouble(this.GetText(this.AddressLine));
 			}
 			catch (Exception ex)
 			{

@@ -89,28 +89,28 @@ namespace App.Theme
             // Font fields are typed object, so callers cast them to System.Drawing.Font. The
             // instances are shared by every screen, so a control must not dispose one it was
             // handed.
-            BodyFont9 = new System.Drawing.Font((String)ResolveResourceString(21134), (float)9, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)134);
-            Font13Regular = new System.Drawing.Font((String)ResolveResourceString(21134), (float)13, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)134);
-            BoldFont9 = new System.Drawing.Font((String)ResolveResourceString(21134), (float)9, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)134);
-            Font10Regular = new System.Drawing.Font((String)ResolveResourceString(21134), (float)10, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)134);
-            Font8Regular = new System.Drawing.Font((String)ResolveResourceString(21134), (float)8, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)134);
-            Font11Regular = new System.Drawing.Font((String)ResolveResourceString(21134), (float)11, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)134);
-            BoldFont11 = new System.Drawing.Font((String)ResolveResourceString(21134), (float)11, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)134);
+            BodyFont9 = new System.Drawing.Font((String)ResolveResourceString(21134), 9, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)134);
+            Font13Regular = new System.Drawing.Font((String)ResolveResourceString(21134), 13, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)134);
+            BoldFont9 = new System.Drawing.Font((String)ResolveResourceString(21134), 9, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)134);
+            Font10Regular = new System.Drawing.Font((String)ResolveResourceString(21134), 10, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)134);
+            Font8Regular = new System.Drawing.Font((String)ResolveResourceString(21134), 8, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)134);
+            Font11Regular = new System.Drawing.Font((String)ResolveResourceString(21134), 11, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)134);
+            BoldFont11 = new System.Drawing.Font((String)ResolveResourceString(21134), 11, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)134);
             // This font uses a different family resource. It also omits unit and character set, so
             // it gets the library defaults.
-            HeaderFont9Bold = new System.Drawing.Font((String)ResolveResourceString(429000), (float)9, System.Drawing.FontStyle.Bold);
-            UnderlinedFont9 = new System.Drawing.Font((String)ResolveResourceString(21134), (float)9, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, (byte)134);
+            HeaderFont9Bold = new System.Drawing.Font((String)ResolveResourceString(429000), 9, System.Drawing.FontStyle.Bold);
+            UnderlinedFont9 = new System.Drawing.Font((String)ResolveResourceString(21134), 9, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, (byte)134);
             // Same size and style as UnderlinedFont12Point, but without the explicit character
             // set, so the two can render differently.
-            UnderlinedFont12 = new System.Drawing.Font((String)ResolveResourceString(21134), (float)12, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline);
-            UnderlinedFont12Point = new System.Drawing.Font((String)ResolveResourceString(21134), (float)12, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, (byte)134);
-            Font16Regular = new System.Drawing.Font((String)ResolveResourceString(21134), (float)16, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)134);
-            Font16Bold = new System.Drawing.Font((String)ResolveResourceString(21134), (float)16, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)134);
+            UnderlinedFont12 = new System.Drawing.Font((String)ResolveResourceString(21134), 12, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline);
+            UnderlinedFont12Point = new System.Drawing.Font((String)ResolveResourceString(21134), 12, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, (byte)134);
+            Font16Regular = new System.Drawing.Font((String)ResolveResourceString(21134), 16, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)134);
+            Font16Bold = new System.Drawing.Font((String)ResolveResourceString(21134), 16, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)134);
             // Fractional point sizes are kept as written, e.g. 9.75f, not rounded to 10.
             Font9Point75Regular = new System.Drawing.Font((String)ResolveResourceString(21134), 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)134);
             Font10Point5Regular = new System.Drawing.Font((String)ResolveResourceString(21134), 10.5f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)134);
-            Font12Regular = new System.Drawing.Font((String)ResolveResourceString(21134), (float)12, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)134);
-            Font12Bold = new System.Drawing.Font((String)ResolveResourceString(21134), (float)12, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)134);
+            Font12Regular = new System.Drawing.Font((String)ResolveResourceString(21134), 12, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)134);
+            Font12Bold = new System.Drawing.Font((String)ResolveResourceString(21134), 12, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)134);
         }
 
         internal static void InitializeResources()

@@ -13,11 +13,11 @@ namespace App.Ui
             {
                 // A blank label makes Convert.ToInt32 throw, so it ends up in the catch below,
                 // while a null text would give 0.
-                int num = ParseInt(GetControlText((object)label));
+                int num = ParseInt(GetControlText(label));
                 ++num;
                 // The label is updated before the limit check, so the value that reaches the limit
                 // is still shown.
-                SetControlText((object)label, (object)num.ToString());
+                SetControlText(label, num.ToString());
                 // Using >= keeps the buttons disabled on every later call once the count passes
                 // the limit.
                 if (num >= limit)
@@ -33,7 +33,7 @@ namespace App.Ui
             {
                 // On a parse error or overflow the label gets a fixed message, and the next call
                 // then fails again until the text is reset.
-                SetControlText((object)label, LookupMessage(18348));
+                SetControlText(label, LookupMessage(18348));
             }
         }
 

@@ -24,8 +24,8 @@ namespace App.Windows
             // drawing so progress shows during a long batch.
             int done = 0;
             int count = this.inputSegments.Count;
-            ((Control)this.statusLabel).Text = "" + count.ToString() + "";
-            ((Control)this.statusLabel).Visible = true;
+            this.statusLabel.Text = "" + count.ToString() + "";
+            this.statusLabel.Visible = true;
             IEnumerator<string> enumerator = null;
             try
             {
@@ -35,8 +35,8 @@ namespace App.Windows
                     string dwgPath = enumerator.Current;
                     this.ExportDrawing(dwgPath, null);
                     done++;
-                    ((Control)this.statusLabel).Text = "" + count.ToString() + "" + done.ToString() + "";
-                    ((Control)this.statusLabel).Refresh();
+                    this.statusLabel.Text = "" + count.ToString() + "" + done.ToString() + "";
+                    this.statusLabel.Refresh();
                     this.Refresh();
                 }
             }
@@ -47,8 +47,8 @@ namespace App.Windows
                     enumerator.Dispose();
                 }
             }
-            ((Control)this.statusLabel).Visible = false;
-            ImportHelper.ColumnMapper exporter = new ImportHelper.ColumnMapper((DataTable)this.exportTable, null);
+            this.statusLabel.Visible = false;
+            ImportHelper.ColumnMapper exporter = new ImportHelper.ColumnMapper(this.exportTable, null);
             exporter.Text = "";
             exporter.Show();
         }
@@ -75,14 +75,14 @@ namespace App.Windows
                 {
                     drawingDoc.ActivateSheet(array[i]);
                     Sheet sheet = (Sheet)drawingDoc.GetCurrentSheet();
-                    DataRow dataRow = ((DataTable)this.exportTable).NewRow();
+                    DataRow dataRow = this.exportTable.NewRow();
                     if (i == 0)
                     {
                         // Only the first sheet's row carries the drawing path, so later sheets of
                         // the same drawing show a blank path cell.
                         dataRow[1] = dwgPath;
                     }
-                    ((DataTable)this.exportTable).Rows.Add(dataRow);
+                    this.exportTable.Rows.Add(dataRow);
                     dataRow[2] = sheet.GetName();
                     SheetFormat sheetFormat = new SheetFormat("", (double[])sheet.GetProperties2());
                     string text = (string)this.baseText;
@@ -180,10 +180,10 @@ namespace App.Windows
             }
             catch (Exception ex)
             {
-                DataRow dataRow2 = ((DataTable)this.exportTable).NewRow();
+                DataRow dataRow2 = this.exportTable.NewRow();
                 dataRow2[1] = dwgPath;
                 dataRow2[0] = "Error:" + ex.Message;
-                ((DataTable)this.exportTable).Rows.Add(dataRow2);
+                this.exportTable.Rows.Add(dataRow2);
             }
             // This always returns true, even after an exception, so failures are visible only as
             // "Error:" rows in exportTable.
@@ -283,24 +283,24 @@ namespace App.Windows
 
         private void ReadSettings()
         {
-            this.keepPrefix = ((RadioButton)this.keepPrefixInput).Checked;
-            this.baseText = ((Control)this.folderInput).Text;
-            this.encodedLines = TextFileTools.TextHelpers2.ExtractCurlyBraced(((Control)this.folderInput).Text);
-            this.extraFields = TextFileTools.TextHelpers2.ExtractSquareBracketed(((Control)this.folderInput).Text);
+            this.keepPrefix = this.keepPrefixInput.Checked;
+            this.baseText = this.folderInput.Text;
+            this.encodedLines = TextFileTools.TextHelpers2.ExtractCurlyBraced(this.folderInput.Text);
+            this.extraFields = TextFileTools.TextHelpers2.ExtractSquareBracketed(this.folderInput.Text);
             // The numeric inputs are in millimetres and are converted to metres, the unit the
             // sketch API uses. For example, 30 becomes 0.03.
-            this.scaleFactor = Convert.ToDouble(((NumericUpDown)this.prefixTextBox).Value) * 0.001;
-            this.dpiX = Convert.ToDouble(((NumericUpDown)this.offsetXInput).Value / 1000m);
-            this.dpiY = Convert.ToDouble(((NumericUpDown)this.offsetYInput).Value / 1000m);
-            if (((RadioButton)this.outputPathTextBox).Checked)
+            this.scaleFactor = Convert.ToDouble(this.prefixTextBox.Value) * 0.001;
+            this.dpiX = Convert.ToDouble(this.offsetXInput.Value / 1000m);
+            this.dpiY = Convert.ToDouble(this.offsetYInput.Value / 1000m);
+            if (this.outputPathTextBox.Checked)
             {
                 this.anchorPosition = 1;
             }
-            else if (((RadioButton)this.alignInput).Checked)
+            else if (this.alignInput.Checked)
             {
                 this.anchorPosition = 2;
             }
-            else if (((RadioButton)this.anchorInput).Checked)
+            else if (this.anchorInput.Checked)
             {
                 this.anchorPosition = 4;
             }
@@ -309,7 +309,7 @@ namespace App.Windows
                 // Corner 3 is the default when none of the other three radio buttons is checked.
                 this.anchorPosition = 3;
             }
-            string mode = ((Control)this.matchModeCombo).Text;
+            string mode = this.matchModeCombo.Text;
             if (mode == "A")
             {
                 this.encodeMode = QRCodeEncoder.ENCODE_MODE.ALPHA_NUMERIC;
@@ -323,7 +323,7 @@ namespace App.Windows
                 // Any mode text other than "A" or "N" falls back to byte mode.
                 this.encodeMode = QRCodeEncoder.ENCODE_MODE.BYTE;
             }
-            string level = ((Control)this.browseButton2).Text;
+            string level = this.browseButton2.Text;
             if (level == "L")
             {
                 this.errorCorrectionLevel = QRCodeEncoder.ERROR_CORRECTION.L;
@@ -341,9 +341,9 @@ namespace App.Windows
                 // Any level text not recognised falls back to Q.
                 this.errorCorrectionLevel = QRCodeEncoder.ERROR_CORRECTION.Q;
             }
-            this.qrOffset = Convert.ToInt32(((NumericUpDown)this.aboutMenuItem).Value);
-            this.moduleSize = Convert.ToInt32(((NumericUpDown)this.countInput).Value);
-            string encodingName = Strings.Trim(((Control)this.filterTextBox).Text);
+            this.qrOffset = Convert.ToInt32(this.aboutMenuItem.Value);
+            this.moduleSize = Convert.ToInt32(this.countInput.Value);
+            string encodingName = Strings.Trim(this.filterTextBox.Text);
             // The compared names are empty texts in the first commit: they are the list's three items, in order.
             if (encodingName == (string)this.filterTextBox.Items[0])
             {
@@ -361,7 +361,7 @@ namespace App.Windows
             {
                 // An unknown encoding name makes GetEncoding throw, and ReadSettings has no
                 // handler for that call.
-                this.logoImage2 = Encoding.GetEncoding(((Control)this.filterTextBox).Text);
+                this.logoImage2 = Encoding.GetEncoding(this.filterTextBox.Text);
             }
             try
             {
@@ -393,7 +393,7 @@ namespace App.Windows
                 return;
             }
             string message = "";
-            ((PictureBox)this.borderBox).ImageLocation = this.BuildQrImage(((Control)this.folderInput).Text, ref message);
+            this.borderBox.ImageLocation = this.BuildQrImage(this.folderInput.Text, ref message);
             if (Strings.Len(message) > 0)
             {
                 MessageBox.Show(message);

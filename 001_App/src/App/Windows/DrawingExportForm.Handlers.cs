@@ -17,7 +17,7 @@ namespace App.Windows
             {
                 foreach (string d in c)
                 {
-                    ((ListBox)partsListBox).Items.Add(d);
+                    partsListBox.Items.Add(d);
                 }
             }
             ArgumentFactory.PathProvider.Compare(CollectControls(), global::Resources.ResourceLookup.GetString(20206));
@@ -26,29 +26,29 @@ namespace App.Windows
         private Control[] CollectControls()
         {
             return new Control[] {
-                (Control)this.rotationLabel,
-                (Control)this.keepPrefixInput,
-                (Control)this.historyList,
-                (Control)this.offsetXInput,
-                (Control)this.offsetYInput,
-                (Control)this.prefixTextBox,
-                (Control)this.outputPathTextBox,
-                (Control)this.alignInput,
-                (Control)this.contextMenu,
-                (Control)this.anchorInput,
-                (Control)this.aboutMenuItem,
-                (Control)this.countInput,
-                (Control)this.matchModeCombo,
-                (Control)this.browseButton2,
-                (Control)this.filterTextBox,
-                (Control)this.folderInput
+                this.rotationLabel,
+                this.keepPrefixInput,
+                this.historyList,
+                this.offsetXInput,
+                this.offsetYInput,
+                this.prefixTextBox,
+                this.outputPathTextBox,
+                this.alignInput,
+                this.contextMenu,
+                this.anchorInput,
+                this.aboutMenuItem,
+                this.countInput,
+                this.matchModeCombo,
+                this.browseButton2,
+                this.filterTextBox,
+                this.folderInput
                 };
         }
 
         private void UpdateControlStates(object sender, System.EventArgs e)
         {
             this.HorizontalScroll.Visible = false;
-            ((ToolStripMenuItem)this.colorLabel).Checked = false;
+            this.colorLabel.Checked = false;
         }
 
         private void HandleFormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
@@ -92,16 +92,16 @@ namespace App.Windows
             // The button doubles as the cancel control: while it shows the running caption and
             // work is asynchronous, a second click requests cancellation and restores the idle
             // caption instead of starting a new export.
-            if (((Control)saveDialog).Text == global::Resources.ResourceLookup.GetString(3808) && !IsSynchronousMode())
+            if (saveDialog.Text == global::Resources.ResourceLookup.GetString(3808) && !IsSynchronousMode())
             {
-                ((Control)saveDialog).Text = global::Resources.ResourceLookup.GetString(18718);
-                ((BackgroundWorker)exportWorker).CancelAsync();
-                ((ProgressBar)logoImage).Refresh();
-                ((ProgressBar)logoImage).Visible = false;
+                saveDialog.Text = global::Resources.ResourceLookup.GetString(18718);
+                exportWorker.CancelAsync();
+                logoImage.Refresh();
+                logoImage.Visible = false;
                 return;
             }
 
-            if (((BackgroundWorker)exportWorker).IsBusy)
+            if (exportWorker.IsBusy)
             {
                 return;
             }
@@ -113,20 +113,20 @@ namespace App.Windows
                 double counter = ReadCounter(global::Resources.ResourceLookup.GetString(20372), 1);
                 if (counter > 150)
                 {
-                    ((Control)saveDialog).Text = global::Resources.ResourceLookup.GetString(20388);
-                    ((Control)saveDialog).Enabled = false;
+                    saveDialog.Text = global::Resources.ResourceLookup.GetString(20388);
+                    saveDialog.Enabled = false;
                     return;
                 }
             }
 
             this.exportTable = new DataTable();
-            DataTable table = (DataTable)this.exportTable;
+            DataTable table = this.exportTable;
             table.Columns.Add(global::Resources.ResourceLookup.GetString(20400), typeof(string));
             table.Columns.Add(global::Resources.ResourceLookup.GetString(3968), typeof(string));
             table.Columns.Add(global::Resources.ResourceLookup.GetString(20408), typeof(string));
             table.Columns.Add(global::Resources.ResourceLookup.GetString(20418), typeof(string));
 
-            ListBox list = (ListBox)partsListBox;
+            ListBox list = partsListBox;
             // Without the full version, any queued list is discarded and a notice is shown, so
             // only the active drawing can be exported below.
             if (!this.hasPendingChanges)
@@ -159,10 +159,10 @@ namespace App.Windows
                 return;
             }
 
-            if (((Control)folderInput).Text.Trim().Length == 0)
+            if (folderInput.Text.Trim().Length == 0)
             {
                 MessageBox.Show(global::Resources.ResourceLookup.GetString(20556), global::Resources.ResourceLookup.GetString(2718));
-                ((Control)folderInput).Focus();
+                folderInput.Focus();
                 return;
             }
 
@@ -191,15 +191,15 @@ namespace App.Windows
                 return;
             }
 
-            ((Control)saveDialog).Text = global::Resources.ResourceLookup.GetString(3808);
-            ProgressBar progress = (ProgressBar)logoImage;
+            saveDialog.Text = global::Resources.ResourceLookup.GetString(3808);
+            ProgressBar progress = logoImage;
             progress.Visible = true;
             progress.BringToFront();
             progress.Minimum = 0;
             progress.Maximum = this.inputSegments.Count;
             progress.Value = 0;
             progress.Step = 1;
-            ((BackgroundWorker)exportWorker).RunWorkerAsync(null);
+            exportWorker.RunWorkerAsync(null);
         }
 
         /// <summary>
@@ -240,7 +240,7 @@ namespace App.Windows
 
         private void ReportExportProgress(object sender, System.ComponentModel.ProgressChangedEventArgs e)
         {
-            ProgressBar progress = (ProgressBar)logoImage;
+            ProgressBar progress = logoImage;
             // Reports without a total only move the value; reports with one also reset the range
             // first so Value never exceeds Maximum.
             if (e.UserState == null)
@@ -255,7 +255,7 @@ namespace App.Windows
 
         private void OnExportCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            DataTable table = (DataTable)this.exportTable;
+            DataTable table = this.exportTable;
             // A blank row separates the per-drawing results from the cancel and error notes added
             // after it.
             table.Rows.Add(table.NewRow());
@@ -277,10 +277,10 @@ namespace App.Windows
                 table.Rows.Add(errorRow);
             }
 
-            ((Control)saveDialog).Text = global::Resources.ResourceLookup.GetString(18718);
-            ((BackgroundWorker)exportWorker).CancelAsync();
-            ((ProgressBar)logoImage).Refresh();
-            ((ProgressBar)logoImage).Visible = false;
+            saveDialog.Text = global::Resources.ResourceLookup.GetString(18718);
+            exportWorker.CancelAsync();
+            logoImage.Refresh();
+            logoImage.Visible = false;
 
             // The results table is shown in a separate window whether the run completed, was
             // cancelled or failed.

@@ -57,7 +57,7 @@ namespace App.Windows
         /// <summary>Removes the selected drawings from the list (Delete key).</summary>
         private void RemoveSelectedItem(object sender, EventArgs e)
         {
-            ListBox list = (ListBox)this.partsListBox;
+            ListBox list = this.partsListBox;
             for (int i = list.SelectedIndices.Count - 1; i >= 0; i--)
             {
                 list.Items.RemoveAt(list.SelectedIndices[i]);
@@ -71,7 +71,7 @@ namespace App.Windows
             {
                 return;
             }
-            ListBox list = (ListBox)this.partsListBox;
+            ListBox list = this.partsListBox;
             foreach (string file in (string[])GetDataObjectData(GetDragData(e), DataFormats.FileDrop))
             {
                 if (!list.Items.Contains(file))

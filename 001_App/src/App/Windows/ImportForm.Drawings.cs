@@ -50,7 +50,7 @@ namespace App.Windows
 
             // The finished result table is shown through a new mapper with a title; the same is
             // done at the end of ProcessDrawings.
-            mapper = new ImportHelper.ColumnMapper((DataTable)ResultTable, null);
+            mapper = new ImportHelper.ColumnMapper(ResultTable, null);
             SetControlText(mapper, GetResourceString(71250));
             ShowControl(mapper);
         }
@@ -121,7 +121,7 @@ namespace App.Windows
 
             SetControlVisible(fileNameBox, false);
 
-            mapper = new ImportHelper.ColumnMapper((DataTable)ResultTable, null);
+            mapper = new ImportHelper.ColumnMapper(ResultTable, null);
             SetControlText(mapper, GetResourceString(71276));
             ShowControl(mapper);
         }

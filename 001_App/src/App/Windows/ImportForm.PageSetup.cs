@@ -95,7 +95,7 @@ namespace App.Windows
 
 			SetControlFont(ValueSource, GetDialogFont(dialog));
 			// The label shows the font name and size joined by a separator string.
-			SetControlText(ValueSource, ConcatThreeValues(GetFontName(GetDialogFont(dialog)), GetResourceString(71364), (object)GetFontSize(GetDialogFont(dialog))));
+			SetControlText(ValueSource, ConcatThreeValues(GetFontName(GetDialogFont(dialog)), GetResourceString(71364), GetFontSize(GetDialogFont(dialog))));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

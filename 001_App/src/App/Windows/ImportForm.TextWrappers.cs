@@ -67,7 +67,7 @@ internal static decimal GetNumericValue(object numeric)
 
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static decimal IntToDecimal(int value)
-{ return (decimal)value; }
+{ return value; }
 
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 internal static decimal MaxDecimal(decimal first, decimal second)

@@ -168,7 +168,7 @@ namespace App.Windows
 				{
 					if (choice.ToLower().EndsWith(ResourceStrings.GetString(16724)))
 					{
-						((System.Windows.Forms.ListBox)Queue).Items.Add(choice);
+						Queue.Items.Add(choice);
 					}
 				}
 			}
@@ -187,7 +187,7 @@ namespace App.Windows
 
 			foreach (string name in names)
 			{
-				((System.Windows.Forms.ComboBox)SourceQueue).Items.Add(name);
+				SourceQueue.Items.Add(name);
 			}
 		}
 
@@ -279,7 +279,7 @@ namespace App.Windows
 				return;
 			}
 
-			SetControlTag2(dataGridSource, (object)1);
+			SetControlTag2(dataGridSource, 1);
 		}
 
 		private void OnMenuItemClicked(object sender, System.EventArgs e) { ShowDropDownItem(sender as System.Windows.Forms.ToolStripMenuItem); }
@@ -337,7 +337,7 @@ namespace App.Windows
 			rowLookup = new System.Collections.Hashtable();
 			duplicateLookup = new System.Collections.Hashtable();
 
-			foreach (System.Windows.Forms.DataGridViewRow row in ((System.Windows.Forms.DataGridView)dataGridSource).Rows)
+			foreach (System.Windows.Forms.DataGridViewRow row in dataGridSource.Rows)
 			{
 				// Rows whose first cell is null are skipped, which also covers a grid's empty
 				// new-entry row.
@@ -400,7 +400,7 @@ namespace App.Windows
 				// there means no extra value.
 				if
 				(
-					((System.Windows.Forms.DataGridView)dataGridSource).Columns.Count > 3 &&
+					dataGridSource.Columns.Count > 3 &&
 					row.Cells[3].Value != null &&
 					row.Cells[3].Value.ToString().Length > 0
 				)
