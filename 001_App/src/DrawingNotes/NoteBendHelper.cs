@@ -120,7 +120,7 @@ namespace DrawingNotes
 			// sanitized.
 			array[1] = FileUtilities.FileTools.SanitizeFileName(array[1]);
 			text = array[0] + (string)GetResourceString(2712) + array[1] + (string)this.PathSuffix;
-			return (string)FileUtilities.FileTools.BuildPathSegments(text);
+			return FileUtilities.FileTools.BuildPathSegments(text);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

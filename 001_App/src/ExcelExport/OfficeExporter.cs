@@ -295,7 +295,7 @@ namespace ExcelExport {
             for (s = 0; s < GetListCount(f); s++) {
                 x = f[s];
                 t = (string)GetColumnHeaderText(GetGridColumnAt(GetGridColumns(c), x));
-                SetCellValue(GetWorksheetCells(h), (object)1, (object)(s + 1), t);
+                SetCellValue(GetWorksheetCells(h), 1, s + 1, t);
                 // The highlight list stores grid column indexes, because the data loop below
                 // compares against grid indexes.
                 if (IsHighlightRequested(t)) {
@@ -325,10 +325,10 @@ namespace ExcelExport {
             // The prefix has to be added before Value2 is assigned. Otherwise the spreadsheet
             // would already have converted the strings.
             FormatDateCells(ref k);
-            Range rs = (Range)GetWorksheetRange(h, GetRangeItem(GetWorksheetCells(h), (object)2, (object)1), GetRangeItem(GetWorksheetCells(h), (object)(u + 1), (object)v));
+            Range rs = (Range)GetWorksheetRange(h, GetRangeItem(GetWorksheetCells(h), 2, 1), GetRangeItem(GetWorksheetCells(h), u + 1, v));
             SetRangeValue2(rs, k);
             // The formatting range starts at row 1, so the header row is included.
-            rs = (Range)GetWorksheetRange(h, GetRangeItem(GetWorksheetCells(h), (object)1, (object)1), GetRangeItem(GetWorksheetCells(h), (object)(u + 1), (object)v));
+            rs = (Range)GetWorksheetRange(h, GetRangeItem(GetWorksheetCells(h), 1, 1), GetRangeItem(GetWorksheetCells(h), u + 1, v));
             FormatTableRange(rs);
             if (r) {
                 // Column formatting reads the sheet after the write, so it has to come after the
@@ -376,14 +376,14 @@ namespace ExcelExport {
                 }
             }
             Application j = d.Application;
-            var l = (_Worksheet)((_Application)j).Sheets[(object)e];
+            var l = (_Worksheet)((_Application)j).Sheets[e];
             if (l == null) {
                 return;
             }
             for (var m = 0; m < f; m++) {
                 // Header cells are addressed 1-based, so column m of the table goes to sheet
                 // column m + 1.
-                l.Cells[1, g++] = (object)c.Columns[m].ColumnName;
+                l.Cells[1, g++] = c.Columns[m].ColumnName;
             }
             object[,] n;
             // As in the grid export, the array has one spare row that lies outside the target
@@ -395,7 +395,7 @@ namespace ExcelExport {
                 }
             }
             Range q = l.get_Range(l.Cells[2, 1], l.Cells[a + 1, f]);
-            q.Value2 = (object)n;
+            q.Value2 = n;
             q = l.get_Range(l.Cells[1, 1], l.Cells[a + 1, f]);
             FormatTableRange(q);
             try {
@@ -608,7 +608,7 @@ namespace ExcelExport {
             }
             foreach (string v in p) {
                 // Each column is addressed as a range of the form "X:X" before its width is set.
-                SetColumnWidth((Range)GetRangeItem(GetSheetColumns(c), ConcatThreeStrings(v, LoadStringResource(181484), v), Type.Missing), (object)lao);
+                SetColumnWidth((Range)GetRangeItem(GetSheetColumns(c), ConcatThreeStrings(v, LoadStringResource(181484), v), Type.Missing), lao);
             }
         }
         /// <summary>
@@ -696,7 +696,7 @@ namespace ExcelExport {
                 ShowProgress(LoadStringResource(251734), 100, 7);
                 return null;
             }
-            a = (_Workbook)AddWorkbook(c, (object)XlWBATemplate.xlWBATWorksheet);
+            a = (_Workbook)AddWorkbook(c, XlWBATemplate.xlWBATWorksheet);
             return a;
         }
         /// <summary>

@@ -113,7 +113,7 @@ namespace FaceGeometryAnalysis
         loop = FindOuterLoop((Face2) null);
       if (loop == null)
         return 0.0;
-      double length = GetLoopLength((object) loop);
+      double length = GetLoopLength(loop);
       if (digits == -1)
         digits = UnitConverter.DefaultDigits;
       // Twenty or more digits skips rounding and returns the raw length; -1 takes the converter's

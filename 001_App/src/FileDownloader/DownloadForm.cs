@@ -210,7 +210,7 @@ namespace FileDownloader
             {
                 if (total >= 0)
                 {
-                    ReportProgress2(worker, ScaleToInt(downloaded, total), (object)ScaleToInt(total, total));
+                    ReportProgress2(worker, ScaleToInt(downloaded, total), ScaleToInt(total, total));
                 }
                 int bufferSize = 2048;
                 byte[] buffer = new byte[bufferSize];
@@ -278,7 +278,7 @@ namespace FileDownloader
             // count whether the download finished or was cancelled.
             if (total >= 0)
             {
-                ReportProgress2(worker, ScaleToInt(downloaded, total), (object)ScaleToInt(total, total));
+                ReportProgress2(worker, ScaleToInt(downloaded, total), ScaleToInt(total, total));
             }
             SetWorkerResult(e, null);
         }

@@ -261,7 +261,7 @@ namespace FileSync
                 // An existing target is removed only when overwrite is ticked; otherwise the move
                 // below fails and is swallowed, leaving the file under its old name.
                 if (FileExists(target) && IsChecked(overwriteCheckBox)
-                    && !string.Equals((string)target, (string)GetFullName(file), StringComparison.OrdinalIgnoreCase))
+                    && !string.Equals(target, (string)GetFullName(file), StringComparison.OrdinalIgnoreCase))
                 {
                     DeleteFile(target);
                 }

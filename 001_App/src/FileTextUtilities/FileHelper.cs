@@ -295,7 +295,7 @@ namespace FileTextUtilities
 			{
 				fileMode = FileMode.Create;
 			}
-			FileStream fileStream = (FileStream)File.Open(c, fileMode, FileAccess.Write, FileShare.ReadWrite);
+			FileStream fileStream = File.Open(c, fileMode, FileAccess.Write, FileShare.ReadWrite);
 			TextWriter textWriter = new StreamWriter(fileStream, o);
 			WriteLine2(textWriter, d);
 			CloseWriter(textWriter);

@@ -812,7 +812,7 @@ namespace FileUtilities
             try
             {
                 System.IO.FileStream stream = (System.IO.FileStream)OpenFileStream(testFile, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite);
-                System.IO.TextWriter writer = new System.IO.StreamWriter((System.IO.Stream)stream);
+                System.IO.TextWriter writer = new System.IO.StreamWriter(stream);
                 WriteLine2(writer, GetNow().ToShortDateString());
                 // Closing the StreamWriter also closes its FileStream. The stream Close and
                 // Dispose calls that follow therefore have nothing left to do, and repeating them

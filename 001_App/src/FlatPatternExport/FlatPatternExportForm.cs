@@ -588,7 +588,7 @@ namespace FlatPatternExport
             {
                 return;
             }
-            weldmentTextBox.Text = (string)dialog.GetResultText();
+            weldmentTextBox.Text = dialog.GetResultText();
             weldmentForm = new WeldmentForm(1);
         }
 

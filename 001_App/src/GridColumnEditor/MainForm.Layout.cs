@@ -63,7 +63,7 @@ namespace GridColumnEditor
 
     private static void Add(ToolStrip strip, string text, EventHandler click)
     {
-      ToolStripItem item = strip is ContextMenuStrip ? (ToolStripItem)new ToolStripMenuItem(text) : new ToolStripButton(text);
+      ToolStripItem item = strip is ContextMenuStrip ? new ToolStripMenuItem(text) : new ToolStripButton(text);
       item.Click += click;
       strip.Items.Add(item);
     }

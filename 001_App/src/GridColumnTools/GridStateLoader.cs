@@ -63,13 +63,13 @@ namespace GridColumnTools
         internal GridStateLoader(ref DataGridView c) {
             Grid = c;
 
-            FirstColumnIndex = ((DataGridViewBand)((DataGridViewColumnCollection)((DataGridView)Grid).Columns)["product"]).Index;
-            ThirdColumnIndex = ((DataGridViewBand)((DataGridViewColumnCollection)((DataGridView)Grid).Columns)["ordercode"]).Index;
-            FourthColumnIndex = ((DataGridViewBand)((DataGridViewColumnCollection)((DataGridView)Grid).Columns)[(string)LookupConstant(133144)]).Index;
-            FifthColumnIndex = ((DataGridViewBand)((DataGridViewColumnCollection)((DataGridView)Grid).Columns)["filename"]).Index;
-            SixthColumnIndex = ((DataGridViewBand)((DataGridViewColumnCollection)((DataGridView)Grid).Columns)["md5"]).Index;
-            IconColumnVisible = ((DataGridViewBand)c.Columns[(string)LookupConstant(133190)]).Visible;
-            DetailColumnVisible = ((DataGridViewBand)c.Columns[(string)LookupConstant(133200)]).Visible;
+            FirstColumnIndex = ((DataGridView)Grid).Columns["product"].Index;
+            ThirdColumnIndex = ((DataGridView)Grid).Columns["ordercode"].Index;
+            FourthColumnIndex = ((DataGridView)Grid).Columns[(string)LookupConstant(133144)].Index;
+            FifthColumnIndex = ((DataGridView)Grid).Columns["filename"].Index;
+            SixthColumnIndex = ((DataGridView)Grid).Columns["md5"].Index;
+            IconColumnVisible = c.Columns[(string)LookupConstant(133190)].Visible;
+            DetailColumnVisible = c.Columns[(string)LookupConstant(133200)].Visible;
         }
 
         /// <summary>
@@ -88,19 +88,19 @@ namespace GridColumnTools
         /// Returns the first matching row, or null if none. A null path throws on ToLower.
         /// </summary>
         internal DataGridViewRow FindRowByPath(string c) {
-            c = ((string)c).ToLower();
+            c = c.ToLower();
             var enumerator = ((IEnumerable)((DataGridView)Grid).Rows).GetEnumerator();
             try
             {
-                while (((IEnumerator)enumerator).MoveNext()) {
-                    var current = (DataGridViewRow)((IEnumerator)enumerator).Current;
+                while (enumerator.MoveNext()) {
+                    var current = (DataGridViewRow)enumerator.Current;
                     var d = new FileRenameRow(current);
 
                     // Only rows for which IsModeOneOrTwo holds are compared, so a matching path in
                     // another row is skipped.
                     if (d.IsModeOneOrTwo()) {
                         // Both sides are lowercased, so paths differing only in case match.
-                        if (((string)c == ((string)d.fullpath).ToLower()))
+                        if ((c == d.fullpath.ToLower()))
                             return current;
                     }
                 }

@@ -28,7 +28,7 @@ namespace GridDataForms
             DataTable dtbData;
             DataRow dtrRow;
             {
-                strTDXCommand = (string)UserDataStore.GetExecutableFolder() + StringResources.StringTable.GetString(176312);
+                strTDXCommand = UserDataStore.GetExecutableFolder() + StringResources.StringTable.GetString(176312);
                 dtbData = (DataTable)TreeExportHelper.LoadTable(strTDXCommand, false);
                 if (dtbData == null || dtbData.Rows.Count == 0)
                 {

@@ -56,11 +56,11 @@ namespace GridEditor
         DataGridViewCell selectedCell = dataGrid.SelectedCells[0];
         int column = selectedCell.ColumnIndex;
         DataGridViewColumn dgvColumn = dataGrid.Columns[column];
-        string copyName = dgvColumn.Name + (string)GetLocalizedText(14682);
+        string copyName = dgvColumn.Name + GetLocalizedText(14682);
 
         // A column whose name ends with the suffix is itself a copy, so it gets no copy of its
         // own.
-        if (dgvColumn.Name.EndsWith((string)GetLocalizedText(14682)))
+        if (dgvColumn.Name.EndsWith(GetLocalizedText(14682)))
         {
             return;
         }
@@ -99,12 +99,12 @@ namespace GridEditor
 
         foreach (DataTable table in tables)
         {
-            if (table.TableName == (string)GetLocalizedText(13298))
+            if (table.TableName == GetLocalizedText(13298))
             {
                 dataTable = table;
             }
 
-            if (table.TableName == (string)GetLocalizedText(14696))
+            if (table.TableName == GetLocalizedText(14696))
             {
                 sourceTable = table;
             }
@@ -154,7 +154,7 @@ namespace GridEditor
         // table with that name is removed, not just the first.
         for (int i = tables.Count - 1; i >= 0; i--)
         {
-            if (tables[i].TableName == (string)GetLocalizedText(14696))
+            if (tables[i].TableName == GetLocalizedText(14696))
             {
                 tables.RemoveAt(i);
             }

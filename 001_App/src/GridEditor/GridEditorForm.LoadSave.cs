@@ -39,7 +39,7 @@ namespace GridEditor
             fitToWindow = fit;
             SetItemVisible(serializer, true);
             tables = new List<DataTable>();
-            DataGridView grid = (DataGridView)dataGrid;
+            DataGridView grid = dataGrid;
             foreach (DataTable table in dataSet.Tables)
             {
                 tables.Add(table);
@@ -65,12 +65,12 @@ namespace GridEditor
             autoSizeColumns = autoSize;
             confirmOnClose = confirm;
             fitToWindow = fit;
-            ((DataGridView)dataGrid).DataSource = table;
+            dataGrid.DataSource = table;
         }
 
         private void ApplyGridLayout(object sender, EventArgs e)
         {
-            DataGridView grid = (DataGridView)dataGrid;
+            DataGridView grid = dataGrid;
             // A file is read only when a path was given and no table was bound by a constructor.
             if (((string)filePath).Length > 0 && grid.DataSource == null)
             {
@@ -100,14 +100,14 @@ namespace GridEditor
             // Saves the bound table on close only when confirmOnClose is set and isDirty is not.
             if (confirmOnClose && !isDirty)
             {
-                DataTable table = (DataTable)((DataGridView)dataGrid).DataSource;
+                DataTable table = (DataTable)dataGrid.DataSource;
                 SaveTable(filePath, table, false);
             }
         }
 
         private void ShowNextTable(object sender, EventArgs e)
         {
-            DataGridView grid = (DataGridView)dataGrid;
+            DataGridView grid = dataGrid;
             if (grid.DataSource != null)
             {
                 DataTable current = (DataTable)grid.DataSource;
@@ -190,7 +190,7 @@ namespace GridEditor
             // cycles through.
             if (dataSet.Tables.Count > 0)
             {
-                ((DataGridView)dataGrid).DataSource = dataSet.Tables[0];
+                dataGrid.DataSource = dataSet.Tables[0];
                 SetItemText(serializer, dataSet.Tables[0].TableName);
             }
             SetItemVisible(serializer, true);
@@ -206,7 +206,7 @@ namespace GridEditor
             // A null list means no table set was loaded, so only the table in the grid is saved.
             if (tables == null)
             {
-                DataTable table = (DataTable)((DataGridView)dataGrid).DataSource;
+                DataTable table = (DataTable)dataGrid.DataSource;
                 if (((string)filePath).Length <= 0)
                 {
                     SaveTable("", table, true);

@@ -10,7 +10,7 @@ namespace GridEditor
 	{
 		private void MoveColumnLeft(object sender, EventArgs e)
 		{
-			DataGridView grid = (DataGridView)dataGrid;
+			DataGridView grid = dataGrid;
 			if (grid.SelectedCells.Count <= 0)
 			{
 				return;
@@ -32,7 +32,7 @@ namespace GridEditor
 
 		private void MoveColumnRight(object sender, EventArgs e)
 		{
-			DataGridView grid = (DataGridView)dataGrid;
+			DataGridView grid = dataGrid;
 			if (grid.SelectedCells.Count <= 0)
 			{
 				return;
@@ -55,7 +55,7 @@ namespace GridEditor
 		{
 			// Pre-existing selection is required: with nothing selected there is no column to
 			// filter on, so the dialog is never opened.
-			DataGridView grid = (DataGridView)dataGrid;
+			DataGridView grid = dataGrid;
 			if (grid.SelectedCells.Count <= 0)
 			{
 				return;
@@ -69,7 +69,7 @@ namespace GridEditor
 
 		private void ShowSelectedColumns(object sender, EventArgs e)
 		{
-			DataGridView grid = (DataGridView)dataGrid;
+			DataGridView grid = dataGrid;
 			if (grid.SelectedCells.Count <= 0)
 			{
 				return;
@@ -79,14 +79,14 @@ namespace GridEditor
 			string columnName = column.Name;
 			// An empty text box falls back to the selected cell's column, so that column alone is
 			// shown.
-			if (((ToolStripTextBox)textBuffer).Text.Length == 0)
+			if (textBuffer.Text.Length == 0)
 			{
 				SetItemText(textBuffer, columnName);
 			}
 			List<string> columnNames = new List<string>();
 			// Both the ASCII comma and the full-width comma separate names, so a list like "a，b,c"
 			// gives three entries.
-			string[] parts = ((ToolStripTextBox)textBuffer).Text.Split(new char[] { ',', '，' });
+			string[] parts = textBuffer.Text.Split(new char[] { ',', '，' });
 			foreach (string part in parts)
 			{
 				columnNames.Add(part
@@ -120,8 +120,8 @@ namespace GridEditor
 
 		private void ApplyRowFilter(object sender, EventArgs e)
 		{
-			DataGridView grid = (DataGridView)dataGrid;
-			string filter = ((ToolStripTextBox)textBuffer).Text;
+			DataGridView grid = dataGrid;
+			string filter = textBuffer.Text;
 			// An empty filter is refused with a message and the table is left unchanged.
 			if (filter.Length == 0)
 			{
@@ -148,7 +148,7 @@ namespace GridEditor
 
 		private void MarkRepeatedValues(object sender, EventArgs e)
 		{
-			DataGridView grid = (DataGridView)dataGrid;
+			DataGridView grid = dataGrid;
 			foreach (DataGridViewColumn column in grid.Columns)
 			{
 				if (column.ValueType != typeof(string))
@@ -182,7 +182,7 @@ namespace GridEditor
 
 		private void RemoveEmptyColumns(object sender, EventArgs e)
 		{
-			DataGridView grid = (DataGridView)dataGrid;
+			DataGridView grid = dataGrid;
 			// Walks from the last column down so removing a column does not shift the indices
 			// still to be visited.
 			for (int columnIndex = grid.Columns.Count - 1; columnIndex >= 0; columnIndex--)
@@ -211,7 +211,7 @@ namespace GridEditor
 
 		private void ShiftColumnLeft(object sender, EventArgs e)
 		{
-			DataGridView grid = (DataGridView)dataGrid;
+			DataGridView grid = dataGrid;
 			if (grid.SelectedCells.Count <= 0)
 			{
 				return;

@@ -115,7 +115,7 @@ namespace GridExport
         internal bool ImportTableFromFile(ref DataGridView c, String d, String e, bool o)
         {
             if (!File.Exists(d)) return false;
-            string s = ((string)FileHelper.GetTypeOrMemberName(d)).ToLower();
+            string s = FileHelper.GetTypeOrMemberName(d).ToLower();
             // Files of these two types open in a separate viewer form instead of loading into this
             // grid.
             if (s == GetResourceString(147264) || s == GetResourceString(147276))
@@ -660,7 +660,7 @@ namespace GridExport
         /// <param name="d">设置名称</param>
         internal void ApplyColumnWidths(ref DataGridView c, string d)
 		{
-			ConfigFile e = new ConfigFile((string)UserDataStore.GetDataFilePath() + GetResourceString(147354) + d + GetResourceString(20146));
+			ConfigFile e = new ConfigFile(UserDataStore.GetDataFilePath() + GetResourceString(147354) + d + GetResourceString(20146));
 			foreach (DataGridViewColumn o in c.Columns)
 			{
 				if (!o.Visible) continue;
@@ -680,7 +680,7 @@ namespace GridExport
         /// <param name="d">设置名称</param>
         internal void SaveColumnSettings(ref DataGridView c, string d)
 		{
-            ConfigFile e = new ConfigFile((string)UserDataStore.GetDataFilePath() + GetResourceString(147354) + d + GetResourceString(20146));
+            ConfigFile e = new ConfigFile(UserDataStore.GetDataFilePath() + GetResourceString(147354) + d + GetResourceString(20146));
             foreach (DataGridViewColumn columns in c.Columns)
             {
                 if (!columns.Visible) continue;
@@ -702,7 +702,7 @@ namespace GridExport
 			if (c == null) return;
 			int e = c.Rows.Count;
 			if (e == 0) return;
-			string o = (string)SettingsManager.GetSettingValue(d + GetResourceString(147368));
+			string o = SettingsManager.GetSettingValue(d + GetResourceString(147368));
 			if (o.Length == 0) return;
 			// Splitting on both brackets leaves empty pieces between "]" and "[", which the '='
 			// check below skips.

@@ -14,7 +14,7 @@ namespace GridRecords
 		internal static List<GridRecord> ReadRows(object grid)
 		{
 			List<GridRecord> records = new List<GridRecord>();
-			foreach (DataGridViewRow row in (IEnumerable)((DataGridView)grid).Rows)
+			foreach (DataGridViewRow row in ((DataGridView)grid).Rows)
 			{
 				string[] values = GridHelper.ReadItemStrings(row, true);
 				// Rows with no values or fewer than two are skipped; only the first two values are

@@ -71,7 +71,7 @@ namespace GridReporting
 		internal void AttachContextMenu()
 		{
 			GridToolbarForm toolbarForm = new GridToolbarForm();
-			this.dataGrid.ContextMenuStrip = (ContextMenuStrip)toolbarForm.GridContextMenu;
+			this.dataGrid.ContextMenuStrip = toolbarForm.GridContextMenu;
 		}
 
 		/// <summary>
@@ -219,7 +219,7 @@ namespace GridReporting
 			// The export uses the unfiltered source table together with the same flat row/column
 			// pair list, so flagged cells are positioned against the full data rather than the
 			// filtered grid.
-			exporter.WriteTableWithHighlights((DataTable)sourceTable, errorCells);
+			exporter.WriteTableWithHighlights(sourceTable, errorCells);
 		}
 
 		private void SendToWindow_Click(object sender, EventArgs e)

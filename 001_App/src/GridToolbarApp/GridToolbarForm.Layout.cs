@@ -12,8 +12,8 @@ namespace GridToolbarApp
     internal partial class GridToolbarForm
     {
         /// <summary>The grid context menu, under the names its callers use.</summary>
-        internal ContextMenuStrip GridContextMenu => (ContextMenuStrip)contextMenu;
-        internal ContextMenuStrip GridMenu => (ContextMenuStrip)contextMenu;
+        internal ContextMenuStrip GridContextMenu => contextMenu;
+        internal ContextMenuStrip GridMenu => contextMenu;
 
         void InitializeComponent()
         {
@@ -60,7 +60,7 @@ namespace GridToolbarApp
 
             AddToolStripItems(GetItems(menu), new ToolStripItem[] { (ToolStripItem)element1, (ToolStripItem)element3,
                 (ToolStripItem)element4, (ToolStripItem)selectColumnItem, (ToolStripItem)wrapColumnItem, (ToolStripItem)rowResizeItem,
-                (ToolStripItem)columnResizeItem, (ToolStripItem)hiddenItem, (ToolStripItem)tooltipProvider, (ToolStripItem)filterItem,
+                (ToolStripItem)columnResizeItem, hiddenItem, tooltipProvider, (ToolStripItem)filterItem,
                 (ToolStripItem)openItem, (ToolStripItem)saveItem, (ToolStripItem)exportItem, (ToolStripItem)refreshItem,
                 (ToolStripItem)element15, (ToolStripItem)helpItem, (ToolStripItem)closeItem });
 

@@ -88,7 +88,7 @@ namespace HoleWizardExport
 
             // A hole counts as threaded if its name contains the resource text, it has a thread
             // end condition of zero or more, or its thread depth is positive.
-            threaded = (((string)(this.FeatureName)).IndexOf((string)(Resources.ResourceLookup.GetString(439304))) != -1)
+            threaded = (((string)(this.FeatureName)).IndexOf(Resources.ResourceLookup.GetString(439304)) != -1)
                         || (this.ThreadEndCondition >= 0)
                         || (threadDepth > 0);
             // Each kind of hole (threaded, counterbored or countersunk, plain) goes on only if its

@@ -635,7 +635,7 @@ namespace ImageBatchResizer
 			// the JPEG case goes through the processor with `quality`; every other format uses
 			// Image.Save and always reports success.
 			ImageFormat imageFormat = (ImageFormat)ConvertImageFormat(processor, targetPath);
-			if ((object)imageFormat != GetJpegFormat())
+			if (imageFormat != GetJpegFormat())
 			{
 				SaveImage(cropped, targetPath, imageFormat);
 				result = true;
@@ -718,7 +718,7 @@ namespace ImageBatchResizer
 				DeleteFile(path);
 			}
 			ImageFormat imageFormat = (ImageFormat)ConvertImageFormat(processor, path);
-			if ((object)imageFormat != GetJpegFormat())
+			if (imageFormat != GetJpegFormat())
 			{
 				SaveImage(target, path, imageFormat);
 				result = true;
@@ -813,7 +813,7 @@ namespace ImageBatchResizer
 						DeleteFile(target);
 					}
 					ImageFormat imageFormat = (ImageFormat)ConvertImageFormat(processor, path);
-					if ((object)imageFormat != GetJpegFormat())
+					if (imageFormat != GetJpegFormat())
 					{
 						SaveImage(piece, target, imageFormat);
 						result = true;
@@ -836,7 +836,7 @@ namespace ImageBatchResizer
 			// This is fixed-point luminance with weights in 1/65536 units. The weights sum to
 			// 65536, so white (255,255,255) maps to 255. Pure red (255,0,0) gives 4996725 >> 16 =
 			// 76. The largest intermediate, 255 × 65536, fits in an int.
-			return ((int)color.R * 19595 + (int)color.G * 38469 + (int)color.B * 7472) >> 16;
+			return (color.R * 19595 + color.G * 38469 + color.B * 7472) >> 16;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -907,7 +907,7 @@ namespace ImageBatchResizer
 				DeleteFile(path);
 			}
 			ImageFormat imageFormat = (ImageFormat)ConvertImageFormat(processor, path);
-			if ((object)imageFormat != GetJpegFormat())
+			if (imageFormat != GetJpegFormat())
 			{
 				SaveImage(target, path, imageFormat);
 				result = true;
@@ -1002,7 +1002,7 @@ namespace ImageBatchResizer
 						DeleteFile(target);
 					}
 					ImageFormat imageFormat = (ImageFormat)ConvertImageFormat(processor, path);
-					if ((object)imageFormat != GetJpegFormat())
+					if (imageFormat != GetJpegFormat())
 					{
 						SaveImage(piece, target, imageFormat);
 						result = true;

@@ -228,7 +228,7 @@ namespace ImageBatchTool
                     {
                         // The image is saved from a copy, so the source bitmap, which holds the
                         // file open, is never the one being written.
-                        Bitmap copy = new Bitmap((Image)source);
+                        Bitmap copy = new Bitmap(source);
                         SaveImage(copy, outputPath, format);
                         DisposeImage(copy);
                     }
@@ -493,7 +493,7 @@ namespace ImageBatchTool
             // The format is compared by reference to ImageFormat.Jpeg. Other formats are saved
             // directly and count as saved, while JPEG goes through the helper with the given
             // quality, and its result decides the return value.
-            if ((object)format != GetJpegFormat())
+            if (format != GetJpegFormat())
             {
                 SaveImage(trimmed, targetPath, format);
                 saved = true;
@@ -569,7 +569,7 @@ namespace ImageBatchTool
             if (FileExists(path))
                 DeleteFile(path);
             ImageFormat format = (ImageFormat)GetEncoderFormat(imageHelper, path);
-            if ((object)format != GetJpegFormat())
+            if (format != GetJpegFormat())
             {
                 SaveImage(result, path, format);
                 saved = true;
@@ -652,7 +652,7 @@ namespace ImageBatchTool
                     if (FileExists(slicePath))
                         DeleteFile(slicePath);
                     ImageFormat format = (ImageFormat)GetEncoderFormat(imageHelper, path);
-                    if ((object)format != GetJpegFormat())
+                    if (format != GetJpegFormat())
                     {
                         SaveImage(slice, slicePath, format);
                         saved = true;
@@ -736,7 +736,7 @@ namespace ImageBatchTool
             if (FileExists(path))
                 DeleteFile(path);
             ImageFormat format = (ImageFormat)GetEncoderFormat(imageHelper, path);
-            if ((object)format != GetJpegFormat())
+            if (format != GetJpegFormat())
             {
                 SaveImage(result, path, format);
                 saved = true;
@@ -824,7 +824,7 @@ namespace ImageBatchTool
                     if (FileExists(slicePath))
                         DeleteFile(slicePath);
                     ImageFormat format = (ImageFormat)GetEncoderFormat(imageHelper, path);
-                    if ((object)format != GetJpegFormat())
+                    if (format != GetJpegFormat())
                     {
                         SaveImage(slice, slicePath, format);
                         saved = true;

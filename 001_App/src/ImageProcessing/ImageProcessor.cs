@@ -96,28 +96,28 @@ namespace ImageProcessing
             // Any key not in the cache falls back to PNG, the same as the default case.
             if (!StringIdCache.TryGetValue(indexString, out index))
             {
-                return (ImageFormat)(ImageFormat.Png);
+                return ImageFormat.Png;
             }
 
             switch (index)
             {
                 case 0:
-                    return (ImageFormat)(ImageFormat.Bmp);
+                    return ImageFormat.Bmp;
                 // Keys 1 and 2 both select JPEG.
                 case 1:
-                    return (ImageFormat)(ImageFormat.Jpeg);
+                    return ImageFormat.Jpeg;
                 case 2:
-                    return (ImageFormat)(ImageFormat.Jpeg);
+                    return ImageFormat.Jpeg;
                 case 3:
-                    return (ImageFormat)(ImageFormat.Gif);
+                    return ImageFormat.Gif;
                 case 4:
-                    return (ImageFormat)(ImageFormat.Tiff);
+                    return ImageFormat.Tiff;
                 case 5:
-                    return (ImageFormat)(ImageFormat.Png);
+                    return ImageFormat.Png;
                 case 6:
-                    return (ImageFormat)(ImageFormat.Wmf);
+                    return ImageFormat.Wmf;
                 default:
-                    return (ImageFormat)(ImageFormat.Png);
+                    return ImageFormat.Png;
             }
         }
         
@@ -229,7 +229,7 @@ namespace ImageProcessing
             // FromHbitmap copies the pixels into a new image, so disposing cut and graphics does
             // not affect result.
             IntPtr hBitmap = cut.GetHbitmap();
-            result = (Image)System.Drawing.Image.FromHbitmap(hBitmap);
+            result = System.Drawing.Image.FromHbitmap(hBitmap);
             DeleteObject(hBitmap);
             
             result.Save(outputPath, ImageFormat.Jpeg);
@@ -293,7 +293,7 @@ namespace ImageProcessing
             graphics.DrawImage(image, 0, 0, new Rectangle(cutX, cutY, maxWidth, maxHeight), GraphicsUnit.Pixel);
             // The returned image is a copy that does not depend on cut, and the caller owns it.
             IntPtr hBitmap = cut.GetHbitmap();
-            result = (Image)System.Drawing.Image.FromHbitmap(hBitmap);
+            result = System.Drawing.Image.FromHbitmap(hBitmap);
             DeleteObject(hBitmap);
             
             cut.Dispose();
@@ -356,7 +356,7 @@ namespace ImageProcessing
             graphics.DrawImage(image, 0, 0, new Rectangle(cutX, cutY, maxWidth, maxHeight), GraphicsUnit.Pixel);
             // The returned image is a copy that does not depend on cut, and the caller owns it.
             IntPtr hBitmap = cut.GetHbitmap();
-            result = (Image)System.Drawing.Image.FromHbitmap(hBitmap);
+            result = System.Drawing.Image.FromHbitmap(hBitmap);
             DeleteObject(hBitmap);
             
             cut.Dispose();
@@ -475,7 +475,7 @@ namespace ImageProcessing
                 var encoderParameters = new EncoderParameters(1);
                 
                 // The quality encoder parameter takes a long, hence the cast.
-                var encoderParameter = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)quality);
+                var encoderParameter = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, quality);
                 
                 encoderParameters.Param[0] = encoderParameter;
 				
@@ -503,7 +503,7 @@ namespace ImageProcessing
             try
             {
                 var encoderParameters = new EncoderParameters(1);
-                var encoderParameter = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)quality);
+                var encoderParameter = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, quality);
                 
                 encoderParameters.Param[0] = encoderParameter;
 

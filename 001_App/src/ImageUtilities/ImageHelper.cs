@@ -304,7 +304,7 @@ namespace ImageUtilities
             System.Drawing.Bitmap source = new System.Drawing.Bitmap(LoadImageWithConverter(path, null));
             // This constructor stretches the image to exactly width by height and does not keep
             // the aspect ratio.
-            System.Drawing.Bitmap resized = new System.Drawing.Bitmap((System.Drawing.Image)source, width, height);
+            System.Drawing.Bitmap resized = new System.Drawing.Bitmap(source, width, height);
             // The copy no longer needs the source, so the source is released before the file is
             // rewritten.
             DisposeImage(source);
@@ -345,7 +345,7 @@ namespace ImageUtilities
             {
                 //裁剪并另存新图
                 System.Drawing.Bitmap source = new System.Drawing.Bitmap(sourcePath);
-                System.Drawing.Bitmap resized = new System.Drawing.Bitmap((System.Drawing.Image)source, width, height);
+                System.Drawing.Bitmap resized = new System.Drawing.Bitmap(source, width, height);
 
                 //自动创建目录
                 if (!DirectoryExists(RemoveFrom(outputPath, LastIndexOfChar(outputPath, System.IO.Path.DirectorySeparatorChar))))
@@ -384,7 +384,7 @@ namespace ImageUtilities
                 System.Drawing.Imaging.EncoderParameters parameters = new System.Drawing.Imaging.EncoderParameters(1);
                 // Encoder.Quality takes a long value, hence the cast. For JPEG the usual range is
                 // 0 to 100.
-                System.Drawing.Imaging.EncoderParameter parameter = new System.Drawing.Imaging.EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)quality);
+                System.Drawing.Imaging.EncoderParameter parameter = new System.Drawing.Imaging.EncoderParameter(System.Drawing.Imaging.Encoder.Quality, quality);
                 ((object[])GetEncoderParams(parameters))[0] = parameter;
                 // The encoder is chosen by MIME type. If GetEncoderInfo finds no match, it passes
                 // null, Save throws, and the method returns false.
@@ -409,7 +409,7 @@ namespace ImageUtilities
             {
                 //以下代码为保存图片时，设置压缩质量
                 System.Drawing.Imaging.EncoderParameters parameters = new System.Drawing.Imaging.EncoderParameters(1);
-                System.Drawing.Imaging.EncoderParameter parameter = new System.Drawing.Imaging.EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)quality);
+                System.Drawing.Imaging.EncoderParameter parameter = new System.Drawing.Imaging.EncoderParameter(System.Drawing.Imaging.Encoder.Quality, quality);
                 ((object[])GetEncoderParams(parameters))[0] = parameter;
                 // This is the same as TrySaveWithQuality, but typed for Bitmap.
                 SaveWithEncoder(bitmap, path, GetEncoderInfo((string)LookupText(26896)), parameters);

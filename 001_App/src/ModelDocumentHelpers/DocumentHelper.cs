@@ -677,7 +677,7 @@ namespace ModelDocumentHelpers
                 path = (string)ConcatThree(path, feature.Name, LookupString(9686));
                 // Children are added right after their parent and before the parent's next
                 // sibling.
-                if ((object)feature.GetFirstSubFeature() != null)
+                if (feature.GetFirstSubFeature() != null)
                 {
                     path = (string)ConcatTwo(path, BuildSubFeaturePath(feature));
                 }
@@ -715,7 +715,7 @@ namespace ModelDocumentHelpers
             while (feature != null)
             {
                 path = (string)ConcatThree(path, feature.Name, LookupString(9686));
-                if ((object)feature.GetFirstSubFeature() != null)
+                if (feature.GetFirstSubFeature() != null)
                 {
                     path = (string)ConcatTwo(path, BuildSubFeaturePath(feature));
                 }

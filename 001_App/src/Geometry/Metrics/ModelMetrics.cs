@@ -21,7 +21,7 @@ namespace Geometry.Metrics
         internal ModelMetrics(SolidWorks.Interop.sldworks.ModelDoc2 Part)
         {
 
-            Geometry.BoundingBox Swdp = (Geometry.BoundingBox)Resolvers.BoxResolver.ResolveModelBox(Part, 0, 10);
+            Geometry.BoundingBox Swdp = Resolvers.BoxResolver.ResolveModelBox(Part, 0, 10);
 
             if (Swdp == null) return;
 
