@@ -44,7 +44,6 @@ namespace BatchDrawingTool
         // --- text, list and control helpers of the run piece and the field block ---
         private static object ListItems(object list) { return ((ListBox)list).Items; }
         private static int CountItems(object items) { return ((ICollection)items).Count; }
-        private static int CountList(object list) { return ((ICollection)list).Count; }
         private static object ItemTag(object item) { return ((ToolStripItem)item).Tag; }
         private static object TableColumns(object table) { return ((DataTable)table).Columns; }
         private static void AddColumn(object columns, object name, Type type) { ((DataColumnCollection)columns).Add((string)name, type); }

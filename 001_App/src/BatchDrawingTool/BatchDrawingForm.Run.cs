@@ -213,7 +213,7 @@ namespace BatchDrawingTool
       }
       // A single file, or the condition checked first, runs the export on the calling thread
       // instead of in the background worker.
-      if (HasNoMessageLoop() || CountList(this.fileNames) == 1)
+      if (HasNoMessageLoop() || CountItems(this.fileNames) == 1)
       {
         RunBatch();
         return;
@@ -224,7 +224,7 @@ namespace BatchDrawingTool
       SetProgressMinimum(this.runProgressBar, 0);
       // The progress range is sized to fileNames, the filtered list, not to the entries in the
       // list control.
-      SetProgressMaximum(this.runProgressBar, CountList(this.fileNames));
+      SetProgressMaximum(this.runProgressBar, CountItems(this.fileNames));
       SetProgressValue(this.runProgressBar, 0);
       SetProgressStep(this.runProgressBar, 1);
       StartWorker(this.runWorker, null);
@@ -238,7 +238,7 @@ namespace BatchDrawingTool
     {
       var backgroundWorker = sender as BackgroundWorker;
       int done = 0;
-      int total = CountList(this.fileNames);
+      int total = CountItems(this.fileNames);
       ReportWorkerProgress(backgroundWorker, done, total);
       ModelDoc2 model = null;
       DrawingDoc drawing = null;
@@ -282,7 +282,7 @@ namespace BatchDrawingTool
           break;
         }
       }
-      if (CountList(this.failedItems) == 0 && GetSolidWorks() == null)
+      if (CountItems(this.failedItems) == 0 && GetSolidWorks() == null)
       {
         ShowNotice(DecodeText(5302), DecodeText(5390));
       }

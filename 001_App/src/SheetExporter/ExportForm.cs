@@ -1855,7 +1855,7 @@ namespace SheetExporter
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void DisposeComObject(object target)
         {
-            ComReleaseHelper.ComCleanup.BuwETWFdQLE(target);
+            ComReleaseHelper.ComCleanup.AddReportLine(target);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

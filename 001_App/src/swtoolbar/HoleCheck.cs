@@ -554,7 +554,7 @@ namespace swtoolbar
                     // Select with append set to true, so that all reported cylinders stay selected
                     // together.
                     oBodyItem.Select4(true, null, false);
-                    ComReleaseHelper.ComCleanup.BuwETWFdQLE(interferencePrefix + oBodyItem.GetSelectByIDString());
+                    ComReleaseHelper.ComCleanup.AddReportLine(interferencePrefix + oBodyItem.GetSelectByIDString());
                 }
             }
         }

@@ -36,9 +36,6 @@ namespace ComReleaseHelper
         /// <summary>Adds a line.</summary>
         internal static void AddReportLine(object line) { ReportLines.Add(System.Convert.ToString(line)); }
 
-        /// <summary>Adds a warning line (an interference found).</summary>
-        internal static void BuwETWFdQLE(object line) { ReportLines.Add(System.Convert.ToString(line)); }
-
         /// <summary>Adds a label and its value on one line.</summary>
         internal static void AddReportValue(object label, object value) { ReportLines.Add(System.Convert.ToString(label) + System.Convert.ToString(value)); }
 
