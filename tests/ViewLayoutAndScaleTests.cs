@@ -177,6 +177,16 @@ public class ViewLayoutAndScaleTests : IDisposable
     }
 
     [Fact]
+    public void ThreeViewLayout_SetsTheFirstThreeOfSixViewsApartOnTheSheet()
+    {
+        DrawingDocument drawing = ActiveDrawing(6);
+        form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(780, false);
+
+        form.GetType().GetMethod("ArrangeViewsOnSheet", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { drawing, drawing });
+        Assert.Equal(3, drawing.CurrentSheet.Views.Take(3).Select(v => v.X + "," + v.Y).Distinct().Count());
+    }
+
+    [Fact]
     public void PresetScale_TakesTheNearestStandardScale_OrOnlyLargerOrSmallerByMode()
     {
         Assert.Equal(new[] { 1d, 2d }, DrawingScaling.SheetScaleCalculator.FindPresetScale(0.45, 1));

@@ -103,7 +103,7 @@ namespace DrawingLayout
                     y2 = y1 - GetListValueB(first) - spacing - GetListValueB(second);
                 }
             }
-            else if (count == 3)
+            else if (count >= 3)
             {
                 OutlineAnalyzer first = scaler.Notes[0];
                 OutlineAnalyzer second = scaler.Notes[1];
@@ -192,8 +192,8 @@ namespace DrawingLayout
                 }
             }
 
-            // Each view is positioned only if it exists. Coordinates for counts outside 1 to 3
-            // stay at zero.
+            // Each view is positioned only if it exists. Only the first three views are placed; any
+            // beyond the third keep their place.
             if (count > 0 && scaler.Views[0] != null)
             {
                 SwView firstView = scaler.Views[0];

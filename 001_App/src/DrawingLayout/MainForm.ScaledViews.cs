@@ -109,7 +109,7 @@ namespace DrawingLayout
                     y2 = y1 - GetViewHeight(first) - gap - GetViewHeight(second);
                 }
             }
-            else if (viewCount == 3)
+            else if (viewCount >= 3)
             {
                 BoundsModel.ViewLayoutMeasurer first = scaler.labelEntries[0];
                 BoundsModel.ViewLayoutMeasurer second = scaler.labelEntries[1];
