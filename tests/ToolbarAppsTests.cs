@@ -700,6 +700,20 @@ public class ToolbarAppsTests : IDisposable
     }
 
     [Fact]
+    public void Renaming_page_previews_with_a_cleared_find_box()
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(406, false);
+        form.Show();
+        Application.DoEvents();
+        ((Label)Field(form, "BaseLabel")).Text = "part-old";
+        // An empty find box replaces nothing; the other pair still applies.
+        ((TextBox)Field(form, "findBox2")).Text = "";
+        ((TextBox)Field(form, "findBox1")).Text = "old";
+        ((TextBox)Field(form, "replaceBox1")).Text = "new";
+        Assert.Equal("part-new", ((TextBox)Field(form, "control13")).Text);
+    }
+
+    [Fact]
     public void Renaming_page_form_button_opens_the_toolbar_options()
     {
         Form form = (Form)AppMonitor.FindOrCreateForm(406, false);

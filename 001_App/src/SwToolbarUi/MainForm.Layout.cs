@@ -56,7 +56,7 @@ namespace SwToolbarUi
 
 		private TextBox Input(Control parent, string name, object text, int left, int top)
 		{
-			// The find boxes start with the designer's texts: string.Replace throws on an empty find text.
+			// The find boxes start with the designer's texts.
 			TextBox box = new TextBox { Name = name, Text = (string)text, Location = new Point(left, top), Size = new Size(180, 21) };
 			box.TextChanged += InputText_TextChanged;
 			parent.Controls.Add(box);

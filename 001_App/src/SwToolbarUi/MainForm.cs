@@ -234,9 +234,8 @@ namespace SwToolbarUi
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string GetPreviewText()
         {
-            // string.Replace throws ArgumentException when the search text is empty, so an empty
-            // find box makes this call throw rather than leave the text unchanged. A null
-            // replacement text removes every match.
+            // An empty find box leaves the text unchanged (see ReplaceText). A null replacement
+            // text removes every match.
             string text = (string)ReplaceText(GetControlText(BaseLabel), GetControlText(findBox1), GetControlText(replaceBox1));
             // The second pair also sees text that the first replacement put in, so the two pairs
             // can chain as in the example above.
@@ -558,7 +557,8 @@ namespace SwToolbarUi
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ReplaceText(object text, object oldValue, object newValue)
         {
-            return ((string)text).Replace((string)oldValue, (string)newValue);
+            // An empty search text (a cleared find box) leaves the text as it is; string.Replace would throw.
+            return GetStringLength(oldValue) == 0 ? text : ((string)text).Replace((string)oldValue, (string)newValue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
