@@ -229,6 +229,14 @@ public class HelpersTests : IDisposable
     }
 
     [Fact]
+    public void AreaFormattersScaleSquareMetresToSquareInchesInMode5()
+    {
+        // Areas come in square metres; mode 5 is the square inch (1550.0031 per m², as the unit factors have it).
+        Assert.Equal(3100.006, Calculator.NumericFormatter.ComputeScaledValue(2, null, 5, 3));
+        Assert.Equal(3100.006, Conversions.NumericFormatter.ApplyScaleFactor(2, null, 5, 3));
+    }
+
+    [Fact]
     public void UnitSettingsListFillsEachFormatterByPosition()
     {
         // The true/false tokens are hidden strings: on the placeholders, "S2684" is the true one.

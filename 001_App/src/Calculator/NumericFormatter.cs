@@ -191,9 +191,7 @@ namespace Calculator
             {
                 mode = NumericFormatter.DefaultMode;
             }
-            // Because mode 5 returns 1 here, case 5 below is only reached when mode 1 resolves to
-            // unit code 5.
-            if (mode == 0 || mode == 5)
+            if (mode == 0)
             {
                 return 1.0;
             }

@@ -106,9 +106,7 @@ namespace Conversions
          internal static double GetScaleFactor(object c, short d)
          {
              if (d == -1) { d = ActiveMode; }
-             // Mode 5 returns 1.0 here, so the 1550.0031 check below is reached only when mode 1
-             // resolves c to unit code 5.
-             if (d == 0 || d == 5) { return 1.0; }
+             if (d == 0) { return 1.0; }
              // Mode 1 takes the code from c. A resolved 0 or 1 falls through to 1.0.
              if (d == 1) { d = ToShort(c); }
              if (d == 2) { return 1000000.0; }
