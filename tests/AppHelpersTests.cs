@@ -172,6 +172,14 @@ public class AppHelpersTests : IDisposable
     }
 
     [Fact]
+    public void RepeatedMatchingRowSearchFindsEachOfMatchesThatAreNotAdjacent()
+    {
+        DataGridView grid = Grid(1, new[] { "bolt" }, new[] { "nut" }, new[] { "bolt" }, new[] { "nut" }, new[] { "bolt" });
+        int[] found = Enumerable.Range(0, 3).Select(i => GridHelper.FindMatchingRow("c0", "bolt", ref grid).Index).ToArray();
+        Assert.Equal(new[] { 0, 2, 4 }, found.OrderBy(i => i).ToArray());
+    }
+
+    [Fact]
     public void RowDictionaryKeepsTheFirstKeyAndSkipsSelfPairs()
     {
         DataGridView grid = Grid(2, new[] { "a", "1" }, new[] { "a", "2" }, new[] { "b", "b" }, new[] { "c", "" }, new[] { " ", " " });

@@ -435,6 +435,14 @@ public class GridHelperTests : IDisposable
     }
 
     [Fact]
+    public void RepeatedSearchFindsEachOfMatchesThatAreNotAdjacent()
+    {
+        DataGridView grid = Grid(new[] { "Part" }, new[] { "bolt" }, new[] { "nut" }, new[] { "bolt" }, new[] { "nut" }, new[] { "bolt" });
+        int[] found = Enumerable.Range(0, 3).Select(i => DataGridTools.DataGridHelper.FindRowByValue("Part", "bolt", ref grid).Index).ToArray();
+        Assert.Equal(new[] { 0, 2, 4 }, found.OrderBy(i => i).ToArray());
+    }
+
+    [Fact]
     public void MoveRowUpAndDownSwapFirstCellsAndStopAtTheEnds()
     {
         DataGridView grid = Grid(new[] { "a", "b" }, new[] { "1", "p" }, new[] { "2", "q" }, new[] { "3", "r" });

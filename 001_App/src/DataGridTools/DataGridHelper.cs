@@ -522,11 +522,14 @@ namespace DataGridTools
                     return candidate;
                 }
             }
-            // The full scan always starts at row 0. If matches are not adjacent, the first match
-            // comes back again. Example: matches in rows 2 and 5. The first call returns 2 and
-            // stores 3. Row 3 does not match, so the second call scans and returns row 2 again.
-            foreach (DataGridViewRow row in grid.Rows)
+            // The full scan starts at the stored row and wraps round to row 0, so matches that are
+            // not adjacent come back in turn. Example: matches in rows 2 and 5. The first call
+            // returns 2 and stores 3. Row 3 does not match, so the second call scans on from row 3
+            // and returns row 5; the third wraps round and returns row 2 again.
+            int rowCount = GetRowCount(GetRows(grid));
+            for (int offset = 0; offset < rowCount; offset++)
             {
+                DataGridViewRow row = (DataGridViewRow)GetRowAt(GetRows(grid), (Math.Max(searchStartRow, 0) + offset) % rowCount);
                 if (row == null)
                     continue;
                 if (GetCellValue(GetCellAt(GetRowCells(row), columnIndex)) == null)

@@ -33,10 +33,12 @@ namespace App.GridHelpers
                 }
             }
 
-            // When the remembered row misses, scanning starts again from the top, so the first
-            // match in the grid wins. Rows with a null cell in the column never match.
-            foreach (DataGridViewRow candidate in (IEnumerable)GetGridRows(grid))
+            // When the remembered row misses, scanning goes on from it and wraps round to the top,
+            // so the next match below wins. Rows with a null cell in the column never match.
+            var rowCount = GetRowCount(GetGridRows(grid));
+            for (var offset = 0; offset < rowCount; offset++)
             {
+                var candidate = (DataGridViewRow)GetRowAt(GetGridRows(grid), (Math.Max(DefaultIndex, 0) + offset) % rowCount);
                 if (candidate == null)
                 {
                     continue;
