@@ -43,15 +43,15 @@ namespace ExcelExport
             for (int i = 0; i < processes.Length; i++)
             {
                 Process process = processes[i];
-                if (CompareDateTimes(GetProcessStartTime(process), startTime) == 1)
+                try
                 {
-                    try
+                    if (CompareDateTimes(GetProcessStartTime(process), startTime) == 1)
                     {
                         KillProcess(process);
                     }
-                    catch
-                    {
-                    }
+                }
+                catch
+                {
                 }
             }
 
