@@ -387,6 +387,16 @@ public class ResultGridTests : IDisposable
     }
 
     [Fact]
+    public void Results_grid_opens_filtered_by_the_saved_search()
+    {
+        SettingsStore.SettingsManager.SaveSetting("S304740", "False\u2234bolt", false);
+        GridReporting.ResultsForm form = new GridReporting.ResultsForm(Parts(), null);
+        form.Show();
+        Application.DoEvents();
+        Assert.Equal(new[] { true, false, true }, form.dataGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Visible).ToArray());
+    }
+
+    [Fact]
     public void Grid_menu_form_colours_the_flagged_cells()
     {
         GridMenuApp.GridMenuForm form = new GridMenuApp.GridMenuForm(Parts(), new List<int> { 2, 0 });

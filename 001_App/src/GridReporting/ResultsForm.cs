@@ -129,14 +129,12 @@ namespace GridReporting
 			// 640-pixel-wide form.
 			SetWidth(this, ComputeCellWidth(exporter, dataGrid, 600, 200) + 40);
 			SetHeight(this, ComputeCellHeight(exporter, dataGrid, 500, 200) + 80);
-			// The filter restored from lastFilterBox is applied here, before saved control values
-			// are loaded on the next line, so this pass uses whatever text the designer gave the
-			// box.
-			LoadRows(dataGrid, 0, GetText(lastFilterBox), false);
 			// Saved values for the auto-close check box and last filter box are restored under
 			// settingsKey. Their order must match GetPersistedControls, since the same array is
 			// written back on closing.
 			CompareItems(GetPersistedControls(), settingsKey);
+			// The filter restored into lastFilterBox on the line above is applied here.
+			LoadRows(dataGrid, 0, GetText(lastFilterBox), false);
 			BindValue(GetParentForm(this), settingsKey);
 			SetReadOnly(GetParentForm(this), true);
 			// timerRunning mirrors the timer state so that Start and Stop are never paired wrongly
