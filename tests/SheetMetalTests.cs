@@ -39,4 +39,18 @@ public class SheetMetalTests
         Assert.False(helper.GetCachedPathResult(Part("", false)));
         Assert.Single(Helper.PathCache);
     }
+
+    [Fact]
+    public void CutList_AnAssemblyAfterAPart_KeepsNoPartOfTheEarlierCall()
+    {
+        PartDocument part = Part(@"C:\work\parts\plate.sldprt", false);
+        AssemblyDocument frame = new AssemblyDocument(app, @"C:\work\parts\frame.sldasm");
+        CutListTools.CutListBuilder.InitializeState(part, false, true, false, false);
+        Assert.Same(part, CutListTools.CutListBuilder.ActivePart);
+        // An assembly is no part: it becomes the model with no part and no entries.
+        CutListTools.CutListBuilder.InitializeState(frame, false, true, false, false);
+        Assert.Same(frame, CutListTools.CutListBuilder.ActiveModel);
+        Assert.Null(CutListTools.CutListBuilder.ActivePart);
+        Assert.Empty(CutListTools.CutListBuilder.CutListEntries);
+    }
 }

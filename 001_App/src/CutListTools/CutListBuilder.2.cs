@@ -59,9 +59,8 @@ namespace CutListTools
 			ActiveModel = model;
 			if (model != null)
 			{
-				// The cast fails for a document that is not a part, and ActiveModel has already
-				// been replaced by then.
-				ActivePart = (SolidWorks.Interop.sldworks.PartDoc)model;
+				// A document that is not a part has no part side, so ActivePart is null for it.
+				ActivePart = model as SolidWorks.Interop.sldworks.PartDoc;
 			}
 			else
 			{

@@ -46,12 +46,11 @@ namespace CutListTools
             if (ActiveModel == swModel)
                 return;
             ActiveModel = swModel;
-            // A non-null model that is not a part document fails this cast with
-            // InvalidCastException.
+            // A model that is not a part document leaves ActivePart null.
             if (swModel == null)
                 ActivePart = null;
             else
-                ActivePart = (PartDoc)swModel;
+                ActivePart = swModel as PartDoc;
 
             if (GetCutScheme)
             {
