@@ -398,6 +398,33 @@ public class TreesAndTablesTests : IDisposable
         form.Close();
     }
 
+    [Fact]
+    public void Folder_tools_merge_keeps_a_cell_with_a_number_marker_that_is_not_a_number()
+    {
+        // The two number markers are hidden texts (placeholders S120922, S120938): a name holding one is no number.
+        string root = Path.Combine(folder, "S120648.x");
+        TableTextIO.TableTextConverter io = new TableTextIO.TableTextConverter();
+        DataTable main = new DataTable();
+        main.Columns.Add("Name");
+        main.Rows.Add("boltS120922");
+        io.WriteTxt(Path.Combine(root, "S120612"), io.BuildTableText(main), null);
+        DataTable pair = new DataTable();
+        pair.Columns.Add("Size");
+        pair.Rows.Add("M6");
+        io.WriteTxt(Path.Combine(folder, "S120660.x", "S120612"), io.BuildTableText(pair), null);
+        Form form = (Form)ProcessMonitor.Utilities.AppMonitor.FindOrCreateForm(501, false);
+        Type(form, "folderPathTextBox", root);
+        Timer closer = new Timer { Interval = 200 };
+        closer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { box.Close(); } };
+        closer.Start();
+        Click(form, "tableButton");
+        closer.Stop();
+        DataSet merged = new DataSet();
+        merged.ReadXml(Path.Combine(folder, "S120648S116670"));
+        Assert.Equal("boltS120922", merged.Tables[0].Rows[0]["Name"]);
+        form.Close();
+    }
+
     private TableEditor.TableEditorForm OpenSheets(out string path)
     {
         DataSet sheets = new DataSet();

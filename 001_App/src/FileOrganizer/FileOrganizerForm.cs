@@ -354,9 +354,9 @@ namespace FileOrganizer
 		}
 
 		/// <summary>
-		/// Rewrites cells containing either marker as float text. Convert.ToSingle uses the current
-		/// culture and throws on text that does not parse. Single precision keeps about seven
-		/// digits, so longer values are rounded before comparing.
+		/// Rewrites cells containing either marker as number text, read in the current culture and
+		/// written in the round-trip form, which keeps up to 17 significant digits. Text that does
+		/// not parse is left as it is.
 		/// </summary>
 		private void NormalizeNumbers(DataTable table)
 		{
@@ -367,9 +367,10 @@ namespace FileOrganizer
 				{
 					string text = dataRow[i].ToString();
 					bool flag = text.IndexOf(LoadResourceString(66434)) != -1 || text.IndexOf(LoadResourceString(66450)) != -1;
-					if (flag)
+					double number;
+					if (flag && double.TryParse(text, out number))
 					{
-						string text2 = Convert.ToSingle(text).ToString();
+						string text2 = number.ToString("R");
 						bool flag2 = text2.EndsWith(LoadResourceString(66466));
 						if (flag2)
 						{

@@ -484,12 +484,15 @@ namespace FolderCleanup
                             continue;
                         }
 
-                        // Convert.ToSingle parses with the current culture. It throws
-                        // FormatException on text it cannot read, which stops the whole table. A
-                        // float holds about seven significant digits, so "1.2345678" comes back as
-                        // "1.234568".
-                        float number = ToSingle(text);
-                        string value = number.ToString();
+                        // The number is read in the current culture; text that is not a number is
+                        // left as it is. The round-trip form keeps up to 17 significant digits, so
+                        // "1.2345678" comes back as it is.
+                        double number;
+                        if (!double.TryParse(text, out number))
+                        {
+                            continue;
+                        }
+                        string value = number.ToString("R");
                         // When the printed value ends with the given text, everything from its
                         // last '.' is cut off.
                         if (EndsWithText(value, GetResourceString(120954)))

@@ -438,8 +438,8 @@ namespace FolderSorter
 
         private void FormatNumbers(DataTable table)
         {
-            // Only values containing one of the two markers are converted. Convert.ToSingle uses
-            // the current culture and throws FormatException on non-numeric text.
+            // Only values containing one of the two markers are converted. They are read in the
+            // current culture; text that is not a number is left as it is.
             int columnCount = table.Columns.Count;
 
             foreach (DataRow row in table.Rows)
@@ -449,10 +449,12 @@ namespace FolderSorter
                     string value = row[i].ToString();
                     if (value.IndexOf(GetResourceString(64660)) != -1 || value.IndexOf(GetResourceString(64676)) != -1)
                     {
-                        float number = Convert.ToSingle(value);
-                        // A float keeps about seven significant digits, so "12.3456789" is written
-                        // back as "12.34568". A trailing marker after the dot is stripped.
-                        string text = number.ToString();
+                        double number;
+                        if (!double.TryParse(value, out number))
+                            continue;
+                        // The round-trip form keeps up to 17 significant digits, so "12.3456789"
+                        // is written back as it is. A trailing marker after the dot is stripped.
+                        string text = number.ToString("R");
                         if (text.EndsWith(GetResourceString(64692)))
                             text = text.Remove(text.LastIndexOf('.'));
                         row[i] = text;

@@ -403,12 +403,15 @@ namespace FolderSyncTool
 						{
 							continue;
 						}
-						// Convert.ToSingle uses the current culture and throws FormatException for
-						// text that is not a number. A float keeps about seven significant digits:
-						// "16777217" parses to 16777216, and float.ToString() then gives
-						// "1.677722E+07".
-						float number = ParseSingle(cellText);
-						string numberText = number.ToString();
+						// The number is read in the current culture; text that is not a number is
+						// left as it is. The round-trip form keeps up to 17 significant digits:
+						// "16777217" stays "16777217".
+						double number;
+						if (!double.TryParse(cellText, out number))
+						{
+							continue;
+						}
+						string numberText = number.ToString("R");
 						if (EndsWithText(numberText, ResolveStringToken(19644)))
 						{
 							// Relies on the matched ending holding a '.'. With no dot, LastIndexOf
