@@ -504,6 +504,35 @@ public class FileAndFolderToolsTests : IDisposable
         Assert.True(File.Exists(other));
     }
 
+    [Fact]
+    public void Folder_sorter_merge_reads_each_table_file_and_keeps_it()
+    {
+        // The file pattern, the partner's path (S64368 -> S64380), the merged file's suffix and the partner's two
+        // columns are hidden texts: the job runs on their placeholders (S64332, S24740, S15280, S15290).
+        TableTextIO.TableTextConverter io = new TableTextIO.TableTextConverter();
+        System.Data.DataTable main = new System.Data.DataTable(), pair = new System.Data.DataTable();
+        main.Columns.Add("Name");
+        main.Rows.Add("bolt");
+        pair.Columns.Add("S15280");
+        pair.Columns.Add("S15290");
+        pair.Rows.Add("x", "Name");
+        string mainPath = Path.Combine(folder, "S64368.d", "S64332");
+        io.WriteTxt(mainPath, io.BuildTableText(main), null);
+        io.WriteTxt(Path.Combine(folder, "S64380.d", "S64332"), io.BuildTableText(pair), null);
+        Form form = Open(288);
+        Field<TextBox>(form, "txtPath").Text = Path.Combine(folder, "S64368.d");
+        System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 };
+        closer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) { box.Close(); } };
+        closer.Start();
+        Call(form, "btnMergeTables_Click", null, EventArgs.Empty);
+        closer.Stop();
+        bool loaded = false;
+        Assert.Equal("bolt", io.ParseTableText(mainPath, ref loaded).Rows[0]["Name"]);
+        System.Data.DataSet merged = new System.Data.DataSet();
+        merged.ReadXml(Path.Combine(folder, "S64368S24740"));
+        Assert.Equal("bolt", merged.Tables[0].Rows[0]["Name"]);
+    }
+
     // FileExport.ExportForm (id 281): the link copies the bundled file shipped with the program (base folder + its hidden
     // name) to the path given in the save dialog; the dialog is answered from a timer (its name box filled, Save clicked).
     [Fact]

@@ -8,7 +8,7 @@ namespace TableFiles
     /// <summary>The table-file reader of the folder tool: TableTextIO.TableTextConverter under the names its callers use.</summary>
     internal class TableFileReader : TableTextIO.TableTextConverter
     {
-        internal DataTable ReadTable(string path, ref bool loaded) { return ParseTableText(ReadTxt(path, Encoding.UTF8, false), ref loaded); }
+        internal DataTable ReadTable(string path, ref bool loaded) { return ParseTableText(path, ref loaded); }
         internal object GetTableText(DataTable table) { return BuildTableText(table); }
         internal bool WriteTableToFile(string path, string text, Encoding encoding) { return WriteTxt(path, text, encoding ?? Encoding.UTF8); }
         internal object ReadText(string path, Encoding encoding) { return ReadTxt(path, encoding, false); }
