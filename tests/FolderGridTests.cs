@@ -59,6 +59,22 @@ public class FolderGridTests : IDisposable
     }
 
     [Fact]
+    public void Folder_grid_keeps_its_listing_and_marks_edits_when_the_path_box_names_no_folder()
+    {
+        File.WriteAllText(Path.Combine(dir, "plate.sldprt"), "");
+        Form form = (Form)AppMonitor.FindOrCreateForm(703, false);
+        DataGridView grid = Field<DataGridView>(form, "folderGrid");
+        foreach (string path in new[] { dir, "", Path.Combine(dir, "missing") })
+        {
+            Field<TextBox>(form, "pathTextBox").Text = path;
+            Call(form, "ListButton_Click", null, EventArgs.Empty);
+        }
+        Assert.Equal(new[] { new[] { "plate", "", ".sldprt" } }, Rows(grid));
+        grid.Rows[0].Cells[0].Value = "plate2";
+        Assert.Same(Field<DataGridViewCellStyle>(form, "highlightCellStyle"), grid.Rows[0].Cells[0].Style);
+    }
+
+    [Fact]
     public void Folder_grid_is_locked_unlicensed_so_a_dropped_folder_fills_the_path_but_lists_nothing()
     {
         File.WriteAllText(Path.Combine(dir, "a.sldprt"), "");

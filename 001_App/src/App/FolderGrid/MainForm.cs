@@ -130,6 +130,12 @@ namespace App.FolderGrid
 
         private void ListButton_Click(object sender, EventArgs e)
         {
+            // A path box that names no folder (empty, malformed or missing) lists nothing, as a drop
+            // of no folder does: the grid, its handler and the listed root stay as they were.
+            if (!Directory.Exists(pathTextBox.Text))
+            {
+                return;
+            }
             folderGrid.Rows.Clear();
             // Removing the handler twice detaches up to two earlier subscriptions, and removing
             // one that is not attached does nothing, so after the += below exactly one
