@@ -100,9 +100,12 @@ namespace App.Forms2
 			{
 				return;
 			}
-			// short.Parse throws on text that is not a number or is outside the short range (for
-			// example "40000"). Nothing here catches it, and the node stays unchanged.
-			short imageIndex = short.Parse (((ToolStripItem)this.Value298).Text);
+			// Text that is not a number or is outside the short range (for example "40000") leaves
+			// the node unchanged.
+			if (!short.TryParse (((ToolStripItem)this.Value298).Text, out short imageIndex))
+			{
+				return;
+			}
 			treeNode.ImageIndex = imageIndex;
 			// Both indexes get the same value, so the icon does not change when the node is
 			// selected.

@@ -219,8 +219,12 @@ namespace App.Views
                 return;
             }
             // The image index is taken from the status label text, which UpdateStatusLabel fills
-            // from the selected node. Pressing Enter applies the edited number to the node.
-            short imageIndex = ParseShort(GetMenuItemText(this.statusLabel));
+            // from the selected node. Pressing Enter applies the edited number to the node; text
+            // that is not a number in the short range leaves the node unchanged.
+            if (!short.TryParse((string)GetMenuItemText(this.statusLabel), out short imageIndex))
+            {
+                return;
+            }
             SetNodeImageIndex(treeNode, imageIndex);
             // The selected image is set to the same index so the icon does not change when the
             // node is selected.
