@@ -189,15 +189,33 @@ public class AssemblyTreeTests : IDisposable
             Field<ToolStripTextBox>(form, "Value321").Text = "PLATE";
             Assert.True(Row(form, "plate.sldprt").Visible);
             Assert.False(Row(form, "bolt.sldprt").Visible);
-            // Blank text leaves the last filter as it was.
+            // Blank text clears the filter: every row shows again.
             Field<ToolStripTextBox>(form, "Value321").Text = "  ";
-            Assert.False(Row(form, "bolt.sldprt").Visible);
+            Assert.True(Row(form, "bolt.sldprt").Visible);
 
             Field<ToolStripTextBox>(form, "Value321").Text = "o";
             Field<ToolStripTextBox>(form, "Value422").Text = "Steel";
             Call(form, "HandleEnterKey2", null, new KeyEventArgs(Keys.Return));
             Assert.True(Row(form, "bolt.sldprt").Selected);
             Assert.False(Row(form, "plate.sldprt").Selected);
+        }
+    }
+
+    [Fact]
+    public void TreeForm_EnterInTheImageBoxSetsANumberAndIgnoresOtherText()
+    {
+        ActiveAssembly();
+        using (Form form = Open(161))
+        {
+            Load(form);
+            TreeNode plate = Field<TreeView>(form, "treeView").Nodes[0].Nodes[2];
+            plate.TreeView.SelectedNode = plate;
+            foreach (string text in new[] { "3", "abc", "40000" })
+            {
+                Field<ToolStripTextBox>(form, "Value298").Text = text;
+                Call(form, "HandleEnterKey", null, new KeyEventArgs(Keys.Return));
+            }
+            Assert.Equal(3, plate.ImageIndex);
         }
     }
 

@@ -76,14 +76,9 @@ namespace App.Forms2
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnFilterTextChanged(object sender, EventArgs e)
         {
-            string text;
-            text = (string)TrimText(GetToolStripItemText(Value321));
-            // Empty or whitespace-only text does not call ApplyFilter, so clearing the box leaves
-            // the last filter in place.
-            if (GetTextLength(text) > 0)
-            {
-                ApplyFilter(false);
-            }
+            // Empty or whitespace-only text matches every name, so clearing the box shows the rows
+            // again.
+            ApplyFilter(false);
         }
         #endregion
         #region SyncTreeWithGrid
