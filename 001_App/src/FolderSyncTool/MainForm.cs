@@ -424,7 +424,7 @@ namespace FolderSyncTool
 			}
 			finally
 			{
-				// Disposes the row enumerator even when a parse throws partway through the table.
+				// Disposes the row enumerator even when a step throws partway through the table.
 				IDisposable disposable = rows as IDisposable;
 				if (disposable != null)
 				{
