@@ -352,9 +352,9 @@ namespace FileOrganizer
                         MoveFile(GetFullName(file), JoinThreeStrings(GetFullName(di), GetResourceString(2712), pp));
                     }
                     // Directory.Delete without the recursive flag removes only an empty folder, so
-                    // this runs after every file has been moved out; a subfolder left inside makes
-                    // it throw. A folder that kept a file stays.
-                    if (((FileInfo[])GetDirectoryFiles(dir)).Length == 0) DeleteFolder(GetFullName(dir));
+                    // this runs after every file has been moved out. A folder that kept a file or
+                    // holds a subfolder stays.
+                    if (((FileInfo[])GetDirectoryFiles(dir)).Length == 0 && ((DirectoryInfo[])GetSubDirectories(dir)).Length == 0) DeleteFolder(GetFullName(dir));
                 }
                 else if (StringNotEquals(nn, GetEntryName(dir)))
                 {

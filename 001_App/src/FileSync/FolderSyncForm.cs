@@ -378,9 +378,9 @@ namespace FileSync
                         if (FileExists(ConcatThreeStrings(GetFullName(directory), GetResourceString(20140), fileName))) continue;
                         RenameFile(GetFullName(file), ConcatThreeStrings(GetFullName(directory), GetResourceString(20140), fileName));
                     }
-                    // Non-recursive delete; it throws if anything other than the moved files, such
-                    // as a subfolder, is still inside. A folder that kept a file stays.
-                    if (((System.IO.FileInfo[])GetFilesOf(subdirectory)).Length == 0) DeleteDirectory(GetFullName(subdirectory));
+                    // Non-recursive delete, so it runs only on an empty folder: a folder that kept a
+                    // file or holds a subfolder stays.
+                    if (((System.IO.FileInfo[])GetFilesOf(subdirectory)).Length == 0 && ((System.IO.DirectoryInfo[])GetSubdirectories(subdirectory)).Length == 0) DeleteDirectory(GetFullName(subdirectory));
                 }
                 else if (AreStringsDifferent(newName, GetName(subdirectory)))
                 {
