@@ -197,6 +197,18 @@ public class FitLookupPanelsTests : IDisposable
     }
 
     [Fact]
+    public void Both_expression_evaluators_negate_after_the_power()
+    {
+        Calculator.ExpressionEvaluator evaluator = new Calculator.ExpressionEvaluator();
+        ExpressionEngine.Calculator2 calculator = new ExpressionEngine.Calculator2();
+        Assert.Equal(-4d, evaluator.Evaluate("-2^2"));
+        Assert.Equal(-4d, calculator.Calculate("-2^2"));
+        Assert.Equal(-18d, evaluator.Evaluate("2*-3^2"));
+        Assert.Equal(-18d, calculator.Calculate("2*-3^2"));
+        Assert.Equal(0.25d, calculator.Calculate("2^-2"));
+    }
+
+    [Fact]
     public void Expression_evaluator_gives_null_for_blank_or_unjoined_operands()
     {
         Calculator.ExpressionEvaluator evaluator = new Calculator.ExpressionEvaluator();

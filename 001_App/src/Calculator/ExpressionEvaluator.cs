@@ -227,10 +227,11 @@ namespace Calculator
       // '(' and any unknown character rank 0, so an operator never pops past an open parenthesis.
       switch (op)
       {
-        case '!':
         case '%':
         case '^':
           return 3;
+        // The prefix '!' ranks below '^', so -2^2 gives -4 and 2*-3^2 gives -18.
+        case '!':
         case '*':
         case '/':
           return 2;

@@ -248,10 +248,11 @@ namespace ExpressionEngine
     {
       switch (c)
       {
-        case '!':
         case '%':
         case '^':
           return 3;
+        // The prefix '!' ranks below '^', so -2^2 gives -4 and 2*-3^2 gives -18.
+        case '!':
         case '*':
         case '/':
           return 2;
