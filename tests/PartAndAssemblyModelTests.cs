@@ -286,6 +286,19 @@ public class PartAndAssemblyModelTests
     }
 
     [Fact]
+    public void HoleExport_LeavesOutASketchPointThatNoHoleEdgeBelongsTo()
+    {
+        var points = new System.Collections.Generic.List<SketchPoints.PathPoint> { new SketchPoints.PathPoint(), new SketchPoints.PathPoint { X = 5 } };
+        var none = new System.Collections.Generic.List<SketchPoints.PathPoint>();
+        Assert.Empty(SketchGeometry.SketchPointMath.FindNearestPoints(ref points, ref none, false));
+        // Only the first sketch point has an edge centre (3 deep); the second is left out.
+        var edges = new System.Collections.Generic.List<SketchPoints.PathPoint> { new SketchPoints.PathPoint { Z = -3, MatchIndex = 0 } };
+        SketchPoints.PathPoint merged = SketchGeometry.SketchPointMath.FindNearestPoints(ref points, ref edges, true).Single();
+        Assert.Equal(-3, merged.Z);
+        Assert.Equal(0, merged.MatchIndex);
+    }
+
+    [Fact]
     public void FeatureSuppression2_SumsTheCheckedOptionTags_AndOpensTheLayoutAndSettingsWindows()
     {
         BinderServices.SolidWorksSessionManager.AttachSolidWorks(app);

@@ -152,8 +152,8 @@ public SketchPointMath()
 
         /// <summary>
         /// For each source point this returns the candidate farthest from it, not the nearest. The
-        /// result has one entry per source point, in source order, and each entry copies the chosen
-        /// candidate's MatchIndex.
+        /// result has one entry per source point that has a candidate at a nonzero distance, in
+        /// source order, and each entry copies the chosen candidate's MatchIndex.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
  internal static  System.Collections.Generic.List<SketchPoints.PathPoint>FindNearestPoints(ref System.Collections.Generic.List<SketchPoints.PathPoint>sourcePoints,ref System.Collections.Generic.List<SketchPoints.PathPoint>candidatePoints,bool matchIndex)
@@ -163,10 +163,8 @@ public SketchPointMath()
         {
             SketchPoints.PathPoint source =sourcePoints [sourceIndex],
                     candidate;
-            // bestIndex stays -1 unless some candidate lies at a distance greater than zero, and
-            // reading candidatePoints[-1] then throws ArgumentOutOfRangeException. So every source
-            // point needs at least one qualifying candidate at a nonzero distance, and an empty
-            // candidatePoints list throws on the first source point.
+            // bestIndex stays -1 unless some candidate lies at a distance greater than zero; such a
+            // source point (for example with an empty candidatePoints list) gets no entry.
             int bestIndex = -1, candidateIndex;
             double bestDistance = 0, distance;
                 for(candidateIndex = 0; candidateIndex < candidatePoints.Count; candidateIndex ++ )
@@ -193,6 +191,7 @@ public SketchPointMath()
             }
                 }
 
+            if (bestIndex == -1) continue;
             SketchPoints.PathPoint match;
 
             match = default(SketchPoints.PathPoint);
