@@ -416,6 +416,26 @@ public class ImagesAndQrCodesTests : IDisposable
         Assert.NotEqual("", message);
     }
 
+    // An output path that is a bare file name goes to the current folder (it was only logged, and nothing saved).
+    [Fact]
+    public void Resize_and_save_of_both_image_helpers_writes_a_bare_file_name_into_the_current_folder()
+    {
+        string source = Picture("s.png", 300, 200, new Rectangle(1, 1, 5, 5), ImageFormat.Png);
+        string before = Directory.GetCurrentDirectory();
+        Directory.SetCurrentDirectory(folder);
+        try
+        {
+            Assert.Equal(0, AnswerDialogs(() => new ImageUtilities.ImageHelper().ResizeAndSave(source, "one.png", 40, 20, 90)));
+            Assert.Equal(0, AnswerDialogs(() => new ImageProcessing.ImageProcessor().GenerateThumbnailFile(source, "two.png", 40, 20, 90)));
+        }
+        finally
+        {
+            Directory.SetCurrentDirectory(before);
+        }
+        Assert.Equal(new Size(40, 20), SizeOf(Path.Combine(folder, "one.png")));
+        Assert.Equal(new Size(40, 20), SizeOf(Path.Combine(folder, "two.png")));
+    }
+
     [Fact]
     public void Image_helper_crop_starts_at_the_offset_but_never_runs_past_the_edge()
     {

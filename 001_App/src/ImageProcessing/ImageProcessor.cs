@@ -429,10 +429,10 @@ namespace ImageProcessing
                 
                 bitmap = new Bitmap(image, maxWidth, maxHeight);
 
-                // outputPath must contain a separator. Without one, LastIndexOf returns -1, Remove
-                // throws, and the error is only logged. A missing parent folder is created.
-                if (!Directory.Exists(outputPath.Remove(outputPath.LastIndexOf(Path.DirectorySeparatorChar))))
-                    Directory.CreateDirectory(outputPath.Remove(outputPath.LastIndexOf(Path.DirectorySeparatorChar)));
+                // A missing parent folder is created. A bare file name has the current folder as its
+                // parent.
+                if (!Directory.Exists(Path.GetDirectoryName(Path.GetFullPath(outputPath))))
+                    Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(outputPath)));
                 
                 if (outputPath.ToLower().EndsWith((string)GetResourceString(23570)) || outputPath.ToLower().EndsWith((string)GetResourceString(119382)))
                 {

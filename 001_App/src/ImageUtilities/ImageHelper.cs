@@ -348,9 +348,9 @@ namespace ImageUtilities
                 System.Drawing.Bitmap resized = new System.Drawing.Bitmap(source, width, height);
 
                 //自动创建目录
-                if (!DirectoryExists(RemoveFrom(outputPath, LastIndexOfChar(outputPath, System.IO.Path.DirectorySeparatorChar))))
+                if (!DirectoryExists(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(outputPath))))
                 {
-                    CreateDirectory(RemoveFrom(outputPath, LastIndexOfChar(outputPath, System.IO.Path.DirectorySeparatorChar)));
+                    CreateDirectory(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(outputPath)));
                 }
 
                 // As in SaveImageCopy, only the endings mapped to JPEG are saved with the quality
