@@ -436,6 +436,23 @@ public class ImagesAndQrCodesTests : IDisposable
         Assert.Equal(new Size(40, 20), SizeOf(Path.Combine(folder, "two.png")));
     }
 
+    // The captioned canvas comes back as JPEG bytes (it was encoded into a stream that was dropped).
+    [Fact]
+    public void Text_image_of_both_image_helpers_returns_the_canvas_as_jpeg()
+    {
+        string source = Picture("s.png", 20, 10, new Rectangle(0, 0, 20, 10), ImageFormat.Png);
+        foreach (byte[] data in new[] { new ImageUtilities.ImageHelper().DrawTextImage(source, 120, 80),
+            new ImageProcessing.ImageProcessor().CreateTextImage(source, 120, 80) })
+        {
+            using (Bitmap canvas = new Bitmap(new MemoryStream(data)))
+            {
+                Assert.Equal(ImageFormat.Jpeg, canvas.RawFormat);
+                Assert.Equal(new Size(120, 80), canvas.Size);
+                Assert.True(canvas.GetPixel(5, 5).R < 60 && canvas.GetPixel(100, 5).R > 200);
+            }
+        }
+    }
+
     [Fact]
     public void Image_helper_crop_starts_at_the_offset_but_never_runs_past_the_edge()
     {

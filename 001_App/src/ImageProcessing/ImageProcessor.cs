@@ -554,7 +554,8 @@ namespace ImageProcessing
         /// <param name="imagePath">Path of the image file to draw.</param>
         /// <param name="maxWidth">Width of the canvas.</param>
         /// <param name="maxHeight">Height of the canvas.</param>
-        internal void CreateTextImage(string imagePath, int maxWidth, int maxHeight)
+        /// <returns>The canvas encoded as JPEG.</returns>
+        internal byte[] CreateTextImage(string imagePath, int maxWidth, int maxHeight)
         {
             MemoryStream stream = null;
             Bitmap bmpSource = null;
@@ -567,7 +568,8 @@ namespace ImageProcessing
                     
             // The canvas is filled white first so that any area the source image does not cover
             // stays white.
-            graphics.FillRectangle(new SolidBrush(Color.White), rect);
+            using (Brush white = new SolidBrush(Color.White))
+                graphics.FillRectangle(white, rect);
             bmpSource = new Bitmap(imagePath);
             // The source is drawn at the top left and is not fitted to the canvas.
             graphics.DrawImage(bmpSource, 0, 0);
@@ -584,6 +586,8 @@ namespace ImageProcessing
 
             stream = new MemoryStream();
             bitmap.Save(stream, ImageFormat.Jpeg);
+            bitmap.Dispose();
+            return stream.ToArray();
         }
 
         public ImageProcessor()

@@ -445,20 +445,23 @@ namespace ImageUtilities
         /// <summary>
         /// 在白色背景上绘制指定图片及文字，并保存到内存中。
         /// </summary>
+        /// <returns>The canvas encoded as JPEG.</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void DrawTextImage(string path, int width, int height)
+        internal byte[] DrawTextImage(string path, int width, int height)
         {
             System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(width, height);
             System.Drawing.Graphics graphics = (System.Drawing.Graphics)CreateGraphics(bitmap);
             System.Drawing.Rectangle bounds = new System.Drawing.Rectangle(0, 0, width, height);
             // The background is filled white first, so any area the picture does not cover stays
             // white.
-            FillRectangleBrush(graphics, new System.Drawing.SolidBrush(WhiteColor()), bounds);
+            using (System.Drawing.SolidBrush background = new System.Drawing.SolidBrush(WhiteColor()))
+                FillRectangleBrush(graphics, background, bounds);
 
             System.Drawing.Bitmap picture = new System.Drawing.Bitmap(path);
             // The picture is drawn unscaled at the top-left. If it is larger than width by height,
             // it is clipped.
             DrawImageAt(graphics, picture, 0, 0);
+            DisposeImage(picture);
 
             //设定文字格式
             System.Drawing.Font font = new System.Drawing.Font((string)LookupText(26920), 10f, System.Drawing.FontStyle.Bold);
@@ -467,11 +470,16 @@ namespace ImageUtilities
             // The caption starts 20 pixels above the bottom edge, so it sits in the last 20 rows
             // of the canvas.
             DrawText(graphics, LookupText(26934), font, brush, 0f, height - 20);
+            font.Dispose();
+            brush.Dispose();
+            DisposeGraphics(graphics);
 
             //保存图片到内存
             System.IO.MemoryStream stream = new System.IO.MemoryStream();
-            // The canvas is encoded as JPEG into a memory stream.
+            // The canvas is encoded as JPEG into a memory stream, whose bytes are returned.
             SaveToStream(bitmap, stream, GetJpegFormat());
+            DisposeImage(bitmap);
+            return stream.ToArray();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
