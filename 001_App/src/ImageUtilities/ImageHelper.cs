@@ -144,6 +144,7 @@ namespace ImageUtilities
             System.Drawing.Image image = (System.Drawing.Image)LoadImageFromFile(sourcePath);
             //开始缩放
             SaveResizedImage(image, outputPath, width, height, maxOffsetX, maxOffsetY);
+            DisposeImage(image);
         }
 
         /// <summary>
@@ -247,6 +248,7 @@ namespace ImageUtilities
             System.Drawing.Image result = (System.Drawing.Image)ImageFromHandle(GetHbitmapHandle(bitmap));
             DisposeImage(bitmap);
             DisposeGraphics(graphics);
+            DisposeImage(source);
             return result;
         }
 
@@ -346,6 +348,7 @@ namespace ImageUtilities
                 //裁剪并另存新图
                 System.Drawing.Bitmap source = new System.Drawing.Bitmap(sourcePath);
                 System.Drawing.Bitmap resized = new System.Drawing.Bitmap(source, width, height);
+                DisposeImage(source);
 
                 //自动创建目录
                 if (!DirectoryExists(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(outputPath))))
@@ -363,6 +366,7 @@ namespace ImageUtilities
                 {
                     SaveImage(resized, outputPath);
                 }
+                DisposeImage(resized);
             }
             catch (Exception ex)
             {
