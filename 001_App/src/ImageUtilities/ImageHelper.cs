@@ -196,8 +196,10 @@ namespace ImageUtilities
             DrawImageRect(graphics, image, 0, 0, new System.Drawing.Rectangle(offsetX, offsetY, width, height),
                 System.Drawing.GraphicsUnit.Pixel);
             // Going through an HBITMAP gives an image that no longer depends on the bitmap, so the
-            // bitmap and the graphics can be disposed afterwards.
-            System.Drawing.Image result = (System.Drawing.Image)ImageFromHandle(GetHbitmapHandle(bitmap));
+            // handle, the bitmap and the graphics can be released afterwards.
+            IntPtr handle = GetHbitmapHandle(bitmap);
+            System.Drawing.Image result = (System.Drawing.Image)ImageFromHandle(handle);
+            DeleteHandle(handle);
             // The output is always written as JPEG, whatever extension outputPath has.
             SaveWithFormat(result, outputPath, GetJpegFormat());
             DisposeImage(result);
@@ -245,7 +247,9 @@ namespace ImageUtilities
                 System.Drawing.GraphicsUnit.Pixel);
             // The returned image is separate from the bitmap disposed below. The caller owns it
             // and must dispose it.
-            System.Drawing.Image result = (System.Drawing.Image)ImageFromHandle(GetHbitmapHandle(bitmap));
+            IntPtr handle = GetHbitmapHandle(bitmap);
+            System.Drawing.Image result = (System.Drawing.Image)ImageFromHandle(handle);
+            DeleteHandle(handle);
             DisposeImage(bitmap);
             DisposeGraphics(graphics);
             DisposeImage(source);
@@ -288,7 +292,9 @@ namespace ImageUtilities
             DrawImageRect(graphics, image, 0, 0, new System.Drawing.Rectangle(offsetX, offsetY, width, height),
                 System.Drawing.GraphicsUnit.Pixel);
             // The caller owns the returned image.
-            System.Drawing.Image result = (System.Drawing.Image)ImageFromHandle(GetHbitmapHandle(bitmap));
+            IntPtr handle = GetHbitmapHandle(bitmap);
+            System.Drawing.Image result = (System.Drawing.Image)ImageFromHandle(handle);
+            DeleteHandle(handle);
             DisposeImage(bitmap);
             DisposeGraphics(graphics);
             return result;
@@ -650,6 +656,18 @@ namespace ImageUtilities
             // GetHbitmap creates a GDI bitmap handle that is separate from the managed Bitmap.
             return ((System.Drawing.Bitmap)bitmap).GetHbitmap();
         }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void DeleteHandle(IntPtr handle)
+        {
+            // Only DeleteObject frees the GDI handle from GetHbitmap. Mono has no gdi32 (the call
+            // throws there and its handle is no GDI object), so it is made on Windows only.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                DeleteObject(handle);
+        }
+
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr handle);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ImageFromHandle(IntPtr handle)
