@@ -700,6 +700,21 @@ public class ToolbarAppsTests : IDisposable
     }
 
     [Fact]
+    public void Renaming_page_closes_and_saves_with_its_counter_at_the_maximum()
+    {
+        Form form = (Form)AppMonitor.FindOrCreateForm(406, false);
+        form.Show();
+        Application.DoEvents();
+        ((TextBox)Field(form, "findBox1")).Text = "top";
+        NumericUpDown counter = (NumericUpDown)Field(form, "usageCounter");
+        counter.Value = counter.Maximum;
+        form.Close();
+        Assert.True(form.IsDisposed);
+        Assert.Equal(counter.Maximum, counter.Value);
+        Assert.Contains("Text: top", SettingsStore.SettingsManager.ReadStringSetting("S426704"));
+    }
+
+    [Fact]
     public void Renaming_page_previews_with_a_cleared_find_box()
     {
         Form form = (Form)AppMonitor.FindOrCreateForm(406, false);

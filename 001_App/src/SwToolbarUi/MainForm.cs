@@ -165,10 +165,10 @@ namespace SwToolbarUi
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The usage counter goes up by one each time the window closes, before the settings
-            // are saved, so the stored value already includes this session. SetNumericValue writes
-            // NumericUpDown.Value, which throws ArgumentOutOfRangeException once the count would
-            // pass the control's Maximum, and the settings below would then not be saved.
-            SetNumericValue(usageCounter, IncrementDecimal(GetNumericValue(usageCounter)));
+            // are saved, so the stored value already includes this session. It stops at the
+            // control's Maximum, because NumericUpDown.Value throws ArgumentOutOfRangeException
+            // past it and the settings below would then not be saved.
+            SetNumericValue(usageCounter, Math.Min(IncrementDecimal(GetNumericValue(usageCounter)), ((NumericUpDown)usageCounter).Maximum));
             // Saves the same thirteen controls under the same key that MainForm_Load restores
             // from. The two calls must use the same key and the same control list, or saved values
             // will not come back on the next opening.
