@@ -74,6 +74,20 @@ public class CoreTextTests : IDisposable
     }
 
     [Fact]
+    public void LineReadersGiveAnExistingFileItsOwnLinesAndAMissingFileOneEmptyLine()
+    {
+        string path = NewFile("read.txt", "first\n\nthird\n");
+        string[] lines = { "first", "", "third" };
+        Assert.Equal("first", TextFileTools.TextHelpers2.ReadFirstLine(path, true));
+        Assert.Equal(lines, TextFileTools.TextHelpers2.ReadAllLines(path, null, true));
+        Assert.Equal(lines, ValueComparison.TextFileHelper.ReadLines(path, null, true));
+        Assert.Equal(lines, new TextFileUtilities.FileTextHelpers().ReadLines(path, System.Text.Encoding.UTF8, true));
+        Assert.Equal(lines, FileTextUtilities.FileHelper.ReadLines(path, System.Text.Encoding.UTF8, true));
+        Assert.Equal(new[] { "first", "third" }, FileTextUtilities.FileHelper.ReadLines(path, System.Text.Encoding.UTF8, false));
+        Assert.Equal(new[] { "" }, TextFileTools.TextHelpers2.ReadAllLines(Path.Combine(root, "none.txt"), null, false));
+    }
+
+    [Fact]
     public void MessageTemplatesPutsTheFlagTextInTheSecondSlot()
     {
         // Runs on the placeholder texts: slot markers S19448/S19458, true -> S24038, false -> S24044.

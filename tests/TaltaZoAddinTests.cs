@@ -357,6 +357,16 @@ public class TaltaZoAddinTests : IDisposable
         Assert.Equal(sameName, new FileIO.FileTextHelper().SortByFileName(sameName.ToList()));
     }
 
+    [Fact]
+    public void LineReadersGiveAnExistingFileItsOwnLines()
+    {
+        string path = PathOf("read.txt");
+        File.WriteAllText(path, "first\n\nthird\n");
+        string[] lines = { "first", "", "third" };
+        Assert.Equal(lines, TextFileUtilities.TextUtilities.ReadLines(path, System.Text.Encoding.UTF8, true));
+        Assert.Equal(lines, FileIO.FileTextHelper.ReadLines(path, System.Text.Encoding.UTF8, true));
+    }
+
     private static string[] ViewModels(string drawingFile) =>
         XElement.Load(drawingFile).Descendants("view").Select(v => (string)v.Attribute("model")).ToArray();
 

@@ -152,14 +152,15 @@ namespace FileTextUtilities
 		internal static List<string> ReadLines(object c, object d, bool e)
 		{
 			List<string> list = new List<string>();
-			// The list always starts with one empty string, even when the file exists, so real
-			// lines begin at index 1 and a missing file gives a count of one, not zero.
+			// A missing file gives one empty string, a count of one, not zero. Lines read from an
+			// existing file begin at index 0.
 			list.Add("");
 			FileInfo fileInfo = new FileInfo((string)c);
 			if (!fileInfo.Exists)
 			{
 				return list;
 			}
+			list.Clear();
 			if (d == null)
 			{
 				// A null encoding falls back to gb2312, whereas ReadFileText uses the system

@@ -182,9 +182,9 @@ namespace TextFileTools
         }
 
         /// <summary>
-        /// The list is seeded with an empty string before anything is read. When keepEmptyLines is
-        /// true, index 0 is always that seed and file lines start at index 1. When it is false, the
-        /// seed is removed along with every other empty line.
+        /// The list is seeded with an empty string, which only an empty path or a missing file
+        /// returns. An existing file gives its own lines from index 0, its empty lines only when
+        /// keepEmptyLines is true.
         /// </summary>
         internal static List<string> ReadAllLines(object path, object encoding, bool keepEmptyLines)
         {
@@ -197,6 +197,7 @@ namespace TextFileTools
 
             FileInfo fileInfo = new FileInfo((string)path);
             if (!fileInfo.Exists) return lines;
+            lines.Clear();
 
             if (null == encoding) encoding = Utf8Encoding;
 

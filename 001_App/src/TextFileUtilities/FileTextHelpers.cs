@@ -126,13 +126,14 @@ namespace TextFileUtilities {
 
         internal List<string> ReadLines(string path, Encoding encoding, bool keepEmptyLines) {
             List<string> lines = new List<string>();
-            // The list always starts with one empty entry, even when the file is missing. Lines
-            // read from the file start at index 1.
+            // A missing file gives one empty entry. Lines read from an existing file start at
+            // index 0.
             lines.Add("");
             FileInfo info = new FileInfo(path);
             if (!info.Exists) {
                 return lines;
             }
+            lines.Clear();
             if (encoding == null) {
                 encoding = Encoding.GetEncoding(ResourceAccess.ResourceStrings.GetString(17716));
             }

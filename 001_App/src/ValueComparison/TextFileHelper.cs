@@ -209,8 +209,8 @@ namespace ValueComparison
         internal static List<string> ReadLines(object path, object encoding, bool keepEmpty)
         {
             List<string> lines = new List<string>();
-            // The list always starts with one empty placeholder, so every return has at least one
-            // element unless filtering removes it.
+            // The list starts with one empty placeholder, which only the two early returns below
+            // keep: an existing file gives its own lines.
             lines.Add("");
             // These early returns come before the filtering, so they return [""] even when
             // keepEmpty is false.
@@ -223,6 +223,7 @@ namespace ValueComparison
             {
                 return lines;
             }
+            lines.Clear();
             if (encoding == null)
             {
                 encoding = DefaultEncoding;
@@ -244,7 +245,6 @@ namespace ValueComparison
             if (!keepEmpty)
             {
                 // The loop runs backwards so that RemoveAt does not shift entries not yet visited.
-                // The leading placeholder is removed here as well.
                 for (int i = lines.Count - 1; i >= 0; i--)
                 {
                     if (lines[i].Length == 0)

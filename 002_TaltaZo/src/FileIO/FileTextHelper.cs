@@ -176,14 +176,15 @@ internal static string ReadTextWithEncoding(object path, object encoding)
 internal static List<string> ReadLines(object path, object encoding, bool allowBlank)
 		{
 			List<string> contents = new List<string>();
-			// Index 0 always holds an empty entry, even when the file is missing, so file lines
-			// start at index 1.
+			// A missing file gives one empty entry. Lines read from an existing file start at
+			// index 0.
 			contents.Add("");
 			FileInfo fileInfo = new FileInfo((string)path);
 			if (!fileInfo.Exists)
 			{
 				return contents;
 			}
+			contents.Clear();
 			if (encoding == null)
 			{
 				encoding = DefaultEncoding;

@@ -169,14 +169,15 @@ namespace TextFileUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static List<string> ReadLines(object path, object enc = null, bool isReadBlankLine = true)
         {
-            // The list always starts with one empty string, so even a missing file returns a list
-            // of Count 1, and real lines begin at index 1.
+            // A missing file returns a list of Count 1, one empty string. Lines read from an
+            // existing file begin at index 0.
             List<string> list = new List<string>();
             //默认为空列表
             list.Add("");
             FileInfo file = new FileInfo((string)path);
             //如果文件不存在 则返回空列表
             if (!file.Exists) { return list; }
+            list.Clear();
             //如果enc为null，则使用默认编码读取
             if (enc == null) { enc = System.Text.Encoding.GetEncoding(ResourceLookup.GetString(2772)); }
             //打开文件
