@@ -310,6 +310,30 @@ public class TaltaZoAddinTests : IDisposable
     }
 
     [Fact]
+    public void SlotSettingsOkSavesTheCodeOfTheNameAndMarksTextWithNoCode()
+    {
+        // The saved line is key + separator + code; the separator is hidden text 5416, so each save adds a line.
+        string table = PathSettings.SettingsStore.GetAssemblyDirectory() + "S886";
+        string saved = PathSettings.SettingsStore.ResolveDataFolder() + "S974";
+        if (saved.Length < 20) saved = PathSettings.SettingsStore.GetAssemblyDirectory() + "S106" + saved;
+        File.WriteAllText(table, "a = 12 = Frame\nb = 7 = Beam2\n");
+        try
+        {
+            foreach (var (typed, code) in new[] { ("Beam2", "7"), ("Frame", "12"), ("Plate", "-2"), ("", "-2") })
+            {
+                using (SettingsApp.SettingsForm form = new SettingsApp.SettingsForm(3))
+                {
+                    form.Show();
+                    form.Controls.OfType<ComboBox>().Single().Text = typed;
+                    form.Controls.OfType<Button>().Single().PerformClick();
+                }
+                Assert.Equal("S8763S5416" + code, File.ReadAllLines(saved).Last());
+            }
+        }
+        finally { File.Delete(table); File.Delete(saved); }
+    }
+
+    [Fact]
     public void UserNameDialogShowsTheNameSavedForThisLoginAgain()
     {
         string kept = TaltaZo.Properties.Settings.Default.Z_UserName;

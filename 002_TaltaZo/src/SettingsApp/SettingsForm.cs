@@ -166,16 +166,24 @@ namespace SettingsApp
 			// returns normally, so the check below is what catches a failed lookup.
 			int value = -2;
 			string text = (string)TrimText(GetControlText(comboBox));
-			// Text that passes IsEmptyValue is converted directly as a number. Any other text is
-			// treated as an entry name and looked up in the table built in Load.
+			// Text that passes IsEmptyValue (every character a number, or empty) is converted
+			// directly as a number. Any other text is treated as an entry name and looked up in the
+			// table built in Load.
 			if (IsEmptyValue(text))
 			{
-				value = ToInt(text);
+				// Empty text or a number beyond int throws; value stays at -2.
+				try
+				{
+					value = ToInt(text);
+				}
+				catch
+				{
+				}
 			}
 			else
 			{
-				// If the lookup's conversion throws, the exception is swallowed and value stays at
-				// -2.
+				// A name not in the table gives null, whose unboxing throws; the exception is
+				// swallowed and value stays at -2.
 				try
 				{
 					value = ToInt32Value(GetEntry(entries, text));
@@ -469,7 +477,7 @@ namespace SettingsApp
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int ToInt32Value(object o)
 		{
-			return Convert.ToInt32(o);
+			return (int)o;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
