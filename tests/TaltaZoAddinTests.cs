@@ -310,6 +310,26 @@ public class TaltaZoAddinTests : IDisposable
     }
 
     [Fact]
+    public void SaveAsStlTimerFormMatchesATitleCarryingTheHiddenExtensionInAnyCase()
+    {
+        host.Connect();
+        File.WriteAllText(PathOf("aS70"), "<document type=\"1\" />");   // a part named with the hidden extension's placeholder
+        SwDocument part = host.Open(PathOf("aS70"));
+        using (DocumentSaver.DocumentWatcherForm form = new DocumentSaver.DocumentWatcherForm
+            { currentModel = part, targetTitle = "A", sourcePath = PathOf("a.sldprt") })
+        {
+            form.Show();
+            DateTime started = DateTime.Now;
+            while (form.Visible && DateTime.Now - started < TimeSpan.FromSeconds(10))
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+        Assert.True(File.Exists(PathOf("a.11.stl")));
+    }
+
+    [Fact]
     public void SlotSettingsOkSavesTheCodeOfTheNameAndMarksTextWithNoCode()
     {
         // The saved line is key + separator + code; the separator is hidden text 5416, so each save adds a line.

@@ -185,6 +185,23 @@ public class ZalneVelAddinTests : IDisposable
     }
 
     [Fact]
+    public void TimerFormTakesTheDrawingOfTheReferenceNameAndSavesItsModel()
+    {
+        host.Connect();
+        SwDocument part = host.Open(MakeFile("a.sldprt"));
+        host.Open(MakeFile("Frame.SLDDRW"));   // active: the drawing of the reference name
+        SolidWorksAddin.MainForm form = new SolidWorksAddin.MainForm
+        {
+            ActiveModel = part,
+            ReferenceTitle = "frame",
+            DocumentPath = Path.Combine(dir, "copy.sldasm")
+        };
+        Application.Run(form);
+
+        Assert.True(File.Exists(Path.Combine(dir, "copy.SLDPRT")));
+    }
+
+    [Fact]
     public void TheAutoSaveOptionTurnedOnReadsBackOn()
     {
         ZalneVel.WelteVo.bAutoSaveAsDrawing = true;

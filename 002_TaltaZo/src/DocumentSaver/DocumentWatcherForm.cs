@@ -93,13 +93,13 @@ namespace DocumentSaver
 
         bool TitlesMatch(string first, string second)
         {
-            // Lowercasing first lets the ".11.stl" removal match any casing. After the removals,
-            // only the text after the last backslash is compared, so a full path matches a bare
-            // title.
+            // Lowercasing first, and the two hidden extensions with it, lets each removal match any
+            // casing. After the removals, only the text after the last backslash is compared, so a
+            // full path matches a bare title.
             first = first.ToLower();
             second = second.ToLower();
-            first = first.Replace(LookupString(70), "").Replace(LookupString(88), "").Replace(".11.stl", "");
-            second = second.Replace(LookupString(70), "").Replace(LookupString(88), "").Replace(".11.stl", "");
+            first = first.Replace(LookupString(70).ToLower(), "").Replace(LookupString(88).ToLower(), "").Replace(".11.stl", "");
+            second = second.Replace(LookupString(70).ToLower(), "").Replace(LookupString(88).ToLower(), "").Replace(".11.stl", "");
             if (first.IndexOf('\\') != -1)
             {
                 first = first.Substring(first.LastIndexOf('\\') + 1);

@@ -100,9 +100,9 @@ namespace SolidWorksAddin
         }
 
         /// <summary>
-        /// Titles match when they are equal after lowercasing, dropping the part extension and
-        /// keeping only the text after the last backslash, e.g. "C:\x\Frame.SLDPRT" and "frame"
-        /// match.
+        /// Titles match when they are equal after lowercasing, dropping the drawing and part
+        /// extensions and keeping only the text after the last backslash, e.g. "C:\x\Frame.SLDPRT"
+        /// and "frame" match.
         /// </summary>
         private bool IsCorrectModel(string ObjSeriesTitle, string ObjSWTitle)
         {
@@ -111,8 +111,8 @@ namespace SolidWorksAddin
             FilenameSeries = FilenameSeries.ToLower();
             FilenameSW = FilenameSW.ToLower();
 
-            FilenameSeries = FilenameSeries.Replace(".SLDDRW", "").Replace(".sldprt", "").Replace(".SLDPRT", "");
-            FilenameSW = FilenameSW.Replace(".SLDDRW", "").Replace(".sldprt", "").Replace(".SLDPRT", "");
+            FilenameSeries = FilenameSeries.Replace(".slddrw", "").Replace(".sldprt", "").Replace(".SLDPRT", "");
+            FilenameSW = FilenameSW.Replace(".slddrw", "").Replace(".sldprt", "").Replace(".SLDPRT", "");
 
             if (FilenameSeries.IndexOf('\\') != -1)
                 FilenameSeries = FilenameSeries.Substring(FilenameSeries.LastIndexOf('\\') + 1);
