@@ -196,10 +196,8 @@ namespace ImageUtilities
             DrawImageRect(graphics, image, 0, 0, new System.Drawing.Rectangle(offsetX, offsetY, width, height),
                 System.Drawing.GraphicsUnit.Pixel);
             // Going through an HBITMAP gives an image that no longer depends on the bitmap, so the
-            // handle, the bitmap and the graphics can be released afterwards.
-            IntPtr handle = GetHbitmapHandle(bitmap);
-            System.Drawing.Image result = (System.Drawing.Image)ImageFromHandle(handle);
-            DeleteHandle(handle);
+            // bitmap and the graphics can be disposed afterwards.
+            System.Drawing.Image result = (System.Drawing.Image)ImageFromHandle(GetHbitmapHandle(bitmap));
             // The output is always written as JPEG, whatever extension outputPath has.
             SaveWithFormat(result, outputPath, GetJpegFormat());
             DisposeImage(result);
@@ -247,9 +245,7 @@ namespace ImageUtilities
                 System.Drawing.GraphicsUnit.Pixel);
             // The returned image is separate from the bitmap disposed below. The caller owns it
             // and must dispose it.
-            IntPtr handle = GetHbitmapHandle(bitmap);
-            System.Drawing.Image result = (System.Drawing.Image)ImageFromHandle(handle);
-            DeleteHandle(handle);
+            System.Drawing.Image result = (System.Drawing.Image)ImageFromHandle(GetHbitmapHandle(bitmap));
             DisposeImage(bitmap);
             DisposeGraphics(graphics);
             DisposeImage(source);
@@ -292,9 +288,7 @@ namespace ImageUtilities
             DrawImageRect(graphics, image, 0, 0, new System.Drawing.Rectangle(offsetX, offsetY, width, height),
                 System.Drawing.GraphicsUnit.Pixel);
             // The caller owns the returned image.
-            IntPtr handle = GetHbitmapHandle(bitmap);
-            System.Drawing.Image result = (System.Drawing.Image)ImageFromHandle(handle);
-            DeleteHandle(handle);
+            System.Drawing.Image result = (System.Drawing.Image)ImageFromHandle(GetHbitmapHandle(bitmap));
             DisposeImage(bitmap);
             DisposeGraphics(graphics);
             return result;
@@ -672,7 +666,10 @@ namespace ImageUtilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ImageFromHandle(IntPtr handle)
         {
-            return System.Drawing.Image.FromHbitmap(handle);
+            // The image is a copy, so the GDI handle is freed once it is made.
+            System.Drawing.Image image = System.Drawing.Image.FromHbitmap(handle);
+            DeleteHandle(handle);
+            return image;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
